@@ -1,0 +1,178 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using QuabeLor.Forms.NewForms.ToutchInterface;
+
+namespace QuabeLor.Forms.NewForms
+{
+    /// <summary>
+    /// Modal form that hosts one control, sized to that control.
+    /// </summary>
+    public class Dialog : Form
+    {
+        public Dialog()
+        {
+            InitializeComponent();
+
+
+        }
+
+
+        internal Control _Viewer;
+
+        public static DialogResult ShowControl(Viewer control)
+        {
+            return Dialog.ShowControl(control, Control.DefaultBackColor);
+        }
+
+        public static DialogResult ShowControl(Viewer control, Color backColor)
+        {   
+            Dialog _Form = null;
+            // A Viewer keeps its Dialog. Only the first call sets size, Title, Icon and backColor;
+            // later calls reshow the same form and ignore backColor.
+            if (control.Dialog == null)
+            {
+
+                control.Dialog = new Dialog();
+                _Form = control.Dialog;
+                
+                _Form._Viewer = control;
+                _Form.Controls.Add(control);
+                _Form.ClientSize = new Size(control.Width, control.Height);
+                control.Top = 0;
+                control.Left = 0;
+                _Form.Text = control.Title;
+                _Form.Icon = control.Icon;
+                _Form.BackColor = backColor;
+            }
+            else
+                _Form = control.Dialog;
+          
+            // A form shown with ShowDialog is hidden, not disposed, on close, which lets it be
+            // shown again.
+            DialogResult dlgResult = _Form.ShowDialog();
+
+            // Any result other than OK, including Cancel and closing the window, cancels the
+            // ItemViewer's pending save.
+            if(dlgResult != DialogResult.OK &&  control is ItemViewer)
+            {
+                ((ItemViewer)control).CancelSave();                                                
+            }
+
+            return dlgResult;
+        }
+
+        /// <summary>
+        /// Builds the form but does not show it; the caller shows and disposes it.
+        /// </summary>
+        public static Dialog PutControlOnDialog(Control control, Color backColor)
+        {
+            Dialog _Form = new Dialog();
+            _Form._Viewer = control;
+            _Form.Controls.Add(control);
+            _Form.ClientSize = new Size(control.Width, control.Height);
+            control.Top = 0;
+            control.Left = 0;
+            _Form.BackColor = backColor;
+            return _Form;
+        }
+
+        /// <summary>
+        /// Método para colocar a forma do tamanho do control.
+        /// </summary>
+        public void SetSize()
+        {
+            // Call after the hosted control changes size; _Viewer is set only by the static
+            // helpers, so a Dialog built otherwise has none.
+            this.ClientSize = new Size(_Viewer.Width, _Viewer.Height);
+        }
+
+        /// <summary>
+        /// A new borderless form each call with the control filling it; with no title bar, Escape
+        /// in OnKeyDown closes it.
+        /// </summary>
+        public static DialogResult ShowControl(Control control, Color backColor)
+        {
+            Dialog _Form = new Dialog();
+            _Form._Viewer = control;
+            _Form.Controls.Add(control);
+            _Form.ClientSize = new Size(control.Width, control.Height);
+            control.Top = 0;
+            control.Left = 0;
+            control.Dock = DockStyle.Fill;
+            _Form.FormBorderStyle = FormBorderStyle.None;
+            _Form.BackColor = backColor;
+            _Form.KeyPreview = true;
+            DialogResult dlgResult = _Form.ShowDialog();
+
+            return dlgResult;
+        }
+
+        public static DialogResult Run<FormT>()
+            where FormT: Dialog, new()
+        {
+            FormT _Form = new FormT();
+            DialogResult dlgResult = _Form.ShowDialog();
+            return dlgResult;
+        }
+
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            // Closing a modal form with DialogResult still None gives Cancel.
+            if (e.KeyCode == Keys.Escape)
+            {
+                Close();
+            }
+            base.OnKeyDown(e);
+            if (_Viewer == null) return;
+            // Only an exact Numpad gets the keys, not a subclass; Escape is forwarded too, after
+            // Close.
+            if (_Viewer.GetType().Equals(typeof(QuabeLor.Forms.NewForms.ToutchInterface.Numpad)))
+                (_Viewer as QuabeLor.Forms.NewForms.ToutchInterface.Numpad).KeyDownN(e);
+            
+        }
+
+        #region IDispose Members
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion
+
+        private IContainer components = null;
+
+        #region  Interface
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Dialog
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.SystemColors.Control;
+            this.ClientSize = new System.Drawing.Size(497, 434);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "Dialog";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Dialog";
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+using QuabeLor.Business.Relatorios;
+using QuabeLor.Types.Enums2;
+
+using BusinessLayer.Reports;
+
+namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
+{
+	/// <summary>
+	/// Empty class with no members.
+	/// </summary>
+	internal class rptRecibo
+	{
+	}
+}

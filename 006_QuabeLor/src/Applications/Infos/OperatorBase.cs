@@ -1,0 +1,32 @@
+namespace QuabeLor.Applications.Infos
+{
+    public class OperatorBase : IOperatorBase, IParamValue
+    {
+        private long _ID;
+
+        public long ID
+        {
+            get
+            {
+                return _ID;
+            }
+            set
+            {
+                _ID = value;
+            }
+        }
+
+        private string _nome = "";
+        public string Nome
+        {
+            get
+            {
+                return _nome;
+            }
+            set
+            {
+                _nome = value;
+            }
+        }
+    }
+}

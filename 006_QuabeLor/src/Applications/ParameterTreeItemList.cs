@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Data;
+using System.Reflection;
+using QuabeLor.Types;
+using System.Xml.Serialization;
+using QuabeLor.Applications.Configs;
+using QuabeLor.Configs;
+using QuabeLor.Strings;
+
+
+namespace QuabeLor.Applications
+{
+    /// <summary>
+    /// List of parameter tree items that can be handed out as an IWebList, with lookups by key and
+    /// a group-aware sort.
+    /// </summary>
+    public class ParameterTreeItemList : List<ParameterTreeItem>, IWebList
+    {
+        public Type ItemType
+        {
+            get
+            {
+                return typeof(ParameterTreeItem);
+            }
+        }
+
+        public List<object> AsGeneric
+        {
+            get
+            {
+                return ConvertAll(i => i as object);
+            }
+        }
+
+        private int _Pages;
+
+        public int Pages
+        {
+            get { return _Pages; }
+            set { _Pages = value; }
+        }
+        /// <summary>
+        /// Linear scan by key with ordinal string equality; returns false on an empty list.
+        /// </summary>
+        public bool Contains(string p)
+        {
+            foreach (ParameterTreeItem pt in this)
+            {
+                if (pt.Key == p)
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// List.Sort is not stable, so items that compare equal may change relative order between
+        /// calls.
+        /// </summary>
+        public void SortByGroup()
+        {
+            Sort(CompareGroup);
+        }
+
+
+
+
+        /// <summary>
+        /// Only ever returns -1 or 0, never 1, so the ordering it gives Sort is not symmetric; a
+        /// non-group item is placed before a group item only when it comes first in the pair.
+        /// </summary>
+        private int CompareGroup(ParameterTreeItem item1, ParameterTreeItem item2)
+        {
+            if (!item1.IsGroup && item2.IsGroup)
+            {
+                return -1;
+            }
+            else
+                return 0;
+        }
+
+        /// <summary>
+        /// Compares each item's key with the key name the parameter class derives from the
+        /// property, computed again on every pass of the loop.
+        /// </summary>
+        public bool keyExists(StandartParameterClass p, ObjectTreeItem<PropertyInfo> pi)
+        {
+            for (int i = 0; i < this.Count; i++)
+            {
+                if (this[i].Key == p.GetKeyName(pi.Me))
+                    return true;
+            }
+            return false;
+        }
+
+    }
+}

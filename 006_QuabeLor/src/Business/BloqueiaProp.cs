@@ -1,0 +1,14 @@
+using System;
+
+namespace QuabeLor.Business
+{
+    public class BloqueiaProp : System.Attribute
+    {
+
+        public BloqueiaProp()
+        {
+
+        }
+
+    }
+}

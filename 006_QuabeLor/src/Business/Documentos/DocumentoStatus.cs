@@ -1,0 +1,19 @@
+namespace QuabeLor.Business.Documentos
+{
+    /// <summary>
+    /// Document states with set int values that are stored. Change no number, or saved rows will
+    /// read wrong.
+    /// </summary>
+    public enum DocumentoStatus : int
+    {
+        /// <summary>
+        /// Zero is the error state.
+        /// </summary>
+        Erro = 0,
+        Aberto = 10,
+        Integrado = 30,
+        Anulado = 50,
+        Facturado = 60,
+        Preparacao = 70
+    }
+}

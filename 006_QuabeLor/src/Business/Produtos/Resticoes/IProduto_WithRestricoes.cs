@@ -1,0 +1,7 @@
+namespace QuabeLor.Business.Produtos.Resticoes
+{
+    public interface IProduto_WithRestricoes
+    {
+        IProduto_RestricoesBase GetRestricoes();
+    }
+}

@@ -1,0 +1,10 @@
+namespace QuabeLor.Business.Produtos
+{
+    public enum RestricaoTipos
+    {
+        AutorizarLista = 0,
+        NegarLista = 1,
+        AutorizarListaTodos = 2,
+        NegarListaTodos = 3
+    }
+}

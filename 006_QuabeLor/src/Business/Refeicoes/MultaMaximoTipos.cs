@@ -1,0 +1,13 @@
+namespace QuabeLor.Business.Refeicoes
+{
+    public enum MultaMaximoTipos
+    {
+        /// <summary>
+        /// Seleccionar is a placeholder for selection lists; Inactivo turns the limit off.
+        /// </summary>
+        Seleccionar = -1000,
+        Inactivo = 0,
+        Activo_Valor = 1,
+        Activo_Percentagem = 2
+    }
+}

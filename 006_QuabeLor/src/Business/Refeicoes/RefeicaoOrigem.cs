@@ -1,0 +1,11 @@
+namespace QuabeLor.Business.Refeicoes
+{
+    public enum RefeicaoOrigem
+    {
+        /// <summary>
+        /// Values are stored by position, so new entries go at the end.
+        /// </summary>
+        SIGE,
+        SIGA
+    }
+}

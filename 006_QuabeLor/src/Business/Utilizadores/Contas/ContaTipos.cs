@@ -1,0 +1,24 @@
+namespace QuabeLor.Business.Utilizadores.Contas
+{
+	/// <summary>
+	/// Values are stored as numbers, so keep existing numbers when adding or reordering members.
+	/// </summary>
+	public enum ContaTipos
+	{
+		/// <summary>
+		/// Negative so it never collides with a stored type.
+		/// </summary>
+		Seleccionar = -1000,
+		Normal = 1,
+		Subsidiada = 3,
+		Artigos_de_apoio = 4,
+		Livros = 5,
+		SMS = 2,
+		AutoConsumo = 6,
+		Suplementos = 7,
+		VisitasEstudo = 8,
+		SIGA = 9,
+        ParaFaturacao = 20
+
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace QuabeLor.Data
+{
+    /// <summary>
+    /// Enum que representta se o item está marcado como apagado ou não.
+    /// </summary>
+	public enum Deleteds
+	{
+		/// <summary>
+        /// Não foi apagado
+        /// </summary>
+        Ok = 0,
+
+        /// <summary>
+        /// Foi apagado
+        /// </summary>
+        Deleted = 1
+	}
+}

@@ -1,0 +1,24 @@
+namespace QuabeLor
+{
+    /// <summary>
+    /// Classe com funções matemáticas
+    /// </summary>
+    public static class MathUtils
+    {
+        public static int Percentage(int current, int max)
+        {
+            if (current > max) return 100;
+
+            // max of 0 with current 0 gives NaN cast to int; a negative current gives a negative
+            // percentage.
+            return (int)(((double)current/(double)max)*100.0);
+        }
+
+        public static int Percentage(long current, long max)
+        {
+            if (current > max) return 100;
+
+            return (int)(((double)current / (double)max) * 100.0);
+        }
+    }
+}

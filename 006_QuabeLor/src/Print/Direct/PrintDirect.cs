@@ -1,0 +1,66 @@
+using System;
+using System.Text;
+using System.Runtime.InteropServices;
+
+namespace QuabeLor.Print.Direct
+{
+    public class PrintDirect
+    {
+        [DllImport("winspool.Drv", EntryPoint = "GetDefaultPrinter")]
+        public static extern bool GetDefaultPrinter(StringBuilder pszBuffer, ref int pcchBuffer);
+
+        /// <summary>
+        /// OpenPrinter takes the printer name as Unicode; the last argument 0 passes no default
+        /// settings.
+        /// </summary>
+        [DllImport("winspool.drv", EntryPoint="OpenPrinter", CharSet=CharSet.Unicode, CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
+        public static extern long OpenPrinter(string pPrinterName, ref IntPtr phPrinter, int pDefault);
+
+        [DllImport("winspool.drv", EntryPoint="StartDocPrinter", CharSet=CharSet.Unicode, CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
+        public static extern long StartDocPrinter(IntPtr hPrinter, Int32 Level, ref DOCINFO pDocInfo);
+
+        [DllImport("winspool.drv", EntryPoint="StartPagePrinter", CharSet=CharSet.Unicode, ExactSpelling=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
+        public static extern long StartPagePrinter(IntPtr hPrinter);
+
+        /// <summary>
+        /// WritePrinter is marshalled as Ansi, so each character becomes one byte and the length
+        /// given in characters equals the byte count for single byte commands.
+        /// </summary>
+        [DllImport("winspool.drv", EntryPoint="WritePrinter", CharSet=CharSet.Ansi, ExactSpelling=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
+        public static extern long WritePrinter(IntPtr hPrinter, string data, Int32 buf, ref Int32 pcWritten);
+
+        [DllImport("winspool.drv", EntryPoint="EndPagePrinter", CharSet=CharSet.Unicode, ExactSpelling=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
+        public static extern long EndPagePrinter(IntPtr hPrinter);
+
+        [DllImport("winspool.drv", EntryPoint="EndDocPrinter", CharSet=CharSet.Unicode, ExactSpelling=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
+        public static extern long EndDocPrinter(IntPtr hPrinter);
+
+        [DllImport("winspool.drv", EntryPoint="ClosePrinter", CharSet=CharSet.Unicode, ExactSpelling=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
+        public static extern long ClosePrinter(IntPtr hPrinter);      
+
+        public static void SendToPrinter(string jobName,string PCL5Commands, string printerName)
+        {
+            IntPtr ptrPrinter;
+            ptrPrinter = new IntPtr();
+            DOCINFO DI;
+            DI = new DOCINFO();
+            Int32 dwWritten = 0;
+
+            DI.pDocName = jobName;
+            // RAW data type makes the spooler send the bytes to the printer unchanged, so the
+            // string must already be in the printer's command language.
+            DI.pDataType = "RAW";
+            // The calls must follow this order: open, start document, start page, write, end page,
+            // end document, close; return values are not checked, so a failed step is silent.
+            OpenPrinter(printerName, ref ptrPrinter, 0);
+            StartDocPrinter(ptrPrinter, 1, ref DI);
+            StartPagePrinter(ptrPrinter);
+            // dwWritten receives the number of bytes actually written but is not read afterwards.
+            WritePrinter(ptrPrinter, PCL5Commands, PCL5Commands.Length, ref dwWritten);
+            EndPagePrinter(ptrPrinter);
+            EndDocPrinter(ptrPrinter);
+            ClosePrinter(ptrPrinter);
+        }              
+        
+    }
+}

@@ -1,0 +1,15 @@
+namespace QuabeLor.Print
+{
+	/// <summary>
+	/// Nenhum is 0 and is the default, meaning no forced scaling.
+	/// </summary>
+	public enum SettingsTipos
+	{
+		Nenhum,
+		/// <summary>
+		/// Escala de impressora de tickets
+		/// </summary>
+		ForceTicket,
+		ForceA4
+	}
+}

@@ -1,0 +1,8 @@
+using QuabeLor;
+namespace QuabeLor.Server
+{
+    public class ChashDrawer
+    {
+        public void OpenDrawer() { }
+    }
+}

@@ -1,0 +1,12 @@
+namespace QuabeLor.Types.Enums
+{
+    /// <summary>
+    /// Normal is 0, so it is the default value of this type.
+    /// </summary>
+    public enum BilhetesImpressaoTipo
+    {
+        Normal,
+        DriverZebra,
+        CodigoZebra
+    }
+}

@@ -1,0 +1,9 @@
+namespace QuabeLor.Types.Enums
+{
+    public enum EstornoDocumentoTipo
+    {
+        Todos,
+        Carregamentos,
+        Vendas
+    }
+}

@@ -1,0 +1,22 @@
+namespace QuabeLor.Types.Enums
+{
+    /// <summary>
+    /// Values are implicit from 0 to 12. Appending keeps existing numbers.
+    /// </summary>
+    public enum ModoPagamentoTipos
+    {
+        Numerario,
+        Cheque,
+        MB,
+        Outro,
+        TPA,
+        DebitoDirectoMensal,
+        DebitoDirectoTrimestral,
+        TransferenciaBancaria,
+        Voucher,
+        Ticket,
+        Senha,
+        MBWay,
+        Cashlogy
+    }
+}

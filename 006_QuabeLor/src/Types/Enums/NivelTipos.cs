@@ -1,0 +1,11 @@
+namespace QuabeLor.Types.Enums
+{
+    /// <summary>
+    /// Normal is 0, so it is the default value of this type.
+    /// </summary>
+    public enum NivelTipos
+    {
+        Normal,
+        Prioritario
+    }
+}

@@ -1,0 +1,12 @@
+namespace QuabeLor.Types.Enums
+{
+    /// <summary>
+    /// Normal is 0. PréPago is a non-ASCII identifier, which C# allows.
+    /// </summary>
+    public enum ParqueProdutoTipos
+    {
+        Normal,
+        PosPago,
+        PréPago
+    }
+}

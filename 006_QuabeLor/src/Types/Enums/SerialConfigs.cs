@@ -1,0 +1,15 @@
+namespace QuabeLor.Types.Enums
+{
+    /// <summary>
+    /// Seleccionar is -1000, so the default 0 names no member.
+    /// </summary>
+    public enum SerialConfigs
+    {
+        Seleccionar = -1000,
+        [FriendlyName("HTTP V2 (iPoint)")]
+        V2 = 1,
+        [FriendlyName("HTTPS V3")]
+        V3 = 2
+
+    }
+}

@@ -1,0 +1,12 @@
+namespace QuabeLor.Types.Enums
+{
+    /// <summary>
+    /// Regular is 0, so it is the default value of this type.
+    /// </summary>
+    public enum TipoRegimes
+    {
+        Regular,
+        Profissional,
+        Noturno
+    }
+}

@@ -1,0 +1,25 @@
+namespace QuabeLor.Types.Enums2
+{
+    /// <summary>
+    /// Estados que um cartão pode ter atribuído
+    /// </summary>
+    public enum CartaoEstados
+    {
+        /// <summary>
+        /// Estado normal
+        /// </summary>
+        Normal = 0,
+        /// <summary>
+        /// Estado de pedido
+        /// </summary>
+        Pedido = 1,
+        /// <summary>
+        /// Estado de bloqueado
+        /// </summary>
+        Bloqueado = 2,
+        /// <summary>
+        /// Estado inactivo
+        /// </summary>
+        Inactivo = 3
+    }
+}

@@ -1,0 +1,16 @@
+namespace QuabeLor.Types.Enums2
+{
+    /// <summary>
+    /// An unset value is 0, which is Produto, not Seleccionar.
+    /// </summary>
+    public enum ImageTipos
+    {
+        Seleccionar = -1000,
+        [FriendlyName("Produto")]
+        Produto = 0,
+        [FriendlyName("Utilizador")]
+        Utilizador = 1,
+        Portal = 2,
+        
+    }
+}

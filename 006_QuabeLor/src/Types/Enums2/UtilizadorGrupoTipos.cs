@@ -1,0 +1,24 @@
+namespace QuabeLor.Types.Enums2
+{
+    /// <summary>
+    /// Representa os tipos de grupos
+    /// </summary>
+    public enum UtilizadorGrupoTipos
+    {
+        /// <summary>
+        /// All codes are negative, from -2 to -12, so the default 0 names no member.
+        /// </summary>
+        visitante = -2,
+        professor = -3,
+        funcionario = -4,
+        aluno = -5,
+        Motorista = -6,
+        fornecedor = -7,
+        Outro = -8,
+        operador = -9,
+        OperadorEscola = -10,
+        Inactivo = -11,
+        ExAluno = -12,
+        Seleccionar = -1000,
+    }
+}

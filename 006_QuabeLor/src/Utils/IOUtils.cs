@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+
+namespace QuabeLor.Utils
+{
+    public static class IOUtils
+    {
+        public static Sub<int> ProgressDelegate;
+        /// <summary>
+        /// Copies in 64 KB chunks. Reading source.Length requires a seekable source stream. The
+        /// final call always reports completion.
+        /// </summary>
+        public static void CopyStreams(Stream source, Stream dest)
+        {
+            byte[] buffer = new byte[65536]; // 64K
+            long total = 0;
+            int num2 = source.Read(buffer, 0, buffer.Length);
+            while (num2 != 0)
+            {
+                dest.Write(buffer, 0, num2);
+                num2 = source.Read(buffer, 0, buffer.Length);
+                total += num2;
+                RaiseCopyProgress(source.Length, total);
+            }
+            RaiseCopyProgress(100, 100);
+        }
+        /// <summary>
+        /// Nothing happens while ProgressDelegate is null.
+        /// </summary>
+        public static void RaiseCopyProgress(long max, long current)
+        {
+            if (ProgressDelegate != null)
+                ProgressDelegate(MathUtils.Percentage(current, max));
+        }
+
+        public static string GetAppDirectory()
+        {
+            return AppDomain.CurrentDomain.BaseDirectory;
+        }
+
+        public static string GetAppDirectory(string name)
+        {
+            return Path.Combine(GetAppDirectory(), name);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using IR.Bases.Data;
+using QuabeLor.Compatibility;
+using QuabeLor.Data.Sige3;
+using Sige3.Data.ModuleDB;
+using QuabeLor.Data;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.CentroCustos;
+using QuabeLor.Business.Documentos;
+using Sige3.Business;
+
+namespace QuabeLor.Partners.RALBEVAN.Drarafen.Data
+{
+	public class EfDocumentoLinhaList : IRListBase<EfDocumentoLinha>
+	{
+		/// <summary>
+		/// Searches from the end, so the last-added record wins when a line ID repeats; -1 when
+		/// absent.
+		/// </summary>
+		internal int IndexOfDocLinha(Int64 linhaid)
+		{
+			for (int i = Count - 1; i >= 0; i--)
+			{
+				if (this[i].DocumentoLinhaID == linhaid) return i;
+			}
+			return -1;
+
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using IR.Bases.Data;
+
+namespace Tordelio
+{
+    /// <summary>
+    /// Typed list of receipt lines.
+    /// </summary>
+    class EntidadeReciboLinhaList : IRListBase<EntidadeReciboLinha>
+    {
+    }
+}

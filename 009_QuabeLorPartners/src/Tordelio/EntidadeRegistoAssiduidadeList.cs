@@ -1,0 +1,11 @@
+using IR.Bases.Data;
+
+namespace Tordelio
+{
+    /// <summary>
+    /// Typed list of attendance events.
+    /// </summary>
+    class EntidadeRegistoAssiduidadeList : IRListBase<EntidadeRegistoAssiduidade>
+    {
+    }
+}

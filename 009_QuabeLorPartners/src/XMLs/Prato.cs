@@ -1,0 +1,17 @@
+namespace QuabeLor.Partners.XMLs
+{
+    /// <summary>
+    /// Classe que representa a estrutura do ficheiro XML com os menus para a opção PRATO
+    /// </summary>
+    [System.Serializable]
+    public class Prato
+    {
+        /// <summary> Código para identificar as ementas</summary>
+        [System.Xml.Serialization.XmlAttribute("ID")]
+        public string ID { get; set; }
+
+        /// <summary> Nome da ementa</summary>
+        [System.Xml.Serialization.XmlText()]
+        public string Text { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+namespace QuabeLor.SIGE3.Gestor.Chuveiros
+{
+    partial class lvChuveiro
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // lvChuveiro
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "lvChuveiro";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

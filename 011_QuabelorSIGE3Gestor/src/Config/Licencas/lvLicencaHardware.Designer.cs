@@ -1,0 +1,29 @@
+namespace QuabeLor.SIGE3.Gestor.Config.Licencas
+{
+    partial class lvLicencaHardware
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // lvLicencaHardware
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "lvLicencaHardware";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace QuabeLor.SIGE3.Gestor.PaperCut
+{
+    partial class lvImpressoraProdutos
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "lvImpressoraProdutos";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace QuabeLor.SIGE3.Gestor.Produtos.Restricoes
+{
+    partial class lvProdutoRestricoes
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // lvProdutoRestricoes
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "lvProdutoRestricoes";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
