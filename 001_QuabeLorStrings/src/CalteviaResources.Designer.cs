@@ -1,7 +1,7 @@
 namespace QuabeLor.Strings {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public class CalteviaResources {
+    public partial class CalteviaResources {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
