@@ -1,0 +1,9 @@
+namespace QuabeLor.Data
+{
+    /// <summary>
+    /// Entidade que pode estar numa lista da base de dados (marcador).
+    /// </summary>
+    public interface IDBList
+    {
+    }
+}
