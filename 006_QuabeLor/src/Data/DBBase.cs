@@ -116,6 +116,10 @@ namespace QuabeLor.Data
                 return _mioDatabase;
             }
         }
+        public IMioDatabase CalteviaDatabase
+        {
+            get { return MioDatabase; }
+        }
 
         DBPropertiesProvider<DB> _PropertiesProvider;
         public DBPropertiesProvider<DB> PropertiesProvider

@@ -1,6 +1,5 @@
 using QuabeLor.Business;
 using QuabeLor.Applications;
-using QuabeLor.Localization;
 using QuabeLor.Types;
 using System;
 using System.Collections.Generic;

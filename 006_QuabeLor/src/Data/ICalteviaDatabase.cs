@@ -7,9 +7,9 @@ namespace QuabeLor.Data
     using System.Data;
     using QuabeLor.Data.Reports;
     /// <summary>
-    /// ICalteviaDatabase object
+    /// IMioDatabase object (ICalteviaDatabase)
     /// </summary>
-    public interface ICalteviaDatabase
+    public interface IMioDatabase
     {
         /// <summary>
         /// Executes a querry.
@@ -17,7 +17,7 @@ namespace QuabeLor.Data
         /// <param name="storedProcedureName">Query to Execute</param>
         /// <param name="parameterValues">Parameters to the querry</param>
         /// <returns></returns>
-        int ExecuteNonQuery(string storedProcedureName, object[] parameterValues);
+        int ExecuteNonQuery(string storedProcedureName, params object[] parameterValues);
 
         /// <summary>
         /// Executes a querry.
@@ -26,7 +26,7 @@ namespace QuabeLor.Data
         /// <param name="storedProcedureName">Query to Execute</param>
         /// <param name="parameterValues">Parameters to the querry</param>
         /// <returns>Paramentes modifed</returns>
-        int ExecuteNonQuery(System.Data.Common.DbTransaction transaction, string storedProcedureName, object[] parameterValues);
+        int ExecuteNonQuery(System.Data.Common.DbTransaction transaction, string storedProcedureName, params object[] parameterValues);
 
         /// <summary>
         /// Executes a querry.
@@ -51,7 +51,7 @@ namespace QuabeLor.Data
         /// <param name="storedProcedureName">Query to Execute</param>
         /// <param name="parameterValues">Parameters to the querry</param>
         /// <returns>Paramentes modifed</returns>
-        ICalteviaDataReader ExecuteReader(string storedProcedureName, object[] parameterValues);
+        IMioDataReader ExecuteReader(string storedProcedureName, params object[] parameterValues);
 
         /// <summary>
         /// Executes a querry.
@@ -60,7 +60,7 @@ namespace QuabeLor.Data
         /// <param name="storedProcedureName">Query to Execute</param>
         /// <param name="parameterValues">Parameters to the querry</param>
         /// <returns>Paramentes modifed</returns>
-        ICalteviaDataReader ExecuteReader(DbTransaction transaction, string storedProcedureName, object[] parameterValues);
+        IMioDataReader ExecuteReader(DbTransaction transaction, string storedProcedureName, params object[] parameterValues);
 
         /// <summary>
         /// Executes a querry.
@@ -68,7 +68,7 @@ namespace QuabeLor.Data
         /// <param name="storedProcedureName">Query to Execute</param>
         /// <param name="parameterValues">Parameters to the querry</param>
         /// <returns>Paramentes modifed</returns>
-        object ExecuteScalar(string storedProcedureName, object[] parameterValues);
+        object ExecuteScalar(string storedProcedureName, params object[] parameterValues);
 
         /// <summary>
         /// Executes a querry.
@@ -77,7 +77,7 @@ namespace QuabeLor.Data
         /// <param name="storedProcedureName">Query to Execute</param>
         /// <param name="parameterValues">Parameters to the querry</param>
         /// <returns>Paramentes modifed</returns>
-        object ExecuteScalar(DbTransaction transaction, string storedProcedureName, object[] parameterValues);
+        object ExecuteScalar(DbTransaction transaction, string storedProcedureName, params object[] parameterValues);
 
         /// <summary>
         /// Executes a querry.

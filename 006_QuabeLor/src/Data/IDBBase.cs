@@ -43,7 +43,7 @@ namespace QuabeLor.Data
         /// <summary>
         /// Obter a database.
         /// </summary>
-        ICalteviaDatabase CalteviaDatabase { get; }
+        IMioDatabase MioDatabase { get; }
 
         /// <summary>
         /// Obter o nome da componente DB.

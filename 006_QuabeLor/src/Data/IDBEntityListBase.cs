@@ -49,7 +49,7 @@ namespace QuabeLor.Data
         /// </summary>
         /// <typeparam name="J">Tipo dos objectos.</typeparam>
         /// <param name="propertyGetter">Getter da propriedade</param>
-        void Sort<J>(Func<string, J> propertyGetter)
+        void Sort<J>(QuabeLor.Func<string, J> propertyGetter)
       where J : class, IDBEntityBase;
 
         /// <summary>

@@ -5,7 +5,6 @@ namespace QuabeLor.Data
     using QuabeLor.Applications;
     using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
     using Microsoft.Practices.EnterpriseLibrary.Data;
-    using QuabeLor.MioThread;
     using Core.Utils;
     using System.Configuration;
     using Microsoft.Practices.EnterpriseLibrary.Data.Configuration;

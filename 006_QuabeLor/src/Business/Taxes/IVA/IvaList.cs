@@ -1,0 +1,26 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Taxes.IVA
+{
+    /// <summary>
+    /// Lista das taxas de IVA.
+    /// </summary>
+    [Serializable]
+    public class IvaList : tblIvaList<Iva>
+    {
+        public IvaList(Sige3Database database) : base(database)
+        {
+        }
+
+        /// <summary>
+        /// Todas as taxas não apagadas.
+        /// </summary>
+        public static IvaList SelectAll(Sige3Database database)
+        {
+            var list = new IvaList(database);
+            list.SelectAll();
+            return list;
+        }
+    }
+}

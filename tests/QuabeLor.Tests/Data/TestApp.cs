@@ -1,0 +1,47 @@
+using QuabeLor.Applications;
+using QuabeLor.Licences;
+using QuabeLor.Net.Frames;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Tests.Data
+{
+    /// <summary>
+    /// The application the data tests run in (posto and operador for the audit columns and the soft delete). It has no
+    /// licence and is given no connect permission.
+    /// </summary>
+    internal class TestApp : Sige3AppBase
+    {
+        public static TestApp Start()
+        {
+            return (MioApplicationBase.Instance as TestApp) ?? new TestApp();
+        }
+
+        public override string Ppass { get { return ""; } }
+        public override string Name { get { return "QuabeLor.Tests"; } }
+        public override SistemaTipos Sistema { get { return SistemaTipos.SIGE; } }
+        public override int Aplicacao { get { return 0; } }
+        public override string SysID { get { return ""; } }
+        public override int TempoDuplaPassagem { get { return 0; } }
+        public override string NomeRegisto { get { return ""; } }
+
+        public override ConnectConnectionResponse GetConnectPermission(string NomeMaquina, int aplicacaotipo, long operador, long EntidadeID)
+        {
+            return null;
+        }
+
+        public override void GetCloseConnection(string nome)
+        {
+        }
+
+        protected override bool TestAppConfig()
+        {
+            return true;
+        }
+
+        public override string getComputerName(long id) { return ""; }
+        public override string getAplicationName(long id) { return ""; }
+        public override string getOperatorName(long id) { return ""; }
+        public override void SetEntidadeIfNull2() { }
+        public override string GetEntidadeActualIDToStr() { return ""; }
+    }
+}
