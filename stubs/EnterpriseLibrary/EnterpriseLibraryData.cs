@@ -105,6 +105,55 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
             return new MySqlConnection(_connectionString);
         }
 
+        public DbProviderFactory DbProviderFactory
+        {
+            get { return MySqlConnectorFactory.Instance; }
+        }
+
+        public void AddInParameter(DbCommand command, string name, DbType dbType, object value)
+        {
+            var p = command.CreateParameter();
+            p.ParameterName = name;
+            p.DbType = dbType;
+            p.Value = ToDbValue(value);
+            command.Parameters.Add(p);
+        }
+
+        public void SetParameterValue(DbCommand command, string parameterName, object value)
+        {
+            command.Parameters[parameterName].Value = ToDbValue(value);
+        }
+
+        public IDataReader ExecuteReader(DbCommand command)
+        {
+            return Reader(command, null);
+        }
+
+        public IDataReader ExecuteReader(DbCommand command, DbTransaction transaction)
+        {
+            return Reader(command, transaction);
+        }
+
+        public object ExecuteScalar(DbCommand command)
+        {
+            return Run(command, null, c => c.ExecuteScalar(), false);
+        }
+
+        public object ExecuteScalar(DbCommand command, DbTransaction transaction)
+        {
+            return Run(command, transaction, c => c.ExecuteScalar(), false);
+        }
+
+        public int ExecuteNonQuery(DbCommand command)
+        {
+            return Run(command, null, c => c.ExecuteNonQuery(), false);
+        }
+
+        public int ExecuteNonQuery(DbCommand command, DbTransaction transaction)
+        {
+            return Run(command, transaction, c => c.ExecuteNonQuery(), false);
+        }
+
         public DbCommand GetSqlStringCommand(string query)
         {
             return new MySqlCommand(query);

@@ -45,10 +45,9 @@ namespace QuabeLor.Databases
             Npgsql.NpgsqlConnectionStringBuilder conn = Provider.CreateConnectionStringBuilder() as Npgsql.NpgsqlConnectionStringBuilder;
             conn.Host = ServerName;
             conn.Database = Name;
-            conn.UserName = UserName;
-            // Password and Protocol are added by key name instead of through typed properties.
+            conn.Username = UserName;
+            // Password is added by key name instead of through a typed property.
             conn.Add("Password", Password);
-            conn.Add("Protocol",2);
             return conn.ConnectionString;
         }
 

@@ -53,10 +53,10 @@ namespace QuabeLor.Databases
         {
             return Read(Database.ExecuteReader(query));
         }
-        List<Func<DbDataReader, object>> Readers;
+        List<System.Func<DbDataReader, object>> Readers;
         private void MakeReaders()
         {
-            Readers = new List<Func<DbDataReader, object>>();
+            Readers = new List<System.Func<DbDataReader, object>>();
 
             for (int i = 0; i < Propeties.Length; i++)
             {

@@ -2,6 +2,7 @@ using IR.Bases.Data;
 using Microsoft.Practices.EnterpriseLibrary.Common.Configuration;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using QuabeLor.Data.Access.Database;
+using CalteviaMutex = QuabeLor.Data.MioMutex;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,9 +7,9 @@ using reports = QuabeLor.Data.Reports;
 using System.Linq.Expressions;
 
     /// <summary>
-    /// ICaltevia By Ref Obj Proxy
+    /// IMio (ICaltevia) By Ref Obj Proxy
     /// </summary>
-    public interface ICalteviaByRefProxy
+    public interface IMioByRefProxy
     {
         /// <summary>
         /// Gets or sets the instance.

@@ -1,5 +1,3 @@
-using QuabeLor.DataAcess.Database.MysqlCommands;
-using QuabeLor.DataAcess.Database.PgSqlCommands;
 using System;
 
 namespace QuabeLor.DataAcess.Database
