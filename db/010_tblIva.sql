@@ -1,5 +1,9 @@
 -- VAT rates (tblIva): the table and the procedures of tblIva / tblIvaList<T> (006_QuabeLor/src/Data/Sige3/tblIva.cs).
--- Pattern for every tblX: procedure parameters are named p<Column> and come in the order of FillParametersInsert/Update.
+-- Pattern for every tblX: procedure parameters are named p<Column> and come in the order of FillParametersInsert/Update
+-- (a parameter named like a column would shadow it). Column types: long BIGINT, int INT (also `deleted`), bool
+-- TINYINT(1), decimal DECIMAL(18,4), double DOUBLE, string VARCHAR(n) or TEXT, DateTime DATETIME, byte[] LONGBLOB;
+-- references (refX, 0 sent as NULL by SetReference) BIGINT NULL. _Insert ends with SELECT CAST(LAST_INSERT_ID() AS SIGNED)
+-- (a bare LAST_INSERT_ID() comes back unsigned, which DBEntityBase.Insert cannot read).
 CREATE TABLE tblIva (
   IvaID BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   Nome VARCHAR(50) NULL,
