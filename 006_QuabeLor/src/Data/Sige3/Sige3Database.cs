@@ -26,7 +26,12 @@ namespace QuabeLor.Data.Sige3
 
         protected override DBPropertiesProvider<Sige3Database> GetPropertiesProvider(DBBase<Sige3Database> db)
         {
-            return new DBPropertiesProvider<Sige3Database>((Sige3Database)db);
+            return new Sige3PropertiesProvider((Sige3Database)db);
+        }
+
+        public new Sige3PropertiesProvider PropertiesProvider
+        {
+            get { return (Sige3PropertiesProvider)base.PropertiesProvider; }
         }
 
         protected override DBConnectionStringResponse GetConnectionString()
