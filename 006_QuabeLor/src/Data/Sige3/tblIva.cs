@@ -1,6 +1,7 @@
 // Table class of tblIva, and the pattern every QuabeLor.Data.Sige3.tblX follows (copy it for a new table):
 // - One file per table in 006_QuabeLor/src/Data/Sige3/: `tblX.cs` holds `public abstract class tblX : DBEntityBase<Sige3Database>, ItblX`
-//   and `tblXList.cs` holds `public class tblXList<T> : DBEntityListBase<T, Sige3Database>, ItblXList where T : tblX, new()`.
+//   and `tblXList.cs` holds `public class tblXList<T> : DBEntityListBase<T, Sige3Database>, ItblXList where T : tblX, new()`
+//   (ItblXList where that interface exists; tblDistrito/tblDistritoList are the plain case).
 //   The business classes derive from them: `X : tblX` (concrete, GetListInstance, rules) and `XList : tblXList<X>`.
 // - The columns are the properties of the ItblX interface in 006_QuabeLor/src/Business; the key column (XID) is also `ID`.
 //   `int deleted` of ItblX is implemented explicitly over the `Deleteds deleted` of DBEntityBase.
@@ -12,6 +13,8 @@
 //   tblX_InsertTable(insert columns) inserts one row of a list; each finder is tblX_<Finder>(its arguments).
 // - Parameter order = FillParametersInsert/Update order = FillProperties/FillTypes order; PC and USR are set from the
 //   database (posto and operador) when the row is saved; UPD is set by the procedures.
+// - Business classes go in the part and namespace their callers' usings name (here 006, QuabeLor.Business.Taxes.IVA);
+//   single values (Sige3AppBase.Database.PropertiesProvider.X) go in a partial Sige3PropertiesProvider file.
 using System;
 using System.Collections.Generic;
 using QuabeLor.Business;
