@@ -257,6 +257,19 @@ namespace QuabeLor.Multibanco.Interface.p {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum AgendamentoTipos {
+        
+        // the agenda kinds of QuabeLor.Business.Agendas.AgendaTipos (an empty enum cannot be serialized)
+        /// <remarks/>
+        Multibanco,
+        
+        /// <remarks/>
+        Tordelio,
+        
+        /// <remarks/>
+        TR2000,
+        
+        /// <remarks/>
+        RENTAREL,
     }
     
     /// <remarks/>
@@ -264,6 +277,16 @@ namespace QuabeLor.Multibanco.Interface.p {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     public enum TipoFicheirosMB {
+        
+        // the file kinds the service receives (FicheiroRejeicao, FicheiroErros, FicheiroMovimento)
+        /// <remarks/>
+        Rejeicao,
+        
+        /// <remarks/>
+        Erros,
+        
+        /// <remarks/>
+        Movimento,
     }
 }
 
