@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using QuabeLor.Security;
+using QuabeLor.Types.Enums;
+using SecurityNS;
+using Xunit;
+
+namespace QuabeLor.Tests.Security
+{
+    public class SecuritiesTests
+    {
+        class Acao : IProfileAction
+        {
+            public string ActionName { get; set; }
+            public string DisplayName { get { return ActionName; } }
+            public string Description { get { return ActionName; } }
+            public IAction Action { get { return null; } }
+            public bool NoError { get { return true; } }
+            public string ErrorMsg() { return ""; }
+            public bool CanUpdate() { return true; }
+            public bool CanDelete() { return true; }
+        }
+
+        [Fact]
+        public void APathAsksThePermissionCheckForItsActionName()
+        {
+            var pedidos = new List<string>();
+            Securities.CreateAction = nome => new Acao { ActionName = nome };
+            Securities.Verificacao = (tipo, nome) => { pedidos.Add(tipo + " " + nome); return SecurityResult.NewOk(); };
+            try
+            {
+                Assert.True(Securities.CheckSecurity(ActionType.Delete, Securities.QuabeLor.Query.ActionName).Ok);
+                Assert.Equal(new[] { "Delete Query" }, pedidos);
+                Assert.Equal("OcorrenciaLista", Securities.Utilizadores.RegistoOcorrencias.Ocorrencias.OcorrenciaLista.ActionName);
+                // The same action under two groups is one action; after the operator changes it is built again.
+                IProfileAction arvore = Securities.ActionTree;
+                Assert.Same(arvore, Securities.QuabeLor.ActionTree);
+                Securities.VoltarAOperadorPorDefeito();
+                Assert.NotSame(arvore, Securities.ActionTree);
+            }
+            finally
+            {
+                Securities.CreateAction = null;
+                Securities.Verificacao = null;
+            }
+        }
+
+        [Fact]
+        public void WithoutAPermissionCheckEveryActionIsDenied()
+        {
+            SecurityResult r = Securities.CheckSecurity(ActionType.View, "Utilizador");
+            Assert.False(r.Ok);
+            Assert.True(r.IsDisabled);
+            Assert.Throws<System.InvalidOperationException>(() => Securities.Utilizadores.Utilizador);
+        }
+    }
+}
