@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela corAplicacaoKey (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class corAplicacaoKey : DBEntityBase<Sige3Database>, global::QuabeLor.Business.IcorAplicacaoKey
+    {
+        protected corAplicacaoKey()
+        {
+        }
+
+        protected corAplicacaoKey(Sige3Database database) : base(database)
+        {
+        }
+
+        public bool AcessoLivre { get; set; }
+        public long AplicacaoKeyID { get; set; }
+        public int AplicacaoTipo { get; set; }
+        public int Cod { get; set; }
+        public string Nome { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+        int global::QuabeLor.Business.IcorAplicacaoKey.deleted
+        {
+            get { return (int)deleted; }
+            set { deleted = (Deleteds)value; }
+        }
+
+        public override long ID
+        {
+            get { return AplicacaoKeyID; }
+            set { AplicacaoKeyID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            AcessoLivre = dr.GetBoolean(dr.GetOrdinal("AcessoLivre"));
+            AplicacaoKeyID = dr.GetInt64(dr.GetOrdinal("AplicacaoKeyID"));
+            AplicacaoTipo = dr.GetInt32(dr.GetOrdinal("AplicacaoTipo"));
+            Cod = dr.GetInt32(dr.GetOrdinal("Cod"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(AcessoLivre);
+            Parameters.Add(AplicacaoTipo);
+            Parameters.Add(Cod);
+            Parameters.Add(Nome);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(AplicacaoKeyID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "AcessoLivre", "AplicacaoTipo", "Cod", "Nome", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(bool), typeof(int), typeof(int), typeof(string), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela corAplicacaoKeyExcept (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class corAplicacaoKeyExcept : DBEntityBase<Sige3Database>, global::QuabeLor.Business.IcorAplicacaoKeyExcept
+    {
+        protected corAplicacaoKeyExcept()
+        {
+        }
+
+        protected corAplicacaoKeyExcept(Sige3Database database) : base(database)
+        {
+        }
+
+        public long AplicacaoKeyExceptID { get; set; }
+        public string Chave { get; set; }
+        public long PC { get; set; }
+        public long refOperador { get; set; }
+        public long refPosto { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+        int global::QuabeLor.Business.IcorAplicacaoKeyExcept.deleted
+        {
+            get { return (int)deleted; }
+            set { deleted = (Deleteds)value; }
+        }
+
+        public override long ID
+        {
+            get { return AplicacaoKeyExceptID; }
+            set { AplicacaoKeyExceptID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            AplicacaoKeyExceptID = dr.GetInt64(dr.GetOrdinal("AplicacaoKeyExceptID"));
+            Chave = dr.IsDBNull(dr.GetOrdinal("Chave")) ? null : dr.GetString(dr.GetOrdinal("Chave"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            refOperador = dr.GetInt64(dr.GetOrdinal("refOperador"));
+            refPosto = dr.GetInt64(dr.GetOrdinal("refPosto"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(Chave);
+            Parameters.Add(PC);
+            Parameters.Add(refOperador);
+            Parameters.Add(refPosto);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(AplicacaoKeyExceptID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "Chave", "PC", "refOperador", "refPosto", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return ID.ToString(); }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}

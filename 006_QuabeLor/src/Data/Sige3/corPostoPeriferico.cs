@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela corPostoPeriferico (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class corPostoPeriferico : DBEntityBase<Sige3Database>, global::QuabeLor.Business.IcorPostoPeriferico
+    {
+        protected corPostoPeriferico()
+        {
+        }
+
+        protected corPostoPeriferico(Sige3Database database) : base(database)
+        {
+        }
+
+        public long PC { get; set; }
+        public long PostoPerifericoID { get; set; }
+        public long refPosto { get; set; }
+        public long refPostoHardware { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+        int global::QuabeLor.Business.IcorPostoPeriferico.deleted
+        {
+            get { return (int)deleted; }
+            set { deleted = (Deleteds)value; }
+        }
+
+        public override long ID
+        {
+            get { return PostoPerifericoID; }
+            set { PostoPerifericoID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            PostoPerifericoID = dr.GetInt64(dr.GetOrdinal("PostoPerifericoID"));
+            refPosto = dr.GetInt64(dr.GetOrdinal("refPosto"));
+            refPostoHardware = dr.GetInt64(dr.GetOrdinal("refPostoHardware"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(PC);
+            Parameters.Add(refPosto);
+            Parameters.Add(refPostoHardware);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(PostoPerifericoID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "PC", "refPosto", "refPostoHardware", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return ID.ToString(); }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}

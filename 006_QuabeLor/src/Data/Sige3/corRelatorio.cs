@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela corRelatorio (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class corRelatorio : DBEntityBase<Sige3Database>, global::QuabeLor.Business.IcorRelatorio
+    {
+        protected corRelatorio()
+        {
+        }
+
+        protected corRelatorio(Sige3Database database) : base(database)
+        {
+        }
+
+        public override long ID { get; set; }
+        public string Nome { get; set; }
+        public string NomeInterno { get; set; }
+        public int Ordem { get; set; }
+        public long PC { get; set; }
+        public long refRelatorioGrupoID { get; set; }
+        public long ReportNumber { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+        int global::QuabeLor.Business.IcorRelatorio.deleted
+        {
+            get { return (int)deleted; }
+            set { deleted = (Deleteds)value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            ID = dr.GetInt64(dr.GetOrdinal("ID"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            NomeInterno = dr.IsDBNull(dr.GetOrdinal("NomeInterno")) ? null : dr.GetString(dr.GetOrdinal("NomeInterno"));
+            Ordem = dr.GetInt32(dr.GetOrdinal("Ordem"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            refRelatorioGrupoID = dr.GetInt64(dr.GetOrdinal("refRelatorioGrupoID"));
+            ReportNumber = dr.GetInt64(dr.GetOrdinal("ReportNumber"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(Nome);
+            Parameters.Add(NomeInterno);
+            Parameters.Add(Ordem);
+            Parameters.Add(PC);
+            Parameters.Add(refRelatorioGrupoID);
+            Parameters.Add(ReportNumber);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(ID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "Nome", "NomeInterno", "Ordem", "PC", "refRelatorioGrupoID", "ReportNumber", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(int), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}

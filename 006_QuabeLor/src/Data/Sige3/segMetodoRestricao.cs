@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela segMetodoRestricao (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class segMetodoRestricao : DBEntityBase<Sige3Database>, global::QuabeLor.Business.Seguranca.IsegMetodoRestricao
+    {
+        protected segMetodoRestricao()
+        {
+        }
+
+        protected segMetodoRestricao(Sige3Database database) : base(database)
+        {
+        }
+
+        public override long ID { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public long refUtilizador { get; set; }
+        public long refPerfil { get; set; }
+        public int TipoAtribuido { get; set; }
+        public int Valor { get; set; }
+        public override Deleteds deleted { get; set; }
+        public int Deleted
+        {
+            get { return (int)deleted; }
+            set { deleted = (Deleteds)value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            ID = dr.GetInt64(dr.GetOrdinal("ID"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
+            refPerfil = dr.GetInt64(dr.GetOrdinal("refPerfil"));
+            TipoAtribuido = dr.GetInt32(dr.GetOrdinal("TipoAtribuido"));
+            Valor = dr.GetInt32(dr.GetOrdinal("Valor"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add(refUtilizador);
+            Parameters.Add(refPerfil);
+            Parameters.Add(TipoAtribuido);
+            Parameters.Add(Valor);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(ID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "PC", "USR", "refUtilizador", "refPerfil", "TipoAtribuido", "Valor", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(int), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return ID.ToString(); }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}

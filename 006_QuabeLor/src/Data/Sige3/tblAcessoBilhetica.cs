@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblAcessoBilhetica (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblAcessoBilhetica : DBEntityBase<Sige3Database>, global::QuabeLor.Business.ItblAcessoBilhetica
+    {
+        protected tblAcessoBilhetica()
+        {
+        }
+
+        protected tblAcessoBilhetica(Sige3Database database) : base(database)
+        {
+        }
+
+        public override long ID { get; set; }
+        public long PC { get; set; }
+        public long refCartao { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+        int global::QuabeLor.Business.ItblAcessoBilhetica.deleted
+        {
+            get { return (int)deleted; }
+            set { deleted = (Deleteds)value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            ID = dr.GetInt64(dr.GetOrdinal("ID"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            refCartao = dr.GetInt64(dr.GetOrdinal("refCartao"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(PC);
+            Parameters.Add(refCartao);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(ID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "PC", "refCartao", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return ID.ToString(); }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblAcessoPonto (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblAcessoPonto : DBEntityBase<Sige3Database>, global::QuabeLor.Business.ItblAcessoPonto
+    {
+        protected tblAcessoPonto()
+        {
+        }
+
+        protected tblAcessoPonto(Sige3Database database) : base(database)
+        {
+        }
+
+        public long AcessoPontoID { get; set; }
+        public string Nome { get; set; }
+        public long PC { get; set; }
+        public long refAcessoLocal { get; set; }
+        public long refAcessoRegraTimeProfile { get; set; }
+        public int Tipo { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+        int global::QuabeLor.Business.ItblAcessoPonto.deleted
+        {
+            get { return (int)deleted; }
+            set { deleted = (Deleteds)value; }
+        }
+
+        public override long ID
+        {
+            get { return AcessoPontoID; }
+            set { AcessoPontoID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            AcessoPontoID = dr.GetInt64(dr.GetOrdinal("AcessoPontoID"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            refAcessoLocal = dr.GetInt64(dr.GetOrdinal("refAcessoLocal"));
+            refAcessoRegraTimeProfile = dr.GetInt64(dr.GetOrdinal("refAcessoRegraTimeProfile"));
+            Tipo = dr.GetInt32(dr.GetOrdinal("Tipo"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(Nome);
+            Parameters.Add(PC);
+            Parameters.Add(refAcessoLocal);
+            Parameters.Add(refAcessoRegraTimeProfile);
+            Parameters.Add(Tipo);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(AcessoPontoID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "Nome", "PC", "refAcessoLocal", "refAcessoRegraTimeProfile", "Tipo", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Lista de tblBusPeriodo (procedimentos tblBusPeriodo_SelectAll, ...; ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public class tblBusPeriodoList<T> : DBEntityListBase<T, Sige3Database>, global::QuabeLor.Business.Autocarros.Data.ItblBusPeriodoList where T : tblBusPeriodo, new()
+    {
+        public tblBusPeriodoList(Sige3Database database) : base(database)
+        {
+        }
+
+        protected override T CreateItem(Sige3Database database)
+        {
+            T item = new T();
+            item.CreateDatabase(database);
+            return item;
+        }
+
+        public void SelectAll()
+        {
+            LoadFromSP("tblBusPeriodo_SelectAll");
+        }
+
+        public void SelectByPasse(ItblBusPasse passe)
+        {
+            LoadFromSP("tblBusPeriodo_SelectByPasse", passe);
+        }
+    }
+}

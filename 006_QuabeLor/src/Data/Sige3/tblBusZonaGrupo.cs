@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblBusZonaGrupo (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblBusZonaGrupo : DBEntityBase<Sige3Database>, global::QuabeLor.Business.Autocarros.Data.ItblBusZonaGrupo
+    {
+        protected tblBusZonaGrupo()
+        {
+        }
+
+        protected tblBusZonaGrupo(Sige3Database database) : base(database)
+        {
+        }
+
+        public override long ID { get; set; }
+        public string Nome { get; set; }
+        public decimal PrecoComparticipado { get; set; }
+        public decimal PrecoEscola { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            ID = dr.GetInt64(dr.GetOrdinal("ID"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            PrecoComparticipado = dr.GetDecimal(dr.GetOrdinal("PrecoComparticipado"));
+            PrecoEscola = dr.GetDecimal(dr.GetOrdinal("PrecoEscola"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            Parameters.Add(Nome);
+            Parameters.Add(PrecoComparticipado);
+            Parameters.Add(PrecoEscola);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(ID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "Nome", "PrecoComparticipado", "PrecoEscola", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(string), typeof(decimal), typeof(decimal), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,58 @@
+-- tblProduto: table and procedures (see 006_QuabeLor/src/Data/Sige3/tblIva.cs for the pattern)
+CREATE TABLE tblProduto (
+  `IsComposto` TINYINT(1) NOT NULL DEFAULT 0,
+  `Codigo` TEXT NULL,
+  `ControlaStock` TINYINT(1) NOT NULL DEFAULT 0,
+  `Descricao` TEXT NULL,
+  `DescricaoCompleta` TEXT NULL,
+  `IRS` TINYINT(1) NOT NULL DEFAULT 0,
+  `IvaIncluido` TINYINT(1) NOT NULL DEFAULT 0,
+  `PC` BIGINT NOT NULL DEFAULT 0,
+  `PodeVender` TINYINT(1) NOT NULL DEFAULT 0,
+  `PrecoBase` DECIMAL(19,4) NOT NULL DEFAULT 0,
+  `ProdutoID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `refIva` BIGINT NOT NULL DEFAULT 0,
+  `refProdutoPlanoProfile` BIGINT NOT NULL DEFAULT 0,
+  `Tipo` INT NOT NULL DEFAULT 0,
+  `Unidade` TEXT NULL,
+  `UPD` DATETIME(3) NOT NULL DEFAULT CURRENT_TIMESTAMP(3) ON UPDATE CURRENT_TIMESTAMP(3),
+  `USR` BIGINT NOT NULL DEFAULT 0,
+  `PrecoMedioCusto` DECIMAL(19,4) NOT NULL DEFAULT 0,
+  `Cor` INT NOT NULL DEFAULT 0,
+  `CustoTipo` INT NOT NULL DEFAULT 0,
+  `EAN` TEXT NULL,
+  `EAN2` TEXT NULL,
+  `ExternalID` TEXT NULL,
+  `Finalistas` TINYINT(1) NOT NULL DEFAULT 0,
+  `NomeLivre` TINYINT(1) NOT NULL DEFAULT 0,
+  `PrecoSubsidio` DECIMAL(19,4) NOT NULL DEFAULT 0,
+  `PrecoVariavel` TINYINT(1) NOT NULL DEFAULT 0,
+  `refImagem` BIGINT NOT NULL DEFAULT 0,
+  `refVector` BIGINT NOT NULL DEFAULT 0,
+  `Sub_Active` TINYINT(1) NOT NULL DEFAULT 0,
+  `Sub_refProdutoPlanoProfile` BIGINT NOT NULL DEFAULT 0,
+  `SubLivro_Active` TINYINT(1) NOT NULL DEFAULT 0,
+  `SubLivro_Preco` DECIMAL(19,4) NOT NULL DEFAULT 0,
+  `SubLivro_refProdutoPlanoProfile` BIGINT NOT NULL DEFAULT 0,
+  `SubLivro_Totalidade` TINYINT(1) NOT NULL DEFAULT 0,
+  `SubsidioTotal` INT NOT NULL DEFAULT 0,
+  `Viagens` INT NOT NULL DEFAULT 0,
+  `ViagensTipo` INT NOT NULL DEFAULT 0,
+  `LimiteDiario` TINYINT(1) NOT NULL DEFAULT 0,
+  `StockMinimo` DOUBLE NOT NULL DEFAULT 0,
+  `IsSuplemento` TINYINT(1) NOT NULL DEFAULT 0,
+  `refFamilia` BIGINT NOT NULL DEFAULT 0,
+  `deleted` INT NOT NULL DEFAULT 0
+);
+DELIMITER //
+CREATE PROCEDURE tblProduto_Select(IN p_ID BIGINT) SELECT * FROM tblProduto WHERE `ProdutoID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblProduto_SelectIncludingDeleteds(IN p_ID BIGINT) SELECT * FROM tblProduto WHERE `ProdutoID` = p_ID //
+CREATE PROCEDURE tblProduto_SelectAll() SELECT * FROM tblProduto WHERE deleted = 0 //
+CREATE PROCEDURE tblProduto_SelectAllIncludingDeleteds() SELECT * FROM tblProduto //
+CREATE PROCEDURE tblProduto_GetUpdates(IN p_UPD DATETIME(3)) SELECT * FROM tblProduto WHERE UPD > p_UPD //
+CREATE PROCEDURE tblProduto_Insert(IN p_IsComposto TINYINT(1), IN p_Codigo TEXT, IN p_ControlaStock TINYINT(1), IN p_Descricao TEXT, IN p_DescricaoCompleta TEXT, IN p_IRS TINYINT(1), IN p_IvaIncluido TINYINT(1), IN p_PC BIGINT, IN p_PodeVender TINYINT(1), IN p_PrecoBase DECIMAL(19,4), IN p_refIva BIGINT, IN p_refProdutoPlanoProfile BIGINT, IN p_Tipo INT, IN p_Unidade TEXT, IN p_USR BIGINT, IN p_PrecoMedioCusto DECIMAL(19,4), IN p_Cor INT, IN p_CustoTipo INT, IN p_EAN TEXT, IN p_EAN2 TEXT, IN p_ExternalID TEXT, IN p_Finalistas TINYINT(1), IN p_NomeLivre TINYINT(1), IN p_PrecoSubsidio DECIMAL(19,4), IN p_PrecoVariavel TINYINT(1), IN p_refImagem BIGINT, IN p_refVector BIGINT, IN p_Sub_Active TINYINT(1), IN p_Sub_refProdutoPlanoProfile BIGINT, IN p_SubLivro_Active TINYINT(1), IN p_SubLivro_Preco DECIMAL(19,4), IN p_SubLivro_refProdutoPlanoProfile BIGINT, IN p_SubLivro_Totalidade TINYINT(1), IN p_SubsidioTotal INT, IN p_Viagens INT, IN p_ViagensTipo INT, IN p_LimiteDiario TINYINT(1), IN p_StockMinimo DOUBLE, IN p_IsSuplemento TINYINT(1), IN p_refFamilia BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblProduto (`IsComposto`, `Codigo`, `ControlaStock`, `Descricao`, `DescricaoCompleta`, `IRS`, `IvaIncluido`, `PC`, `PodeVender`, `PrecoBase`, `refIva`, `refProdutoPlanoProfile`, `Tipo`, `Unidade`, `USR`, `PrecoMedioCusto`, `Cor`, `CustoTipo`, `EAN`, `EAN2`, `ExternalID`, `Finalistas`, `NomeLivre`, `PrecoSubsidio`, `PrecoVariavel`, `refImagem`, `refVector`, `Sub_Active`, `Sub_refProdutoPlanoProfile`, `SubLivro_Active`, `SubLivro_Preco`, `SubLivro_refProdutoPlanoProfile`, `SubLivro_Totalidade`, `SubsidioTotal`, `Viagens`, `ViagensTipo`, `LimiteDiario`, `StockMinimo`, `IsSuplemento`, `refFamilia`, `deleted`) VALUES (p_IsComposto, p_Codigo, p_ControlaStock, p_Descricao, p_DescricaoCompleta, p_IRS, p_IvaIncluido, p_PC, p_PodeVender, p_PrecoBase, p_refIva, p_refProdutoPlanoProfile, p_Tipo, p_Unidade, p_USR, p_PrecoMedioCusto, p_Cor, p_CustoTipo, p_EAN, p_EAN2, p_ExternalID, p_Finalistas, p_NomeLivre, p_PrecoSubsidio, p_PrecoVariavel, p_refImagem, p_refVector, p_Sub_Active, p_Sub_refProdutoPlanoProfile, p_SubLivro_Active, p_SubLivro_Preco, p_SubLivro_refProdutoPlanoProfile, p_SubLivro_Totalidade, p_SubsidioTotal, p_Viagens, p_ViagensTipo, p_LimiteDiario, p_StockMinimo, p_IsSuplemento, p_refFamilia, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblProduto_InsertTable(IN p_IsComposto TINYINT(1), IN p_Codigo TEXT, IN p_ControlaStock TINYINT(1), IN p_Descricao TEXT, IN p_DescricaoCompleta TEXT, IN p_IRS TINYINT(1), IN p_IvaIncluido TINYINT(1), IN p_PC BIGINT, IN p_PodeVender TINYINT(1), IN p_PrecoBase DECIMAL(19,4), IN p_refIva BIGINT, IN p_refProdutoPlanoProfile BIGINT, IN p_Tipo INT, IN p_Unidade TEXT, IN p_USR BIGINT, IN p_PrecoMedioCusto DECIMAL(19,4), IN p_Cor INT, IN p_CustoTipo INT, IN p_EAN TEXT, IN p_EAN2 TEXT, IN p_ExternalID TEXT, IN p_Finalistas TINYINT(1), IN p_NomeLivre TINYINT(1), IN p_PrecoSubsidio DECIMAL(19,4), IN p_PrecoVariavel TINYINT(1), IN p_refImagem BIGINT, IN p_refVector BIGINT, IN p_Sub_Active TINYINT(1), IN p_Sub_refProdutoPlanoProfile BIGINT, IN p_SubLivro_Active TINYINT(1), IN p_SubLivro_Preco DECIMAL(19,4), IN p_SubLivro_refProdutoPlanoProfile BIGINT, IN p_SubLivro_Totalidade TINYINT(1), IN p_SubsidioTotal INT, IN p_Viagens INT, IN p_ViagensTipo INT, IN p_LimiteDiario TINYINT(1), IN p_StockMinimo DOUBLE, IN p_IsSuplemento TINYINT(1), IN p_refFamilia BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblProduto (`IsComposto`, `Codigo`, `ControlaStock`, `Descricao`, `DescricaoCompleta`, `IRS`, `IvaIncluido`, `PC`, `PodeVender`, `PrecoBase`, `refIva`, `refProdutoPlanoProfile`, `Tipo`, `Unidade`, `USR`, `PrecoMedioCusto`, `Cor`, `CustoTipo`, `EAN`, `EAN2`, `ExternalID`, `Finalistas`, `NomeLivre`, `PrecoSubsidio`, `PrecoVariavel`, `refImagem`, `refVector`, `Sub_Active`, `Sub_refProdutoPlanoProfile`, `SubLivro_Active`, `SubLivro_Preco`, `SubLivro_refProdutoPlanoProfile`, `SubLivro_Totalidade`, `SubsidioTotal`, `Viagens`, `ViagensTipo`, `LimiteDiario`, `StockMinimo`, `IsSuplemento`, `refFamilia`, `deleted`) VALUES (p_IsComposto, p_Codigo, p_ControlaStock, p_Descricao, p_DescricaoCompleta, p_IRS, p_IvaIncluido, p_PC, p_PodeVender, p_PrecoBase, p_refIva, p_refProdutoPlanoProfile, p_Tipo, p_Unidade, p_USR, p_PrecoMedioCusto, p_Cor, p_CustoTipo, p_EAN, p_EAN2, p_ExternalID, p_Finalistas, p_NomeLivre, p_PrecoSubsidio, p_PrecoVariavel, p_refImagem, p_refVector, p_Sub_Active, p_Sub_refProdutoPlanoProfile, p_SubLivro_Active, p_SubLivro_Preco, p_SubLivro_refProdutoPlanoProfile, p_SubLivro_Totalidade, p_SubsidioTotal, p_Viagens, p_ViagensTipo, p_LimiteDiario, p_StockMinimo, p_IsSuplemento, p_refFamilia, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblProduto_Update(IN p_ID BIGINT, IN p_IsComposto TINYINT(1), IN p_Codigo TEXT, IN p_ControlaStock TINYINT(1), IN p_Descricao TEXT, IN p_DescricaoCompleta TEXT, IN p_IRS TINYINT(1), IN p_IvaIncluido TINYINT(1), IN p_PC BIGINT, IN p_PodeVender TINYINT(1), IN p_PrecoBase DECIMAL(19,4), IN p_refIva BIGINT, IN p_refProdutoPlanoProfile BIGINT, IN p_Tipo INT, IN p_Unidade TEXT, IN p_USR BIGINT, IN p_PrecoMedioCusto DECIMAL(19,4), IN p_Cor INT, IN p_CustoTipo INT, IN p_EAN TEXT, IN p_EAN2 TEXT, IN p_ExternalID TEXT, IN p_Finalistas TINYINT(1), IN p_NomeLivre TINYINT(1), IN p_PrecoSubsidio DECIMAL(19,4), IN p_PrecoVariavel TINYINT(1), IN p_refImagem BIGINT, IN p_refVector BIGINT, IN p_Sub_Active TINYINT(1), IN p_Sub_refProdutoPlanoProfile BIGINT, IN p_SubLivro_Active TINYINT(1), IN p_SubLivro_Preco DECIMAL(19,4), IN p_SubLivro_refProdutoPlanoProfile BIGINT, IN p_SubLivro_Totalidade TINYINT(1), IN p_SubsidioTotal INT, IN p_Viagens INT, IN p_ViagensTipo INT, IN p_LimiteDiario TINYINT(1), IN p_StockMinimo DOUBLE, IN p_IsSuplemento TINYINT(1), IN p_refFamilia BIGINT, IN p_deleted INT) UPDATE tblProduto SET `IsComposto` = p_IsComposto, `Codigo` = p_Codigo, `ControlaStock` = p_ControlaStock, `Descricao` = p_Descricao, `DescricaoCompleta` = p_DescricaoCompleta, `IRS` = p_IRS, `IvaIncluido` = p_IvaIncluido, `PC` = p_PC, `PodeVender` = p_PodeVender, `PrecoBase` = p_PrecoBase, `refIva` = p_refIva, `refProdutoPlanoProfile` = p_refProdutoPlanoProfile, `Tipo` = p_Tipo, `Unidade` = p_Unidade, `USR` = p_USR, `PrecoMedioCusto` = p_PrecoMedioCusto, `Cor` = p_Cor, `CustoTipo` = p_CustoTipo, `EAN` = p_EAN, `EAN2` = p_EAN2, `ExternalID` = p_ExternalID, `Finalistas` = p_Finalistas, `NomeLivre` = p_NomeLivre, `PrecoSubsidio` = p_PrecoSubsidio, `PrecoVariavel` = p_PrecoVariavel, `refImagem` = p_refImagem, `refVector` = p_refVector, `Sub_Active` = p_Sub_Active, `Sub_refProdutoPlanoProfile` = p_Sub_refProdutoPlanoProfile, `SubLivro_Active` = p_SubLivro_Active, `SubLivro_Preco` = p_SubLivro_Preco, `SubLivro_refProdutoPlanoProfile` = p_SubLivro_refProdutoPlanoProfile, `SubLivro_Totalidade` = p_SubLivro_Totalidade, `SubsidioTotal` = p_SubsidioTotal, `Viagens` = p_Viagens, `ViagensTipo` = p_ViagensTipo, `LimiteDiario` = p_LimiteDiario, `StockMinimo` = p_StockMinimo, `IsSuplemento` = p_IsSuplemento, `refFamilia` = p_refFamilia, `deleted` = p_deleted WHERE `ProdutoID` = p_ID //
+CREATE PROCEDURE tblProduto_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblProduto SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ProdutoID` = p_ID //
+CREATE PROCEDURE tblProduto_Purge(IN p_ID BIGINT) DELETE FROM tblProduto WHERE `ProdutoID` = p_ID //
+DELIMITER ;

@@ -1,0 +1,24 @@
+-- tblTipoDocumentoSerie: table and procedures (see 006_QuabeLor/src/Data/Sige3/tblIva.cs for the pattern)
+CREATE TABLE tblTipoDocumentoSerie (
+  `Codigo` TEXT NULL,
+  `Nome` TEXT NULL,
+  `PC` BIGINT NOT NULL DEFAULT 0,
+  `refTipoDocumento` BIGINT NOT NULL DEFAULT 0,
+  `Sigla` TEXT NULL,
+  `TipoDocumentoSerieID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `deleted` INT NOT NULL DEFAULT 0
+);
+DELIMITER //
+CREATE PROCEDURE tblTipoDocumentoSerie_Select(IN p_ID BIGINT) SELECT * FROM tblTipoDocumentoSerie WHERE `TipoDocumentoSerieID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblTipoDocumentoSerie_SelectIncludingDeleteds(IN p_ID BIGINT) SELECT * FROM tblTipoDocumentoSerie WHERE `TipoDocumentoSerieID` = p_ID //
+CREATE PROCEDURE tblTipoDocumentoSerie_SelectAll() SELECT * FROM tblTipoDocumentoSerie WHERE deleted = 0 //
+CREATE PROCEDURE tblTipoDocumentoSerie_SelectAllIncludingDeleteds() SELECT * FROM tblTipoDocumentoSerie //
+CREATE PROCEDURE tblTipoDocumentoSerie_GetUpdates(IN p_UPD DATETIME(3)) SELECT * FROM tblTipoDocumentoSerie WHERE 1 = 1 //
+CREATE PROCEDURE tblTipoDocumentoSerie_Insert(IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_refTipoDocumento BIGINT, IN p_Sigla TEXT, IN p_deleted INT) BEGIN INSERT INTO tblTipoDocumentoSerie (`Codigo`, `Nome`, `PC`, `refTipoDocumento`, `Sigla`, `deleted`) VALUES (p_Codigo, p_Nome, p_PC, p_refTipoDocumento, p_Sigla, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblTipoDocumentoSerie_InsertTable(IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_refTipoDocumento BIGINT, IN p_Sigla TEXT, IN p_deleted INT) BEGIN INSERT INTO tblTipoDocumentoSerie (`Codigo`, `Nome`, `PC`, `refTipoDocumento`, `Sigla`, `deleted`) VALUES (p_Codigo, p_Nome, p_PC, p_refTipoDocumento, p_Sigla, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblTipoDocumentoSerie_Update(IN p_ID BIGINT, IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_refTipoDocumento BIGINT, IN p_Sigla TEXT, IN p_deleted INT) UPDATE tblTipoDocumentoSerie SET `Codigo` = p_Codigo, `Nome` = p_Nome, `PC` = p_PC, `refTipoDocumento` = p_refTipoDocumento, `Sigla` = p_Sigla, `deleted` = p_deleted WHERE `TipoDocumentoSerieID` = p_ID //
+CREATE PROCEDURE tblTipoDocumentoSerie_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblTipoDocumentoSerie SET deleted = 1, `PC` = p_PC WHERE `TipoDocumentoSerieID` = p_ID //
+CREATE PROCEDURE tblTipoDocumentoSerie_Purge(IN p_ID BIGINT) DELETE FROM tblTipoDocumentoSerie WHERE `TipoDocumentoSerieID` = p_ID //
+CREATE PROCEDURE tblTipoDocumentoSerie_SelectRowByCodigo(IN p_Codigo TEXT) SELECT * FROM tblTipoDocumentoSerie WHERE `Codigo` = p_Codigo AND deleted = 0 //
+CREATE PROCEDURE tblTipoDocumentoSerie_SelectRowByTipoDocumento(IN p_TipoDocumento BIGINT) SELECT * FROM tblTipoDocumentoSerie WHERE `refTipoDocumento` = p_TipoDocumento AND deleted = 0 //
+DELIMITER ;

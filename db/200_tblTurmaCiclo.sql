@@ -1,0 +1,18 @@
+-- tblTurmaCiclo: table and procedures (see 006_QuabeLor/src/Data/Sige3/tblIva.cs for the pattern)
+CREATE TABLE tblTurmaCiclo (
+  `TurmaCicloID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `Nome` TEXT NULL,
+  `deleted` INT NOT NULL DEFAULT 0
+);
+DELIMITER //
+CREATE PROCEDURE tblTurmaCiclo_Select(IN p_ID BIGINT) SELECT * FROM tblTurmaCiclo WHERE `TurmaCicloID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblTurmaCiclo_SelectIncludingDeleteds(IN p_ID BIGINT) SELECT * FROM tblTurmaCiclo WHERE `TurmaCicloID` = p_ID //
+CREATE PROCEDURE tblTurmaCiclo_SelectAll() SELECT * FROM tblTurmaCiclo WHERE deleted = 0 //
+CREATE PROCEDURE tblTurmaCiclo_SelectAllIncludingDeleteds() SELECT * FROM tblTurmaCiclo //
+CREATE PROCEDURE tblTurmaCiclo_GetUpdates(IN p_UPD DATETIME(3)) SELECT * FROM tblTurmaCiclo WHERE 1 = 1 //
+CREATE PROCEDURE tblTurmaCiclo_Insert(IN p_Nome TEXT, IN p_deleted INT) BEGIN INSERT INTO tblTurmaCiclo (`Nome`, `deleted`) VALUES (p_Nome, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblTurmaCiclo_InsertTable(IN p_Nome TEXT, IN p_deleted INT) BEGIN INSERT INTO tblTurmaCiclo (`Nome`, `deleted`) VALUES (p_Nome, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblTurmaCiclo_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_deleted INT) UPDATE tblTurmaCiclo SET `Nome` = p_Nome, `deleted` = p_deleted WHERE `TurmaCicloID` = p_ID //
+CREATE PROCEDURE tblTurmaCiclo_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblTurmaCiclo SET deleted = 1 WHERE `TurmaCicloID` = p_ID //
+CREATE PROCEDURE tblTurmaCiclo_Purge(IN p_ID BIGINT) DELETE FROM tblTurmaCiclo WHERE `TurmaCicloID` = p_ID //
+DELIMITER ;

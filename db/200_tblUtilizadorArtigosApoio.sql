@@ -1,0 +1,25 @@
+-- tblUtilizadorArtigosApoio: table and procedures (see 006_QuabeLor/src/Data/Sige3/tblIva.cs for the pattern)
+CREATE TABLE tblUtilizadorArtigosApoio (
+  `UtilizadorArtigosApoioID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `Preco` DECIMAL(19,4) NOT NULL DEFAULT 0,
+  `PrecoProduto` TINYINT(1) NOT NULL DEFAULT 0,
+  `refProduto` BIGINT NOT NULL DEFAULT 0,
+  `Inicio` DATETIME(3) NOT NULL DEFAULT '1900-01-01',
+  `Fim` DATETIME(3) NOT NULL DEFAULT '1900-01-01',
+  `FimActive` TINYINT(1) NOT NULL DEFAULT 0,
+  `Quant` DOUBLE NOT NULL DEFAULT 0,
+  `Periodicidade` INT NOT NULL DEFAULT 0,
+  `deleted` INT NOT NULL DEFAULT 0
+);
+DELIMITER //
+CREATE PROCEDURE tblUtilizadorArtigosApoio_Select(IN p_ID BIGINT) SELECT * FROM tblUtilizadorArtigosApoio WHERE `UtilizadorArtigosApoioID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblUtilizadorArtigosApoio_SelectIncludingDeleteds(IN p_ID BIGINT) SELECT * FROM tblUtilizadorArtigosApoio WHERE `UtilizadorArtigosApoioID` = p_ID //
+CREATE PROCEDURE tblUtilizadorArtigosApoio_SelectAll() SELECT * FROM tblUtilizadorArtigosApoio WHERE deleted = 0 //
+CREATE PROCEDURE tblUtilizadorArtigosApoio_SelectAllIncludingDeleteds() SELECT * FROM tblUtilizadorArtigosApoio //
+CREATE PROCEDURE tblUtilizadorArtigosApoio_GetUpdates(IN p_UPD DATETIME(3)) SELECT * FROM tblUtilizadorArtigosApoio WHERE 1 = 1 //
+CREATE PROCEDURE tblUtilizadorArtigosApoio_Insert(IN p_Preco DECIMAL(19,4), IN p_PrecoProduto TINYINT(1), IN p_refProduto BIGINT, IN p_Inicio DATETIME(3), IN p_Fim DATETIME(3), IN p_FimActive TINYINT(1), IN p_Quant DOUBLE, IN p_Periodicidade INT, IN p_deleted INT) BEGIN INSERT INTO tblUtilizadorArtigosApoio (`Preco`, `PrecoProduto`, `refProduto`, `Inicio`, `Fim`, `FimActive`, `Quant`, `Periodicidade`, `deleted`) VALUES (p_Preco, p_PrecoProduto, p_refProduto, p_Inicio, p_Fim, p_FimActive, p_Quant, p_Periodicidade, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblUtilizadorArtigosApoio_InsertTable(IN p_Preco DECIMAL(19,4), IN p_PrecoProduto TINYINT(1), IN p_refProduto BIGINT, IN p_Inicio DATETIME(3), IN p_Fim DATETIME(3), IN p_FimActive TINYINT(1), IN p_Quant DOUBLE, IN p_Periodicidade INT, IN p_deleted INT) BEGIN INSERT INTO tblUtilizadorArtigosApoio (`Preco`, `PrecoProduto`, `refProduto`, `Inicio`, `Fim`, `FimActive`, `Quant`, `Periodicidade`, `deleted`) VALUES (p_Preco, p_PrecoProduto, p_refProduto, p_Inicio, p_Fim, p_FimActive, p_Quant, p_Periodicidade, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblUtilizadorArtigosApoio_Update(IN p_ID BIGINT, IN p_Preco DECIMAL(19,4), IN p_PrecoProduto TINYINT(1), IN p_refProduto BIGINT, IN p_Inicio DATETIME(3), IN p_Fim DATETIME(3), IN p_FimActive TINYINT(1), IN p_Quant DOUBLE, IN p_Periodicidade INT, IN p_deleted INT) UPDATE tblUtilizadorArtigosApoio SET `Preco` = p_Preco, `PrecoProduto` = p_PrecoProduto, `refProduto` = p_refProduto, `Inicio` = p_Inicio, `Fim` = p_Fim, `FimActive` = p_FimActive, `Quant` = p_Quant, `Periodicidade` = p_Periodicidade, `deleted` = p_deleted WHERE `UtilizadorArtigosApoioID` = p_ID //
+CREATE PROCEDURE tblUtilizadorArtigosApoio_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblUtilizadorArtigosApoio SET deleted = 1 WHERE `UtilizadorArtigosApoioID` = p_ID //
+CREATE PROCEDURE tblUtilizadorArtigosApoio_Purge(IN p_ID BIGINT) DELETE FROM tblUtilizadorArtigosApoio WHERE `UtilizadorArtigosApoioID` = p_ID //
+DELIMITER ;
