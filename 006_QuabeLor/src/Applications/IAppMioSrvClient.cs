@@ -1,6 +1,5 @@
 using QuabeLor.Net.MicroServer;
 using QuabeLor.Net.Frames;
-using QuabeLor.Net.MicroBroadcast;
 using System.Windows.Forms;
 
 namespace QuabeLor.Applications

@@ -5,7 +5,6 @@ using System.Reflection;
 using QuabeLor.Types;
 using System.Xml.Serialization;
 using QuabeLor.Applications.Configs;
-using QuabeLor.Configs;
 using QuabeLor.Strings;
 
 

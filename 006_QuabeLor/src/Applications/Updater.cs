@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Reflection;
-using QuabeLor.ApplicationUpdate;
 using System.Diagnostics;
 using QuabeLor.Net.Frames;
 using QuabeLor.DataAccess;

@@ -1,5 +1,4 @@
 using System;
-using QuabeLor.Schemas.QuabeLor;
 using QuabeLor.Types;
 using QuabeLor.Data;
 

@@ -1,6 +1,5 @@
 using System;
 using QuabeLor.Data;
-using QuabeLor.Schemas.QuabeLor;
 using QuabeLor.Types;
 
 namespace QuabeLor.Business

@@ -1,4 +1,4 @@
-namespace QuabeLor.Data
+namespace QuabeLor
 {
     /// <summary>
     /// Entidade que pode estar numa lista da base de dados (marcador).

@@ -1,6 +1,5 @@
 using System;
 using QuabeLor.Applications.Configs;
-using QuabeLor.Configs;
 using System.IO;
 using System.Net;
 using System.Reflection;

@@ -1,7 +1,6 @@
 namespace QuabeLor.Business.ArtigosApoio {
 	using QuabeLor;
 	using QuabeLor.Business;
-	using QuabeLor.Business.Financeiro;
 	using QuabeLor.Business.Documentos;
 	using QuabeLor.Business.Produtos;
 

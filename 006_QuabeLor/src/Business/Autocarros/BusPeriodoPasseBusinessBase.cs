@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
-using QuabeLor.Business.Escolas.Data;
 using QuabeLor.Business.Produtos.Resticoes;
 using QuabeLor.Business.Turmas.Data;
 using QuabeLor.Business.Utilizadores.Autocarros;
-using QuabeLor.Business.Produtos.Vendas;
-using QuabeLor.Business.CAE.Data;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.VendasPendentes.Data;
-using QuabeLor.Business.Contas;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Integracoes;
 using QuabeLor.Business.Autocarros.Data;

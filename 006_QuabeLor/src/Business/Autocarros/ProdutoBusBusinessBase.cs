@@ -1,8 +1,6 @@
 using System;
 
 using QuabeLor.Business.Produtos;
-using QuabeLor.Business.Contas;
-using QuabeLor.Business.Produtos.Vendas;
 
 
 namespace QuabeLor.Business.Autocarros

@@ -4,15 +4,10 @@ using QuabeLor.Business.Autocarros.Data;
 using QuabeLor.Business.Documentos.Integracoes;
 using QuabeLor.Business.Autocarros;
 using System.Data;
-using QuabeLor.Business.Contas;
 using QuabeLor.Types;
 using QuabeLor.Business.Produtos;
-using QuabeLor.Types.Exceptions;
-using QuabeLor.Extensions;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Data;
-using QuabeLor.Business.Sistema;
-using QuabeLor.Business.Documentos.Consumos;
 using QuabeLor.Strings;
 
 namespace QuabeLor.Business.Documentos

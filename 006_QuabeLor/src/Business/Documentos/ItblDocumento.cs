@@ -5,7 +5,6 @@ using QuabeLor.Business.VendasPendentes.Data;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Integracoes;
 using QuabeLor.Business.Escaloes;
-using QuabeLor.Business.Perfis.Data;
 using QuabeLor.Business.Terceiros;
 
 namespace QuabeLor.Business.Documentos

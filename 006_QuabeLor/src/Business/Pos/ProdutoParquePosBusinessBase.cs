@@ -1,5 +1,4 @@
 using QuabeLor.Business.Produtos;
-using QuabeLor.Business.Parques;
 using QuabeLor.Business.Interfaces;
 
 namespace QuabeLor.Business.Pos

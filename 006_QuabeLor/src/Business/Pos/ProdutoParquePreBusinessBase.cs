@@ -1,5 +1,4 @@
 using QuabeLor.Business.Produtos;
-using QuabeLor.Business.Parques;
 
 namespace QuabeLor.Business.Pos
 {

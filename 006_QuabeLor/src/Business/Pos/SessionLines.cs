@@ -6,7 +6,6 @@ using QuabeLor.Business.Refeicoes;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Compostos;
 using QuabeLor.Business.Autocarros;
-using QuabeLor.Business.Parques;
 using QuabeLor.Applications;
 
 namespace QuabeLor.Business.Pos

@@ -1,6 +1,5 @@
 using System;
 
-using QuabeLor.Db.MioDataSetTableAdapters;
 using QuabeLor.Applications;
 using QuabeLor.Business.Interfaces;
 using QuabeLor.Business.Escaloes;
@@ -10,7 +9,6 @@ using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Compostos;
 using QuabeLor.Business.ArtigosApoio;
 using QuabeLor.Business.Pos;
-using QuabeLor.Business.DataBase;
 using QuabeLor.Business.Documentos.Integracoes;
 using QuabeLor.Business.VendasPendentes.Data;
 using QuabeLor.Business.Produtos.Resticoes;

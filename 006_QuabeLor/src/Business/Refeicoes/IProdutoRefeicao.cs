@@ -2,7 +2,6 @@ using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Interfaces;
 using QuabeLor.Business.Produtos;
-using QuabeLor.Business.Relatorios.Extractos.Refeicoes;
 using QuabeLor.Business.Utilizadores.Refeicoes;
 using System;
 namespace QuabeLor.Business.Refeicoes

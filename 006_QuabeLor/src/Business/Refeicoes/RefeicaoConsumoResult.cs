@@ -1,16 +1,10 @@
 using System;
 using System.Collections.Generic;
-using ElbeVo.Dal.Linq;
-using QuabeLor.Business.Encomendas;
 using QuabeLor.Applications.Infos;
 using QuabeLor.Business.Pos;
-using QuabeLor.Data.DataAccess;
-using QuabeLor.Planeamentos;
 using QuabeLor.Strings;
-using QuabeLor.Utilities;
 using QuabeLor.Business.Utilizadores.Refeicoes;
 using QuabeLor.Business.Produtos.Refeicoes;
-using QuabeLor.UserModules.Produtos;
 namespace QuabeLor.Business.Refeicoes
 {
     /// <summary>

@@ -1,7 +1,6 @@
 namespace QuabeLor.Business.Seguranca {
 	using System.Reflection;
 
-	using QuabeLor.Business.Seguranca.Data;
 
 	public abstract class SecurityBase {
 		public SecurityBase() {}

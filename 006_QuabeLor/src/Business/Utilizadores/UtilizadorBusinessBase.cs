@@ -2,8 +2,6 @@ using System;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Business.Turmas.Data;
 using QuabeLor.Business.VendasPendentes.Data;
-using QuabeLor.Business.Utilizadores.Locais;
-using QuabeLor.Business.Utilizadores.Zonas;
 using QuabeLor.Business.Autocarros.Data;
 using QuabeLor.Business.Autocarros;
 using QuabeLor.Business.Utilizadores.ProdutosPreco;

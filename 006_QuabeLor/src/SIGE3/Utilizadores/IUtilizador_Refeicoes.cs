@@ -8,7 +8,6 @@ using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Refeicoes.MarcacaoProvisoria;
 using QuabeLor.Business.Produtos.Refeicoes;
 using QuabeLor.Business.Utilizadores.Refeicoes;
-using QuabeLor.Business.Refeicoes.tblRefeicao;
 using QuabeLor.Business.Escaloes;
 
 namespace QuabeLor.Sige3.Utilizadores

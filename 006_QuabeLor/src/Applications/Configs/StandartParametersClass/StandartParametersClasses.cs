@@ -1,15 +1,9 @@
 using System;
-using QuabeLor.Configs;
 using QuabeLor.Data;
-using QuabeLor.Business.Controllers;
 using System.Windows.Forms;
 using System.Drawing;
 
-using QuabeLor.Schemas;
 using QuabeLor.Properties;
-using QuabeLor.Businnes;
-using QuabeLor.Applications.ObjectViewers;
-using QuabeLor.Applications.GestaoUtilizador;
 
 namespace QuabeLor.Applications.Configs.StandartParametersClass
 {

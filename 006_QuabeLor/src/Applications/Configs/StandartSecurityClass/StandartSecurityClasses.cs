@@ -1,6 +1,4 @@
 using System;
-using QuabeLor.Configs;
-using QuabeLor.NetDoor.ApplicationBusiness.Configuration.Security;
 
 namespace QuabeLor.Applications.Configs.StandartSecurityClass
 {

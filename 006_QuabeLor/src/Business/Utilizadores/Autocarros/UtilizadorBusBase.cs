@@ -7,7 +7,6 @@ namespace QuabeLor.Business.Utilizadores.Autocarros {
 	using QuabeLor.Business.Autocarros;
 	using QuabeLor.Business.Autocarros.Data;
 	using QuabeLor.Business.VendasPendentes.Data;
-	using QuabeLor.Business.Financeiro;
 
 	/// <summary>
 	/// Classe de negócio de TblUtilizador.

@@ -1,7 +1,6 @@
 using System;
 using QuabeLor.Business.Refeicoes.MarcacaoProvisoria;
 using QuabeLor.Business.Refeicoes;
-using QuabeLor.Business.Configuracao;
 
 namespace QuabeLor.Business.Utilizadores.Refeicoes
 {
