@@ -8,6 +8,7 @@ using QuabeLor.Applications.Configs;
 using QuabeLor.Net.Frames;
 using QuabeLor.Applications.Infos;
 using QuabeLor.Business;
+using StandartSecurityClass = QuabeLor.Applications.Configs.StandartSecurityClass;
 
 
 namespace QuabeLor.Applications

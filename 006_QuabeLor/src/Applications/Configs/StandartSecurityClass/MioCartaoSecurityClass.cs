@@ -1,0 +1,9 @@
+namespace QuabeLor.Applications.Configs.StandartSecurityClass
+{
+    /// <summary>
+    /// Permissões de Cartões.
+    /// </summary>
+    public class MioCartaoSecurityClass : ListSecurity
+    {
+    }
+}

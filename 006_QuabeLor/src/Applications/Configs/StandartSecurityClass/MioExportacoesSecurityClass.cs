@@ -1,0 +1,9 @@
+namespace QuabeLor.Applications.Configs.StandartSecurityClass
+{
+    /// <summary>
+    /// Permissões de Exportações.
+    /// </summary>
+    public class MioExportacoesSecurityClass : ListSecurity
+    {
+    }
+}

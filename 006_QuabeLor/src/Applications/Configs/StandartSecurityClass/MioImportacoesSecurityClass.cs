@@ -1,0 +1,9 @@
+namespace QuabeLor.Applications.Configs.StandartSecurityClass
+{
+    /// <summary>
+    /// Permissões de Importações.
+    /// </summary>
+    public class MioImportacoesSecurityClass : ListSecurity
+    {
+    }
+}

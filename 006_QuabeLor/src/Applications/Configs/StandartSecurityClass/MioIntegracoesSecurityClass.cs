@@ -1,0 +1,9 @@
+namespace QuabeLor.Applications.Configs.StandartSecurityClass
+{
+    /// <summary>
+    /// Permissões de Integrações.
+    /// </summary>
+    public class MioIntegracoesSecurityClass : ListSecurity
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace QuabeLor
+{
+    /// <summary>
+    /// Nome Caltevia da classe MioConv.
+    /// </summary>
+    public class CalteviaConv : MioConv
+    {
+    }
+}
