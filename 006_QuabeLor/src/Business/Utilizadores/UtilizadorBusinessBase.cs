@@ -70,7 +70,7 @@ namespace QuabeLor.Business.Utilizadores
         /// Not cached, so each call queries the zone groups of the user's zone for that product.
         /// prod must not be null.
         /// </summary>
-        public ItblBusZonaGrupoList GetBusZonaGrupos(Configuracao.ItblProduto prod)
+        public ItblBusZonaGrupoList GetBusZonaGrupos(ItblProduto prod)
         {
             ItblBusZonaGrupoList list = NewZonaList();
             list.SelectRowByZonaProduto(_parent.refBusZona, prod.ID);

@@ -24,7 +24,7 @@ namespace QuabeLor.Business.Utilizadores.ProdutosPreco
             }
         }
 
-        public PrecoProduto GetPrecoProduto(Configuracao.ItblProduto produto)
+        public PrecoProduto GetPrecoProduto(ItblProduto produto)
         {
             if (produto == null)
                 return null;
@@ -36,7 +36,7 @@ namespace QuabeLor.Business.Utilizadores.ProdutosPreco
             return new PrecoProduto(row.Preco, 0, row.Preco, 0);
         }
 
-        ItblUtilizadorProdutoPreco GetByProduto(Configuracao.ItblProduto produto)
+        ItblUtilizadorProdutoPreco GetByProduto(ItblProduto produto)
         {
             if (produto == null)
                 return null;
@@ -47,7 +47,7 @@ namespace QuabeLor.Business.Utilizadores.ProdutosPreco
             return null;
         }
 
-        public PrecoRefeicao GetPrecoRefeicao(Configuracao.ItblProduto produto, bool comMulta)
+        public PrecoRefeicao GetPrecoRefeicao(ItblProduto produto, bool comMulta)
         {
             if (produto == null)
                 return null;
@@ -62,7 +62,7 @@ namespace QuabeLor.Business.Utilizadores.ProdutosPreco
                 return new PrecoRefeicao(row.Preco, false, 0);
         }
 
-        public PrecoProlongamento GetPrecoProlongamento(Configuracao.ItblProduto p, bool comMulta, bool especificardias, int dias)
+        public PrecoProlongamento GetPrecoProlongamento(ItblProduto p, bool comMulta, bool especificardias, int dias)
         {
             if (p == null)
                 return null;
