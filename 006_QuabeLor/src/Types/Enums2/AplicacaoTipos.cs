@@ -27,5 +27,8 @@ namespace QuabeLor.Types.Enums2
         Monitorizacao = 33,
         CLA = 34,
         SemLicenca = 35,
+        // nomes com que as outras partes os escrevem
+        Null = Geral, SIGEGestor = Gestor, SIGEPOS = POS, Sige3POS = POS, Refeitorio = Refeitório, Faturacao = Facturação, Espaços = GestaoEspacos, GestorEspacos = GestaoEspacos, GestorOcorrencias = Ocorrencias, Sige3GestorOcorrencias = Ocorrencias, Porteiros = Porteiro, PaperCut = PapperCut,
+        POSPortaria = 7, POSAgua = 8, Peditex = 19, CalculadoraAuxilios = 20, Sige3EVM = 21, SigePhotos = 22, TracAcess = 23, FotocopiarPC = 24, FotocopiarScanner = 25, AtendimentoPos = 26, GestaoAplicacoes = 27, ParceiroDeValores = 28, RefeitorioDigicarta = 29,
     }
 }
