@@ -60,7 +60,7 @@ namespace QuabeLor
             get
             {
                 List<DateTime> Lista = new List<DateTime>();
-                for (var d = Inicio; MioCompare.Dates(d, Fim) <= 0; d = d.AddDays(1))
+                for (var d = Inicio; MioCompare.Dates(d, Fim) >= 0; d = d.AddDays(1))
                 {
                     Lista.Add(d);
                 }
