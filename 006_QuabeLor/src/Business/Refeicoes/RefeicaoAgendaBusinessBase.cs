@@ -17,7 +17,7 @@ namespace QuabeLor.Business.Refeicoes
 
         public abstract QuabeLor.Business.Refeicoes.ItblRefeicaoAgendaRefeitorioList GetItblRefeicaoAgendaRefeitorioList();
 
-        public abstract QuabeLor.Business.ItblRefeitorioList GetRefeitorios();
+        public abstract ItblRefeitorioList GetRefeitorios();
 
         public RefeicaoAgendaBusinessBase(ItblRefeicaoAgenda parent)
         {

@@ -5,6 +5,7 @@ using QuabeLor.Business.Pos;
 using QuabeLor.Strings;
 using QuabeLor.Business.Utilizadores.Refeicoes;
 using QuabeLor.Business.Produtos.Refeicoes;
+using IRefeicaoList = QuabeLor.Business.Produtos.Refeicoes.IRefeicaoList1;
 namespace QuabeLor.Business.Refeicoes
 {
     /// <summary>

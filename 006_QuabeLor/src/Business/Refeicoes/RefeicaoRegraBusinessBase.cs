@@ -39,7 +39,7 @@ namespace QuabeLor.Business.Refeicoes
         /// When there is no sell session, the rule's own Now is used as the local time. Only a
         /// penalty outcome is checked further, against the penalty limit.
         /// </summary>
-        public CanSellResults CanSell(Produtos.Refeicoes.IProdutoRefeicao refeicao, double quant, ISellSession sell, ItblRefeitorioList refeitorios)
+        public CanSellResults CanSell(IProdutoRefeicao refeicao, double quant, ISellSession sell, ItblRefeitorioList refeitorios)
         {
             if (refeicao == null) return CanSellResults.RefeicaoNull;
             CanSellResults analise = AnaliseSell(refeicao.Data, sell != null ? sell.DataLocal : _parent.Now);
@@ -82,7 +82,7 @@ namespace QuabeLor.Business.Refeicoes
         /// A sell session adds the quantity already in the session to the new one. An empty canteen
         /// list leaves the canteen ID at 0.
         /// </summary>
-        private bool LimiteMultasExcedido(Produtos.Refeicoes.IProdutoRefeicao refeicao, double quant, ISellSession sell, ItblRefeitorioList refeitorios)
+        private bool LimiteMultasExcedido(IProdutoRefeicao refeicao, double quant, ISellSession sell, ItblRefeitorioList refeitorios)
         {
             if (refeicao == null) return false;
             int divisor = 1;

@@ -16,7 +16,7 @@ namespace QuabeLor.Business.VendasPendentes
         /// <summary>
         /// Returns the business layer object that works on this list of deliveries.
         /// </summary>
-        Data.VendaPendenteEntregaListBusinessBase GetBusiness();
+        VendaPendenteEntregaListBusinessBase GetBusiness();
 
         /// <summary>
         /// Fills the list with the deliveries that belong to the given pending sale.

@@ -12,7 +12,7 @@ namespace QuabeLor.Business.VendasPendentes
         /// <summary>
         /// Returns the business layer object that works on this list of pending sales.
         /// </summary>
-        Data.VendaPendenteListBusinessBase GetBusiness();
+        VendaPendenteListBusinessBase GetBusiness();
 
         /// <summary>
         /// Fills the list with the pending sales of the given user that apply to the given date.

@@ -12,7 +12,7 @@ namespace QuabeLor.Business.VendasPendentes.Data
         /// <summary>
         /// Returns the business layer object that works on this list.
         /// </summary>
-        Data.VendaPendenteBUSListBusinessBase GetBusiness();
+        VendaPendenteBUSListBusinessBase GetBusiness();
 
         /// <summary>
         /// Fills the list with the pending sales of the given user that apply to the given date.

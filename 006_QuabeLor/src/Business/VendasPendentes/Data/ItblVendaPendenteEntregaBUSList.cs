@@ -13,7 +13,7 @@ namespace QuabeLor.Business.VendasPendentes.Data
         /// </summary>
         void SelectAll();
 
-        Data.VendaPendenteEntregaBUSListBusinessBase GetBusiness();
+        VendaPendenteEntregaBUSListBusinessBase GetBusiness();
 
         /// <summary>
         /// Fills the list with the deliveries that belong to the given pending bus sale.

@@ -1,0 +1,8 @@
+using QuabeLor.Data;
+
+namespace QuabeLor.Business.ArtigosApoio
+{
+    public interface ItblUtilizadorArtigosApoioList : IDBEntityListBase
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using QuabeLor.Data;
+
+namespace QuabeLor.Business.Autocarros
+{
+    public interface ItblBusProdutoDescontoList : IDBEntityListBase
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using QuabeLor.Data;
+
+namespace QuabeLor.Business.Refeicoes
+{
+    public interface ItblRefeicaoAgendaList : IDBEntityListBase
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using QuabeLor.Data;
+
+namespace QuabeLor.Business.Utilizadores.ProdutosPreco
+{
+    public interface ItblUtilizadorProdutoPrecoList : IDBEntityListBase
+    {
+    }
+}
