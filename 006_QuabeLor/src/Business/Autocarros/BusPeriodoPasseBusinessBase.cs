@@ -141,7 +141,7 @@ namespace QuabeLor.Business.Autocarros
             if (prod == null)
                 return PrecoBus.Zero();
 
-            if (prod.Tipo == Produtos.ProdutosTipos.BilheteBus)
+            if (prod.Tipo == Produtos.ProdutoTipos.Bus_Ticket)
                 return prod.GetBusiness().GetPrecoBus(quant);
 
             return GetPrecoBus(prod, _parent.PrecoEscola, _parent.Periodo.DiasUteis, quant);
@@ -167,10 +167,10 @@ namespace QuabeLor.Business.Autocarros
         {
             decimal newprice;
 
-            switch ((Produtos.BusQuantidadeTipos)prod.ViagensTipo)
+            switch ((BusQuantidadeTipos)prod.ViagensTipo)
             {
 
-                case Produtos.BusQuantidadeTipos.Total:
+                case BusQuantidadeTipos.Absoluta:
                     newprice = ((decimal)quant) * precobase * (decimal)viagens;
                     for (int i = 0; i < desconto.Count; i++)
                     {
@@ -180,7 +180,7 @@ namespace QuabeLor.Business.Autocarros
 
                     break;
 
-                case Produtos.BusQuantidadeTipos.Diario:
+                case BusQuantidadeTipos.Por_Dia:
                     newprice = ((decimal)quant) * precobase * (decimal)viagens * (decimal)dias;
                     for (int i = 0; i < desconto.Count; i++)
                     {
@@ -189,7 +189,7 @@ namespace QuabeLor.Business.Autocarros
                     break;
 
 
-                case Produtos.BusQuantidadeTipos.Sem_Limite:
+                case BusQuantidadeTipos.Sem_Limite:
                     newprice = ((decimal)quant) * precobase * (decimal)viagens * (decimal)dias;
                     for (int i = 0; i < desconto.Count; i++)
                     {
@@ -229,7 +229,7 @@ namespace QuabeLor.Business.Autocarros
             if (prod == null)
                 return PrecoBus.Zero();
 
-            if (prod.Tipo == Produtos.ProdutosTipos.BilheteBus)
+            if (prod.Tipo == Produtos.ProdutoTipos.Bus_Ticket)
                 return prod.GetBusiness().GetPrecoBus(quant);
 
 
@@ -363,15 +363,15 @@ namespace QuabeLor.Business.Autocarros
         /// </summary>
         public IntegracaoResult AddPasse(ItblDocumento doc, ItblDocumentoLinha line)
         {
-            if (_parent.Produto.Tipo != QuabeLor.Business.Produtos.ProdutosTipos.PasseBus)
+            if (_parent.Produto.Tipo != QuabeLor.Business.Produtos.ProdutoTipos.Bus_Passe)
                 return IntegracaoResult.Linha_MarcacaoBusPasseNull();
 
             BusQuantidadeTipos marca = (BusQuantidadeTipos)_parent.Produto.ViagensTipo;
 
             switch (marca)
             {
-                case BusQuantidadeTipos.Total:
-                case BusQuantidadeTipos.Diario:
+                case BusQuantidadeTipos.Absoluta:
+                case BusQuantidadeTipos.Por_Dia:
 
                     // Total and Diario credit a fixed number of trips worked out from the line
                     // quantity; the fractional part is cut off.
@@ -457,10 +457,10 @@ namespace QuabeLor.Business.Autocarros
 
             switch ((BusQuantidadeTipos)_parent.Produto.ViagensTipo)
             {
-                case BusQuantidadeTipos.Total:
+                case BusQuantidadeTipos.Absoluta:
                     return quant * _parent.Produto.Viagens;
 
-                case BusQuantidadeTipos.Diario:
+                case BusQuantidadeTipos.Por_Dia:
                     return quant * _parent.Produto.Viagens * _parent.Periodo.DiasUteis;
 
                 case BusQuantidadeTipos.Sem_Limite:

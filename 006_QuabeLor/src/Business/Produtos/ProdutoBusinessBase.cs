@@ -690,7 +690,7 @@ namespace QuabeLor.Business.Produtos
 
                     // Ticket components use the cached ticket stock for the same access and place.
                     // Other components use normal stock, and only when they control stock.
-                    if (pc.ProdutoComponente.Tipo != (int)ProdutoTipos.Bilhetica)
+                    if (pc.ProdutoComponente.Tipo != (int)ProdutoTipos.Bilhete)
                     {
                         //so verifica se controla stock
                         if (pc.ProdutoComponente.ControlaStock)

@@ -47,7 +47,7 @@ namespace QuabeLor.Business.Refeicoes
             var produtoList = (ut as Utilizadores.Refeicoes.IUtilizador_WithRefeicoes).GetRefeicoesConsumir(_periodo, _refeitorios, produto, _data);
 
             var mmio = (ut as Utilizadores.Refeicoes.IUtilizador_WithRefeicoes).GetRefeicoes(cartao);
-            return mmio.Consumir(_refeitorios, _periodo, _data, quant, regista, testaIsIn, turno, testaTurno, true, tag, produto);
+            return mmio.Consumir(_refeitorios, _periodo, _data, quant, regista, testaIsIn, turno, testaTurno, true, tag, produto, null);
         }
     }
 }
