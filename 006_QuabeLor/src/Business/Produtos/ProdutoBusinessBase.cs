@@ -1,6 +1,5 @@
 using System;
 
-using QuabeLor.Db.MioDataSetTableAdapters;
 using QuabeLor.Applications;
 using QuabeLor.Business.Interfaces;
 using QuabeLor.Business.Escaloes;
@@ -10,7 +9,6 @@ using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Compostos;
 using QuabeLor.Business.ArtigosApoio;
 using QuabeLor.Business.Pos;
-using QuabeLor.Business.DataBase;
 using QuabeLor.Business.Documentos.Integracoes;
 using QuabeLor.Business.VendasPendentes.Data;
 using QuabeLor.Business.Produtos.Resticoes;
@@ -692,7 +690,7 @@ namespace QuabeLor.Business.Produtos
 
                     // Ticket components use the cached ticket stock for the same access and place.
                     // Other components use normal stock, and only when they control stock.
-                    if (pc.ProdutoComponente.Tipo != (int)ProdutoTipos.Bilhetica)
+                    if (pc.ProdutoComponente.Tipo != (int)ProdutoTipos.Bilhete)
                     {
                         //so verifica se controla stock
                         if (pc.ProdutoComponente.ControlaStock)

@@ -2,8 +2,6 @@ using System;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Business.Turmas.Data;
 using QuabeLor.Business.VendasPendentes.Data;
-using QuabeLor.Business.Utilizadores.Locais;
-using QuabeLor.Business.Utilizadores.Zonas;
 using QuabeLor.Business.Autocarros.Data;
 using QuabeLor.Business.Autocarros;
 using QuabeLor.Business.Utilizadores.ProdutosPreco;
@@ -72,7 +70,7 @@ namespace QuabeLor.Business.Utilizadores
         /// Not cached, so each call queries the zone groups of the user's zone for that product.
         /// prod must not be null.
         /// </summary>
-        public ItblBusZonaGrupoList GetBusZonaGrupos(Configuracao.ItblProduto prod)
+        public ItblBusZonaGrupoList GetBusZonaGrupos(ItblProduto prod)
         {
             ItblBusZonaGrupoList list = NewZonaList();
             list.SelectRowByZonaProduto(_parent.refBusZona, prod.ID);
