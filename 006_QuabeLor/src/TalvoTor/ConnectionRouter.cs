@@ -110,7 +110,7 @@ namespace TalvoTor
                     try
                     {
                         MioApplicationBase.Log("Frame:" + frame.Frame + "|Destination:" + frame.DestinationAddress);
-                        if (frame.Frame.StartsWith("A")){
+                        if (!frame.IsReponse && frame.Frame.StartsWith("A")){
                             MioApplicationBase.Log("GetPrimeiroEnderecoParaPontoAcesso:" + (GetPrimeiroEnderecoParaPontoAcesso == null).ToString());
                             
                             var r = ParsedFrame.Parse(frame.Frame.Remove(0, 1));

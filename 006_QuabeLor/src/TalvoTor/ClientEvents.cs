@@ -1,0 +1,5 @@
+namespace TalvoTor
+{
+    public delegate void NewClient(TalvoTorClient client);
+    public delegate void ClientDisconnect(TalvoTorClient client);
+}
