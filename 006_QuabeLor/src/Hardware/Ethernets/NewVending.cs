@@ -14,7 +14,7 @@ namespace QuabeLor.Hardware.Ethernets
     {
 
         #region Private
-        private TalvoTor.TalvoTorClient tcp;
+        private global::TalvoTor.TalvoTorClient tcp;
 
         private System.Timers.Timer TimerTCP;
         private System.Timers.Timer PingTimeout;
@@ -295,7 +295,7 @@ namespace QuabeLor.Hardware.Ethernets
         /// Handles a received block that may hold several "##x...**" frames. Acknowledgements are
         /// handled first, then each frame in turn, dropping it up to its "**".
         /// </summary>
-        private void OnDataRecived(TalvoTor.TalvoTorClient client, string DataRx)
+        private void OnDataRecived(global::TalvoTor.TalvoTorClient client, string DataRx)
         {
             // The client passed in replaces the stored one, so later sends go through it.
             tcp = client;
