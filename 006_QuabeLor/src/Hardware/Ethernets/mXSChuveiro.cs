@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using QuabeLor.Hardware.MXS;
 using System.Threading;
 
-using QuabeLor.Hardware.MXS.Messages;
 using QuabeLor.Net;
 
 namespace QuabeLor.Hardware.Ethernets

@@ -1,7 +1,5 @@
 using QuabeLor.Applications;
 using QuabeLor.Debugs;
-using QuabeLor.Settings;
-using QuabeLor.Utilities;
 using System;
 using System.Windows.Forms;
 using System.Timers;

@@ -1,7 +1,6 @@
 using System;
 
 using QuabeLor.Hardware.SerialCom;
-using QuabeLor.Applications.V2;
 using System.Diagnostics;
 
 namespace QuabeLor.Hardware.CAN.Networks

@@ -1,8 +1,6 @@
 using QuabeLor.Data;
-using QuabeLor.Net.Sockets;
 using QuabeLor.Types;
 using QuabeLor.Net;
-using QuabeLor.Net.Messages;
 
 namespace QuabeLor.MultiBanco.Business.Operadores
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Types.Refeicoes;
 using QuabeLor.Hardware.CAN.Cards;
 using QuabeLor.Net.Frames;
 using QuabeLor.Hardware.CAN.Cards.Results;
