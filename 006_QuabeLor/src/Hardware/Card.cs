@@ -10,6 +10,8 @@ namespace QuabeLor.Hardware
     public class Card
     {
         public string Serial { get; set; }
+        /// <summary>Falso quando o leitor dá um número (código de barras, teclado) e não o serial do cartão.</summary>
+        public bool HasSerial { get; private set; }
         public byte[] BioSerial { get; private set; }
         public Image Imagem { get; private set; }
         public QualidadeFinger QualidadeFinger { get; private set; }
@@ -20,9 +22,14 @@ namespace QuabeLor.Hardware
             Serial = "";
         }
 
-        public Card(string serial)
+        public Card(string serial) : this(serial, true)
+        {
+        }
+
+        public Card(string serial, bool hasSerial)
         {
             Serial = serial;
+            HasSerial = hasSerial;
         }
 
         public Card(byte[] serial, Image imagem, QualidadeFinger qf, int qualidade)
@@ -38,6 +45,7 @@ namespace QuabeLor.Hardware
         public void SetCardNumber(string number)
         {
             Serial = number;
+            HasSerial = false;
         }
     }
 }
