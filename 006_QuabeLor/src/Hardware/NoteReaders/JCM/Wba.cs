@@ -256,7 +256,7 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
                 _lastResp = rr;
                 RaiseStateChanged(rr);
             }
-            Debug.WriteLine("LastResp:" + lastResp.Frame.ToString());
+            System.Diagnostics.Debug.WriteLine("LastResp:" + lastResp.Frame.ToString());
         }
 
         private void PoolingInit()
@@ -435,7 +435,7 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
                     IsInEscrow = false;
                     StackSended = false;
                     SetStatus(StatusRequest());
-                    Debug.WriteLine("Accepting:" + lastResp.Frame.Cmd);
+                    System.Diagnostics.Debug.WriteLine("Accepting:" + lastResp.Frame.Cmd);
                     DebugMovimentos("Accepting: " + lastResp.Frame.Cmd);
                     if (lastResp.Frame.Result == AcceptorResult.Results.Idling) _state = States.Ok;
                     if (lastResp.Frame.Result == AcceptorResult.Results.Rejecting) _state = States.Ok;
@@ -445,7 +445,7 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
                         // Accepting3.
                         _lastBill = lastResp.Frame.EscrowResult.BillValue;
                         DebugMovimentos("valor recebido: " + _lastBill.ToString());
-                        Debug.WriteLine("Last note:" + _lastBill.ToString());
+                        System.Diagnostics.Debug.WriteLine("Last note:" + _lastBill.ToString());
                         _state = States.Accepting2;
                     }
                     break;
@@ -591,7 +591,7 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
         /// </summary>
         public static NoteirosStatus GetStatusNoteiro(ResponseJCM responseJCM)
         {
-            Debug.WriteLine("Status Wba: " + responseJCM.ToString());
+            System.Diagnostics.Debug.WriteLine("Status Wba: " + responseJCM.ToString());
             switch (responseJCM.Frame.Result)
             { 
                 case AcceptorResult.Results.Idling:
