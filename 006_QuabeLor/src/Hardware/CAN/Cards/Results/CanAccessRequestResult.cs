@@ -1,6 +1,5 @@
 using System;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Types.Refeicoes;
 using QuabeLor.Hardware.CAN.Cards;
 using QuabeLor.Business.Refeicoes;
 using QuabeLor.Hardware.CAN.Cards.Results;
