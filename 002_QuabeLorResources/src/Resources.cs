@@ -165,8 +165,29 @@ namespace QuabeLor.Resources
             return bmp;
         }
     }
-    class MioString
+    public class MioString
     {
+        /// <summary>
+        /// Verdadeiro quando text contém search, sem distinguir maiúsculas de minúsculas.
+        /// </summary>
+        public static bool InStr(string search, string text)
+        {
+            if (search == null || text == null)
+                return false;
+            return text.IndexOf(search, StringComparison.CurrentCultureIgnoreCase) >= 0;
+        }
+
+        /// <summary>
+        /// Como InStr, mas cada "%" de search vale qualquer sequência de caracteres.
+        /// </summary>
+        public static bool InStrWildCard(string search, string text)
+        {
+            if (search == null || text == null)
+                return false;
+            string pattern = string.Join(".*", Array.ConvertAll(search.Split('%'), System.Text.RegularExpressions.Regex.Escape));
+            return System.Text.RegularExpressions.Regex.IsMatch(text, pattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+        }
+
         internal static string GetNameOnPath(string path)
         {
             // Despite its name, this holds the position of the last dot, which is the extension

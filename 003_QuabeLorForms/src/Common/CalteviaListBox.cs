@@ -278,7 +278,7 @@ namespace QuabeLor.Forms.Common
                 else Display = Items[i].ToString();
 
 
-                if (CalteviaString.InStr(_buffer, Display))
+                if (QuabeLor.Resources.MioString.InStr(_buffer, Display))
                 {
                     bool Selected = GetSelected(i); //verifica se o item 'i' esta selecionado
 

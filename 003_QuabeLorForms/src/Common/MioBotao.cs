@@ -1,16 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using QuabeLor.Forms.Managed;
-using QuabeLor.Forms.MessageBox;
-using QuabeLor.Language;
 using QuabeLor.Forms.Resources;
-using QuabeLor.Language.Debugger;
 using QuabeLor.Types.Enums;
 using QuabeLor.Applications;
 using QuabeLor.Strings;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Collections;
 
 namespace QuabeLor.Forms.Common
 {

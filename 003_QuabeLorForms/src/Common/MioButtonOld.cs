@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QuabeLor.Forms.Managed;
 using System.Drawing.Design;
 
 namespace QuabeLor.Forms.Common {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using QuabeLor.IO;
 using QuabeLor.Forms.Databind;
 
 namespace QuabeLor.Forms.Common

@@ -12,7 +12,7 @@ namespace QuabeLor.Forms.Databind {
     // A classe recebe o controle MioListBox e associa com o objeto na classe
     public class MioListBoxBind {
         // Aqui são os campos do objeto
-        private MioListBox _parent;
+        private CalteviaListBox _parent;
         private object _dataSource;
         private string _propertyName;
         private List<object> _list;
@@ -25,7 +25,7 @@ namespace QuabeLor.Forms.Databind {
         private Boolean onset = false;
 
         // Construtor que recebe o controle, o objeto e a propriedade na criação do objeto
-        public MioListBoxBind(MioListBox parent, object dataSource, string propertyName, List<object> list, string listProperty, string listValue) {
+        public MioListBoxBind(CalteviaListBox parent, object dataSource, string propertyName, List<object> list, string listProperty, string listValue) {
             this._parent = parent;
             this._dataSource = dataSource;
             this._propertyName = propertyName;

@@ -1,4 +1,4 @@
-using QuabeLor.Core.Utils;
+using Core.Utils;
 using QuabeLor.Data;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.NewForms.CommonControls;

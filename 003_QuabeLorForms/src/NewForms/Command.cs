@@ -2,11 +2,9 @@ using System;
 using System.CodeDom;
 using System.Text;
 using QuabeLor.Data;
-using QuabeLor.Reflection;
 using QuabeLor.Applications;
 using System.Drawing;
 using System.ComponentModel;
-using QuabeLor.Audits;
 using QuabeLor.Types.Enums;
 
 namespace QuabeLor.Forms.NewForms
@@ -28,7 +26,7 @@ namespace QuabeLor.Forms.NewForms
          private string _KEY;
         private string _Name;
         private Icon _Icon;
-        private Func<T, bool> _Method;
+        private Func<bool, T> _Method;
         /// <summary>
         /// Indica se o comando necessita de um objecto para correr.
         /// </summary>
@@ -58,7 +56,7 @@ namespace QuabeLor.Forms.NewForms
             set { _Icon = value; }
         }
 
-        public Func<T, bool> Method
+        public Func<bool, T> Method
         {
             get { return _Method; }
             set { _Method = value; }
@@ -67,7 +65,7 @@ namespace QuabeLor.Forms.NewForms
         /// <summary>
         /// Função para verificar se pode correr o comando.
         /// </summary>
-        public Func<T, bool> CanRun
+        public Func<bool, T> CanRun
         {
             get;
             set;
@@ -214,7 +212,7 @@ namespace QuabeLor.Forms.NewForms
 
         public string ToolTip { get; set; }
 
-        public Func<T, bool> Visivel { get; set; }
+        public Func<bool, T> Visivel { get; set; }
 
         public bool RefreshLista
         {

@@ -4,13 +4,11 @@ using QuabeLor.Forms.Common;
 using System.Windows.Forms;
 using QuabeLor.Resources;
 using QuabeLor.Strings;
-using QuabeLor.UI;
 using QuabeLor.Types.Enums;
 using QuabeLor.Relatorios.Classes;
 using QuabeLor.Business.Relatorios;
 using System.Linq;
 using QuabeLor.Applications;
-using QuabeLor.Threads;
 using QuabeLor.Utils;
 using QuabeLor.Data;
     

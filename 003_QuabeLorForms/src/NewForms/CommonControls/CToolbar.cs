@@ -309,7 +309,7 @@ namespace QuabeLor.Forms.NewForms.CommonControls {
                 r = ExecuteCommand(i);
             }
             if (!r.Ok) {
-                QuabeLor.MsgBox.Go(MsgTipo.Erro, r.Message , MsgBots.Ok);
+                MsgBox.Go(MsgTipo.Erro, r.Message , MsgBots.Ok);
             }
         }
 

@@ -1,0 +1,16 @@
+using System;
+
+namespace QuabeLor.Forms
+{
+    /// <summary>
+    /// Botões de MsgBox; combinam-se (Yes | No).
+    /// </summary>
+    [Flags]
+    public enum MsgBots
+    {
+        Ok = 1,
+        Yes = 2,
+        No = 4,
+        Cancel = 8
+    }
+}

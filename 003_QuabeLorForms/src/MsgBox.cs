@@ -1,0 +1,92 @@
+using System;
+using System.Windows.Forms;
+using QuabeLor.Data;
+using QuabeLor.Strings;
+
+namespace QuabeLor.Forms
+{
+    /// <summary>
+    /// Caixas de mensagem dos ecrãs.
+    /// </summary>
+    public static class MsgBox
+    {
+        /// <summary>
+        /// Mostra a mensagem com o ícone do tipo e os botões pedidos; devolve o botão escolhido.
+        /// Com topMost a caixa fica à frente de todas as janelas.
+        /// </summary>
+        public static DialogResult Go(MsgTipo tipo, string msg, MsgBots bots = MsgBots.Ok, bool topMost = false)
+        {
+            MessageBoxButtons b;
+            if ((bots & MsgBots.Yes) != 0 && (bots & MsgBots.No) != 0)
+                b = (bots & MsgBots.Cancel) != 0 ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo;
+            else
+                b = (bots & MsgBots.Cancel) != 0 ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK;
+            MessageBoxIcon i;
+            switch (tipo)
+            {
+                case MsgTipo.Erro: i = MessageBoxIcon.Error; break;
+                case MsgTipo.Aviso: i = MessageBoxIcon.Warning; break;
+                case MsgTipo.Question: i = MessageBoxIcon.Question; break;
+                default: i = MessageBoxIcon.Information; break;
+            }
+            if (topMost)
+                using (var f = new Form { TopMost = true })
+                    return MessageBox.Show(f, msg, Application.ProductName, b, i);
+            return MessageBox.Show(msg, Application.ProductName, b, i);
+        }
+
+        public static DialogResult GoPOS(MsgTipo tipo, string msg, MsgBots bots = MsgBots.Ok)
+        {
+            return Go(tipo, msg, bots, true);
+        }
+
+        public static void ShowError(string msg)
+        {
+            Go(MsgTipo.Erro, msg);
+        }
+
+        public static void ShowError(Result r)
+        {
+            Go(MsgTipo.Erro, r.Message);
+        }
+
+        public static void ShowError(Exception ex)
+        {
+            Go(MsgTipo.Erro, ex.Message);
+        }
+
+        /// <summary>
+        /// Mostra msg seguida do erro do objecto (entidade ou resultado).
+        /// </summary>
+        public static void ShowError(string msg, object obj)
+        {
+            string erro = obj is IDBEntityBase ? (obj as IDBEntityBase).ErrorMsg() : obj is Result ? (obj as Result).Message : Convert.ToString(obj);
+            Go(MsgTipo.Erro, string.IsNullOrEmpty(erro) ? msg : msg + Environment.NewLine + erro);
+        }
+
+        public static void ShowInfo(string msg)
+        {
+            Go(MsgTipo.Informacao, msg);
+        }
+
+        public static void ShowWarning(string msg)
+        {
+            Go(MsgTipo.Aviso, msg);
+        }
+
+        public static bool AskYesOrNo(string msg)
+        {
+            return Go(MsgTipo.Question, msg, MsgBots.Yes | MsgBots.No) == DialogResult.Yes;
+        }
+
+        public static bool Continue(string msg)
+        {
+            return AskYesOrNo(msg + Environment.NewLine + MioResources.DesejaContinuar);
+        }
+
+        public static bool ContinueExtended(string msg)
+        {
+            return Continue(msg);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace QuabeLor.Forms
+{
+    /// <summary>
+    /// Tipo de mensagem de MsgBox (dá o ícone). Os outros nomes são os que os ecrãs também usam.
+    /// </summary>
+    public enum MsgTipo
+    {
+        Erro,
+        Informacao,
+        Aviso,
+        Question,
+        Sucesso,
+        Error = Erro,
+        Info = Informacao,
+        Information = Informacao,
+        Alerta = Aviso,
+        Alert = Aviso,
+        MsgAlerta = Aviso,
+        Atencao = Aviso,
+        Warning = Aviso,
+        Pergunta = Question,
+        Interrogacao = Question
+    }
+}

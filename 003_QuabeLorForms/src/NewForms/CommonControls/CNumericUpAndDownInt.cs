@@ -1,0 +1,13 @@
+namespace QuabeLor.Forms.NewForms.CommonControls
+{
+    /// <summary>
+    /// CNumericUpAndDown para inteiros (sem casas decimais).
+    /// </summary>
+    public class CNumericUpAndDownInt : CNumericUpAndDown
+    {
+        public CNumericUpAndDownInt()
+        {
+            DecimalPlaces = 0;
+        }
+    }
+}

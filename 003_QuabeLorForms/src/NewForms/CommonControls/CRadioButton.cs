@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace QuabeLor.Forms.NewForms.CommonControls
+{
+    public class CRadioButton : RadioButton
+    {
+        public void Bind(object obj, string propertyName)
+        {
+            BindingHelper.RemoveBindIfExists(this, "Checked", propertyName);
+            Binding b = new Binding("Checked", obj, propertyName, true);
+            b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            DataBindings.Add(b);
+            Enabled = BindingHelper.VerificaBloqueio(Enabled, obj, propertyName);
+        }
+    }
+}

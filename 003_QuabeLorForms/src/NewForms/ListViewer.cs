@@ -1,0 +1,267 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+using Core.Utils;
+using QuabeLor.Data;
+using QuabeLor.Forms.NewForms.CommonControls;
+using QuabeLor.Strings;
+using QuabeLor.Types.Enums;
+
+namespace QuabeLor.Forms.NewForms
+{
+    /// <summary>
+    /// Lista de registos numa grelha, com as colunas acrescentadas (AddColumn) e os comandos Novo,
+    /// Editar e Apagar, que abrem o ItemViewer (SetViewerType) e gravam ou apagam pela própria entidade.
+    /// A permissão (Action) esconde os comandos que o operador não pode usar.
+    /// </summary>
+    public class ListViewer : Viewer
+    {
+        private Func<IEnumerable> _ListMethod;
+        private readonly Command<IDBEntityBase> cmdNovo;
+        private readonly Command<IDBEntityBase> cmdEditar;
+        private readonly Command<IDBEntityBase> cmdApagar;
+
+        public CDataGrid Grid;
+        public ListFilter Filter;
+
+        public ListViewer()
+        {
+            CanNew = CanEdit = CanDelete = true;
+            Grid = new CDataGrid();
+            Grid.Dock = DockStyle.Fill;
+            Grid.AutoGenerateColumns = false;
+            Grid.ReadOnly = true;
+            Grid.AllowUserToAddRows = false;
+            Grid.AllowUserToDeleteRows = false;
+            Grid.RowHeadersVisible = false;
+            Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            Grid.SelectionChanged += (s, e) => TestCommands(Obj);
+            Grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && cmdEditar.CheckCanRun(Obj)) Executar(cmdEditar); };
+            Filter = new ListFilter();
+            Filter.Dock = DockStyle.Top;
+            Filter.Visible = false;
+            Controls.Add(Grid);
+            Controls.Add(Filter);
+            Grid.BringToFront();
+            cmdNovo = AddCommand<IDBEntityBase>(MioResources.Novo, Properties.Resources.icon_insert, p => NewItem(CreateItem()), p => CanNew && CheckAction(ActionType.Create), false);
+            cmdEditar = AddCommand<IDBEntityBase>(MioResources.Editar, Properties.Resources.icon_edit, p => Edit(p), p => CanEdit && CheckAction(ActionType.View));
+            cmdApagar = AddCommand<IDBEntityBase>(CalteviaResources.Apagar, Properties.Resources.icon_delete, p => Apagar(p), p => CanDelete && CheckAction(ActionType.Delete));
+            cmdNovo.Visivel = p => !HideNew && !HideAll && CheckAction(ActionType.Create);
+            cmdEditar.Visivel = p => !HideEdit && !HideAll && CheckAction(ActionType.View);
+            cmdApagar.Visivel = p => !HideApagar && !HideAll && CheckAction(ActionType.Delete);
+        }
+
+        /// <summary>Registo que é dono da lista (novos registos pertencem-lhe).</summary>
+        public IDBEntityBase ParentObject { get; set; }
+
+        public bool CanNew { get; set; }
+        public bool CanEdit { get; set; }
+        public bool CanDelete { get; set; }
+        public bool HideNew { get; set; }
+        public bool HideEdit { get; set; }
+        public bool HideApagar { get; set; }
+        public bool HideAll { get; set; }
+
+        protected Type ItemViewerType { get; set; }
+
+        public void SetViewerType<Iv>() where Iv : ItemViewer
+        {
+            ItemViewerType = typeof(Iv);
+        }
+
+        /// <summary>O registo seleccionado.</summary>
+        protected override object Obj
+        {
+            get { return Grid.CurrentRow == null ? null : Grid.CurrentRow.DataBoundItem; }
+            set { }
+        }
+
+        public IList List
+        {
+            get { return Grid.List; }
+        }
+
+        public void SetListMethod(Func<IEnumerable> method)
+        {
+            _ListMethod = method;
+        }
+
+        public void SetList(IList list)
+        {
+            _ListMethod = () => list;
+            Refresh();
+        }
+
+        public TList SelectedList<TList>() where TList : IList, new()
+        {
+            var l = new TList();
+            foreach (DataGridViewRow r in Grid.SelectedRows)
+                l.Add(r.DataBoundItem);
+            return l;
+        }
+
+        /// <summary>Acrescenta uma coluna com a propriedade prop; width é a percentagem da largura.</summary>
+        public DataGridViewColumn AddColumn(string prop, string title, int width, string format = null)
+        {
+            var c = new DataGridViewTextBoxColumn();
+            c.DataPropertyName = prop;
+            c.Name = prop;
+            c.HeaderText = title;
+            c.FillWeight = width;
+            c.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            if (format != null)
+                c.DefaultCellStyle.Format = format;
+            Grid.Columns.Add(c);
+            return c;
+        }
+
+        /// <summary>Coluna com uma imagem calculada a partir do valor da propriedade.</summary>
+        public DataGridViewColumn AddImageColumn<T>(string prop, string title, int width, Func<Image, T> image)
+        {
+            var c = new DataGridViewImageColumn();
+            c.Name = prop;
+            c.HeaderText = title;
+            c.FillWeight = width;
+            c.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            Grid.Columns.Add(c);
+            Grid.CellFormatting += (s, e) =>
+            {
+                if (e.ColumnIndex == c.Index && e.RowIndex >= 0)
+                {
+                    var v = ReflectionUtils.GetPropertyValue(Grid.Rows[e.RowIndex].DataBoundItem, prop);
+                    e.Value = image(v is T ? (T)v : default(T));
+                }
+            };
+            return c;
+        }
+
+        /// <summary>Lê a lista e mostra-a.</summary>
+        protected override void DataBind()
+        {
+            base.DataBind();
+            Refresh();
+        }
+
+        public override void Refresh()
+        {
+            Refresh(null);
+        }
+
+        /// <summary>Lê a lista de novo e selecciona o item, se estiver nela.</summary>
+        public virtual bool Refresh(IDBEntityBase item)
+        {
+            if (_ListMethod != null)
+                Grid.DataSource = _ListMethod() as IList;
+            if (item != null)
+                foreach (DataGridViewRow r in Grid.Rows)
+                    if (r.DataBoundItem is IDBEntityBase && (r.DataBoundItem as IDBEntityBase).ID == item.ID)
+                    {
+                        Grid.CurrentCell = r.Cells[0];
+                        break;
+                    }
+            TestCommands(Obj);
+            return true;
+        }
+
+        /// <summary>Cria um registo novo do tipo dos da lista.</summary>
+        public virtual IDBEntityBase CreateItem()
+        {
+            var l = List as IDBEntityListBase;
+            if (l == null && _ListMethod != null)
+                l = _ListMethod() as IDBEntityListBase;
+            return l == null ? null : (IDBEntityBase)Activator.CreateInstance(l.ItemType);
+        }
+
+        public virtual bool NewItem(IDBEntityBase obj)
+        {
+            if (obj == null)
+                return false;
+            if (ItemViewer.ShowForm(ItemViewerType, obj, ParentObject, ActionName, true) != DialogResult.OK)
+                return false;
+            return Refresh(obj);
+        }
+
+        public virtual bool Edit(IDBEntityBase obj)
+        {
+            if (ItemViewer.ShowForm(ItemViewerType, obj, ParentObject, ActionName, false) != DialogResult.OK)
+                return false;
+            return Refresh(obj);
+        }
+
+        /// <summary>Pede confirmação e apaga o registo pela própria entidade.</summary>
+        public virtual bool Apagar(IDBEntityBase item)
+        {
+            if (!MsgBox.AskYesOrNo(CalteviaResources.Apagar + " " + item.DisplayName + "?"))
+                return true;
+            if (!item.Delete())
+                return false;
+            return Refresh(null);
+        }
+
+        private string ActionName
+        {
+            get { return Action == null ? "" : Action.ActionName; }
+        }
+
+        private void Executar(ICommand c)
+        {
+            var r = ExecuteCommand(c);
+            if (!r.Ok)
+                MsgBox.ShowError(r);
+        }
+
+        public static DialogResult ShowAll<Lv, XList>() where Lv : ListViewer, new() where XList : IDBEntityListBase, new()
+        {
+            var lv = new Lv();
+            lv.SetListMethod(() => { var l = new XList(); l.SelectAll(); return l; });
+            return Dialog.ShowControl(lv);
+        }
+
+        public static DialogResult Show<Lv>(IList list) where Lv : ListViewer, new()
+        {
+            return Show(new Lv(), list);
+        }
+
+        public static DialogResult Show<Lv>(Lv lv, IList list) where Lv : ListViewer
+        {
+            lv.SetListMethod(() => list);
+            return Dialog.ShowControl(lv);
+        }
+
+        public static DialogResult Show<Lv>(Func<IList> list, IDBEntityBase parent, string title) where Lv : ListViewer, new()
+        {
+            var lv = new Lv();
+            lv.ParentObject = parent;
+            lv.SetListMethod(() => list());
+            if (!string.IsNullOrEmpty(title))
+                lv.Title = title;
+            return Dialog.ShowControl(lv);
+        }
+
+        /// <summary>Mostra a lista de getter(p), pertencente a parent.</summary>
+        public static DialogResult Show<Lv, P>(Func<IList, P> getter, P p, IDBEntityBase parent, string title = "") where Lv : ListViewer, new()
+        {
+            return Show<Lv>(() => getter(p), parent, title);
+        }
+
+        /// <summary>
+        /// Mostra a lista para escolher um registo; devolve o escolhido, ou o valor por omissão se
+        /// o operador cancelar. Com soLeitura não se pode criar, editar nem apagar.
+        /// </summary>
+        public static T ShowSelect<Lv, T>(IList list, bool soLeitura = false, string title = "") where Lv : ListViewer, new()
+        {
+            var lv = new Lv();
+            if (soLeitura)
+                lv.CanNew = lv.CanEdit = lv.CanDelete = false;
+            if (!string.IsNullOrEmpty(title))
+                lv.Title = title;
+            lv.SetListMethod(() => list);
+            lv.Grid.CellDoubleClick += (s, e) => { if (lv.Dialog != null && e.RowIndex >= 0) { lv.Dialog.DialogResult = DialogResult.OK; } };
+            if (Dialog.ShowControl(lv) != DialogResult.OK)
+                return default(T);
+            var o = lv.Obj;
+            return o is T ? (T)o : default(T);
+        }
+    }
+}
