@@ -10,14 +10,11 @@ using System.Drawing.Imaging;
 
 using QuabeLor;
 using QuabeLor.Data;
-using QuabeLor.Controls;
-using QuabeLor.Events;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 
 using QuabeLor.Applications;
 using QuabeLor.Applications.Configs;
-using QuabeLor.Applications.Commands;
 
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
@@ -25,11 +22,7 @@ using QuabeLor.Forms.Menus;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Forms.Data;
-using QuabeLor.Forms.Dialogs;
-using QuabeLor.Forms.Controls;
 using QuabeLor.Forms.GridCilumns;
-using QuabeLor.Forms.GridConfigs;
-using QuabeLor.Reports;
 
 using QuabeLor.Resources;
 using QuabeLor.Strings;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using QuabeLor.Forms.Controlos;
 using QuabeLor.Forms.Data;
 using QuabeLor.Strings;
 using QuabeLor.Forms.Containers;

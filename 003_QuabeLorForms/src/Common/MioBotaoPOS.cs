@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using QuabeLor.Types;
-using QuabeLor.Forms.Managed;
-using QuabeLor.Forms.Tpv;
 using QuabeLor.Forms.Resources;
 
 namespace QuabeLor.Forms.Common

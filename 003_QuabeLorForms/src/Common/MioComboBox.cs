@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using QuabeLor.Forms.Databind;
+using QuabeLor.Resources;
 
 namespace QuabeLor.Forms.Common
 {

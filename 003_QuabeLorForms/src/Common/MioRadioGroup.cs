@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Forms.Containers;
 using QuabeLor.Forms.Databind;
 
 namespace QuabeLor.Forms.Common

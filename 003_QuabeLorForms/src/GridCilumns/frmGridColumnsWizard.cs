@@ -1,7 +1,6 @@
 using QuabeLor.Data;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Data;
-using QuabeLor.Forms.FlagsForm;
 using QuabeLor.Forms.Wizard;
 using QuabeLor.Resources;
 using QuabeLor.Strings;

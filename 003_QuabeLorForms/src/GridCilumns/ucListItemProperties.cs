@@ -1,5 +1,4 @@
 using System;
-using QuabeLor.Forms.Editing;
 using System.Windows.Forms;
 using System.Reflection;
 using QuabeLor.Strings;

@@ -4,7 +4,6 @@ using QuabeLor.Strings;
 using System.Drawing;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
-using QuabeLor.Forms.Controls;
 
 namespace QuabeLor.Forms.Keyboards
 {

@@ -9,9 +9,7 @@ using QuabeLor.Forms.FormBases;
 using QuabeLor.Strings;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.Resources;
-using QuabeLor.Forms.Settings;
 
-using QuabeLor.Forms.ExComponents.Threaded;
 
 namespace QuabeLor.Forms.Msgboxs
 {

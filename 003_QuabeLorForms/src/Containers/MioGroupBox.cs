@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace QuabeLor.Forms.Common
+namespace QuabeLor.Forms.Containers
 {
     /// <summary>
     /// GroupBox dos ecrãs antigos; com DoNotTranslate o título não passa pelo tradutor.

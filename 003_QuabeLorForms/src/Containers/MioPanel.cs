@@ -1,4 +1,4 @@
-namespace QuabeLor.Forms.Common
+namespace QuabeLor.Forms.Containers
 {
     /// <summary>
     /// Painel dos ecrãs antigos.

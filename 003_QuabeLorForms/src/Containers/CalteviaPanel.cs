@@ -1,4 +1,4 @@
-namespace QuabeLor.Forms.Common
+namespace QuabeLor.Forms.Containers
 {
     /// <summary>
     /// O mesmo controlo que MioPanel (os nomes Mio* e Caltevia* designam o mesmo).

@@ -1,0 +1,9 @@
+namespace QuabeLor.Forms.Containers
+{
+    /// <summary>
+    /// SplitContainer dos ecrãs antigos.
+    /// </summary>
+    public class MioSplitContainer : System.Windows.Forms.SplitContainer
+    {
+    }
+}

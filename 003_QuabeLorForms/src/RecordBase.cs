@@ -1,0 +1,36 @@
+using System;
+using System.Windows.Forms;
+
+namespace QuabeLor.Forms
+{
+    /// <summary>
+    /// Controlo que edita um registo: ao carregar liga os campos (DefineDataBind); CleanRecord deixa
+    /// um registo novo nos valores iniciais; UpdateType diz se o registo se insere ou actualiza.
+    /// </summary>
+    public class RecordBase : UserControl
+    {
+        public enum UpdateTypes
+        {
+            None,
+            Normal,
+            Insert
+        }
+
+        public UpdateTypes UpdateType { get; set; }
+
+        protected virtual void DefineDataBind()
+        {
+        }
+
+        protected virtual void CleanRecord()
+        {
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (!MioEnv.InDesignMode)
+                DefineDataBind();
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace QuabeLor.Forms.Wizard
+{
+    public delegate void PageEventHandler(object sender, PageEventArgs e);
+}
