@@ -9,6 +9,16 @@ namespace QuabeLor.Forms.NewForms.CommonControls
     /// </summary>
     public class CButton : Button
     {
+        public CButton()
+        {
+        }
+
+        public CButton(System.ComponentModel.IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
         private Icon _Icone;
         private int _iconeSize = 16;
 

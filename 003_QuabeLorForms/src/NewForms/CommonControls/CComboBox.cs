@@ -13,6 +13,16 @@ namespace QuabeLor.Forms.NewForms.CommonControls
     /// </summary>
     public class CComboBox : ComboBox
     {
+        public CComboBox()
+        {
+        }
+
+        public CComboBox(System.ComponentModel.IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
         private class Entrada
         {
             public string Nome { get; set; }

@@ -9,6 +9,16 @@ namespace QuabeLor.Forms.NewForms.CommonControls
     /// </summary>
     public class CDataGrid : DataGridView
     {
+        public CDataGrid()
+        {
+        }
+
+        public CDataGrid(System.ComponentModel.IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
         public DisplaySearch SearchDisplay { get; set; }
 
         public IList List

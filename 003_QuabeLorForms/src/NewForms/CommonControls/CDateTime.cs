@@ -8,6 +8,16 @@ namespace QuabeLor.Forms.NewForms.CommonControls
     /// </summary>
     public class CDateTime : DateTimePicker
     {
+        public CDateTime()
+        {
+        }
+
+        public CDateTime(System.ComponentModel.IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
         public bool NullToToday { get; set; }
 
         public void Bind(object obj, string propertyName)

@@ -7,6 +7,16 @@ namespace QuabeLor.Forms.NewForms.CommonControls
     /// </summary>
     public class CLabel : Label
     {
+        public CLabel()
+        {
+        }
+
+        public CLabel(System.ComponentModel.IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
         public void Bind(object obj, string propertyName)
         {
             BindingHelper.Bind(this, "Text", obj, propertyName);

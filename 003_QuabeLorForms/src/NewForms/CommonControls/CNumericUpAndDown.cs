@@ -7,6 +7,16 @@ namespace QuabeLor.Forms.NewForms.CommonControls
     /// </summary>
     public class CNumericUpAndDown : NumericUpDown
     {
+        public CNumericUpAndDown()
+        {
+        }
+
+        public CNumericUpAndDown(System.ComponentModel.IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
         public bool ShowMoney
         {
             get { return ThousandsSeparator; }

@@ -5,6 +5,12 @@ namespace QuabeLor.Forms.NewForms.CommonControls
     /// </summary>
     public class CNumericUpAndDownInt : CNumericUpAndDown
     {
+        public CNumericUpAndDownInt(System.ComponentModel.IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
         public CNumericUpAndDownInt()
         {
             DecimalPlaces = 0;

@@ -4,6 +4,16 @@ namespace QuabeLor.Forms.NewForms.CommonControls
 {
     public class CRadioButton : RadioButton
     {
+        public CRadioButton()
+        {
+        }
+
+        public CRadioButton(System.ComponentModel.IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
         public void Bind(object obj, string propertyName)
         {
             BindingHelper.RemoveBindIfExists(this, "Checked", propertyName);

@@ -11,6 +11,16 @@ namespace QuabeLor.Forms.NewForms.CommonControls
     /// </summary>
     public class CTabControl : TabControl
     {
+        public CTabControl()
+        {
+        }
+
+        public CTabControl(System.ComponentModel.IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
         private readonly Dictionary<TabPage, string> _Security = new Dictionary<TabPage, string>();
 
         public void AddSecurity(TabPage page, string actionName)

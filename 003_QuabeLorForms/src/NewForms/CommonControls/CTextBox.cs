@@ -8,6 +8,16 @@ namespace QuabeLor.Forms.NewForms.CommonControls
     /// </summary>
     public class CTextBox : TextBox
     {
+        public CTextBox()
+        {
+        }
+
+        public CTextBox(System.ComponentModel.IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
         public bool OnlyNumbers { get; set; }
 
         public void Bind(object obj, string propertyName)
