@@ -8,7 +8,6 @@ using QuabeLor.Data;
 using QuabeLor.Forms;
 using System.Windows.Forms;
 using QuabeLor.Forms.sige3;
-using Nextys;
 using QuabeLor.Data.Sige3;
 using QuabeLor.BusinessLayer;
 using QuabeLor.BusinessLayer.Config;

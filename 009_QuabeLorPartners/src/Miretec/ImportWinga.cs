@@ -11,6 +11,7 @@ using QuabeLor.Forms;
 using QuabeLor.Business;
 using QuabeLor.Sige3.Business;
 using MiretecDLL;
+using TruncaturaDLL;
 using QuabeLor.Business.Colaboradores;
 using QuabeLor.Business.Escolas;
 using QuabeLor.Business.TiposAlertas;

@@ -10,7 +10,6 @@ using QuabeLor.Applications;
 using QuabeLor.BusinessLayer.Config;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.Sige3.Settings;
-using QuabeLor.Partners.SAP;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Business.Utilizadores;
 using QuabeLor.Services;

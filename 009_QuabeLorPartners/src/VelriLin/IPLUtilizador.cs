@@ -7,7 +7,7 @@ namespace QuabeLor.Partners.VelriLin
     using QuabeLor.Business.Utilizadores;
     using QuabeLor.Business.Utilizadores.Grupos;
     using QuabeLor.Business.Cartoes;
-    using MySql.Data.MySqlClient;
+    using MySqlConnector;
     using QuabeLor.Types.Enums2;
     using QuabeLor.Business.Utilizadores.GrupoServicos;
     using QuabeLor.Types.Escalao;

@@ -2,7 +2,6 @@ using System;
 using System.Net.Mail;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using CookComputing.XmlRpc;
 using QuabeLor;
 using QuabeLor.Business;
 using QuabeLor.Business.Consumos;

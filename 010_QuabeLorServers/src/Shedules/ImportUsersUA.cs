@@ -1,5 +1,5 @@
 using QuabeLor.Sige3.Business;
-using QuabeLor.UA;
+using QuabeLor.Partners.GURU;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
