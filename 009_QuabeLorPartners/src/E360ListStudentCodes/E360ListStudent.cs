@@ -33,7 +33,7 @@ namespace QuabeLor.Partners.E360ListStudentCodes {
         [System.Web.Services.Protocols.SoapHeaderAttribute("InputHeader")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("ListarCodigosAlunos", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("ListarCodigosAlunosResponse", Namespace="http://dgeec.min.edu.pt/E360/ListarCodigosAlunos")]
-        public ListarCodigosAlunosResponse ListarCodigosAlunos([System.Xml.Serialization.XmlElementAttribute(Namespace="http://dgeec.min.edu.pt/E360/ListarCodigosAlunos")] ListarCodigosAlunos ListarCodigosAlunos1) {
+        public ListarCodigosAlunosResponse ListarCodigosAlunos([System.Xml.Serialization.XmlElementAttribute("ListarCodigosAlunos", Namespace="http://dgeec.min.edu.pt/E360/ListarCodigosAlunos")] ListarCodigosAlunos ListarCodigosAlunos1) {
             object[] results = this.Invoke("ListarCodigosAlunos", new object[] {
                         ListarCodigosAlunos1});
             return ((ListarCodigosAlunosResponse)(results[0]));

@@ -33,7 +33,7 @@ namespace QuabeLor.Partners.E360ListStudentDetails {
         [System.Web.Services.Protocols.SoapHeaderAttribute("InputHeader")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("DetalheDadosAluno", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("DetalheDadosAlunoResponse", Namespace="http://dgeec.min.edu.pt/E360/DetalheDadosAluno")]
-        public DetalheDadosAlunoResponse DetalheDadosAluno([System.Xml.Serialization.XmlElementAttribute(Namespace="http://dgeec.min.edu.pt/E360/DetalheDadosAluno")] DetalheDadosAluno DetalheDadosAluno1) {
+        public DetalheDadosAlunoResponse DetalheDadosAluno([System.Xml.Serialization.XmlElementAttribute("DetalheDadosAluno", Namespace="http://dgeec.min.edu.pt/E360/DetalheDadosAluno")] DetalheDadosAluno DetalheDadosAluno1) {
             object[] results = this.Invoke("DetalheDadosAluno", new object[] {
                         DetalheDadosAluno1});
             return ((DetalheDadosAlunoResponse)(results[0]));
