@@ -1,5 +1,8 @@
-using System;
 using QuabeLor.Business;
+using QuabeLor.Business.Autocarros.Data;
+using System;
+using System.Collections;
+using System.Collections.Generic;
 
 namespace QuabeLor.Data.Sige3
 {

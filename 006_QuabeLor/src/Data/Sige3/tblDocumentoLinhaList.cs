@@ -1,5 +1,13 @@
-using System;
 using QuabeLor.Business;
+using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Escaloes;
+using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Refeicoes;
+using QuabeLor.Business.Utilizadores.Refeicoes;
+using QuabeLor.Business.VendasPendentes.Data;
+using QuabeLor.Data;
+using QuabeLor.Types;
+using System;
 
 namespace QuabeLor.Data.Sige3
 {

@@ -1,5 +1,6 @@
-using System;
 using QuabeLor.Business;
+using QuabeLor.Business.VendasPendentes.Data;
+using System;
 
 namespace QuabeLor.Data.Sige3
 {

@@ -1,5 +1,6 @@
-using System;
 using QuabeLor.Business;
+using QuabeLor.Business.VendasPendentes;
+using System;
 
 namespace QuabeLor.Data.Sige3
 {
