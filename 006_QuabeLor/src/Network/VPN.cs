@@ -221,7 +221,7 @@ namespace QuabeLor.Network
             {
                 // Stops in debug builds so failures are seen. In release builds the error is only
                 // reported through the event.
-                Debug.Assert(false, ex.ToString());
+                System.Diagnostics.Debug.Assert(false, ex.ToString());
                 OnError(ex.ToString());
                 _connected = false;
                 OnIdle();
@@ -307,7 +307,7 @@ namespace QuabeLor.Network
             }
             catch (Exception ex)
             {
-                Debug.Assert(false, ex.ToString());
+                System.Diagnostics.Debug.Assert(false, ex.ToString());
                 OnError(ex.ToString());
                 ret = false;
                 OnIdle();
@@ -651,7 +651,7 @@ namespace QuabeLor.Network
             }
             catch (Exception ex)
             {
-                Debug.Assert(false, ex.ToString());
+                System.Diagnostics.Debug.Assert(false, ex.ToString());
                 OnError(ex.ToString());
                 ret = false;
                 OnIdle();

@@ -1,0 +1,31 @@
+using System;
+using System.Globalization;
+
+namespace QuabeLor.Utils
+{
+    public static class StringUtils
+    {
+        /// <summary>Converte o texto para T (enumerados pelo nome ou número, o resto com a cultura invariante).</summary>
+        public static T Parse2<T>(string value)
+        {
+            Type t = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            if (string.IsNullOrEmpty(value) && t != typeof(string))
+                return default(T);
+            if (t.IsEnum)
+                return (T)Enum.Parse(t, value, true);
+            return (T)Convert.ChangeType(value, t, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>O texto entre as posições begin e end, sem os caracteres dessas posições.</summary>
+        public static string BetweenIndexes(string s, int begin, int end)
+        {
+            return s.Substring(begin + 1, end - begin - 1);
+        }
+
+        /// <summary>O resto do texto a partir da posição start.</summary>
+        public static string Right(string s, int start)
+        {
+            return s.Substring(start);
+        }
+    }
+}
