@@ -95,7 +95,7 @@ namespace QuabeLor.Print {
         /// </summary>
         internal XBrush GetXbrush(Brush b) {
             SolidBrush s = b as SolidBrush;
-            return new XSolidBrush(s.Color);
+            return new XSolidBrush(XColor.FromArgb(s.Color.ToArgb()));
         }
 
         #region Cor
@@ -699,7 +699,7 @@ namespace QuabeLor.Print {
         public XPen XConvertPen(Pen pen) {
             var myXPen = new XPen(XColors.Black);
 
-            myXPen.Color = pen.Color;
+            myXPen.Color = XColor.FromArgb(pen.Color.ToArgb());
             myXPen.Width = pen.Width;
             myXPen.LineJoin = (XLineJoin)pen.LineJoin;
             myXPen.LineCap = XLineCap.Flat;
@@ -713,7 +713,7 @@ namespace QuabeLor.Print {
         /// The font is rebuilt in World units, so the point size maps directly onto PDF user space.
         /// </summary>
         internal XFont GetFonte() {
-            XFont xFont = new XFont(new System.Drawing.Font(
+            XFont xFont = PdfSharpGdi.ToXFont(new System.Drawing.Font(
                                 this.font.FontFamily,
                                 (float)this.font.Size,
                                 this.font.Style,
@@ -722,7 +722,7 @@ namespace QuabeLor.Print {
         }
 
         internal XFont GetFonte(Font f) {
-            XFont xFont = new XFont(new System.Drawing.Font(
+            XFont xFont = PdfSharpGdi.ToXFont(new System.Drawing.Font(
                                 f.FontFamily,
                                 (float)f.Size,
                                 f.Style,
@@ -747,7 +747,7 @@ namespace QuabeLor.Print {
         public void TextRaw(string text, string nomefonte, int tamanho, System.Drawing.Color s, float x, float y) {
 
             System.Drawing.Font fonte = new Font(nomefonte, tamanho, GraphicsUnit.World);
-            g.DrawString(text, new XFont(fonte, this.options), GetXbrush(new SolidBrush(s)), new PointF(x,y));
+            g.DrawString(text, PdfSharpGdi.ToXFont(fonte, this.options), GetXbrush(new SolidBrush(s)), new PointF(x,y));
         }
 
         /// <summary>
@@ -755,7 +755,7 @@ namespace QuabeLor.Print {
         /// </summary>
         public void TextRaw(string text, string nomefonte, int tamanho, System.Drawing.Color s, int x, int y) {
             System.Drawing.Font fonte = new Font(nomefonte, tamanho, GraphicsUnit.World);
-            g.DrawString(text, new XFont(fonte, this.options), GetXbrush(new SolidBrush(s)),new PointF(X(x),Y(y)));
+            g.DrawString(text, PdfSharpGdi.ToXFont(fonte, this.options), GetXbrush(new SolidBrush(s)),new PointF(X(x),Y(y)));
 
         }
         #endregion
