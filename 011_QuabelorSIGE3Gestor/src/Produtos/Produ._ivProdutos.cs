@@ -237,10 +237,6 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
 
         #region Propertys
         /// <summary>
-        /// Preenche a página pelo Produto.
-        /// </summary>
-        public Produto Item { get; set; }
-        /// <summary>
         /// Set while the form copies the record into the controls; handlers that derive the subsidy
         /// from other fields return early while it is true.
         /// </summary>
