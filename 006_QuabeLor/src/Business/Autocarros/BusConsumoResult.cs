@@ -49,7 +49,7 @@ namespace QuabeLor.Business.Autocarros
                     return MioResources.Em_periodo_de_tolerancia;
 
                 case Results.SemPasse:
-                    return MioResources.Nao_tem_passe;
+                    return CalteviaResources.Nao_tem_passe;
 
                 case Results.PasseCaducado:
                     return MioResources.Passe_Caducado;

@@ -141,7 +141,7 @@ namespace QuabeLor.Business.Autocarros
             if (prod == null)
                 return PrecoBus.Zero();
 
-            if (prod.Tipo == Produtos.ProdutoTipos.Bus_Ticket)
+            if (prod.Tipo == (int)Produtos.ProdutoTipos.Bus_Ticket)
                 return prod.GetBusiness().GetPrecoBus(quant);
 
             return GetPrecoBus(prod, _parent.PrecoEscola, _parent.Periodo.DiasUteis, quant);
@@ -229,7 +229,7 @@ namespace QuabeLor.Business.Autocarros
             if (prod == null)
                 return PrecoBus.Zero();
 
-            if (prod.Tipo == Produtos.ProdutoTipos.Bus_Ticket)
+            if (prod.Tipo == (int)Produtos.ProdutoTipos.Bus_Ticket)
                 return prod.GetBusiness().GetPrecoBus(quant);
 
 
@@ -363,7 +363,7 @@ namespace QuabeLor.Business.Autocarros
         /// </summary>
         public IntegracaoResult AddPasse(ItblDocumento doc, ItblDocumentoLinha line)
         {
-            if (_parent.Produto.Tipo != QuabeLor.Business.Produtos.ProdutoTipos.Bus_Passe)
+            if (_parent.Produto.Tipo != (int)QuabeLor.Business.Produtos.ProdutoTipos.Bus_Passe)
                 return IntegracaoResult.Linha_MarcacaoBusPasseNull();
 
             BusQuantidadeTipos marca = (BusQuantidadeTipos)_parent.Produto.ViagensTipo;

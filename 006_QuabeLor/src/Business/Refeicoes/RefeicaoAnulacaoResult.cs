@@ -67,9 +67,9 @@ namespace QuabeLor.Business.Refeicoes
                 case Results.Error:
                     return Strings.MioResources.ErroInterno;
                 case Results.MarcacoesInsuficientes:
-                    return Strings.MioResources.Nao_pode_anular_essa_quantidade_de_refeicoes;
+                    return Strings.CalteviaResources.Nao_pode_anular_essa_quantidade_de_refeicoes;
                 case Results.MarcacaoInsuficiente:
-                    return Strings.MioResources.Nao_tem_refeicao_marcada;
+                    return Strings.CalteviaResources.Nao_tem_refeicao_marcada;
                 case Results.UtilizadorRefeicoesNaoImplementadas:
                     return Strings.MioResources.Sem_sistema_de_refeicoes;
                 case Results.UtilizadorNull:

@@ -127,7 +127,7 @@ namespace QuabeLor.Business.Refeicoes
                 case Results.JaConsumiu:
                     return MioResources.Refeicao_ja_consumida;
                 case Results.NaoTemRefeicaoMarcada:
-                    return MioResources.Nao_tem_refeicao_marcada;
+                    return CalteviaResources.Nao_tem_refeicao_marcada;
                 case Results.Multiplas:
                     return MioResources.RefeicoesMultiplas;
                 case Results.MultiplasSaldoInsuficiente:

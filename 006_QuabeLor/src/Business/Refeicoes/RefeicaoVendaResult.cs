@@ -85,7 +85,7 @@ namespace QuabeLor.Business.Refeicoes
                 case Results.MarcadoOutroPrato:             return Strings.MioResources.Marcou_outro_prato;
                 case Results.UtilizadorNull:                return Strings.MioResources.Utilizador_nao_encontrado;
                 case Results.RefeitorioListNull:            return Strings.MioResources.Lista_de_refeitorios_vazia;
-                case Results.AgendaInvalida:                return Strings.MioResources.Agenda_invalida;
+                case Results.AgendaInvalida:                return Strings.CalteviaResources.Agenda_invalida;
                 case Results.RefeitorioInvalido:            return Strings.MioResources.Refeitorio_invalido;
                 // Reads _pvr, which only ProdutoVendaResultError(pvr) sets; a result built with
                 // this code by the bare constructor has it null.

@@ -87,27 +87,27 @@ namespace QuabeLor.Business.Documentos.Integracoes
                 case Results.Linha_ProlongamentoComraNull:
                     return MakeErrorMessage(MioResources.Erro_ao_gravar_compra_de_prolongamento);
                 case Results.Linha_ProdutoTipoDesconhecido:
-                    return MakeErrorMessage(MioResources.Tipo_do_produto_desconhecido);
+                    return MakeErrorMessage(CalteviaResources.Tipo_do_produto_desconhecido);
                 case Results.Linha_MarcacaoRefeitorioNull:
                     return MakeErrorMessage(MioResources.Tem_de_indicar_um_refeitorio);
                 case Results.Linha_MarcacaoBusPasseTipoQuantidadeDesconhecido:
-                    return MakeErrorMessage(MioResources.Tipo_de_quantidade_desconhecido);
+                    return MakeErrorMessage(CalteviaResources.Tipo_de_quantidade_desconhecido);
                 case Results.Linha_MarcacaoBusPasseNull:
-                    return MakeErrorMessage(MioResources.Tipo_de_produto_errado);
+                    return MakeErrorMessage(CalteviaResources.Tipo_de_produto_errado);
                 case Results.ExtornoNull:
                     return MakeErrorMessage(MioResources.Nao_e_possivel_efetuar_estorno);
                 case Results.Linha_MarcacaoProlongamentosNull:
                     return MakeErrorMessage(MioResources.Nao_existem_prolongamentos);
                 case Results.NaoPodeAnularRefeicao:
-                    return MakeErrorMessage(MioResources.Nao_pode_anular_refeicao);
+                    return MakeErrorMessage(CalteviaResources.Nao_pode_anular_refeicao);
                 case Results.Linha_QuantidadeErrada:
                     return MakeErrorMessage(MioResources.Quantidade_errada);
                 // Both parking results share one text. Only the prepaid factory can attach a
                 // sub-message.
                 case Results.Linha_ParquePosPago:
-                    return MakeErrorMessage(MioResources.Nao_foi_possivel_pagar_parque);
+                    return MakeErrorMessage(CalteviaResources.Nao_foi_possivel_pagar_parque);
                 case Results.Linha_ParquePrePago:
-                    return MakeErrorMessage(MioResources.Nao_foi_possivel_pagar_parque);
+                    return MakeErrorMessage(CalteviaResources.Nao_foi_possivel_pagar_parque);
                 case Results.ParqueJaUtilizado:
                     return MakeErrorMessage(MioResources.Parque_ja_utilizador);
                 case Results.ParamCaixaNull:
@@ -119,7 +119,7 @@ namespace QuabeLor.Business.Documentos.Integracoes
                 case Results.Linha_ProdutoNull:
                     return MakeErrorMessage(MioResources.Produto_nao_existe_ou_nao_esta_definido);
                 case Results.Nao_PodeAnularSenha:
-                    return MakeErrorMessage(MioResources.Nao_pode_anular_senha);
+                    return MakeErrorMessage(CalteviaResources.Nao_pode_anular_senha);
                 case Results.DocumentoJaEstornado:
                     return MakeErrorMessage(MioResources.DocumentoJaEstornado);
                 // Two resource texts joined by a single space.

@@ -28,7 +28,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
                 case Results.SerieNull:
                     return Strings.MioResources.FaltaConfigurarSerieDocumento;
                 case Results.ContaNull:
-                    return Strings.MioResources.TemIndicarConta;
+                    return Strings.CalteviaResources.TemIndicarConta;
                 case Results.InsertError:
                     return Strings.MioResources.ErroGravarDocumento;
                 case Results.IntegracaoError:
