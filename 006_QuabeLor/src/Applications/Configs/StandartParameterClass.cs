@@ -120,19 +120,6 @@ namespace QuabeLor.Applications.Configs
         }
 
         /// <summary>
-        /// Valores guardados na base de dados para a chave (um por posto, aplicação ou operador).
-        /// </summary>
-        public List<object> GetParameters(string Key)
-        {
-            List<object> l = new List<object>();
-            if (this is SecurityClass)
-                l.AddRange(MioApplicationBase.Config.Security_GetAll().FindAll(s => s.Key == Key).ToArray());
-            else
-                l.AddRange(MioApplicationBase.Config.Parameters_GetAll().FindAll(p => p.Key == Key).ToArray());
-            return l;
-        }
-
-        /// <summary>
         /// Lê a lista guardada e preenche todas as propriedades, grupos incluídos.
         /// </summary>
         public void Load()
