@@ -9,7 +9,8 @@ namespace QuabeLor.Business.Relatorios.Enums
         None = 0,
         Left = 1,
         Center = 2,
-        Right = 3
+        Right = 3,
+        Esquerda = Left, Centro = Center, Centrado = Center, Direita = Right
     }
 
     /// <summary>
