@@ -20,6 +20,7 @@ namespace QuabeLor.Types.Enums2
         /// <summary>
         /// Estado inactivo
         /// </summary>
-        Inactivo = 3
+        Inactivo = 3,
+        Activo = Normal, Valido = Normal, Inativo = Inactivo, Desativo = Inactivo
     }
 }

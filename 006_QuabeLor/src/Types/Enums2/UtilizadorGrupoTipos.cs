@@ -20,5 +20,8 @@ namespace QuabeLor.Types.Enums2
         Inactivo = -11,
         ExAluno = -12,
         Seleccionar = -1000,
+        // nomes com que as outras partes os escrevem
+        Aluno = aluno, Alunos = aluno, Estudante = aluno, Professor = professor, Professores = professor, Docente = professor, BaseProfessor = professor, Funcionario = funcionario, Funcionarios = funcionario, Visitante = visitante, Outros = Outro, Nenhum = Seleccionar,
+        Externos = -13, GabinetesDepartamentos = -14, GabinetesNucleosEstudantes = -15, Cliente = -16,
     }
 }
