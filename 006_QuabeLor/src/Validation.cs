@@ -6,7 +6,7 @@ namespace QuabeLor
     class Validation<T>
     {
         public string ErrorMessage;
-        public Func<T, bool> Validator;
+        public Func<bool, T> Validator;
     }
 
     public class ValidableObject<T>
@@ -14,12 +14,12 @@ namespace QuabeLor
     {
         List<Validation<T>> Validations = new List<Validation<T>>();
 
-        protected void AddValidation(Func<T, bool> validator, string errorMessage)
+        protected void AddValidation(Func<bool, T> validator, string errorMessage)
         {
             Validations.Add(new Validation<T> { Validator = validator, ErrorMessage = errorMessage});
         }
 
-        protected void AddNotValidation(Func<T, bool> validator, string errorMessage)
+        protected void AddNotValidation(Func<bool, T> validator, string errorMessage)
         {
             // Stores the negation, so the rule fails when validator returns true.
             Validations.Add(new Validation<T> { Validator = (T p) => !validator(p), ErrorMessage = errorMessage});
