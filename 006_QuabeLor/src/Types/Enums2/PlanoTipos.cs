@@ -17,6 +17,7 @@ namespace QuabeLor.Types.Enums2
         Cliente = 21,
         Fornecedor = 22,
         Utilizador = 268,
-        Outra = 0
+        Outra = 0,
+        Banco = Bancario, ContaBancaria = Bancario, Subsidiado = VendaSubsidiada
     }
 }
