@@ -15,6 +15,7 @@ namespace QuabeLor.Licences
         Metro = 7,
         MultiBanco = 8,
         Bilhetica = 9,
-        SInalizadorLeds = 10
+        SInalizadorLeds = 10,
+        Desconhecido = none
     }
 }

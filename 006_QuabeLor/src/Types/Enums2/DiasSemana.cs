@@ -11,6 +11,7 @@ namespace QuabeLor.Types.Enums2
         Quarta = 3,
         Quinta = 4,
         Sexta = 5,
-        Sabado = 6
+        Sabado = 6,
+        Terça = Terca
     }
 }

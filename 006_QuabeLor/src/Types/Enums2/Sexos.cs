@@ -8,5 +8,6 @@ namespace QuabeLor.Types.Enums2
         Seleccionar = -1,
         Feminino = 0,
         Masculino = 1,
+        Nenhum = Seleccionar, NaoDefinido = Seleccionar, Indefinido = Seleccionar, Desconhecido = Seleccionar
     }
 }
