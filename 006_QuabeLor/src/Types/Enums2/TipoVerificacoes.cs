@@ -5,6 +5,6 @@ namespace QuabeLor.Types.Enums2
     /// </summary>
     public enum TipoVerificacoes
     {
-        Acessos, Consumo
+        Acessos, Consumo, Todos, PermiterLivre, CartaoOuBiometria, AntiClone
     }
 }
