@@ -18,7 +18,8 @@ namespace QuabeLor.Business.Utilizadores.Contas
 		Suplementos = 7,
 		VisitasEstudo = 8,
 		SIGA = 9,
-        ParaFaturacao = 20
+        ParaFaturacao = 20,
+        ArtigosApoio = Artigos_de_apoio, Apoio = Artigos_de_apoio, Manuais = Livros, Subsidios = Subsidiada, VisitaEstudo = VisitasEstudo, VisitasEstudos = VisitasEstudo, Visitas = VisitasEstudo
 
 	}
 }
