@@ -8,6 +8,7 @@ namespace QuabeLor.Business.Refeicoes
         Seleccionar = -1000,
         Inactivo = 0,
         Activo_Valor = 1,
-        Activo_Percentagem = 2
+        Activo_Percentagem = 2,
+        Inativo = Inactivo, Valor = Activo_Valor, Percentagem = Activo_Percentagem
     }
 }
