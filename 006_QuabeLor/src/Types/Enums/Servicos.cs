@@ -21,6 +21,7 @@ namespace QuabeLor.Types.Enums
         Canteen,
         HardwareServer,
         Copiers,
-        APICarregamento
+        APICarregamento,
+        SigeServer = SIGESerever, BiometriaServer = Biometria, Controltempo = ControloTemporizado, MXServer = MXReader, MxReaderServer = MXReaderServer, MXREADERSERVER = MXReaderServer, PaperCutServer = PaperCut, ScheduleServer = Schedule, SigeAccessServer = Access, CANServer = Can, CanteenServer = Canteen
     }
 }
