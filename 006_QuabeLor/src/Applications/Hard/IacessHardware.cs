@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using QuabeLor.Hardware;
-using QuabeLor.Textos;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Hardware.Gavetas;
 using QuabeLor.Hardware.Displays;
 using QuabeLor.Hardware.Motiondetectors;
 using QuabeLor.Hardware.MDBGenerico;
 using System.Threading;
-using QuabeLor.Applications.Base;
 using QuabeLor.Hardware.NoteReaders;
 using QuabeLor.Hardware.Moedeiros;
 

@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
-using QuabeLor.Applications.Infos.Hardware;
 using QuabeLor.Hardware;
 using QuabeLor.Hardware.CardReaders;
-using QuabeLor.Applications.Logic.Operator;
 using QuabeLor.Types;
-using QuabeLor.Logging.Domain;
 using System.Web.Security;
 using QuabeLor.Security;
 
 namespace QuabeLor.Applications.Hard
 {
-    using QuabeLor.Business.Operation;
 
     /// <summary>
     /// Composite over all configured peripherals. Most calls are broadcast to every item, and the
