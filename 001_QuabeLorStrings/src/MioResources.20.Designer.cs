@@ -313,5 +313,32 @@ namespace QuabeLor.Strings {
                 return ResourceManager.GetString("Zoom_", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Lista de refeitórios vazia.
+        /// </summary>
+        public static string Lista_de_refeitorios_vazia {
+            get {
+                return ResourceManager.GetString("Lista_de_refeitorios_vazia", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Marcação gerada pelo documento já consumida.
+        /// </summary>
+        public static string Marcacao_gerada_pelo_documento_ja_consumida {
+            get {
+                return ResourceManager.GetString("Marcacao_gerada_pelo_documento_ja_consumida", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Marcou outro prato.
+        /// </summary>
+        public static string Marcou_outro_prato {
+            get {
+                return ResourceManager.GetString("Marcou_outro_prato", resourceCulture);
+            }
+        }
     }
 }
