@@ -332,10 +332,10 @@ namespace QuabeLor.Forms.Common {
             this.grid2 = new CalteviaDataGridSearch();
             this.grid1 = new CalteviaDataGridSearch();
             this.calteviaPanel1 = new CalteviaPanel();
-            this.remove_all = new QuabeLor.Forms.Controlos.CalteviaBotao();
-            this.remove = new QuabeLor.Forms.Controlos.CalteviaBotao();
-            this.add = new QuabeLor.Forms.Controlos.CalteviaBotao();
-            this.add_all = new QuabeLor.Forms.Controlos.CalteviaBotao();
+            this.remove_all = new CalteviaBotao();
+            this.remove = new CalteviaBotao();
+            this.add = new CalteviaBotao();
+            this.add_all = new CalteviaBotao();
             ((System.ComponentModel.ISupportInitialize)(this.grid2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grid1)).BeginInit();
             this.calteviaPanel1.SuspendLayout();
@@ -532,10 +532,10 @@ namespace QuabeLor.Forms.Common {
         #endregion
 
         private CalteviaPanel calteviaPanel1;
-        private QuabeLor.Forms.Controlos.CalteviaBotao remove_all;
-        private QuabeLor.Forms.Controlos.CalteviaBotao remove;
-        private QuabeLor.Forms.Controlos.CalteviaBotao add;
-        private QuabeLor.Forms.Controlos.CalteviaBotao add_all;
+        private CalteviaBotao remove_all;
+        private CalteviaBotao remove;
+        private CalteviaBotao add;
+        private CalteviaBotao add_all;
         private CalteviaDataGridSearch grid1;
         private CalteviaDataGridSearch grid2;
         private System.ComponentModel.IContainer components = null;
