@@ -13,7 +13,7 @@ namespace QuabeLor.Forms.Data
         public delegate void DProgressHide();
         public enum InfoStates { ShowTotalRecords = 0, ShowIntegratedSearch, None };
         private InfoPanel.InfoStates State = InfoStates.None;
-        private CalteviaDataGridSearch _infoGrid;
+        private MioDataGridSearch _infoGrid;
         private bool _resize_internal = false;
         private CalteviaProgressBar _progressBar;
         private Timer _progressTimer;
@@ -57,7 +57,7 @@ namespace QuabeLor.Forms.Data
         private string _column_filter;
         private string _actual_record;
 
-        public InfoPanel(CalteviaDataGridSearch grid)
+        public InfoPanel(MioDataGridSearch grid)
         { 
             _infoGrid = grid;
             InitInfoParams();

@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Resources;
 using System.Collections.Generic;
 using System.Collections;
 using System.ComponentModel;

@@ -45,7 +45,7 @@ namespace QuabeLor.Forms.NewForms
             Controls.Add(Filter);
             Grid.BringToFront();
             cmdNovo = AddCommand<IDBEntityBase>(MioResources.Novo, Properties.Resources.icon_insert, p => NewItem(CreateItem()), p => CanNew && CheckAction(ActionType.Create), false);
-            cmdEditar = AddCommand<IDBEntityBase>(MioResources.Editar, Properties.Resources.icon_edit, p => Edit(p), p => CanEdit && CheckAction(ActionType.View));
+            cmdEditar = AddCommand<IDBEntityBase>(MioResources.Editar, Properties.Resources.icon_edit, p => Edit(GetEditingIten()), p => CanEdit && CheckAction(ActionType.View));
             cmdApagar = AddCommand<IDBEntityBase>(CalteviaResources.Apagar, Properties.Resources.icon_delete, p => Apagar(p), p => CanDelete && CheckAction(ActionType.Delete));
             cmdNovo.Visivel = p => !HideNew && !HideAll && CheckAction(ActionType.Create);
             cmdEditar.Visivel = p => !HideEdit && !HideAll && CheckAction(ActionType.View);
@@ -74,13 +74,32 @@ namespace QuabeLor.Forms.NewForms
         protected override object Obj
         {
             get { return Grid.CurrentRow == null ? null : Grid.CurrentRow.DataBoundItem; }
-            set { }
+            set
+            {
+                // Uma lista dada (ShowForm) passa a ser a lista mostrada.
+                var lista = value as IEnumerable;
+                if (lista != null)
+                    _ListMethod = () => lista;
+            }
         }
 
         public IList List
         {
             get { return Grid.List; }
         }
+
+        /// <summary>Cor de fundo com que as listas se abrem.</summary>
+        public static Color ListBackColor = SystemColors.Control;
+
+        /// <summary>A função que lê a lista (Refresh chama-a de novo).</summary>
+        public Func<IEnumerable> ListMethod
+        {
+            get { return _ListMethod; }
+            set { _ListMethod = value; }
+        }
+
+        /// <summary>Depois de cada leitura da lista.</summary>
+        public event EventHandler ListChanged;
 
         public void SetListMethod(Func<IEnumerable> method)
         {
@@ -152,7 +171,11 @@ namespace QuabeLor.Forms.NewForms
         public virtual bool Refresh(IDBEntityBase item)
         {
             if (_ListMethod != null)
+            {
                 Grid.DataSource = _ListMethod() as IList;
+                if (ListChanged != null)
+                    ListChanged(this, EventArgs.Empty);
+            }
             if (item != null)
                 foreach (DataGridViewRow r in Grid.Rows)
                     if (r.DataBoundItem is IDBEntityBase && (r.DataBoundItem as IDBEntityBase).ID == item.ID)
@@ -177,16 +200,36 @@ namespace QuabeLor.Forms.NewForms
         {
             if (obj == null)
                 return false;
-            if (ItemViewer.ShowForm(ItemViewerType, obj, ParentObject, ActionName, true) != DialogResult.OK)
+            if (ItemViewer.ShowForm(CreateEditor(obj), obj, ParentObject, ActionName, true) != DialogResult.OK)
                 return false;
-            return Refresh(obj);
+            AfterShowOK(obj);
+            return true;
         }
 
         public virtual bool Edit(IDBEntityBase obj)
         {
-            if (ItemViewer.ShowForm(ItemViewerType, obj, ParentObject, ActionName, false) != DialogResult.OK)
+            if (obj == null || ItemViewer.ShowForm(CreateEditor(obj), obj, ParentObject, ActionName, false) != DialogResult.OK)
                 return false;
-            return Refresh(obj);
+            AfterShowOK(obj);
+            return true;
+        }
+
+        /// <summary>O registo que o comando Editar abre (o seleccionado).</summary>
+        public virtual IDBEntityBase GetEditingIten()
+        {
+            return Obj as IDBEntityBase;
+        }
+
+        /// <summary>O ItemViewer que edita o registo (do tipo dado em SetViewerType).</summary>
+        public virtual ItemViewer CreateEditor(IDBEntityBase item)
+        {
+            return (ItemViewer)Activator.CreateInstance(ItemViewerType);
+        }
+
+        /// <summary>Depois de gravado o registo no ItemViewer: lê a lista de novo e selecciona-o.</summary>
+        public virtual void AfterShowOK(IDBEntityBase obj)
+        {
+            Refresh(obj);
         }
 
         /// <summary>Pede confirmação e apaga o registo pela própria entidade.</summary>

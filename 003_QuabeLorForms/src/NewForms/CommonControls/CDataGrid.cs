@@ -27,6 +27,24 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             set { DataSource = value; }
         }
 
+        /// <summary>Selecciona a linha do objecto (o mesmo, ou uma entidade com o mesmo ID).</summary>
+        public void Select(object obj)
+        {
+            foreach (DataGridViewRow r in Rows)
+            {
+                var o = r.DataBoundItem;
+                if (Equals(o, obj) || (o is QuabeLor.Data.IDBEntityBase && obj is QuabeLor.Data.IDBEntityBase
+                    && (o as QuabeLor.Data.IDBEntityBase).ID == (obj as QuabeLor.Data.IDBEntityBase).ID))
+                {
+                    ClearSelection();
+                    r.Selected = true;
+                    if (r.Cells.Count > 0)
+                        CurrentCell = r.Cells[0];
+                    return;
+                }
+            }
+        }
+
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
