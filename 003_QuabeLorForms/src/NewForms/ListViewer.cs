@@ -223,7 +223,11 @@ namespace QuabeLor.Forms.NewForms
         /// <summary>O ItemViewer que edita o registo (do tipo dado em SetViewerType).</summary>
         public virtual ItemViewer CreateEditor(IDBEntityBase item)
         {
-            return (ItemViewer)Activator.CreateInstance(ItemViewerType);
+            var editor = (ItemViewer)Activator.CreateInstance(ItemViewerType);
+            // O editor sem permissão própria fica com a da lista.
+            if (!editor.HasAction && HasAction)
+                editor.Action = Action;
+            return editor;
         }
 
         /// <summary>Depois de gravado o registo no ItemViewer: lê a lista de novo e selecciona-o.</summary>
@@ -244,7 +248,7 @@ namespace QuabeLor.Forms.NewForms
 
         private string ActionName
         {
-            get { return Action == null ? "" : Action.ActionName; }
+            get { return Action.ActionName; }
         }
 
         private void Executar(ICommand c)

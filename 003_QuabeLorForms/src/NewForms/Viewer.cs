@@ -36,8 +36,35 @@ namespace QuabeLor.Forms.NewForms
 
         public Icon Icon { get; set; }
 
-        /// <summary>Permissão do ecrã; sem ela tudo é permitido.</summary>
-        public IProfileAction Action { get; set; }
+        private IProfileAction _Action;
+
+        /// <summary>
+        /// Permissão do ecrã. Sem permissão dada fica uma sem nome, que não restringe nada.
+        /// </summary>
+        public IProfileAction Action
+        {
+            get { return _Action ?? SemRestricao.Instancia; }
+            set { _Action = value; }
+        }
+
+        /// <summary>Se o ecrã recebeu uma permissão própria.</summary>
+        protected internal bool HasAction
+        {
+            get { return _Action != null; }
+        }
+
+        private class SemRestricao : IProfileAction
+        {
+            public static readonly SemRestricao Instancia = new SemRestricao();
+            public string ActionName { get { return ""; } }
+            public string DisplayName { get { return ""; } }
+            public string Description { get { return ""; } }
+            public IAction Action { get { return null; } }
+            public bool NoError { get { return true; } }
+            public string ErrorMsg() { return ""; }
+            public bool CanUpdate() { return true; }
+            public bool CanDelete() { return true; }
+        }
 
         public bool AutoLoadRelatoriosContexto { get; set; }
 
@@ -68,7 +95,7 @@ namespace QuabeLor.Forms.NewForms
         /// <summary>Verifica se o operador tem a permissão do ecrã para a acção dada.</summary>
         protected bool CheckAction(ActionType actionType)
         {
-            return Action == null || MioApplicationBase.Instance.CheckSecurity(actionType, Action.ActionName).Enable;
+            return !HasAction || MioApplicationBase.Instance.CheckSecurity(actionType, Action.ActionName).Enable;
         }
 
         protected virtual void TestCommands(object obj)
