@@ -11,6 +11,7 @@ namespace QuabeLor.Forms
         Question,
         Sucesso,
         Error = Erro,
+        ERRO = Erro,
         Info = Informacao,
         Information = Informacao,
         Alerta = Aviso,
