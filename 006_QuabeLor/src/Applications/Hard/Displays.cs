@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using QuabeLor.Hardware.Dispositivos;
 using QuabeLor.Hardware;
 
 namespace QuabeLor.Applications.Hard

@@ -4,7 +4,6 @@ using QuabeLor.Hardware;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Hardware.Gavetas;
 using QuabeLor.Hardware.Displays;
-using QuabeLor.Hardware.Motiondetectors;
 using QuabeLor.Hardware.MDBGenerico;
 using System.Threading;
 using QuabeLor.Hardware.NoteReaders;
