@@ -8,6 +8,7 @@ using QuabeLor.Strings;
 using QuabeLor.SIGE3.Reports.Properties;
 using QuabeLor.Business.MioApplication.SIGE.POS;
 using QuabeLor.Print.Tickets;
+using Ticket = QuabeLor.Print.Tickets.Ticket;
 
 namespace QuabeLor.SIGE3.Reports.FechoCaixa2
 {

@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Print;
 using QuabeLor.Print.Tickets;
+using Ticket = QuabeLor.Print.Tickets.Ticket;
 using QuabeLor.Data.Sige3;
 using System.Drawing;
 using QuabeLor.Business.Documentos;

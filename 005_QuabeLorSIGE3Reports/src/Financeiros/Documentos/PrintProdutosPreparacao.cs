@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using QuabeLor.Data.Sige3;
 using System.Drawing;
 using QuabeLor.Print.Tickets;
+using Ticket = QuabeLor.Print.Tickets.Ticket;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Licences;

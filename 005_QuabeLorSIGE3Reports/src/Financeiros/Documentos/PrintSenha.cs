@@ -9,6 +9,7 @@ using QuabeLor.Exceptions;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using QuabeLor.Print.Tickets;
+using Ticket = QuabeLor.Print.Tickets.Ticket;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Faturacao;
 using QuabeLor.Business.Config;

@@ -21,6 +21,7 @@ using QuabeLor.Strings;
 
 using QuabeLor.Print;
 using QuabeLor.Print.Tickets;
+using Ticket = QuabeLor.Print.Tickets.Ticket;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 {

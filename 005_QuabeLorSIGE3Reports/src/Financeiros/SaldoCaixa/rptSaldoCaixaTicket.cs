@@ -9,6 +9,7 @@ using QuabeLor.Print;
 using QuabeLor.Strings;
 using QuabeLor.SIGE3.Reports.Properties;
 using QuabeLor.Print.Tickets;
+using Ticket = QuabeLor.Print.Tickets.Ticket;
 using QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Documentos.FechosCaixa;
 

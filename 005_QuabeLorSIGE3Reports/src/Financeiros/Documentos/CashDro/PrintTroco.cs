@@ -16,6 +16,7 @@ using QuabeLor.Business.Config;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Hardware;
 using QuabeLor.Print.Tickets;
+using Ticket = QuabeLor.Print.Tickets.Ticket;
 using QuabeLor.Print;
 
 using BusinessLayer;
