@@ -12,6 +12,11 @@ namespace QuabeLor.Print
     /// </summary>
     internal static class PdfSharpGdi
     {
+        static PdfSharpGdi()
+        {
+            PdfFontResolver.Registar();
+        }
+
         public static SizeF ToSizeF(this XSize s)
         {
             return new SizeF((float)s.Width, (float)s.Height);

@@ -49,7 +49,6 @@ namespace QuabeLor.Print
         /// </summary>
         public int LevelCount { get { return _levelCount; } }
         public int Totalpages { get { return _totalpages; } }
-        public ReportSettings Settings { get { return _settings; } }
 
         #region Métodos das subclasses
         /// <summary>

@@ -54,8 +54,6 @@ namespace QuabeLor.Print.Reports
 
         public string Nome { get { return _nome; } }
 
-        public ReportSettings Settings { get { return _settings; } }
-
         /// <summary>
         /// Desenha a página pagina (1 = primeira).
         /// </summary>
