@@ -28,7 +28,7 @@ namespace QuabeLor.SIGE3.Reports
             PdfDataStoreWidthSlot = Thread.GetNamedDataSlot("PdfDataStoreWidthSlot");
         }
 
-        public static byte[] ImageToArray(Image img)
+        public static byte[] ImageToArray(this Image img)
         {
             using (var stream = new MemoryStream())
             {
