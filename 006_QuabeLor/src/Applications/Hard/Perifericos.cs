@@ -198,7 +198,7 @@ namespace QuabeLor.Applications.Hard
                     p.Tipo == HardwareTipos.CardReader_Legic_TWN3 ||
                     p.Tipo == HardwareTipos.CardReader_Magnetico ||
                     p.Tipo == HardwareTipos.CardReader_Mini_125 ||
-                    p.Tipo == HardwareTipos.CardReader_Mio_fare ||
+                    p.Tipo == HardwareTipos.CardReader_Caltevia_fare ||
                     p.Tipo == HardwareTipos.CardReader_PROMAG_MF7 ||
                     p.Tipo == HardwareTipos.CardReader_RF1A ||
                     p.Tipo == HardwareTipos.CardReader_RF1B ||
