@@ -63,7 +63,7 @@ namespace QuabeLor.DataAcess.Database
 
             strConnectionString = ConnectionString;
 
-            DB = MySql.Data.MySqlClient.MySqlClientFactory.Instance;
+            DB = MySqlConnector.MySqlConnectorFactory.Instance;
 
             objConnection = DB.CreateConnection();
             objCommand = DB.CreateCommand();

@@ -43,7 +43,7 @@ namespace QuabeLor.Hardware.Ethernets
         public NewVending(string address, int port)
         {
 
-            tcp = new TalvoTor.TalvoTorClient(address, port, false);
+            tcp = new global::TalvoTor.TalvoTorClient(address, port, false);
             tcp.OnDataReceived = OnDataRecived;
             tcp.OnError = TcpError;
             // This assignment replaces TcpError, so only CoonectFail runs on a TCP error.
@@ -581,7 +581,7 @@ namespace QuabeLor.Hardware.Ethernets
         public static object Parse(Type type, string value)
         {
             if (string.IsNullOrEmpty(value))
-                return QuabeLor.Core.Utils.TypeUtils.GetDefault(type);
+                return global::Core.Utils.TypeUtils.GetDefault(type);
             if (type.IsEnum)
                 return System.Enum.ToObject(type, System.Convert.ChangeType(value, Enum.GetUnderlyingType(type)));
             if (type == typeof(bool))

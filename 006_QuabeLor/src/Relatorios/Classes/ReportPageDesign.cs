@@ -1064,7 +1064,7 @@ namespace QuabeLor.Relatorios.Classes
                     continue;
                 }
                 QuabeLor.Business.Relatorios.IFormatacao format = this._formatacao.Find(delegate(QuabeLor.Business.Relatorios.IFormatacao p) {
-                    return (p.CampoChave == ((QuabeLor.Business.Relatorios.ICampo) totallist[i]).NomeQuery) && (p.Tipo == QuabeLor.Business.Relatorios.Enums.FormatacaoTipos.Linha);
+                    return (p.CampoChave == ((QuabeLor.Business.Relatorios.ICampo) totallist[i]).NomeQuery) && (p.Tipo == (int)QuabeLor.Business.Relatorios.Enums.FormatacaoTipos.Linha);
                 });
                 if (format == null)
                 {
@@ -1088,7 +1088,7 @@ namespace QuabeLor.Relatorios.Classes
         private string GetFormatacao(QuabeLor.Business.Relatorios.ICampo c, QuabeLor.Business.Relatorios.ICampoList campoList, string[] line)
         {
             QuabeLor.Business.Relatorios.IFormatacao format = this._formatacao.Find(delegate(QuabeLor.Business.Relatorios.IFormatacao p) {
-                return (p.CampoChave == c.NomeQuery) && (p.Tipo == QuabeLor.Business.Relatorios.Enums.FormatacaoTipos.Campo);
+                return (p.CampoChave == c.NomeQuery) && (p.Tipo == (int)QuabeLor.Business.Relatorios.Enums.FormatacaoTipos.Campo);
             });
             if (format != null)
             {
