@@ -2,6 +2,9 @@ using System;
 using QuabeLor.Applications;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Net.Frames;
+using QuabeLor.Security;
+using QuabeLor.Types.Enums;
+using QuabeLor.Applications.Hard;
 
 namespace QuabeLor.Sige3.Business
 {
@@ -18,13 +21,57 @@ namespace QuabeLor.Sige3.Business
         private static Sige3Database _database;
 
         /// <summary>
+        /// As verificações de permissões dos ecrãs (SecurityNS.Securities) chegam à da aplicação em curso.
+        /// </summary>
+        static Sige3AppBase()
+        {
+            SecurityNS.Securities.Verificacao = delegate(ActionType actionType, string actionName)
+            {
+                MioApplicationBase app = MioApplicationBase.Instance;
+                if (app == null)
+                    return SecurityResult.ErrorDisable(actionName);
+                return app.CheckSecurity(actionType, actionName);
+            };
+        }
+
+        /// <summary>A aplicação SIGE3 em curso (null quando a aplicação em curso não o é).</summary>
+        public new static Sige3AppBase Instance
+        {
+            get { return MioApplicationBase.Instance as Sige3AppBase; }
+        }
+
+        /// <summary>Se o operador pode usar a acção (acesso à acção).</summary>
+        public static bool CheckSecurity(IProfileAction action)
+        {
+            return CheckSecurity(ActionType.Access, action);
+        }
+
+        /// <summary>Se o operador pode fazer a operação indicada na acção.</summary>
+        public static bool CheckSecurity(ActionType actionType, IProfileAction action)
+        {
+            if (action == null)
+                return false;
+            return SecurityNS.Securities.CheckSecurity(actionType, action.ActionName).Enable;
+        }
+
+        public void CardReadersConnect(CardReaders.EventConnect lerCartao)
+        {
+            Hardware.CardReaders.Connect(lerCartao);
+        }
+
+        public void CardReadersDisConnect(CardReaders.EventConnect lerCartao)
+        {
+            Hardware.CardReaders.Disconnect(lerCartao);
+        }
+
+        /// <summary>
         /// A base de dados do SIGE3: a da aplicação em curso, ou uma criada no primeiro uso quando não há aplicação.
         /// </summary>
         public new static Sige3Database Database
         {
             get
             {
-                var app = Instance;
+                MioApplicationBase app = MioApplicationBase.Instance;
                 if (app != null && app.Database is Sige3Database)
                     return (Sige3Database)app.Database;
                 if (_database == null)
