@@ -20,6 +20,8 @@ namespace QuabeLor.Hardware
         public bool IsUserID { get; private set; }
         /// <summary>Verdadeiro no aviso de que o cartão saiu do leitor (cartão de cidadão).</summary>
         public bool CartaoRemoved { get; private set; }
+        /// <summary>Os dados do cartão de cidadão lido (null quando o leitor não os deu).</summary>
+        public CartaoCidadao CCidadao { get; private set; }
         /// <summary>Campos das pistas dos cartões do leitor KDE.</summary>
         public string Codigo { get; private set; }
         public string NMec { get; private set; }
@@ -103,7 +105,10 @@ namespace QuabeLor.Hardware
         /// <summary>Cartão de cidadão inserido no leitor.</summary>
         public static Card FromCartaoCidadao(QuabeLorLeitorCC.UserIdentifyData data, QuabeLorLeitorCC.LeitorCC leitor)
         {
-            return new Card("", false);
+            Card c = new Card(data == null ? "" : data.BI, false);
+            if (data != null)
+                c.CCidadao = new CartaoCidadao(data, leitor);
+            return c;
         }
 
         public static Card CardRemoved()
