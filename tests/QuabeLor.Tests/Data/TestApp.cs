@@ -38,6 +38,14 @@ namespace QuabeLor.Tests.Data
             return true;
         }
 
+        /// <summary>Its operator may see, add and edit, but not delete.</summary>
+        public override SecurityResult CheckSecurity(QuabeLor.Types.Enums.ActionType actionType, string ActionName)
+        {
+            if (actionType == QuabeLor.Types.Enums.ActionType.Delete)
+                return SecurityResult.ErrorDisable(ActionName);
+            return SecurityResult.NewOk();
+        }
+
         public override string getComputerName(long id) { return ""; }
         public override string getAplicationName(long id) { return ""; }
         public override string getOperatorName(long id) { return ""; }

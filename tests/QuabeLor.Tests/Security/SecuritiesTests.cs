@@ -24,6 +24,7 @@ namespace QuabeLor.Tests.Security
         public void APathAsksThePermissionCheckForItsActionName()
         {
             var pedidos = new List<string>();
+            var verificacao = Securities.Verificacao;
             Securities.CreateAction = nome => new Acao { ActionName = nome };
             Securities.Verificacao = (tipo, nome) => { pedidos.Add(tipo + " " + nome); return SecurityResult.NewOk(); };
             try
@@ -40,17 +41,38 @@ namespace QuabeLor.Tests.Security
             finally
             {
                 Securities.CreateAction = null;
-                Securities.Verificacao = null;
+                Securities.Verificacao = verificacao;
             }
         }
 
         [Fact]
         public void WithoutAPermissionCheckEveryActionIsDenied()
         {
-            SecurityResult r = Securities.CheckSecurity(ActionType.View, "Utilizador");
-            Assert.False(r.Ok);
-            Assert.True(r.IsDisabled);
-            Assert.Throws<System.InvalidOperationException>(() => Securities.Utilizadores.Utilizador);
+            var verificacao = Securities.Verificacao;
+            Securities.Verificacao = null;
+            try
+            {
+                SecurityResult r = Securities.CheckSecurity(ActionType.View, "Utilizador");
+                Assert.False(r.Ok);
+                Assert.True(r.IsDisabled);
+                Assert.Throws<System.InvalidOperationException>(() => Securities.Utilizadores.Utilizador);
+            }
+            finally
+            {
+                Securities.Verificacao = verificacao;
+            }
+        }
+
+        [Fact]
+        public void AScreensCheckReachesTheApplicationsCheck()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            var query = new Acao { ActionName = "Query" };
+            // The test application lets its operator see and edit but not delete.
+            Assert.True(QuabeLor.Sige3.Business.Sige3AppBase.CheckSecurity(query));
+            Assert.True(QuabeLor.Sige3.Business.Sige3AppBase.CheckSecurity(ActionType.Alterar, query));
+            Assert.False(QuabeLor.Sige3.Business.Sige3AppBase.CheckSecurity(ActionType.Remover, query));
+            Assert.False(QuabeLor.Sige3.Business.Sige3AppBase.CheckSecurity(null));
         }
     }
 }

@@ -54,6 +54,18 @@ namespace QuabeLor.Sige3.Business
             return SecurityNS.Securities.CheckSecurity(actionType, action.ActionName).Enable;
         }
 
+        /// <summary>Verdadeiro quando o sistema licenciado é o Unicard.</summary>
+        public bool IsUnicard
+        {
+            get { return Sistema == QuabeLor.Licences.SistemaTipos.Unicard; }
+        }
+
+        /// <summary>O nome do sistema licenciado (ex.: SIGE).</summary>
+        public string SistemaNome
+        {
+            get { return Sistema.ToString(); }
+        }
+
         public void CardReadersConnect(CardReaders.EventConnect lerCartao)
         {
             Hardware.CardReaders.Connect(lerCartao);
