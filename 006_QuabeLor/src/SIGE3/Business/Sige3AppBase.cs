@@ -54,6 +54,13 @@ namespace QuabeLor.Sige3.Business
             return SecurityNS.Securities.CheckSecurity(actionType, action.ActionName).Enable;
         }
 
+        /// <summary>Dá à aplicação em curso a entidade por omissão quando ainda não tem nenhuma.</summary>
+        public static void SetEntidadeIfNull()
+        {
+            if (MioApplicationBase.Instance != null)
+                MioApplicationBase.Instance.SetEntidadeIfNull2();
+        }
+
         /// <summary>Verdadeiro quando o sistema licenciado é o Unicard.</summary>
         public bool IsUnicard
         {
