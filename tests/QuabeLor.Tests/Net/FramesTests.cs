@@ -1,4 +1,7 @@
+using System;
+using QuabeLor.Hardware.CAN.Cards.Results;
 using QuabeLor.Net.Frames;
+using QuabeLor.Types.Enums2;
 using Xunit;
 
 namespace QuabeLor.Tests.Net
@@ -19,6 +22,18 @@ namespace QuabeLor.Tests.Net
 
             Assert.NotNull(recebida);
             Assert.Equal("POSTO|01 #2", recebida.MaquinaNome);
+        }
+
+        [Fact]
+        public void AnAccessAnswerToACanCardIsEncodedAndDecodedBack()
+        {
+            DateTime hora = new DateTime(2026, 3, 2, 10, 30, 15, 250);
+            string frame = CanAccessRequestResult.RPNT(AccessTypes.Saida, hora).ToTcpFrame();
+
+            CanAccessRequestResult lido = CanAccessRequestResult.FromTcpFrame(frame);
+            Assert.Equal(AccessTypes.Saida, lido.Sentido);
+            Assert.Equal(hora, lido.Hora);
+            Assert.Throws<Exception>(() => CanAccessRequestResult.FromTcpFrame("CanAccessRequest|2|" + frame));
         }
     }
 }
