@@ -18,6 +18,7 @@ namespace QuabeLor.DataAccess
         OleDb = 1,
         Oracle = 2,
         ODBC = 3,
+        Odbc = ODBC,
         ConfigDefined = 4
     }
 }
