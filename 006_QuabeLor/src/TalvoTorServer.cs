@@ -205,12 +205,12 @@ public class TalvoTorServer : TalvoTor.ITcpComunicator
     public void Stop()
     {
         listener.Close();
-        // The loop walks backwards because RemoveClient shrinks the list. Each client raises
-        // OnClientDisconnect once.
-        for (int i = ConnectedClients.Count - 1; i >= 0; i--)
+        // The loop walks a copy of the list: RemoveClient shrinks it, and so does a client that
+        // leaves on its own while the server stops.
+        foreach (TalvoTorClient client in ConnectedClients.ToArray())
         {
-            ConnectedClients[i].Stop();
-            RemoveClient(ConnectedClients[i]);
+            client.Stop();
+            RemoveClient(client);
         }
     }
 
