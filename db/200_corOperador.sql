@@ -22,4 +22,5 @@ CREATE PROCEDURE corOperador_InsertTable(IN p_PC BIGINT, IN p_PostoFilterActive 
 CREATE PROCEDURE corOperador_Update(IN p_ID BIGINT, IN p_PC BIGINT, IN p_PostoFilterActive TINYINT(1), IN p_pw TEXT, IN p_refLanguage BIGINT, IN p_refUtilizador BIGINT, IN p_usern TEXT, IN p_USR BIGINT, IN p_deleted INT) UPDATE corOperador SET `PC` = p_PC, `PostoFilterActive` = p_PostoFilterActive, `pw` = p_pw, `refLanguage` = p_refLanguage, `refUtilizador` = p_refUtilizador, `usern` = p_usern, `USR` = p_USR, `deleted` = p_deleted WHERE `OperadorID` = p_ID //
 CREATE PROCEDURE corOperador_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE corOperador SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `OperadorID` = p_ID //
 CREATE PROCEDURE corOperador_Purge(IN p_ID BIGINT) DELETE FROM corOperador WHERE `OperadorID` = p_ID //
+CREATE PROCEDURE corOperador_SelectRowByUtilizador(IN p_refUtilizador BIGINT) SELECT * FROM corOperador WHERE `refUtilizador` = p_refUtilizador AND deleted = 0 //
 DELIMITER ;

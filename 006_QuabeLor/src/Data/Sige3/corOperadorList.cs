@@ -25,6 +25,11 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("corOperador_SelectRowByAplicacaoKey", AplicacaoKeyID);
         }
 
+        public void SelectRowByUtilizador(long refUtilizador)
+        {
+            LoadFromSP("corOperador_SelectRowByUtilizador", refUtilizador);
+        }
+
         public void SelectRowDefault()
         {
             LoadFromSP("corOperador_SelectRowDefault");

@@ -1,5 +1,5 @@
-using System;
 using QuabeLor.Business;
+using System;
 
 namespace QuabeLor.Data.Sige3
 {
@@ -43,6 +43,11 @@ namespace QuabeLor.Data.Sige3
         public void SelectRowByTipo(int Tipo)
         {
             LoadFromSP("tblTerceiro_SelectRowByTipo", Tipo);
+        }
+
+        public void SelectRowByNIF(string NIF)
+        {
+            LoadFromSP("tblTerceiro_SelectRowByNIF", NIF);
         }
 
         public void SelectRowDebitoDirectoActivos()

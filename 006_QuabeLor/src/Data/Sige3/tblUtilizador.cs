@@ -19,14 +19,65 @@ namespace QuabeLor.Data.Sige3
         }
 
         public long UtilizadorID { get; set; }
+        public long Processo { get; set; }
+        public global::QuabeLor.Business.Utilizadores.UtilizadorTipos Tipo { get; set; }
+        public global::QuabeLor.Business.Utilizadores.UtilizadorEstados Estado { get; set; }
+        public string Codigo { get; set; }
+        public string Nome { get; set; }
+        public string NomeCompleto { get; set; }
+        public global::QuabeLor.Types.Enums2.Sexos Sexo { get; set; }
+        public DateTime DataNascimento { get; set; }
+        public string Nacionalidade { get; set; }
+        public string Naturalidade { get; set; }
+        public string BI { get; set; }
+        public DateTime BIValidade { get; set; }
+        public DateTime BIDataEmissao { get; set; }
+        public string BIArquivo { get; set; }
+        public string NContribuinte { get; set; }
+        public string Morada { get; set; }
+        public string Localidade { get; set; }
+        public string CodigoPostal { get; set; }
+        public string CodigoPostalExtencao { get; set; }
+        public string CodigoPostalDesignacao { get; set; }
+        public string Telemovel { get; set; }
+        public string TelCasa { get; set; }
+        public string TelEmprego { get; set; }
+        public string Email { get; set; }
+        public string EmailUtilizador { get; set; }
+        public string EncEducacao { get; set; }
+        public string Observacoes { get; set; }
+        public string ExternalID { get; set; }
+        public string E360ID { get; set; }
+        public string WindowsUserName { get; set; }
+        public string ChaveTr2000 { get; set; }
+        public string ChaveCodutiTr2000 { get; set; }
+        public string Salt { get; set; }
+        public string Password { get; set; }
+        public string Pin { get; set; }
+        public string AcesoWeb { get; set; }
+        public DateTime DataAlteracaoPassword { get; set; }
+        public DateTime DataAlteracaoPin { get; set; }
+        public DateTime DataAlteracaoPinEncarregado { get; set; }
+        public DateTime DataIncricao { get; set; }
+        public int FingerPrintNumber { get; set; }
+        public int Checksum1 { get; set; }
+        public int Checksum2 { get; set; }
+        public bool SMSActivo { get; set; }
         public decimal LimiteCredito { get; set; }
         public decimal LimiteDiario { get; set; }
         public long refImagem { get; set; }
         public long refBusZona { get; set; }
         public bool BusSemCursoZona { get; set; }
-        public string TelEmprego { get; set; }
         public bool RequerAutorizacao { get; set; }
         public long refUtilizadorClasse { get; set; }
+        public long refEscalao { get; set; }
+        public long refRefeitorio { get; set; }
+        public long refTerceiro { get; set; }
+        public long refFeriasPerfil { get; set; }
+        public long refPIUtilizador { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -38,28 +89,131 @@ namespace QuabeLor.Data.Sige3
         protected internal override bool InitFromReader(IMioDataReader dr)
         {
             UtilizadorID = dr.GetInt64(dr.GetOrdinal("UtilizadorID"));
+            Processo = dr.GetInt64(dr.GetOrdinal("Processo"));
+            Tipo = (global::QuabeLor.Business.Utilizadores.UtilizadorTipos)dr.GetInt32(dr.GetOrdinal("Tipo"));
+            Estado = (global::QuabeLor.Business.Utilizadores.UtilizadorEstados)dr.GetInt32(dr.GetOrdinal("Estado"));
+            Codigo = dr.IsDBNull(dr.GetOrdinal("Codigo")) ? null : dr.GetString(dr.GetOrdinal("Codigo"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            NomeCompleto = dr.IsDBNull(dr.GetOrdinal("NomeCompleto")) ? null : dr.GetString(dr.GetOrdinal("NomeCompleto"));
+            Sexo = (global::QuabeLor.Types.Enums2.Sexos)dr.GetInt32(dr.GetOrdinal("Sexo"));
+            DataNascimento = dr.GetDateTime(dr.GetOrdinal("DataNascimento"));
+            Nacionalidade = dr.IsDBNull(dr.GetOrdinal("Nacionalidade")) ? null : dr.GetString(dr.GetOrdinal("Nacionalidade"));
+            Naturalidade = dr.IsDBNull(dr.GetOrdinal("Naturalidade")) ? null : dr.GetString(dr.GetOrdinal("Naturalidade"));
+            BI = dr.IsDBNull(dr.GetOrdinal("BI")) ? null : dr.GetString(dr.GetOrdinal("BI"));
+            BIValidade = dr.GetDateTime(dr.GetOrdinal("BIValidade"));
+            BIDataEmissao = dr.GetDateTime(dr.GetOrdinal("BIDataEmissao"));
+            BIArquivo = dr.IsDBNull(dr.GetOrdinal("BIArquivo")) ? null : dr.GetString(dr.GetOrdinal("BIArquivo"));
+            NContribuinte = dr.IsDBNull(dr.GetOrdinal("NContribuinte")) ? null : dr.GetString(dr.GetOrdinal("NContribuinte"));
+            Morada = dr.IsDBNull(dr.GetOrdinal("Morada")) ? null : dr.GetString(dr.GetOrdinal("Morada"));
+            Localidade = dr.IsDBNull(dr.GetOrdinal("Localidade")) ? null : dr.GetString(dr.GetOrdinal("Localidade"));
+            CodigoPostal = dr.IsDBNull(dr.GetOrdinal("CodigoPostal")) ? null : dr.GetString(dr.GetOrdinal("CodigoPostal"));
+            CodigoPostalExtencao = dr.IsDBNull(dr.GetOrdinal("CodigoPostalExtencao")) ? null : dr.GetString(dr.GetOrdinal("CodigoPostalExtencao"));
+            CodigoPostalDesignacao = dr.IsDBNull(dr.GetOrdinal("CodigoPostalDesignacao")) ? null : dr.GetString(dr.GetOrdinal("CodigoPostalDesignacao"));
+            Telemovel = dr.IsDBNull(dr.GetOrdinal("Telemovel")) ? null : dr.GetString(dr.GetOrdinal("Telemovel"));
+            TelCasa = dr.IsDBNull(dr.GetOrdinal("TelCasa")) ? null : dr.GetString(dr.GetOrdinal("TelCasa"));
+            TelEmprego = dr.IsDBNull(dr.GetOrdinal("TelEmprego")) ? null : dr.GetString(dr.GetOrdinal("TelEmprego"));
+            Email = dr.IsDBNull(dr.GetOrdinal("Email")) ? null : dr.GetString(dr.GetOrdinal("Email"));
+            EmailUtilizador = dr.IsDBNull(dr.GetOrdinal("EmailUtilizador")) ? null : dr.GetString(dr.GetOrdinal("EmailUtilizador"));
+            EncEducacao = dr.IsDBNull(dr.GetOrdinal("EncEducacao")) ? null : dr.GetString(dr.GetOrdinal("EncEducacao"));
+            Observacoes = dr.IsDBNull(dr.GetOrdinal("Observacoes")) ? null : dr.GetString(dr.GetOrdinal("Observacoes"));
+            ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
+            E360ID = dr.IsDBNull(dr.GetOrdinal("E360ID")) ? null : dr.GetString(dr.GetOrdinal("E360ID"));
+            WindowsUserName = dr.IsDBNull(dr.GetOrdinal("WindowsUserName")) ? null : dr.GetString(dr.GetOrdinal("WindowsUserName"));
+            ChaveTr2000 = dr.IsDBNull(dr.GetOrdinal("ChaveTr2000")) ? null : dr.GetString(dr.GetOrdinal("ChaveTr2000"));
+            ChaveCodutiTr2000 = dr.IsDBNull(dr.GetOrdinal("ChaveCodutiTr2000")) ? null : dr.GetString(dr.GetOrdinal("ChaveCodutiTr2000"));
+            Salt = dr.IsDBNull(dr.GetOrdinal("Salt")) ? null : dr.GetString(dr.GetOrdinal("Salt"));
+            Password = dr.IsDBNull(dr.GetOrdinal("Password")) ? null : dr.GetString(dr.GetOrdinal("Password"));
+            Pin = dr.IsDBNull(dr.GetOrdinal("Pin")) ? null : dr.GetString(dr.GetOrdinal("Pin"));
+            AcesoWeb = dr.IsDBNull(dr.GetOrdinal("AcesoWeb")) ? null : dr.GetString(dr.GetOrdinal("AcesoWeb"));
+            DataAlteracaoPassword = dr.GetDateTime(dr.GetOrdinal("DataAlteracaoPassword"));
+            DataAlteracaoPin = dr.GetDateTime(dr.GetOrdinal("DataAlteracaoPin"));
+            DataAlteracaoPinEncarregado = dr.GetDateTime(dr.GetOrdinal("DataAlteracaoPinEncarregado"));
+            DataIncricao = dr.GetDateTime(dr.GetOrdinal("DataIncricao"));
+            FingerPrintNumber = dr.GetInt32(dr.GetOrdinal("FingerPrintNumber"));
+            Checksum1 = dr.GetInt32(dr.GetOrdinal("Checksum1"));
+            Checksum2 = dr.GetInt32(dr.GetOrdinal("Checksum2"));
+            SMSActivo = dr.GetBoolean(dr.GetOrdinal("SMSActivo"));
             LimiteCredito = dr.GetDecimal(dr.GetOrdinal("LimiteCredito"));
             LimiteDiario = dr.GetDecimal(dr.GetOrdinal("LimiteDiario"));
             refImagem = dr.GetInt64(dr.GetOrdinal("refImagem"));
             refBusZona = dr.GetInt64(dr.GetOrdinal("refBusZona"));
             BusSemCursoZona = dr.GetBoolean(dr.GetOrdinal("BusSemCursoZona"));
-            TelEmprego = dr.IsDBNull(dr.GetOrdinal("TelEmprego")) ? null : dr.GetString(dr.GetOrdinal("TelEmprego"));
             RequerAutorizacao = dr.GetBoolean(dr.GetOrdinal("RequerAutorizacao"));
             refUtilizadorClasse = dr.GetInt64(dr.GetOrdinal("refUtilizadorClasse"));
+            refEscalao = dr.GetInt64(dr.GetOrdinal("refEscalao"));
+            refRefeitorio = dr.GetInt64(dr.GetOrdinal("refRefeitorio"));
+            refTerceiro = dr.GetInt64(dr.GetOrdinal("refTerceiro"));
+            refFeriasPerfil = dr.GetInt64(dr.GetOrdinal("refFeriasPerfil"));
+            refPIUtilizador = dr.GetInt64(dr.GetOrdinal("refPIUtilizador"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
 
         protected internal override void FillParametersInsert(List<object> Parameters)
         {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(Processo);
+            Parameters.Add((int)Tipo);
+            Parameters.Add((int)Estado);
+            Parameters.Add(Codigo);
+            Parameters.Add(Nome);
+            Parameters.Add(NomeCompleto);
+            Parameters.Add((int)Sexo);
+            Parameters.Add(DataNascimento);
+            Parameters.Add(Nacionalidade);
+            Parameters.Add(Naturalidade);
+            Parameters.Add(BI);
+            Parameters.Add(BIValidade);
+            Parameters.Add(BIDataEmissao);
+            Parameters.Add(BIArquivo);
+            Parameters.Add(NContribuinte);
+            Parameters.Add(Morada);
+            Parameters.Add(Localidade);
+            Parameters.Add(CodigoPostal);
+            Parameters.Add(CodigoPostalExtencao);
+            Parameters.Add(CodigoPostalDesignacao);
+            Parameters.Add(Telemovel);
+            Parameters.Add(TelCasa);
+            Parameters.Add(TelEmprego);
+            Parameters.Add(Email);
+            Parameters.Add(EmailUtilizador);
+            Parameters.Add(EncEducacao);
+            Parameters.Add(Observacoes);
+            Parameters.Add(ExternalID);
+            Parameters.Add(E360ID);
+            Parameters.Add(WindowsUserName);
+            Parameters.Add(ChaveTr2000);
+            Parameters.Add(ChaveCodutiTr2000);
+            Parameters.Add(Salt);
+            Parameters.Add(Password);
+            Parameters.Add(Pin);
+            Parameters.Add(AcesoWeb);
+            Parameters.Add(DataAlteracaoPassword);
+            Parameters.Add(DataAlteracaoPin);
+            Parameters.Add(DataAlteracaoPinEncarregado);
+            Parameters.Add(DataIncricao);
+            Parameters.Add(FingerPrintNumber);
+            Parameters.Add(Checksum1);
+            Parameters.Add(Checksum2);
+            Parameters.Add(SMSActivo);
             Parameters.Add(LimiteCredito);
             Parameters.Add(LimiteDiario);
             Parameters.Add(refImagem);
             Parameters.Add(refBusZona);
             Parameters.Add(BusSemCursoZona);
-            Parameters.Add(TelEmprego);
             Parameters.Add(RequerAutorizacao);
             Parameters.Add(refUtilizadorClasse);
+            Parameters.Add(refEscalao);
+            Parameters.Add(refRefeitorio);
+            Parameters.Add(refTerceiro);
+            Parameters.Add(refFeriasPerfil);
+            Parameters.Add(refPIUtilizador);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
             Parameters.Add((int)deleted);
         }
 
@@ -71,17 +225,17 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "LimiteCredito", "LimiteDiario", "refImagem", "refBusZona", "BusSemCursoZona", "TelEmprego", "RequerAutorizacao", "refUtilizadorClasse", "deleted" });
+            propriedades.AddRange(new[] { "Processo", "Tipo", "Estado", "Codigo", "Nome", "NomeCompleto", "Sexo", "DataNascimento", "Nacionalidade", "Naturalidade", "BI", "BIValidade", "BIDataEmissao", "BIArquivo", "NContribuinte", "Morada", "Localidade", "CodigoPostal", "CodigoPostalExtencao", "CodigoPostalDesignacao", "Telemovel", "TelCasa", "TelEmprego", "Email", "EmailUtilizador", "EncEducacao", "Observacoes", "ExternalID", "E360ID", "WindowsUserName", "ChaveTr2000", "ChaveCodutiTr2000", "Salt", "Password", "Pin", "AcesoWeb", "DataAlteracaoPassword", "DataAlteracaoPin", "DataAlteracaoPinEncarregado", "DataIncricao", "FingerPrintNumber", "Checksum1", "Checksum2", "SMSActivo", "LimiteCredito", "LimiteDiario", "refImagem", "refBusZona", "BusSemCursoZona", "RequerAutorizacao", "refUtilizadorClasse", "refEscalao", "refRefeitorio", "refTerceiro", "refFeriasPerfil", "refPIUtilizador", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(decimal), typeof(decimal), typeof(long), typeof(long), typeof(bool), typeof(string), typeof(bool), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(int), typeof(int), typeof(string), typeof(string), typeof(string), typeof(int), typeof(DateTime), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(int), typeof(int), typeof(int), typeof(bool), typeof(decimal), typeof(decimal), typeof(long), typeof(long), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName
         {
-            get { return ID.ToString(); }
+            get { return Nome; }
         }
 
         public override bool CanUpdate()

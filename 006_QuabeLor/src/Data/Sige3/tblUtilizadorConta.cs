@@ -19,11 +19,12 @@ namespace QuabeLor.Data.Sige3
         }
 
         public long ContaUtilizadorID { get; set; }
-        public long PC { get; set; }
-        public int Prioridade { get; set; }
-        public long refPlano { get; set; }
         public long refUtilizador { get; set; }
+        public long refPlano { get; set; }
         public global::QuabeLor.Business.Utilizadores.Contas.ContaTipos Tipo { get; set; }
+        public int Prioridade { get; set; }
+        public global::QuabeLor.Business.Utilizadores.Contas.EstadoContaTipos Estado { get; set; }
+        public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
@@ -37,11 +38,12 @@ namespace QuabeLor.Data.Sige3
         protected internal override bool InitFromReader(IMioDataReader dr)
         {
             ContaUtilizadorID = dr.GetInt64(dr.GetOrdinal("ContaUtilizadorID"));
-            PC = dr.GetInt64(dr.GetOrdinal("PC"));
-            Prioridade = dr.GetInt32(dr.GetOrdinal("Prioridade"));
-            refPlano = dr.GetInt64(dr.GetOrdinal("refPlano"));
             refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
+            refPlano = dr.GetInt64(dr.GetOrdinal("refPlano"));
             Tipo = (global::QuabeLor.Business.Utilizadores.Contas.ContaTipos)dr.GetInt32(dr.GetOrdinal("Tipo"));
+            Prioridade = dr.GetInt32(dr.GetOrdinal("Prioridade"));
+            Estado = (global::QuabeLor.Business.Utilizadores.Contas.EstadoContaTipos)dr.GetInt32(dr.GetOrdinal("Estado"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
@@ -52,11 +54,12 @@ namespace QuabeLor.Data.Sige3
         {
             PC = Database.GetPC();
             USR = Database.GetUSR();
-            Parameters.Add(PC);
-            Parameters.Add(Prioridade);
-            Parameters.Add(refPlano);
             Parameters.Add(refUtilizador);
+            Parameters.Add(refPlano);
             Parameters.Add((int)Tipo);
+            Parameters.Add(Prioridade);
+            Parameters.Add((int)Estado);
+            Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
         }
@@ -69,12 +72,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "PC", "Prioridade", "refPlano", "refUtilizador", "Tipo", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refUtilizador", "refPlano", "Tipo", "Prioridade", "Estado", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(int), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(int), typeof(int), typeof(int), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -1,5 +1,5 @@
-using System;
 using QuabeLor.Business;
+using System;
 
 namespace QuabeLor.Data.Sige3
 {
@@ -18,6 +18,16 @@ namespace QuabeLor.Data.Sige3
             T item = new T();
             item.CreateDatabase(database);
             return item;
+        }
+
+        public void SelectRowByUtilizador(long refUtilizador)
+        {
+            LoadFromSP("tblUtilizadorConta_SelectRowByUtilizador", refUtilizador);
+        }
+
+        public void SelectRowByPlano(long refPlano)
+        {
+            LoadFromSP("tblUtilizadorConta_SelectRowByPlano", refPlano);
         }
     }
 }

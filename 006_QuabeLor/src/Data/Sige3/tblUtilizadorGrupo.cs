@@ -19,6 +19,15 @@ namespace QuabeLor.Data.Sige3
         }
 
         public long UtilizadorGrupoID { get; set; }
+        public string Nome { get; set; }
+        public global::QuabeLor.Types.Enums2.UtilizadorGrupoTipos Tipo { get; set; }
+        public string ExternalID { get; set; }
+        public int Ano { get; set; }
+        public long refEscalao { get; set; }
+        public DateTime ValidadeEntrega { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -30,12 +39,31 @@ namespace QuabeLor.Data.Sige3
         protected internal override bool InitFromReader(IMioDataReader dr)
         {
             UtilizadorGrupoID = dr.GetInt64(dr.GetOrdinal("UtilizadorGrupoID"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            Tipo = (global::QuabeLor.Types.Enums2.UtilizadorGrupoTipos)dr.GetInt32(dr.GetOrdinal("Tipo"));
+            ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
+            Ano = dr.GetInt32(dr.GetOrdinal("Ano"));
+            refEscalao = dr.GetInt64(dr.GetOrdinal("refEscalao"));
+            ValidadeEntrega = dr.GetDateTime(dr.GetOrdinal("ValidadeEntrega"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
 
         protected internal override void FillParametersInsert(List<object> Parameters)
         {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(Nome);
+            Parameters.Add((int)Tipo);
+            Parameters.Add(ExternalID);
+            Parameters.Add(Ano);
+            Parameters.Add(refEscalao);
+            Parameters.Add(ValidadeEntrega);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
             Parameters.Add((int)deleted);
         }
 
@@ -47,17 +75,17 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "deleted" });
+            propriedades.AddRange(new[] { "Nome", "Tipo", "ExternalID", "Ano", "refEscalao", "ValidadeEntrega", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(int), typeof(string), typeof(int), typeof(long), typeof(DateTime), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName
         {
-            get { return ID.ToString(); }
+            get { return Nome; }
         }
 
         public override bool CanUpdate()

@@ -1,5 +1,5 @@
-using System;
 using QuabeLor.Business;
+using System;
 
 namespace QuabeLor.Data.Sige3
 {
@@ -23,6 +23,16 @@ namespace QuabeLor.Data.Sige3
         public void SelectRowByUtilizador(long id)
         {
             LoadFromSP("tblUtilizadorGrupo_SelectRowByUtilizador", id);
+        }
+
+        public void SelectRowByTipo(int Tipo)
+        {
+            LoadFromSP("tblUtilizadorGrupo_SelectRowByTipo", Tipo);
+        }
+
+        public void SelectRowByExternalID(string ExternalID)
+        {
+            LoadFromSP("tblUtilizadorGrupo_SelectRowByExternalID", ExternalID);
         }
     }
 }

@@ -19,6 +19,11 @@ namespace QuabeLor.Data.Sige3
         }
 
         public long UtilizadorGruposID { get; set; }
+        public long refUtilizador { get; set; }
+        public long refUtilizadorGrupo { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -30,12 +35,23 @@ namespace QuabeLor.Data.Sige3
         protected internal override bool InitFromReader(IMioDataReader dr)
         {
             UtilizadorGruposID = dr.GetInt64(dr.GetOrdinal("UtilizadorGruposID"));
+            refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
+            refUtilizadorGrupo = dr.GetInt64(dr.GetOrdinal("refUtilizadorGrupo"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
 
         protected internal override void FillParametersInsert(List<object> Parameters)
         {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(refUtilizador);
+            Parameters.Add(refUtilizadorGrupo);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
             Parameters.Add((int)deleted);
         }
 
@@ -47,12 +63,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "deleted" });
+            propriedades.AddRange(new[] { "refUtilizador", "refUtilizadorGrupo", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

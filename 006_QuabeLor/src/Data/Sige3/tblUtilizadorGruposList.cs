@@ -1,5 +1,5 @@
-using System;
 using QuabeLor.Business;
+using System;
 
 namespace QuabeLor.Data.Sige3
 {
@@ -18,6 +18,16 @@ namespace QuabeLor.Data.Sige3
             T item = new T();
             item.CreateDatabase(database);
             return item;
+        }
+
+        public void SelectRowByUtilizador(long refUtilizador)
+        {
+            LoadFromSP("tblUtilizadorGrupos_SelectRowByUtilizador", refUtilizador);
+        }
+
+        public void SelectRowByGrupo(long refUtilizadorGrupo)
+        {
+            LoadFromSP("tblUtilizadorGrupos_SelectRowByGrupo", refUtilizadorGrupo);
         }
     }
 }

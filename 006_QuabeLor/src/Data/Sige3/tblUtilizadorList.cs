@@ -1,5 +1,5 @@
-using System;
 using QuabeLor.Business;
+using System;
 
 namespace QuabeLor.Data.Sige3
 {
@@ -18,6 +18,51 @@ namespace QuabeLor.Data.Sige3
             T item = new T();
             item.CreateDatabase(database);
             return item;
+        }
+
+        public void SelectRowByCodigo(string Codigo)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByCodigo", Codigo);
+        }
+
+        public void SelectRowByExternalID(string ExternalID)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByExternalID", ExternalID);
+        }
+
+        public void SelectRowByE360ID(string E360ID)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByE360ID", E360ID);
+        }
+
+        public void SelectRowByBI(string BI)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByBI", BI);
+        }
+
+        public void SelectRowByNContribuinte(string NContribuinte)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByNContribuinte", NContribuinte);
+        }
+
+        public void SelectRowByTipo(int Tipo)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByTipo", Tipo);
+        }
+
+        public void SelectRowByTerceiro(long refTerceiro)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByTerceiro", refTerceiro);
+        }
+
+        public void SelectRowByProcessoTipo(long Processo, int Tipo)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByProcessoTipo", Processo, Tipo);
+        }
+
+        public void SelectRowByGrupo(long refUtilizadorGrupo)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByGrupo", refUtilizadorGrupo);
         }
     }
 }

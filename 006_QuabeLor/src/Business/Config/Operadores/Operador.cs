@@ -1,0 +1,72 @@
+using System;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Config.Operadores
+{
+    /// <summary>
+    /// Operador das aplicações: um utilizador (refUtilizador) que pode entrar nelas. A palavra-passe com que entra é a
+    /// do utilizador (Utilizador.Password, ver Utilizador.CheckPassword).
+    /// </summary>
+    [Serializable]
+    public class Operador : corOperador
+    {
+        Utilizador _utilizador;
+
+        public Operador() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public Operador(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new OperadorList(Database);
+        }
+
+        public Utilizador Utilizador
+        {
+            get
+            {
+                if (_utilizador == null || _utilizador.ID != refUtilizador)
+                    _utilizador = refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador);
+                return _utilizador;
+            }
+            set
+            {
+                _utilizador = value;
+                refUtilizador = value == null ? 0 : value.ID;
+            }
+        }
+
+        public string Nome
+        {
+            get { return Utilizador != null ? Utilizador.Nome : usern; }
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public static Operador GetByID(long id)
+        {
+            Operador operador = new Operador(Sige3AppBase.Database);
+            return operador.Select(id) ? operador : null;
+        }
+
+        /// <summary>
+        /// O operador do utilizador dado (null se o utilizador não for operador).
+        /// </summary>
+        public static Operador GetByUtilizador(Sige3Database database, long utilizadorID)
+        {
+            OperadorList list = new OperadorList(database);
+            list.SelectRowByUtilizador(utilizadorID);
+            return list.FirstOrDefault();
+        }
+    }
+}

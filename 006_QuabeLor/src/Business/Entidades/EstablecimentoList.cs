@@ -1,0 +1,24 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Entidades
+{
+    /// <summary>
+    /// Lista de estabelecimentos.
+    /// </summary>
+    [Serializable]
+    public class EstablecimentoList : tblEstablecimentoList<Establecimento>
+    {
+        public EstablecimentoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static EstablecimentoList GetAll()
+        {
+            EstablecimentoList list = new EstablecimentoList(Sige3AppBase.Database);
+            list.SelectAll();
+            return list;
+        }
+    }
+}

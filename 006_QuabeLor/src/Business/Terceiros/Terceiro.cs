@@ -1,0 +1,115 @@
+using System;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
+
+namespace QuabeLor.Business.Terceiros
+{
+    /// <summary>
+    /// Terceiro (cliente ou fornecedor); os utilizadores que dependem dele são os Dependentes.
+    /// </summary>
+    [Serializable]
+    public class Terceiro : tblTerceiro
+    {
+        UtilizadorList _dependentes;
+
+        public Terceiro() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public Terceiro(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new TerceiroList(Database);
+        }
+
+        public int TipoAsInt
+        {
+            get { return (int)Tipo; }
+            set { Tipo = (TerceiroTipos)value; }
+        }
+
+        /// <summary>
+        /// Os utilizadores ligados a este terceiro (refTerceiro).
+        /// </summary>
+        public UtilizadorList Dependentes
+        {
+            get
+            {
+                if (_dependentes == null)
+                {
+                    _dependentes = new UtilizadorList(Database);
+                    if (ID != 0)
+                        _dependentes.SelectRowByTerceiro(ID);
+                }
+                return _dependentes;
+            }
+        }
+
+        public void DependentesRefresh()
+        {
+            _dependentes = null;
+        }
+
+        public string GetMoradaCompleta()
+        {
+            return string.Join(" ", new[] { Morada, CodigoPostal, Localidade }).Trim();
+        }
+
+        public static Terceiro GetByID(long id)
+        {
+            Terceiro terceiro = new Terceiro(Sige3AppBase.Database);
+            return terceiro.Select(id) ? terceiro : null;
+        }
+
+        public static Terceiro GetByNIF(string nif)
+        {
+            TerceiroList list = new TerceiroList(Sige3AppBase.Database);
+            list.SelectRowByNIF(nif);
+            return list.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Um código novo: o maior código numérico dos terceiros mais um.
+        /// </summary>
+        public static string GetNewCodigo()
+        {
+            long max = 0;
+            foreach (Terceiro t in TerceiroList.GetAll())
+            {
+                long n;
+                if (long.TryParse(t.Codigo, out n) && n > max)
+                    max = n;
+            }
+            return (max + 1).ToString();
+        }
+
+        /// <summary>
+        /// Cria (e grava, se gravar) o terceiro cliente de um utilizador, com os dados dele, e liga o utilizador a ele.
+        /// </summary>
+        public static Terceiro NewFromUtilizador(bool gravar, Utilizador ut)
+        {
+            Terceiro t = new Terceiro(ut.Database);
+            t.Tipo = TerceiroTipos.Cliente;
+            t.Codigo = GetNewCodigo();
+            t.Nome = ut.NomeCompleto ?? ut.Nome;
+            t.Morada = ut.Morada;
+            t.CodigoPostal = ut.CodigoPostal;
+            t.Localidade = ut.Localidade;
+            t.NIF = ut.NContribuinte;
+            t.Telefone = ut.Telemovel;
+            t.email = ut.Email;
+            if (gravar && t.Insert() > 0)
+            {
+                ut.refTerceiro = t.ID;
+                ut.Update();
+            }
+            return t;
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
+
+namespace QuabeLor.Business.Terceiros
+{
+    /// <summary>
+    /// Lista de terceiros.
+    /// </summary>
+    [Serializable]
+    public class TerceiroList : tblTerceiroList<Terceiro>
+    {
+        public TerceiroList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static TerceiroList GetAll()
+        {
+            TerceiroList list = new TerceiroList(Sige3AppBase.Database);
+            list.SelectRowAllByNome();
+            return list;
+        }
+
+        public static TerceiroList GetFornecedores()
+        {
+            TerceiroList list = new TerceiroList(Sige3AppBase.Database);
+            list.SelectByTipo(TerceiroTipos.Fornecedor);
+            return list;
+        }
+
+        public static TerceiroList GetClientes()
+        {
+            TerceiroList list = new TerceiroList(Sige3AppBase.Database);
+            list.SelectClientes();
+            return list;
+        }
+
+        public void SelectByTipo(TerceiroTipos tipo)
+        {
+            SelectRowByTipo((int)tipo);
+        }
+
+        public void SelectClientes()
+        {
+            SelectByTipo(TerceiroTipos.Cliente);
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Utilizadores.Contas
+{
+    /// <summary>
+    /// Conta de um utilizador (normal, subsidiada, SMS...) sobre um plano.
+    /// </summary>
+    [Serializable]
+    public class UtilizadorConta : tblUtilizadorConta
+    {
+        Utilizador _utilizador;
+
+        public UtilizadorConta() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public UtilizadorConta(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new UtilizadorContaList(Database);
+        }
+
+        public Utilizador Utilizador
+        {
+            get
+            {
+                if (_utilizador == null || _utilizador.ID != refUtilizador)
+                    _utilizador = refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador);
+                return _utilizador;
+            }
+            set
+            {
+                _utilizador = value;
+                refUtilizador = value == null ? 0 : value.ID;
+            }
+        }
+
+        public string TipoAsStr
+        {
+            get { return Tipo.ToString(); }
+        }
+    }
+}

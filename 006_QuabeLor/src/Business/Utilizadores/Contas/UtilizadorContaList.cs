@@ -1,0 +1,24 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Utilizadores.Contas
+{
+    /// <summary>
+    /// Lista de contas de utilizadores.
+    /// </summary>
+    [Serializable]
+    public class UtilizadorContaList : tblUtilizadorContaList<UtilizadorConta>
+    {
+        public UtilizadorContaList(Sige3Database database) : base(database)
+        {
+        }
+
+        /// <summary>
+        /// Posição da primeira conta do tipo dado (-1 se não houver).
+        /// </summary>
+        public int IndexOfTipo(ContaTipos tipo)
+        {
+            return FindIndex(c => c.Tipo == tipo);
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
+
+namespace QuabeLor.Business.Utilizadores.Grupos
+{
+    /// <summary>
+    /// Grupo de utilizadores (os grupos por defeito têm o tipo dos seus utilizadores).
+    /// </summary>
+    [Serializable]
+    public class UtilizadorGrupo : tblUtilizadorGrupo, Data.ItblUtilizadorGrupo
+    {
+        public UtilizadorGrupo() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public UtilizadorGrupo(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new UtilizadorGrupoList(Database);
+        }
+
+        public int TipoAsInt
+        {
+            get { return (int)Tipo; }
+            set { Tipo = (UtilizadorGrupoTipos)value; }
+        }
+
+        /// <summary>
+        /// Nome do grupo seguido do ano, quando tem ano.
+        /// </summary>
+        public string NomeAno
+        {
+            get { return Ano > 0 ? Nome + " (" + Ano + ")" : Nome; }
+        }
+
+        /// <summary>
+        /// Os utilizadores do grupo.
+        /// </summary>
+        public UtilizadorList Utilizadores
+        {
+            get { return UtilizadorList.SelectByGrupo(Database, this); }
+        }
+
+        public static UtilizadorGrupo GetByID(long id)
+        {
+            UtilizadorGrupo grupo = new UtilizadorGrupo(Sige3AppBase.Database);
+            return grupo.Select(id) ? grupo : null;
+        }
+
+        public static UtilizadorGrupo GetByExternalID(string externalID)
+        {
+            UtilizadorGrupoList list = new UtilizadorGrupoList(Sige3AppBase.Database);
+            list.SelectRowByExternalID(externalID);
+            return list.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// O primeiro grupo do tipo dado (null se não houver).
+        /// </summary>
+        public static UtilizadorGrupo GetGrupoByTipo(Sige3Database database, UtilizadorGrupoTipos tipo)
+        {
+            UtilizadorGrupoList list = new UtilizadorGrupoList(database);
+            list.SelectRowByTipo((int)tipo);
+            return list.FirstOrDefault();
+        }
+
+        public static UtilizadorGrupo GetGrupoByTipo(Sige3Database database, UtilizadorTipos tipo)
+        {
+            return GetGrupoByTipo(database, (UtilizadorGrupoTipos)(int)tipo);
+        }
+
+        /// <summary>
+        /// O grupo por defeito do tipo dado; é criado com o nome dado quando ainda não existe.
+        /// </summary>
+        public static UtilizadorGrupo AddDefaultUserGroup(UtilizadorGrupoTipos tipo, string nome)
+        {
+            UtilizadorGrupo grupo = GetGrupoByTipo(Sige3AppBase.Database, tipo);
+            if (grupo == null)
+            {
+                grupo = new UtilizadorGrupo(Sige3AppBase.Database);
+                grupo.Tipo = tipo;
+                grupo.Nome = nome;
+                grupo.Insert();
+            }
+            return grupo;
+        }
+
+        public static UtilizadorGrupo AddDefaultUserGroup(UtilizadorTipos tipo, string nome)
+        {
+            return AddDefaultUserGroup((UtilizadorGrupoTipos)(int)tipo, nome);
+        }
+    }
+}

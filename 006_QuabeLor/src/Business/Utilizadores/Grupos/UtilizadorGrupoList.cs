@@ -1,0 +1,58 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Utilizadores.Grupos
+{
+    /// <summary>
+    /// Lista de grupos de utilizadores; a lista dos grupos de um utilizador (Utilizador.Grupos) sabe de quem é.
+    /// </summary>
+    [Serializable]
+    public class UtilizadorGrupoList : tblUtilizadorGrupoList<UtilizadorGrupo>, ItblUtilizadorGrupoList
+    {
+        public UtilizadorGrupoList(Sige3Database database) : base(database)
+        {
+        }
+
+        /// <summary>
+        /// O utilizador dono da lista (os grupos juntados com AddGrupo ficam gravados quando ele é gravado).
+        /// </summary>
+        public Utilizador Utilizador { get; internal set; }
+
+        public static UtilizadorGrupoList SelectAll(Sige3Database database)
+        {
+            UtilizadorGrupoList list = new UtilizadorGrupoList(database);
+            list.SelectAll();
+            return list;
+        }
+
+        public static UtilizadorGrupoList GetAll()
+        {
+            return SelectAll(Sige3AppBase.Database);
+        }
+
+        /// <summary>
+        /// Junta o grupo à lista, se ainda não estiver nela.
+        /// </summary>
+        public void AddGrupo(UtilizadorGrupo grupo)
+        {
+            if (grupo != null && IndexOfID(grupo.ID) < 0)
+                Add(grupo);
+        }
+
+        public UtilizadorGrupoListBusinessBase GetBusiness()
+        {
+            return new UtilizadorGrupoListBusinessBase(this);
+        }
+
+        public void SortByNome()
+        {
+            Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCultureIgnoreCase));
+        }
+
+        public void SortByAno()
+        {
+            Sort((a, b) => a.Ano.CompareTo(b.Ano));
+        }
+    }
+}

@@ -1,0 +1,235 @@
+using System;
+using QuabeLor.Business.Config.Operadores;
+using QuabeLor.Business.Utilizadores.Contas;
+using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Utils;
+
+namespace QuabeLor.Business.Utilizadores
+{
+    /// <summary>
+    /// Utilizador (aluno, professor, funcionário, encarregado, visitante...), com os seus grupos, contas e operador.
+    /// </summary>
+    [Serializable]
+    public class Utilizador : tblUtilizador
+    {
+        UtilizadorGrupoList _grupos;
+        UtilizadorContaList _contas;
+        Operador _operador;
+        bool _operadorLido;
+
+        public Utilizador() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public Utilizador(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new UtilizadorList(Database);
+        }
+
+        #region Pesquisas
+        public static Utilizador GetByID(long id)
+        {
+            Utilizador ut = new Utilizador(Sige3AppBase.Database);
+            return ut.Select(id) ? ut : null;
+        }
+
+        public static Utilizador GetByCodigo(string codigo)
+        {
+            UtilizadorList list = new UtilizadorList(Sige3AppBase.Database);
+            list.SelectRowByCodigo(codigo);
+            return list.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// O utilizador com o número de processo dado; tipo 0 (UtilizadorTipos.Todos) aceita qualquer tipo.
+        /// </summary>
+        public static Utilizador GetByProcessoTipo(long processo, int tipo)
+        {
+            UtilizadorList list = new UtilizadorList(Sige3AppBase.Database);
+            list.SelectRowByProcessoTipo(processo, tipo);
+            return list.FirstOrDefault();
+        }
+
+        public static Utilizador GetByExternalID(string externalID)
+        {
+            UtilizadorList list = new UtilizadorList(Sige3AppBase.Database);
+            list.SelectRowByExternalID(externalID);
+            return list.FirstOrDefault();
+        }
+
+        public static Utilizador GetByE360ID(string e360ID)
+        {
+            UtilizadorList list = new UtilizadorList(Sige3AppBase.Database);
+            list.SelectRowByE360ID(e360ID);
+            return list.FirstOrDefault();
+        }
+
+        public static Utilizador GetByBi(Sige3Database database, string bi)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowByBI(bi);
+            return list.FirstOrDefault();
+        }
+
+        public static Utilizador GetByNIF(string nif)
+        {
+            UtilizadorList list = new UtilizadorList(Sige3AppBase.Database);
+            list.SelectRowByNContribuinte(nif);
+            return list.FirstOrDefault();
+        }
+        #endregion
+
+        #region Grupos
+        /// <summary>
+        /// Os grupos do utilizador; um grupo juntado com AddGrupo fica gravado quando o utilizador é gravado.
+        /// </summary>
+        public UtilizadorGrupoList Grupos
+        {
+            get
+            {
+                if (_grupos == null)
+                {
+                    _grupos = new UtilizadorGrupoList(Database);
+                    if (ID != 0)
+                        _grupos.SelectRowByUtilizador(ID);
+                    _grupos.Utilizador = this;
+                }
+                return _grupos;
+            }
+        }
+
+        public UtilizadorGrupo PrimeiroGrupo
+        {
+            get { return Grupos.Count > 0 ? Grupos[0] : null; }
+        }
+
+        public string GrupoNome
+        {
+            get { return PrimeiroGrupo == null ? "" : PrimeiroGrupo.Nome; }
+        }
+
+        public bool IsInGrupo(long grupoID)
+        {
+            return Grupos.IndexOfID(grupoID) >= 0;
+        }
+
+        /// <summary>
+        /// Grava as ligações aos grupos juntados que ainda não estão gravadas.
+        /// </summary>
+        void GravarGrupos()
+        {
+            if (_grupos == null || ID == 0)
+                return;
+            foreach (UtilizadorGrupo grupo in _grupos)
+            {
+                if (UtilizadorGruposList.GetByUtilizadorGrupo(ID, grupo) != null)
+                    continue;
+                UtilizadorGrupos ligacao = new UtilizadorGrupos(Database);
+                ligacao.refUtilizador = ID;
+                ligacao.refUtilizadorGrupo = grupo.UtilizadorGrupoID;
+                ligacao.Insert();
+            }
+        }
+
+        public override long Insert()
+        {
+            long id = base.Insert();
+            if (id > 0)
+                GravarGrupos();
+            return id;
+        }
+
+        public override bool UpdateRow()
+        {
+            bool ok = base.UpdateRow();
+            if (ok)
+                GravarGrupos();
+            return ok;
+        }
+        #endregion
+
+        #region Contas
+        /// <summary>
+        /// As contas do utilizador (a primeira leitura vai à base de dados; ContasRefresh volta a ler).
+        /// </summary>
+        public UtilizadorContaList ContaList
+        {
+            get
+            {
+                if (_contas == null)
+                {
+                    _contas = new UtilizadorContaList(Database);
+                    if (ID != 0)
+                        _contas.SelectRowByUtilizador(ID);
+                }
+                return _contas;
+            }
+        }
+
+        public void ContasRefresh()
+        {
+            _contas = null;
+        }
+
+        /// <summary>
+        /// A conta normal do utilizador (null se não tiver).
+        /// </summary>
+        public UtilizadorConta Conta
+        {
+            get { return ContaList.Find(c => c.Tipo == ContaTipos.Normal); }
+        }
+        #endregion
+
+        #region Operador e palavra-passe
+        /// <summary>
+        /// O operador ligado a este utilizador (null se não for operador).
+        /// </summary>
+        public Operador Operador
+        {
+            get
+            {
+                if (!_operadorLido && ID != 0)
+                {
+                    _operador = Operador.GetByUtilizador(Database, ID);
+                    _operadorLido = true;
+                }
+                return _operador;
+            }
+        }
+
+        public bool IsOperador()
+        {
+            return Operador != null;
+        }
+
+        /// <summary>
+        /// A palavra-passe é guardada como Validacao.CalculateSha256(palavra, Salt); como em frmPasswordExpired, uma
+        /// palavra-passe ainda guardada em claro também é aceite. Sem palavra-passe guardada nada é aceite.
+        /// </summary>
+        public bool CheckPassword(string password)
+        {
+            if (string.IsNullOrEmpty(Password) || password == null)
+                return false;
+            return Validacao.CalculateSha256(password, Salt) == Password || password == Password;
+        }
+        #endregion
+
+        public bool IsTipo(UtilizadorTipos tipo)
+        {
+            return Tipo == tipo;
+        }
+
+        public int SexoAsInt
+        {
+            get { return (int)Sexo; }
+            set { Sexo = (QuabeLor.Types.Enums2.Sexos)value; }
+        }
+    }
+}

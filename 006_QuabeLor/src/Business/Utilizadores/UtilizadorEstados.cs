@@ -1,0 +1,16 @@
+namespace QuabeLor.Business.Utilizadores
+{
+    /// <summary>
+    /// Estado de um utilizador.
+    /// </summary>
+    public enum UtilizadorEstados
+    {
+        Activo = 0,
+        Inactivo = 1,
+        Invalido = 2,
+        Pendente = 3,
+        Apagado = 4,
+        // nomes com que as outras partes os escrevem
+        Ativo = Activo, Inativo = Inactivo, Incativo = Inactivo, inactivo = Inactivo, Desativado = Inactivo, Disabled = Inactivo,
+    }
+}

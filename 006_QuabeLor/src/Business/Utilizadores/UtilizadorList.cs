@@ -1,0 +1,73 @@
+using System;
+using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Utilizadores
+{
+    /// <summary>
+    /// Lista de utilizadores.
+    /// </summary>
+    [Serializable]
+    public class UtilizadorList : tblUtilizadorList<Utilizador>
+    {
+        public UtilizadorList(Sige3Database database) : base(database)
+        {
+        }
+
+        /// <summary>
+        /// Todos os utilizadores não apagados.
+        /// </summary>
+        public static UtilizadorList SelectAll(Sige3Database database)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectAll();
+            return list;
+        }
+
+        public static UtilizadorList GetAll()
+        {
+            return SelectAll(Sige3AppBase.Database);
+        }
+
+        public static UtilizadorList GetByTipo(UtilizadorTipos tipo)
+        {
+            UtilizadorList list = new UtilizadorList(Sige3AppBase.Database);
+            list.SelectByTipo(tipo);
+            return list;
+        }
+
+        public static UtilizadorList SelectByGrupo(Sige3Database database, UtilizadorGrupo grupo)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowByGrupo(grupo.UtilizadorGrupoID);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores de um tipo (Todos: todos os utilizadores).
+        /// </summary>
+        public void SelectByTipo(UtilizadorTipos tipo)
+        {
+            if (tipo == UtilizadorTipos.Todos)
+                SelectAll();
+            else
+                SelectRowByTipo((int)tipo);
+        }
+
+        public void SelectByExternalID(string externalID)
+        {
+            SelectRowByExternalID(externalID);
+        }
+
+        public void SelectByGrupo(long grupoID)
+        {
+            SelectRowByGrupo(grupoID);
+        }
+
+        public void SortByNome()
+        {
+            Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCultureIgnoreCase));
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace QuabeLor.Business.Utilizadores
+{
+    /// <summary>
+    /// Tipo de utilizador. Os códigos são os dos grupos por defeito (UtilizadorGrupoTipos), para que
+    /// UtilizadorGrupo.AddDefaultUserGroup receba o tipo de um utilizador; Todos (0) é "qualquer tipo" nas pesquisas.
+    /// </summary>
+    public enum UtilizadorTipos
+    {
+        Todos = 0,
+        Visitante = -2,
+        Professor = -3,
+        Funcionario = -4,
+        Aluno = -5,
+        Motorista = -6,
+        Outros = -8,
+        Cliente = -16,
+        Encarregado = -17,
+        // nomes com que as outras partes os escrevem
+        Alunos = Aluno, Estudante = Aluno, aluno = Aluno, BaseProfessor = Professor, Docente = Professor, Professores = Professor,
+        Outro = Outros, Pais = Encarregado, EncarregadoEducacao = Encarregado, ResponsavelEducativo = Encarregado, Nenhum = Todos,
+    }
+}
