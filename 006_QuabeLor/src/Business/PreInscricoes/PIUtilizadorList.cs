@@ -1,0 +1,34 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.PreInscricoes
+{
+    /// <summary>
+    /// Lista de fichas de pré-inscrição.
+    /// </summary>
+    [Serializable]
+    public class PIUtilizadorList : tblPIUtilizadorList<PIUtilizador>
+    {
+        public PIUtilizadorList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static PIUtilizadorList SelectAll(Sige3Database database)
+        {
+            PIUtilizadorList list = new PIUtilizadorList(database);
+            list.SelectAll();
+            return list;
+        }
+
+        /// <summary>
+        /// As fichas com o estado, ano de escolaridade e ano lectivo dados (0: qualquer).
+        /// </summary>
+        public static PIUtilizadorList SelectByEstadoAnosEscolarELectivo(int estado, long refAnoEscolaridade, long refAnoLectivo)
+        {
+            PIUtilizadorList list = new PIUtilizadorList(Sige3AppBase.Database);
+            list.LoadFromSP("tblPIUtilizador_SelectRowByEstadoAnosEscolarELectivo", estado, refAnoEscolaridade, refAnoLectivo);
+            return list;
+        }
+    }
+}
