@@ -1,0 +1,69 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Utilizadores.Avencas
+{
+    /// <summary>
+    /// Avença (produto facturado periodicamente) de um utilizador.
+    /// </summary>
+    [Serializable]
+    public class UtilizadorAvenca : tblUtilizadorAvenca
+    {
+        Utilizador _utilizador;
+
+        public UtilizadorAvenca() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public UtilizadorAvenca(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new UtilizadorAvencaList(Database);
+        }
+
+        public Utilizador Utilizador
+        {
+            get
+            {
+                if (_utilizador == null || _utilizador.ID != refUtilizador)
+                    _utilizador = refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador);
+                return _utilizador;
+            }
+            set
+            {
+                _utilizador = value;
+                refUtilizador = value == null ? 0 : value.ID;
+            }
+        }
+
+        public string UtilizadorNome
+        {
+            get { return Utilizador == null ? "" : Utilizador.Nome; }
+        }
+
+        public UtilizadorAvenca Clone()
+        {
+            return (UtilizadorAvenca)MemberwiseClone();
+        }
+
+        /// <summary>
+        /// Termina na data dada as avenças do utilizador sobre o produto (as que ainda não acabavam antes dela).
+        /// </summary>
+        public static void ActualizarDataFim(DateTime data, long refUtilizador, ItblProduto produto)
+        {
+            foreach (UtilizadorAvenca avenca in UtilizadorAvencaList.GetByUser(refUtilizador))
+            {
+                if (avenca.refProduto != produto.ID || (avenca.FimActive && avenca.Fim <= data))
+                    continue;
+                avenca.Fim = data;
+                avenca.FimActive = true;
+                avenca.Update();
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Utilizadores.Avencas
+{
+    /// <summary>
+    /// Lista de avenças de utilizadores.
+    /// </summary>
+    [Serializable]
+    public class UtilizadorAvencaList : tblUtilizadorAvencaList<UtilizadorAvenca>
+    {
+        public UtilizadorAvencaList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static UtilizadorAvencaList GetByUser(long refUtilizador)
+        {
+            UtilizadorAvencaList list = new UtilizadorAvencaList(Sige3AppBase.Database);
+            list.SelectRowByUtilizador(refUtilizador);
+            return list;
+        }
+
+        public static UtilizadorAvencaList GetByUser(Utilizador utilizador)
+        {
+            return GetByUser(utilizador.ID);
+        }
+
+        public void SelectByUtilizador(long refUtilizador)
+        {
+            SelectRowByUtilizador(refUtilizador);
+        }
+    }
+}
