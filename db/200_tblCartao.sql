@@ -27,8 +27,12 @@ CREATE PROCEDURE tblCartao_InsertTable(IN p_AutoBlock TINYINT(1), IN p_AutoBlock
 CREATE PROCEDURE tblCartao_Update(IN p_ID BIGINT, IN p_AutoBlock TINYINT(1), IN p_AutoBlockData DATETIME(3), IN p_CardNumber BIGINT, IN p_DataEmissao DATETIME(3), IN p_DataValidade DATETIME(3), IN p_Estado INT, IN p_PC BIGINT, IN p_refUtilizador BIGINT, IN p_Serial TEXT, IN p_Tipo INT, IN p_USR BIGINT, IN p_ValidadeActiva TINYINT(1), IN p_deleted INT) UPDATE tblCartao SET `AutoBlock` = p_AutoBlock, `AutoBlockData` = p_AutoBlockData, `CardNumber` = p_CardNumber, `DataEmissao` = p_DataEmissao, `DataValidade` = p_DataValidade, `Estado` = p_Estado, `PC` = p_PC, `refUtilizador` = p_refUtilizador, `Serial` = p_Serial, `Tipo` = p_Tipo, `USR` = p_USR, `ValidadeActiva` = p_ValidadeActiva, `deleted` = p_deleted WHERE `CartaoID` = p_ID //
 CREATE PROCEDURE tblCartao_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblCartao SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `CartaoID` = p_ID //
 CREATE PROCEDURE tblCartao_Purge(IN p_ID BIGINT) DELETE FROM tblCartao WHERE `CartaoID` = p_ID //
-CREATE PROCEDURE tblCartao_SelectRowByCardNumber(IN p_CardNumber INT) SELECT * FROM tblCartao WHERE `CardNumber` = p_CardNumber AND deleted = 0 //
+CREATE PROCEDURE tblCartao_SelectRowByCardNumber(IN p_CardNumber BIGINT) SELECT * FROM tblCartao WHERE `CardNumber` = p_CardNumber AND deleted = 0 //
 CREATE PROCEDURE tblCartao_SelectRowBySerial(IN p_Serial TEXT) SELECT * FROM tblCartao WHERE `Serial` = p_Serial AND deleted = 0 //
 CREATE PROCEDURE tblCartao_SelectRowByUtilizadorID(IN p_UtilizadorID BIGINT) SELECT * FROM tblCartao WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
-CREATE PROCEDURE tblCartao_SelectRowFreeByTipo(IN p_Tipo INT) SELECT * FROM tblCartao WHERE `Tipo` = p_Tipo AND deleted = 0 //
+CREATE PROCEDURE tblCartao_SelectRowFreeByTipo(IN p_Tipo INT) SELECT * FROM tblCartao WHERE `Tipo` = p_Tipo AND `refUtilizador` = 0 AND deleted = 0 //
+CREATE PROCEDURE tblCartao_SelectRowAllFree() SELECT * FROM tblCartao WHERE `refUtilizador` = 0 AND deleted = 0 //
+CREATE PROCEDURE tblCartao_SelectRowByCardNumberForced(IN p_CardNumber BIGINT) SELECT * FROM tblCartao WHERE `CardNumber` = p_CardNumber //
+CREATE PROCEDURE tblCartao_SelectRowByEstado(IN p_Estado INT) SELECT * FROM tblCartao WHERE `Estado` = p_Estado AND deleted = 0 //
+CREATE PROCEDURE tblCartao_MaxCardNumber() SELECT CAST(COALESCE(MAX(`CardNumber`), 0) AS SIGNED) FROM tblCartao //
 DELIMITER ;

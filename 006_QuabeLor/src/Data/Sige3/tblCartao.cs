@@ -24,7 +24,12 @@ namespace QuabeLor.Data.Sige3
         public long CartaoID { get; set; }
         public DateTime DataEmissao { get; set; }
         public DateTime DataValidade { get; set; }
-        public int Estado { get; set; }
+        public QuabeLor.Types.Enums2.CartaoEstados Estado { get; set; }
+        int global::QuabeLor.Business.ItblCartao.Estado
+        {
+            get { return (int)Estado; }
+            set { Estado = (QuabeLor.Types.Enums2.CartaoEstados)value; }
+        }
         public long PC { get; set; }
         public long refUtilizador { get; set; }
         public string Serial { get; set; }
@@ -48,7 +53,7 @@ namespace QuabeLor.Data.Sige3
             CartaoID = dr.GetInt64(dr.GetOrdinal("CartaoID"));
             DataEmissao = dr.GetDateTime(dr.GetOrdinal("DataEmissao"));
             DataValidade = dr.GetDateTime(dr.GetOrdinal("DataValidade"));
-            Estado = dr.GetInt32(dr.GetOrdinal("Estado"));
+            Estado = (QuabeLor.Types.Enums2.CartaoEstados)dr.GetInt32(dr.GetOrdinal("Estado"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
             Serial = dr.IsDBNull(dr.GetOrdinal("Serial")) ? null : dr.GetString(dr.GetOrdinal("Serial"));
@@ -69,7 +74,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(CardNumber);
             Parameters.Add(DataEmissao);
             Parameters.Add(DataValidade);
-            Parameters.Add(Estado);
+            Parameters.Add((int)Estado);
             Parameters.Add(PC);
             Parameters.Add(refUtilizador);
             Parameters.Add(Serial);

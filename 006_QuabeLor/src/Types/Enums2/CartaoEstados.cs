@@ -21,6 +21,8 @@ namespace QuabeLor.Types.Enums2
         /// Estado inactivo
         /// </summary>
         Inactivo = 3,
-        Activo = Normal, Valido = Normal, Inativo = Inactivo, Desativo = Inactivo
+        Activo = Normal, Valido = Normal, Inativo = Inactivo, Desativo = Inactivo,
+        Visitante = 4, Stock = 5, Retido = 6, Anulado = 7, Eliminado = 8, PorEntregar = 9, Inutilizado = 10, ControloAcesso = 11,
+        NaoDefinido = -1, Aberto = Normal
     }
 }

@@ -1,0 +1,151 @@
+using System;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
+
+namespace QuabeLor.Business.Cartoes
+{
+    /// <summary>
+    /// Cartão de um utilizador (número, série, estado e validade).
+    /// </summary>
+    [Serializable]
+    public class Cartao : tblCartao
+    {
+        public Cartao()
+        {
+        }
+
+        public Cartao(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new CartaoList(Database);
+        }
+
+        #region Propriedades
+        public int TipoAsInt
+        {
+            get { return Tipo; }
+            set { Tipo = value; }
+        }
+
+        /// <summary>
+        /// Sem utilizador atribuído.
+        /// </summary>
+        public bool IsFree
+        {
+            get { return refUtilizador == 0; }
+        }
+
+        public bool IsNormal
+        {
+            get { return Estado == CartaoEstados.Normal; }
+        }
+
+        public bool IsActivo
+        {
+            get { return Estado == CartaoEstados.Activo; }
+        }
+
+        public bool IsSubstituicao
+        {
+            get { return Tipo == (int)CartaoTipoEnum.Impressao; }
+        }
+
+        public bool IsVisitante
+        {
+            get { return Tipo == (int)CartaoTipoEnum.Visitante || Estado == CartaoEstados.Visitante; }
+        }
+
+        public Utilizador Utilizador
+        {
+            get { return GetUtilizador(); }
+        }
+
+        public Utilizador GetUtilizador()
+        {
+            return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador);
+        }
+        #endregion
+
+        #region Acções
+        public bool Bloquear()
+        {
+            Estado = CartaoEstados.Bloqueado;
+            return Update();
+        }
+
+        public bool Activar()
+        {
+            Estado = CartaoEstados.Activo;
+            return Update();
+        }
+
+        /// <summary>
+        /// Atribui o cartão ao utilizador (o cartão substituído, se houver, já foi bloqueado por quem chama).
+        /// </summary>
+        public bool Atribuir(Utilizador u, Cartao substituido)
+        {
+            if (u == null) return false;
+            refUtilizador = u.ID;
+            Estado = CartaoEstados.Activo;
+            DataEmissao = Database.GetNow();
+            if (substituido != null && substituido.ValidadeActiva)
+            {
+                ValidadeActiva = true;
+                DataValidade = substituido.DataValidade;
+            }
+            return UpdateOrInsert() != 0;
+        }
+        #endregion
+
+        #region Procuras
+        public static Cartao GetByID(long id)
+        {
+            Cartao c = new Cartao(Sige3AppBase.Database);
+            return c.Select(id) ? c : null;
+        }
+
+        public static Cartao GetBySerial(string serial)
+        {
+            if (String.IsNullOrEmpty(serial)) return null;
+            CartaoList l = new CartaoList(Sige3AppBase.Database);
+            l.SelectRowBySerial(serial);
+            return l.Count > 0 ? l[0] : null;
+        }
+
+        public static Cartao GetByNumber(long number)
+        {
+            CartaoList l = new CartaoList(Sige3AppBase.Database);
+            l.SelectRowByCardNumber(number);
+            return l.Count > 0 ? l[0] : null;
+        }
+
+        public static Cartao GetByNumber(string number)
+        {
+            long n;
+            return long.TryParse(number, out n) ? GetByNumber(n) : null;
+        }
+
+        public static Cartao GetBySerialOrNumber(string value)
+        {
+            return GetBySerial(value) ?? GetByNumber(value);
+        }
+
+        /// <summary>
+        /// Procura pelo número na base de dados indicada, incluindo os cartões apagados.
+        /// </summary>
+        public static Cartao GetByCardNumberForced(Sige3Database database, long number)
+        {
+            CartaoList l = new CartaoList(database);
+            l.SelectRowByCardNumberForced(number);
+            Cartao c = l.Find(p => p.deleted == Deleteds.Ok);
+            return c ?? (l.Count > 0 ? l[0] : null);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Cartoes
+{
+    /// <summary>
+    /// Lista dos tipos de cartão.
+    /// </summary>
+    [Serializable]
+    public class CartaoTipoList : tblCartaoTipoList<CartaoTipo>
+    {
+        public CartaoTipoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static CartaoTipoList SelectAll(Sige3Database database)
+        {
+            var list = new CartaoTipoList(database);
+            list.SelectAll();
+            return list;
+        }
+    }
+}
