@@ -21,4 +21,5 @@ CREATE PROCEDURE tblAcessoPonto_InsertTable(IN p_Nome TEXT, IN p_PC BIGINT, IN p
 CREATE PROCEDURE tblAcessoPonto_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_refAcessoLocal BIGINT, IN p_refAcessoRegraTimeProfile BIGINT, IN p_Tipo INT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblAcessoPonto SET `Nome` = p_Nome, `PC` = p_PC, `refAcessoLocal` = p_refAcessoLocal, `refAcessoRegraTimeProfile` = p_refAcessoRegraTimeProfile, `Tipo` = p_Tipo, `USR` = p_USR, `deleted` = p_deleted WHERE `AcessoPontoID` = p_ID //
 CREATE PROCEDURE tblAcessoPonto_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblAcessoPonto SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `AcessoPontoID` = p_ID //
 CREATE PROCEDURE tblAcessoPonto_Purge(IN p_ID BIGINT) DELETE FROM tblAcessoPonto WHERE `AcessoPontoID` = p_ID //
+CREATE PROCEDURE tblAcessoPonto_SelectRowByAcessoLocal(IN p_ID BIGINT) SELECT * FROM tblAcessoPonto WHERE `refAcessoLocal` = p_ID AND deleted = 0 //
 DELIMITER ;

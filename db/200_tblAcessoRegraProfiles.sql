@@ -21,4 +21,7 @@ CREATE PROCEDURE tblAcessoRegraProfiles_InsertTable(IN p_PC BIGINT, IN p_refAces
 CREATE PROCEDURE tblAcessoRegraProfiles_Update(IN p_ID BIGINT, IN p_PC BIGINT, IN p_refAcessoPonto BIGINT, IN p_refAcessoPontoGrupo BIGINT, IN p_refAcessoRegra BIGINT, IN p_refAcessoRegraTimeProfile BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblAcessoRegraProfiles SET `PC` = p_PC, `refAcessoPonto` = p_refAcessoPonto, `refAcessoPontoGrupo` = p_refAcessoPontoGrupo, `refAcessoRegra` = p_refAcessoRegra, `refAcessoRegraTimeProfile` = p_refAcessoRegraTimeProfile, `USR` = p_USR, `deleted` = p_deleted WHERE `AcessoRegraProfilesID` = p_ID //
 CREATE PROCEDURE tblAcessoRegraProfiles_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblAcessoRegraProfiles SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `AcessoRegraProfilesID` = p_ID //
 CREATE PROCEDURE tblAcessoRegraProfiles_Purge(IN p_ID BIGINT) DELETE FROM tblAcessoRegraProfiles WHERE `AcessoRegraProfilesID` = p_ID //
+CREATE PROCEDURE tblAcessoRegraProfiles_SelectRowByRegra(IN p_ID BIGINT) SELECT * FROM tblAcessoRegraProfiles WHERE `refAcessoRegra` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblAcessoRegraProfiles_SelectRowByAcessoPonto(IN p_ID BIGINT) SELECT * FROM tblAcessoRegraProfiles WHERE `refAcessoPonto` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblAcessoRegraProfiles_SelectRowByTimeProfile(IN p_ID BIGINT) SELECT * FROM tblAcessoRegraProfiles WHERE `refAcessoRegraTimeProfile` = p_ID AND deleted = 0 //
 DELIMITER ;

@@ -1,0 +1,25 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.ControloAcessos
+{
+    [Serializable]
+    public class AcessoLocalList : tblAcessoLocalList<AcessoLocal>
+    {
+        public AcessoLocalList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static AcessoLocalList SelectAll(Sige3Database database)
+        {
+            var list = new AcessoLocalList(database);
+            list.SelectAll();
+            return list;
+        }
+
+        public static AcessoLocalList GetAll()
+        {
+            return SelectAll(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+        }
+    }
+}

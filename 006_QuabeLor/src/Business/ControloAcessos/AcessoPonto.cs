@@ -1,0 +1,45 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.ControloAcessos
+{
+    /// <summary>
+    /// Ponto de acesso (porta, torniquete, leitor) de um local.
+    /// </summary>
+    [Serializable]
+    public class AcessoPonto : tblAcessoPonto
+    {
+        public AcessoPonto()
+        {
+        }
+
+        public AcessoPonto(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new AcessoPontoList(Database);
+        }
+
+        /// <summary>
+        /// Local do ponto (null sem local).
+        /// </summary>
+        public AcessoLocal Local
+        {
+            get
+            {
+                if (refAcessoLocal == 0) return null;
+                AcessoLocal l = new AcessoLocal(Database);
+                return l.Select(refAcessoLocal) ? l : null;
+            }
+        }
+
+        public static AcessoPonto Select(Sige3Database database, long id)
+        {
+            AcessoPonto p = new AcessoPonto(database);
+            return p.Select(id) ? p : null;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.ControloAcessos
+{
+    [Serializable]
+    public class AcessoPontoList : tblAcessoPontoList<AcessoPonto>
+    {
+        public AcessoPontoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static AcessoPontoList SelectAll(Sige3Database database)
+        {
+            var list = new AcessoPontoList(database);
+            list.SelectAll();
+            return list;
+        }
+
+        public static AcessoPontoList SelectPontosByLocal(Sige3Database database, AcessoLocal local)
+        {
+            var list = new AcessoPontoList(database);
+            if (local != null) list.SelectRowByAcessoLocal(local.ID);
+            return list;
+        }
+
+        public static AcessoPontoList GetByLocal(AcessoLocal local)
+        {
+            return SelectPontosByLocal(Sige3AppBase.Database, local);
+        }
+    }
+}

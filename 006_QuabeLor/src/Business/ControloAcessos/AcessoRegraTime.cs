@@ -1,0 +1,50 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.ControloAcessos
+{
+    /// <summary>
+    /// Horário de um perfil horário: dias da semana e intervalo de horas (só a hora de HoraInicio/HoraFim conta).
+    /// </summary>
+    [Serializable]
+    public class AcessoRegraTime : tblAcessoRegraTime
+    {
+        public AcessoRegraTime()
+        {
+        }
+
+        public AcessoRegraTime(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new AcessoRegraTimeList(Database);
+        }
+
+        public bool ValeNoDia(DayOfWeek dia)
+        {
+            switch (dia)
+            {
+                case DayOfWeek.Monday: return DowSeg;
+                case DayOfWeek.Tuesday: return DowTer;
+                case DayOfWeek.Wednesday: return DowQua;
+                case DayOfWeek.Thursday: return DowQui;
+                case DayOfWeek.Friday: return DowSex;
+                case DayOfWeek.Saturday: return DowSab;
+                default: return DowDom;
+            }
+        }
+
+        /// <summary>
+        /// O dia da semana está marcado e a hora cabe entre HoraInicio e HoraFim (inclusive); AllDay dispensa as horas.
+        /// </summary>
+        public bool Contem(DateTime dt)
+        {
+            if (!ValeNoDia(dt.DayOfWeek)) return false;
+            if (AllDay) return true;
+            return dt.TimeOfDay >= HoraInicio.TimeOfDay && dt.TimeOfDay <= HoraFim.TimeOfDay;
+        }
+    }
+}

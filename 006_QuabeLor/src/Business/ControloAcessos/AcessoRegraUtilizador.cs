@@ -1,0 +1,41 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.ControloAcessos
+{
+    /// <summary>
+    /// Regra de acesso atribuída a um utilizador, com validade opcional.
+    /// </summary>
+    [Serializable]
+    public class AcessoRegraUtilizador : tblAcessoRegraUtilizador
+    {
+        public AcessoRegraUtilizador()
+        {
+        }
+
+        public AcessoRegraUtilizador(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new AcessoRegraUtilizadorList(Database);
+        }
+
+        public AcessoRegra Regra
+        {
+            get { return refAcessoRegra == 0 ? null : AcessoRegra.GetByID(Database, refAcessoRegra); }
+        }
+
+        /// <summary>
+        /// Sem validade vale sempre; com validade, a partir de ValidadeInicio e, se ValidadeFimActiva, até ValidadeFim.
+        /// </summary>
+        public bool IsValido(DateTime dt)
+        {
+            if (!UtilizaValidade) return true;
+            if (dt < ValidadeInicio) return false;
+            return !ValidadeFimActiva || dt <= ValidadeFim;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.ControloAcessos
+{
+    /// <summary>
+    /// Regra de acesso atribuída a um grupo de utilizadores.
+    /// </summary>
+    [Serializable]
+    public class AcessoRegraUtilizadorGrupo : tblAcessoRegraUtilizadorGrupo
+    {
+        public AcessoRegraUtilizadorGrupo()
+        {
+        }
+
+        public AcessoRegraUtilizadorGrupo(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new AcessoRegraUtilizadorGrupoList(Database);
+        }
+    }
+}

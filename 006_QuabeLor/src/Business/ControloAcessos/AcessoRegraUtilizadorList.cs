@@ -1,0 +1,22 @@
+using System;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.ControloAcessos
+{
+    [Serializable]
+    public class AcessoRegraUtilizadorList : tblAcessoRegraUtilizadorList<AcessoRegraUtilizador>
+    {
+        public AcessoRegraUtilizadorList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static AcessoRegraUtilizadorList GetByUser(Utilizador u)
+        {
+            var list = new AcessoRegraUtilizadorList(Sige3AppBase.Database);
+            if (u != null) list.SelectRowByUtilizador(u.ID);
+            return list;
+        }
+    }
+}
