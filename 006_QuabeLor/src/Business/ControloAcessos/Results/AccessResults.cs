@@ -108,7 +108,7 @@ namespace QuabeLor.Business.ControloAcessos.Results
             {
                 case Results.Ok:
                 case Results.OpenForced:
-                    return MioResources.AcessoPermitido;
+                    return CalteviaResources.AcessoPermitido;
                 case Results.NumeroInvalido:
                     return MioResources.CartaoNumeroInvalido;
                 case Results.CartaoDesactivado:
