@@ -1,0 +1,18 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Salas
+{
+    [Serializable]
+    public class SalaBlocoList : tblSalaBlocoList<SalaBloco>
+    {
+        public SalaBlocoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public void SelectByExternalID(string ExternalID)
+        {
+            SelectRowByExternalID(ExternalID);
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Salas
+{
+    [Serializable]
+    public class SalaList : tblSalaList<Sala>
+    {
+        public SalaList(Sige3Database database) : base(database)
+        {
+        }
+
+        /// <summary>
+        /// Todas as salas, carregadas na primeira procura com cache (null volta a carregá-las).
+        /// </summary>
+        public static SalaList Cached { get; set; }
+
+        public void SelectByExternalID(string ExternalID)
+        {
+            SelectRowByExternalID(ExternalID);
+        }
+
+        /// <summary>
+        /// Como SelectByExternalID, mas procura primeiro em Cached; o que só a base de dados tem passa para a cache.
+        /// </summary>
+        public void SelectByExternalIDCached(string ExternalID)
+        {
+            if (Cached == null)
+            {
+                Cached = new SalaList(Database);
+                Cached.SelectAll();
+            }
+            Clear();
+            AddRange(Cached.FindAll(p => p.ExternalID == ExternalID));
+            if (Count > 0) return;
+            SelectRowByExternalID(ExternalID);
+            Cached.AddRange(this);
+        }
+    }
+}
