@@ -14,7 +14,6 @@ using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.Veiculos;
 using QuabeLor.Business.Senhas;
 using QuabeLor.Business.Socios;
 using QuabeLor.Business.Formacao;

@@ -10,7 +10,6 @@ using QuabeLor.Forms.Utils;
 using QuabeLor.Strings;
 using QuabeLor.Resources.Properties;
 
-using QuabeLor.Business.Visitas;
 
 
 namespace QuabeLor.SIGE3.Gestor.Schedule.Log
