@@ -47,3 +47,18 @@ CREATE PROCEDURE tblDocumento_SelectRowByTerceiroOrderDataDesc(IN p_TerceiroID B
 CREATE PROCEDURE tblDocumento_SelectRowByUtilizador(IN p_UtilizadorID BIGINT) SELECT * FROM tblDocumento WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
 CREATE PROCEDURE tblDocumento_SelectRowByUtilizadorNaoExtornados(IN p_UtilizadorID BIGINT) SELECT * FROM tblDocumento WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
 DELIMITER ;
+
+-- Finders of the business classes (006_QuabeLor/src/Business/...).
+DELIMITER //
+CREATE PROCEDURE tblDocumento_SelectRowByCondicaoPagamento(IN p_ID BIGINT) SELECT d.* FROM tblDocumento d WHERE d.`refCondicaoPagamento` = p_ID AND d.deleted = 0 //
+CREATE PROCEDURE tblDocumento_SelectRowByFechoCaixa(IN p_ID BIGINT) SELECT d.* FROM tblDocumento d WHERE d.`refFechoCaixa` = p_ID AND d.deleted = 0 ORDER BY d.`Data` //
+CREATE PROCEDURE tblDocumento_SelectRowByFechoCaixaData(IN p_ID BIGINT, IN p_Data DATETIME) SELECT d.* FROM tblDocumento d WHERE d.`refFechoCaixa` = p_ID AND DATE(d.`Data`) = DATE(p_Data) AND d.deleted = 0 ORDER BY d.`Data` //
+CREATE PROCEDURE tblDocumento_SelectRowByPeriodo(IN p_Inicio DATETIME, IN p_Fim DATETIME) SELECT d.* FROM tblDocumento d WHERE d.`Data` BETWEEN p_Inicio AND p_Fim AND d.deleted = 0 ORDER BY d.`Data` //
+CREATE PROCEDURE tblDocumento_SelectRowByPeriodoTipo(IN p_Inicio DATETIME, IN p_Fim DATETIME, IN p_Tipo INT) SELECT d.* FROM tblDocumento d JOIN tblTipoDocumentoSerie s ON s.`TipoDocumentoSerieID` = d.`refTipoDocumentoSerie` JOIN tblTipoDocumento t ON t.`TipoDocumentoID` = s.`refTipoDocumento` WHERE d.`Data` BETWEEN p_Inicio AND p_Fim AND t.`Tipo` = p_Tipo AND d.deleted = 0 ORDER BY d.`Data` //
+CREATE PROCEDURE tblDocumento_SelectRowByPosto(IN p_ID BIGINT) SELECT d.* FROM tblDocumento d WHERE d.`refPosto` = p_ID AND d.deleted = 0 ORDER BY d.`Data` //
+CREATE PROCEDURE tblDocumento_SelectRowBySerie(IN p_Serie BIGINT) SELECT d.* FROM tblDocumento d WHERE d.`refTipoDocumentoSerie` = p_Serie AND d.deleted = 0 ORDER BY d.`Num` //
+CREATE PROCEDURE tblDocumento_SelectRowBySerieNumero(IN p_Serie BIGINT, IN p_Numero INT) SELECT d.* FROM tblDocumento d WHERE d.`refTipoDocumentoSerie` = p_Serie AND d.`Num` = p_Numero AND d.deleted = 0 //
+CREATE PROCEDURE tblDocumento_SelectRowByStatusDates(IN p_Status INT, IN p_Inicio DATETIME, IN p_Fim DATETIME) SELECT d.* FROM tblDocumento d WHERE d.`Status` = p_Status AND d.`Data` BETWEEN p_Inicio AND p_Fim AND d.deleted = 0 ORDER BY d.`Data` //
+CREATE PROCEDURE tblDocumento_SelectRowByTipo(IN p_Tipo INT) SELECT d.* FROM tblDocumento d JOIN tblTipoDocumentoSerie s ON s.`TipoDocumentoSerieID` = d.`refTipoDocumentoSerie` JOIN tblTipoDocumento t ON t.`TipoDocumentoID` = s.`refTipoDocumento` WHERE t.`Tipo` = p_Tipo AND d.deleted = 0 ORDER BY d.`Data` //
+CREATE PROCEDURE tblDocumento_SelectRowByUtilizadorTipoNaoExtornados(IN p_UtilizadorID BIGINT, IN p_Tipo INT) SELECT d.* FROM tblDocumento d JOIN tblTipoDocumentoSerie s ON s.`TipoDocumentoSerieID` = d.`refTipoDocumentoSerie` JOIN tblTipoDocumento t ON t.`TipoDocumentoID` = s.`refTipoDocumento` WHERE d.`refUtilizador` = p_UtilizadorID AND t.`Tipo` = p_Tipo AND d.`Extorno` = 0 AND d.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblDocumento e WHERE e.`refDocumentoExtorno` = d.`DocumentoID` AND e.deleted = 0) ORDER BY d.`Data` //
+DELIMITER ;

@@ -56,3 +56,8 @@ CREATE PROCEDURE tblDocumentoLinha_Update(IN p_ID BIGINT, IN p_DescontoTaxa DOUB
 CREATE PROCEDURE tblDocumentoLinha_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblDocumentoLinha SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ID` = p_ID //
 CREATE PROCEDURE tblDocumentoLinha_Purge(IN p_ID BIGINT) DELETE FROM tblDocumentoLinha WHERE `ID` = p_ID //
 DELIMITER ;
+
+-- Finders of the business classes (006_QuabeLor/src/Business/...).
+DELIMITER //
+CREATE PROCEDURE tblDocumentoLinha_SelectRowByDocumento(IN p_DocumentoID BIGINT) SELECT * FROM tblDocumentoLinha WHERE `refDocumento` = p_DocumentoID AND deleted = 0 ORDER BY `Ordem`, `ID` //
+DELIMITER ;

@@ -25,3 +25,9 @@ CREATE PROCEDURE tblPlano_SelectRowByPrefix(IN p_Codigo TEXT) SELECT * FROM tblP
 CREATE PROCEDURE tblPlano_SelectRowByTipo(IN p_Tipo INT) SELECT * FROM tblPlano WHERE `Tipo` = p_Tipo AND deleted = 0 //
 CREATE PROCEDURE tblPlano_SelectRowMaxByPrefix(IN p_Codigo TEXT) SELECT * FROM tblPlano WHERE `Codigo` = p_Codigo AND deleted = 0 //
 DELIMITER ;
+
+-- Finders of the business classes (006_QuabeLor/src/Business/...).
+DELIMITER //
+CREATE PROCEDURE tblPlano_SelectRowAllOrderByCodigo() SELECT * FROM tblPlano WHERE deleted = 0 ORDER BY `Codigo` //
+CREATE PROCEDURE tblPlano_SelectRowByUtilizador(IN p_ID BIGINT) SELECT p.* FROM tblPlano p JOIN tblUtilizadorConta c ON c.`refPlano` = p.`PlanoID` WHERE c.`refUtilizador` = p_ID AND c.deleted = 0 AND p.deleted = 0 ORDER BY c.`Prioridade` //
+DELIMITER ;

@@ -27,3 +27,18 @@ CREATE PROCEDURE tblPlanoCC_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGI
 CREATE PROCEDURE tblPlanoCC_Purge(IN p_ID BIGINT) DELETE FROM tblPlanoCC WHERE `PlanoCCID` = p_ID //
 CREATE PROCEDURE tblPlanoCC_SelectRowByNavisionExportNullData(IN p_Data DATETIME(3)) SELECT * FROM tblPlanoCC WHERE `Data` = p_Data AND deleted = 0 //
 DELIMITER ;
+
+-- Finders of the business classes (006_QuabeLor/src/Business/...).
+DELIMITER //
+CREATE PROCEDURE tblPlanoCC_SelectRowByPlano(IN p_ID BIGINT) SELECT * FROM tblPlanoCC WHERE `refPlano` = p_ID AND deleted = 0 ORDER BY `Data`, `PlanoCCID` //
+CREATE PROCEDURE tblPlanoCC_SelectRowByDocumento(IN p_ID BIGINT) SELECT * FROM tblPlanoCC WHERE `refDocumento` = p_ID AND deleted = 0 //
+DELIMITER ;
+
+-- Finders of the business classes (006_QuabeLor/src/Business/...).
+DELIMITER //
+CREATE PROCEDURE tblPlanoCC_SelectRowAllCrescente() SELECT * FROM tblPlanoCC WHERE deleted = 0 ORDER BY `Data`, `PlanoCCID` //
+CREATE PROCEDURE tblPlanoCC_SelectRowAllIniciais() SELECT * FROM tblPlanoCC WHERE `IsSaldoInicial` = 1 AND deleted = 0 //
+CREATE PROCEDURE tblPlanoCC_SelectRowByFechoCaixa(IN p_ID BIGINT) SELECT * FROM tblPlanoCC WHERE `refFechoCaixa` = p_ID AND deleted = 0 ORDER BY `Data` //
+CREATE PROCEDURE tblPlanoCC_SelectRowByPeriodo(IN p_Inicio DATETIME, IN p_Fim DATETIME) SELECT * FROM tblPlanoCC WHERE `Data` BETWEEN p_Inicio AND p_Fim AND deleted = 0 ORDER BY `Data` //
+CREATE PROCEDURE tblPlanoCC_SelectRowBySemFechoCaixaData(IN p_ID BIGINT, IN p_Data DATETIME) SELECT * FROM tblPlanoCC WHERE `refPlano` = p_ID AND COALESCE(`refFechoCaixa`, 0) = 0 AND `Data` <= p_Data AND deleted = 0 ORDER BY `Data` //
+DELIMITER ;

@@ -56,3 +56,11 @@ CREATE PROCEDURE tblProduto_Update(IN p_ID BIGINT, IN p_IsComposto TINYINT(1), I
 CREATE PROCEDURE tblProduto_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblProduto SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ProdutoID` = p_ID //
 CREATE PROCEDURE tblProduto_Purge(IN p_ID BIGINT) DELETE FROM tblProduto WHERE `ProdutoID` = p_ID //
 DELIMITER ;
+
+-- Finders of the business classes (006_QuabeLor/src/Business/...).
+DELIMITER //
+CREATE PROCEDURE tblProduto_SelectRowByCodigo(IN p_Codigo TEXT) SELECT * FROM tblProduto WHERE `Codigo` = p_Codigo AND deleted = 0 //
+CREATE PROCEDURE tblProduto_SelectRowByExternalID(IN p_ExternalID TEXT) SELECT * FROM tblProduto WHERE `ExternalID` = p_ExternalID AND deleted = 0 //
+CREATE PROCEDURE tblProduto_SelectRowByTipo(IN p_Tipo INT) SELECT * FROM tblProduto WHERE `Tipo` = p_Tipo AND deleted = 0 ORDER BY `Descricao` //
+CREATE PROCEDURE tblProduto_SelectRowByGrupo(IN p_ProdutoGrupoID BIGINT) SELECT p.* FROM tblProduto p JOIN tblProdutoGrupos g ON g.`refProduto` = p.`ProdutoID` WHERE g.`refProdutoGrupo` = p_ProdutoGrupoID AND g.deleted = 0 AND p.deleted = 0 ORDER BY p.`Descricao` //
+DELIMITER ;

@@ -23,3 +23,13 @@ CREATE PROCEDURE tblProdutoGrupo_Purge(IN p_ID BIGINT) DELETE FROM tblProdutoGru
 CREATE PROCEDURE tblProdutoGrupo_SelectRowByExternalID(IN p_ExternalID TEXT) SELECT * FROM tblProdutoGrupo WHERE `ExternalID` = p_ExternalID AND deleted = 0 //
 CREATE PROCEDURE tblProdutoGrupo_SelectRowByTipo(IN p_Tipo INT) SELECT * FROM tblProdutoGrupo WHERE `Tipo` = p_Tipo AND deleted = 0 //
 DELIMITER ;
+
+-- Finders of the business classes (006_QuabeLor/src/Business/...).
+DELIMITER //
+CREATE PROCEDURE tblProdutoGrupo_SelectRowByProduto(IN p_ID BIGINT) SELECT gr.* FROM tblProdutoGrupo gr JOIN tblProdutoGrupos g ON g.`refProdutoGrupo` = gr.`ProdutoGrupoID` WHERE g.`refProduto` = p_ID AND g.deleted = 0 AND gr.deleted = 0 ORDER BY gr.`Nome` //
+DELIMITER ;
+
+-- Finders of the business classes (006_QuabeLor/src/Business/...).
+DELIMITER //
+CREATE PROCEDURE tblProdutoGrupo_SelectRowAllOrderNome() SELECT * FROM tblProdutoGrupo WHERE deleted = 0 ORDER BY `Nome` //
+DELIMITER ;

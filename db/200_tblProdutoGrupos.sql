@@ -20,3 +20,9 @@ CREATE PROCEDURE tblProdutoGrupos_Update(IN p_ID BIGINT, IN p_PC BIGINT, IN p_re
 CREATE PROCEDURE tblProdutoGrupos_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblProdutoGrupos SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ProdutoGruposID` = p_ID //
 CREATE PROCEDURE tblProdutoGrupos_Purge(IN p_ID BIGINT) DELETE FROM tblProdutoGrupos WHERE `ProdutoGruposID` = p_ID //
 DELIMITER ;
+
+-- Finders of the business classes (006_QuabeLor/src/Business/...).
+DELIMITER //
+CREATE PROCEDURE tblProdutoGrupos_SelectRowByGrupo(IN p_ID BIGINT) SELECT * FROM tblProdutoGrupos WHERE `refProdutoGrupo` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblProdutoGrupos_SelectRowByProduto(IN p_ID BIGINT) SELECT * FROM tblProdutoGrupos WHERE `refProduto` = p_ID AND deleted = 0 //
+DELIMITER ;

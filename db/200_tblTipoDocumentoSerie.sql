@@ -22,3 +22,9 @@ CREATE PROCEDURE tblTipoDocumentoSerie_Purge(IN p_ID BIGINT) DELETE FROM tblTipo
 CREATE PROCEDURE tblTipoDocumentoSerie_SelectRowByCodigo(IN p_Codigo TEXT) SELECT * FROM tblTipoDocumentoSerie WHERE `Codigo` = p_Codigo AND deleted = 0 //
 CREATE PROCEDURE tblTipoDocumentoSerie_SelectRowByTipoDocumento(IN p_TipoDocumento BIGINT) SELECT * FROM tblTipoDocumentoSerie WHERE `refTipoDocumento` = p_TipoDocumento AND deleted = 0 //
 DELIMITER ;
+
+-- Finders of the business classes (006_QuabeLor/src/Business/...).
+DELIMITER //
+CREATE PROCEDURE tblTipoDocumentoSerie_GetNextNum(IN p_TipoDocumentoSerieID BIGINT) SELECT CAST(COALESCE(MAX(`Num`), 0) + 1 AS SIGNED) FROM tblDocumento WHERE `refTipoDocumentoSerie` = p_TipoDocumentoSerieID //
+CREATE PROCEDURE tblTipoDocumentoSerie_SelectRowByTipo(IN p_Tipo INT) SELECT s.* FROM tblTipoDocumentoSerie s JOIN tblTipoDocumento t ON t.`TipoDocumentoID` = s.`refTipoDocumento` WHERE t.`Tipo` = p_Tipo AND s.deleted = 0 AND t.deleted = 0 //
+DELIMITER ;

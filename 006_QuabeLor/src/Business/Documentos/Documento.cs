@@ -1,0 +1,252 @@
+using System;
+using QuabeLor.Business.Documentos.Integracoes;
+using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Planos;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
+
+namespace QuabeLor.Business.Documentos
+{
+    /// <summary>
+    /// Documento de venda/financeiro: série, número na série, linhas e estado. Ao ser inserido recebe o
+    /// número seguinte da série e grava as linhas na mesma transacção; integrar passa-o de Aberto a Integrado
+    /// e lança nas contas (tblPlanoCC) as linhas que indicam conta.
+    /// </summary>
+    [Serializable]
+    public class Documento : tblDocumento
+    {
+        private DocumentoLinhaList _Linhas;
+        private TipoDocumentoSerie _Serie;
+
+        public Documento()
+        {
+        }
+
+        public Documento(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new DocumentoList(Database);
+        }
+
+        public static Documento GetByID(long id)
+        {
+            Documento d = new Documento(Sige3AppBase.Database);
+            return d.Select(id) ? d : null;
+        }
+
+        #region Relações
+        public DocumentoLinhaList Linhas
+        {
+            get
+            {
+                if (_Linhas == null)
+                {
+                    _Linhas = new DocumentoLinhaList(Database);
+                    if (DocumentoID != 0) _Linhas.SelectRowByDocumento(DocumentoID);
+                    foreach (DocumentoLinha l in _Linhas) l.Documento = this;
+                }
+                return _Linhas;
+            }
+        }
+
+        public TipoDocumentoSerie Serie
+        {
+            get
+            {
+                if (_Serie == null || _Serie.ID != refTipoDocumentoSerie)
+                {
+                    _Serie = new TipoDocumentoSerie(Database);
+                    if (!_Serie.Select(refTipoDocumentoSerie)) _Serie = null;
+                }
+                return _Serie;
+            }
+        }
+
+        public TipoDocumento TipoDocumento
+        {
+            get { return Serie == null ? null : Serie.TipoDocumento; }
+        }
+
+        public TiposDocumento TipoDocumentoTipo
+        {
+            get { return TipoDocumento == null ? (TiposDocumento)0 : (TiposDocumento)TipoDocumento.Tipo; }
+        }
+        #endregion
+
+        #region Totais
+        public decimal Total
+        {
+            get { return Linhas.TotalComIva; }
+        }
+
+        public decimal TotalComIva
+        {
+            get { return Linhas.TotalComIva; }
+        }
+
+        public decimal TotalSemIva
+        {
+            get { return Linhas.TotalSemIva; }
+        }
+        #endregion
+
+        #region Número
+        public string NumAsStr
+        {
+            get { return Num.ToString(); }
+        }
+
+        /// <summary>
+        /// Número do documento como se imprime: código do tipo, código da série / número (ex.: FT A/12).
+        /// </summary>
+        public string InvoiceNo
+        {
+            get
+            {
+                if (Serie == null) return NumAsStr;
+                string tipo = TipoDocumento == null ? "" : TipoDocumento.Codigo + " ";
+                return tipo + Serie.Codigo + "/" + Num;
+            }
+        }
+
+        public string InvoiceNoWithID
+        {
+            get { return InvoiceNo + " (" + DocumentoID + ")"; }
+        }
+
+        public bool Anulado
+        {
+            get { return Status == DocumentoStatus.Anulado; }
+        }
+        #endregion
+
+        #region Gravar
+        /// <summary>
+        /// Adiciona uma linha ao documento (gravada com ele).
+        /// </summary>
+        public DocumentoLinha AddLinha(long refProduto, string descricao, double quant, decimal precoUnitario, double ivaTaxa, bool ivaIncluido)
+        {
+            DocumentoLinha l = new DocumentoLinha(Database);
+            l.refProduto = refProduto;
+            l.Descricao = descricao;
+            l.Quant = quant;
+            l.PrecoUnitario = precoUnitario;
+            l.IvaTaxa = ivaTaxa;
+            l.IvaIncluido = ivaIncluido;
+            l.refUtilizador = refUtilizador;
+            l.Tipo = (int)DocumentoLinhaTipos.Normal;
+            l.Ordem = Linhas.Count + 1;
+            l.Documento = this;
+            Linhas.Add(l);
+            return l;
+        }
+
+        /// <summary>
+        /// Insere o documento com o número seguinte da sua série e as suas linhas, numa transacção.
+        /// </summary>
+        public override long Insert()
+        {
+            bool TransStart = !Database.IsInTransaction;
+            Database.StartTransactionIfStartedByMe(TransStart);
+            try
+            {
+                if (Num == 0 && Serie != null) Num = Serie.GetNextNum();
+                if (Status == DocumentoStatus.Erro) Status = DocumentoStatus.Aberto;
+                if (base.Insert() == 0)
+                {
+                    Database.RollbackIfStartedByMe(TransStart);
+                    return 0;
+                }
+                foreach (DocumentoLinha l in Linhas)
+                {
+                    l.refDocumento = DocumentoID;
+                    if (l.Insert() == 0)
+                    {
+                        Database.RollbackIfStartedByMe(TransStart);
+                        DocumentoID = 0;
+                        return 0;
+                    }
+                }
+                Database.CommitIfStartedByMe(TransStart);
+                return DocumentoID;
+            }
+            catch
+            {
+                Database.RollbackIfStartedByMe(TransStart);
+                DocumentoID = 0;
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Integra o documento gravado: só um documento aberto, com tipo e com linhas, passa a integrado.
+        /// </summary>
+        public IntegracaoResult Integrar(bool TransStart)
+        {
+            if (DocumentoID == 0) return IntegracaoResult.DocumentoNull();
+            if (Status == DocumentoStatus.Integrado) return IntegracaoResult.Documento_Integrado();
+            if (TipoDocumento == null) return IntegracaoResult.TipoDocumentoNull();
+            bool soTexto = true;
+            foreach (DocumentoLinha l in Linhas)
+                if (l.Tipo != (int)DocumentoLinhaTipos.Texto) soTexto = false;
+            if (soTexto) return IntegracaoResult.SoLinhasTexto();
+            Status = DocumentoStatus.Integrado;
+            Database.StartTransactionIfStartedByMe(TransStart);
+            try
+            {
+                Update();
+                // As linhas com conta lançam-na: um carregamento credita a conta, o resto debita-a.
+                foreach (DocumentoLinha l in Linhas)
+                {
+                    if (l.refPlano == 0 || l.Tipo == (int)DocumentoLinhaTipos.Texto) continue;
+                    Plano plano = new Plano(Database);
+                    if (!plano.Select(l.refPlano))
+                    {
+                        Database.RollbackIfStartedByMe(TransStart);
+                        Status = DocumentoStatus.Aberto;
+                        return IntegracaoResult.Linha_PlanoNull();
+                    }
+                    decimal valor = l.Tipo == (int)DocumentoLinhaTipos.Carregamento ? l.TotalComIva : -l.TotalComIva;
+                    plano.Movimentar(valor, l.Descricao ?? InvoiceNo, DocumentoID);
+                }
+                Database.CommitIfStartedByMe(TransStart);
+            }
+            catch (Exception ex)
+            {
+                Database.RollbackIfStartedByMe(TransStart);
+                Status = DocumentoStatus.Aberto;
+                return IntegracaoResult.Error(ex);
+            }
+            return IntegracaoResult.Ok();
+        }
+
+        public InsertAndIntegrateResult InsertAndIntegrate(bool TransStart)
+        {
+            Database.StartTransactionIfStartedByMe(TransStart);
+            try
+            {
+                bool inserted = Insert() != 0;
+                IntegracaoResult res = inserted ? Integrar(false) : IntegracaoResult.DocumentoNull();
+                if (inserted && res.IsOk()) Database.CommitIfStartedByMe(TransStart);
+                else Database.RollbackIfStartedByMe(TransStart);
+                return new InsertAndIntegrateResult(inserted, res, this as ItblDocumento);
+            }
+            catch (Exception ex)
+            {
+                Database.RollbackIfStartedByMe(TransStart);
+                return new InsertAndIntegrateResult(false, IntegracaoResult.Error(ex), this as ItblDocumento);
+            }
+        }
+
+        public InsertAndIntegrateResult InsertAndIntegrate()
+        {
+            return InsertAndIntegrate(true);
+        }
+        #endregion
+    }
+}

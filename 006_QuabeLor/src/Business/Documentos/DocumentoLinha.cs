@@ -1,0 +1,120 @@
+using System;
+using QuabeLor.Business.Produtos;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Documentos
+{
+    /// <summary>
+    /// Linha de um documento. IvaTaxa e DescontoTaxa são fracções (0,23 = 23 %); com IvaIncluido o
+    /// preço unitário já traz o IVA.
+    /// </summary>
+    [Serializable]
+    public class DocumentoLinha : tblDocumentoLinha
+    {
+        private Produto _Produto;
+        private Documento _Documento;
+
+        public DocumentoLinha()
+        {
+        }
+
+        public DocumentoLinha(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new DocumentoLinhaList(Database);
+        }
+
+        public Produto Produto
+        {
+            get
+            {
+                if (refProduto == 0) return null;
+                if (_Produto == null || _Produto.ID != refProduto)
+                {
+                    _Produto = new Produto(Database);
+                    if (!_Produto.Select(refProduto)) _Produto = null;
+                }
+                return _Produto;
+            }
+        }
+
+        public Documento Documento
+        {
+            get
+            {
+                if (_Documento == null || _Documento.ID != refDocumento)
+                {
+                    _Documento = new Documento(Database);
+                    if (!_Documento.Select(refDocumento)) _Documento = null;
+                }
+                return _Documento;
+            }
+            internal set { _Documento = value; }
+        }
+
+        /// <summary>
+        /// Preço x quantidade, antes do desconto.
+        /// </summary>
+        private decimal Bruto
+        {
+            get { return PrecoUnitario * (decimal)Quant; }
+        }
+
+        public decimal TotalDesconto
+        {
+            get { return Math.Round(Bruto * (decimal)DescontoTaxa, 2); }
+        }
+
+        /// <summary>
+        /// Total da linha com o desconto, como o preço vem (com ou sem IVA).
+        /// </summary>
+        public decimal Total
+        {
+            get { return Bruto - TotalDesconto; }
+        }
+
+        public decimal TotalComIva
+        {
+            get { return Math.Round(IvaIncluido ? Total : Total * (1 + (decimal)IvaTaxa), 2); }
+        }
+
+        public decimal TotalSemIva
+        {
+            get { return Math.Round(IvaIncluido ? Total / (1 + (decimal)IvaTaxa) : Total, 2); }
+        }
+
+        public decimal Total1SemIva
+        {
+            get { return TotalSemIva; }
+        }
+
+        public decimal Iva
+        {
+            get { return TotalComIva - TotalSemIva; }
+        }
+
+        public decimal PrecoComIva
+        {
+            get { return IvaIncluido ? PrecoUnitario : Math.Round(PrecoUnitario * (1 + (decimal)IvaTaxa), 2); }
+        }
+
+        public decimal PrecoSemIva
+        {
+            get { return IvaIncluido ? Math.Round(PrecoUnitario / (1 + (decimal)IvaTaxa), 2) : PrecoUnitario; }
+        }
+
+        public string IvaTaxa100AsStr
+        {
+            get { return Math.Round(IvaTaxa * 100, 2).ToString(); }
+        }
+
+        public string QuantAsStr
+        {
+            get { return Quant.ToString(); }
+        }
+    }
+}

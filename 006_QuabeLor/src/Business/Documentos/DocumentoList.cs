@@ -1,0 +1,31 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Documentos
+{
+    [Serializable]
+    public class DocumentoList : tblDocumentoList<Documento>
+    {
+        public DocumentoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public decimal Total
+        {
+            get
+            {
+                decimal t = 0;
+                foreach (Documento d in this) t += d.Total;
+                return t;
+            }
+        }
+
+        public static DocumentoList GetByUtilizador(long UtilizadorID)
+        {
+            DocumentoList l = new DocumentoList(Sige3AppBase.Database);
+            l.SelectRowByUtilizador(UtilizadorID);
+            return l;
+        }
+    }
+}

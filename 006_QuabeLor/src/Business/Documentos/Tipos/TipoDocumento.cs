@@ -1,0 +1,44 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
+
+namespace QuabeLor.Business.Documentos.Tipos
+{
+    /// <summary>
+    /// Tipo de documento (factura, recibo, nota de crédito...); Tipo guarda o valor de TiposDocumento.
+    /// </summary>
+    [Serializable]
+    public class TipoDocumento : tblTipoDocumento
+    {
+        public TipoDocumento()
+        {
+        }
+
+        public TipoDocumento(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new TipoDocumentoList(Database);
+        }
+
+        public int TipoAsInt
+        {
+            get { return Tipo; }
+        }
+
+        public TiposDocumento TipoDocumentoTipo
+        {
+            get { return (TiposDocumento)Tipo; }
+        }
+
+        public static TipoDocumento GetByID(long id)
+        {
+            TipoDocumento t = new TipoDocumento(Sige3AppBase.Database);
+            return t.Select(id) ? t : null;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Documentos.Tipos
+{
+    [Serializable]
+    public class TipoDocumentoList : tblTipoDocumentoList<TipoDocumento>
+    {
+        public TipoDocumentoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static TipoDocumentoList GetAll()
+        {
+            TipoDocumentoList l = new TipoDocumentoList(Sige3AppBase.Database);
+            l.SelectAll();
+            return l;
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Documentos.Tipos
+{
+    /// <summary>
+    /// Série de um tipo de documento: os documentos da série são numerados seguidos (1, 2, 3...).
+    /// </summary>
+    [Serializable]
+    public class TipoDocumentoSerie : tblTipoDocumentoSerie
+    {
+        private TipoDocumento _TipoDocumento;
+
+        public TipoDocumentoSerie()
+        {
+        }
+
+        public TipoDocumentoSerie(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new TipoDocumentoSerieList(Database);
+        }
+
+        public static TipoDocumentoSerie GetByID(long id)
+        {
+            TipoDocumentoSerie s = new TipoDocumentoSerie(Sige3AppBase.Database);
+            return s.Select(id) ? s : null;
+        }
+
+        public TipoDocumento TipoDocumento
+        {
+            get
+            {
+                if (_TipoDocumento == null || _TipoDocumento.ID != refTipoDocumento)
+                {
+                    _TipoDocumento = new TipoDocumento(Database);
+                    if (!_TipoDocumento.Select(refTipoDocumento)) _TipoDocumento = null;
+                }
+                return _TipoDocumento;
+            }
+        }
+
+        /// <summary>
+        /// Número seguinte da série: o maior número já dado nos documentos da série mais um.
+        /// </summary>
+        public int GetNextNum()
+        {
+            object[] pars = new object[] { TipoDocumentoSerieID };
+            object ret = Database.IsInTransaction
+                ? db.ExecuteScalar(Database.LocalTransaction, "tblTipoDocumentoSerie_GetNextNum", pars)
+                : db.ExecuteScalar("tblTipoDocumentoSerie_GetNextNum", pars);
+            return ret == null || ret is DBNull ? 1 : Convert.ToInt32(ret);
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
+
+namespace QuabeLor.Business.Documentos.Tipos
+{
+    [Serializable]
+    public class TipoDocumentoSerieList : tblTipoDocumentoSerieList<TipoDocumentoSerie>
+    {
+        public TipoDocumentoSerieList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static TipoDocumentoSerieList GetAll()
+        {
+            TipoDocumentoSerieList l = new TipoDocumentoSerieList(Sige3AppBase.Database);
+            l.SelectAll();
+            return l;
+        }
+
+        /// <summary>
+        /// As séries dos tipos de documento do tipo dado.
+        /// </summary>
+        public static TipoDocumentoSerieList GetByTipo(TiposDocumento tipo)
+        {
+            TipoDocumentoSerieList l = new TipoDocumentoSerieList(Sige3AppBase.Database);
+            l.LoadFromSP("tblTipoDocumentoSerie_SelectRowByTipo", (int)tipo);
+            return l;
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
+
+namespace QuabeLor.Business.Planos
+{
+    /// <summary>
+    /// Conta do plano (caixa, banco, cliente, conta de utilizador...). O saldo é a soma dos movimentos (tblPlanoCC).
+    /// </summary>
+    [Serializable]
+    public class Plano : tblPlano
+    {
+        public Plano()
+        {
+        }
+
+        public Plano(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new PlanoList(Database);
+        }
+
+        public static Plano GetByID(long id)
+        {
+            Plano p = new Plano(Sige3AppBase.Database);
+            return p.Select(id) ? p : null;
+        }
+
+        public new PlanoTipos Tipo
+        {
+            get { return (PlanoTipos)base.Tipo; }
+            set { base.Tipo = (int)value; }
+        }
+
+        public string CodigoNome
+        {
+            get { return Codigo + " - " + Nome; }
+        }
+
+        /// <summary>
+        /// Os movimentos da conta.
+        /// </summary>
+        public PlanoCCList Movimentos
+        {
+            get
+            {
+                PlanoCCList l = new PlanoCCList(Database);
+                if (PlanoID != 0) l.SelectRowByPlano(PlanoID);
+                return l;
+            }
+        }
+
+        public decimal Saldo
+        {
+            get
+            {
+                decimal s = 0;
+                foreach (PlanoCC cc in Movimentos) s += cc.Valor;
+                return s;
+            }
+        }
+
+        public string SaldoAsStr
+        {
+            get { return MioConv.MoneyToStr(Saldo); }
+        }
+
+        /// <summary>
+        /// Lança na conta um movimento de valor (positivo credita, negativo debita).
+        /// </summary>
+        public PlanoCC Movimentar(decimal valor, string descricao, long refDocumento)
+        {
+            PlanoCC cc = new PlanoCC(Database);
+            cc.refPlano = PlanoID;
+            cc.Valor = valor;
+            cc.Descricao = descricao;
+            cc.refDocumento = refDocumento;
+            cc.Data = Sige3AppBase.Now;
+            return cc.Insert() != 0 ? cc : null;
+        }
+
+        public override string ToString()
+        {
+            return CodigoNome;
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Planos
+{
+    /// <summary>
+    /// Movimento de uma conta do plano (conta corrente).
+    /// </summary>
+    [Serializable]
+    public class PlanoCC : tblPlanoCC
+    {
+        private Plano _Plano;
+
+        public PlanoCC()
+        {
+        }
+
+        public PlanoCC(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new PlanoCCList(Database);
+        }
+
+        public Plano Plano
+        {
+            get
+            {
+                if (refPlano == 0) return null;
+                if (_Plano == null || _Plano.ID != refPlano)
+                {
+                    _Plano = new Plano(Database);
+                    if (!_Plano.Select(refPlano)) _Plano = null;
+                }
+                return _Plano;
+            }
+        }
+    }
+}

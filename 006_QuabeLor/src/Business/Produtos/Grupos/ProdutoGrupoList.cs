@@ -1,0 +1,21 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Produtos.Grupos
+{
+    [Serializable]
+    public class ProdutoGrupoList : tblProdutoGrupoList<ProdutoGrupo>
+    {
+        public ProdutoGrupoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static ProdutoGrupoList GetAll()
+        {
+            ProdutoGrupoList l = new ProdutoGrupoList(Sige3AppBase.Database);
+            l.SelectAll();
+            return l;
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+using QuabeLor.Business.Produtos.Grupos;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Produtos
+{
+    [Serializable]
+    public class ProdutoList : tblProdutoList<Produto>
+    {
+        public ProdutoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public void SelectRowByCodigo(string Codigo)
+        {
+            LoadFromSP("tblProduto_SelectRowByCodigo", Codigo);
+        }
+
+        public void SelectRowByExternalID(string ExternalID)
+        {
+            LoadFromSP("tblProduto_SelectRowByExternalID", ExternalID);
+        }
+
+        public void SelectRowByTipo(int Tipo)
+        {
+            LoadFromSP("tblProduto_SelectRowByTipo", Tipo);
+        }
+
+        public void SelectRowByGrupo(long ProdutoGrupoID)
+        {
+            LoadFromSP("tblProduto_SelectRowByGrupo", ProdutoGrupoID);
+        }
+
+        public static ProdutoList GetAll()
+        {
+            ProdutoList l = new ProdutoList(Sige3AppBase.Database);
+            l.SelectAll();
+            return l;
+        }
+
+        /// <summary>
+        /// O produto com o código dado, null se não há.
+        /// </summary>
+        public static Produto GetByCodigo(string codigo)
+        {
+            ProdutoList l = new ProdutoList(Sige3AppBase.Database);
+            l.SelectRowByCodigo(codigo);
+            return l.Count > 0 ? l[0] : null;
+        }
+
+        public static ProdutoList GetByGrupo(ProdutoGrupo grupo)
+        {
+            ProdutoList l = new ProdutoList(Sige3AppBase.Database);
+            if (grupo != null) l.SelectRowByGrupo(grupo.ID);
+            return l;
+        }
+
+        public static ProdutoList SelectByTipo(Sige3Database database, ProdutoTipos tipo)
+        {
+            ProdutoList l = new ProdutoList(database);
+            l.SelectRowByTipo((int)tipo);
+            return l;
+        }
+
+        /// <summary>
+        /// Os produtos de qualquer dos grupos dados, cada um uma vez.
+        /// </summary>
+        public static ProdutoList SelectByGrupos(Sige3Database database, ProdutoGrupoList grupos)
+        {
+            ProdutoList l = new ProdutoList(database);
+            foreach (ProdutoGrupo g in grupos)
+            {
+                ProdutoList lg = new ProdutoList(database);
+                lg.SelectRowByGrupo(g.ID);
+                foreach (Produto p in lg)
+                    if (!l.Contains(p.ID)) l.Add(p);
+            }
+            return l;
+        }
+    }
+}
