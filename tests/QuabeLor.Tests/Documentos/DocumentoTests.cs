@@ -1,0 +1,95 @@
+using System;
+using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.Integracoes;
+using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Planos;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using QuabeLor.Types.Enums2;
+using Xunit;
+
+namespace QuabeLor.Tests.Documentos
+{
+    /// <summary>
+    /// Sale documents (numbered in their series, totalled) and top-ups posted to a user's account, on MariaDB.
+    /// </summary>
+    public class DocumentoTests
+    {
+        private static TipoDocumentoSerie NovaSerie(Sige3Database database, TiposDocumento tipo)
+        {
+            var td = new TipoDocumento(database) { Codigo = "FS", Nome = tipo.ToString(), Tipo = (int)tipo };
+            td.Insert();
+            var serie = new TipoDocumentoSerie(database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série", refTipoDocumento = td.ID };
+            serie.Insert();
+            return serie;
+        }
+
+        [Fact]
+        public void VendaComLinhasGravadaNumeradaNaSerieETotalizada()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.FacturaSimplificada);
+
+            var doc = new Documento(database) { refTipoDocumentoSerie = serie.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
+            doc.AddLinha(0, "Sopa", 2, 1.50m, 0.23, true);
+            doc.AddLinha(0, "Pão", 3, 0.20m, 0.06, false).DescontoTaxa = 0.5;
+            Assert.True(doc.Insert() > 0);
+            Assert.Equal(1, doc.Num);
+            Assert.Equal(DocumentoStatus.Aberto, doc.Status);
+
+            var segundo = new Documento(database) { refTipoDocumentoSerie = serie.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
+            segundo.AddLinha(0, "Água", 1, 0.80m, 0.23, true);
+            segundo.Insert();
+            Assert.Equal(2, segundo.Num);
+
+            Documento lido = Documento.GetByID(doc.ID);
+            Assert.Equal(2, lido.Linhas.Count);
+            Assert.Equal(TiposDocumento.FacturaSimplificada, lido.TipoDocumentoTipo);
+            // 2 x 1,50 com IVA + 3 x 0,20 com 50 % de desconto e 6 % de IVA (0,30 + 0,02)
+            Assert.Equal(3.32m, lido.Total);
+            Assert.Equal("FS " + serie.Codigo + "/1", lido.InvoiceNo);
+        }
+
+        [Fact]
+        public void CarregamentoIntegradoSobeOSaldoDaContaDoUtilizador()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.Carregamento);
+            var conta = new Plano(database) { Codigo = "2111" + Guid.NewGuid().ToString("N").Substring(0, 4), Nome = "Conta do aluno" };
+            conta.Insert();
+            conta.Movimentar(5m, "Saldo inicial", 0);
+
+            var doc = new Documento(database) { refTipoDocumentoSerie = serie.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
+            DocumentoLinha linha = doc.AddLinha(0, "Carregamento", 1, 20m, 0, true);
+            linha.Tipo = (int)DocumentoLinhaTipos.Carregamento;
+            linha.refPlano = conta.ID;
+            InsertAndIntegrateResult res = doc.InsertAndIntegrate(true);
+
+            Assert.True(res.IsOk(), res.GetErrorMessage());
+            Assert.Equal(25m, Plano.GetByID(conta.ID).Saldo);
+            Assert.Equal(DocumentoStatus.Integrado, Documento.GetByID(doc.ID).Status);
+            Assert.Equal(IntegracaoResult.Results.Documento_Integrado, doc.Integrar(true).Result);
+        }
+
+        [Fact]
+        public void CarregamentoParaContaInexistenteNaoFicaGravado()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.Carregamento);
+            var doc = new Documento(database) { refTipoDocumentoSerie = serie.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
+            DocumentoLinha linha = doc.AddLinha(0, "Carregamento", 1, 20m, 0, true);
+            linha.Tipo = (int)DocumentoLinhaTipos.Carregamento;
+            linha.refPlano = long.MaxValue;
+
+            InsertAndIntegrateResult res = doc.InsertAndIntegrate(true);
+
+            Assert.False(res.IsOk());
+            Assert.Equal(IntegracaoResult.Results.Linha_PlanoNull, res.IntegracaoResult.Result);
+            Assert.Null(Documento.GetByID(doc.ID));
+        }
+    }
+}
