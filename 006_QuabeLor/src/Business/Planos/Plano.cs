@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Documentos.FechosCaixa;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -82,6 +83,16 @@ namespace QuabeLor.Business.Planos
             cc.refDocumento = refDocumento;
             cc.Data = Sige3AppBase.Now;
             return cc.Insert() != 0 ? cc : null;
+        }
+
+        /// <summary>
+        /// A caixa desta conta está aberta: o último registo de fecho da conta é uma abertura.
+        /// </summary>
+        public bool IsInCaixaAberta()
+        {
+            FechoCaixaList l = new FechoCaixaList(Database);
+            l.SelectRowByPlano(PlanoID);
+            return l.Count > 0 && l[l.Count - 1].Tipo == FechoCaixaTipos.Abertura;
         }
 
         public override string ToString()

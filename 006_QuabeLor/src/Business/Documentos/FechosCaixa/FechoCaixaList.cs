@@ -1,0 +1,31 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Documentos.FechosCaixa
+{
+    [Serializable]
+    public class FechoCaixaList : tblFechoCaixaList<FechoCaixa>
+    {
+        public FechoCaixaList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static FechoCaixaList SelectAllOrderByDataDesc()
+        {
+            FechoCaixaList l = new FechoCaixaList(Sige3AppBase.Database);
+            l.LoadFromSP("tblFechoCaixa_SelectAllOrderByDataDesc");
+            return l;
+        }
+
+        /// <summary>
+        /// Os registos do tipo dado entre as datas, do posto dado (de todos com 0).
+        /// </summary>
+        public static FechoCaixaList GetByDatasPostoTipo(DateTime inicio, DateTime fim, long postoID, FechoCaixaTipos tipo)
+        {
+            FechoCaixaList l = new FechoCaixaList(Sige3AppBase.Database);
+            l.SelectRowByDatasPostoTipo(inicio, fim, postoID, (int)tipo);
+            return l;
+        }
+    }
+}
