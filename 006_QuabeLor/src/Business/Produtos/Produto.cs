@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using QuabeLor.Business.Produtos.Grupos;
+using QuabeLor.Business.Produtos.IOs;
+using QuabeLor.Business.Produtos.PlanoProfiles;
 using QuabeLor.Business.Taxes.IVA;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
@@ -99,6 +101,21 @@ namespace QuabeLor.Business.Produtos
         public decimal PrecoSemIva
         {
             get { return IvaIncluido ? Math.Round(PrecoBase / (1 + (decimal)IvaTaxa), 2) : PrecoBase; }
+        }
+
+        public PlanoProfile PlanoProfile
+        {
+            get { return refProdutoPlanoProfile == 0 ? null : PlanoProfile.GetByID(refProdutoPlanoProfile); }
+        }
+
+        /// <summary>
+        /// O stock do produto no armazém, dos seus movimentos (tblProdutoIO).
+        /// </summary>
+        public double GetStockByArmazem(long refArmazem)
+        {
+            ProdutoIOList l = new ProdutoIOList(Database);
+            l.SelectRowByProdutoArmazem(ProdutoID, refArmazem);
+            return l.GetStock();
         }
 
         /// <summary>

@@ -21,6 +21,7 @@ namespace QuabeLor.Data.Sige3
         public long EscalaoID { get; set; }
         public string ExternalID { get; set; }
         public string Nome { get; set; }
+        public string E360ID { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -37,6 +38,7 @@ namespace QuabeLor.Data.Sige3
             EscalaoID = dr.GetInt64(dr.GetOrdinal("EscalaoID"));
             ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
             Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            E360ID = dr.IsDBNull(dr.GetOrdinal("E360ID")) ? null : dr.GetString(dr.GetOrdinal("E360ID"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -50,6 +52,7 @@ namespace QuabeLor.Data.Sige3
             USR = Database.GetUSR();
             Parameters.Add(ExternalID);
             Parameters.Add(Nome);
+            Parameters.Add(E360ID);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -63,12 +66,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "ExternalID", "Nome", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "ExternalID", "Nome", "E360ID", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

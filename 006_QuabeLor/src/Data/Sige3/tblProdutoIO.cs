@@ -27,6 +27,8 @@ namespace QuabeLor.Data.Sige3
         public double Quant { get; set; }
         public long refDocumentoLinha { get; set; }
         public long refProduto { get; set; }
+        public int Tipo { get; set; }
+        public long refArmazem { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
@@ -53,6 +55,8 @@ namespace QuabeLor.Data.Sige3
             Quant = dr.GetDouble(dr.GetOrdinal("Quant"));
             refDocumentoLinha = dr.GetInt64(dr.GetOrdinal("refDocumentoLinha"));
             refProduto = dr.GetInt64(dr.GetOrdinal("refProduto"));
+            Tipo = dr.GetInt32(dr.GetOrdinal("Tipo"));
+            refArmazem = dr.GetInt64(dr.GetOrdinal("refArmazem"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
@@ -71,6 +75,8 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Quant);
             Parameters.Add(refDocumentoLinha);
             Parameters.Add(refProduto);
+            Parameters.Add(Tipo);
+            Parameters.Add(refArmazem);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
         }
@@ -83,12 +89,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Data", "Descricao", "ExternalID", "PC", "PrecoUnitario", "Quant", "refDocumentoLinha", "refProduto", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Data", "Descricao", "ExternalID", "PC", "PrecoUnitario", "Quant", "refDocumentoLinha", "refProduto", "Tipo", "refArmazem", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(DateTime), typeof(string), typeof(string), typeof(long), typeof(decimal), typeof(double), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(DateTime), typeof(string), typeof(string), typeof(long), typeof(decimal), typeof(double), typeof(long), typeof(long), typeof(int), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -1,0 +1,38 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Armazems
+{
+    /// <summary>
+    /// Armazém: sítio com stock próprio dos produtos (movimentos em tblProdutoIO).
+    /// </summary>
+    [Serializable]
+    public class Armazem : tblArmazem
+    {
+        public Armazem()
+        {
+        }
+
+        public Armazem(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new ArmazemList(Database);
+        }
+
+        public static Armazem GetByID(long id)
+        {
+            Armazem a = new Armazem(Sige3AppBase.Database);
+            return a.Select(id) ? a : null;
+        }
+
+        public override string ToString()
+        {
+            return Nome;
+        }
+    }
+}

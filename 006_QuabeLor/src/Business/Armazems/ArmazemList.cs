@@ -1,0 +1,31 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Armazems
+{
+    [Serializable]
+    public class ArmazemList : tblArmazemList<Armazem>
+    {
+        public ArmazemList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static ArmazemList GetAll()
+        {
+            ArmazemList l = new ArmazemList(Sige3AppBase.Database);
+            l.SelectAll();
+            return l;
+        }
+
+        /// <summary>
+        /// Todos os armazéns, precedidos de uma entrada "Todos" (ID 0).
+        /// </summary>
+        public static ArmazemList GetAllWithTodos()
+        {
+            ArmazemList l = GetAll();
+            l.Insert(0, new Armazem(Sige3AppBase.Database) { Nome = QuabeLor.Strings.MioResources.Todos });
+            return l;
+        }
+    }
+}

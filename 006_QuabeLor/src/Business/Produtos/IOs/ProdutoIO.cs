@@ -1,0 +1,75 @@
+using System;
+using QuabeLor.BusinessLayer.IOs;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Produtos.IOs
+{
+    /// <summary>
+    /// Movimento de stock de um produto num armazém. Entradas somam a quantidade ao stock, saídas tiram-na,
+    /// SetStock fixa o stock nela; reservas e movimentos sem tipo não o mudam.
+    /// </summary>
+    [Serializable]
+    public class ProdutoIO : tblProdutoIO
+    {
+        private Produto _Produto;
+
+        public ProdutoIO()
+        {
+        }
+
+        public ProdutoIO(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new ProdutoIOList(Database);
+        }
+
+        public new ProdutoIOTipo Tipo
+        {
+            get { return (ProdutoIOTipo)base.Tipo; }
+            set { base.Tipo = (int)value; }
+        }
+
+        public Produto Produto
+        {
+            get
+            {
+                if (refProduto == 0) return null;
+                if (_Produto == null || _Produto.ID != refProduto) _Produto = Produto.GetByID(refProduto);
+                return _Produto;
+            }
+        }
+
+        public string ProdutoCodigo
+        {
+            get { return Produto == null ? null : Produto.Codigo; }
+        }
+
+        /// <summary>
+        /// O sinal do movimento no stock: 1 entra, -1 sai, 0 não mexe.
+        /// </summary>
+        public int Sinal
+        {
+            get
+            {
+                switch (Tipo)
+                {
+                    case ProdutoIOTipo.Entrada:
+                    case ProdutoIOTipo.Devolução:
+                    case ProdutoIOTipo.OperacoesDiversasEntrada:
+                        return 1;
+                    case ProdutoIOTipo.Saida:
+                    case ProdutoIOTipo.Quebra:
+                    case ProdutoIOTipo.Transferencia:
+                    case ProdutoIOTipo.OperacoesDiversasSaida:
+                        return -1;
+                    default:
+                        return 0;
+                }
+            }
+        }
+    }
+}

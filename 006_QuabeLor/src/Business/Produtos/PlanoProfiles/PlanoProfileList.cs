@@ -1,0 +1,27 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Produtos.PlanoProfiles
+{
+    [Serializable]
+    public class PlanoProfileList : tblProdutoPlanoProfileList<PlanoProfile>
+    {
+        public PlanoProfileList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static PlanoProfileList GetAll()
+        {
+            PlanoProfileList l = new PlanoProfileList(Sige3AppBase.Database);
+            l.SelectAll();
+            return l;
+        }
+
+        public static PlanoProfile GetByNome(string nome)
+        {
+            PlanoProfileList l = GetAll();
+            return l.Find(p => p.Nome == nome);
+        }
+    }
+}
