@@ -12,13 +12,14 @@ namespace QuabeLor.Business.Documentos
     /// <summary>
     /// Documento de venda/financeiro: série, número na série, linhas e estado. Ao ser inserido recebe o
     /// número seguinte da série e grava as linhas na mesma transacção; integrar passa-o de Aberto a Integrado
-    /// e lança nas contas (tblPlanoCC) as linhas que indicam conta.
+    /// e lança nas contas (tblPlanoCC) as linhas que indicam conta e os pagamentos.
     /// </summary>
     [Serializable]
     public class Documento : tblDocumento
     {
         private DocumentoLinhaList _Linhas;
         private TipoDocumentoSerie _Serie;
+        private DocumentoPagamentoList _Pagamentos;
 
         public Documento()
         {
@@ -51,6 +52,22 @@ namespace QuabeLor.Business.Documentos
                     foreach (DocumentoLinha l in _Linhas) l.Documento = this;
                 }
                 return _Linhas;
+            }
+        }
+
+        /// <summary>
+        /// Os pagamentos do documento (gravados com ele).
+        /// </summary>
+        public DocumentoPagamentoList Pagamentos
+        {
+            get
+            {
+                if (_Pagamentos == null)
+                {
+                    _Pagamentos = new DocumentoPagamentoList(Database);
+                    if (DocumentoID != 0) _Pagamentos.SelectRowByDocumento(DocumentoID);
+                }
+                return _Pagamentos;
             }
         }
 
@@ -172,6 +189,16 @@ namespace QuabeLor.Business.Documentos
                         return 0;
                     }
                 }
+                foreach (DocumentoPagamento p in Pagamentos)
+                {
+                    p.refDocumento = DocumentoID;
+                    if (p.Insert() == 0)
+                    {
+                        Database.RollbackIfStartedByMe(TransStart);
+                        DocumentoID = 0;
+                        return 0;
+                    }
+                }
                 Database.CommitIfStartedByMe(TransStart);
                 return DocumentoID;
             }
@@ -213,6 +240,20 @@ namespace QuabeLor.Business.Documentos
                     }
                     decimal valor = l.Tipo == (int)DocumentoLinhaTipos.Carregamento ? l.TotalComIva : -l.TotalComIva;
                     plano.Movimentar(valor, l.Descricao ?? InvoiceNo, DocumentoID);
+                }
+                // Cada pagamento entra na conta do seu modo de pagamento (a caixa, para numerário).
+                foreach (DocumentoPagamento p in Pagamentos)
+                {
+                    long refPlano = p.refPlano != 0 ? p.refPlano : (p.Modo == null ? 0 : p.Modo.refPlano);
+                    if (refPlano == 0) continue;
+                    Plano plano = new Plano(Database);
+                    if (!plano.Select(refPlano))
+                    {
+                        Database.RollbackIfStartedByMe(TransStart);
+                        Status = DocumentoStatus.Aberto;
+                        return IntegracaoResult.Linha_PlanoNull();
+                    }
+                    plano.Movimentar(p.Valor, InvoiceNo, DocumentoID);
                 }
                 Database.CommitIfStartedByMe(TransStart);
             }

@@ -32,6 +32,12 @@ namespace QuabeLor.Business.Planos
             return p.Select(id) ? p : null;
         }
 
+        public static Plano GetByID(Sige3Database database, long id)
+        {
+            Plano p = new Plano(database);
+            return p.Select(id) ? p : null;
+        }
+
         public new PlanoTipos Tipo
         {
             get { return (PlanoTipos)base.Tipo; }

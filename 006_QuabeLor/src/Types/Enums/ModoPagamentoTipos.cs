@@ -17,6 +17,8 @@ namespace QuabeLor.Types.Enums
         Ticket,
         Senha,
         MBWay,
-        Cashlogy
+        Cashlogy,
+        Dinheiro = Numerario,
+        Multibanco = MB
     }
 }
