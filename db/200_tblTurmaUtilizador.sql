@@ -16,4 +16,5 @@ CREATE PROCEDURE tblTurmaUtilizador_InsertTable(IN p_refUtilizador BIGINT, IN p_
 CREATE PROCEDURE tblTurmaUtilizador_Update(IN p_ID BIGINT, IN p_refUtilizador BIGINT, IN p_refTurma BIGINT, IN p_deleted INT) UPDATE tblTurmaUtilizador SET `refUtilizador` = p_refUtilizador, `refTurma` = p_refTurma, `deleted` = p_deleted WHERE `ID` = p_ID //
 CREATE PROCEDURE tblTurmaUtilizador_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblTurmaUtilizador SET deleted = 1 WHERE `ID` = p_ID //
 CREATE PROCEDURE tblTurmaUtilizador_Purge(IN p_ID BIGINT) DELETE FROM tblTurmaUtilizador WHERE `ID` = p_ID //
+CREATE PROCEDURE tblTurmaUtilizador_SelectRowByTurma(IN p_refTurma BIGINT) SELECT * FROM tblTurmaUtilizador WHERE deleted = 0 AND refTurma = p_refTurma //
 DELIMITER ;

@@ -23,6 +23,7 @@ namespace QuabeLor.Data.Sige3
         public long PC { get; set; }
         public long refAnoLectivo { get; set; }
         public long refCiclo { get; set; }
+        public string ExternalID { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
@@ -39,6 +40,7 @@ namespace QuabeLor.Data.Sige3
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             refAnoLectivo = dr.GetInt64(dr.GetOrdinal("refAnoLectivo"));
             refCiclo = dr.GetInt64(dr.GetOrdinal("refCiclo"));
+            ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
@@ -53,6 +55,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(refAnoLectivo);
             Parameters.Add(refCiclo);
+            Parameters.Add(ExternalID);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
         }
@@ -65,12 +68,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "PC", "refAnoLectivo", "refCiclo", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "PC", "refAnoLectivo", "refCiclo", "ExternalID", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(long), typeof(long), typeof(string), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -18,9 +18,22 @@ namespace QuabeLor.Data.Sige3
         {
         }
 
-        public DateTime DataFim { get; set; }
-        public DateTime DataInicio { get; set; }
         public override long ID { get; set; }
+        public string Nome { get; set; }
+        public DateTime Inicio { get; set; }
+        public DateTime Fim { get; set; }
+        public int Ano { get; set; }
+        public bool Activo { get; set; }
+        public DateTime DataInicio
+        {
+            get { return Inicio; }
+            set { Inicio = value; }
+        }
+        public DateTime DataFim
+        {
+            get { return Fim; }
+            set { Fim = value; }
+        }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -33,9 +46,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override bool InitFromReader(IMioDataReader dr)
         {
-            DataFim = dr.GetDateTime(dr.GetOrdinal("DataFim"));
-            DataInicio = dr.GetDateTime(dr.GetOrdinal("DataInicio"));
             ID = dr.GetInt64(dr.GetOrdinal("ID"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            Inicio = dr.GetDateTime(dr.GetOrdinal("Inicio"));
+            Fim = dr.GetDateTime(dr.GetOrdinal("Fim"));
+            Ano = dr.GetInt32(dr.GetOrdinal("Ano"));
+            Activo = dr.GetInt32(dr.GetOrdinal("Activo")) != 0;
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -47,8 +63,11 @@ namespace QuabeLor.Data.Sige3
         {
             PC = Database.GetPC();
             USR = Database.GetUSR();
-            Parameters.Add(DataFim);
-            Parameters.Add(DataInicio);
+            Parameters.Add(Nome);
+            Parameters.Add(Inicio);
+            Parameters.Add(Fim);
+            Parameters.Add(Ano);
+            Parameters.Add(Activo ? 1 : 0);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -62,17 +81,17 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "DataFim", "DataInicio", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "Inicio", "Fim", "Ano", "Activo", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(DateTime), typeof(DateTime), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(DateTime), typeof(DateTime), typeof(int), typeof(int), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName
         {
-            get { return ID.ToString(); }
+            get { return Nome; }
         }
 
         public override bool CanUpdate()

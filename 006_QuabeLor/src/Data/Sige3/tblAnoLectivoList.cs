@@ -19,5 +19,15 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        public void SelectRowActivo(DateTime Data)
+        {
+            LoadFromSP("tblAnoLectivo_SelectRowActivo", Data);
+        }
+
+        public void SelectRowLastActivo()
+        {
+            LoadFromSP("tblAnoLectivo_SelectRowLastActivo");
+        }
     }
 }

@@ -19,5 +19,10 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        public void SelectRowByNome(string Nome)
+        {
+            LoadFromSP("tblAno_SelectRowByNome", Nome);
+        }
     }
 }

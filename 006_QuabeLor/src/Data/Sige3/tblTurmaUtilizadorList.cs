@@ -19,5 +19,10 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        public void SelectRowByTurma(long refTurma)
+        {
+            LoadFromSP("tblTurmaUtilizador_SelectRowByTurma", refTurma);
+        }
     }
 }

@@ -1,0 +1,48 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.NotasFaltas
+{
+    /// <summary>
+    /// Ano de escolaridade (1.º ano, 2.º ano, ...) a que pertencem as turmas.
+    /// </summary>
+    [Serializable]
+    public class Ano : tblAno
+    {
+        public Ano()
+        {
+        }
+
+        public Ano(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new AnoList(Database);
+        }
+
+        public override string ToString()
+        {
+            return Nome;
+        }
+
+        public static Ano GetByID(long id)
+        {
+            Ano ano = new Ano(Sige3AppBase.Database);
+            return ano.Select(id) ? ano : null;
+        }
+
+        /// <summary>
+        /// O ano com este nome, ou null.
+        /// </summary>
+        public static Ano GetFromNome(string nome)
+        {
+            AnoList list = new AnoList(Sige3AppBase.Database);
+            list.SelectRowByNome(nome);
+            return list.Count > 0 ? list[0] : null;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.NotasFaltas
+{
+    /// <summary>
+    /// Lista dos anos lectivos.
+    /// </summary>
+    [Serializable]
+    public class AnoLectivoList : tblAnoLectivoList<AnoLectivo>
+    {
+        public AnoLectivoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static AnoLectivoList SelectAll(Sige3Database database)
+        {
+            AnoLectivoList list = new AnoLectivoList(database);
+            list.SelectAll();
+            return list;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.NotasFaltas
+{
+    /// <summary>
+    /// Lista de anos de escolaridade.
+    /// </summary>
+    [Serializable]
+    public class AnoList : tblAnoList<Ano>
+    {
+        public AnoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static AnoList GetAll()
+        {
+            AnoList list = new AnoList(Sige3AppBase.Database);
+            list.SelectAll();
+            return list;
+        }
+    }
+}

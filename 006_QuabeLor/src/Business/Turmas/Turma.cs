@@ -1,0 +1,98 @@
+using System;
+using QuabeLor.Business.NotasFaltas;
+using QuabeLor.Business.Turmas.Ciclos;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Turmas
+{
+    /// <summary>
+    /// Turma: alunos de um ano de escolaridade (Ano), ciclo e regime, num estabelecimento e ano lectivo.
+    /// </summary>
+    [Serializable]
+    public class Turma : tblTurma
+    {
+        public Turma()
+        {
+        }
+
+        public Turma(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new TurmaList(Database);
+        }
+
+        /// <summary>
+        /// O ano de escolaridade (refAno); dá-lo grava também o seu nome em AnoNome.
+        /// </summary>
+        public Ano Ano
+        {
+            get { return refAno == 0 ? null : Ano.GetByID(refAno); }
+            set
+            {
+                refAno = value == null ? 0 : value.ID;
+                AnoNome = value == null ? null : value.Nome;
+            }
+        }
+
+        public TurmaCiclo Ciclo
+        {
+            get { return refCiclo == 0 ? null : TurmaCiclo.GetByID(refCiclo); }
+            set { refCiclo = value == null ? 0 : value.ID; }
+        }
+
+        /// <summary>
+        /// Ano e nome da turma ("5 A").
+        /// </summary>
+        public string NomeAno
+        {
+            get { return ((AnoNome ?? "") + " " + (Nome ?? "")).Trim(); }
+        }
+
+        public override string ToString()
+        {
+            return Nome;
+        }
+
+        public static Turma GetByID(Sige3Database database, long id)
+        {
+            Turma turma = new Turma(database);
+            return turma.Select(id) ? turma : null;
+        }
+
+        public static Turma GetByE360ID(string e360ID)
+        {
+            TurmaList list = new TurmaList(Sige3AppBase.Database);
+            list.SelectByE360ID(e360ID);
+            return list.Count > 0 ? list[0] : null;
+        }
+
+        /// <summary>
+        /// A turma com este ano (AnoNome) e nome, ou null.
+        /// </summary>
+        public static Turma GetByAnoNome(Sige3Database database, string anoNome, string nome)
+        {
+            TurmaList list = new TurmaList(database);
+            list.SelectByAnoNome(anoNome, nome);
+            return list.Count > 0 ? list[0] : null;
+        }
+
+        /// <summary>
+        /// A turma com este ExternalID, ou uma nova (por gravar) que já o leva.
+        /// </summary>
+        public static Turma GetOrCreate(Sige3Database database, string externalID)
+        {
+            TurmaList list = new TurmaList(database);
+            list.SelectByExternalID(externalID);
+            if (list.Count > 0)
+                return list[0];
+            Turma turma = new Turma(database);
+            turma.ExternalID = externalID;
+            return turma;
+        }
+    }
+}
