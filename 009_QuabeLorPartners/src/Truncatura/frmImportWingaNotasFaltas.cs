@@ -509,7 +509,7 @@ namespace QuabeLor.Partners.Truncatura
             notaUtilizador.FaltasJustificadas = nota.FJAsInt;
             notaUtilizador.Nota = valorNota;
             notaUtilizador.Periodo = periodo;
-            notaUtilizador.InsertOrUpdate();
+            notaUtilizador.UpdateOrInsert();
         }
 
         private void ImportNotaExame(Utilizador utv3, UtilizadorAnoLectivo uanl, AlunoNotaFalta nota, Disciplina dv3, QuabeLor.Types.Enums.TipoRegimes regime, string valorNota, string nome)
@@ -523,7 +523,7 @@ namespace QuabeLor.Partners.Truncatura
             notaUtilizador.FaltasJustificadas = nota.FJAsInt;
             notaUtilizador.Nota = valorNota;
             notaUtilizador.Periodo = periodo;
-            notaUtilizador.InsertOrUpdate();
+            notaUtilizador.UpdateOrInsert();
         }
 
         /// <summary>

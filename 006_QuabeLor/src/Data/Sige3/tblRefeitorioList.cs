@@ -7,7 +7,7 @@ namespace QuabeLor.Data.Sige3
     /// Lista de tblRefeitorio (procedimentos tblRefeitorio_SelectAll, ...; ver tblIva.cs).
     /// </summary>
     [Serializable]
-    public class tblRefeitorioList<T> : DBEntityListBase<T, Sige3Database> where T : tblRefeitorio, new()
+    public class tblRefeitorioList<T> : DBEntityListBase<T, Sige3Database>, global::QuabeLor.Business.Refeicoes.ItblRefeitorioList where T : tblRefeitorio, new()
     {
         public tblRefeitorioList(Sige3Database database) : base(database)
         {

@@ -1,0 +1,67 @@
+using System;
+using System.Drawing;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Disciplinas
+{
+    /// <summary>
+    /// Disciplina, com a sigla e as cores com que aparece nos horários.
+    /// </summary>
+    [Serializable]
+    public class Disciplina : tblDisciplina
+    {
+        public Disciplina()
+        {
+        }
+
+        public Disciplina(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new DisciplinaList(Database);
+        }
+
+        public Color ColorText
+        {
+            get { return Color.FromArgb(CorTexto); }
+            set { CorTexto = value.ToArgb(); }
+        }
+
+        public Color ColorBack
+        {
+            get { return Color.FromArgb(CorFundo); }
+            set { CorFundo = value.ToArgb(); }
+        }
+
+        public override string ToString()
+        {
+            return Nome;
+        }
+
+        public static Disciplina GetByID(Sige3Database database, long id)
+        {
+            Disciplina disciplina = new Disciplina(database);
+            return disciplina.Select(id) ? disciplina : null;
+        }
+
+        /// <summary>
+        /// A disciplina com este ExternalID; sem ela, grava uma nova com o nome e a sigla dados.
+        /// </summary>
+        public static Disciplina GetOrInsertByExternalID(Sige3Database database, string externalID, string nome, string sigla)
+        {
+            DisciplinaList list = new DisciplinaList(database);
+            list.SelectByExternalID(externalID);
+            if (list.Count > 0)
+                return list[0];
+            Disciplina disciplina = new Disciplina(database);
+            disciplina.ExternalID = externalID;
+            disciplina.Nome = nome;
+            disciplina.Sigla = sigla;
+            disciplina.Insert();
+            return disciplina;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Disciplinas
+{
+    /// <summary>
+    /// Lista de disciplinas.
+    /// </summary>
+    [Serializable]
+    public class DisciplinaList : tblDisciplinaList<Disciplina>
+    {
+        public DisciplinaList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static DisciplinaList GetAll()
+        {
+            DisciplinaList list = new DisciplinaList(Sige3AppBase.Database);
+            list.SelectAll();
+            return list;
+        }
+    }
+}

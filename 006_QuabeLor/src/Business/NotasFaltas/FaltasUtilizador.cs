@@ -1,0 +1,36 @@
+using System;
+using QuabeLor.Business.Disciplinas;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.NotasFaltas
+{
+    /// <summary>
+    /// Falta de um aluno a uma aula (disciplina, hora), justificada ou não.
+    /// </summary>
+    [Serializable]
+    public class FaltasUtilizador : tblFaltasUtilizador
+    {
+        public FaltasUtilizador()
+        {
+        }
+
+        public FaltasUtilizador(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new FaltasUtilizadorList(Database);
+        }
+
+        public string NomeDisciplina
+        {
+            get
+            {
+                Disciplina disciplina = refDisciplina == 0 ? null : Disciplina.GetByID(Database, refDisciplina);
+                return disciplina == null ? "" : disciplina.Nome;
+            }
+        }
+    }
+}

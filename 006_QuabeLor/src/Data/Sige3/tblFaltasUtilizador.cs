@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblFaltasUtilizador (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblFaltasUtilizador : DBEntityBase<Sige3Database>
+    {
+        protected tblFaltasUtilizador()
+        {
+        }
+
+        protected tblFaltasUtilizador(Sige3Database database) : base(database)
+        {
+        }
+
+        public long FaltasUtilizadorID { get; set; }
+        public long refUtilizador { get; set; }
+        public long refDisciplina { get; set; }
+        public long refFaltaTipo { get; set; }
+        public DateTime HoraDisciplina { get; set; }
+        public bool Justificada { get; set; }
+        public string Observacao { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return FaltasUtilizadorID; }
+            set { FaltasUtilizadorID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            FaltasUtilizadorID = dr.GetInt64(dr.GetOrdinal("FaltasUtilizadorID"));
+            refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
+            refDisciplina = dr.GetInt64(dr.GetOrdinal("refDisciplina"));
+            refFaltaTipo = dr.GetInt64(dr.GetOrdinal("refFaltaTipo"));
+            HoraDisciplina = dr.GetDateTime(dr.GetOrdinal("HoraDisciplina"));
+            Justificada = dr.GetInt32(dr.GetOrdinal("Justificada")) != 0;
+            Observacao = dr.IsDBNull(dr.GetOrdinal("Observacao")) ? null : dr.GetString(dr.GetOrdinal("Observacao"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(refUtilizador);
+            Parameters.Add(refDisciplina);
+            Parameters.Add(refFaltaTipo);
+            Parameters.Add(HoraDisciplina);
+            Parameters.Add(Justificada ? 1 : 0);
+            Parameters.Add(Observacao);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(FaltasUtilizadorID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "refUtilizador", "refDisciplina", "refFaltaTipo", "HoraDisciplina", "Justificada", "Observacao", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(DateTime), typeof(int), typeof(string), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return ID.ToString(); }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}
