@@ -23,4 +23,5 @@ CREATE PROCEDURE tblDisciplina_Update(IN p_DisciplinaID BIGINT, IN p_Nome TEXT, 
 CREATE PROCEDURE tblDisciplina_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_DisciplinaID BIGINT) UPDATE tblDisciplina SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `DisciplinaID` = p_DisciplinaID //
 CREATE PROCEDURE tblDisciplina_Purge(IN p_DisciplinaID BIGINT) DELETE FROM tblDisciplina WHERE `DisciplinaID` = p_DisciplinaID //
 CREATE PROCEDURE tblDisciplina_SelectByExternalID(IN p_ExternalID TEXT) SELECT * FROM tblDisciplina WHERE deleted = 0 AND ExternalID = p_ExternalID //
+CREATE PROCEDURE tblDisciplina_SelectByTurma(IN p_refTurma BIGINT) SELECT d.* FROM tblDisciplina d JOIN tblTurmaDisciplina td ON td.refDisciplina = d.DisciplinaID AND td.deleted = 0 WHERE d.deleted = 0 AND td.refTurma = p_refTurma ORDER BY d.Nome //
 DELIMITER ;

@@ -277,7 +277,7 @@ namespace QuabeLor.Partners.DCS
                                     ShowError(_Horario.ErrorMsg());
                                 else
                                 {
-                                    QuabeLor.Business.Utilizadores.Horarios.TurmaDisciplinaList tdl = new Business.Utilizadores.Horarios.TurmaDisciplinaList(Sige3AppBase.Database);
+                                    QuabeLor.Business.Horarios.TurmaDisciplinaList tdl = new Business.Horarios.TurmaDisciplinaList(Sige3AppBase.Database);
                                     tdl.SelectByTurmaDisciplina(_Horario.refTurma, _Horario.refDisciplina);
                                     if (tdl.Count == 0)
                                     {
@@ -327,7 +327,7 @@ namespace QuabeLor.Partners.DCS
                                     ShowError(_Horario.ErrorMsg());
                                 else
                                 {
-                                    QuabeLor.Business.Utilizadores.Horarios.TurmaDisciplinaList tdl = new Business.Utilizadores.Horarios.TurmaDisciplinaList(Sige3AppBase.Database);
+                                    QuabeLor.Business.Horarios.TurmaDisciplinaList tdl = new Business.Horarios.TurmaDisciplinaList(Sige3AppBase.Database);
                                     tdl.SelectByTurmaDisciplina(_Horario.refTurma, _Horario.refDisciplina);
                                     if (tdl.Count == 0)
                                     {

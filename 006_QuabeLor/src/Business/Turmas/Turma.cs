@@ -1,4 +1,6 @@
 using System;
+using QuabeLor.Business.Disciplinas;
+using QuabeLor.Business.Horarios;
 using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Business.Turmas.Ciclos;
 using QuabeLor.Data;
@@ -51,6 +53,44 @@ namespace QuabeLor.Business.Turmas
         public string NomeAno
         {
             get { return ((AnoNome ?? "") + " " + (Nome ?? "")).Trim(); }
+        }
+
+        private TurmaDisciplinaList _disciplinas;
+
+        /// <summary>
+        /// As disciplinas da turma (tblTurmaDisciplina), lidas no primeiro uso.
+        /// </summary>
+        public TurmaDisciplinaList Disciplinas
+        {
+            get
+            {
+                if (_disciplinas == null)
+                {
+                    _disciplinas = new TurmaDisciplinaList(Database);
+                    if (TurmaID != 0)
+                        _disciplinas.SelectByTurma(TurmaID);
+                }
+                return _disciplinas;
+            }
+        }
+
+        /// <summary>
+        /// Junta a disciplina à turma e grava a ligação (a turma tem de estar gravada).
+        /// </summary>
+        public void AddDisciplina(Disciplina disciplina)
+        {
+            TurmaDisciplina td = new TurmaDisciplina(Database);
+            td.refTurma = TurmaID;
+            td.refDisciplina = disciplina.ID;
+            td.Insert();
+            Disciplinas.Add(td);
+        }
+
+        public DisciplinaList GetDisciplinas()
+        {
+            DisciplinaList list = new DisciplinaList(Database);
+            list.SelectByTurma(TurmaID);
+            return list;
         }
 
         public override string ToString()

@@ -19,9 +19,15 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
         public void SelectByExternalID(string ExternalID)
         {
             LoadFromSP("tblDisciplina_SelectByExternalID", ExternalID);
+        }
+
+        public void SelectByTurma(long refTurma)
+        {
+            LoadFromSP("tblDisciplina_SelectByTurma", refTurma);
         }
     }
 }

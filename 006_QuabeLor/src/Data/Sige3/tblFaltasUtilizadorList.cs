@@ -19,10 +19,12 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
         public void SelectByUtilizador(long refUtilizador)
         {
             LoadFromSP("tblFaltasUtilizador_SelectByUtilizador", refUtilizador);
         }
+
         public void SelectByTurma(long refTurma)
         {
             LoadFromSP("tblFaltasUtilizador_SelectByTurma", refTurma);

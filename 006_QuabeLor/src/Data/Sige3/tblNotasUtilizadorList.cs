@@ -19,14 +19,17 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
         public void SelectByUtilizador(long refUtilizador)
         {
             LoadFromSP("tblNotasUtilizador_SelectByUtilizador", refUtilizador);
         }
+
         public void SelectByUtilizadorAnoDisciplinaPeriodo(long refUtilizador, int Ano, long refDisciplina, long refNotasPeriodo)
         {
             LoadFromSP("tblNotasUtilizador_SelectByUtilizadorAnoDisciplinaPeriodo", refUtilizador, Ano, refDisciplina, refNotasPeriodo);
         }
+
         public void SelectByTurma(long refTurma)
         {
             LoadFromSP("tblNotasUtilizador_SelectByTurma", refTurma);

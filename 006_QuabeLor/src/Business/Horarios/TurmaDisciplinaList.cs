@@ -1,0 +1,24 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Horarios
+{
+    /// <summary>
+    /// Disciplinas de turmas.
+    /// </summary>
+    [Serializable]
+    public class TurmaDisciplinaList : tblTurmaDisciplinaList<TurmaDisciplina>
+    {
+        public TurmaDisciplinaList(Sige3Database database) : base(database)
+        {
+        }
+
+        /// <summary>
+        /// Se a disciplina (o seu ID, não o da linha) está na lista.
+        /// </summary>
+        public new bool Contains(long refDisciplina)
+        {
+            return Exists(p => p.refDisciplina == refDisciplina);
+        }
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using System.Linq;
+using QuabeLor.Business.Disciplinas;
+using QuabeLor.Business.NotasFaltas;
+using QuabeLor.Business.Turmas;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.School
+{
+    /// <summary>
+    /// Classes with their students and subjects, and the grades and absences of a class, on MariaDB.
+    /// </summary>
+    public class TurmaTests
+    {
+        private static string Novo(string prefixo)
+        {
+            return prefixo + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        private static Turma NovaTurma(AnoLectivo anoLectivo)
+        {
+            var database = Sige3AppBase.Database;
+            var ano = new Ano(database) { Nome = Novo("Ano ") };
+            ano.Insert();
+            var turma = new Turma(database) { Nome = "A", refAnoLectivo = anoLectivo.ID };
+            turma.Ano = ano;
+            Assert.True(turma.Insert() > 0);
+            return turma;
+        }
+
+        private static AnoLectivo NovoAnoLectivo(DateTime inicio, bool activo)
+        {
+            var al = new AnoLectivo(Sige3AppBase.Database) { Nome = Novo("AL "), Inicio = inicio, Fim = inicio.AddMonths(10), Activo = activo };
+            al.Ano = inicio.Year;
+            Assert.True(al.Insert() > 0);
+            return al;
+        }
+
+        [Fact]
+        public void ClassHoldsItsStudentsAndSubjects()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            var turma = NovaTurma(NovoAnoLectivo(new DateTime(2001, 9, 1), false));
+            new TurmaUtilizador(database) { refTurma = turma.ID, refUtilizador = 501 }.Insert();
+            new TurmaUtilizador(database) { refTurma = turma.ID, refUtilizador = 502 }.Insert();
+            var mat = new Disciplina(database) { Nome = Novo("Mat "), Sigla = "MAT" };
+            mat.Insert();
+            turma.AddDisciplina(mat);
+
+            var lida = Turma.GetByID(database, turma.ID);
+            Assert.Equal(lida.Ano.Nome + " A", lida.NomeAno);
+            Assert.True(lida.Disciplinas.Contains(mat.ID));
+            Assert.False(lida.Disciplinas.Contains(mat.ID + 1000));
+            Assert.Equal(new[] { mat.Nome }, lida.GetDisciplinas().Select(p => p.Nome));
+
+            var alunos = new TurmaUtilizadorList(database);
+            alunos.SelectRowByTurma(turma.ID);
+            Assert.Equal(new long[] { 501, 502 }, alunos.Select(p => p.refUtilizador).OrderBy(p => p));
+            var turmasDoAluno = new TurmaList(database);
+            turmasDoAluno.SelectRowByUtilizador(501);
+            Assert.Contains(turmasDoAluno, p => p.ID == turma.ID);
+        }
+
+        [Fact]
+        public void AbsencesAreReadBackPerClass()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            var turma = NovaTurma(NovoAnoLectivo(new DateTime(2002, 9, 1), false));
+            var outra = NovaTurma(NovoAnoLectivo(new DateTime(2003, 9, 1), false));
+            new TurmaUtilizador(database) { refTurma = turma.ID, refUtilizador = 601 }.Insert();
+            new TurmaUtilizador(database) { refTurma = outra.ID, refUtilizador = 602 }.Insert();
+            var hora = new DateTime(2002, 10, 7, 9, 0, 0);
+            new FaltasUtilizador(database) { refUtilizador = 601, HoraDisciplina = hora, Justificada = true, Observacao = "doente" }.Insert();
+            new FaltasUtilizador(database) { refUtilizador = 602, HoraDisciplina = hora }.Insert();
+
+            var faltas = FaltasUtilizadorList.GetByTurma(turma.ID);
+            var falta = Assert.Single(faltas);
+            Assert.Equal(601, falta.refUtilizador);
+            Assert.True(falta.Justificada);
+            Assert.Equal(hora, falta.HoraDisciplina);
+            Assert.Equal("doente", falta.Observacao);
+        }
+
+        [Fact]
+        public void ActiveSchoolYearIsTheActiveOneThatHoldsToday()
+        {
+            TestApp.Start();
+            var hoje = Sige3AppBase.Now;
+            var corrente = NovoAnoLectivo(hoje.AddMonths(-1), true);
+            var futuro = NovoAnoLectivo(hoje.AddYears(30), true);
+            NovoAnoLectivo(hoje.AddDays(-10), false);
+            try
+            {
+                Assert.Equal(corrente.ID, AnoLectivo.GetActivo().ID);
+                Assert.Equal(futuro.ID, AnoLectivo.GetLastActivo().ID);
+            }
+            finally
+            {
+                corrente.Purge();
+                futuro.Purge();
+            }
+        }
+    }
+}
