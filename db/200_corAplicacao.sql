@@ -20,4 +20,5 @@ CREATE PROCEDURE corAplicacao_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_PC BIG
 CREATE PROCEDURE corAplicacao_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE corAplicacao SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `AplicacaoID` = p_ID //
 CREATE PROCEDURE corAplicacao_Purge(IN p_ID BIGINT) DELETE FROM corAplicacao WHERE `AplicacaoID` = p_ID //
 CREATE PROCEDURE corAplicacao_SelectByTipo(IN p_Tipo INT) SELECT * FROM corAplicacao WHERE `Tipo` = p_Tipo AND deleted = 0 //
+CREATE PROCEDURE corAplicacao_SelectByPosto(IN p_Posto BIGINT) SELECT a.* FROM corAplicacao a JOIN corPostoAplicacao pa ON pa.`refAplicacao` = a.`AplicacaoID` WHERE pa.`refPosto` = p_Posto AND pa.deleted = 0 AND a.deleted = 0 //
 DELIMITER ;

@@ -26,6 +26,7 @@ namespace QuabeLor.Data.Sige3
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public long refArmazem { get; set; }
+        public long refEstablecimento { get; set; }
         public override Deleteds deleted { get; set; }
         int global::QuabeLor.Business.IcorPosto.deleted
         {
@@ -49,6 +50,7 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             refArmazem = dr.GetInt64(dr.GetOrdinal("refArmazem"));
+            refEstablecimento = dr.GetInt64(dr.GetOrdinal("refEstablecimento"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -63,6 +65,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add(refArmazem);
+            Parameters.Add(refEstablecimento);
             Parameters.Add((int)deleted);
         }
 
@@ -74,12 +77,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Descricao", "IP", "Nome", "PC", "USR", "refArmazem", "deleted" });
+            propriedades.AddRange(new[] { "Descricao", "IP", "Nome", "PC", "USR", "refArmazem", "refEstablecimento", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

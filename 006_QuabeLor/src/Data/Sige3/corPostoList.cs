@@ -29,5 +29,10 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("corPosto_SelectRowByNome", Nome);
         }
+
+        public void SelectByEstablecimento(long refEstablecimento)
+        {
+            LoadFromSP("corPosto_SelectByEstablecimento", refEstablecimento);
+        }
     }
 }

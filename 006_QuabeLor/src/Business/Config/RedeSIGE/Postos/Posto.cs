@@ -1,0 +1,55 @@
+using System;
+using QuabeLor.Applications.Infos;
+using QuabeLor.Business.Config.Aplicacoes;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Config.RedeSIGE.Postos
+{
+    /// <summary>
+    /// Posto (computador) da rede SIGE: o computador em que corre cada aplicação.
+    /// </summary>
+    [Serializable]
+    public class Posto : corPosto, IComputerBase
+    {
+        public Posto() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public Posto(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new PostoList(Database);
+        }
+
+        /// <summary>
+        /// O posto com este ID, ou null.
+        /// </summary>
+        public static Posto GetByID(Sige3Database database, long id)
+        {
+            return new PostoList(database).GetByID(id);
+        }
+
+        /// <summary>
+        /// O posto com este nome (nome do computador), ou null.
+        /// </summary>
+        public static Posto GetByNome(Sige3Database database, string nome)
+        {
+            var list = new PostoList(database);
+            list.SelectRowByNome(nome);
+            return list.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// As aplicações configuradas neste posto.
+        /// </summary>
+        public PostoAplicacaoList Aplicacoes
+        {
+            get { return PostoAplicacaoList.GetByPosto(this); }
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Config.RedeSIGE.Postos
+{
+    /// <summary>
+    /// Lista de postos.
+    /// </summary>
+    [Serializable]
+    public class PostoList : corPostoList<Posto>
+    {
+        public PostoList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public PostoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static PostoList SelectAll(Sige3Database database)
+        {
+            var list = new PostoList(database);
+            list.SelectAll();
+            return list;
+        }
+
+        public static PostoList GetAll()
+        {
+            return SelectAll(Sige3AppBase.Database);
+        }
+
+        /// <summary>
+        /// Os postos de um estabelecimento.
+        /// </summary>
+        public static PostoList GetByEstabelecimento(long refEstablecimento)
+        {
+            var list = new PostoList(Sige3AppBase.Database);
+            list.SelectByEstablecimento(refEstablecimento);
+            return list;
+        }
+
+        /// <summary>
+        /// Uma lista de postos com os objectos escolhidos (os que não são postos ficam de fora).
+        /// </summary>
+        public static PostoList FromGeneric(Sige3Database database, IEnumerable<object> items)
+        {
+            var list = new PostoList(database);
+            foreach (object o in items)
+                if (o is Posto) list.Add((Posto)o);
+            return list;
+        }
+    }
+}

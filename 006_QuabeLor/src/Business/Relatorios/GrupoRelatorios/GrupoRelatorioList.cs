@@ -1,0 +1,21 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Relatorios.GrupoRelatorios
+{
+    /// <summary>
+    /// Lista dos grupos de relatórios.
+    /// </summary>
+    [Serializable]
+    public class GrupoRelatorioList : tblGrupoRelatorioList<GrupoRelatorio>
+    {
+        public GrupoRelatorioList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public GrupoRelatorioList(Sige3Database database) : base(database)
+        {
+        }
+    }
+}

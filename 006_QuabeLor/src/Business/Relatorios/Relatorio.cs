@@ -1,0 +1,119 @@
+using System;
+using QuabeLor.Business.Relatorios.Enums;
+using QuabeLor.Business.Relatorios.GrupoRelatorios;
+using QuabeLor.Business.Relatorios.Grupos;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Relatorios
+{
+    /// <summary>
+    /// Definição de um relatório do desenhador: tipo, cabeçalhos, rodapé, query que o alimenta,
+    /// os seus grupos (níveis) e os sub-relatórios (refRelatorioPai).
+    /// </summary>
+    [Serializable]
+    public class Relatorio : tblRelatorio
+    {
+        public Relatorio() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public Relatorio(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new RelatorioList(Database);
+        }
+
+        public static Relatorio GetByID(Sige3Database database, long id)
+        {
+            return new RelatorioList(database).GetByID(id);
+        }
+
+        #region Tipos
+        public RelatorioTipos Tipo
+        {
+            get { return (RelatorioTipos)TipoAsInt; }
+            set { TipoAsInt = (int)value; }
+        }
+
+        public CabecalhoPaginaTipos TipoCabecalhoPagina
+        {
+            get { return (CabecalhoPaginaTipos)TipoCabecalhoPaginaAsInt; }
+            set { TipoCabecalhoPaginaAsInt = (int)value; }
+        }
+
+        public CabecalhoReportTipos TipoCaberecalhoRelatorio
+        {
+            get { return (CabecalhoReportTipos)TipoCaberecalhoRelatorioAsInt; }
+            set { TipoCaberecalhoRelatorioAsInt = (int)value; }
+        }
+
+        public FinalRelatorioTipos TipoRelatorio
+        {
+            get { return (FinalRelatorioTipos)TipoRelatorioAsInt; }
+            set { TipoRelatorioAsInt = (int)value; }
+        }
+
+        public RodapeTipos TipoRodape
+        {
+            get { return (RodapeTipos)TipoRodapeAsInt; }
+            set { TipoRodapeAsInt = (int)value; }
+        }
+        #endregion
+
+        /// <summary>
+        /// Os grupos (níveis) do relatório, por nível.
+        /// </summary>
+        public GrupoList Grupos
+        {
+            get { return GrupoList.SelectByRelatorioID(Database, ID); }
+        }
+
+        /// <summary>
+        /// O nível mais fundo dos grupos do relatório (0 sem grupos).
+        /// </summary>
+        public int NivelMax
+        {
+            get
+            {
+                int max = 0;
+                foreach (Grupo g in Grupos)
+                    if (g.Nivel > max) max = g.Nivel;
+                return max;
+            }
+        }
+
+        public RelatorioList SubRelatorios
+        {
+            get { return RelatorioList.GetByrefRelatorio(Database, this); }
+        }
+
+        public GrupoRelatorio GrupoRelatorio
+        {
+            get { return GrupoRelatorio.GetByID(Database, refGrupoRelatorio); }
+        }
+
+        public string GrupoRelatorioNome
+        {
+            get
+            {
+                var g = GrupoRelatorio;
+                return g == null ? "" : g.Nome;
+            }
+        }
+
+        public override bool CanUpdate()
+        {
+            return !string.IsNullOrEmpty(Nome);
+        }
+
+        public override string ErrorMsg()
+        {
+            return string.IsNullOrEmpty(Nome) ? QuabeLor.Strings.MioResources.Nome : "";
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using QuabeLor.Business.Relatorios.Enums;
+using QuabeLor.Business.Relatorios.GrupoRelatorios;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Relatorios
+{
+    /// <summary>
+    /// Lista de definições de relatórios.
+    /// </summary>
+    [Serializable]
+    public class RelatorioList : tblRelatorioList<Relatorio>
+    {
+        public RelatorioList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public RelatorioList(Sige3Database database) : base(database)
+        {
+        }
+
+        public void SelectByGrupoRelatorio(GrupoRelatorio gr)
+        {
+            SelectByGrupoRelatorioID(gr.ID);
+        }
+
+        public void SelectByRelatorioPai(Relatorio r)
+        {
+            SelectByRelatorioPai(r.ID);
+        }
+
+        public void SelectByTipo(RelatorioTipos tipo)
+        {
+            SelectByTipo((int)tipo);
+        }
+
+        /// <summary>
+        /// Os sub-relatórios do relatório.
+        /// </summary>
+        public static RelatorioList GetByrefRelatorio(Sige3Database database, Relatorio pai)
+        {
+            var list = new RelatorioList(database);
+            list.SelectByRelatorioPai(pai.ID);
+            return list;
+        }
+    }
+}
