@@ -58,7 +58,8 @@ namespace QuabeLor.Tests.Schedule
             Assert.True(ScheduleLog.Log(ScheduleLogTipo.Error, task, "Teste", "falhou"));
             var log = ScheduleLogList.GetByTaskOrderByDataDesc(task);
             Assert.Single(log);
-            Assert.Equal("Error", log[0].TipoAsStr);
+            Assert.Equal(ScheduleLogTipo.Error, (ScheduleLogTipo)log[0].Tipo);
+            Assert.Equal("falhou", log[0].Mensagem);
 
             log[0].Purge(); minutos.Purge(); task.Purge();
         }
