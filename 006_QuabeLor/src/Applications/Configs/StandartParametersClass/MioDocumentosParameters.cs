@@ -13,7 +13,7 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
     /// Settings for document and receipt printing; ByTipo maps each document type to one of these
     /// switches to decide whether a receipt is printed.
     /// </summary>
-    public class MioDocumentosParameters : ParameterClass
+    public partial class MioDocumentosParameters : ParameterClass
     {
         #region Icon
         public override Icon Icon

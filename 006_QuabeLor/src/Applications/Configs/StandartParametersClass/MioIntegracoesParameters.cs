@@ -7,7 +7,7 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
     /// <summary>
     /// Groups the settings for third-party integrations. Only a single sub-group is held so far.
     /// </summary>
-    public class MioIntegracoesParameters:ParameterClass
+    public partial class MioIntegracoesParameters:ParameterClass
     {
         #region Campos
         MioTR2000Parameters _TR2000;

@@ -1,0 +1,27 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business
+{
+    /// <summary>
+    /// Valor de um parâmetro (Chave "Classe.Propriedade"), geral (refPosto e refApp 0) ou de um posto e/ou aplicação.
+    /// </summary>
+    [Serializable]
+    public class ConfigParam : corConfigParam
+    {
+        public ConfigParam() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public ConfigParam(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new ConfigParamList(Database);
+        }
+    }
+}

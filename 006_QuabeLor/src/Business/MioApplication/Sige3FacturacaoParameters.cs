@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Applications.Configs;
+
+namespace QuabeLor.Business
+{
+    /// <summary>
+    /// Parâmetros da facturação (MioApplication.SIGE.Facturacao.Params).
+    /// </summary>
+    public class Sige3FacturacaoParameters : ParameterClass
+    {
+        private bool _PermiteValorNegativoProduto;
+
+        [ParameterDescription("Permitir valor negativo nos produtos")]
+        public bool PermiteValorNegativoProduto { get { return _PermiteValorNegativoProduto; } set { _PermiteValorNegativoProduto = value; } }
+    }
+}
