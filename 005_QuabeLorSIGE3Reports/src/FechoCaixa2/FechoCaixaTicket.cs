@@ -6,7 +6,8 @@ using QuabeLor.Business.Documentos.FechosCaixa;
 using QuabeLor.Business.Planos;
 using QuabeLor.Print.Tickets;
 using System.Drawing;
-using QuabeLor.Business.MioApplication;
+using MioApplication = QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Data.Sige3;
 
 namespace QuabeLor.SIGE3.Reports.FechoCaixa2

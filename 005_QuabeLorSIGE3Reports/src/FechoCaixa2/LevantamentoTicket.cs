@@ -6,7 +6,8 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Print;
 using QuabeLor.Strings;
 using QuabeLor.SIGE3.Reports.Properties;
-using QuabeLor.Business.MioApplication.SIGE.POS;
+using MioApplication = QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication.SIGE.POS;
 using QuabeLor.Print.Tickets;
 using Ticket = QuabeLor.Print.Tickets.Ticket;
 

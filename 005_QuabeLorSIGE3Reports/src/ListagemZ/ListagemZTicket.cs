@@ -4,7 +4,7 @@ using System.Drawing;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.ListagensZ;
 using QuabeLor.Business.Documentos.Tipos;
-using QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Print;
 using QuabeLor.Print.Tickets;

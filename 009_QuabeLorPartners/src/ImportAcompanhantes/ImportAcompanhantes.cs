@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Diagnostics;
-using QuabeLor.Business.MioApplication.SIGE;
+using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Data;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Utilizadores;

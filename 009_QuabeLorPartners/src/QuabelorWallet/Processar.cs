@@ -4,7 +4,6 @@ using QuabeLor.Types.Enums;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Processamentos;
-using QuabeLor.Business.MioApplication.BankAccounts;
 using QuabeLor.Emails;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Terceiros;

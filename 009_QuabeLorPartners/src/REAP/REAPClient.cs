@@ -10,7 +10,7 @@ using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
-using QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Planos;
 using QuabeLor.Business.REAP;
 using QuabeLor.Business.REAP.Enums;

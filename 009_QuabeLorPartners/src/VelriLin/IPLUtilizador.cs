@@ -14,7 +14,7 @@ namespace QuabeLor.Partners.VelriLin
     using QuabeLor.Types.Listas.Produtos;
     using QuabeLor.Business.Escaloes;
     using QuabeLor.Applications;
-    using QuabeLor.Business.MioApplication.SIGE.POS;
+    using static QuabeLor.Business.MioApplication.SIGE.POS;
     using QuabeLor.Business.Biometria;
     using QuabeLor.Sige3.Business;
 

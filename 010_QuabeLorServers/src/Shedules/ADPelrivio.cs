@@ -6,7 +6,7 @@ using QuabeLor.Types;
 using QuabeLor.Data.Sige3;
 using System;
 using System.DirectoryServices;
-using QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Armazems;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Salas;

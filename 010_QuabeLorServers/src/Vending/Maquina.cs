@@ -2,7 +2,7 @@ using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Config.RedeSIGE.Vendings;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Logs;
-using QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Definitions;

@@ -11,7 +11,7 @@ using QuabeLor.Resources.Properties;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using SecurityNS;
-using QuabeLor.Business.MioApplication;
+using MioApplication = QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Utilizadores;
 
 namespace QuabeLor.SIGE3.Gestor.Cartoes

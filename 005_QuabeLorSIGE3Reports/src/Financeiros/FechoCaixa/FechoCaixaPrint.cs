@@ -9,8 +9,8 @@ using QuabeLor.SIGE3.Reports.Properties;
 using QuabeLor.Business.Documentos.FechosCaixa;
 using QuabeLor.Print.Tickets;
 using Ticket = QuabeLor.Print.Tickets.Ticket;
-using QuabeLor.Business.MioApplication;
-using QuabeLor.Business.MioApplication.SIGE.POS;
+using MioApplication = QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication.SIGE.POS;
 using QuabeLor.Business.Hardware.Money;
 
 

@@ -10,7 +10,7 @@ using QuabeLor.Strings;
 using QuabeLor.SIGE3.Reports.Properties;
 using QuabeLor.Print.Tickets;
 using Ticket = QuabeLor.Print.Tickets.Ticket;
-using QuabeLor.Business.MioApplication;
+using MioApplication = QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Documentos.FechosCaixa;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.SaldoCaixa

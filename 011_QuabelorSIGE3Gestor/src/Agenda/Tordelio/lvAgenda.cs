@@ -1,7 +1,7 @@
 using QuabeLor.Business;
 using QuabeLor.Business.Agenda;
-using QuabeLor.Business.MioApplication;
-using QuabeLor.Business.MioApplication.SIGE.POS;
+using static QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication.SIGE.POS;
 using QuabeLor.Data;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Security;

@@ -1,6 +1,6 @@
 using QuabeLor;
 using QuabeLor.Business.Agenda;
-using QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Business.SIGE3.Refeitorio;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Data;

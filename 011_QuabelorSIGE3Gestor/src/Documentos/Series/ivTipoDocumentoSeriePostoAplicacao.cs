@@ -8,7 +8,7 @@ using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Licences;
 using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
-using QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;

@@ -6,7 +6,7 @@ using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Integracoes;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Entidades;
-using QuabeLor.Business.MioApplication;
+using MioApplication = QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Business.Utilizadores;

@@ -10,7 +10,7 @@ using SecurityNS;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication;
 
 namespace QuabeLor.SIGE3.Gestor.Produtos.Levantamentos
 {

@@ -9,7 +9,7 @@ using QuabeLor.Business.RefeicaoPenalizacaos;
 using QuabeLor.Business.Produtos.Refeicoes;
 using QuabeLor.Business.Refeicoes;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.MioApplication.SIGE;
+using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Forms;
 

@@ -7,7 +7,7 @@ using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Data.Sige3.Views;
 using QuabeLor.Business;
-using QuabeLor.Business.MioApplication.SIGE;
+using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Business.Acessos;
 
 namespace QuabeLor.SIGE3.Gestor.Refeicoes.Penalizacao

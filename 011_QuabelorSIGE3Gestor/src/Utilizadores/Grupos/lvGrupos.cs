@@ -9,7 +9,7 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Security;
 using QuabeLor.Business.ControloAcessos;
-using QuabeLor.Business.MioApplication.SIGE;
+using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Business.Assiduidade;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos;
 using QuabeLor.Types.Enums;

@@ -9,7 +9,7 @@ using QuabeLor.Reports2;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
-using QuabeLor.Business.MioApplication;
+using MioApplication = QuabeLor.Business.MioApplication;
 using QuabeLor.SIGE3.Gestor.DataImport;
 using QuabeLor.Forms.SIGE3.Logs;
 using QuabeLor.Types.Enums2;
