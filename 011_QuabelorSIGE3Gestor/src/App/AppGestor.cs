@@ -1,0 +1,195 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using QuabeLor.Applications;
+using QuabeLor.Applications.Configs;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Forms.SIGE3;
+using QuabeLor.Licences;
+using QuabeLor.Net.Frames;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
+
+namespace QuabeLor.SIGE3.Gestor
+{
+    /// <summary>
+    /// A aplicação SIGE3 Gestor: splash e login do 008, depois a janela principal. Liga-se à base de dados das
+    /// chaves DBserver, DBdatabase, DBUserID e DBPassword do seu .config e tenta a ligação até conseguir.
+    /// </summary>
+    public class AppGestor : Sige3AppBase, IMioAppForms, IMioAppConfig, IMioConnectionDB
+    {
+        private Sige3Database _db;
+        private readonly AppConnectionStrings _connectionStrings = new AppConnectionStrings();
+
+        public override string Ppass { get { return "SIGE3Gestor"; } }
+        public override string Name { get { return "SIGE3 Gestor"; } }
+        public override SistemaTipos Sistema { get { return SistemaTipos.SIGE; } }
+        public override int Aplicacao { get { return (int)AplicacaoTipos.Gestor; } }
+        public override string SysID { get { return QuabeLor.Business.Licences.Licenca.SYSID; } }
+        public override string NomeRegisto { get { return QuabeLor.Business.Licences.Licenca.Nome; } }
+
+        /// <summary>
+        /// O Gestor não lê cartões à entrada de um local: não há tempo de dupla passagem.
+        /// </summary>
+        public override int TempoDuplaPassagem { get { return 0; } }
+
+        protected override MioConfigBase CreateConfig()
+        {
+            return new GestorConfig(this);
+        }
+
+        #region Arranque
+        /// <summary>
+        /// Sem o .config não há base de dados a que ligar.
+        /// </summary>
+        protected override bool TestAppConfig()
+        {
+            return !string.IsNullOrEmpty(Config.GetValueFromAppConfig("DBserver"));
+        }
+
+        /// <summary>
+        /// O Gestor liga-se directamente à base de dados: só entra o posto registado que tenha esta aplicação.
+        /// </summary>
+        public override ConnectConnectionResponse GetConnectPermission(string NomeMaquina, int aplicacaotipo, long operador, long EntidadeID)
+        {
+            return new ConnectConnectionResponse(Info.Computer != null && Info.Application != null
+                && Info.Application.Tipo == aplicacaotipo);
+        }
+
+        /// <summary>
+        /// Sem servidor SIGE não há ligação a fechar.
+        /// </summary>
+        public override void GetCloseConnection(string nome)
+        {
+        }
+
+        public override string getComputerName(long id)
+        {
+            return Info.Computer != null && Info.Computer.ID == id ? Info.Computer.Nome : "";
+        }
+
+        public override string getAplicationName(long id)
+        {
+            return Info.Application != null && Info.Application.ID == id ? Info.Application.Nome : "";
+        }
+
+        public override string getOperatorName(long id)
+        {
+            return Info.Operator != null && Info.Operator.ID == id ? Info.Operator.Nome : "";
+        }
+
+        public override void SetEntidadeIfNull2()
+        {
+        }
+
+        public override string GetEntidadeActualIDToStr()
+        {
+            return Info.EntidadeBase != null ? Info.EntidadeBase.ID.ToString() : "0";
+        }
+        #endregion
+
+        #region IMioAppConfig
+        /// <summary>
+        /// O .config escrito no primeiro arranque: a base de dados e o servidor SIGE nesta máquina.
+        /// </summary>
+        public void CreateAppConfig(TextWriter file)
+        {
+            file.WriteLine("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
+            file.WriteLine("<configuration>");
+            file.WriteLine("  <appSettings>");
+            file.WriteLine("    <add key=\"DBserver\" value=\"127.0.0.1\"/>");
+            file.WriteLine("    <add key=\"DBdatabase\" value=\"SIGE3\"/>");
+            file.WriteLine("    <add key=\"DBUserID\" value=\"sige\"/>");
+            file.WriteLine("    <add key=\"DBPassword\" value=\"sige\"/>");
+            file.WriteLine("    <add key=\"SIGEServer\" value=\"127.0.0.1\"/>");
+            file.WriteLine("    <add key=\"SIGEServerPort\" value=\"1501\"/>");
+            file.WriteLine("    <add key=\"Language\" value=\"pt-PT\"/>");
+            file.WriteLine("  </appSettings>");
+            file.WriteLine("</configuration>");
+        }
+        #endregion
+
+        #region IMioAppDatabase
+        public IMioDatabase MyDatabase { get { return _db != null ? _db.MioDatabase : null; } }
+        public IDBBase MyDb { get { return _db; } }
+
+        public IDBBase CreateDatabase()
+        {
+            _db = new Sige3Database();
+            return _db;
+        }
+
+        public DBConnectionStringResponse GetDBConnectionString(string name, bool remote)
+        {
+            return Config.GetConnectionFromAppConfig(name);
+        }
+
+        /// <summary>
+        /// Sem servidor de actualizações configurado (chave UpdateServer) não há actualização automática.
+        /// </summary>
+        public FrameUpdateServerConnection GetUpdateConnectionString()
+        {
+            string host = Config.GetValueFromAppConfig("UpdateServer");
+            if (string.IsNullOrEmpty(host))
+                return null;
+            return new FrameUpdateServerConnection { Host = host, Port = Config.GetValueFromAppConfig<int>("UpdatePort") };
+        }
+
+        public FrameUpdateServerConnection2 GetUpdateConnectionString2()
+        {
+            FrameUpdateServerConnection c = GetUpdateConnectionString();
+            if (c == null)
+                return null;
+            return new FrameUpdateServerConnection2 { Url = "http://" + c.Host + ":" + c.Port + "/" };
+        }
+
+        public AppConnectionStrings ConnectionStrings { get { return _connectionStrings; } }
+        #endregion
+
+        #region IMioAppForms
+        public Form GetFormSplash()
+        {
+            return new frmSplash(AplicacaoTipos.Gestor, DoUpdate);
+        }
+
+        public Form GetFormLogin()
+        {
+            return new frmLogin(AplicacaoTipos.Gestor);
+        }
+
+        public Form GetFormMain()
+        {
+            return new frmMain();
+        }
+
+        public void DuringSplash()
+        {
+        }
+
+        /// <summary>
+        /// "1|" (base de dados) e "3|" (servidor) são erros de ligação: o utilizador tenta de novo ou sai.
+        /// </summary>
+        public bool ShowError(string Message, bool Continue)
+        {
+            bool ligacao = Message.StartsWith("1|") || Message.StartsWith("3|");
+            if (ligacao)
+                Message = Message.Substring(2);
+
+            if (!ligacao && !Continue)
+            {
+                MessageBox.Show(Message, Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+
+            if (MessageBox.Show(Message, Name, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry)
+                return true;
+
+            MioApplicationBase.Stop();
+            return false;
+        }
+
+        string IMioAppForms.SecurityName { get { return "Gestor"; } }
+        #endregion
+    }
+}
