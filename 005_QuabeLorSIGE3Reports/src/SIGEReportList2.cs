@@ -156,7 +156,7 @@ namespace QuabeLor.SIGE3.Reports
             draw.FontSet(6, FontStyle.Bold);
             draw.TextRVC(pageX0 + pageWidth - 62, y0, 50, 3, MioResources.Versao+": ");
             draw.FontSet(6, FontStyle.Regular);
-            draw.TextRVC(pageX0 + pageWidth - 50, y0, 50, 3, SIGE3.Application.Application.Version);
+            draw.TextRVC(pageX0 + pageWidth - 50, y0, 50, 3, SIGE3.Sige3Application.Application.Version);
 
         }
         private int GetPageFooterDefaultHeight()

@@ -243,7 +243,7 @@ namespace QuabeLor.SIGE3.Reports
             draw.TextRVC(x0 + xx - 62, y0, 50, 3, Strings.CalteviaResources.Versao + ": ");
 
             draw.FontSet(6, FontStyle.Regular);
-            draw.TextRVC(x0 + xx - 50, y0, 50, 3, SIGE3.Application.Application.Version);
+            draw.TextRVC(x0 + xx - 50, y0, 50, 3, SIGE3.Sige3Application.Application.Version);
         }
         /// <summary>
         /// Keep this in step with the rows drawn in PageFooterDefaultPaint.

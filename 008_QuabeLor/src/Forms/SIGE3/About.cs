@@ -134,17 +134,17 @@ namespace QuabeLor.Forms.SIGE3
                 
                QuabeLor.Business.Config.Versao version = QuabeLor.Business.Config.VersaoList.Get(Sige3AppBase.Database);
 
-                _SigeServer = QuabeLor.SIGE3.Application.Application.Config.SigeServer + ":" + QuabeLor.SIGE3.Application.Application.Config.SigeServerPort;
+                _SigeServer = QuabeLor.SIGE3.Sige3Application.Application.Config.SigeServer + ":" + QuabeLor.SIGE3.Sige3Application.Application.Config.SigeServerPort;
                 _SQLServer = ConStrBilder == null ? "" : ConStrBilder.DataSource;
                 // For example, Versao 3 and Revisao 12 give "3.12".
                 _DataBaseVersion = version.Versao + "." + version.Revisao;
-                _ApplicationName = QuabeLor.SIGE3.Application.Application.App.GetAppName();
-                _AplicationVersion = QuabeLor.SIGE3.Application.Application.Version;
+                _ApplicationName = QuabeLor.SIGE3.Sige3Application.Application.App.GetAppName();
+                _AplicationVersion = QuabeLor.SIGE3.Sige3Application.Application.Version;
                 // Always left empty here.
                 _TipodeContracto =  "";
                 _DataLimitedeContarcto = QuabeLor.Business.Licences.Licenca.GetValidade();
                 _LiceciadoA = QuabeLor.Business.Licences.Licenca.Nome;
-                _UpdateServer = QuabeLor.SIGE3.Application.Application.Config.UpdateServer + ":" + QuabeLor.SIGE3.Application.Application.Config.UpdatePort;
+                _UpdateServer = QuabeLor.SIGE3.Sige3Application.Application.Config.UpdateServer + ":" + QuabeLor.SIGE3.Sige3Application.Application.Config.UpdatePort;
                 // Port names are joined with commas and no spaces, for example "COM1,COM3"; with
                 // no serial ports the text is empty.
                 _ComPorts = string.Join(",", System.IO.Ports.SerialPort.GetPortNames());

@@ -12,7 +12,7 @@ using QuabeLor.Business.RegistoAcessoInfo;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.SIGE3.Application;
+using QuabeLor.SIGE3.Sige3Application;
 using QuabeLor.SIGE3.Gestor.Utilizadores.PIN;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
@@ -22,7 +22,7 @@ namespace QuabeLor.Forms.SIGE3
 {
     public partial class frmLogin : Form
     {
-        private QuabeLor.SIGE3.Application.Application App;
+        private QuabeLor.SIGE3.Sige3Application.Application App;
         public enum TiposLogin
         {
             Normal = 0,
@@ -85,7 +85,7 @@ namespace QuabeLor.Forms.SIGE3
         private void Init(AplicacaoTipos tipo)
         {
             MioApplication.OnSetPassword += new Action<Utilizador>(MioApplication_OnSetPassword);
-            App = new QuabeLor.SIGE3.Application.Application(tipo);
+            App = new QuabeLor.SIGE3.Sige3Application.Application(tipo);
             cmbEntidade.NullName = QuabeLor.Strings.MioResources.EntidadeDefeito;
             QuabeLor.Business.Entidades.EntidadeList lstEntidades = new QuabeLor.Business.Entidades.EntidadeList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
             lstEntidades.SelectAll();

@@ -29,6 +29,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
         {
             this.components = new System.ComponentModel.Container();
             this.mioGroupBox1 = new QuabeLor.Forms.Containers.MioGroupBox();
+            this.btnApagar = new QuabeLor.Forms.Common.MioBotao();
             this.btnOk = new QuabeLor.Forms.Common.MioBotao();
             this.tPinDepois = new QuabeLor.Forms.NewForms.CommonControls.CTextBox(this.components);
             this.cLabel1 = new QuabeLor.Forms.NewForms.CommonControls.CLabel(this.components);
@@ -40,6 +41,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
             // 
             // mioGroupBox1
             // 
+            this.mioGroupBox1.Controls.Add(this.btnApagar);
             this.mioGroupBox1.Controls.Add(this.btnOk);
             this.mioGroupBox1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.mioGroupBox1.DoNotTranslate = false;
@@ -48,6 +50,17 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
             this.mioGroupBox1.Size = new System.Drawing.Size(350, 46);
             this.mioGroupBox1.TabIndex = 2;
             this.mioGroupBox1.TabStop = false;
+            // 
+            // btnApagar
+            // 
+            this.btnApagar.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.TextoSomente;
+            this.btnApagar.Location = new System.Drawing.Point(15, 12);
+            this.btnApagar.Name = "btnApagar";
+            this.btnApagar.Size = new System.Drawing.Size(100, 28);
+            this.btnApagar.TabIndex = 2;
+            this.btnApagar.Text = "Apagar";
+            this.btnApagar.UseVisualStyleBackColor = true;
+            this.btnApagar.Click += new System.EventHandler(this.btnApagar_Click);
             // 
             // btnOk
             // 
@@ -148,6 +161,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
 
         private QuabeLor.Forms.Containers.MioGroupBox mioGroupBox1;
         private QuabeLor.Forms.Common.MioBotao btnOk;
+        private QuabeLor.Forms.Common.MioBotao btnApagar;
         private QuabeLor.Forms.NewForms.CommonControls.CTextBox tPinDepois;
         private QuabeLor.Forms.NewForms.CommonControls.CLabel cLabel1;
         private QuabeLor.Forms.NewForms.CommonControls.CTextBox tPinRepeticao;

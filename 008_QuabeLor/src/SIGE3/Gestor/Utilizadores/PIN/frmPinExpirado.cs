@@ -22,6 +22,9 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
             InitializeComponent();
             _ut = ut;
             _tipo = tipo;
+            // Clearing a PIN is offered only when the application parameters allow it.
+            btnApagar.Visible = MioApplication.Params.PodeApagarPin;
+            btnApagar.Text = MioResources.Apagar;
             btnOk.Text = MioResources.Ok;
             this.Text = MioResources.GestaoDePins + " - " + EnumT.ToString(tipo) + " (" + MioApplication.Params.NumeroAlgarismosPin.ToString() + " " + MioResources.Digitos + ") ";
             tPinDepois.MaxLength = MioApplication.Params.NumeroAlgarismosPin;
@@ -90,6 +93,24 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
                 _ut.UpdateOrInsert();
                 close = true;
             }
+        }
+
+        private void btnApagar_Click(object sender, EventArgs e)
+        {
+            // Clearing stores an empty string instead of a hash, and still stamps the change date.
+            switch (_tipo)
+            {
+                case GestaoPinTipos.Pin:
+                    _ut.Pin = "";
+                    break;
+                case GestaoPinTipos.AcessoWeb:
+                    _ut.AcesoWeb = "";
+                    break;
+            }
+            _ut.DataAlteracaoPin = Sige3AppBase.Now;
+            _ut.UpdateOrInsert();
+            close = true;
+            Close();
         }
     }
 }
