@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using QuabeLor.Business.Acessos;
 using QuabeLor.Business.Config.Rede.Locais;
-using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.SIGE3.Gestor.Arvore;
 using QuabeLor.SIGE3.Gestor.Config.Acessos;
@@ -15,7 +14,7 @@ namespace QuabeLor.SIGE3.Gestor
     /// A janela principal do Gestor: o menu dos ecrãs (MenuGestor), a árvore geral à esquerda e, à direita, os
     /// separadores que a árvore abre, o primeiro o dashboard das placas.
     /// </summary>
-    public class frmMain : FormMioBase
+    public class frmMain : Form
     {
         private MenuStrip menu;
         private SplitContainer split;
@@ -25,7 +24,7 @@ namespace QuabeLor.SIGE3.Gestor
         public frmMain()
         {
             InitializeComponent();
-            GLOBAL.MainForm = this;
+            QuabeLor.Forms.GLOBAL.GLOBAL.MainForm = this;
             Text = Sige3AppBase.Instance.Name;
             MenuGestor.Criar(menu);
             Load += frmMain_Load;

@@ -26,8 +26,8 @@ namespace QuabeLor.SIGE3.Gestor
         public override string Name { get { return "SIGE3 Gestor"; } }
         public override SistemaTipos Sistema { get { return SistemaTipos.SIGE; } }
         public override int Aplicacao { get { return (int)AplicacaoTipos.Gestor; } }
-        public override string SysID { get { return QuabeLor.Business.Licences.Licenca.SYSID; } }
-        public override string NomeRegisto { get { return QuabeLor.Business.Licences.Licenca.Nome; } }
+        public override string SysID { get { return Info.Licenca != null ? Info.Licenca.SysID : ""; } }
+        public override string NomeRegisto { get { return Info.Licenca != null ? Info.Licenca.Nome : ""; } }
 
         /// <summary>
         /// O Gestor não lê cartões à entrada de um local: não há tempo de dupla passagem.

@@ -13,11 +13,9 @@ using QuabeLor.Licences;
 using QuabeLor.Business.Logs;
 using QuabeLor.Business;
 using QuabeLor.Strings;
-using Sige3.Resources;
 using System.Resources;
 using System.Globalization;
 using QuabeLor.Types.Enums2;
-using Properties = Sige3.Resources.Properties;
 using QuabeLor.Applications;
 
 namespace QuabeLor.Forms.SIGE3
