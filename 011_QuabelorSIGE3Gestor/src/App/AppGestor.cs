@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using QuabeLor.Applications;
 using QuabeLor.Applications.Configs;
+using QuabeLor.Applications.Infos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.SIGE3;
@@ -37,6 +38,11 @@ namespace QuabeLor.SIGE3.Gestor
         protected override MioConfigBase CreateConfig()
         {
             return new GestorConfig(this);
+        }
+
+        protected override MioAplicationInfo CreateInfo()
+        {
+            return new GestorInfo(this);
         }
 
         #region Arranque
