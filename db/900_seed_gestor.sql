@@ -1,0 +1,10 @@
+-- Start-up rows of the SIGE3 Gestor: this computer as a posto (named as the machine, @@hostname, which is what the
+-- Gestor reads), the Gestor application (AplicacaoTipos.Gestor = 1) and the Gestor registered on that posto.
+INSERT INTO corAplicacao (`Nome`, `Tipo`) SELECT 'SIGE3 Gestor', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM corAplicacao WHERE `Tipo` = 1 AND deleted = 0);
+INSERT INTO corPosto (`Nome`, `Descricao`, `IP`) SELECT @@hostname, 'Posto do Gestor', '127.0.0.1' FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM corPosto WHERE `Nome` = @@hostname AND deleted = 0);
+INSERT INTO corPostoAplicacao (`refAplicacao`, `refPosto`)
+  SELECT a.AplicacaoID, p.PostoID FROM corAplicacao a, corPosto p
+  WHERE a.`Tipo` = 1 AND a.deleted = 0 AND p.`Nome` = @@hostname AND p.deleted = 0
+    AND NOT EXISTS (SELECT 1 FROM corPostoAplicacao x WHERE x.refAplicacao = a.AplicacaoID AND x.refPosto = p.PostoID AND x.deleted = 0);
