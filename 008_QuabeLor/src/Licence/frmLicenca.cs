@@ -13,14 +13,12 @@ namespace Quabelor.Licence
    using System.Configuration;
 
    using QuabeLor.Applications;
-   using QuabeLor.Configurations;
    using QuabeLor.Business;
    using QuabeLor.Data;
    using QuabeLor.Sige3.Business;
    using QuabeLor.Business.Common.Generic;
    using QuabeLor.Business.Licences;
    using QuabeLor.Licences;
-   using RemotingPedidos;
    using System.Net.Sockets;
    using System.IO;
    using QuabeLor.Forms.Wizard;
@@ -30,12 +28,9 @@ namespace Quabelor.Licence
    using QuabeLor.Forms.GLOBAL;
    using QuabeLor.Strings;
    using QuabeLor.Business.Config;
-   using QuabeLor.Forms.CRUD;
    using QuabeLor.Print;
-   using QuabeLor.Forms.SQL;
    using QuabeLor.Data.Sige3;
    using System.Xml.XPath;
-   using QuabeLor.Collections;
    using QuabeLor.SIGE3.ServerConfig;
    using QuabeLor.Forms.SIGE3.Licensa;
    using QuabeLor.BusinessLayer.Config;

@@ -1,20 +1,9 @@
 using System;
 using QuabeLor.Forms;
-using QuabeLor.ErrorHandling;
-using QuabeLor.Business.Sige3.Global;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Data.Sige3.Global;
 using QuabeLor.Business;
-using QuabeLor.Data.Validation;
-using QuabeLor.Framework;
-using QuabeLor.Values.Classification;
-using QuabeLor.StringLib;
-using QuabeLor.Sige3.Content;
-using QuabeLor.Sige3.Global;
 using System.Windows.Forms;
-using GraphicsLib;
 using QuabeLor;
-using QuabeLor.Sige3.UI;
 using System.Web;
 using System.Net;
 

@@ -12,7 +12,6 @@ using System.ComponentModel;
 
 namespace QuabeLor.Forms.SIGE3
 {
-    public delegate void SelectionChange();
 
     public partial class UserSelector : UserControl
     {

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.Common;
-using QuabeLor.Forms.EasyWindows;
-using QuabeLor.Forms.SimpleUI;
-using QuabeLor.Framework.TabspaceComponents;
 using QuabeLor.Strings;
 
 namespace QuabeLor.Forms.SIGE3

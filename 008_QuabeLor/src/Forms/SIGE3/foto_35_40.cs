@@ -1,7 +1,6 @@
 using System;
 using QuabeLor.Business.Utilizadores;
 using System.Drawing;
-using System.Drawing.Extended;
 using QuabeLor.Resources;
 using QuabeLor.Strings;
 

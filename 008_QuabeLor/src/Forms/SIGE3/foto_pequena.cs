@@ -7,8 +7,6 @@ using QuabeLor.Data;
 using Microsoft.Win32;
 using QuabeLor.Resources;
 using QuabeLor.Strings;
-using QuabeLor.MioTreeView;
-using System.Drawing.Extended;
 using QuabeLor.Applications;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.NewForms;

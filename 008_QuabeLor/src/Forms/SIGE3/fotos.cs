@@ -6,7 +6,6 @@ using QuabeLor.Forms.NewForms;
 using System.Drawing.Drawing2D;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business;
-using System.Drawing.Extended;
 using QuabeLor.Resources;
 namespace QuabeLor.Forms.SIGE3{
     public class fotos : UserControl

@@ -1,23 +1,11 @@
 using QuabeLor.Forms;
-using QuabeLor.ErrorHandling;
-using QuabeLor.Business.Sige3.Global;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Data.Sige3.Global;
 using QuabeLor.Business;
-using QuabeLor.Data.Validation;
-using QuabeLor.Framework;
-using QuabeLor.Values.Classification;
-using QuabeLor.StringLib;
-using QuabeLor.Sige3.Content;
-using QuabeLor.Sige3.Global;
 using System.Windows.Forms;
 
 using System.Data.SqlClient;
-using GraphicsLib;
 using QuabeLor;
 
-using QuabeLor.Sige3.UI;
-using lib_de_imagem;
 using System.Web;
 
 
