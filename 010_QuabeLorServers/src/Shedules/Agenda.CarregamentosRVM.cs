@@ -1,0 +1,13 @@
+using QuabeLor.Partners.REAP;
+
+namespace QuabeLor.Servers.Shedules
+{
+    public partial class Agenda
+    {
+        /// <summary>Top-ups from the reverse vending machines (REAP).</summary>
+        private void CarregamentosRVM()
+        {
+            REAPClient.Start();
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using QuabeLor.Applications;
+using QuabeLor.Business.Salas;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Servers.Shedules
+{
+    /// <summary>
+    /// The scheduler of the Schedule service: once a minute it runs each active ScheduleTasks row whose periodicity is
+    /// due (TaskInfo.IsTimeToRun). A task runs the private method of this class named as its Chave (the Gestor reads
+    /// the ProcessParametersAttribute of the same method); the methods are in the Agenda.*.cs pieces. After a run the
+    /// task and the periodicity get LastRun and the task the outcome in Message.
+    /// </summary>
+    public partial class Agenda
+    {
+        private System.Timers.Timer _timer;
+        private readonly object _correr = new object();
+
+        public void Open()
+        {
+            _timer = new System.Timers.Timer(60000);
+            _timer.Elapsed += (s, e) => Correr();
+            _timer.Enabled = true;
+            Correr();
+        }
+
+        public void Close()
+        {
+            if (_timer != null) _timer.Enabled = false;
+        }
+
+        /// <summary>
+        /// The tasks are read again on each pass, so a task activated or changed in the Gestor is seen at the next minute.
+        /// A pass still running when the next one starts makes that one return.
+        /// </summary>
+        public void Correr()
+        {
+            if (!System.Threading.Monitor.TryEnter(_correr)) return;
+            try
+            {
+                foreach (ScheduleTasks task in ScheduleTasksList.GetAll())
+                {
+                    if (!task.Ativo) continue;
+                    TaskInfo info = new TaskInfo(task);
+                    SchedulePeriodicity p = info.IsTimeToRun();
+                    if (p != null) Executar(info, p);
+                }
+            }
+            catch (Exception ex)
+            {
+                MioApplicationBase.Log("Agenda: " + ex.ToString());
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(_correr);
+            }
+        }
+
+        private void Executar(TaskInfo info, SchedulePeriodicity p)
+        {
+            ScheduleTasks task = info.Task;
+            DateTime inicio = Sige3AppBase.Now;
+            MethodInfo m = typeof(Agenda).GetMethod(task.Chave ?? "", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                if (m == null)
+                    task.Message = "Tarefa desconhecida: " + task.Chave;
+                else
+                {
+                    m.Invoke(this, m.GetParameters().Length == 1 ? new object[] { task } : null);
+                    task.Message = "OK";
+                }
+            }
+            catch (TargetInvocationException ex)
+            {
+                task.Message = ex.InnerException.Message;
+                MioApplicationBase.Log("Agenda " + task.Chave + ": " + ex.InnerException.ToString());
+            }
+            p.LastRun = inicio;
+            p.Update();
+            task.LastRun = inicio;
+            task.Update();
+        }
+    }
+}
