@@ -1,6 +1,8 @@
 using System;
+using System.Reflection;
 using System.ServiceProcess;
 using System.Threading;
+using QuabeLor.Applications;
 
 namespace QuabeLor.Sige3.Business.Applications
 {
@@ -30,6 +32,19 @@ namespace QuabeLor.Sige3.Business.Applications
         {
             _stop();
             _fim.Set();
+        }
+
+        /// <summary>
+        /// Corre na consola o ServicoConsola da aplicação, salvo sob o mono-service (o exe de entrada é o mono-service),
+        /// onde é o ServiceBase.Run que o corre; falso quando não corre aqui.
+        /// </summary>
+        public static bool CorrerNaConsola(IMioService app)
+        {
+            ServicoConsola consola = app.CreateServiceBase() as ServicoConsola;
+            Assembly entrada = Assembly.GetEntryAssembly();
+            if (consola == null || (entrada != null && entrada.GetName().Name == "mono-service")) return false;
+            consola.RunConsole();
+            return true;
         }
 
         public void RunConsole()

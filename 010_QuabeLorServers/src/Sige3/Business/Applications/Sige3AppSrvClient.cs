@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Reflection;
 using System.ServiceProcess;
 using QuabeLor.Applications;
 using QuabeLor.Applications.Configs;
@@ -103,17 +102,9 @@ namespace QuabeLor.Sige3.Business.Applications
             return true;
         }
 
-        /// <summary>
-        /// Sob o mono-service (o exe de entrada é o mono-service) entrega o ServiceBase ao ServiceBase.Run;
-        /// de outro modo corre-o na consola.
-        /// </summary>
         protected override void DoRun_Service()
         {
-            ServicoConsola consola = ((IMioService)this).CreateServiceBase() as ServicoConsola;
-            Assembly entrada = Assembly.GetEntryAssembly();
-            if (consola != null && (entrada == null || entrada.GetName().Name != "mono-service"))
-                consola.RunConsole();
-            else
+            if (!ServicoConsola.CorrerNaConsola((IMioService)this))
                 base.DoRun_Service();
         }
         #endregion
