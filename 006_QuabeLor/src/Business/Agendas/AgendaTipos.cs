@@ -1,4 +1,4 @@
-namespace QuabeLor.Business.Agendas
+namespace QuabeLor.Business.Agenda
 {
     /// <summary>
     /// Agenda integration kinds; stored as ints, so keep the order.
@@ -8,6 +8,10 @@ namespace QuabeLor.Business.Agendas
         Multibanco,
         Tordelio,
         TR2000,
-        RENTAREL
+        RENTAREL,
+        Pontos,
+        QuiosqueVD,
+        LumpsumConcentradora,
+        MB = Multibanco, ProcessamentoMB = Multibanco
     }
 }
