@@ -21,7 +21,7 @@ namespace QuabeLor.Servers.Host
                 : typeof(Sige3AppSrvClient).Assembly.GetType("QuabeLor.Servers." + nome + ".Servico", false, true);
             if (tipo == null)
             {
-                Console.Error.WriteLine("Uso: QuabeLor.Servers.Host.exe Access|Vending|PaperCut|Can|Canteens|Biometria|Shedules|Copiers|MBLocal");
+                Console.Error.WriteLine("Uso: QuabeLor.Servers.Host.exe SigeServer|Access|Vending|PaperCut|Can|Canteens|Biometria|Shedules|Copiers|MBLocal");
                 return 1;
             }
 

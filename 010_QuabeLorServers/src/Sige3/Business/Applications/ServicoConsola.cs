@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.ServiceProcess;
 using System.Threading;
 using QuabeLor.Applications;
@@ -35,14 +34,13 @@ namespace QuabeLor.Sige3.Business.Applications
         }
 
         /// <summary>
-        /// Corre na consola o ServicoConsola da aplicação, salvo sob o mono-service (o exe de entrada é o mono-service),
+        /// Corre na consola o ServicoConsola da aplicação, salvo sob o mono-service (o primeiro da linha de comando),
         /// onde é o ServiceBase.Run que o corre; falso quando não corre aqui.
         /// </summary>
         public static bool CorrerNaConsola(IMioService app)
         {
             ServicoConsola consola = app.CreateServiceBase() as ServicoConsola;
-            Assembly entrada = Assembly.GetEntryAssembly();
-            if (consola == null || (entrada != null && entrada.GetName().Name == "mono-service")) return false;
+            if (consola == null || Environment.GetCommandLineArgs()[0].EndsWith("mono-service.exe")) return false;
             consola.RunConsole();
             return true;
         }
