@@ -63,8 +63,8 @@ namespace QuabeLor.Servers.SigeServer
         public DBConnectionStringResponse GetDBConnectionString(string name, bool remote)
         {
             var settings = ConfigurationManager.AppSettings;
-            return new DBConnectionStringResponse("server=" + settings["DBserver"] + ";database=" + settings["DBdatabase"] +
-                ";User ID=" + settings["DBUserID"] + ";Password=" + settings["DBPassword"]);
+            return new DBConnectionStringResponse(name, settings["DBserver"], settings["DBdatabase"], settings["DBUserID"],
+                settings["DBPassword"]);
         }
 
         public FrameUpdateServerConnection GetUpdateConnectionString()
