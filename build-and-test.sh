@@ -6,10 +6,18 @@ dotnet build QuabeLor.slnx -v q -clp:NoSummary -nologo
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 export MONO_IOMAP=all
 set +e
-(cd tests/QuabeLor.Tests/bin/Debug && xvfb-run -a mono "$runner" QuabeLor.Tests.dll -noshadow -parallel none) 2>&1 | tee /tmp/quabelor-tests.log
-rc=${PIPESTATUS[0]}
+# Two runs: once a SOAP client has been used, Mono's System.Web takes over the configuration system of the
+# AppDomain and the database tests no longer find their settings; so the SOAP tests run on their own.
+: > /tmp/quabelor-tests.log
+rc=0
+for sel in "-notrait Rede=SOAP" "-trait Rede=SOAP"; do
+  (cd tests/QuabeLor.Tests/bin/Debug && xvfb-run -a mono "$runner" QuabeLor.Tests.dll -noshadow -parallel none $sel) 2>&1 | tee -a /tmp/quabelor-tests.log
+  [ "${PIPESTATUS[0]}" = 0 ] || rc=1
+done
 set -e
-line=$(grep -Eo 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' /tmp/quabelor-tests.log | tail -1)
-read -r total errors failed skipped <<<"$(echo "$line" | grep -Eo '[0-9]+' | tr '\n' ' ')"
-echo "$((total - errors - failed - skipped)) passed, $((failed + errors)) failed, ${skipped} skipped"
+passed=0; failedn=0; skippedn=0
+while read -r total errors failed skipped; do
+  passed=$((passed + total - errors - failed - skipped)); failedn=$((failedn + failed + errors)); skippedn=$((skippedn + skipped))
+done < <(grep -Eo 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' /tmp/quabelor-tests.log | grep -Eo '[0-9]+' | paste - - - -)
+echo "$passed passed, $failedn failed, $skippedn skipped"
 exit $rc

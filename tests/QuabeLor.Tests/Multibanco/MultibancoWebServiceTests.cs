@@ -7,6 +7,8 @@ using Xunit;
 
 namespace QuabeLor.Tests.Multibanco
 {
+    // Run apart from the database tests (see build-and-test.sh).
+    [Trait("Rede", "SOAP")]
     public class MultibancoWebServiceTests
     {
         static int PortaLivre()

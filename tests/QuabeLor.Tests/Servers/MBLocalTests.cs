@@ -6,6 +6,8 @@ using Xunit;
 
 namespace QuabeLor.Tests.Servers
 {
+    // Run apart from the database tests (see build-and-test.sh).
+    [Trait("Rede", "SOAP")]
     public class MBLocalTests
     {
         // o endereço por omissão do cliente do serviço central (007): http://127.0.0.1:8731/MutibancoWebService.asmx
