@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Business.Config.Operadores;
+using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Business.Utilizadores.Grupos;
@@ -52,6 +53,9 @@ namespace QuabeLor.Tests.Utilizadores
                 Assert.Contains(UtilizadorList.SelectByGrupo(db, grupo), u => u.ID == ut.ID);
                 Assert.Contains(UtilizadorList.GetByTipo(UtilizadorTipos.Aluno), u => u.ID == ut.ID);
                 Assert.DoesNotContain(UtilizadorList.GetByTipo(UtilizadorTipos.Funcionario), u => u.ID == ut.ID);
+                Assert.Contains(UtilizadorInfoList.GetByGrupo(grupo.ID), i => i.UtilizadorID == ut.ID && i.Grupo == grupo.Nome);
+                Assert.Contains(UtilizadorInfoList.GetByGrupoTipo(Types.Enums2.UtilizadorGrupoTipos.Aluno), i => i.Utilizador.ID == ut.ID);
+                Assert.DoesNotContain(UtilizadorInfoList.GetByNotGrupoTipo(Types.Enums2.UtilizadorGrupoTipos.Aluno), i => i.UtilizadorID == ut.ID);
 
                 // saving again keeps one membership
                 lido.Nome = "Outro nome";

@@ -1,0 +1,71 @@
+using System;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
+
+namespace QuabeLor.Business.UtilizadorInfos
+{
+    /// <summary>
+    /// Lista das linhas de utilizadores que os ecrãs de utilizadores mostram.
+    /// </summary>
+    [Serializable]
+    public class UtilizadorInfoList : tblUtilizadorInfoList<UtilizadorInfo>
+    {
+        public UtilizadorInfoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static UtilizadorInfoList GetAll()
+        {
+            UtilizadorInfoList list = new UtilizadorInfoList(Sige3AppBase.Database);
+            list.SelectAll();
+            return list;
+        }
+
+        /// <summary>
+        /// Todos os utilizadores; sem inactivos quando incluirInactivos é false.
+        /// </summary>
+        public static UtilizadorInfoList GetAllAll(bool incluirInactivos)
+        {
+            UtilizadorInfoList list = GetAll();
+            if (!incluirInactivos)
+                list.RemoveAll(u => u.Estado != UtilizadorEstados.Activo);
+            return list;
+        }
+
+        public static UtilizadorInfoList GetByGrupo(long grupoID)
+        {
+            UtilizadorInfoList list = new UtilizadorInfoList(Sige3AppBase.Database);
+            list.SelectRowByGrupo(grupoID);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores que estão num grupo do tipo dado.
+        /// </summary>
+        public static UtilizadorInfoList GetByGrupoTipo(UtilizadorGrupoTipos tipo)
+        {
+            UtilizadorInfoList list = new UtilizadorInfoList(Sige3AppBase.Database);
+            list.SelectRowByGrupoTipo((int)tipo);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores que não estão em nenhum grupo do tipo dado.
+        /// </summary>
+        public static UtilizadorInfoList GetByNotGrupoTipo(UtilizadorGrupoTipos tipo)
+        {
+            UtilizadorInfoList list = new UtilizadorInfoList(Sige3AppBase.Database);
+            list.SelectRowByNotGrupoTipo((int)tipo);
+            return list;
+        }
+
+        public static UtilizadorInfoList GetByEstado(UtilizadorEstados estado)
+        {
+            UtilizadorInfoList list = new UtilizadorInfoList(Sige3AppBase.Database);
+            list.SelectRowByEstado((int)estado);
+            return list;
+        }
+    }
+}
