@@ -17,7 +17,6 @@ using QuabeLor.Business.CentroCustos;
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Business.PropertiesNS;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.Colaboradores;
 using QuabeLor.Business.Documentos.Recibos;
 using MioFormsControls;
 using Sige3.Resources;

@@ -34,7 +34,6 @@ using QuabeLor.Business.Documentos;
 using QuabeLor.Forms.SIGE3.Areas.OperacoesDocumento.DocumentoHistory;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Forms.SIGE3.Properties;
-using QuabeLor.Business.Clientes;
 using QuabeLor.Forms.SIGE3.Sessions;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Business.Produtos.Validation;

@@ -27,7 +27,6 @@ using QuabeLor.Bio.Terminals.Results;
 using QuabeLor.Bio.Response;
 using QuabeLor.Business.ServerSIGE;
 using QuabeLor.Business.Acessos.Acompanhados;
-using QuabeLor.Business.ChamadaAcompanhantes;
 using QuabeLor.Business.EstadosElevador;
 using QuabeLor.Business.MxReaders;
 using QuabeLor.Net.TCPServer2;

@@ -19,7 +19,6 @@ using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.Business.Cartoes.Pedidos;
 using QuabeLor.SIGE3.Gestor.CartoesFree;
 using QuabeLor.Business.Config.Locais;
-using QuabeLor.Business.Colaboradores;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business.Utilizadores;

@@ -28,7 +28,6 @@ using Newtonsoft.Json;
 using ICSharpCode.SharpZipLib.Zip;
 using QuabeLor.Business.Servers;
 using QuabeLor.SIGE3.Gestor.Reports.Gestao;
-using QuabeLor.Business.Clientes;
 using QuabeLor.Business.Estilos;
 using System.Globalization;
 

@@ -1,5 +1,4 @@
 using QuabeLor.Business;
-using QuabeLor.Business.Clientes;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Estabelecimentos;
 using QuabeLor.Business.FrameWork;

@@ -23,7 +23,6 @@ using QuabeLor.Business.TiposTransf;
 using QuabeLor.SIGE3.Gestor.Refeicoes.Activar;
 using QuabeLor.Business.EntidadeTerceira.EntidadeFatura;
 using QuabeLor.Business.Produtos.Avulsos;
-using QuabeLor.Business.Clientes;
 using QuabeLor.Business.Config;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Data.Sige3.Enums;
