@@ -13,7 +13,7 @@ namespace QuabeLor.Business.Utilizadores
     /// Utilizador (aluno, professor, funcionário, encarregado, visitante...), com os seus grupos, contas e operador.
     /// </summary>
     [Serializable]
-    public class Utilizador : tblUtilizador
+    public partial class Utilizador : tblUtilizador
     {
         UtilizadorGrupoList _grupos;
         UtilizadorContaList _contas;
@@ -220,6 +220,23 @@ namespace QuabeLor.Business.Utilizadores
             return Validacao.CalculateSha256(password, Salt) == Password || password == Password;
         }
         #endregion
+
+        /// <summary>
+        /// Os dados do utilizador no ano lectivo dado; um registo novo (por gravar) quando ainda não os tem.
+        /// </summary>
+        public UtilizadorAnoLectivo GetUtilizadorAnoLectivo(long refAnoLectivo)
+        {
+            UtilizadorAnoLectivoList list = new UtilizadorAnoLectivoList(Database);
+            list.SelectRowByUtilizadorAnoLectivo(ID, refAnoLectivo);
+            UtilizadorAnoLectivo ual = list.FirstOrDefault();
+            if (ual == null)
+            {
+                ual = new UtilizadorAnoLectivo(Database);
+                ual.refUtilizador = ID;
+                ual.refAnoLectivo = refAnoLectivo;
+            }
+            return ual;
+        }
 
         public bool IsTipo(UtilizadorTipos tipo)
         {
