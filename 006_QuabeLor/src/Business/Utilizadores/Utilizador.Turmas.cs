@@ -1,0 +1,45 @@
+using QuabeLor.Business.Turmas;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Utilizadores
+{
+    public partial class Utilizador
+    {
+        TurmaList _turmas;
+
+        /// <summary>
+        /// As turmas do utilizador no ano lectivo activo.
+        /// </summary>
+        public TurmaList Turmas
+        {
+            get
+            {
+                if (_turmas == null)
+                {
+                    _turmas = new TurmaList(Database);
+                    if (ID != 0)
+                        _turmas.SelectRowByUtilizador(ID, Sige3AppBase.AnoLectivoID);
+                }
+                return _turmas;
+            }
+        }
+
+        public void RefreshTurmas()
+        {
+            _turmas = null;
+        }
+
+        /// <summary>
+        /// A primeira turma do utilizador no ano lectivo activo (null se não tiver).
+        /// </summary>
+        public Turma Turma
+        {
+            get { return Turmas.Count > 0 ? Turmas[0] : null; }
+        }
+
+        public string TurmaNome
+        {
+            get { return Turma == null ? "" : Turma.DisplayName; }
+        }
+    }
+}
