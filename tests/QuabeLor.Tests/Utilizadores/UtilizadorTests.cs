@@ -34,6 +34,8 @@ namespace QuabeLor.Tests.Utilizadores
             var ut = new Utilizador(db) { Codigo = codigo, Nome = "Aluno " + codigo, Processo = processo, Tipo = UtilizadorTipos.Aluno };
             ut.Grupos.AddGrupo(grupo);
             ut.Grupos.AddGrupo(grupo);
+            ut.Filiacao.Pai = "Pai " + codigo;
+            ut.Filiacao.CodigoPostalPai = "1000-123";
             Assert.True(ut.Insert() > 0);
             var conta = new UtilizadorConta(db) { refUtilizador = ut.ID, Tipo = ContaTipos.Normal };
             Assert.True(conta.Insert() > 0);
@@ -46,6 +48,8 @@ namespace QuabeLor.Tests.Utilizadores
                 Assert.True(lido.IsInGrupo(grupo.ID));
                 Assert.Equal(conta.ID, lido.Conta.ID);
                 Assert.Equal(ut.ID, lido.Conta.Utilizador.ID);
+                Assert.Equal("Pai " + codigo, lido.Filiacao.Pai);
+                Assert.Equal("123", lido.Filiacao.PaiCodPostal2);
 
                 Assert.Equal(ut.ID, Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.Alunos).ID);
                 Assert.Equal(ut.ID, Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.Todos).ID);
@@ -68,6 +72,7 @@ namespace QuabeLor.Tests.Utilizadores
                 var ligacao = UtilizadorGruposList.GetByUtilizadorGrupo(ut.ID, grupo);
                 if (ligacao != null) ligacao.Purge();
                 conta.Purge();
+                ut.Filiacao.Purge();
                 ut.Purge();
                 grupo.Purge();
             }

@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Business.Config.Operadores;
+using QuabeLor.Business.UtilizadorFiliacaos;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Data;
@@ -17,6 +18,7 @@ namespace QuabeLor.Business.Utilizadores
     {
         UtilizadorGrupoList _grupos;
         UtilizadorContaList _contas;
+        UtilizadorFiliacao _filiacao;
         Operador _operador;
         bool _operadorLido;
 
@@ -142,7 +144,10 @@ namespace QuabeLor.Business.Utilizadores
         {
             long id = base.Insert();
             if (id > 0)
+            {
                 GravarGrupos();
+                GravarFiliacao();
+            }
             return id;
         }
 
@@ -150,8 +155,39 @@ namespace QuabeLor.Business.Utilizadores
         {
             bool ok = base.UpdateRow();
             if (ok)
+            {
                 GravarGrupos();
+                GravarFiliacao();
+            }
             return ok;
+        }
+        #endregion
+
+        #region Filiação
+        /// <summary>
+        /// A filiação do utilizador (uma nova quando ainda não tem); é gravada quando o utilizador é gravado.
+        /// </summary>
+        public UtilizadorFiliacao Filiacao
+        {
+            get
+            {
+                if (_filiacao == null)
+                {
+                    UtilizadorFiliacaoList list = new UtilizadorFiliacaoList(Database);
+                    if (ID != 0)
+                        list.SelectRowByUtilizador(ID);
+                    _filiacao = list.FirstOrDefault() ?? new UtilizadorFiliacao(Database) { refUtilizador = ID };
+                }
+                return _filiacao;
+            }
+        }
+
+        void GravarFiliacao()
+        {
+            if (_filiacao == null || ID == 0)
+                return;
+            _filiacao.refUtilizador = ID;
+            _filiacao.UpdateOrInsert();
         }
         #endregion
 
