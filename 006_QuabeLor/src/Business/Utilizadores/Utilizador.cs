@@ -19,6 +19,7 @@ namespace QuabeLor.Business.Utilizadores
         UtilizadorGrupoList _grupos;
         UtilizadorContaList _contas;
         UtilizadorFiliacao _filiacao;
+        CustomUtilizador _custom;
         Operador _operador;
         bool _operadorLido;
 
@@ -179,6 +180,24 @@ namespace QuabeLor.Business.Utilizadores
                     _filiacao = list.FirstOrDefault() ?? new UtilizadorFiliacao(Database) { refUtilizador = ID };
                 }
                 return _filiacao;
+            }
+        }
+
+        /// <summary>
+        /// Os dados adicionais do utilizador (um registo novo, por gravar, quando ainda não os tem).
+        /// </summary>
+        public CustomUtilizador Custom
+        {
+            get
+            {
+                if (_custom == null)
+                {
+                    CustomUtilizadorList list = new CustomUtilizadorList(Database);
+                    if (ID != 0)
+                        list.SelectRowByUtilizador(ID);
+                    _custom = list.FirstOrDefault() ?? new CustomUtilizador(Database) { refUtilizador = ID };
+                }
+                return _custom;
             }
         }
 
