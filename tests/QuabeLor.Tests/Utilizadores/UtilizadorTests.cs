@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Business.Config.Operadores;
+using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Business.Utilizadores.Grupos;
@@ -33,6 +34,8 @@ namespace QuabeLor.Tests.Utilizadores
             var ut = new Utilizador(db) { Codigo = codigo, Nome = "Aluno " + codigo, Processo = processo, Tipo = UtilizadorTipos.Aluno };
             ut.Grupos.AddGrupo(grupo);
             ut.Grupos.AddGrupo(grupo);
+            ut.Filiacao.Pai = "Pai " + codigo;
+            ut.Filiacao.CodigoPostalPai = "1000-123";
             Assert.True(ut.Insert() > 0);
             var conta = new UtilizadorConta(db) { refUtilizador = ut.ID, Tipo = ContaTipos.Normal };
             Assert.True(conta.Insert() > 0);
@@ -45,6 +48,8 @@ namespace QuabeLor.Tests.Utilizadores
                 Assert.True(lido.IsInGrupo(grupo.ID));
                 Assert.Equal(conta.ID, lido.Conta.ID);
                 Assert.Equal(ut.ID, lido.Conta.Utilizador.ID);
+                Assert.Equal("Pai " + codigo, lido.Filiacao.Pai);
+                Assert.Equal("123", lido.Filiacao.PaiCodPostal2);
 
                 Assert.Equal(ut.ID, Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.Alunos).ID);
                 Assert.Equal(ut.ID, Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.Todos).ID);
@@ -52,6 +57,9 @@ namespace QuabeLor.Tests.Utilizadores
                 Assert.Contains(UtilizadorList.SelectByGrupo(db, grupo), u => u.ID == ut.ID);
                 Assert.Contains(UtilizadorList.GetByTipo(UtilizadorTipos.Aluno), u => u.ID == ut.ID);
                 Assert.DoesNotContain(UtilizadorList.GetByTipo(UtilizadorTipos.Funcionario), u => u.ID == ut.ID);
+                Assert.Contains(UtilizadorInfoList.GetByGrupo(grupo.ID), i => i.UtilizadorID == ut.ID && i.Grupo == grupo.Nome);
+                Assert.Contains(UtilizadorInfoList.GetByGrupoTipo(Types.Enums2.UtilizadorGrupoTipos.Aluno), i => i.Utilizador.ID == ut.ID);
+                Assert.DoesNotContain(UtilizadorInfoList.GetByNotGrupoTipo(Types.Enums2.UtilizadorGrupoTipos.Aluno), i => i.UtilizadorID == ut.ID);
 
                 // saving again keeps one membership
                 lido.Nome = "Outro nome";
@@ -64,6 +72,7 @@ namespace QuabeLor.Tests.Utilizadores
                 var ligacao = UtilizadorGruposList.GetByUtilizadorGrupo(ut.ID, grupo);
                 if (ligacao != null) ligacao.Purge();
                 conta.Purge();
+                ut.Filiacao.Purge();
                 ut.Purge();
                 grupo.Purge();
             }
