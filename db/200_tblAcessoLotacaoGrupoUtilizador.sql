@@ -20,4 +20,5 @@ CREATE PROCEDURE tblAcessoLotacaoGrupoUtilizador_InsertTable(IN p_ContaLotacao T
 CREATE PROCEDURE tblAcessoLotacaoGrupoUtilizador_Update(IN p_ID BIGINT, IN p_ContaLotacao TINYINT(1), IN p_Lotacao INT, IN p_PC BIGINT, IN p_refGrupoUtilizador BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblAcessoLotacaoGrupoUtilizador SET `ContaLotacao` = p_ContaLotacao, `Lotacao` = p_Lotacao, `PC` = p_PC, `refGrupoUtilizador` = p_refGrupoUtilizador, `USR` = p_USR, `deleted` = p_deleted WHERE `ID` = p_ID //
 CREATE PROCEDURE tblAcessoLotacaoGrupoUtilizador_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblAcessoLotacaoGrupoUtilizador SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ID` = p_ID //
 CREATE PROCEDURE tblAcessoLotacaoGrupoUtilizador_Purge(IN p_ID BIGINT) DELETE FROM tblAcessoLotacaoGrupoUtilizador WHERE `ID` = p_ID //
+CREATE PROCEDURE tblAcessoLotacaoGrupoUtilizador_SelectRowByGrupo(IN p_Grupo BIGINT) SELECT * FROM tblAcessoLotacaoGrupoUtilizador WHERE `refGrupoUtilizador` = p_Grupo AND deleted = 0 //
 DELIMITER ;

@@ -19,4 +19,5 @@ CREATE PROCEDURE tblAcessoPontoGrupos_InsertTable(IN p_PC BIGINT, IN p_refAcesso
 CREATE PROCEDURE tblAcessoPontoGrupos_Update(IN p_ID BIGINT, IN p_PC BIGINT, IN p_refAcessoPonto BIGINT, IN p_refAcessoPontoGrupo BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblAcessoPontoGrupos SET `PC` = p_PC, `refAcessoPonto` = p_refAcessoPonto, `refAcessoPontoGrupo` = p_refAcessoPontoGrupo, `USR` = p_USR, `deleted` = p_deleted WHERE `AcessoPontoGruposID` = p_ID //
 CREATE PROCEDURE tblAcessoPontoGrupos_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblAcessoPontoGrupos SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `AcessoPontoGruposID` = p_ID //
 CREATE PROCEDURE tblAcessoPontoGrupos_Purge(IN p_ID BIGINT) DELETE FROM tblAcessoPontoGrupos WHERE `AcessoPontoGruposID` = p_ID //
+CREATE PROCEDURE tblAcessoPontoGrupos_SelectRowByAcessoPontoGrupo(IN p_ID BIGINT) SELECT * FROM tblAcessoPontoGrupos WHERE `refAcessoPontoGrupo` = p_ID AND deleted = 0 //
 DELIMITER ;

@@ -1,0 +1,26 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.ControloAcessos
+{
+    /// <summary>
+    /// Lotação que um grupo de utilizadores ocupa nos locais.
+    /// </summary>
+    [Serializable]
+    public class AcessoLotacaoGrupoUtilizador : tblAcessoLotacaoGrupoUtilizador
+    {
+        public AcessoLotacaoGrupoUtilizador()
+        {
+        }
+
+        public AcessoLotacaoGrupoUtilizador(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new AcessoLotacaoGrupoUtilizadorList(Database);
+        }
+    }
+}

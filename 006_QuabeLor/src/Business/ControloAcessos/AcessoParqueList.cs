@@ -1,0 +1,13 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.ControloAcessos
+{
+    [Serializable]
+    public class AcessoParqueList : tblAcessoParqueList<AcessoParque>
+    {
+        public AcessoParqueList(Sige3Database database) : base(database)
+        {
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.ControloAcessos
+{
+    /// <summary>
+    /// Grupo de pontos de acesso.
+    /// </summary>
+    [Serializable]
+    public class AcessoPontoGrupo : tblAcessoPontoGrupo
+    {
+        public AcessoPontoGrupo()
+        {
+        }
+
+        public AcessoPontoGrupo(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new AcessoPontoGrupoList(Database);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.ControloAcessos
+{
+    /// <summary>
+    /// Zona de acesso (agrupa locais).
+    /// </summary>
+    [Serializable]
+    public class AcessoZona : tblAcessoZona
+    {
+        public AcessoZona()
+        {
+        }
+
+        public AcessoZona(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new AcessoZonaList(Database);
+        }
+    }
+}
