@@ -33,9 +33,17 @@ namespace QuabeLor.Business.ControloAcessos
         /// </summary>
         public bool IsValido(DateTime dt)
         {
-            if (!UtilizaValidade) return true;
-            if (dt < ValidadeInicio) return false;
-            return !ValidadeFimActiva || dt <= ValidadeFim;
+            return IsValido(UtilizaValidade, ValidadeInicio, ValidadeFimActiva, ValidadeFim, dt);
+        }
+
+        /// <summary>
+        /// A mesma validade das ligações de regras aos grupos de utilizadores.
+        /// </summary>
+        internal static bool IsValido(bool utilizaValidade, DateTime inicio, bool fimActiva, DateTime fim, DateTime dt)
+        {
+            if (!utilizaValidade) return true;
+            if (dt < inicio) return false;
+            return !fimActiva || dt <= fim;
         }
     }
 }

@@ -22,5 +22,15 @@ namespace QuabeLor.Business.ControloAcessos
         {
             return new AcessoRegraUtilizadorGrupoList(Database);
         }
+
+        public AcessoRegra Regra
+        {
+            get { return refAcessoRegra == 0 ? null : AcessoRegra.GetByID(Database, refAcessoRegra); }
+        }
+
+        public bool IsValido(DateTime dt)
+        {
+            return AcessoRegraUtilizador.IsValido(UtilizaValidade, ValidadeInicio, ValidadeFimActiva, ValidadeFim, dt);
+        }
     }
 }

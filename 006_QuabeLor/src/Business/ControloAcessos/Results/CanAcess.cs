@@ -16,7 +16,8 @@ namespace QuabeLor.Business.ControloAcessos.Results
         }
 
         /// <summary>
-        /// Passa quando uma regra do utilizador, válida nessa data, liga o ponto a um horário que contém a hora.
+        /// Passa quando uma regra do utilizador (ou, sem ela, de um dos seus grupos), válida nessa data, liga o ponto
+        /// a um horário que contém a hora.
         /// Recusa com ForaDeHoras quando alguma regra tem o ponto mas nenhum horário serve, e com SemRegra quando
         /// nenhuma regra válida tem o ponto. O relógio de ponto não muda a decisão (só o registo).
         /// </summary>
@@ -26,6 +27,7 @@ namespace QuabeLor.Business.ControloAcessos.Results
             Utilizador ut = card.GetUtilizador();
             AccessResults.Results result;
             AcessoRegra permitida = null;
+            long grupoID = 0;
 
             if (ut == null) result = AccessResults.Results.UtilizadorNull;
             else if (ponto == null) result = AccessResults.Results.AcessoPontoNull;
@@ -45,11 +47,33 @@ namespace QuabeLor.Business.ControloAcessos.Results
                     }
                     if (regra.TemPonto(ponto)) result = AccessResults.Results.ForaDeHoras;
                 }
+                if (permitida == null)
+                foreach (var g in ut.Grupos)
+                {
+                    AcessoRegraUtilizadorGrupoList regrasGrupo = new AcessoRegraUtilizadorGrupoList(card.Database);
+                    regrasGrupo.SelectRowByUtilizadorGrupo(g.ID);
+                    foreach (AcessoRegraUtilizadorGrupo rg in regrasGrupo)
+                    {
+                        if (!rg.IsValido(dt)) continue;
+                        AcessoRegra regra = rg.Regra;
+                        if (regra == null) continue;
+                        if (regra.PermiteAcesso(ponto, dt))
+                        {
+                            result = AccessResults.Results.Ok;
+                            permitida = regra;
+                            grupoID = g.ID;
+                            break;
+                        }
+                        if (regra.TemPonto(ponto)) result = AccessResults.Results.ForaDeHoras;
+                    }
+                    if (permitida != null) break;
+                }
             }
 
             AccessResults res = new AccessResults(result, dt, ut, io, ponto, SemaforoTipos.Nenhum);
             res.Cartao = card;
             res.Regra = permitida;
+            res.GrupoUtilizadorID = grupoID;
             return res;
         }
     }
