@@ -12,6 +12,10 @@ namespace QuabeLor.Business.Cartoes
     [Serializable]
     public class CartaoList : tblCartaoList<Cartao>
     {
+        public CartaoList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public CartaoList(Sige3Database database) : base(database)
         {
         }

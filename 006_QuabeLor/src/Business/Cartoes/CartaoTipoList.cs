@@ -9,6 +9,10 @@ namespace QuabeLor.Business.Cartoes
     [Serializable]
     public class CartaoTipoList : tblCartaoTipoList<CartaoTipo>
     {
+        public CartaoTipoList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public CartaoTipoList(Sige3Database database) : base(database)
         {
         }

@@ -6,6 +6,10 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoLocalList : tblAcessoLocalList<AcessoLocal>
     {
+        public AcessoLocalList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public AcessoLocalList(Sige3Database database) : base(database)
         {
         }

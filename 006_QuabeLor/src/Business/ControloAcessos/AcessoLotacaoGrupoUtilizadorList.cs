@@ -6,6 +6,10 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoLotacaoGrupoUtilizadorList : tblAcessoLotacaoGrupoUtilizadorList<AcessoLotacaoGrupoUtilizador>
     {
+        public AcessoLotacaoGrupoUtilizadorList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public AcessoLotacaoGrupoUtilizadorList(Sige3Database database) : base(database)
         {
         }

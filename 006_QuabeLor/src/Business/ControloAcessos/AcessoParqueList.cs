@@ -6,6 +6,10 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoParqueList : tblAcessoParqueList<AcessoParque>
     {
+        public AcessoParqueList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public AcessoParqueList(Sige3Database database) : base(database)
         {
         }

@@ -6,6 +6,10 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoPontoGruposList : tblAcessoPontoGruposList<AcessoPontoGrupos>
     {
+        public AcessoPontoGruposList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public AcessoPontoGruposList(Sige3Database database) : base(database)
         {
         }

@@ -7,6 +7,10 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoPontoList : tblAcessoPontoList<AcessoPonto>
     {
+        public AcessoPontoList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public AcessoPontoList(Sige3Database database) : base(database)
         {
         }

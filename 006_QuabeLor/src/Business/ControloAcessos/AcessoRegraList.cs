@@ -6,6 +6,10 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoRegraList : tblAcessoRegraList<AcessoRegra>
     {
+        public AcessoRegraList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public AcessoRegraList(Sige3Database database) : base(database)
         {
         }

@@ -7,6 +7,10 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoRegraTimeList : tblAcessoRegraTimeList<AcessoRegraTime>
     {
+        public AcessoRegraTimeList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public AcessoRegraTimeList(Sige3Database database) : base(database)
         {
         }

@@ -6,6 +6,10 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoRegraTimeProfileList : tblAcessoRegraTimeProfileList<AcessoRegraTimeProfile>
     {
+        public AcessoRegraTimeProfileList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public AcessoRegraTimeProfileList(Sige3Database database) : base(database)
         {
         }

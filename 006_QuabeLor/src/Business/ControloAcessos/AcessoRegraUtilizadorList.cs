@@ -8,6 +8,10 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoRegraUtilizadorList : tblAcessoRegraUtilizadorList<AcessoRegraUtilizador>
     {
+        public AcessoRegraUtilizadorList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public AcessoRegraUtilizadorList(Sige3Database database) : base(database)
         {
         }

@@ -6,6 +6,10 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoZonaList : tblAcessoZonaList<AcessoZona>
     {
+        public AcessoZonaList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public AcessoZonaList(Sige3Database database) : base(database)
         {
         }

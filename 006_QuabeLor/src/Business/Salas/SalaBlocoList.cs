@@ -6,6 +6,10 @@ namespace QuabeLor.Business.Salas
     [Serializable]
     public class SalaBlocoList : tblSalaBlocoList<SalaBloco>
     {
+        public SalaBlocoList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public SalaBlocoList(Sige3Database database) : base(database)
         {
         }

@@ -6,6 +6,10 @@ namespace QuabeLor.Business.Salas
     [Serializable]
     public class SalaList : tblSalaList<Sala>
     {
+        public SalaList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public SalaList(Sige3Database database) : base(database)
         {
         }

@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Cartoes.Pedidos
     [Serializable]
     public class CartaoPedidoLinhaList : tblCartaoPedidoLinhaList<CartaoPedidoLinha>
     {
+        public CartaoPedidoLinhaList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public CartaoPedidoLinhaList(Sige3Database database) : base(database)
         {
         }

@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Cartoes.Pedidos
     [Serializable]
     public class CartaoPedidoList : tblCartaoPedidoList<CartaoPedido>
     {
+        public CartaoPedidoList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public CartaoPedidoList(Sige3Database database) : base(database)
         {
         }
