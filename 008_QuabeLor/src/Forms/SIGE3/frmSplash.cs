@@ -6,18 +6,16 @@ using QuabeLor.Forms.Msgboxs;
 using QuabeLor.Forms.Splash;
 using QuabeLor.Forms.Common;
 using QuabeLor.Sige3.Business;
-using QuabeLor.SIGE3.Application;
-using Application = QuabeLor.SIGE3.Application;
+using QuabeLor.SIGE3.Sige3Application;
+using Application = QuabeLor.SIGE3.Sige3Application;
 using Resources = QuabeLor.Resources.Resources;
 using QuabeLor.Licences;
 using QuabeLor.Business.Logs;
 using QuabeLor.Business;
 using QuabeLor.Strings;
-using Sige3.Resources;
 using System.Resources;
 using System.Globalization;
 using QuabeLor.Types.Enums2;
-using Properties = Sige3.Resources.Properties;
 using QuabeLor.Applications;
 
 namespace QuabeLor.Forms.SIGE3
