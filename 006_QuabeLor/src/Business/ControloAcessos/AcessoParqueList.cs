@@ -1,0 +1,17 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.ControloAcessos
+{
+    [Serializable]
+    public class AcessoParqueList : tblAcessoParqueList<AcessoParque>
+    {
+        public AcessoParqueList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
+        public AcessoParqueList(Sige3Database database) : base(database)
+        {
+        }
+    }
+}
