@@ -5,7 +5,6 @@ using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Planos;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Tests.Data;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
@@ -28,7 +27,6 @@ namespace QuabeLor.Tests.Documentos
         [Fact]
         public void VendaComLinhasGravadaNumeradaNaSerieETotalizada()
         {
-            TestApp.Start();
             var database = Sige3AppBase.Database;
             TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.FacturaSimplificada);
 
@@ -55,7 +53,6 @@ namespace QuabeLor.Tests.Documentos
         [Fact]
         public void CarregamentoIntegradoSobeOSaldoDaContaDoUtilizador()
         {
-            TestApp.Start();
             var database = Sige3AppBase.Database;
             TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.Carregamento);
             var conta = new Plano(database) { Codigo = "2111" + Guid.NewGuid().ToString("N").Substring(0, 4), Nome = "Conta do aluno" };
@@ -77,7 +74,6 @@ namespace QuabeLor.Tests.Documentos
         [Fact]
         public void CarregamentoParaContaInexistenteNaoFicaGravado()
         {
-            TestApp.Start();
             var database = Sige3AppBase.Database;
             TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.Carregamento);
             var doc = new Documento(database) { refTipoDocumentoSerie = serie.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };

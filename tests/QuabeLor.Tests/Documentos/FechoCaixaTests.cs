@@ -4,7 +4,6 @@ using QuabeLor.Business.Documentos.FechosCaixa;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Planos;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Tests.Data;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 using Xunit;
@@ -28,7 +27,6 @@ namespace QuabeLor.Tests.Documentos
         [Fact]
         public void FechoSomaOsDocumentosDoDiaEFicaComEles()
         {
-            TestApp.Start();
             var database = Sige3AppBase.Database;
             var td = new TipoDocumento(database) { Codigo = "VD", Nome = "Venda", Tipo = (int)TiposDocumento.Venda_a_Dinheiro };
             td.Insert();
@@ -69,7 +67,6 @@ namespace QuabeLor.Tests.Documentos
         [Fact]
         public void CaixaAbertaDepoisDaAberturaEFechadaDepoisDoFecho()
         {
-            TestApp.Start();
             var caixa = new Plano(Sige3AppBase.Database) { Codigo = "11" + Guid.NewGuid().ToString("N").Substring(0, 4), Nome = "Caixa", Tipo = PlanoTipos.Caixa };
             caixa.Insert();
             Assert.False(caixa.IsInCaixaAberta());

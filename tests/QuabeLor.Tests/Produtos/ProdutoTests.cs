@@ -3,7 +3,6 @@ using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Grupos;
 using QuabeLor.Business.Taxes.IVA;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Tests.Data;
 using Xunit;
 
 namespace QuabeLor.Tests.Produtos
@@ -16,7 +15,6 @@ namespace QuabeLor.Tests.Produtos
         [Fact]
         public void ProdutoGravadoComGrupoPrecoEIvaEEncontradoPeloCodigo()
         {
-            TestApp.Start();
             var database = Sige3AppBase.Database;
             string codigo = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var iva = new Iva(database) { Nome = "Normal", Taxa = 0.23 };
@@ -42,7 +40,6 @@ namespace QuabeLor.Tests.Produtos
         [Fact]
         public void PrecoComIvaIncluidoTiraOIvaDoPrecoSemIva()
         {
-            TestApp.Start();
             var database = Sige3AppBase.Database;
             var iva = new Iva(database) { Nome = "Intermédia", Taxa = 0.13 };
             iva.Insert();

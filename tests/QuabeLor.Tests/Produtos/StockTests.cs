@@ -4,7 +4,6 @@ using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.IOs;
 using QuabeLor.BusinessLayer.IOs;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Tests.Data;
 using Xunit;
 
 namespace QuabeLor.Tests.Produtos
@@ -23,7 +22,6 @@ namespace QuabeLor.Tests.Produtos
         [Fact]
         public void MovimentosMudamOStockDoArmazemEmQueSaoFeitos()
         {
-            TestApp.Start();
             var database = Sige3AppBase.Database;
             var bar = new Armazem(database) { Nome = "Bar" };
             bar.Insert();
