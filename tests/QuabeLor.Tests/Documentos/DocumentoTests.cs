@@ -3,6 +3,8 @@ using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Integracoes;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Planos;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types.Enums2;
@@ -69,6 +71,26 @@ namespace QuabeLor.Tests.Documentos
             Assert.Equal(25m, Plano.GetByID(conta.ID).Saldo);
             Assert.Equal(DocumentoStatus.Integrado, Documento.GetByID(doc.ID).Status);
             Assert.Equal(IntegracaoResult.Results.Documento_Integrado, doc.Integrar(true).Result);
+        }
+
+        [Fact]
+        public void CarregamentoDoUtilizadorSemContaIndicadaSobeOSaldoDaSuaConta()
+        {
+            var database = Sige3AppBase.Database;
+            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.Carregamento);
+            var aluno = new Utilizador(database) { Nome = "Aluno " + serie.Codigo };
+            aluno.Insert();
+            var plano = new Plano(database) { Codigo = "2112" + serie.Codigo, Nome = "Conta de " + aluno.Nome };
+            plano.Insert();
+            new UtilizadorConta(database) { refUtilizador = aluno.ID, refPlano = plano.ID, Tipo = ContaTipos.Normal }.Insert();
+            UtilizadorConta conta = Utilizador.GetByID(aluno.ID).Conta;
+
+            var doc = new Documento(database) { refTipoDocumentoSerie = serie.ID, refUtilizador = aluno.ID, refUtilizadorConta = conta.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
+            doc.AddLinha(0, "Carregamento", 1, 15m, 0, true).Tipo = (int)DocumentoLinhaTipos.Carregamento;
+
+            Assert.True(doc.InsertAndIntegrate(true).IsOk());
+            Assert.Equal(15m, Plano.GetByID(conta.refPlano).Saldo);
+            Assert.Equal(aluno.ID, Documento.GetByID(doc.ID).Utilizador.ID);
         }
 
         [Fact]

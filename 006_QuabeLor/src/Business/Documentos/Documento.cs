@@ -1,7 +1,12 @@
 using System;
 using QuabeLor.Business.Documentos.Integracoes;
 using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Config.Operadores;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Planos;
+using QuabeLor.Business.Terceiros;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -82,6 +87,49 @@ namespace QuabeLor.Business.Documentos
                 }
                 return _Serie;
             }
+        }
+
+        public Terceiro Terceiro
+        {
+            get { return refTerceiro == 0 ? null : Terceiro.GetByID(refTerceiro); }
+        }
+
+        public Utilizador Utilizador
+        {
+            get { return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador); }
+        }
+
+        /// <summary>
+        /// A conta do utilizador a que o documento se refere.
+        /// </summary>
+        public UtilizadorConta Conta
+        {
+            get
+            {
+                if (refUtilizadorConta == 0) return null;
+                UtilizadorConta c = new UtilizadorConta(Database);
+                return c.Select(refUtilizadorConta) ? c : null;
+            }
+        }
+
+        public Posto Posto
+        {
+            get { return refPosto == 0 ? null : Posto.GetByID(Database, refPosto); }
+        }
+
+        public string PostoNome
+        {
+            get { return Posto == null ? "" : Posto.Nome; }
+        }
+
+        public Operador Operador
+        {
+            get { return refOperador == 0 ? null : Operador.GetByID(refOperador); }
+        }
+
+        public string OperadorNome
+        {
+            get { return Operador == null ? "" : Operador.DisplayName; }
         }
 
         public TipoDocumento TipoDocumento
@@ -230,9 +278,13 @@ namespace QuabeLor.Business.Documentos
                 // As linhas com conta lançam-na: um carregamento credita a conta, o resto debita-a.
                 foreach (DocumentoLinha l in Linhas)
                 {
-                    if (l.refPlano == 0 || l.Tipo == (int)DocumentoLinhaTipos.Texto) continue;
+                    if (l.Tipo == (int)DocumentoLinhaTipos.Texto) continue;
+                    long refPlano = l.refPlano;
+                    // Um carregamento sem conta indicada vai para a conta do utilizador do documento.
+                    if (refPlano == 0 && l.Tipo == (int)DocumentoLinhaTipos.Carregamento && Conta != null) refPlano = Conta.refPlano;
+                    if (refPlano == 0) continue;
                     Plano plano = new Plano(Database);
-                    if (!plano.Select(l.refPlano))
+                    if (!plano.Select(refPlano))
                     {
                         Database.RollbackIfStartedByMe(TransStart);
                         Status = DocumentoStatus.Aberto;

@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Applications.Infos;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Planos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
@@ -51,6 +52,16 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
         public Plano Plano
         {
             get { return refPlano == 0 ? null : Plano.GetByID(refPlano); }
+        }
+
+        public Posto Posto
+        {
+            get { return refPosto == 0 ? null : Posto.GetByID(Database, refPosto); }
+        }
+
+        public string PostoNome
+        {
+            get { return Posto == null ? "" : Posto.Nome; }
         }
 
         /// <summary>
