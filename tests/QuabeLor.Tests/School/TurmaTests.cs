@@ -19,6 +19,13 @@ namespace QuabeLor.Tests.School
             return prefixo + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
+        private static long NovoUtilizador()
+        {
+            return 600000 + Random.Next(399999);
+        }
+
+        private static readonly Random Random = new Random();
+
         private static Turma NovaTurma(AnoLectivo anoLectivo)
         {
             var database = Sige3AppBase.Database;
@@ -44,8 +51,9 @@ namespace QuabeLor.Tests.School
             TestApp.Start();
             var database = Sige3AppBase.Database;
             var turma = NovaTurma(NovoAnoLectivo(new DateTime(2001, 9, 1), false));
-            new TurmaUtilizador(database) { refTurma = turma.ID, refUtilizador = 501 }.Insert();
-            new TurmaUtilizador(database) { refTurma = turma.ID, refUtilizador = 502 }.Insert();
+            long a1 = NovoUtilizador(), a2 = a1 + 1;
+            new TurmaUtilizador(database) { refTurma = turma.ID, refUtilizador = a1 }.Insert();
+            new TurmaUtilizador(database) { refTurma = turma.ID, refUtilizador = a2 }.Insert();
             var mat = new Disciplina(database) { Nome = Novo("Mat "), Sigla = "MAT" };
             mat.Insert();
             turma.AddDisciplina(mat);
@@ -58,9 +66,9 @@ namespace QuabeLor.Tests.School
 
             var alunos = new TurmaUtilizadorList(database);
             alunos.SelectRowByTurma(turma.ID);
-            Assert.Equal(new long[] { 501, 502 }, alunos.Select(p => p.refUtilizador).OrderBy(p => p));
+            Assert.Equal(new long[] { a1, a2 }, alunos.Select(p => p.refUtilizador).OrderBy(p => p));
             var turmasDoAluno = new TurmaList(database);
-            turmasDoAluno.SelectRowByUtilizador(501);
+            turmasDoAluno.SelectRowByUtilizador(a1);
             Assert.Contains(turmasDoAluno, p => p.ID == turma.ID);
         }
 
@@ -71,15 +79,16 @@ namespace QuabeLor.Tests.School
             var database = Sige3AppBase.Database;
             var turma = NovaTurma(NovoAnoLectivo(new DateTime(2002, 9, 1), false));
             var outra = NovaTurma(NovoAnoLectivo(new DateTime(2003, 9, 1), false));
-            new TurmaUtilizador(database) { refTurma = turma.ID, refUtilizador = 601 }.Insert();
-            new TurmaUtilizador(database) { refTurma = outra.ID, refUtilizador = 602 }.Insert();
+            long aluno = NovoUtilizador(), outro = aluno + 1;
+            new TurmaUtilizador(database) { refTurma = turma.ID, refUtilizador = aluno }.Insert();
+            new TurmaUtilizador(database) { refTurma = outra.ID, refUtilizador = outro }.Insert();
             var hora = new DateTime(2002, 10, 7, 9, 0, 0);
-            new FaltasUtilizador(database) { refUtilizador = 601, HoraDisciplina = hora, Justificada = true, Observacao = "doente" }.Insert();
-            new FaltasUtilizador(database) { refUtilizador = 602, HoraDisciplina = hora }.Insert();
+            new FaltasUtilizador(database) { refUtilizador = aluno, HoraDisciplina = hora, Justificada = true, Observacao = "doente" }.Insert();
+            new FaltasUtilizador(database) { refUtilizador = outro, HoraDisciplina = hora }.Insert();
 
             var faltas = FaltasUtilizadorList.GetByTurma(turma.ID);
             var falta = Assert.Single(faltas);
-            Assert.Equal(601, falta.refUtilizador);
+            Assert.Equal(aluno, falta.refUtilizador);
             Assert.True(falta.Justificada);
             Assert.Equal(hora, falta.HoraDisciplina);
             Assert.Equal("doente", falta.Observacao);

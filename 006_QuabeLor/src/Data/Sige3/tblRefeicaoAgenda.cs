@@ -40,6 +40,10 @@ namespace QuabeLor.Data.Sige3
         public bool LimitarMarcacao { get; set; }
         public int NumeroMarcacoes { get; set; }
         public bool Ativo { get; set; }
+        public long refEmentaSopa { get; set; }
+        public long refEmentaPrato1 { get; set; }
+        public long refEmentaOutros { get; set; }
+        public long refEmentaSobremesa { get; set; }
         public override Deleteds deleted { get; set; }
 
         protected internal override bool InitFromReader(IMioDataReader dr)
@@ -66,6 +70,10 @@ namespace QuabeLor.Data.Sige3
             LimitarMarcacao = dr.GetBoolean(dr.GetOrdinal("LimitarMarcacao"));
             NumeroMarcacoes = dr.GetInt32(dr.GetOrdinal("NumeroMarcacoes"));
             Ativo = dr.GetBoolean(dr.GetOrdinal("Ativo"));
+            refEmentaSopa = dr.GetInt64(dr.GetOrdinal("refEmentaSopa"));
+            refEmentaPrato1 = dr.GetInt64(dr.GetOrdinal("refEmentaPrato1"));
+            refEmentaOutros = dr.GetInt64(dr.GetOrdinal("refEmentaOutros"));
+            refEmentaSobremesa = dr.GetInt64(dr.GetOrdinal("refEmentaSobremesa"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -93,6 +101,10 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(LimitarMarcacao);
             Parameters.Add(NumeroMarcacoes);
             Parameters.Add(Ativo);
+            Parameters.Add(refEmentaSopa);
+            Parameters.Add(refEmentaPrato1);
+            Parameters.Add(refEmentaOutros);
+            Parameters.Add(refEmentaSobremesa);
             Parameters.Add((int)deleted);
         }
 
@@ -104,12 +116,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Outros", "Prato1", "Prato2", "refCantina", "refPeriodo", "refProduto", "refRefeicaoRegra", "Sobremesa", "Sopa", "Inicio", "Fim", "Seg", "Ter", "Qua", "Qui", "Sex", "Sab", "Dom", "LimitarMarcacao", "NumeroMarcacoes", "Ativo", "deleted" });
+            propriedades.AddRange(new[] { "Outros", "Prato1", "Prato2", "refCantina", "refPeriodo", "refProduto", "refRefeicaoRegra", "Sobremesa", "Sopa", "Inicio", "Fim", "Seg", "Ter", "Qua", "Qui", "Sex", "Sab", "Dom", "LimitarMarcacao", "NumeroMarcacoes", "Ativo", "refEmentaSopa", "refEmentaPrato1", "refEmentaOutros", "refEmentaSobremesa", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(int), typeof(bool), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(int), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

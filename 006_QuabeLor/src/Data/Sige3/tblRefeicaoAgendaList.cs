@@ -19,5 +19,13 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        /// <summary>
+        /// As ementas do refeitório servidas no dia (período Inicio a Fim e dia da semana marcado).
+        /// </summary>
+        public void SelectByRefeitorioData(long refCantina, DateTime Data)
+        {
+            LoadFromSP("tblRefeicaoAgenda_SelectByRefeitorioData", refCantina, Data);
+        }
     }
 }

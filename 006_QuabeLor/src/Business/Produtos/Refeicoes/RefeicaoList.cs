@@ -1,0 +1,38 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Produtos.Refeicoes
+{
+    /// <summary>
+    /// Lista de refeições marcadas.
+    /// </summary>
+    [Serializable]
+    public class RefeicaoList : tblRefeicaoList<Refeicao>
+    {
+        public RefeicaoList(Sige3Database database) : base(database)
+        {
+        }
+
+        /// <summary>
+        /// As refeições do utilizador, por data.
+        /// </summary>
+        public static RefeicaoList SelectByUtilizador(Sige3Database database, IDBEntityBase utilizador)
+        {
+            RefeicaoList list = new RefeicaoList(database);
+            list.SelectByUtilizador(utilizador.ID);
+            return list;
+        }
+
+        /// <summary>
+        /// As marcações do utilizador para o dia, refeitório, período e produto que ainda têm refeições por consumir.
+        /// </summary>
+        public static RefeicaoList GetForConsumo(long refUtilizador, DateTime data, long refRefeitorio, long refPeriodo, long refProduto)
+        {
+            RefeicaoList list = new RefeicaoList(Sige3AppBase.Database);
+            list.SelectForConsumo(refUtilizador, data, refRefeitorio, refPeriodo, refProduto);
+            return list;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Lista de tblRefeicao (procedimentos tblRefeicao_SelectAll, ...; ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public class tblRefeicaoList<T> : DBEntityListBase<T, Sige3Database> where T : tblRefeicao, new()
+    {
+        public tblRefeicaoList(Sige3Database database) : base(database)
+        {
+        }
+
+        protected override T CreateItem(Sige3Database database)
+        {
+            T item = new T();
+            item.CreateDatabase(database);
+            return item;
+        }
+
+        public void SelectByUtilizador(long refUtilizador)
+        {
+            LoadFromSP("tblRefeicao_SelectByUtilizador", refUtilizador);
+        }
+
+        public void SelectForConsumo(long refUtilizador, DateTime Data, long refRefeitorio, long refPeriodo, long refProduto)
+        {
+            LoadFromSP("tblRefeicao_SelectForConsumo", refUtilizador, Data, refRefeitorio, refPeriodo, refProduto);
+        }
+    }
+}
