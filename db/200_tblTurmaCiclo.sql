@@ -15,4 +15,5 @@ CREATE PROCEDURE tblTurmaCiclo_InsertTable(IN p_Nome TEXT, IN p_deleted INT) BEG
 CREATE PROCEDURE tblTurmaCiclo_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_deleted INT) UPDATE tblTurmaCiclo SET `Nome` = p_Nome, `deleted` = p_deleted WHERE `TurmaCicloID` = p_ID //
 CREATE PROCEDURE tblTurmaCiclo_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblTurmaCiclo SET deleted = 1 WHERE `TurmaCicloID` = p_ID //
 CREATE PROCEDURE tblTurmaCiclo_Purge(IN p_ID BIGINT) DELETE FROM tblTurmaCiclo WHERE `TurmaCicloID` = p_ID //
+CREATE PROCEDURE tblTurmaCiclo_SelectRowByRegime(IN p_refRegime BIGINT, IN p_refAnoLectivo BIGINT) SELECT c.* FROM tblTurmaCiclo c WHERE c.deleted = 0 AND EXISTS (SELECT 1 FROM tblTurma t WHERE t.deleted = 0 AND t.refCiclo = c.TurmaCicloID AND t.refRegime = p_refRegime AND t.refAnoLectivo = p_refAnoLectivo) ORDER BY c.Nome //
 DELIMITER ;

@@ -19,5 +19,13 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        /// <summary>
+        /// Os ciclos que têm turmas do regime no ano lectivo.
+        /// </summary>
+        public void SelectRowByRegime(long refRegime, long refAnoLectivo)
+        {
+            LoadFromSP("tblTurmaCiclo_SelectRowByRegime", refRegime, refAnoLectivo);
+        }
     }
 }
