@@ -21,4 +21,5 @@ CREATE PROCEDURE tblFerias_InsertTable(IN p_Fim DATETIME(3), IN p_Inicio DATETIM
 CREATE PROCEDURE tblFerias_Update(IN p_ID BIGINT, IN p_Fim DATETIME(3), IN p_Inicio DATETIME(3), IN p_Nome TEXT, IN p_PC BIGINT, IN p_refFeriasPerfil BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblFerias SET `Fim` = p_Fim, `Inicio` = p_Inicio, `Nome` = p_Nome, `PC` = p_PC, `refFeriasPerfil` = p_refFeriasPerfil, `USR` = p_USR, `deleted` = p_deleted WHERE `FeriasID` = p_ID //
 CREATE PROCEDURE tblFerias_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblFerias SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `FeriasID` = p_ID //
 CREATE PROCEDURE tblFerias_Purge(IN p_ID BIGINT) DELETE FROM tblFerias WHERE `FeriasID` = p_ID //
+CREATE PROCEDURE tblFerias_SelectRowByPerfil(IN p_refFeriasPerfil BIGINT) SELECT * FROM tblFerias WHERE deleted = 0 AND refFeriasPerfil = p_refFeriasPerfil ORDER BY Inicio //
 DELIMITER ;
