@@ -1,0 +1,31 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Salas
+{
+    /// <summary>
+    /// Bloco (edifício ou zona) onde ficam as salas.
+    /// </summary>
+    [Serializable]
+    public class SalaBloco : tblSalaBloco
+    {
+        public SalaBloco()
+        {
+        }
+
+        public SalaBloco(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new SalaBlocoList(Database);
+        }
+
+        public override string ToString()
+        {
+            return Nome;
+        }
+    }
+}

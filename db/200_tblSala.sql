@@ -1,0 +1,25 @@
+-- tblSala: table and procedures (see 006_QuabeLor/src/Data/Sige3/tblIva.cs for the pattern)
+CREATE TABLE tblSala (
+  `SalaID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `Nome` TEXT NULL,
+  `Sala` TEXT NULL,
+  `refSalaBloco` BIGINT NOT NULL DEFAULT 0,
+  `ExternalID` TEXT NULL,
+  `PC` BIGINT NOT NULL DEFAULT 0,
+  `USR` BIGINT NOT NULL DEFAULT 0,
+  `UPD` DATETIME(3) NOT NULL DEFAULT CURRENT_TIMESTAMP(3) ON UPDATE CURRENT_TIMESTAMP(3),
+  `deleted` INT NOT NULL DEFAULT 0
+);
+DELIMITER //
+CREATE PROCEDURE tblSala_Select(IN p_SalaID BIGINT) SELECT * FROM tblSala WHERE `SalaID` = p_SalaID AND deleted = 0 //
+CREATE PROCEDURE tblSala_SelectIncludingDeleteds(IN p_SalaID BIGINT) SELECT * FROM tblSala WHERE `SalaID` = p_SalaID //
+CREATE PROCEDURE tblSala_SelectAll() SELECT * FROM tblSala WHERE deleted = 0 //
+CREATE PROCEDURE tblSala_SelectAllIncludingDeleteds() SELECT * FROM tblSala //
+CREATE PROCEDURE tblSala_GetUpdates(IN p_UPD DATETIME(3)) SELECT * FROM tblSala WHERE UPD > p_UPD //
+CREATE PROCEDURE tblSala_Insert(IN p_Nome TEXT, IN p_Sala TEXT, IN p_refSalaBloco BIGINT, IN p_ExternalID TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblSala (`Nome`, `Sala`, `refSalaBloco`, `ExternalID`, `PC`, `USR`, `deleted`) VALUES (p_Nome, p_Sala, p_refSalaBloco, p_ExternalID, p_PC, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblSala_InsertTable(IN p_Nome TEXT, IN p_Sala TEXT, IN p_refSalaBloco BIGINT, IN p_ExternalID TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblSala (`Nome`, `Sala`, `refSalaBloco`, `ExternalID`, `PC`, `USR`, `deleted`) VALUES (p_Nome, p_Sala, p_refSalaBloco, p_ExternalID, p_PC, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblSala_Update(IN p_SalaID BIGINT, IN p_Nome TEXT, IN p_Sala TEXT, IN p_refSalaBloco BIGINT, IN p_ExternalID TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblSala SET `Nome` = p_Nome, `Sala` = p_Sala, `refSalaBloco` = p_refSalaBloco, `ExternalID` = p_ExternalID, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted WHERE `SalaID` = p_SalaID //
+CREATE PROCEDURE tblSala_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_SalaID BIGINT) UPDATE tblSala SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `SalaID` = p_SalaID //
+CREATE PROCEDURE tblSala_Purge(IN p_SalaID BIGINT) DELETE FROM tblSala WHERE `SalaID` = p_SalaID //
+CREATE PROCEDURE tblSala_SelectByExternalID(IN p_ExternalID TEXT) SELECT * FROM tblSala WHERE deleted = 0 AND ExternalID = p_ExternalID //
+DELIMITER ;
