@@ -8,7 +8,6 @@ using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Grupos;
-using QuabeLor.Business.Curso;
 using QuabeLor.Applications;
 
 

@@ -3,7 +3,6 @@ using System.IO;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Professors;
 using QuabeLor.Business.Salas;
-using QuabeLor.Business.Cursos;
 using QuabeLor.Partners.GPUntis;
 
 namespace QuabeLor.Partners.DCS

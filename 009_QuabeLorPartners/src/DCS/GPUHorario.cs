@@ -5,7 +5,6 @@ using System.IO;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Professors;
 using QuabeLor.Business.Salas;
-using QuabeLor.Business.Cursos;
 using QuabeLor.Partners.GPUntis;
 using QuabeLor.Business.Horarios;
 using QuabeLor.Partners.JPUntis;

@@ -30,6 +30,25 @@ namespace QuabeLor.Business.NotasFaltas
             set { refDisciplina = value == null ? 0 : value.ID; }
         }
 
+        public NotasPeriodo Periodo
+        {
+            get
+            {
+                NotasPeriodo periodo = new NotasPeriodo(Database);
+                return refNotasPeriodo != 0 && periodo.Select(refNotasPeriodo) ? periodo : null;
+            }
+            set { refNotasPeriodo = value == null ? 0 : value.ID; }
+        }
+
+        public string NomePeriodo
+        {
+            get
+            {
+                NotasPeriodo periodo = Periodo;
+                return periodo == null ? "" : periodo.Nome;
+            }
+        }
+
         public string DisciplinaNome
         {
             get

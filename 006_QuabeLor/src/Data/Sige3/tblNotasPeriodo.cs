@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblNotasPeriodo (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblNotasPeriodo : DBEntityBase<Sige3Database>
+    {
+        protected tblNotasPeriodo()
+        {
+        }
+
+        protected tblNotasPeriodo(Sige3Database database) : base(database)
+        {
+        }
+
+        public long NotasPeriodoID { get; set; }
+        public string Nome { get; set; }
+        public string Numero { get; set; }
+        public int Tipo { get; set; }
+        public long refNotasPerfilPeriodo { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return NotasPeriodoID; }
+            set { NotasPeriodoID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            NotasPeriodoID = dr.GetInt64(dr.GetOrdinal("NotasPeriodoID"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            Numero = dr.IsDBNull(dr.GetOrdinal("Numero")) ? null : dr.GetString(dr.GetOrdinal("Numero"));
+            Tipo = dr.GetInt32(dr.GetOrdinal("Tipo"));
+            refNotasPerfilPeriodo = dr.GetInt64(dr.GetOrdinal("refNotasPerfilPeriodo"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(Nome);
+            Parameters.Add(Numero);
+            Parameters.Add(Tipo);
+            Parameters.Add(refNotasPerfilPeriodo);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(NotasPeriodoID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "Nome", "Numero", "Tipo", "refNotasPerfilPeriodo", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(int), typeof(long), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}
