@@ -5,7 +5,7 @@ using QuabeLor.Data.Sige3;
 namespace QuabeLor.Business.Salas
 {
     /// <summary>
-    /// Sala de aula (código Sala e designação Nome) de um bloco.
+    /// Sala (código Sala, nome, bloco); ExternalID liga-a ao sistema de horários de onde foi importada.
     /// </summary>
     [Serializable]
     public class Sala : tblSala
@@ -23,12 +23,18 @@ namespace QuabeLor.Business.Salas
             return new SalaList(Database);
         }
 
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
         public SalaBloco Bloco
         {
             get
             {
-                SalaBloco bloco = new SalaBloco(Database);
-                return refSalaBloco != 0 && bloco.Select(refSalaBloco) ? bloco : null;
+                if (refSalaBloco == 0) return null;
+                SalaBloco b = new SalaBloco(Database);
+                return b.Select(refSalaBloco) ? b : null;
             }
             set { refSalaBloco = value == null ? 0 : value.ID; }
         }
@@ -37,14 +43,9 @@ namespace QuabeLor.Business.Salas
         {
             get
             {
-                SalaBloco bloco = Bloco;
-                return bloco == null ? "" : bloco.Nome;
+                SalaBloco b = Bloco;
+                return b == null ? "" : b.Nome;
             }
-        }
-
-        public override string ToString()
-        {
-            return Nome;
         }
     }
 }

@@ -5,7 +5,7 @@ using QuabeLor.Data.Sige3;
 namespace QuabeLor.Business.Salas
 {
     /// <summary>
-    /// Bloco (edifício ou zona) onde ficam as salas.
+    /// Bloco (edifício ou zona) das salas.
     /// </summary>
     [Serializable]
     public class SalaBloco : tblSalaBloco
@@ -23,9 +23,9 @@ namespace QuabeLor.Business.Salas
             return new SalaBlocoList(Database);
         }
 
-        public override string ToString()
+        public override string DisplayName
         {
-            return Nome;
+            get { return Nome; }
         }
     }
 }

@@ -1,12 +1,8 @@
 using System;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Salas
 {
-    /// <summary>
-    /// Lista de salas.
-    /// </summary>
     [Serializable]
     public class SalaList : tblSalaList<Sala>
     {
@@ -15,19 +11,30 @@ namespace QuabeLor.Business.Salas
         }
 
         /// <summary>
-        /// As salas lidas por GetAll; null obriga a lê-las de novo.
+        /// Todas as salas, carregadas na primeira procura com cache (null volta a carregá-las).
         /// </summary>
         public static SalaList Cached { get; set; }
 
-        public static SalaList GetAll()
+        public void SelectByExternalID(string ExternalID)
+        {
+            SelectRowByExternalID(ExternalID);
+        }
+
+        /// <summary>
+        /// Como SelectByExternalID, mas procura primeiro em Cached; o que só a base de dados tem passa para a cache.
+        /// </summary>
+        public void SelectByExternalIDCached(string ExternalID)
         {
             if (Cached == null)
             {
-                SalaList list = new SalaList(Sige3AppBase.Database);
-                list.SelectAll();
-                Cached = list;
+                Cached = new SalaList(Database);
+                Cached.SelectAll();
             }
-            return Cached;
+            Clear();
+            AddRange(Cached.FindAll(p => p.ExternalID == ExternalID));
+            if (Count > 0) return;
+            SelectRowByExternalID(ExternalID);
+            Cached.AddRange(this);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using QuabeLor.Business;
 
 namespace QuabeLor.Data.Sige3
 {
@@ -19,10 +18,10 @@ namespace QuabeLor.Data.Sige3
         }
 
         public long SalaID { get; set; }
-        public string Nome { get; set; }
-        public string Sala { get; set; }
-        public long refSalaBloco { get; set; }
         public string ExternalID { get; set; }
+        public string Sala { get; set; }
+        public string Nome { get; set; }
+        public long refSalaBloco { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -37,10 +36,10 @@ namespace QuabeLor.Data.Sige3
         protected internal override bool InitFromReader(IMioDataReader dr)
         {
             SalaID = dr.GetInt64(dr.GetOrdinal("SalaID"));
-            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
-            Sala = dr.IsDBNull(dr.GetOrdinal("Sala")) ? null : dr.GetString(dr.GetOrdinal("Sala"));
-            refSalaBloco = dr.GetInt64(dr.GetOrdinal("refSalaBloco"));
             ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
+            Sala = dr.IsDBNull(dr.GetOrdinal("Sala")) ? null : dr.GetString(dr.GetOrdinal("Sala"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            refSalaBloco = dr.GetInt64(dr.GetOrdinal("refSalaBloco"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -52,10 +51,10 @@ namespace QuabeLor.Data.Sige3
         {
             PC = Database.GetPC();
             USR = Database.GetUSR();
-            Parameters.Add(Nome);
-            Parameters.Add(Sala);
-            Parameters.Add(refSalaBloco);
             Parameters.Add(ExternalID);
+            Parameters.Add(Sala);
+            Parameters.Add(Nome);
+            Parameters.Add(refSalaBloco);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -69,12 +68,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "Sala", "refSalaBloco", "ExternalID", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "ExternalID", "Sala", "Nome", "refSalaBloco", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using QuabeLor.Business;
 
 namespace QuabeLor.Data.Sige3
 {
@@ -19,8 +18,8 @@ namespace QuabeLor.Data.Sige3
         }
 
         public long SalaBlocoID { get; set; }
-        public string Nome { get; set; }
         public string ExternalID { get; set; }
+        public string Nome { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -35,8 +34,8 @@ namespace QuabeLor.Data.Sige3
         protected internal override bool InitFromReader(IMioDataReader dr)
         {
             SalaBlocoID = dr.GetInt64(dr.GetOrdinal("SalaBlocoID"));
-            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
             ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -48,8 +47,8 @@ namespace QuabeLor.Data.Sige3
         {
             PC = Database.GetPC();
             USR = Database.GetUSR();
-            Parameters.Add(Nome);
             Parameters.Add(ExternalID);
+            Parameters.Add(Nome);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -63,7 +62,7 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "ExternalID", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "ExternalID", "Nome", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)

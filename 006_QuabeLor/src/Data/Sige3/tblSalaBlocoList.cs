@@ -1,5 +1,4 @@
 using System;
-using QuabeLor.Business;
 
 namespace QuabeLor.Data.Sige3
 {
@@ -20,9 +19,9 @@ namespace QuabeLor.Data.Sige3
             return item;
         }
 
-        public void SelectByExternalID(string ExternalID)
+        public void SelectRowByExternalID(string ExternalID)
         {
-            LoadFromSP("tblSalaBloco_SelectByExternalID", ExternalID);
+            LoadFromSP("tblSalaBloco_SelectRowByExternalID", ExternalID);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using QuabeLor.Business;
 
 namespace QuabeLor.Data.Sige3
 {
@@ -20,9 +19,9 @@ namespace QuabeLor.Data.Sige3
             return item;
         }
 
-        public void SelectByExternalID(string ExternalID)
+        public void SelectRowByExternalID(string ExternalID)
         {
-            LoadFromSP("tblSala_SelectByExternalID", ExternalID);
+            LoadFromSP("tblSala_SelectRowByExternalID", ExternalID);
         }
     }
 }
