@@ -14,6 +14,8 @@ namespace QuabeLor.Business
     {
         public Sige3Config(MioApplicationBase app) : base(app)
         {
+            // as acções de segurança (SecurityNS.Securities) são as dos perfis do operador em sessão
+            SecurityNS.Securities.CreateAction = ProfileActions.ProfileAction.ParaOperador;
         }
 
         public override ParameterClass CreateParameters()

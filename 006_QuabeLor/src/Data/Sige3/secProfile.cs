@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela secProfile (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class secProfile : DBEntityBase<Sige3Database>
+    {
+        protected secProfile()
+        {
+        }
+
+        protected secProfile(Sige3Database database) : base(database)
+        {
+        }
+
+        public long ProfileID { get; set; }
+        public string Nome { get; set; }
+        public bool CustomProfile { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return ProfileID; }
+            set { ProfileID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            ProfileID = dr.GetInt64(dr.GetOrdinal("ProfileID"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            CustomProfile = dr.GetBoolean(dr.GetOrdinal("CustomProfile"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(Nome);
+            Parameters.Add(CustomProfile);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(ProfileID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "Nome", "CustomProfile", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(string), typeof(bool), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}
