@@ -25,4 +25,5 @@ CREATE PROCEDURE tblGrupo_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT
 CREATE PROCEDURE tblGrupo_Purge(IN p_ID BIGINT) DELETE FROM tblGrupo WHERE `GrupoID` = p_ID //
 CREATE PROCEDURE tblGrupo_SelectByrefRelatorio(IN p_refRelatorio BIGINT) SELECT * FROM tblGrupo WHERE `refRelatorio` = p_refRelatorio AND deleted = 0 ORDER BY `Nivel` //
 CREATE PROCEDURE tblGrupo_SelectByrefRelatorioNivel(IN p_refRelatorio BIGINT, IN p_Nivel INT) SELECT * FROM tblGrupo WHERE `refRelatorio` = p_refRelatorio AND `Nivel` = p_Nivel AND deleted = 0 //
+CREATE PROCEDURE tblGrupo_SelectByDesenho(IN p_refDesenhoID BIGINT) SELECT g.* FROM tblGrupo g JOIN tblDesenhoGrupo dg ON dg.`refGrupoID` = g.`GrupoID` WHERE dg.`refDesenhoID` = p_refDesenhoID AND dg.deleted = 0 AND g.deleted = 0 ORDER BY g.`Nivel` //
 DELIMITER ;

@@ -115,5 +115,10 @@ namespace QuabeLor.Business.Relatorios
         {
             return string.IsNullOrEmpty(Nome) ? QuabeLor.Strings.MioResources.Nome : "";
         }
+
+        public Relatorio Clone()
+        {
+            return (Relatorio)MemberwiseClone();
+        }
     }
 }

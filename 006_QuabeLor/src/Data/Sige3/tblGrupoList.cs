@@ -29,5 +29,10 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("tblGrupo_SelectByrefRelatorioNivel", refRelatorio, Nivel);
         }
+
+        public void SelectByDesenho(long refDesenhoID)
+        {
+            LoadFromSP("tblGrupo_SelectByDesenho", refDesenhoID);
+        }
     }
 }

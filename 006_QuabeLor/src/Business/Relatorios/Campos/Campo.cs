@@ -71,5 +71,10 @@ namespace QuabeLor.Business.Relatorios.Campos
         {
             return refGrupo != 0;
         }
+
+        public Campo Clone()
+        {
+            return (Campo)MemberwiseClone();
+        }
     }
 }

@@ -105,5 +105,10 @@ namespace QuabeLor.Business.Relatorios.Grupos
             Nivel = nivel;
             return outro.Update() && Update();
         }
+
+        public Grupo Clone()
+        {
+            return (Grupo)MemberwiseClone();
+        }
     }
 }
