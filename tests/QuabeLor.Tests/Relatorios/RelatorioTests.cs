@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Business.Relatorios.Campos;
+using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Business.Relatorios.GrupoRelatorios;
 using QuabeLor.Business.Relatorios.Grupos;
@@ -57,6 +58,18 @@ namespace QuabeLor.Tests.Relatorios
             Assert.Equal(new[] { "Turma" }, chaves.Select(c => c.Designacao).ToArray());
             Assert.Equal(new[] { "Saldo" }, CampoList.SelectListaByRelatorioID(database, rel.ID).Select(c => c.Designacao).ToArray());
 
+            // a drawn element shown in the second level
+            var caixa = new Desenho(database) { refRelatorio = rel.ID, Tipo = DesenhoTipos.ESPACAMENTO, refID = 5 };
+            Assert.True(caixa.Insert() > 0);
+            var liga = new DesenhoGrupo(database) { refDesenhoID = caixa.ID, refGrupoID = g2.ID };
+            Assert.True(liga.Insert() > 0);
+            var desenhos = new DesenhoList(database);
+            desenhos.SelectbyRelatorio(lido);
+            Desenho desenho = desenhos.GetByTipoID(DesenhoTipos.ESPACAMENTO, 5);
+            Assert.Equal(new[] { g2.ID }, desenho.Grupos.Select(g => g.ID).ToArray());
+            Assert.Equal(2, desenho.GetNivel());
+            Assert.Equal(0, desenho.DesenhoGrupos.IndexOfGrupo(g2.ID));
+
             // a field deleted closes the gap in the order; a group moved down swaps levels with the next one
             Assert.True(campo.Delete());
             campo.CalculaNovoNivel();
@@ -65,6 +78,7 @@ namespace QuabeLor.Tests.Relatorios
             Assert.Equal(new[] { g2.ID, g1.ID }, Relatorio.GetByID(database, rel.ID).Grupos.Select(g => g.ID).ToArray());
             Assert.False(Grupo.GetByID(database, g1.ID).OrdenarParaBaixo());
 
+            liga.Purge(); caixa.Purge();
             foreach (var c in new[] { chave, campo, linha }) c.Purge();
             g1.Purge(); g2.Purge(); sub.Purge(); rel.Purge(); pasta.Purge();
         }

@@ -67,14 +67,19 @@ namespace QuabeLor.Business.Relatorios.Enums
         Linha = 2,
         Espacamento = 3,
         pageBreak = 4,
-        Imagem = 5
+        Imagem = 5,
+        // nomes com que as outras partes os escrevem
+        Dados = CaixaDados, SubRelatorio = subRelatorio, ESPACAMENTO = Espacamento,
+        Tabela = 6, FormatacaoFiltro = 7, Relatorio = 8
     }
 
     public enum ExportDocumentoTipos
     {
         none = 0,
         PDF = 1,
-        CSV = 2
+        CSV = 2,
+        // nomes com que as outras partes os escrevem
+        Nothing = none, Nada = none, Nenhum = none
     }
 
     /// <summary>
@@ -86,7 +91,9 @@ namespace QuabeLor.Business.Relatorios.Enums
         Data = 1,
         Numero = 2,
         Texto = 3,
-        Nenhum = 4
+        Nenhum = 4,
+        // nomes com que as outras partes os escrevem
+        List = Listagem, Text = Texto, Datas = Data, Number = Numero
     }
 
     /// <summary>
@@ -158,7 +165,9 @@ namespace QuabeLor.Business.Relatorios.Enums
     {
         Relatorio = 0,
         Filtro = 1,
-        SubRelatorio = 2
+        SubRelatorio = 2,
+        // nomes com que as outras partes os escrevem
+        QueryFiltro = Filtro, ForFilter = Filtro, QueryRelatorios = Relatorio
     }
 
     public enum RelatorioTipos
