@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using QuabeLor.Applications;
 using QuabeLor.Business.Config.Aplicacoes;
+using QuabeLor.Business.Config.Operadores;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -122,6 +123,29 @@ namespace QuabeLor.Business
         }
 
         /// <summary>
+        /// O operador em sessão, ou null.
+        /// </summary>
+        public static Operador Operador
+        {
+            get
+            {
+                var info = MioApplicationBase.Info;
+                var op = info == null ? null : info.Operator;
+                if (op == null || op.ID == 0) return op as Operador;
+                return op as Operador ?? Operador.GetByID(op.ID);
+            }
+        }
+
+        public static string OperadorNome
+        {
+            get
+            {
+                var op = Operador;
+                return op == null ? "" : op.Nome;
+            }
+        }
+
+        /// <summary>
         /// Os parâmetros do SIGE, por aplicação.
         /// </summary>
         public static class SIGE
@@ -168,6 +192,22 @@ namespace QuabeLor.Business
                 public static Sige3FacturacaoParameters Params
                 {
                     get { return MioApplication.Params.Facturacao; }
+                }
+            }
+
+            public static class Porteiro
+            {
+                public static Sige3PorteiroParameters Params
+                {
+                    get { return MioApplication.Params.Porteiro; }
+                }
+            }
+
+            public static class Autocarro
+            {
+                public static Sige3AutocarroParameters Params
+                {
+                    get { return MioApplication.Params.Autocarro; }
                 }
             }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using QuabeLor.Applications.Configs;
 using QuabeLor.Applications.Configs.StandartParametersClass;
+using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Data;
 
 namespace QuabeLor.Business
@@ -48,5 +49,10 @@ namespace QuabeLor.Business
         /// Os planos das senhas.
         /// </summary>
         public List<long> PlanoSenhas { get { return _PlanoSenhas; } }
+
+        private TipoDocumentoSerie _SerieImpressaoSemIva;
+
+        [ParameterDescription("Série impressa sem IVA")]
+        public TipoDocumentoSerie SerieImpressaoSemIva { get { return _SerieImpressaoSemIva; } set { _SerieImpressaoSemIva = value; } }
     }
 }

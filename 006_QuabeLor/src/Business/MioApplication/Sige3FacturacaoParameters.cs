@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using QuabeLor.Applications.Configs;
+using QuabeLor.Business.Planos;
 
 namespace QuabeLor.Business
 {
@@ -13,5 +14,10 @@ namespace QuabeLor.Business
 
         [ParameterDescription("Permitir valor negativo nos produtos")]
         public bool PermiteValorNegativoProduto { get { return _PermiteValorNegativoProduto; } set { _PermiteValorNegativoProduto = value; } }
+
+        private Plano _PlanoTicket;
+
+        [ParameterDescription("Plano dos talões")]
+        public Plano PlanoTicket { get { return _PlanoTicket; } set { _PlanoTicket = value; } }
     }
 }

@@ -10,7 +10,7 @@ namespace QuabeLor.Business
     /// sistema e os grupos de cada aplicação. Cada valor é guardado em corConfigParam com a chave
     /// "Sige3Parameters.Propriedade" (ou "Sige3Parameters.Grupo.Propriedade"), geral ou de um posto/aplicação.
     /// </summary>
-    public class Sige3Parameters : MioParametersClass
+    public partial class Sige3Parameters : MioParametersClass
     {
 
         private bool _ActivaEscolhaPosto;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using QuabeLor.Applications.Configs;
+using QuabeLor.Business.Produtos;
 
 namespace QuabeLor.Business
 {
@@ -20,5 +21,10 @@ namespace QuabeLor.Business
         /// </summary>
         public List<long> RefeitorioPostosControloAcessos { get { return _RefeitorioPostosControloAcessos; } }
 
+
+        private Produto _ProdutoSemMarcacao;
+
+        [ParameterDescription("Produto dos consumos sem marcação")]
+        public Produto ProdutoSemMarcacao { get { return _ProdutoSemMarcacao; } set { _ProdutoSemMarcacao = value; } }
     }
 }

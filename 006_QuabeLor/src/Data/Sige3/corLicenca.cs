@@ -24,6 +24,7 @@ namespace QuabeLor.Data.Sige3
         public string SYSID { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
+        public int Regiao { get; set; }
         public override Deleteds deleted { get; set; }
         int global::QuabeLor.Business.IcorLicenca.deleted
         {
@@ -39,6 +40,7 @@ namespace QuabeLor.Data.Sige3
             SYSID = dr.IsDBNull(dr.GetOrdinal("SYSID")) ? null : dr.GetString(dr.GetOrdinal("SYSID"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            Regiao = dr.GetInt32(dr.GetOrdinal("Regiao"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -51,6 +53,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(SYSID);
             Parameters.Add(USR);
+            Parameters.Add(Regiao);
             Parameters.Add((int)deleted);
         }
 
@@ -62,12 +65,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "PC", "SYSID", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "PC", "SYSID", "USR", "Regiao", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(string), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(string), typeof(long), typeof(int), typeof(int) });
         }
 
         public override string DisplayName

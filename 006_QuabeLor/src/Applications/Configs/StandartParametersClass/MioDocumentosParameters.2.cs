@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Produtos;
 
 namespace QuabeLor.Applications.Configs.StandartParametersClass
 {
@@ -63,5 +64,10 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         {
             get { return this; }
         }
+
+        private Produto _ProdutoPreinscricaoVD;
+
+        [ParameterDescription("Produto da venda a dinheiro das pré-inscrições")]
+        public Produto ProdutoPreinscricaoVD { get { return _ProdutoPreinscricaoVD; } set { _ProdutoPreinscricaoVD = value; } }
     }
 }

@@ -1,5 +1,10 @@
 using System;
 using System.Collections.Generic;
+using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Planos;
+using QuabeLor.Business.Produtos.PlanoProfiles;
+using QuabeLor.Business.Utilizadores;
 
 namespace QuabeLor.Applications.Configs.StandartParametersClass
 {
@@ -203,5 +208,26 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         /// REAP - as classes de utilizador (refUtilizadorClasse) abrangidas.
         /// </summary>
         public List<long> REAPClasses { get { return _REAPClasses; } }
+
+        private ModoPagamento _REAPModoPagamento;
+        private Plano _REAPPlanoCaixa;
+        private TipoDocumentoSerie _REAPSerieCarregamento;
+        private Utilizador _UtilizadorFacturaMensal;
+        private PlanoProfile _PerfilFinanceiroDefaultIntegracao;
+
+        [ParameterDescription("REAP - Modo de pagamento")]
+        public ModoPagamento REAPModoPagamento { get { return _REAPModoPagamento; } set { _REAPModoPagamento = value; } }
+
+        [ParameterDescription("REAP - Caixa")]
+        public Plano REAPPlanoCaixa { get { return _REAPPlanoCaixa; } set { _REAPPlanoCaixa = value; } }
+
+        [ParameterDescription("REAP - Série dos carregamentos")]
+        public TipoDocumentoSerie REAPSerieCarregamento { get { return _REAPSerieCarregamento; } set { _REAPSerieCarregamento = value; } }
+
+        [ParameterDescription("Utilizador da factura mensal")]
+        public Utilizador UtilizadorFacturaMensal { get { return _UtilizadorFacturaMensal; } set { _UtilizadorFacturaMensal = value; } }
+
+        [ParameterDescription("Perfil financeiro por omissão das integrações")]
+        public PlanoProfile PerfilFinanceiroDefaultIntegracao { get { return _PerfilFinanceiroDefaultIntegracao; } set { _PerfilFinanceiroDefaultIntegracao = value; } }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Applications.Infos;
 using QuabeLor.Business.Config.Aplicacoes;
+using QuabeLor.Business.Entidades;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -50,6 +51,14 @@ namespace QuabeLor.Business.Config.RedeSIGE.Postos
         public PostoAplicacaoList Aplicacoes
         {
             get { return PostoAplicacaoList.GetByPosto(this); }
+        }
+
+        /// <summary>
+        /// O estabelecimento do posto, ou null.
+        /// </summary>
+        public Establecimento Establecimento
+        {
+            get { return refEstablecimento == 0 ? null : Establecimento.GetByID(refEstablecimento); }
         }
     }
 }

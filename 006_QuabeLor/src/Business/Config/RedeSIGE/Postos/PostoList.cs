@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using QuabeLor.Business.Entidades;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 
@@ -39,6 +40,11 @@ namespace QuabeLor.Business.Config.RedeSIGE.Postos
             var list = new PostoList(Sige3AppBase.Database);
             list.SelectByEstablecimento(refEstablecimento);
             return list;
+        }
+
+        public static PostoList GetByEstabelecimento(Establecimento establecimento)
+        {
+            return GetByEstabelecimento(establecimento == null ? 0 : establecimento.ID);
         }
 
         /// <summary>
