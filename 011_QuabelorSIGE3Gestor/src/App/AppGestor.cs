@@ -55,12 +55,12 @@ namespace QuabeLor.SIGE3.Gestor
         }
 
         /// <summary>
-        /// O Gestor liga-se directamente à base de dados: só entra o posto registado que tenha esta aplicação.
+        /// O Gestor liga-se directamente à base de dados: entra o posto registado em que o Gestor está registado.
         /// </summary>
         public override ConnectConnectionResponse GetConnectPermission(string NomeMaquina, int aplicacaotipo, long operador, long EntidadeID)
         {
             return new ConnectConnectionResponse(Info.Computer != null && Info.Application != null
-                && Info.Application.Tipo == aplicacaotipo);
+                && Info.Application.Tipo == aplicacaotipo && GestorInfo.IsAplicacaoDoPosto(Info.Computer.ID, Info.Application.ID));
         }
 
         /// <summary>

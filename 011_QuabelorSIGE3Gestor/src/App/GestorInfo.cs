@@ -6,9 +6,9 @@ using QuabeLor.Sige3.Business;
 namespace QuabeLor.SIGE3.Gestor
 {
     /// <summary>
-    /// O posto e a aplicação do Gestor, lidos da base de dados: o posto registado com o nome deste computador
-    /// (corPosto) e a aplicação do tipo do Gestor (corAplicacao) registada nesse posto (corPostoAplicacao). Sem
-    /// registo ficam a null, e o arranque recusa (posto sem acesso, aplicação sem licença).
+    /// O posto e a aplicação do Gestor, lidos da base de dados: a aplicação do tipo do Gestor (corAplicacao; sem ela,
+    /// "aplicação sem licença") e o posto registado com o nome deste computador (corPosto; sem ele, "terminal sem
+    /// acesso"). A permissão de ligação é o Gestor estar registado nesse posto (corPostoAplicacao).
     /// </summary>
     public class GestorInfo : MioAplicationInfo
     {
@@ -24,12 +24,23 @@ namespace QuabeLor.SIGE3.Gestor
             {
                 if (!r.Read())
                     return null;
-                return new ComputerBase
-                {
-                    ID = (long)r["PostoID"],
-                    Nome = (string)r["Nome"],
-                    IP = r["IP"] as string
-                };
+                return new ComputerBase { ID = (long)r["PostoID"], Nome = (string)r["Nome"], IP = r["IP"] as string };
+            }
+            finally
+            {
+                db.Close(r);
+            }
+        }
+
+        protected override IApplicationBase GetApplication()
+        {
+            IMioDatabase db = Sige3AppBase.Database.MioDatabase;
+            IMioDataReader r = db.ExecuteReader("corAplicacao_SelectByTipo", _app.Aplicacao);
+            try
+            {
+                if (!r.Read())
+                    return null;
+                return new ApplicationBase { ID = (long)r["AplicacaoID"], Nome = (string)r["Nome"], Tipo = (int)r["Tipo"] };
             }
             finally
             {
@@ -38,33 +49,18 @@ namespace QuabeLor.SIGE3.Gestor
         }
 
         /// <summary>
-        /// A aplicação do tipo do Gestor registada neste posto (corPostoAplicacao).
+        /// Se a aplicação está registada no posto.
         /// </summary>
-        protected override IApplicationBase GetApplication()
+        public static bool IsAplicacaoDoPosto(long postoID, long aplicacaoID)
         {
-            if (Computer == null)
-                return null;
             IMioDatabase db = Sige3AppBase.Database.MioDatabase;
-            ApplicationBase app = null;
-            IMioDataReader r = db.ExecuteReader("corAplicacao_SelectByTipo", _app.Aplicacao);
-            try
-            {
-                if (r.Read())
-                    app = new ApplicationBase { ID = (long)r["AplicacaoID"], Nome = (string)r["Nome"], Tipo = (int)r["Tipo"] };
-            }
-            finally
-            {
-                db.Close(r);
-            }
-            if (app == null)
-                return null;
-            r = db.ExecuteReader("corPostoAplicacao_SelectRowByPosto", Computer.ID);
+            IMioDataReader r = db.ExecuteReader("corPostoAplicacao_SelectRowByPosto", postoID);
             try
             {
                 while (r.Read())
-                    if ((long)r["refAplicacao"] == app.ID)
-                        return app;
-                return null;
+                    if ((long)r["refAplicacao"] == aplicacaoID)
+                        return true;
+                return false;
             }
             finally
             {

@@ -62,6 +62,29 @@ namespace QuabeLor.Tests.Gestor
         }
 
         /// <summary>
+        /// The connect permission: only a posto on which the Gestor application is registered may connect.
+        /// </summary>
+        [Fact]
+        public void OnlyAPostoWithTheGestorRegisteredMayConnect()
+        {
+            IMioDatabase db = Sige3AppBase.Database.MioDatabase;
+            long posto = Convert.ToInt64(db.ExecuteScalar("corPosto_Insert", "Teste", "127.0.0.1", "T" + Guid.NewGuid().ToString("N"), 0L, 0L, 0L, 0));
+            long app = Convert.ToInt64(db.ExecuteScalar("corAplicacao_Insert", "Teste", 0L, 1, 0L, 0));
+            try
+            {
+                Assert.False(GestorInfo.IsAplicacaoDoPosto(posto, app));
+                long registo = Convert.ToInt64(db.ExecuteScalar("corPostoAplicacao_Insert", "", "", 0L, app, posto, 0L, 0));
+                Assert.True(GestorInfo.IsAplicacaoDoPosto(posto, app));
+                db.ExecuteNonQuery("corPostoAplicacao_Purge", registo);
+            }
+            finally
+            {
+                db.ExecuteNonQuery("corAplicacao_Purge", app);
+                db.ExecuteNonQuery("corPosto_Purge", posto);
+            }
+        }
+
+        /// <summary>
         /// Each menu item stands under an action of the security tree (the one its screen declares).
         /// </summary>
         [Fact]
