@@ -8,7 +8,6 @@ using QuabeLor.Forms.Common;
 using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Sige3Application;
 using Application = QuabeLor.SIGE3.Sige3Application;
-using Resources = QuabeLor.Resources.Resources;
 using QuabeLor.Licences;
 using QuabeLor.Business.Logs;
 using QuabeLor.Business;
@@ -20,6 +19,8 @@ using QuabeLor.Applications;
 
 namespace QuabeLor.Forms.SIGE3
 {
+    using Resources = QuabeLor.Resources.Resources;
+
     /// <summary>
     /// frm Splash
     /// </summary>

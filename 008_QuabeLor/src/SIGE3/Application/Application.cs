@@ -1,10 +1,11 @@
 using System.Drawing;
 using QuabeLor.Applications;
 using QuabeLor.Types.Enums2;
-using Resources = QuabeLor.Resources.Resources;
 
 namespace QuabeLor.SIGE3.Sige3Application
 {
+    using Resources = QuabeLor.Resources.Resources;
+
     /// <summary>
     /// Uma aplicação SIGE3 de um tipo, vista pelo splash, pelo login e pelos relatórios: nome, ícone, imagem do
     /// login, versão e a configuração do .config. Encaminha os avisos da aplicação em curso (MioApplicationBase).
