@@ -97,22 +97,11 @@ namespace QuabeLor.SIGE3.Gestor
 
         #region IMioAppConfig
         /// <summary>
-        /// O .config escrito no primeiro arranque: a base de dados e o servidor SIGE nesta máquina.
+        /// Escreve o .config do primeiro arranque (MioConfigBase.TestAppConfig, quando o ficheiro falta).
         /// </summary>
         public void CreateAppConfig(TextWriter file)
         {
-            file.WriteLine("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
-            file.WriteLine("<configuration>");
-            file.WriteLine("  <appSettings>");
-            file.WriteLine("    <add key=\"DBserver\" value=\"127.0.0.1\"/>");
-            file.WriteLine("    <add key=\"DBdatabase\" value=\"SIGE3\"/>");
-            file.WriteLine("    <add key=\"DBUserID\" value=\"sige\"/>");
-            file.WriteLine("    <add key=\"DBPassword\" value=\"sige\"/>");
-            file.WriteLine("    <add key=\"SIGEServer\" value=\"127.0.0.1\"/>");
-            file.WriteLine("    <add key=\"SIGEServerPort\" value=\"1501\"/>");
-            file.WriteLine("    <add key=\"Language\" value=\"pt-PT\"/>");
-            file.WriteLine("  </appSettings>");
-            file.WriteLine("</configuration>");
+            GestorConfig.CreateAppConfig(file);
         }
         #endregion
 

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
 using System.Net;
 using QuabeLor.Data;
 using QuabeLor.Security;
@@ -22,6 +24,31 @@ namespace QuabeLor.Tests.Gestor
             public string ErrorMsg() { return ""; }
             public bool CanUpdate() { return true; }
             public bool CanDelete() { return true; }
+        }
+
+        /// <summary>
+        /// The .config the Gestor writes when its exe has none: read back, it points at the database and the SIGE
+        /// server on this machine.
+        /// </summary>
+        [Fact]
+        public void TheConfigWrittenAtFirstStartReadsBackWithThisMachinesDatabase()
+        {
+            string ficheiro = Path.GetTempFileName();
+            try
+            {
+                using (var w = new StreamWriter(ficheiro))
+                    GestorConfig.CreateAppConfig(w);
+                var mapa = new ExeConfigurationFileMap { ExeConfigFilename = ficheiro };
+                var s = ConfigurationManager.OpenMappedExeConfiguration(mapa, ConfigurationUserLevel.None).AppSettings.Settings;
+                Assert.Equal("127.0.0.1", s["DBserver"].Value);
+                Assert.Equal("SIGE3", s["DBdatabase"].Value);
+                Assert.Equal("sige", s["DBUserID"].Value);
+                Assert.Equal("127.0.0.1", s["SIGEServer"].Value);
+            }
+            finally
+            {
+                File.Delete(ficheiro);
+            }
         }
 
         /// <summary>
