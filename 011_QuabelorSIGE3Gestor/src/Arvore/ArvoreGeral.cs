@@ -214,27 +214,27 @@ namespace QuabeLor.SIGE3.Gestor.Arvore {
 		/// </summary>
 		public TreeNode Add<T>(TreeNode parent, string name, Icon icon, Func<IList> Method, ProfileAction action, object NodeParentObject)
 			where T : IListViewer, new() {
-			if(!MioApplicationBase.Instance.CheckSecurity(ActionType.Vizualizar, action.ActionName).IsDisabled)
+			if(!MioApplicationBase.Instance.CheckSecurity(ActionType.View, action.ActionName).IsDisabled)
 				return base.Add<T>(parent, name, icon, Method, action.ActionName, NodeParentObject);
 			return null;
 		}
 
 		public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, ProfileAction action, object NodeParentObject)
 			where T : IListViewer, new() {
-			if(!MioApplicationBase.Instance.CheckSecurity(ActionType.Vizualizar, action.ActionName).IsDisabled)
+			if(!MioApplicationBase.Instance.CheckSecurity(ActionType.View, action.ActionName).IsDisabled)
 				return base.Add<T, ItemT>(parent, name, icon, Method, action.ActionName, NodeParentObject);
 			return null;
 		}
 
 		public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, ProfileAction action, string tabname, object Filtro, object NodeParentObject)
 			where T : IListViewer, new() {
-			if(!MioApplicationBase.Instance.CheckSecurity(ActionType.Vizualizar, action.ActionName).IsDisabled)
+			if(!MioApplicationBase.Instance.CheckSecurity(ActionType.View, action.ActionName).IsDisabled)
 				return base.Add<T, ItemT>(parent, name, icon, Method, action.ActionName, tabname, Filtro, NodeParentObject);
 			return null;
 		}
 		public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, ProfileAction action, string tabname, object NodeParentObject)
 		  where T : IListViewer, new() {
-			if(!MioApplicationBase.Instance.CheckSecurity(ActionType.Vizualizar, action.ActionName).IsDisabled)
+			if(!MioApplicationBase.Instance.CheckSecurity(ActionType.View, action.ActionName).IsDisabled)
 				return base.Add<T, ItemT>(parent, name, icon, Method, action.ActionName, tabname, NodeParentObject);
 			return null;
 		}
