@@ -15,7 +15,6 @@ using QuabeLor.Business.Entidades;
 using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Grupos;
-using QuabeLor.Business.ProfileActions;
 using QuabeLor.Business.RegimeEnsinos;
 using QuabeLor.Business.Salas;
 using QuabeLor.Business.Terceiros;
@@ -212,27 +211,27 @@ namespace QuabeLor.SIGE3.Gestor.Arvore {
 		/// otherwise the result is null. Callers must check for null before adding children. A null
 		/// parent is used for top-level nodes.
 		/// </summary>
-		public TreeNode Add<T>(TreeNode parent, string name, Icon icon, Func<IList> Method, ProfileAction action, object NodeParentObject)
+		public TreeNode Add<T>(TreeNode parent, string name, Icon icon, Func<IList> Method, QuabeLor.Security.IProfileAction action, object NodeParentObject)
 			where T : IListViewer, new() {
 			if(!MioApplicationBase.Instance.CheckSecurity(ActionType.View, action.ActionName).IsDisabled)
 				return base.Add<T>(parent, name, icon, Method, action.ActionName, NodeParentObject);
 			return null;
 		}
 
-		public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, ProfileAction action, object NodeParentObject)
+		public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, QuabeLor.Security.IProfileAction action, object NodeParentObject)
 			where T : IListViewer, new() {
 			if(!MioApplicationBase.Instance.CheckSecurity(ActionType.View, action.ActionName).IsDisabled)
 				return base.Add<T, ItemT>(parent, name, icon, Method, action.ActionName, NodeParentObject);
 			return null;
 		}
 
-		public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, ProfileAction action, string tabname, object Filtro, object NodeParentObject)
+		public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, QuabeLor.Security.IProfileAction action, string tabname, object Filtro, object NodeParentObject)
 			where T : IListViewer, new() {
 			if(!MioApplicationBase.Instance.CheckSecurity(ActionType.View, action.ActionName).IsDisabled)
 				return base.Add<T, ItemT>(parent, name, icon, Method, action.ActionName, tabname, Filtro, NodeParentObject);
 			return null;
 		}
-		public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, ProfileAction action, string tabname, object NodeParentObject)
+		public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, QuabeLor.Security.IProfileAction action, string tabname, object NodeParentObject)
 		  where T : IListViewer, new() {
 			if(!MioApplicationBase.Instance.CheckSecurity(ActionType.View, action.ActionName).IsDisabled)
 				return base.Add<T, ItemT>(parent, name, icon, Method, action.ActionName, tabname, NodeParentObject);
