@@ -26,8 +26,6 @@ using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
-using QuabeLor.Forms.ExportItems;
-using QuabeLor.Forms.MioForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Resources.Properties;
 using QuabeLor.SIGE3.Gestor.Actividades;
