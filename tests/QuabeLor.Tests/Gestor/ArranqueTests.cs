@@ -1,9 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Net;
-using QuabeLor.Data;
+using MySqlConnector;
 using QuabeLor.Security;
 using QuabeLor.SIGE3.Gestor;
 using QuabeLor.Sige3.Business;
@@ -51,6 +50,19 @@ namespace QuabeLor.Tests.Gestor
             }
         }
 
+        /// <summary>Runs one SQL statement with its values as parameters (@p0, @p1, ...) and returns the first column.</summary>
+        private static long Sql(string sql, params object[] valores)
+        {
+            using (var c = new MySqlConnection(Sige3AppBase.Database.ConnectionString))
+            using (var cmd = new MySqlCommand(sql, c))
+            {
+                for (int i = 0; i < valores.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, valores[i]);
+                c.Open();
+                return Convert.ToInt64(cmd.ExecuteScalar() ?? 0L);
+            }
+        }
+
         /// <summary>
         /// The terminal check: a computer with no posto of its name gets no posto (start-up then refuses it);
         /// once registered, the Gestor finds its posto.
@@ -58,19 +70,14 @@ namespace QuabeLor.Tests.Gestor
         [Fact]
         public void AnUnregisteredComputerHasNoPostoAndARegisteredOneHasItsOwn()
         {
-            IMioDatabase db = Sige3AppBase.Database.MioDatabase;
             string nome = Dns.GetHostName();
-            var registados = new List<object[]>();
-            IMioDataReader r = db.ExecuteReader("corPosto_SelectRowByNome", nome);
-            while (r.Read())
-                registados.Add(new object[] { r["PostoID"], r["Descricao"], r["IP"], r["Nome"], r["PC"], r["USR"], r["refArmazem"], 0 });
-            db.Close(r);
-            registados.ForEach(p => db.ExecuteNonQuery("corPosto_Delete", 0L, 0L, p[0]));
+            // this computer's own postos are set aside (deleted = 2) for the test and given back after it
+            Sql("UPDATE corPosto SET deleted = @p1 WHERE Nome = @p0 AND deleted = @p2", nome, 2, 0);
             try
             {
                 Assert.Null(new GestorInfo(null).Computer);
 
-                long id = Convert.ToInt64(db.ExecuteScalar("corPosto_Insert", "Teste", "127.0.0.1", nome, 0L, 0L, 0L, 0));
+                long id = Sql("INSERT INTO corPosto (Nome, Descricao, IP) VALUES (@p0, @p1, @p2); SELECT LAST_INSERT_ID()", nome, "Teste", "127.0.0.1");
                 try
                 {
                     var posto = new GestorInfo(null).Computer;
@@ -79,12 +86,12 @@ namespace QuabeLor.Tests.Gestor
                 }
                 finally
                 {
-                    db.ExecuteNonQuery("corPosto_Purge", id);
+                    Sql("DELETE FROM corPosto WHERE PostoID = @p0", id);
                 }
             }
             finally
             {
-                registados.ForEach(p => db.ExecuteNonQuery("corPosto_Update", p));
+                Sql("UPDATE corPosto SET deleted = @p1 WHERE Nome = @p0 AND deleted = @p2", nome, 0, 2);
             }
         }
 
@@ -94,20 +101,19 @@ namespace QuabeLor.Tests.Gestor
         [Fact]
         public void OnlyAPostoWithTheGestorRegisteredMayConnect()
         {
-            IMioDatabase db = Sige3AppBase.Database.MioDatabase;
-            long posto = Convert.ToInt64(db.ExecuteScalar("corPosto_Insert", "Teste", "127.0.0.1", "T" + Guid.NewGuid().ToString("N"), 0L, 0L, 0L, 0));
-            long app = Convert.ToInt64(db.ExecuteScalar("corAplicacao_Insert", "Teste", 0L, 1, 0L, 0));
+            long posto = Sql("INSERT INTO corPosto (Nome) VALUES (@p0); SELECT LAST_INSERT_ID()", "T" + Guid.NewGuid().ToString("N"));
+            long app = Sql("INSERT INTO corAplicacao (Nome, Tipo) VALUES (@p0, @p1); SELECT LAST_INSERT_ID()", "Teste", 1);
             try
             {
                 Assert.False(GestorInfo.IsAplicacaoDoPosto(posto, app));
-                long registo = Convert.ToInt64(db.ExecuteScalar("corPostoAplicacao_Insert", "", "", 0L, app, posto, 0L, 0));
+                Sql("INSERT INTO corPostoAplicacao (refAplicacao, refPosto) VALUES (@p0, @p1)", app, posto);
                 Assert.True(GestorInfo.IsAplicacaoDoPosto(posto, app));
-                db.ExecuteNonQuery("corPostoAplicacao_Purge", registo);
             }
             finally
             {
-                db.ExecuteNonQuery("corAplicacao_Purge", app);
-                db.ExecuteNonQuery("corPosto_Purge", posto);
+                Sql("DELETE FROM corPostoAplicacao WHERE refPosto = @p0", posto);
+                Sql("DELETE FROM corAplicacao WHERE AplicacaoID = @p0", app);
+                Sql("DELETE FROM corPosto WHERE PostoID = @p0", posto);
             }
         }
 
