@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using QuabeLor.Applications;
-using QuabeLor.Security;
 using QuabeLor.Strings;
 using QuabeLor.Types.Enums;
 using SecurityNS;
@@ -35,29 +35,29 @@ namespace QuabeLor.SIGE3.Gestor
             { "Utilizadores", "@CarregamentosAutomaticos", "Financeiro.CarregamentoAutomatico", "~Utilizadores.MoneySessions.lvMoneySessions.ShowAll" },
             { "Utilizadores", "@Regularizacao_Credito", null, "~Utilizadores.Regularizacoes.frmRegularizacaoCredito.Run" },
             { "Utilizadores", "@ProdutosFacturar", "ComprasVendasCarregamentos.Avencas", "~Utilizadores.Avencas.lvAvencas.ShowAll" },
-            { "Utilizadores", "Retirar Avencas", null, "~Utilizadores.Avencas.frmRetirarAvencas.Run" },
+            { "Utilizadores", "@RetirarAvencas", null, "~Utilizadores.Avencas.frmRetirarAvencas.Run" },
             { "Utilizadores", "Avenca Periodicidades", "Financeiro.Configuracao.PeriodicidadeAvencas", "~Utilizadores.Avencas.Periodicidade.lvAvencaPeriodicidades.ShowAll" },
             { "Utilizadores", "Avenca Periodicidade Periodo", "Financeiro.Configuracao.AvencaPeriodicidadePeriodo", "~Utilizadores.Avencas.Periodicidade.Periodos.lvAvencaPeriodicidadePeriodo.ShowAll" },
             { "Utilizadores", "Utilizador Requerimentos", null, "~Utilizadores.Escaloes.Requerimentos.frmUtilizadorRequerimentos.Run" },
-            { "Utilizadores", "@ListaDePontos", "Utilizadores.PontosUtilizadores", "~Pontos.Utilizadores.lvPontosUtilizador.ShowAll" },
-            { "Utilizadores", "@GuardarFicheiroPins", null, "~Utilizadores.Tools.frmAtrubuicaoPin.Run" },
+            { "Utilizadores", "Pontos Utilizador", "Utilizadores.PontosUtilizadores", "~Pontos.Utilizadores.lvPontosUtilizador.ShowAll" },
+            { "Utilizadores", "Atrubuicao Pin", null, "~Utilizadores.Tools.frmAtrubuicaoPin.Run" },
             { "Utilizadores", "Criar Acompanhantes", null, "~Utilizadores.Tools.frmCriarAcompanhantes.Run" },
             { "Utilizadores", "Utilizador Multi Perfil Ferias", null, "~Utilizadores.Tools.frmUtilizadorMultiPerfilFerias.Run" },
             { "Utilizadores", "Utilizador Multi Turmas", null, "~Utilizadores.Tools.AlterarTurmas.frmUtilizadorMultiTurmas.Run" },
             { "Utilizadores", "Converter To Cliente", null, "~Utilizadores.Tools.UsersToClients.frmConverterToCliente.Run" },
-            { "Utilizadores", "Transformacao Escalao", null, "~Utilizadores.Tools.frmTransformacaoEscalao.Run" },
+            { "Utilizadores", "@TransformacaoEscalao", null, "~Utilizadores.Tools.frmTransformacaoEscalao.Run" },
             { "Utilizadores", "@RetornoSaldo", null, "~Utilizadores.Tools.frmRetornoContasSubsidiadasWizard.Run" },
             { "Utilizadores", "@MigracaoAnoLectivo", null, "~Utilizadores.Migracoes.frmMigracaoAnoLectivo.Run" },
             { "Utilizadores", "Migracao Artigos Apoio", null, "~Utilizadores.Migracoes.frmMigracaoArtigosApoio.Run" },
             { "Utilizadores", "Migracao Avencas", null, "~Utilizadores.Migracoes.frmMigracaoAvencas.Run" },
-            { "Utilizadores", "Manutencao Dados Pessoais", null, "~Utilizadores.Migracoes.frmManutencaoDadosPessoais.Run" },
+            { "Utilizadores", "@ManutencaoDadosPessoais", null, "~Utilizadores.Migracoes.frmManutencaoDadosPessoais.Run" },
             { "Utilizadores", "Adultos Autorizados", null, "~Adultos.lvAdultosAutorizados.ShowAll" },
             { "Utilizadores", "Saida Acompanhada", "Acessos.Acompanhantes", "~Adultos.Ferramentas.lvSaidaAcompanhada.ShowAll" },
             { "Utilizadores", "Parentescos", "Utilizadores.ParentescoUtilizadores", "~Parentescos.lvParentescos.ShowAll" },
             { "Utilizadores", "@DescontoIrmaos", "Utilizadores.DescontoIrmaos", "~Parentescos.lvDescontoIrmaos.ShowAll" },
             { "Utilizadores", "@UtilizadoresEscaloes", "Utilizadores.EscalaoUtilizadores", "~Escalões.lvEscalao.ShowAll" },
-            { "Utilizadores", "@MultiEscalao", null, "~Escalões.EscaloesAlternativos.frmMultiEscalaoAlternativo.Run" },
-            { "Cartões", "@EstadoDosCartoes", null, "~Cartoes.frmGestaoCartoes.Run" },
+            { "Utilizadores", "@MultiEscalaoAlternativo", null, "~Escalões.EscaloesAlternativos.frmMultiEscalaoAlternativo.Run" },
+            { "Cartões", "@GestaoDeCartoes", null, "~Cartoes.frmGestaoCartoes.Run" },
             { "Cartões", "@CartoesPedidos", null, "~Cartoes.PedidoCartoes.lvPedidoCartoes.ShowAll" },
             { "Cartões", "Pedido Cartoes Historico", "Utilizadores.Cartoes.PedidoCartoesHistoricoLista", "~Cartoes.PedidoCartoes.Historico.lvPedidoCartoesHistorico.ShowAll" },
             { "Escola", "Ultimo Tempos", null, "~frmUltimoTempos.Run" },
@@ -78,14 +78,14 @@ namespace QuabeLor.SIGE3.Gestor
             { "Escola", "Ocorrencia - Select User", "Utilizadores.RegistoOcorrencias.Ocorrencias.OcorrenciaLista", "~Ocorrencias.lvOcorrencia.ShowSelectUser" },
             { "Escola", "Ocorrencia", "Utilizadores.RegistoOcorrencias.Ocorrencias.OcorrenciaLista", "~Ocorrencias.ivOcorrencia.Run" },
             { "Escola", "@TiposDePena", "Utilizadores.RegistoOcorrencias.Ocorrencias.OcorrenciaTiposDePena", "~Ocorrencias.lvOcorrenciaTipoPena.ShowAll" },
-            { "Escola", "@EntradasSemCartao", null, "~Ocorrencias.frmEntradaSemCartao.Run" },
+            { "Escola", "@RegistoDeEntradaSemCartao", null, "~Ocorrencias.frmEntradaSemCartao.Run" },
             { "Escola", "Pre Inscritos", null, "~PreInscricoes2.frmPreInscritos.Run" },
             { "Escola", "@PreInscritos", "Utilizadores.PreInscricoes.PreInscritos", "~PreInscricoes2.lvFichaPreInscricao.ShowAll" },
             { "Escola", "PIRegras", null, "~PreInscricoes.Configuracoes.frmPIRegras.Run" },
             { "Escola", "PISeries", null, "~PreInscricoes.Configuracoes.frmPISeries.Run" },
             { "Escola", "PIVagass", null, "~PreInscricoes.Configuracoes.frmPIVagass.Run" },
-            { "Acessos", "Utilizadores Dentro", null, "~Acessos.frmUtilizadoresDentro.Run" },
-            { "Acessos", "Entrada Utilizadores", null, "~Acessos.frmEntradaUtilizadores.Run" },
+            { "Acessos", "@UtilizadoresDentro", null, "~Acessos.frmUtilizadoresDentro.Run" },
+            { "Acessos", "@Registos_Acessos_Utilizadores", null, "~Acessos.frmEntradaUtilizadores.Run" },
             { "Acessos", "@Parque_de_estacionamento", null, "~Acessos.frmAcessoParque.Run" },
             { "Acessos", "Acesso Regra", "Acessos.AcessoRegras", "~Acessos.Regras.lvAcessoRegra.ShowAll" },
             { "Acessos", "Acesso Regra Time Profiles", "Acessos.AcessosHorarios", "~Acessos.Times.lvAcessoRegraTimeProfiles.ShowAll" },
@@ -105,7 +105,7 @@ namespace QuabeLor.SIGE3.Gestor
             { "Acessos", "BPerfil Acesso", null, "~Biometria.PerfilAcessos.lvBPerfilAcesso.ShowAll" },
             { "Acessos", "BPerfil Feriado", null, "~Biometria.PerfilFeriados.lvBPerfilFeriado.ShowAll" },
             { "Acessos", "BPerfil Horario", null, "~Biometria.PerfilHorarios.lvBPerfilHorario.ShowAll" },
-            { "Acessos", "@Zonas", "Sistema.Rede.Chuveiros.ChuveirosZonas", "~Chuveiros.lvChuveiroZona.ShowAll" },
+            { "Acessos", "Chuveiro Zona", "Sistema.Rede.Chuveiros.ChuveirosZonas", "~Chuveiros.lvChuveiroZona.ShowAll" },
             { "Acessos", "@Programas", "Sistema.Rede.Chuveiros.ChuveirosProgramas", "~Chuveiros.lvChuveiroPrograma.ShowAll" },
             { "Acessos", "Chuveiro Controlador", "Sistema.Rede.Chuveiros.ChuveirosZonas", "~Chuveiros.lvChuveiroControlador.ShowAll" },
             { "Acessos", "@Motivos", "Acessos.Motivos", "~Motivos.lvMotivo.ShowAll" },
@@ -129,7 +129,7 @@ namespace QuabeLor.SIGE3.Gestor
             { "Produtos", "@AutoConsumo", "ComprasVendasCarregamentos.Produtos.EntradaProdutosAutoConsumo", "~Produtos.EntradaDeProdutos.ivAutoConsumo.New" },
             { "Produtos", "@FacturaManual", "ComprasVendasCarregamentos.Produtos.EntradaProdutosEntrada", "~Produtos.EntradaDeProdutos.ivFacturaManual.New" },
             { "Produtos", "Nota Credito Produto", null, "~Produtos.frmNotaCreditoProduto.Run" },
-            { "Produtos", "@Produtos", null, "~Produtos.Levantamentos.frmLevantamentoProdutos.Run" },
+            { "Produtos", "@LevantamentoProdutos", null, "~Produtos.Levantamentos.frmLevantamentoProdutos.Run" },
             { "Produtos", "Tabela Precos", "ComprasVendasCarregamentos.Produtos.TabelaPrecos", "~Produtos.lvTabelaPrecos.ShowAll" },
             { "Produtos", "Sector IRS", "Financeiro.Configuracao.IRSProdutos", "~Produtos.IRS.lvSectorIRS.ShowAll" },
             { "Produtos", "@RetencaoFonte", null, "~Produtos.Retencoes.lvRetencaoFonte.ShowAll" },
@@ -144,23 +144,23 @@ namespace QuabeLor.SIGE3.Gestor
             { "Produtos", "Agenda Assistente New", null, "~Encomendas.Schedule.WizardAgendaEscalao.frmAgendaAssistenteNew.Run" },
             { "Produtos", "@AgendamentoCaucoes", null, "~Distritos.lvProdutoCaucao.ShowAll" },
             { "Refeições", "Refeicao Agenda", "ComprasVendasCarregamentos.Refeicoes.RefeicoesAgenda", "~Refeicoes.Agenda.lvRefeicaoAgenda.ShowAll" },
-            { "Refeições", "@RefeicoesAgendaRefeitorios", "ComprasVendasCarregamentos.Refeicoes.RefeicoesAgenda", "~Refeicoes.Agenda.Refeitorios.lvRefeicaoAgendaRefeitorio.ShowAll" },
-            { "Refeições", "@RefeicoesAgendaExcecoes", null, "~Refeicoes.Agenda.Restricoes.lvRefeicaoAgendaExcepcao.ShowAll" },
+            { "Refeições", "Refeicao Agenda Refeitorio", "ComprasVendasCarregamentos.Refeicoes.RefeicoesAgenda", "~Refeicoes.Agenda.Refeitorios.lvRefeicaoAgendaRefeitorio.ShowAll" },
+            { "Refeições", "Refeicao Agenda Excepcao", null, "~Refeicoes.Agenda.Restricoes.lvRefeicaoAgendaExcepcao.ShowAll" },
             { "Refeições", "@AnularRefeicoes", "ComprasVendasCarregamentos.Refeicoes.AnularRefeicoes", "~Refeicoes.Agenda.AnulacaoRefeicao.lvAgendaAnularRefeicoes.ShowAll" },
-            { "Refeições", "Agenda Anular Refeicoes", null, "~Refeicoes.Agenda.AnulacaoRefeicao.frmAgendaAnularRefeicoes.Run" },
+            { "Refeições", "@AgendaAnularRefeicoes", null, "~Refeicoes.Agenda.AnulacaoRefeicao.frmAgendaAnularRefeicoes.Run" },
             { "Refeições", "@MultiEscalaoAgendamento", "ComprasVendasCarregamentos.DocumentosInternos", "~Refeicoes.AgendamentoRefeicao.frmMultiEscalaoAgendamento.Run" },
-            { "Refeições", "@EscolhaEscalao", null, "~Refeicoes.RegistoRefeicoes.FrmRegistoReceicoesConsumidas.Run" },
-            { "Refeições", "@CancelamentoRefeicoesSerie", null, "~Refeicoes.CancelamentoRefeicao.frmCancelamentoRefeicao.Run" },
+            { "Refeições", "@RegistarRefeicoesConsumidas", null, "~Refeicoes.RegistoRefeicoes.FrmRegistoReceicoesConsumidas.Run" },
+            { "Refeições", "@CancelamentoRefeicao", null, "~Refeicoes.CancelamentoRefeicao.frmCancelamentoRefeicao.Run" },
             { "Refeições", "Ementas", "ComprasVendasCarregamentos.Refeicoes.RefeicaoEmentas", "~Refeicoes.Ementas.lvEmentas.ShowAll" },
-            { "Refeições", "Add Menu Datas", null, "~Menus.frmAddMenuDatas.Run" },
+            { "Refeições", "@CopiarAgenda", null, "~Menus.frmAddMenuDatas.Run" },
             { "Refeições", "Processamento Penalizacao", null, "~Refeicoes.Penalizacao.frmProcessamentoPenalizacao.Run" },
             { "Refeições", "Agenda Turno", null, "~Agenda.Turnos.lvAgendaTurno.ShowAll" },
-            { "Financeiro", "@PlanosDeConta", "Financeiro.Contas.PlanoContas", "~Planos.lvPlano.ShowAll" },
+            { "Financeiro", "Plano", "Financeiro.Contas.PlanoContas", "~Planos.lvPlano.ShowAll" },
             { "Financeiro", "Tabela Codigo", null, "~Planos.frmTabelaCodigo.Run" },
             { "Financeiro", "@ContaDinamica", "Financeiro.Contas.ContasDinamicas", "~Planos.lvContaDinamica.ShowAll" },
             { "Financeiro", "Docs Abertos", null, "~CarregamentosMB.Clientes.frmDocsAbertos.Run" },
             { "Financeiro", "@TiposDocumentos", "Financeiro.Configuracao.Series", "~Documentos.Tipos.lvTipoDocumentos.ShowAll" },
-            { "Financeiro", "Configuracao Serie", null, "~Documentos.Series.frmConfiguracaoSerie.ShowAll" },
+            { "Financeiro", "@Series", null, "~Documentos.Series.frmConfiguracaoSerie.ShowAll" },
             { "Financeiro", "@DocumentoTicket", "ComprasVendasCarregamentos.Documentos.DocumentoTicket", "~Documentos.Tickets.lvDocumentoTicket.ShowAll" },
             { "Financeiro", "@ImagemFooterDocumento", null, "~Documentos.ivDocumentoImagem.Run" },
             { "Financeiro", "@ListagensZ", "ComprasVendasCarregamentos.Documentos.ListagemZ", "~Documentos.lvListagemZ.ShowAll" },
@@ -177,13 +177,13 @@ namespace QuabeLor.SIGE3.Gestor
             { "Financeiro", "Centro Custo Utilizador - By Turma Ciclo", null, "~CentroCustos.lvCentroCustoUtilizador.ShowByTurmaCiclo" },
             { "Financeiro", "Centro Custo Utilizador - By Ano", null, "~CentroCustos.lvCentroCustoUtilizador.ShowByAno" },
             { "Financeiro", "Centro Custo Utilizador - By Grupo", null, "~CentroCustos.lvCentroCustoUtilizador.ShowByGrupo" },
-            { "Financeiro", "@ListaUtilizadoresSemCentroCustoConfigurado", null, "~CentroCustos.Processamentos.frmCentroCustoProcessamento.Run" },
+            { "Financeiro", "@ProcessamentoParaCentroCusto", null, "~CentroCustos.Processamentos.frmCentroCustoProcessamento.Run" },
             { "Financeiro", "@EventosMBWay", null, "~Eventos.lvMBWay.ShowAll" },
-            { "Mensagens", "Lista Mensagens", null, "QuabeLor.SIGE3.Mensagens.Interface.frmListaMensagens.Run" },
-            { "Mensagens", "Lista Mensagens Enviadas", null, "QuabeLor.SIGE3.Mensagens.Interface.Enviadas.frmListaMensagensEnviadas.Run" },
-            { "Mensagens", "Mensagem Permissao Aluno", null, "QuabeLor.SIGE3.Mensagens.frmMensagemPermissaoAluno.Run" },
-            { "Mensagens", "Mensagem Permissao Encarregado", null, "QuabeLor.SIGE3.Mensagens.frmMensagemPermissaoEncarregado.Run" },
-            { "Relatórios", "Reports", null, "QuabeLor.SIGE3.Reports.FormFilter.frmReports.Run" },
+            { "Mensagens", "@ListaMensagens", null, "QuabeLor.SIGE3.Mensagens.Interface.frmListaMensagens.Run" },
+            { "Mensagens", "@ListaMensagensEnviadas", null, "QuabeLor.SIGE3.Mensagens.Interface.Enviadas.frmListaMensagensEnviadas.Run" },
+            { "Mensagens", "@PermissaoParaEnvioMensagemAlunos", null, "QuabeLor.SIGE3.Mensagens.frmMensagemPermissaoAluno.Run" },
+            { "Mensagens", "@PermissaoParaEnvioMensagemEncarregados", null, "QuabeLor.SIGE3.Mensagens.frmMensagemPermissaoEncarregado.Run" },
+            { "Relatórios", "@Relatorios", null, "QuabeLor.SIGE3.Reports.FormFilter.frmReports.Run" },
             { "Relatórios", "Grupo Relatorios", null, "QuabeLor.SIGE3.Reports.RelatorioBase.GruposRelatorios.frmGrupoRelatorios.Run" },
             { "Relatórios", "Assinaturas", "Relatorios.RelatorioAssinaturas", "QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas.lvAssinaturas.ShowAll" },
             { "Relatórios", "Assinatura Relatorio", "Relatorios.RelatorioAssinaturas", "QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas.lvAssinaturaRelatorio.ShowAll" },
@@ -197,22 +197,22 @@ namespace QuabeLor.SIGE3.Gestor
             { "Importações", "THOR", null, "QuabeLor.Partners.THOR.THOR.ShowImport" },
             { "Importações", "@Importacao_JPM", null, "QuabeLor.Partners.DCS.frmImportJPM.Run" },
             { "Importações", "@Importacao_da_escola_digital_", null, "QuabeLor.Partners.EscolaDigital.frmImportEscolaDigital.Run" },
-            { "Importações", "Importar Saldos", null, "QuabeLor.Partners.EscolaDigital.frmImportarSaldos.Run" },
-            { "Importações", "@Importacao_de_dados_de_utilizadores", null, "QuabeLor.Partners.Generico.frmImportGenerico.Run" },
+            { "Importações", "@Importar_saldos", null, "QuabeLor.Partners.EscolaDigital.frmImportarSaldos.Run" },
+            { "Importações", "Import Generico", null, "QuabeLor.Partners.Generico.frmImportGenerico.Run" },
             { "Importações", "Import Acompanhantes", null, "QuabeLor.Partners.ImportAcompanhantes.frmImportAcompanhantes.Run" },
-            { "Importações", "@GuardarFicheiroErros", null, "QuabeLor.Partners.Truncatura.frmImportWinga.Run" },
-            { "Importações", "@PastaBaseDadosTruncatura", null, "QuabeLor.Partners.Truncatura.frmImportWingaNotasFaltas.Run" },
-            { "Importações", "@Importar_tordelio", null, "QuabeLor.Partners.tordelio.frmImportTordeLio.Run" },
-            { "Importações", "Import Serials", null, "QuabeLor.Partners.frmImportSerials.Run" },
+            { "Importações", "Import Winga", null, "QuabeLor.Partners.Truncatura.frmImportWinga.Run" },
+            { "Importações", "@Importacao", null, "QuabeLor.Partners.Truncatura.frmImportWingaNotasFaltas.Run" },
+            { "Importações", "@Importacao_tordelio", null, "QuabeLor.Partners.tordelio.frmImportTordeLio.Run" },
+            { "Importações", "@Importar_numeros_de_serie", null, "QuabeLor.Partners.frmImportSerials.Run" },
             { "Importações", "Importar Ementas", null, "QuabeLor.Partners.ImportacaoEmentas.frmImportarEmentas.Run" },
             { "Importações", "Import Ementa XML", null, "QuabeLor.Partners.XMLs.frmImportEmentaXML.Run" },
             { "Exportações", "Export Primavera", null, "QuabeLor.Partners.EscolaDigital.frmExportPrimavera.Run" },
             { "Exportações", "Processamento Export", "ImportacoesExportacoes.RALBEVAN", "QuabeLor.Partners.Exports.lvProcessamentoExport.Show" },
             { "Exportações", "Exportacao F3M", null, "QuabeLor.Partners.F3M.frmExportacaoF3M.Run" },
-            { "Exportações", "Export Torde Lio", null, "QuabeLor.Partners.tordelio.frmExportTordeLio.Run" },
-            { "Exportações", "@ExportarFicheiro", null, "QuabeLor.Partners.Inventarios.frmExportarInventarios.Run" },
-            { "Exportações", "@ExportacaoUtilizadores", null, "QuabeLor.Partners.Generico.frmExportGenerico.Run" },
-            { "Exportações", "Export Tempo Real", null, "QuabeLor.Partners.TempoReal2000.frmExportTempoReal.Run" },
+            { "Exportações", "@Exportacao_tordelio", null, "QuabeLor.Partners.tordelio.frmExportTordeLio.Run" },
+            { "Exportações", "@FicheiroInventario", null, "QuabeLor.Partners.Inventarios.frmExportarInventarios.Run" },
+            { "Exportações", "Export Generico", null, "QuabeLor.Partners.Generico.frmExportGenerico.Run" },
+            { "Exportações", "@Exportar_acessos_tempoReal2000", null, "QuabeLor.Partners.TempoReal2000.frmExportTempoReal.Run" },
             { "Exportações", "TR2000Perfis", "ImportacoesExportacoes.ExportacaoPerfisPA", "QuabeLor.Partners.TempoReal2000.Perfis.lvTR2000Perfis.ShowAll" },
             { "Exportações", "Auto Export Wpe", null, "QuabeLor.Partners.WPE.AutoExportWpe.Run" },
             { "Exportações", "Exportacao WPE", null, "QuabeLor.Partners.WPE.frmExportacaoWPE.Run" },
@@ -222,8 +222,8 @@ namespace QuabeLor.SIGE3.Gestor
             { "Autocarros", "@Paragens", "Sistema.Autocarros.BusZonasParagens", "QuabeLor.Autocarros.Paragems.lvBusParagens.ShowAll" },
             { "Autocarros", "@Periodos", "Sistema.Autocarros.BusPeriodos", "QuabeLor.Autocarros.Periodos.lvBusPeriodos.ShowAll" },
             { "Autocarros", "Bus Voltas", "Sistema.Autocarros.BusPercursos", "QuabeLor.Autocarros.Voltas.lvBusVoltas.ShowAll" },
-            { "Autocarros", "@Zonas", "Sistema.Autocarros.BusZonas", "QuabeLor.Autocarros.Zonas.lvBusZonas.ShowAll" },
-            { "Autocarros", "@Grupos_Zonas", "Sistema.Autocarros.BusGruposZonas", "QuabeLor.Autocarros.Zonas.lvBusZonaGrupos.ShowAll" },
+            { "Autocarros", "Bus Zonas", "Sistema.Autocarros.BusZonas", "QuabeLor.Autocarros.Zonas.lvBusZonas.ShowAll" },
+            { "Autocarros", "Bus Zona Grupos", "Sistema.Autocarros.BusGruposZonas", "QuabeLor.Autocarros.Zonas.lvBusZonaGrupos.ShowAll" },
             { "Sistema", "@Idiomas", "Sistema.ConfiguracaoSistema.OpcoesRegIdioma", "~Config.Operadores.Language.lvLanguages.ShowAll" },
             { "Sistema", "@PerfisSeguranca", "Sistema.Profiles", "Quabelor.SIGE3.Gestor.lvProfile.ShowAll" },
             { "Sistema", "@ListaAcoes", "ActionTree", "Quabelor.SIGE3.Gestor.tvAction.ShowAll" },
@@ -231,7 +231,7 @@ namespace QuabeLor.SIGE3.Gestor
             { "Sistema", "Licenca", "Sistema.ConfiguracaoSistema.LicencaSIGE", "~Config.Licencas.lvLicenca.Show" },
             { "Sistema", "Licenca Hardware", "Sistema.ConfiguracaoSistema.LicencaHardware", "~Config.Licencas.lvLicencaHardware.Show" },
             { "Sistema", "Param Config", null, "~Config.Params.frmParamConfig.Run" },
-            { "Sistema", "Escola", null, "~Config.Dados_Escola.frmEscola.Update" },
+            { "Sistema", "@DadosEscola", null, "~Config.Dados_Escola.frmEscola.Update" },
             { "Sistema", "@Estabelecimento", "Sistema.ConfiguracaoSistema.Estabelecimento", "~Config.Entidades.lvEstablecimento.ShowAll" },
             { "Sistema", "Entidade", null, "~Entidades.lvEntidade.ShowAll" },
             { "Sistema", "Sector Equitrac", null, "~Entidades.lvSectorEquitrac.ShowAll" },
@@ -270,15 +270,24 @@ namespace QuabeLor.SIGE3.Gestor
             }
         }
 
+        /// <summary>
+        /// O texto do item; de uma chave de MioResources ainda sem texto próprio (o valor é a chave), a chave com
+        /// as palavras separadas ("MigracaoAnoLectivo", "Importar_saldos" dão "Migracao Ano Lectivo", "Importar saldos").
+        /// </summary>
         public static string GetTexto(string texto)
         {
             if (!texto.StartsWith("@"))
                 return texto;
-            return MioResources.ResourceManager.GetString(texto.Substring(1), MioResources.Culture) ?? texto.Substring(1);
+            string chave = texto.Substring(1);
+            string valor = MioResources.ResourceManager.GetString(chave, MioResources.Culture);
+            if (!string.IsNullOrEmpty(valor) && valor != chave)
+                return valor;
+            return Regex.Replace(chave, "(?<=[a-z])(?=[A-Z])", " ").Replace('_', ' ').Trim();
         }
 
         /// <summary>
-        /// O ActionName da acção no caminho dado da árvore Securities (ex.: "Sistema.ConfiguracaoSistema.Concelho").
+        /// O ActionName da acção no caminho dado da árvore Securities (ex.: "Sistema.ConfiguracaoSistema.Concelho"):
+        /// o nome da propriedade, como a árvore os dá.
         /// </summary>
         public static string GetActionName(string caminho)
         {
@@ -291,7 +300,7 @@ namespace QuabeLor.SIGE3.Gestor
             PropertyInfo p = t == null ? null : t.GetProperty(partes[partes.Length - 1], BindingFlags.Public | BindingFlags.Static);
             if (p == null)
                 throw new ArgumentException("Acção inexistente: " + caminho);
-            return ((IProfileAction)p.GetValue(null, null)).ActionName;
+            return p.Name;
         }
 
         /// <summary>

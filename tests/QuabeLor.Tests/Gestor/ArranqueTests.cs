@@ -3,28 +3,14 @@ using System.Configuration;
 using System.IO;
 using System.Net;
 using MySqlConnector;
-using QuabeLor.Security;
 using QuabeLor.SIGE3.Gestor;
 using QuabeLor.Sige3.Business;
-using SecurityNS;
 using Xunit;
 
 namespace QuabeLor.Tests.Gestor
 {
     public class ArranqueTests
     {
-        class Acao : IProfileAction
-        {
-            public string ActionName { get; set; }
-            public string DisplayName { get { return ActionName; } }
-            public string Description { get { return ActionName; } }
-            public IAction Action { get { return null; } }
-            public bool NoError { get { return true; } }
-            public string ErrorMsg() { return ""; }
-            public bool CanUpdate() { return true; }
-            public bool CanDelete() { return true; }
-        }
-
         /// <summary>
         /// The .config the Gestor writes when its exe has none: read back, it points at the database and the SIGE
         /// server on this machine.
@@ -123,20 +109,13 @@ namespace QuabeLor.Tests.Gestor
         [Fact]
         public void EveryMenuItemStandsUnderAnActionOfTheSecurityTree()
         {
-            Securities.CreateAction = nome => new Acao { ActionName = nome };
-            try
+            for (int i = 0; i < MenuGestor.Itens.GetLength(0); i++)
             {
-                for (int i = 0; i < MenuGestor.Itens.GetLength(0); i++)
-                {
-                    string caminho = MenuGestor.Itens[i, 2];
-                    if (caminho != null)
-                        Assert.Equal(caminho.Substring(caminho.LastIndexOf('.') + 1), MenuGestor.GetActionName(caminho));
-                }
+                string caminho = MenuGestor.Itens[i, 2];
+                if (caminho != null)
+                    Assert.Equal(caminho.Substring(caminho.LastIndexOf('.') + 1), MenuGestor.GetActionName(caminho));
             }
-            finally
-            {
-                Securities.CreateAction = null;
-            }
+            Assert.Throws<ArgumentException>(() => MenuGestor.GetActionName("Sistema.NaoExiste"));
         }
     }
 }
