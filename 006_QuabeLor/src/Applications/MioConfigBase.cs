@@ -248,8 +248,9 @@ namespace QuabeLor.Applications
             if (_app is IMioAppForms && MioApplicationBase.Instance.SplashForm != null)
                 MioApplicationBase.RaiseProgress("A carregar as configurações ...");
 
-            // The .config path is the full executable path with ".Config" appended.
-            string fileconfig = MioApplicationBase.Info.GetExeCompletePath() + ".Config";
+            // The .config path is the full executable path with ".config" appended, the file the build writes and
+            // ConfigurationManager reads.
+            string fileconfig = MioApplicationBase.Info.GetExeCompletePath() + ".config";
 
             // primeira utilização ou ficheiro não existe.
             if (!File.Exists(fileconfig))
