@@ -1,12 +1,13 @@
 using System.IO;
 using QuabeLor.Applications;
+using QuabeLor.Business;
 
 namespace QuabeLor.SIGE3.Gestor
 {
     /// <summary>
-    /// A configuração do Gestor: lê as chaves do .config do exe.
+    /// A configuração do Gestor: a das aplicações SIGE (os parâmetros), que lê também as chaves do .config do exe.
     /// </summary>
-    public class GestorConfig : MioConfigBase
+    public class GestorConfig : Sige3Config
     {
         public GestorConfig(MioApplicationBase app) : base(app)
         {
