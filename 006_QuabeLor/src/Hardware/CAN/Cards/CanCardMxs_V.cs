@@ -1,15 +1,9 @@
 using System;
-using QuabeLor.Hardware.Logic;
 using QuabeLor.Hardware.CAN.Networks;
-using QuabeLor.Types.Forms;
-using QuabeLor.Types.Base.Events;
 using QuabeLor.Hardware.CAN.Cards.Results;
-using QuabeLor.Hardware.CAN.GenericCommands;
-using QuabeLor.Types.Base;
 using QuabeLor.Types;
 using QuabeLor.Types.Enums;
 using QuabeLorLeitorCC;
-using QuabeLor.Hardware.CAN.GenericCommands.MXSIN;
 using QuabeLor.Applications.Infos;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Net.Frames;
