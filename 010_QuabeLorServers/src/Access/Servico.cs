@@ -30,7 +30,7 @@ using QuabeLor.Business.Acessos.Acompanhados;
 using QuabeLor.Business.ChamadaAcompanhantes;
 using QuabeLor.Business.EstadosElevador;
 using QuabeLor.Business.MxReaders;
-using QuabeLor.Net.TCPServer2;
+using static QuabeLor.Net.TCPServer2;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Sige3.Business.DatabaseSync;
 using QuabeLor.Sige3.Server;

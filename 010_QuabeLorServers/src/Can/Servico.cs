@@ -9,7 +9,7 @@ using QuabeLor.Hardware.CAN;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Business.Applications;
 using Refeitório.SigeServer;
-using QuabeLor.Net.TCPServer2;
+using static QuabeLor.Net.TCPServer2;
 using QuabeLor.Sige3.Data.Postos;
 using QuabeLor.Sige3.Business.Postos;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
