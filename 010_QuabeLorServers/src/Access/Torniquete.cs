@@ -50,11 +50,11 @@ namespace QuabeLor.Servers.Access
             if (msg == null || string.IsNullOrEmpty(msg.Serial))
             {
                 _parent.Parent.RaiseInvalid(_terminal);
-                return EthernetResponceTypes.Invalid;
+                return EthernetResponceTypes.Nega;
             }
             AccessResults res = _parent.Parent.Raise(msg, _terminal);
-            if (res != null && res.Permit) return EthernetResponceTypes.Ok;
-            return EthernetResponceTypes.Invalid;
+            if (res != null && res.Permit) return EthernetResponceTypes.Permite;
+            return EthernetResponceTypes.Nega;
         }
 
         CanAccessRequestResult hard_OnAccessMXSReq(mXSRabbitAccess sender, CanAccessRequest msg)

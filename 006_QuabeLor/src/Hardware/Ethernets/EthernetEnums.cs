@@ -29,7 +29,8 @@ namespace QuabeLor.Hardware.Ethernets
     {
         Permite = 0,
         Nega = 1,
-        TramaPropria = 2
+        TramaPropria = 2,
+        Ok = Permite, Invalid = Nega
     }
 }
 
