@@ -13,7 +13,7 @@ namespace QuabeLor.Business
         private bool _UsaSistemaManual;
         private bool _MBGeraReferenciaFactura;
         private string _Entidade = "";
-        private string _IdentificacaoInstituicaoOrigem = "";
+        private int _IdentificacaoInstituicaoOrigem;
 
         [ParameterDescription("Usar o sistema multibanco")]
         public bool UsaSistemaMultibanco { get { return _UsaSistemaMultibanco; } set { _UsaSistemaMultibanco = value; } }
@@ -28,6 +28,6 @@ namespace QuabeLor.Business
         public string Entidade { get { return _Entidade; } set { _Entidade = value ?? ""; } }
 
         [ParameterDescription("Identificação da instituição de origem")]
-        public string IdentificacaoInstituicaoOrigem { get { return _IdentificacaoInstituicaoOrigem; } set { _IdentificacaoInstituicaoOrigem = value ?? ""; } }
+        public int IdentificacaoInstituicaoOrigem { get { return _IdentificacaoInstituicaoOrigem; } set { _IdentificacaoInstituicaoOrigem = value; } }
     }
 }
