@@ -22,6 +22,7 @@ namespace QuabeLor.Tests.Forms
         [Fact]
         public void ABoundCTextBoxEditReachesTheObject()
         {
+            QuabeLor.Tests.Data.TestApp.Start();
             var p = new Pessoa { Nome = "Ana" };
             using (var f = new Form())
             {
@@ -39,6 +40,7 @@ namespace QuabeLor.Tests.Forms
         [Fact]
         public void ACComboBoxBoundToAListSelectsTheObjectsValueAndWritesTheChoiceBack()
         {
+            QuabeLor.Tests.Data.TestApp.Start();
             var p = new Pessoa { refEscola = 2 };
             var escolas = new List<Escola> { new Escola { ID = 1, DisplayName = "Norte" }, new Escola { ID = 2, DisplayName = "Sul" } };
             using (var f = new Form())
