@@ -23,8 +23,6 @@ using QuabeLor.Business.Config.RedeSIGE;
 using QuabeLor.Hardware;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Business.Config.TaloesRefeicao;
-using QuabeLor.Bio.Terminals.Results;
-using QuabeLor.Bio.Response;
 using QuabeLor.Business.ServerSIGE;
 using QuabeLor.Business.Acessos.Acompanhados;
 using QuabeLor.Business.ChamadaAcompanhantes;
@@ -32,26 +30,13 @@ using QuabeLor.Business.EstadosElevador;
 using QuabeLor.Business.MxReaders;
 using static QuabeLor.Net.TCPServer2;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Sige3.Business.DatabaseSync;
-using QuabeLor.Sige3.Server;
-using QuabeLor.Bio.Events.EventArgs;
-using AlneTor.AlneTorConfig;
-using QuabeLor.Java.Hikvision.Ip;
-using QuabeLor.Cams;
 using System.Linq;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.RelogioPonto;
-using QuabeLor.Bio;
 using QuabeLor.Business.Pessoas;
-using QuabeLor.Bio.Message;
-using BusinessLayer.Pessoal.Validations;
-using BusinessLayer.GestaoTalcoes.Results;
-using BusinessLayer.GestaoTalcoes;
 using QuabeLor.Business.ControloTalao;
 using QuabeLor.Hardware.MXS;
 using QuabeLor.Business.Alarme;
-using BusinessLayer.Alarmes;
-using QuabeLor.Data.Sige4.VisaoGeral;
 
 #endregion
 
