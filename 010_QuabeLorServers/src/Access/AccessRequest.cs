@@ -2,6 +2,8 @@
 
 using System;
 using System.Diagnostics;
+using BusinessLayer;
+using BusinessLayer.ControlosInternos.Validations;
 using QuabeLor.Applications;
 using QuabeLor.Business.Acessos.Acompanhados;
 using QuabeLor.Business.Cartoes;
@@ -22,8 +24,12 @@ using QuabeLor.Hardware.CAN.Cards.Results;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Business.Applications;
 using QuabeLor.Types.Enums2;
+using static BusinessLayer.QRCode.QRCodeAccess;
+using QuabeLor.Bio.Terminals.Results;
 using QuabeLor.Business.MxReaders.Passivo;
 using QuabeLor.Business.Biometria;
+using QuabeLor.Bio.Response;
+using QuabeLor.Bio.Events.EventArgs;
 using QuabeLor.Hardware.MXS;
 
 #endregion
