@@ -1,15 +1,10 @@
 using QuabeLor.Business.Hardware.Copiers;
 using QuabeLor.Hardware;
-using QuabeLor.Hardware.Leitores;
 using QuabeLor.Hardware.CAN.Networks;
-using QuabeLor.Hardware.CAN.Types;
 using QuabeLor.Hardware.CAN;
 using QuabeLor.Hardware.CAN.Cards;
 using QuabeLor.Hardware.CAN.Cards.Results;
 using QuabeLor.Business.Config.RedeSIGE.RedesCan;
-using QuabeLor.Hardware.CAN.Cards.Inputs;
-using QuabeLor.Hardware.CAN.Cards.Outputs;
-using QuabeLor.Hardware.Serial;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Debugs;
 

@@ -10,8 +10,6 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Business.Applications;
 using Refeitório.SigeServer;
 using static QuabeLor.Net.TCPServer2;
-using QuabeLor.Sige3.Data.Postos;
-using QuabeLor.Sige3.Business.Postos;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Config.RedeSIGE;
 using QuabeLor.Business.Config.RedeSIGE.Nodos;
@@ -20,12 +18,8 @@ using QuabeLor.Business;
 using System.ServiceProcess;
 using System.Threading;
 using QuabeLor.Applications;
-using QuabeLor.Definitions.MsgQueues;
 using QuabeLor.Business.ComunicacoesRemotas;
-using QuabeLor.Sige3.CommData;
 using QuabeLor.Data;
-using QuabeLor.Sige3.Data;
-using QuabeLor.Sige3.Data.Nodes;
 
 namespace QuabeLor.Servers.Can
 {
