@@ -5,7 +5,6 @@ using QuabeLor.Business.Logs;
 using static QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Definitions;
 using QuabeLor.Hardware.Vending;
 using QuabeLor.Sige3.Business;
 using System;
