@@ -34,9 +34,6 @@ using QuabeLor.Types.Enums2;
 using QuabeLor.Sige3.Business.DatabaseSync;
 using QuabeLor.Sige3.Server;
 using QuabeLor.Bio.Events.EventArgs;
-using AlneTor.AlneTorConfig;
-using QuabeLor.Java.Hikvision.Ip;
-using QuabeLor.Cams;
 using System.Linq;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.RelogioPonto;
@@ -50,7 +47,6 @@ using QuabeLor.Business.ControloTalao;
 using QuabeLor.Hardware.MXS;
 using QuabeLor.Business.Alarme;
 using BusinessLayer.Alarmes;
-using QuabeLor.Data.Sige4.VisaoGeral;
 
 #endregion
 
