@@ -13,6 +13,11 @@ namespace QuabeLor.Data
         Ok = 0,
 
         /// <summary>
+        /// Não foi apagado (o nome que a maioria do código usa)
+        /// </summary>
+        NotDeleted = Ok,
+
+        /// <summary>
         /// Foi apagado
         /// </summary>
         Deleted = 1
