@@ -1,0 +1,27 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Familias
+{
+    /// <summary>
+    /// Lista de famílias de produtos.
+    /// </summary>
+    [Serializable]
+    public class FamiliaList : tblFamiliaList<Familia>
+    {
+        public FamiliaList(Sige3Database database) : base(database)
+        {
+        }
+
+        /// <summary>
+        /// A família com este código (null se não houver).
+        /// </summary>
+        public static Familia GetByCodigo(string codigo)
+        {
+            FamiliaList list = new FamiliaList(Sige3AppBase.Database);
+            list.SelectRowByCodigo(codigo);
+            return list.FirstOrDefault();
+        }
+    }
+}
