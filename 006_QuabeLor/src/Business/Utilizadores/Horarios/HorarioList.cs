@@ -1,0 +1,46 @@
+using System;
+using QuabeLor.Business.Turmas;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Utilizadores.Horarios
+{
+    /// <summary>
+    /// Lista de tempos do horário escolar.
+    /// </summary>
+    [Serializable]
+    public class HorarioList : tblHorarioEscolarList<Horario>
+    {
+        public HorarioList(Sige3Database database) : base(database)
+        {
+        }
+
+        /// <summary>
+        /// O horário da turma.
+        /// </summary>
+        public static HorarioList GetByTurma(Turma turma)
+        {
+            HorarioList list = new HorarioList(Sige3AppBase.Database);
+            list.SelectRowByTurma(turma.ID);
+            return list;
+        }
+
+        /// <summary>
+        /// O horário de um utilizador: os tempos das suas turmas e os que dá como professor.
+        /// </summary>
+        public static HorarioList GetByUser(Utilizador utilizador)
+        {
+            HorarioList list = new HorarioList(Sige3AppBase.Database);
+            list.SelectRowByUtilizador(utilizador.ID);
+            return list;
+        }
+
+        /// <summary>
+        /// Os tempos que o professor dá.
+        /// </summary>
+        public void SelectByProfessor(Utilizador professor)
+        {
+            SelectRowByProfessor(professor.ID);
+        }
+    }
+}
