@@ -3,6 +3,7 @@ using QuabeLor.Business.Config.Operadores;
 using QuabeLor.Business.UtilizadorFiliacaos;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Business.Utilizadores.Horarios;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -20,6 +21,7 @@ namespace QuabeLor.Business.Utilizadores
         UtilizadorContaList _contas;
         UtilizadorFiliacao _filiacao;
         CustomUtilizador _custom;
+        HorarioList _horario;
         Operador _operador;
         bool _operadorLido;
 
@@ -291,6 +293,24 @@ namespace QuabeLor.Business.Utilizadores
                 ual.refAnoLectivo = refAnoLectivo;
             }
             return ual;
+        }
+
+        /// <summary>
+        /// O horário do utilizador: os tempos das suas turmas e os que dá como professor.
+        /// </summary>
+        public HorarioList Horario
+        {
+            get
+            {
+                if (_horario == null)
+                    _horario = HorarioList.GetByUser(this);
+                return _horario;
+            }
+        }
+
+        public void RefreshHorarios()
+        {
+            _horario = null;
         }
 
         public bool IsTipo(UtilizadorTipos tipo)
