@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Planos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
@@ -54,6 +55,15 @@ namespace QuabeLor.Business.Terceiros
         public void DependentesRefresh()
         {
             _dependentes = null;
+        }
+
+        /// <summary>
+        /// A conta corrente (plano) do terceiro.
+        /// </summary>
+        public Plano Conta
+        {
+            get { return refPlano == 0 ? null : Plano.GetByID(Database, refPlano); }
+            set { refPlano = value == null ? 0 : value.ID; }
         }
 
         public string GetMoradaCompleta()

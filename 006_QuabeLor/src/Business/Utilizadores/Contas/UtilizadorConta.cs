@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Planos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -39,6 +40,28 @@ namespace QuabeLor.Business.Utilizadores.Contas
                 _utilizador = value;
                 refUtilizador = value == null ? 0 : value.ID;
             }
+        }
+
+        /// <summary>
+        /// O plano (conta corrente) desta conta.
+        /// </summary>
+        public Plano Plano
+        {
+            get { return refPlano == 0 ? null : Plano.GetByID(Database, refPlano); }
+            set { refPlano = value == null ? 0 : value.ID; }
+        }
+
+        public string PlanoNome
+        {
+            get { Plano p = Plano; return p == null ? "" : p.Nome; }
+        }
+
+        /// <summary>
+        /// O saldo do plano da conta (0 sem plano).
+        /// </summary>
+        public decimal Saldo
+        {
+            get { Plano p = Plano; return p == null ? 0 : p.Saldo; }
         }
 
         public string TipoAsStr
