@@ -4,6 +4,7 @@ using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Business.Utilizadores.Suspensoes;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
 using QuabeLor.Utils;
@@ -113,6 +114,32 @@ namespace QuabeLor.Tests.Utilizadores
             {
                 op.Purge();
                 semOperador.Purge();
+                ut.Purge();
+            }
+        }
+
+        [Fact]
+        public void UserIsSuspendedOnlyWhileASuspensionIsInForce()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var ut = new Utilizador(db) { Codigo = Novo(), Nome = "Suspenso" };
+            ut.Insert();
+            DateTime hoje = Sige3AppBase.Now.Date;
+            var passada = new UtilizadorSuspensao(db) { refUtilizador = ut.ID, Nome = "Passada", DataInicio = hoje.AddDays(-10), DataFim = hoje.AddDays(-1) };
+            passada.Insert();
+            try
+            {
+                Assert.False(ut.IsSuspenso(UtilizadorSuspensaoTipos.RefeicaoOnline));
+                var actual = new UtilizadorSuspensao(db) { refUtilizador = ut.ID, Nome = "Actual", DataInicio = hoje, DataFim = hoje.AddDays(2) };
+                actual.Insert();
+                Assert.True(ut.IsSuspenso(UtilizadorSuspensaoTipos.RefeicaoOnline));
+                Assert.Equal(2, UtilizadorSuspensaoList.GetByUser(ut).Count);
+                actual.Purge();
+            }
+            finally
+            {
+                passada.Purge();
                 ut.Purge();
             }
         }

@@ -4,6 +4,7 @@ using QuabeLor.Business.UtilizadorFiliacaos;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Business.Utilizadores.Horarios;
+using QuabeLor.Business.Utilizadores.Suspensoes;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -311,6 +312,15 @@ namespace QuabeLor.Business.Utilizadores
         public void RefreshHorarios()
         {
             _horario = null;
+        }
+
+        /// <summary>
+        /// Tem hoje uma suspensão do tipo dado em vigor.
+        /// </summary>
+        public bool IsSuspenso(UtilizadorSuspensaoTipos tipo)
+        {
+            DateTime hoje = Sige3AppBase.Now;
+            return UtilizadorSuspensaoList.GetByUser(this).Exists(s => s.Tipo == tipo && s.IsActiva(hoje));
         }
 
         public bool IsTipo(UtilizadorTipos tipo)
