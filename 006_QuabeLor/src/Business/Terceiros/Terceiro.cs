@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Business.Planos;
+using QuabeLor.Business.Terceiros.CondicoesPagamentos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
@@ -64,6 +65,16 @@ namespace QuabeLor.Business.Terceiros
         {
             get { return refPlano == 0 ? null : Plano.GetByID(Database, refPlano); }
             set { refPlano = value == null ? 0 : value.ID; }
+        }
+
+        public CondicaoPagamento CondicaoPagamento
+        {
+            get
+            {
+                CondicaoPagamento c = new CondicaoPagamento(Database);
+                return refCondicaoPagamento != 0 && c.Select(refCondicaoPagamento) ? c : null;
+            }
+            set { refCondicaoPagamento = value == null ? 0 : value.ID; }
         }
 
         public string GetMoradaCompleta()
