@@ -1,0 +1,60 @@
+using System;
+using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Biometria
+{
+    /// <summary>
+    /// Terminal biométrico (IP, porto, modo de funcionamento, ponto de acesso ou refeitório que serve).
+    /// </summary>
+    [Serializable]
+    public class BTerminal : tblBTerminal
+    {
+        public BTerminal()
+        {
+        }
+
+        public BTerminal(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new BTerminalList(Database);
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public int TipoAsInt
+        {
+            get { return Tipo; }
+            set { Tipo = value; }
+        }
+
+        public int ModoAsInt
+        {
+            get { return (int)Modo; }
+            set { Modo = (QuabeLor.Hardware.CanCardModes)value; }
+        }
+
+        public string ModoAsStr
+        {
+            get { return Modo.ToString(); }
+        }
+
+        public AcessoPonto AcessoPonto
+        {
+            get { return refAcessoPonto == 0 ? null : AcessoPonto.Select(Database, refAcessoPonto); }
+        }
+
+        public static BTerminal GetByID(Sige3Database database, long id)
+        {
+            BTerminal t = new BTerminal(database);
+            return t.Select(id) ? t : null;
+        }
+    }
+}

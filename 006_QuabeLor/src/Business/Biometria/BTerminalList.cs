@@ -1,0 +1,24 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Biometria
+{
+    [Serializable]
+    public class BTerminalList : tblBTerminalList<BTerminal>
+    {
+        public BTerminalList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
+        public BTerminalList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static BTerminalList SelectAll(Sige3Database database)
+        {
+            var list = new BTerminalList(database);
+            list.SelectAll();
+            return list;
+        }
+    }
+}
