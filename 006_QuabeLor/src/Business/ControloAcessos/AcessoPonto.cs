@@ -36,6 +36,20 @@ namespace QuabeLor.Business.ControloAcessos
             }
         }
 
+        /// <summary>
+        /// O elevador do ponto (null quando o ponto não é um elevador).
+        /// </summary>
+        public QuabeLor.Business.Acessos.AcessoPontoElevador Elevador
+        {
+            get
+            {
+                if (ID == 0) return null;
+                var l = new QuabeLor.Business.Acessos.AcessoPontoElevadorList(Database);
+                l.SelectRowByAcessoPonto(ID);
+                return l.Count > 0 ? l[0] : null;
+            }
+        }
+
         public static AcessoPonto Select(Sige3Database database, long id)
         {
             AcessoPonto p = new AcessoPonto(database);

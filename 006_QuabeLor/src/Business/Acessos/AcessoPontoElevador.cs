@@ -1,0 +1,41 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Acessos
+{
+    /// <summary>
+    /// Elevador de um ponto de acesso: os pisos (um relé cada) e o tempo que o relé fica aberto.
+    /// </summary>
+    [Serializable]
+    public class AcessoPontoElevador : tblAcessoPontoElevador
+    {
+        public AcessoPontoElevador()
+        {
+        }
+
+        public AcessoPontoElevador(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new AcessoPontoElevadorList(Database);
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public AcessoPontoElevadorPisoList Pisos
+        {
+            get
+            {
+                var l = new AcessoPontoElevadorPisoList(Database);
+                if (ID != 0) l.SelectRowByAcessoPontoElevador(ID);
+                return l;
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Acessos
+{
+    [Serializable]
+    public class AcessoPontoElevadorList : tblAcessoPontoElevadorList<AcessoPontoElevador>
+    {
+        public AcessoPontoElevadorList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
+        public AcessoPontoElevadorList(Sige3Database database) : base(database)
+        {
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblAcessoPontoElevadorPiso (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblAcessoPontoElevadorPiso : DBEntityBase<Sige3Database>
+    {
+        protected tblAcessoPontoElevadorPiso()
+        {
+        }
+
+        protected tblAcessoPontoElevadorPiso(Sige3Database database) : base(database)
+        {
+        }
+
+        public long AcessoPontoElevadorPisoID { get; set; }
+        public long refAcessoPontoElevador { get; set; }
+        public string Nome { get; set; }
+        public int Rele { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return AcessoPontoElevadorPisoID; }
+            set { AcessoPontoElevadorPisoID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            AcessoPontoElevadorPisoID = dr.GetInt64(dr.GetOrdinal("AcessoPontoElevadorPisoID"));
+            refAcessoPontoElevador = dr.GetInt64(dr.GetOrdinal("refAcessoPontoElevador"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            Rele = dr.GetInt32(dr.GetOrdinal("Rele"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(refAcessoPontoElevador);
+            Parameters.Add(Nome);
+            Parameters.Add(Rele);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(AcessoPontoElevadorPisoID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "refAcessoPontoElevador", "Nome", "Rele", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(long), typeof(string), typeof(int), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}
