@@ -50,6 +50,20 @@ namespace QuabeLor.Business.ControloAcessos
             }
         }
 
+        /// <summary>
+        /// A porta do ponto (null quando não tem).
+        /// </summary>
+        public QuabeLor.Business.Acessos.AcessoPontoPorta Porta
+        {
+            get
+            {
+                if (ID == 0) return null;
+                var l = new QuabeLor.Business.Acessos.AcessoPontoPortaList(Database);
+                l.SelectRowByAcessoPonto(ID);
+                return l.Count > 0 ? l[0] : null;
+            }
+        }
+
         public static AcessoPonto Select(Sige3Database database, long id)
         {
             AcessoPonto p = new AcessoPonto(database);

@@ -1,0 +1,31 @@
+using System;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Acessos
+{
+    /// <summary>
+    /// Porta de um ponto de acesso: o relé que a abre e por quanto tempo.
+    /// </summary>
+    [Serializable]
+    public class AcessoPontoPorta : tblAcessoPontoPorta
+    {
+        public AcessoPontoPorta()
+        {
+        }
+
+        public AcessoPontoPorta(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new AcessoPontoPortaList(Database);
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+    }
+}
