@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Business.Cartoes;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
@@ -63,6 +64,11 @@ namespace QuabeLor.Business.ControloAcessos.Results
         public string Obs { get; set; }
         public string MotivoManual { get; set; }
 
+        /// <summary>
+        /// Posto a que o resultado é notificado.
+        /// </summary>
+        public Posto Posto { get; set; }
+
         public bool Permit
         {
             get { return _result == Results.Ok || _result == Results.OpenForced; }
@@ -91,6 +97,25 @@ namespace QuabeLor.Business.ControloAcessos.Results
             get { return GetErrorMsg(); }
         }
         #endregion
+
+        /// <summary>
+        /// Identificação (sem acesso nem registo) do utilizador num ponto.
+        /// </summary>
+        public static AccessResults IdentificacaoResult(Utilizador ut, AcessoPonto ponto)
+        {
+            return new AccessResults(ut == null ? Results.UtilizadorNull : Results.Ok, Sige3AppBase.Now, ut, AccessTypes.Identificacao, ponto, SemaforoTipos.Nenhum);
+        }
+
+        /// <summary>
+        /// Campos separados por '|': resultado, data e hora, utilizador, número do cartão, sentido, ponto de acesso,
+        /// permitido e motivo.
+        /// </summary>
+        public string ToFrame()
+        {
+            return (int)_result + "|" + MioConv.DateTimeToStr(Data) + "|" + (Ut == null ? 0 : Ut.ID) + "|"
+                + (Cartao == null ? 0 : Cartao.CardNumber) + "|" + (int)AccessTypes + "|" + (AcessoPonto == null ? 0 : AcessoPonto.ID) + "|"
+                + Permit + "|" + Motivo;
+        }
 
         public AccessResults Clone()
         {
