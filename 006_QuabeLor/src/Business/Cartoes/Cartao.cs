@@ -70,9 +70,36 @@ namespace QuabeLor.Business.Cartoes
         {
             return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador);
         }
+
+        /// <summary>
+        /// O titular, mesmo que apagado.
+        /// </summary>
+        public Utilizador ForcedUtilizador
+        {
+            get
+            {
+                if (refUtilizador == 0) return null;
+                Utilizador u = new Utilizador(Database);
+                return u.SelectIncludingDeleteds(refUtilizador) ? u : null;
+            }
+        }
+
+        public string UtilizadorNomeCompleto
+        {
+            get
+            {
+                Utilizador u = GetUtilizador();
+                return u == null ? "" : u.NomeCompleto;
+            }
+        }
         #endregion
 
         #region Acções
+        public Cartao Clone()
+        {
+            return (Cartao)MemberwiseClone();
+        }
+
         public bool Bloquear()
         {
             Estado = CartaoEstados.Bloqueado;
