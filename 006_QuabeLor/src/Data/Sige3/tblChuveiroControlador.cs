@@ -22,6 +22,8 @@ namespace QuabeLor.Data.Sige3
         public string Descricao { get; set; }
         public int Endereco { get; set; }
         public long refChuveiroGateWay { get; set; }
+        public int Estado { get; set; }
+        public int Tempo { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -40,6 +42,8 @@ namespace QuabeLor.Data.Sige3
             Descricao = dr.IsDBNull(dr.GetOrdinal("Descricao")) ? null : dr.GetString(dr.GetOrdinal("Descricao"));
             Endereco = dr.GetInt32(dr.GetOrdinal("Endereco"));
             refChuveiroGateWay = dr.GetInt64(dr.GetOrdinal("refChuveiroGateWay"));
+            Estado = dr.GetInt32(dr.GetOrdinal("Estado"));
+            Tempo = dr.GetInt32(dr.GetOrdinal("Tempo"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -55,6 +59,8 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Descricao);
             Parameters.Add(Endereco);
             Parameters.Add(refChuveiroGateWay);
+            Parameters.Add(Estado);
+            Parameters.Add(Tempo);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -68,12 +74,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "Descricao", "Endereco", "refChuveiroGateWay", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "Descricao", "Endereco", "refChuveiroGateWay", "Estado", "Tempo", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(int), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(int), typeof(long), typeof(int), typeof(int), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName
