@@ -28,6 +28,12 @@ namespace QuabeLor.Business.Acessos
             get { return Nome; }
         }
 
+        public QuabeLor.Business.ControloAcessos.AcessoPonto AcessoPonto
+        {
+            get { return refAcessoPonto == 0 ? null : QuabeLor.Business.ControloAcessos.AcessoPonto.Select(Database, refAcessoPonto); }
+            set { refAcessoPonto = value == null ? 0 : value.ID; }
+        }
+
         public AcessoPontoElevadorPisoList Pisos
         {
             get

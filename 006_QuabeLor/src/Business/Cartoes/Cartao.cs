@@ -100,6 +100,16 @@ namespace QuabeLor.Business.Cartoes
             return (Cartao)MemberwiseClone();
         }
 
+        /// <summary>
+        /// Marca (ou desmarca) o bloqueio automático; ao marcar, AutoBlockData fica com a hora em que foi marcado.
+        /// Grava-se com o cartão.
+        /// </summary>
+        public void SetAutoBlock(bool autoBlock)
+        {
+            AutoBlock = autoBlock;
+            if (autoBlock) AutoBlockData = Database.GetNow();
+        }
+
         public bool Bloquear()
         {
             Estado = CartaoEstados.Bloqueado;
