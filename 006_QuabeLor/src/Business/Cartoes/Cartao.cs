@@ -70,9 +70,46 @@ namespace QuabeLor.Business.Cartoes
         {
             return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador);
         }
+
+        /// <summary>
+        /// O titular, mesmo que apagado.
+        /// </summary>
+        public Utilizador ForcedUtilizador
+        {
+            get
+            {
+                if (refUtilizador == 0) return null;
+                Utilizador u = new Utilizador(Database);
+                return u.SelectIncludingDeleteds(refUtilizador) ? u : null;
+            }
+        }
+
+        public string UtilizadorNomeCompleto
+        {
+            get
+            {
+                Utilizador u = GetUtilizador();
+                return u == null ? "" : u.NomeCompleto;
+            }
+        }
         #endregion
 
         #region Acções
+        public Cartao Clone()
+        {
+            return (Cartao)MemberwiseClone();
+        }
+
+        /// <summary>
+        /// Marca (ou desmarca) o bloqueio automático; ao marcar, AutoBlockData fica com a hora em que foi marcado.
+        /// Grava-se com o cartão.
+        /// </summary>
+        public void SetAutoBlock(bool autoBlock)
+        {
+            AutoBlock = autoBlock;
+            if (autoBlock) AutoBlockData = Database.GetNow();
+        }
+
         public bool Bloquear()
         {
             Estado = CartaoEstados.Bloqueado;
