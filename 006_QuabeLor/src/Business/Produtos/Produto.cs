@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using QuabeLor.Business.Produtos.Desconto;
 using QuabeLor.Business.Produtos.Grupos;
 using QuabeLor.Business.Produtos.IOs;
 using QuabeLor.Business.Produtos.PlanoProfiles;
 using QuabeLor.Business.Taxes.IVA;
+using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -116,6 +119,26 @@ namespace QuabeLor.Business.Produtos
             ProdutoIOList l = new ProdutoIOList(Database);
             l.SelectRowByProdutoArmazem(ProdutoID, refArmazem);
             return l.GetStock();
+        }
+
+        /// <summary>
+        /// Os descontos do produto que se aplicam ao utilizador (fracções).
+        /// </summary>
+        public List<double> GetDescontosByUtilizador(Utilizador ut)
+        {
+            List<double> l = new List<double>();
+            foreach (ProdutoDesconto d in ProdutoDescontoList.GetByProduto(this))
+                if (d.AplicaSe(ut)) l.Add(d.Desconto);
+            return l;
+        }
+
+        /// <summary>
+        /// O desconto do produto para o utilizador: o maior dos que se lhe aplicam, 0 sem nenhum.
+        /// </summary>
+        public double GetDescontoByUtilizador(Utilizador u)
+        {
+            List<double> l = GetDescontosByUtilizador(u);
+            return l.Count == 0 ? 0 : l.Max();
         }
 
         /// <summary>

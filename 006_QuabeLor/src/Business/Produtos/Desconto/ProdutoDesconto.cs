@@ -1,0 +1,61 @@
+using System;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Produtos.Desconto
+{
+    /// <summary>
+    /// Desconto (fracção: 0,5 = 50 %) de um produto para um utilizador, grupo, escalão, classe de utilizador, turma,
+    /// ano ou ciclo.
+    /// </summary>
+    [Serializable]
+    public class ProdutoDesconto : tblProdutoDesconto
+    {
+        public ProdutoDesconto()
+        {
+        }
+
+        public ProdutoDesconto(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new ProdutoDescontoList(Database);
+        }
+
+        public new ProdutoDescontoTipos Tipo
+        {
+            get { return (ProdutoDescontoTipos)base.Tipo; }
+            set { base.Tipo = (int)value; }
+        }
+
+        public Utilizador Utilizador
+        {
+            get { return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador); }
+            set { refUtilizador = value == null ? 0 : value.ID; }
+        }
+
+        /// <summary>
+        /// O desconto aplica-se ao utilizador: é dele, do seu escalão, da sua classe ou de um grupo a que pertence.
+        /// </summary>
+        public bool AplicaSe(Utilizador u)
+        {
+            if (u == null) return false;
+            switch (Tipo)
+            {
+                case ProdutoDescontoTipos.Utilizador:
+                    return refUtilizador == u.ID;
+                case ProdutoDescontoTipos.Escalao:
+                    return refEscalao != 0 && refEscalao == u.refEscalao;
+                case ProdutoDescontoTipos.UtilizadorClasse:
+                    return refUtilizadorClasse != 0 && refUtilizadorClasse == u.refUtilizadorClasse;
+                case ProdutoDescontoTipos.Grupo:
+                    return refUtilizadorGrupo != 0 && u.Grupos.Exists(g => g.ID == refUtilizadorGrupo);
+                default:
+                    return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using QuabeLor.Business.Terceiros;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Produtos.Fornecedores
+{
+    /// <summary>
+    /// Fornecedor (terceiro) de um produto, com o preço a que o fornece.
+    /// </summary>
+    [Serializable]
+    public class ProdutoFornecedor : tblProdutoFornecedor
+    {
+        public ProdutoFornecedor()
+        {
+        }
+
+        public ProdutoFornecedor(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new ProdutoFornecedorList(Database);
+        }
+
+        public Terceiro Fornecedor
+        {
+            get { return refTerceiro == 0 ? null : Terceiro.GetByID(refTerceiro); }
+            set { refTerceiro = value == null ? 0 : value.ID; }
+        }
+
+        public string FornecedorNome
+        {
+            get { return Fornecedor == null ? "" : Fornecedor.DisplayName; }
+        }
+    }
+}

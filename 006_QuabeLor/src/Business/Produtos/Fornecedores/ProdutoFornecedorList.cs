@@ -1,0 +1,21 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Produtos.Fornecedores
+{
+    [Serializable]
+    public class ProdutoFornecedorList : tblProdutoFornecedorList<ProdutoFornecedor>
+    {
+        public ProdutoFornecedorList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static ProdutoFornecedorList GetByProduto(Produto produto)
+        {
+            ProdutoFornecedorList l = new ProdutoFornecedorList(Sige3AppBase.Database);
+            if (produto != null) l.SelectRowByProduto(produto.ID);
+            return l;
+        }
+    }
+}
