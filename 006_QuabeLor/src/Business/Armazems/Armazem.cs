@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Armazems
     [Serializable]
     public class Armazem : tblArmazem
     {
-        public Armazem()
+        public Armazem() : base(Sige3AppBase.Database)
         {
         }
 

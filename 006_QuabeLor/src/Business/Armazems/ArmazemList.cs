@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Armazems
     [Serializable]
     public class ArmazemList : tblArmazemList<Armazem>
     {
+        public ArmazemList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public ArmazemList(Sige3Database database) : base(database)
         {
         }

@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.CentroCustos
 {
@@ -10,7 +11,7 @@ namespace QuabeLor.Business.CentroCustos
     [Serializable]
     public class CentroCusto : tblCentroCusto
     {
-        public CentroCusto()
+        public CentroCusto() : base(Sige3AppBase.Database)
         {
         }
 

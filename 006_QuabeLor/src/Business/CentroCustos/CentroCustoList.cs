@@ -1,11 +1,16 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.CentroCustos
 {
     [Serializable]
     public class CentroCustoList : tblCentroCustoList<CentroCusto>
     {
+        public CentroCustoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public CentroCustoList(Sige3Database database) : base(database)
         {
         }

@@ -26,7 +26,7 @@ namespace QuabeLor.Business.Documentos
         private TipoDocumentoSerie _Serie;
         private DocumentoPagamentoList _Pagamentos;
 
-        public Documento()
+        public Documento() : base(Sige3AppBase.Database)
         {
         }
 

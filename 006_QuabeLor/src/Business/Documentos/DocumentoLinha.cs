@@ -2,6 +2,7 @@ using System;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Documentos
 {
@@ -15,7 +16,7 @@ namespace QuabeLor.Business.Documentos
         private Produto _Produto;
         private Documento _Documento;
 
-        public DocumentoLinha()
+        public DocumentoLinha() : base(Sige3AppBase.Database)
         {
         }
 

@@ -1,12 +1,17 @@
 using System;
 using System.Linq;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Documentos
 {
     [Serializable]
     public class DocumentoLinhaList : tblDocumentoLinhaList<DocumentoLinha>
     {
+        public DocumentoLinhaList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public DocumentoLinhaList(Sige3Database database) : base(database)
         {
         }

@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Documentos
     [Serializable]
     public class DocumentoList : tblDocumentoList<Documento>
     {
+        public DocumentoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public DocumentoList(Sige3Database database) : base(database)
         {
         }

@@ -2,6 +2,7 @@ using System;
 using QuabeLor.Business.Planos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Documentos
 {
@@ -13,7 +14,7 @@ namespace QuabeLor.Business.Documentos
     {
         private ModoPagamento _Modo;
 
-        public DocumentoPagamento()
+        public DocumentoPagamento() : base(Sige3AppBase.Database)
         {
         }
 

@@ -8,6 +8,10 @@ namespace QuabeLor.Business.Documentos
     [Serializable]
     public class DocumentoPagamentoList : tblDocumentoPagamentoList<DocumentoPagamento>
     {
+        public DocumentoPagamentoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public DocumentoPagamentoList(Sige3Database database) : base(database)
         {
         }

@@ -13,7 +13,7 @@ namespace QuabeLor.Business.Documentos
     [Serializable]
     public class ModoPagamento : tblModoPagamento
     {
-        public ModoPagamento()
+        public ModoPagamento() : base(Sige3AppBase.Database)
         {
         }
 

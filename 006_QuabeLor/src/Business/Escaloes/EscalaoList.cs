@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Escaloes
     [Serializable]
     public class EscalaoList : tblEscaloesList<dbEscalao>
     {
+        public EscalaoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public EscalaoList(Sige3Database database) : base(database)
         {
         }

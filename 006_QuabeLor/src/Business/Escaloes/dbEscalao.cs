@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Escaloes
     [Serializable]
     public class dbEscalao : tblEscaloes
     {
-        public dbEscalao()
+        public dbEscalao() : base(Sige3AppBase.Database)
         {
         }
 

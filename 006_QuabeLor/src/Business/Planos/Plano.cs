@@ -13,7 +13,7 @@ namespace QuabeLor.Business.Planos
     [Serializable]
     public class Plano : tblPlano
     {
-        public Plano()
+        public Plano() : base(Sige3AppBase.Database)
         {
         }
 

@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Planos
 {
@@ -12,7 +13,7 @@ namespace QuabeLor.Business.Planos
     {
         private Plano _Plano;
 
-        public PlanoCC()
+        public PlanoCC() : base(Sige3AppBase.Database)
         {
         }
 

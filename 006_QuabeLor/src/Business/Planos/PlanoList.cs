@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Planos
     [Serializable]
     public class PlanoList : tblPlanoList<Plano>
     {
+        public PlanoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public PlanoList(Sige3Database database) : base(database)
         {
         }

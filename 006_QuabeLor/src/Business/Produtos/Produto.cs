@@ -22,7 +22,7 @@ namespace QuabeLor.Business.Produtos
         private Iva _Iva;
         private readonly List<long> _GruposPorGravar = new List<long>();
 
-        public Produto()
+        public Produto() : base(Sige3AppBase.Database)
         {
         }
 

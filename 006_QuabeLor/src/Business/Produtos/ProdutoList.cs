@@ -8,6 +8,10 @@ namespace QuabeLor.Business.Produtos
     [Serializable]
     public class ProdutoList : tblProdutoList<Produto>
     {
+        public ProdutoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public ProdutoList(Sige3Database database) : base(database)
         {
         }

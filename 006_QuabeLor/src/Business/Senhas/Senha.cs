@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Senhas
     [Serializable]
     public class Senha : tblSenha
     {
-        public Senha()
+        public Senha() : base(Sige3AppBase.Database)
         {
         }
 

@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Senhas
     [Serializable]
     public class SenhaList : tblSenhaList<Senha>
     {
+        public SenhaList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public SenhaList(Sige3Database database) : base(database)
         {
         }

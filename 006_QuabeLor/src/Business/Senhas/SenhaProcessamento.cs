@@ -4,6 +4,7 @@ using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Planos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 using QuabeLor.Types.Enums2;
 
 namespace QuabeLor.Business.Senhas
@@ -16,7 +17,7 @@ namespace QuabeLor.Business.Senhas
     {
         private SenhaList _Senhas;
 
-        public SenhaProcessamento()
+        public SenhaProcessamento() : base(Sige3AppBase.Database)
         {
         }
 

@@ -24,7 +24,7 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
 
         private FechoCaixaNumerarioList _Numerario;
 
-        public FechoCaixa()
+        public FechoCaixa() : base(Sige3AppBase.Database)
         {
         }
 

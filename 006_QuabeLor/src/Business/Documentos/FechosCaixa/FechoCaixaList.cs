@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
     [Serializable]
     public class FechoCaixaList : tblFechoCaixaList<FechoCaixa>
     {
+        public FechoCaixaList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public FechoCaixaList(Sige3Database database) : base(database)
         {
         }

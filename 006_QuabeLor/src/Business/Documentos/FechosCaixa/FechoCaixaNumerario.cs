@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
     [Serializable]
     public class FechoCaixaNumerario : tblFechoCaixaNumerario
     {
-        public FechoCaixaNumerario()
+        public FechoCaixaNumerario() : base(Sige3AppBase.Database)
         {
         }
 

@@ -8,6 +8,10 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
     [Serializable]
     public class FechoCaixaNumerarioList : tblFechoCaixaNumerarioList<FechoCaixaNumerario>
     {
+        public FechoCaixaNumerarioList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public FechoCaixaNumerarioList(Sige3Database database) : base(database)
         {
         }

@@ -12,7 +12,7 @@ namespace QuabeLor.Business.Documentos.Tipos
     [Serializable]
     public class TipoDocumento : tblTipoDocumento
     {
-        public TipoDocumento()
+        public TipoDocumento() : base(Sige3AppBase.Database)
         {
         }
 

@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Documentos.Tipos
     [Serializable]
     public class TipoDocumentoList : tblTipoDocumentoList<TipoDocumento>
     {
+        public TipoDocumentoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public TipoDocumentoList(Sige3Database database) : base(database)
         {
         }

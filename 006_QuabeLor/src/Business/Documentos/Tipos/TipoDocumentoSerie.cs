@@ -13,7 +13,7 @@ namespace QuabeLor.Business.Documentos.Tipos
     {
         private TipoDocumento _TipoDocumento;
 
-        public TipoDocumentoSerie()
+        public TipoDocumentoSerie() : base(Sige3AppBase.Database)
         {
         }
 

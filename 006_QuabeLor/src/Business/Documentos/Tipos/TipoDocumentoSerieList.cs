@@ -8,6 +8,10 @@ namespace QuabeLor.Business.Documentos.Tipos
     [Serializable]
     public class TipoDocumentoSerieList : tblTipoDocumentoSerieList<TipoDocumentoSerie>
     {
+        public TipoDocumentoSerieList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public TipoDocumentoSerieList(Sige3Database database) : base(database)
         {
         }

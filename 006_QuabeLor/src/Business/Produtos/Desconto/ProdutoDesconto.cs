@@ -2,6 +2,7 @@ using System;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Produtos.Desconto
 {
@@ -12,7 +13,7 @@ namespace QuabeLor.Business.Produtos.Desconto
     [Serializable]
     public class ProdutoDesconto : tblProdutoDesconto
     {
-        public ProdutoDesconto()
+        public ProdutoDesconto() : base(Sige3AppBase.Database)
         {
         }
 

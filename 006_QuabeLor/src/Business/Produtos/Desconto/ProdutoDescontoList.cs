@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Produtos.Desconto
     [Serializable]
     public class ProdutoDescontoList : tblProdutoDescontoList<ProdutoDesconto>
     {
+        public ProdutoDescontoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public ProdutoDescontoList(Sige3Database database) : base(database)
         {
         }

@@ -2,6 +2,7 @@ using System;
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Produtos.Fornecedores
 {
@@ -11,7 +12,7 @@ namespace QuabeLor.Business.Produtos.Fornecedores
     [Serializable]
     public class ProdutoFornecedor : tblProdutoFornecedor
     {
-        public ProdutoFornecedor()
+        public ProdutoFornecedor() : base(Sige3AppBase.Database)
         {
         }
 

@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Produtos.Fornecedores
     [Serializable]
     public class ProdutoFornecedorList : tblProdutoFornecedorList<ProdutoFornecedor>
     {
+        public ProdutoFornecedorList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public ProdutoFornecedorList(Sige3Database database) : base(database)
         {
         }

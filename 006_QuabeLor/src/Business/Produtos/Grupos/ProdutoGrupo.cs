@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Produtos.Grupos
     [Serializable]
     public class ProdutoGrupo : tblProdutoGrupo
     {
-        public ProdutoGrupo()
+        public ProdutoGrupo() : base(Sige3AppBase.Database)
         {
         }
 

@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Produtos.Grupos
     [Serializable]
     public class ProdutoGrupoList : tblProdutoGrupoList<ProdutoGrupo>
     {
+        public ProdutoGrupoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public ProdutoGrupoList(Sige3Database database) : base(database)
         {
         }

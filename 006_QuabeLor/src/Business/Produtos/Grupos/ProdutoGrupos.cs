@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Produtos.Grupos
     [Serializable]
     public class ProdutoGrupos : tblProdutoGrupos
     {
-        public ProdutoGrupos()
+        public ProdutoGrupos() : base(Sige3AppBase.Database)
         {
         }
 

@@ -2,6 +2,7 @@ using System;
 using QuabeLor.BusinessLayer.IOs;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Produtos.IOs
 {
@@ -14,7 +15,7 @@ namespace QuabeLor.Business.Produtos.IOs
     {
         private Produto _Produto;
 
-        public ProdutoIO()
+        public ProdutoIO() : base(Sige3AppBase.Database)
         {
         }
 

@@ -1,12 +1,17 @@
 using System;
 using QuabeLor.BusinessLayer.IOs;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Produtos.IOs
 {
     [Serializable]
     public class ProdutoIOList : tblProdutoIOList<ProdutoIO>
     {
+        public ProdutoIOList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public ProdutoIOList(Sige3Database database) : base(database)
         {
         }

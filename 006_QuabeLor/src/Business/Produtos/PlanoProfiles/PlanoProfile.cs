@@ -12,7 +12,7 @@ namespace QuabeLor.Business.Produtos.PlanoProfiles
     [Serializable]
     public class PlanoProfile : tblProdutoPlanoProfile
     {
-        public PlanoProfile()
+        public PlanoProfile() : base(Sige3AppBase.Database)
         {
         }
 

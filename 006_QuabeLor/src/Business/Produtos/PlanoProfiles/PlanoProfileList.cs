@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Produtos.PlanoProfiles
     [Serializable]
     public class PlanoProfileList : tblProdutoPlanoProfileList<PlanoProfile>
     {
+        public PlanoProfileList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public PlanoProfileList(Sige3Database database) : base(database)
         {
         }
