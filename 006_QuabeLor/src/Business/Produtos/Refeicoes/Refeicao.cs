@@ -47,6 +47,15 @@ namespace QuabeLor.Business.Produtos.Refeicoes
             }
         }
 
+        public string PeriodoNome
+        {
+            get
+            {
+                Periodo periodo = refPeriodo == 0 ? null : Periodo.GetByID(refPeriodo);
+                return periodo == null ? "" : periodo.Nome;
+            }
+        }
+
         /// <summary>
         /// O preço de uma refeição da marcação: o custo, mais a multa quando a marcação é multada.
         /// </summary>
