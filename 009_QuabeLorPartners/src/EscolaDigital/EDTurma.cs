@@ -108,7 +108,7 @@ namespace QuabeLor.Partners.EscolaDigital
 
             if (TurmaAno == null)
             {
-                TurmaAno = new QuabeLor.Business.Turmas.Ano(Sige3AppBase.Database);
+                TurmaAno = new QuabeLor.Business.NotasFaltas.Ano(Sige3AppBase.Database);
                 TurmaAno.Nome = Ano.ToString();
                 TurmaAno.ExternalID = Ano.ToString();
                 TurmaAno.Insert();

@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Turmas;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -9,7 +10,7 @@ namespace QuabeLor.Business.NotasFaltas
     /// Ano de escolaridade (1.º ano, 2.º ano, ...) a que pertencem as turmas.
     /// </summary>
     [Serializable]
-    public class Ano : tblAno
+    public class Ano : TurmaAno
     {
         public Ano()
         {
@@ -22,11 +23,6 @@ namespace QuabeLor.Business.NotasFaltas
         public override IDBEntityListBase GetListInstance()
         {
             return new AnoList(Database);
-        }
-
-        public override string ToString()
-        {
-            return Nome;
         }
 
         public static Ano GetByID(long id)

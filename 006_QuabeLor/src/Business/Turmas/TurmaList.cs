@@ -30,9 +30,30 @@ namespace QuabeLor.Business.Turmas
         /// <summary>
         /// As turmas do ano de escolaridade no ano lectivo, por nome.
         /// </summary>
-        public void SelectByAno(Ano ano, AnoLectivo anoLectivo)
+        public void SelectByAno(TurmaAno ano, AnoLectivo anoLectivo)
         {
             SelectByAnoAnoLectivo(ano.ID, anoLectivo.ID);
+        }
+
+        public void SelectByAnoAnoLectivo(TurmaAno ano, AnoLectivo anoLectivo)
+        {
+            SelectByAnoAnoLectivo(ano.ID, anoLectivo.ID);
+        }
+
+        /// <summary>
+        /// Todas as turmas do ano lectivo, por ano e nome.
+        /// </summary>
+        public void SelectByAnoLectivo(AnoLectivo anoLectivo)
+        {
+            SelectRowByAnoLectivo(anoLectivo.ID);
+        }
+
+        /// <summary>
+        /// As turmas do ano de escolaridade no ano lectivo em uso.
+        /// </summary>
+        public void SelectByAno(TurmaAno ano)
+        {
+            SelectByAnoAnoLectivo(ano.ID, Sige3AppBase.AnoLectivoID);
         }
     }
 }

@@ -44,6 +44,11 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblTurma_SelectByAnoAnoLectivo", refAno, refAnoLectivo);
         }
 
+        public void SelectRowByAnoLectivo(long refAnoLectivo)
+        {
+            LoadFromSP("tblTurma_SelectRowByAnoLectivo", refAnoLectivo);
+        }
+
         public void SelectByEstablecimento(long refEstablecimento)
         {
             LoadFromSP("tblTurma_SelectByEstablecimento", refEstablecimento);

@@ -442,7 +442,7 @@ namespace QuabeLor.Forms.SIGE3
             if (_lista == null)
             {
                 a = new TurmaList(Sige3AppBase.Database);
-                a.SelectByAnoLectivi(AnoLectivoSelecionado);
+                a.SelectByAnoLectivo(AnoLectivoSelecionado);
             }
             else
             {

@@ -1,0 +1,24 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Turmas
+{
+    /// <summary>
+    /// Lista dos anos de escolaridade.
+    /// </summary>
+    [Serializable]
+    public class TurmaAnoList : tblAnoList<TurmaAno>
+    {
+        public TurmaAnoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static TurmaAnoList GetAll()
+        {
+            TurmaAnoList list = new TurmaAnoList(Sige3AppBase.Database);
+            list.SelectAll();
+            return list;
+        }
+    }
+}
