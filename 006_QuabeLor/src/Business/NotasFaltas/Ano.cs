@@ -25,6 +25,14 @@ namespace QuabeLor.Business.NotasFaltas
             return new AnoList(Database);
         }
 
+        /// <summary>
+        /// A classe base é TurmaAno, mas a tabela e os procedimentos são os de tblAno.
+        /// </summary>
+        protected override void SpNames(string TypeName)
+        {
+            base.SpNames("tblAno");
+        }
+
         public static Ano GetByID(long id)
         {
             Ano ano = new Ano(Sige3AppBase.Database);
