@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblHorario (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblHorario : DBEntityBase<Sige3Database>
+    {
+        protected tblHorario()
+        {
+        }
+
+        protected tblHorario(Sige3Database database) : base(database)
+        {
+        }
+
+        public long HorarioEscolarID { get; set; }
+        public string ExternalID { get; set; }
+        public long refTurma { get; set; }
+        public long refDisciplina { get; set; }
+        public int DiaDaSemanaAsInt { get; set; }
+        public DateTime Inicio { get; set; }
+        public DateTime Fim { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return HorarioEscolarID; }
+            set { HorarioEscolarID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            HorarioEscolarID = dr.GetInt64(dr.GetOrdinal("HorarioEscolarID"));
+            ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
+            refTurma = dr.GetInt64(dr.GetOrdinal("refTurma"));
+            refDisciplina = dr.GetInt64(dr.GetOrdinal("refDisciplina"));
+            DiaDaSemanaAsInt = dr.GetInt32(dr.GetOrdinal("DiaDaSemanaAsInt"));
+            Inicio = dr.GetDateTime(dr.GetOrdinal("Inicio"));
+            Fim = dr.GetDateTime(dr.GetOrdinal("Fim"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(ExternalID);
+            Parameters.Add(refTurma);
+            Parameters.Add(refDisciplina);
+            Parameters.Add(DiaDaSemanaAsInt);
+            Parameters.Add(Inicio);
+            Parameters.Add(Fim);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(HorarioEscolarID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "ExternalID", "refTurma", "refDisciplina", "DiaDaSemanaAsInt", "Inicio", "Fim", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(long), typeof(int), typeof(DateTime), typeof(DateTime), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return ID.ToString(); }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}

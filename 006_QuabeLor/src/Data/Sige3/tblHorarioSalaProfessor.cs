@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblHorarioSalaProfessor (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblHorarioSalaProfessor : DBEntityBase<Sige3Database>
+    {
+        protected tblHorarioSalaProfessor()
+        {
+        }
+
+        protected tblHorarioSalaProfessor(Sige3Database database) : base(database)
+        {
+        }
+
+        public long HorarioSalaProfessorID { get; set; }
+        public long refHorarioSala { get; set; }
+        public long refProfessor { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return HorarioSalaProfessorID; }
+            set { HorarioSalaProfessorID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            HorarioSalaProfessorID = dr.GetInt64(dr.GetOrdinal("HorarioSalaProfessorID"));
+            refHorarioSala = dr.GetInt64(dr.GetOrdinal("refHorarioSala"));
+            refProfessor = dr.GetInt64(dr.GetOrdinal("refProfessor"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(refHorarioSala);
+            Parameters.Add(refProfessor);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(HorarioSalaProfessorID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "refHorarioSala", "refProfessor", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return ID.ToString(); }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}
