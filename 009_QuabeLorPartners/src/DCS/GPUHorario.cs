@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using QuabeLor.DTS;
 using System.IO;
 using QuabeLor.Business.Turmas;
-using QuabeLor.Business.Professors;
 using QuabeLor.Business.Salas;
 using QuabeLor.Partners.GPUntis;
 using QuabeLor.Business.Horarios;
