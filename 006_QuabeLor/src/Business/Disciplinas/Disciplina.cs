@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Disciplinas
 {
@@ -11,7 +12,7 @@ namespace QuabeLor.Business.Disciplinas
     [Serializable]
     public class Disciplina : tblDisciplina
     {
-        public Disciplina()
+        public Disciplina() : base(Sige3AppBase.Database)
         {
         }
 

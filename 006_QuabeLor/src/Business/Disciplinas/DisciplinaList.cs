@@ -10,6 +10,10 @@ namespace QuabeLor.Business.Disciplinas
     [Serializable]
     public class DisciplinaList : tblDisciplinaList<Disciplina>
     {
+        public DisciplinaList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public DisciplinaList(Sige3Database database) : base(database)
         {
         }

@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Ferias
 {
@@ -10,7 +11,7 @@ namespace QuabeLor.Business.Ferias
     [Serializable]
     public class Ferias : tblFerias
     {
-        public Ferias()
+        public Ferias() : base(Sige3AppBase.Database)
         {
         }
 

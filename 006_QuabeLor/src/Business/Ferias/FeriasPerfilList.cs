@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Ferias
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Business.Ferias
     [Serializable]
     public class FeriasPerfilList : tblFeriasPerfilList<FeriasPerfil>
     {
+        public FeriasPerfilList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public FeriasPerfilList(Sige3Database database) : base(database)
         {
         }

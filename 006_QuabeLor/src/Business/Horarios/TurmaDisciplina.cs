@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Horarios
 {
@@ -10,7 +11,7 @@ namespace QuabeLor.Business.Horarios
     [Serializable]
     public class TurmaDisciplina : tblTurmaDisciplina
     {
-        public TurmaDisciplina()
+        public TurmaDisciplina() : base(Sige3AppBase.Database)
         {
         }
 

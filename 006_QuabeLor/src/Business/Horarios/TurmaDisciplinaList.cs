@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Horarios
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Business.Horarios
     [Serializable]
     public class TurmaDisciplinaList : tblTurmaDisciplinaList<TurmaDisciplina>
     {
+        public TurmaDisciplinaList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public TurmaDisciplinaList(Sige3Database database) : base(database)
         {
         }

@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.ImportacaoHorarioAssociacaoTurmas
 {
@@ -10,7 +11,7 @@ namespace QuabeLor.Business.ImportacaoHorarioAssociacaoTurmas
     [Serializable]
     public class ImportacaoHorarioAssociacaoTurma : tblImportacaoHorarioAssociacaoTurma
     {
-        public ImportacaoHorarioAssociacaoTurma()
+        public ImportacaoHorarioAssociacaoTurma() : base(Sige3AppBase.Database)
         {
         }
 

@@ -10,6 +10,10 @@ namespace QuabeLor.Business.ImportacaoHorarioAssociacaoTurmas
     [Serializable]
     public class ImportacaoHorarioAssociacaoTurmaList : tblImportacaoHorarioAssociacaoTurmaList<ImportacaoHorarioAssociacaoTurma>
     {
+        public ImportacaoHorarioAssociacaoTurmaList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public ImportacaoHorarioAssociacaoTurmaList(Sige3Database database) : base(database)
         {
         }

@@ -12,7 +12,7 @@ namespace QuabeLor.Business.NotasFaltas
     [Serializable]
     public class Ano : TurmaAno
     {
-        public Ano()
+        public Ano() : base(Sige3AppBase.Database)
         {
         }
 

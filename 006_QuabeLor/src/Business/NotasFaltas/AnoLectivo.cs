@@ -11,7 +11,7 @@ namespace QuabeLor.Business.NotasFaltas
     [Serializable]
     public class AnoLectivo : tblAnoLectivo
     {
-        public AnoLectivo()
+        public AnoLectivo() : base(Sige3AppBase.Database)
         {
         }
 

@@ -10,6 +10,10 @@ namespace QuabeLor.Business.NotasFaltas
     [Serializable]
     public class AnoList : tblAnoList<Ano>
     {
+        public AnoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public AnoList(Sige3Database database) : base(database)
         {
         }

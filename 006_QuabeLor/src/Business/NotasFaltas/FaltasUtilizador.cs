@@ -2,6 +2,7 @@ using System;
 using QuabeLor.Business.Disciplinas;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.NotasFaltas
 {
@@ -11,7 +12,7 @@ namespace QuabeLor.Business.NotasFaltas
     [Serializable]
     public class FaltasUtilizador : tblFaltasUtilizador
     {
-        public FaltasUtilizador()
+        public FaltasUtilizador() : base(Sige3AppBase.Database)
         {
         }
 

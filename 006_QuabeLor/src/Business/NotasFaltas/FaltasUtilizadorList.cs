@@ -11,6 +11,10 @@ namespace QuabeLor.Business.NotasFaltas
     [Serializable]
     public class FaltasUtilizadorList : tblFaltasUtilizadorList<FaltasUtilizador>
     {
+        public FaltasUtilizadorList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public FaltasUtilizadorList(Sige3Database database) : base(database)
         {
         }

@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.NotasFaltas
 {
@@ -10,7 +11,7 @@ namespace QuabeLor.Business.NotasFaltas
     [Serializable]
     public class NotasPerfilPeriodo : tblNotasPerfilPeriodo
     {
-        public NotasPerfilPeriodo()
+        public NotasPerfilPeriodo() : base(Sige3AppBase.Database)
         {
         }
 

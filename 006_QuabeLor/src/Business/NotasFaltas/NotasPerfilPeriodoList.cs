@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.NotasFaltas
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Business.NotasFaltas
     [Serializable]
     public class NotasPerfilPeriodoList : tblNotasPerfilPeriodoList<NotasPerfilPeriodo>
     {
+        public NotasPerfilPeriodoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public NotasPerfilPeriodoList(Sige3Database database) : base(database)
         {
         }

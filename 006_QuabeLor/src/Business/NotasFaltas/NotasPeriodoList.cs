@@ -11,6 +11,10 @@ namespace QuabeLor.Business.NotasFaltas
     [Serializable]
     public class NotasPeriodoList : tblNotasPeriodoList<NotasPeriodo>
     {
+        public NotasPeriodoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public NotasPeriodoList(Sige3Database database) : base(database)
         {
         }

@@ -11,6 +11,10 @@ namespace QuabeLor.Business.NotasFaltas
     [Serializable]
     public class NotasUtilizadorList : tblNotasUtilizadorList<NotasUtilizador>
     {
+        public NotasUtilizadorList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public NotasUtilizadorList(Sige3Database database) : base(database)
         {
         }

@@ -16,7 +16,7 @@ namespace QuabeLor.Business.RegimeEnsinos
         /// </summary>
         public const string NomeDefault = "Normal";
 
-        public RegimeEnsino()
+        public RegimeEnsino() : base(Sige3AppBase.Database)
         {
         }
 

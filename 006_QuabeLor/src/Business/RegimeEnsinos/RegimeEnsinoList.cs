@@ -10,6 +10,10 @@ namespace QuabeLor.Business.RegimeEnsinos
     [Serializable]
     public class RegimeEnsinoList : tblRegimeEnsinoList<RegimeEnsino>
     {
+        public RegimeEnsinoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public RegimeEnsinoList(Sige3Database database) : base(database)
         {
         }

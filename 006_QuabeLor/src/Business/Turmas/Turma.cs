@@ -15,7 +15,7 @@ namespace QuabeLor.Business.Turmas
     [Serializable]
     public class Turma : tblTurma
     {
-        public Turma()
+        public Turma() : base(Sige3AppBase.Database)
         {
         }
 

@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Turmas
     [Serializable]
     public class TurmaAno : tblAno
     {
-        public TurmaAno()
+        public TurmaAno() : base(Sige3AppBase.Database)
         {
         }
 

@@ -10,6 +10,10 @@ namespace QuabeLor.Business.Turmas
     [Serializable]
     public class TurmaAnoList : tblAnoList<TurmaAno>
     {
+        public TurmaAnoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public TurmaAnoList(Sige3Database database) : base(database)
         {
         }

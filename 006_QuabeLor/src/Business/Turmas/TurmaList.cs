@@ -11,6 +11,10 @@ namespace QuabeLor.Business.Turmas
     [Serializable]
     public class TurmaList : tblTurmaList<Turma>
     {
+        public TurmaList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public TurmaList(Sige3Database database) : base(database)
         {
         }

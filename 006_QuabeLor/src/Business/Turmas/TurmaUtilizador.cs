@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Turmas
 {
@@ -10,7 +11,7 @@ namespace QuabeLor.Business.Turmas
     [Serializable]
     public class TurmaUtilizador : tblTurmaUtilizador
     {
-        public TurmaUtilizador()
+        public TurmaUtilizador() : base(Sige3AppBase.Database)
         {
         }
 

@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Turmas
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Business.Turmas
     [Serializable]
     public class TurmaUtilizadorList : tblTurmaUtilizadorList<TurmaUtilizador>
     {
+        public TurmaUtilizadorList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public TurmaUtilizadorList(Sige3Database database) : base(database)
         {
         }

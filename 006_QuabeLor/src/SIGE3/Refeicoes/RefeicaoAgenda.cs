@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Sige3.Refeicoes
 {
@@ -10,7 +11,7 @@ namespace QuabeLor.Sige3.Refeicoes
     [Serializable]
     public class RefeicaoAgenda : tblRefeicaoAgenda
     {
-        public RefeicaoAgenda()
+        public RefeicaoAgenda() : base(Sige3AppBase.Database)
         {
         }
 

@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Sige3.Refeicoes
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Sige3.Refeicoes
     [Serializable]
     public class RefeicaoAgendaList : tblRefeicaoAgendaList<RefeicaoAgenda>
     {
+        public RefeicaoAgendaList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public RefeicaoAgendaList(Sige3Database database) : base(database)
         {
         }

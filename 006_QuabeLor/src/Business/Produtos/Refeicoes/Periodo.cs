@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Produtos.Refeicoes
     [Serializable]
     public class Periodo : tblRefeicaoPeriodo
     {
-        public Periodo()
+        public Periodo() : base(Sige3AppBase.Database)
         {
         }
 

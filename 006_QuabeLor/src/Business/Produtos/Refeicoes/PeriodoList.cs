@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Produtos.Refeicoes
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Business.Produtos.Refeicoes
     [Serializable]
     public class PeriodoList : tblRefeicaoPeriodoList<Periodo>
     {
+        public PeriodoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public PeriodoList(Sige3Database database) : base(database)
         {
         }

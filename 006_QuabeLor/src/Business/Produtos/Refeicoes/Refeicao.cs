@@ -2,6 +2,7 @@ using System;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Produtos.Refeicoes
 {
@@ -11,7 +12,7 @@ namespace QuabeLor.Business.Produtos.Refeicoes
     [Serializable]
     public class Refeicao : tblRefeicao
     {
-        public Refeicao()
+        public Refeicao() : base(Sige3AppBase.Database)
         {
         }
 

@@ -11,6 +11,10 @@ namespace QuabeLor.Business.Produtos.Refeicoes
     [Serializable]
     public class RefeicaoList : tblRefeicaoList<Refeicao>
     {
+        public RefeicaoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public RefeicaoList(Sige3Database database) : base(database)
         {
         }

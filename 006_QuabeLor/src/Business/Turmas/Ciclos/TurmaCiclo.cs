@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Turmas.Ciclos
     [Serializable]
     public class TurmaCiclo : tblTurmaCiclo
     {
-        public TurmaCiclo()
+        public TurmaCiclo() : base(Sige3AppBase.Database)
         {
         }
 

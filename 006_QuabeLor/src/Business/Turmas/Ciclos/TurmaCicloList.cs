@@ -10,6 +10,10 @@ namespace QuabeLor.Business.Turmas.Ciclos
     [Serializable]
     public class TurmaCicloList : tblTurmaCicloList<TurmaCiclo>
     {
+        public TurmaCicloList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public TurmaCicloList(Sige3Database database) : base(database)
         {
         }

@@ -12,7 +12,7 @@ namespace QuabeLor.Business.Config.RedeSIGE.Refeitorios
     [Serializable]
     public class Refeitorio : tblRefeitorio, ItblRefeitorio
     {
-        public Refeitorio()
+        public Refeitorio() : base(Sige3AppBase.Database)
         {
         }
 

@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Config.RedeSIGE.Refeitorios
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Business.Config.RedeSIGE.Refeitorios
     [Serializable]
     public class RefeitorioList : tblRefeitorioList<Refeitorio>
     {
+        public RefeitorioList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public RefeitorioList(Sige3Database database) : base(database)
         {
         }
