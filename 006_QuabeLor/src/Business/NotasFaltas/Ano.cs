@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Turmas;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -9,9 +10,9 @@ namespace QuabeLor.Business.NotasFaltas
     /// Ano de escolaridade (1.º ano, 2.º ano, ...) a que pertencem as turmas.
     /// </summary>
     [Serializable]
-    public class Ano : tblAno
+    public class Ano : TurmaAno
     {
-        public Ano()
+        public Ano() : base(Sige3AppBase.Database)
         {
         }
 
@@ -24,9 +25,12 @@ namespace QuabeLor.Business.NotasFaltas
             return new AnoList(Database);
         }
 
-        public override string ToString()
+        /// <summary>
+        /// A classe base é TurmaAno, mas a tabela e os procedimentos são os de tblAno.
+        /// </summary>
+        protected override void SpNames(string TypeName)
         {
-            return Nome;
+            base.SpNames("tblAno");
         }
 
         public static Ano GetByID(long id)
