@@ -36,14 +36,14 @@ namespace QuabeLor.Tests.Gestor
             var registados = new List<object[]>();
             IMioDataReader r = db.ExecuteReader("corPosto_SelectRowByNome", nome);
             while (r.Read())
-                registados.Add(new object[] { r["PostoID"], r["Descricao"], r["IP"], r["Nome"], r["PC"], r["USR"], r["refArmazem"], 0 });
+                registados.Add(new object[] { r["PostoID"], r["Descricao"], r["IP"], r["Nome"], r["PC"], r["USR"], r["refArmazem"], r["refEstablecimento"], 0 });
             db.Close(r);
             registados.ForEach(p => db.ExecuteNonQuery("corPosto_Delete", 0L, 0L, p[0]));
             try
             {
                 Assert.Null(new GestorInfo(null).Computer);
 
-                long id = Convert.ToInt64(db.ExecuteScalar("corPosto_Insert", "Teste", "127.0.0.1", nome, 0L, 0L, 0L, 0));
+                long id = Convert.ToInt64(db.ExecuteScalar("corPosto_Insert", "Teste", "127.0.0.1", nome, 0L, 0L, 0L, 0L, 0));
                 try
                 {
                     var posto = new GestorInfo(null).Computer;
