@@ -1,7 +1,6 @@
 using QuabeLor.Business;
 using QuabeLor.Business.Config;
-using QuabeLor.Business.CalteviaApplication.SIGE;
-using QuabeLor.Business.CalteviaApplication.Sistema;
+using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Print;
 using QuabeLor.Print.Tickets;

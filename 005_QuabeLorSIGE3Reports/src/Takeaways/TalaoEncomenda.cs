@@ -10,7 +10,7 @@ using QuabeLor.Business.Entidades;
 using System.Drawing;
 using QuabeLor.Print;
 using QuabeLor.Business.Config;
-using QuabeLor.Business.CalteviaApplication.SIGE;
+using static QuabeLor.Business.MioApplication.SIGE;
 
 namespace QuabeLor.SIGE3.Reports.Takeaways
 {

@@ -22,7 +22,7 @@ using System.Data.Common;
 using QuabeLor.Partners.JPM.Inscricoes;
 using QuabeLor.Partners.JPM.Turmas;
 using BusinessLayer.ViewModels;
-using QuabeLor.Business.CalteviaApplication.SIGE;
+using static QuabeLor.Business.MioApplication.SIGE;
 namespace QuabeLor.Partners.JPM
 {
     public class JPM

@@ -4,7 +4,7 @@ using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Utilizadores;
 using User = QuabeLor.Business.Utilizadores.Utilizador;
 using QuabeLor.Business.Utilizadores.Contas;
-using QuabeLor.Business.CalteviaApplication.SIGE.POS;
+using static QuabeLor.Business.MioApplication.SIGE.POS;
 using QuabeLor.Business.Config;
 using CopierUser = QuabeLor.Business.Hardware.Copiers.Copier;
 using QuabeLor.Hardware.MXS;

@@ -8,7 +8,7 @@ using System.Threading;
 using QuabeLor.Business;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Business.Applications;
-using QuabeLor.Business.CalteviaApplication;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Config;
 
 using QuabeLor.Applications;

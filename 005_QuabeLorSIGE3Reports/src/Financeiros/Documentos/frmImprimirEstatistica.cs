@@ -11,9 +11,9 @@ using QuabeLor.Business.Documentos.FechosCaixa;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Data.Info.Relatorios;
 using QuabeLor.Business.Produtos.Refeicoes;
-using QuabeLor.Business.CalteviaApplication.SIGE;
+using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Business;
-using QuabeLor.Business.CalteviaApplication;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Strings;
 

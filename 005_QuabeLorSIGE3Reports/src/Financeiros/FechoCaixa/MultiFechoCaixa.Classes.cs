@@ -4,7 +4,7 @@ using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Planos;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Entidades;
-using QuabeLor.Business.CalteviaApplication;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Print;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.FechoCaixa

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using QuabeLor.Business;
-using QuabeLor.Business.CalteviaApplication.SIGE;
+using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.FechosCaixa;
 using QuabeLor.Business.Documentos.Tipos;
-using QuabeLor.Business.CalteviaApplication;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Print;
 using QuabeLor.Print.Tickets;
 using QuabeLor.Business.Entidades;
