@@ -1,0 +1,61 @@
+using System;
+using QuabeLor.Business.Relatorios.Querys;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Relatorios.Filters
+{
+    /// <summary>
+    /// Filtro extra de um relatório: uma consulta (refQueryExtra) aplicada aos seus dados.
+    /// </summary>
+    [Serializable]
+    public class RelatorioFiltroExtra : tblRelatorioFiltroExtra
+    {
+        public RelatorioFiltroExtra() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public RelatorioFiltroExtra(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new RelatorioFiltroExtraList(Database);
+        }
+
+        public Relatorio Relatorio
+        {
+            get { return Relatorio.GetByID(Database, refRelatorio); }
+        }
+
+        public string RelatorioNome
+        {
+            get
+            {
+                var r = Relatorio;
+                return r == null ? "" : r.Nome;
+            }
+        }
+
+        public Query QueryExtra
+        {
+            get { return refQueryExtra == 0 ? null : Query.GetByID(Database, refQueryExtra); }
+        }
+
+        public string QueryFiltroExtraNome
+        {
+            get
+            {
+                var q = QueryExtra;
+                return q == null ? "" : q.Nome;
+            }
+        }
+
+        public RelatorioFiltroExtra Clone()
+        {
+            return (RelatorioFiltroExtra)MemberwiseClone();
+        }
+    }
+}

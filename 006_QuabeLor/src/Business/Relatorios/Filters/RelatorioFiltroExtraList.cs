@@ -1,0 +1,26 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Relatorios.Filters
+{
+    /// <summary>
+    /// Lista dos filtros extra dos relatórios.
+    /// </summary>
+    [Serializable]
+    public class RelatorioFiltroExtraList : tblRelatorioFiltroExtraList<RelatorioFiltroExtra>
+    {
+        public RelatorioFiltroExtraList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public RelatorioFiltroExtraList(Sige3Database database) : base(database)
+        {
+        }
+
+        public void SelectByRelatorio(Relatorio r)
+        {
+            SelectByrefRelatorio(r.ID);
+        }
+    }
+}

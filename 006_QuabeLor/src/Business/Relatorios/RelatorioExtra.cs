@@ -1,0 +1,43 @@
+using System;
+using QuabeLor.Business.Relatorios.Querys;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Relatorios
+{
+    /// <summary>
+    /// Consulta extra de um relatório (os seus dados juntam-se aos da consulta principal).
+    /// </summary>
+    [Serializable]
+    public class RelatorioExtra : tblRelatorioExtra
+    {
+        public RelatorioExtra() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public RelatorioExtra(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new RelatorioExtraList(Database);
+        }
+
+        public Query Query
+        {
+            get { return refQuery == 0 ? null : Query.GetByID(Database, refQuery); }
+        }
+
+        public RelatorioExtra Clone()
+        {
+            return (RelatorioExtra)MemberwiseClone();
+        }
+
+        public override bool CanUpdate()
+        {
+            return refRelatorio != 0 && refQuery != 0;
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblEspacamento (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblEspacamento : DBEntityBase<Sige3Database>
+    {
+        protected tblEspacamento()
+        {
+        }
+
+        protected tblEspacamento(Sige3Database database) : base(database)
+        {
+        }
+
+        public long EspacamentoID { get; set; }
+        public long refRelatorio { get; set; }
+        public int TipoLocalAsInt { get; set; }
+        public int PosicaoY { get; set; }
+        public int IncrementoPosicao { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return EspacamentoID; }
+            set { EspacamentoID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            EspacamentoID = dr.GetInt64(dr.GetOrdinal("EspacamentoID"));
+            refRelatorio = dr.GetInt64(dr.GetOrdinal("refRelatorio"));
+            TipoLocalAsInt = dr.GetInt32(dr.GetOrdinal("TipoLocalAsInt"));
+            PosicaoY = dr.GetInt32(dr.GetOrdinal("PosicaoY"));
+            IncrementoPosicao = dr.GetInt32(dr.GetOrdinal("IncrementoPosicao"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(refRelatorio);
+            Parameters.Add(TipoLocalAsInt);
+            Parameters.Add(PosicaoY);
+            Parameters.Add(IncrementoPosicao);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(EspacamentoID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "refRelatorio", "TipoLocalAsInt", "PosicaoY", "IncrementoPosicao", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(long), typeof(int), typeof(int), typeof(int), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return ID.ToString(); }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}
