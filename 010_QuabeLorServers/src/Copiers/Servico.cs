@@ -8,7 +8,6 @@ using System.Threading;
 using QuabeLor.Business;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Business.Applications;
-using static QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Config;
 
 using QuabeLor.Applications;

@@ -3,9 +3,10 @@ using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Integracoes;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Planos;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Tests.Data;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
@@ -28,7 +29,6 @@ namespace QuabeLor.Tests.Documentos
         [Fact]
         public void VendaComLinhasGravadaNumeradaNaSerieETotalizada()
         {
-            TestApp.Start();
             var database = Sige3AppBase.Database;
             TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.FacturaSimplificada);
 
@@ -55,7 +55,6 @@ namespace QuabeLor.Tests.Documentos
         [Fact]
         public void CarregamentoIntegradoSobeOSaldoDaContaDoUtilizador()
         {
-            TestApp.Start();
             var database = Sige3AppBase.Database;
             TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.Carregamento);
             var conta = new Plano(database) { Codigo = "2111" + Guid.NewGuid().ToString("N").Substring(0, 4), Nome = "Conta do aluno" };
@@ -75,9 +74,28 @@ namespace QuabeLor.Tests.Documentos
         }
 
         [Fact]
+        public void CarregamentoDoUtilizadorSemContaIndicadaSobeOSaldoDaSuaConta()
+        {
+            var database = Sige3AppBase.Database;
+            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.Carregamento);
+            var aluno = new Utilizador(database) { Nome = "Aluno " + serie.Codigo };
+            aluno.Insert();
+            var plano = new Plano(database) { Codigo = "2112" + serie.Codigo, Nome = "Conta de " + aluno.Nome };
+            plano.Insert();
+            new UtilizadorConta(database) { refUtilizador = aluno.ID, refPlano = plano.ID, Tipo = ContaTipos.Normal }.Insert();
+            UtilizadorConta conta = Utilizador.GetByID(aluno.ID).Conta;
+
+            var doc = new Documento(database) { refTipoDocumentoSerie = serie.ID, refUtilizador = aluno.ID, refUtilizadorConta = conta.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
+            doc.AddLinha(0, "Carregamento", 1, 15m, 0, true).Tipo = (int)DocumentoLinhaTipos.Carregamento;
+
+            Assert.True(doc.InsertAndIntegrate(true).IsOk());
+            Assert.Equal(15m, Plano.GetByID(conta.refPlano).Saldo);
+            Assert.Equal(aluno.ID, Documento.GetByID(doc.ID).Utilizador.ID);
+        }
+
+        [Fact]
         public void CarregamentoParaContaInexistenteNaoFicaGravado()
         {
-            TestApp.Start();
             var database = Sige3AppBase.Database;
             TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.Carregamento);
             var doc = new Documento(database) { refTipoDocumentoSerie = serie.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };

@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Business.Config.Operadores;
+using QuabeLor.Business.UtilizadorFiliacaos;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Data;
@@ -13,10 +14,12 @@ namespace QuabeLor.Business.Utilizadores
     /// Utilizador (aluno, professor, funcionário, encarregado, visitante...), com os seus grupos, contas e operador.
     /// </summary>
     [Serializable]
-    public class Utilizador : tblUtilizador
+    public partial class Utilizador : tblUtilizador
     {
         UtilizadorGrupoList _grupos;
         UtilizadorContaList _contas;
+        UtilizadorFiliacao _filiacao;
+        CustomUtilizador _custom;
         Operador _operador;
         bool _operadorLido;
 
@@ -142,7 +145,10 @@ namespace QuabeLor.Business.Utilizadores
         {
             long id = base.Insert();
             if (id > 0)
+            {
                 GravarGrupos();
+                GravarFiliacao();
+            }
             return id;
         }
 
@@ -150,8 +156,57 @@ namespace QuabeLor.Business.Utilizadores
         {
             bool ok = base.UpdateRow();
             if (ok)
+            {
                 GravarGrupos();
+                GravarFiliacao();
+            }
             return ok;
+        }
+        #endregion
+
+        #region Filiação
+        /// <summary>
+        /// A filiação do utilizador (uma nova quando ainda não tem); é gravada quando o utilizador é gravado.
+        /// </summary>
+        public UtilizadorFiliacao Filiacao
+        {
+            get
+            {
+                if (_filiacao == null)
+                {
+                    UtilizadorFiliacaoList list = new UtilizadorFiliacaoList(Database);
+                    if (ID != 0)
+                        list.SelectRowByUtilizador(ID);
+                    _filiacao = list.FirstOrDefault() ?? new UtilizadorFiliacao(Database) { refUtilizador = ID };
+                }
+                return _filiacao;
+            }
+        }
+
+        /// <summary>
+        /// Os dados adicionais do utilizador (um registo novo, por gravar, quando ainda não os tem).
+        /// </summary>
+        public CustomUtilizador Custom
+        {
+            get
+            {
+                if (_custom == null)
+                {
+                    CustomUtilizadorList list = new CustomUtilizadorList(Database);
+                    if (ID != 0)
+                        list.SelectRowByUtilizador(ID);
+                    _custom = list.FirstOrDefault() ?? new CustomUtilizador(Database) { refUtilizador = ID };
+                }
+                return _custom;
+            }
+        }
+
+        void GravarFiliacao()
+        {
+            if (_filiacao == null || ID == 0)
+                return;
+            _filiacao.refUtilizador = ID;
+            _filiacao.UpdateOrInsert();
         }
         #endregion
 
@@ -220,6 +275,23 @@ namespace QuabeLor.Business.Utilizadores
             return Validacao.CalculateSha256(password, Salt) == Password || password == Password;
         }
         #endregion
+
+        /// <summary>
+        /// Os dados do utilizador no ano lectivo dado; um registo novo (por gravar) quando ainda não os tem.
+        /// </summary>
+        public UtilizadorAnoLectivo GetUtilizadorAnoLectivo(long refAnoLectivo)
+        {
+            UtilizadorAnoLectivoList list = new UtilizadorAnoLectivoList(Database);
+            list.SelectRowByUtilizadorAnoLectivo(ID, refAnoLectivo);
+            UtilizadorAnoLectivo ual = list.FirstOrDefault();
+            if (ual == null)
+            {
+                ual = new UtilizadorAnoLectivo(Database);
+                ual.refUtilizador = ID;
+                ual.refAnoLectivo = refAnoLectivo;
+            }
+            return ual;
+        }
 
         public bool IsTipo(UtilizadorTipos tipo)
         {
