@@ -20,6 +20,7 @@ namespace QuabeLor.Forms
         Atencao = Aviso,
         Warning = Aviso,
         Pergunta = Question,
-        Interrogacao = Question
+        Interrogacao = Question,
+        Confirmacao = Question
     }
 }
