@@ -83,6 +83,27 @@ namespace QuabeLor.Sige3.Business
             Hardware.CardReaders.Disconnect(lerCartao);
         }
 
+        private readonly System.Collections.Generic.Dictionary<QuabeLor.Business.Cartoes.ConnectCardResponse.EventResponse, CardReaders.EventConnect> _cardResponses =
+            new System.Collections.Generic.Dictionary<QuabeLor.Business.Cartoes.ConnectCardResponse.EventResponse, CardReaders.EventConnect>();
+
+        /// <summary>Liga um leitor que recebe o cartão lido já com o seu cartão e utilizador.</summary>
+        public void CardReadersConnect(QuabeLor.Business.Cartoes.ConnectCardResponse.EventResponse lerCartao)
+        {
+            CardReaders.EventConnect ev = (sender, card) => lerCartao(new QuabeLor.Business.Cartoes.ConnectCardResponse(card as QuabeLor.Hardware.Card));
+            _cardResponses[lerCartao] = ev;
+            CardReadersConnect(ev);
+        }
+
+        public void CardReadersDisConnect(QuabeLor.Business.Cartoes.ConnectCardResponse.EventResponse lerCartao)
+        {
+            CardReaders.EventConnect ev;
+            if (_cardResponses.TryGetValue(lerCartao, out ev))
+            {
+                _cardResponses.Remove(lerCartao);
+                CardReadersDisConnect(ev);
+            }
+        }
+
         /// <summary>
         /// A base de dados do SIGE3: a da aplicação em curso, ou uma criada no primeiro uso quando não há aplicação.
         /// </summary>
