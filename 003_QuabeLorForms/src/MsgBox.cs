@@ -35,6 +35,23 @@ namespace QuabeLor.Forms
             return MessageBox.Show(msg, Application.ProductName, b, i);
         }
 
+        /// <summary>
+        /// Caixa sem botões que não prende o ecrã (quem chama faz Show e Close); com segundos &gt; 0 fecha-se sozinha.
+        /// </summary>
+        public static Form GoNoModal(MsgTipo tipo, string msg, int segundos)
+        {
+            Form f = new Form { Text = Application.ProductName, FormBorderStyle = FormBorderStyle.FixedDialog, ControlBox = false,
+                StartPosition = FormStartPosition.CenterScreen, Width = 360, Height = 120, TopMost = true };
+            f.Controls.Add(new Label { Text = msg, Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
+            if (segundos > 0)
+            {
+                Timer t = new Timer { Interval = segundos * 1000 };
+                t.Tick += (s, e) => { t.Dispose(); f.Close(); };
+                f.Shown += (s, e) => t.Start();
+            }
+            return f;
+        }
+
         public static DialogResult GoPOS(MsgTipo tipo, string msg, MsgBots bots = MsgBots.Ok)
         {
             return Go(tipo, msg, bots, true);

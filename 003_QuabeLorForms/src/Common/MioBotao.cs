@@ -27,6 +27,8 @@ namespace QuabeLor.Forms.Common
 			/// Use this format for a large squared button transparent button that has a width and height of 75px.
 			/// </summary>
 			Quadrado_75 = 1, //Largura 75 e altura 75, Icone centralizado e mensagens abaixo
+			Normal = Standard,
+			TextoSomente = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -90,6 +92,10 @@ namespace QuabeLor.Forms.Common
 			/// Confirm translation and a generic confirm icon.
 			/// </summary>
 			Confirmar,
+			Normal = none,
+			Outros = none,
+			OK = Ok,
+			Cancelar = Cancel,
 		}
 		#region SECURITY
 

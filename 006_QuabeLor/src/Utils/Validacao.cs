@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Security.Cryptography;
 using System.Text;
@@ -34,6 +35,23 @@ namespace QuabeLor.Utils
             using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
                 rng.GetBytes(salt);
             return Convert.ToBase64String(salt);
+        }
+
+        /// <summary>
+        /// Password de um utilizador: pelo menos 8 caracteres, com letras e algarismos.
+        /// </summary>
+        public static bool CheckPassComplexityNormalUser(string pass)
+        {
+            return pass != null && pass.Length >= 8 && pass.Any(char.IsLetter) && pass.Any(char.IsDigit);
+        }
+
+        /// <summary>
+        /// Password de um operador: pelo menos 8 caracteres, com maiúsculas, minúsculas, algarismos e um sinal.
+        /// </summary>
+        public static bool CheckPassComplexityAdmin(string pass)
+        {
+            return pass != null && pass.Length >= 8 && pass.Any(char.IsUpper) && pass.Any(char.IsLower)
+                && pass.Any(char.IsDigit) && pass.Any(c => !char.IsLetterOrDigit(c));
         }
     }
 }

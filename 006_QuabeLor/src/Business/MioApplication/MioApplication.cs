@@ -22,6 +22,9 @@ namespace QuabeLor.Business
 
         private static Sige3Parameters _Params;
 
+        /// <summary>A janela principal em curso (primeiro o splash, depois a do programa): dona das caixas de mensagem.</summary>
+        public static System.Windows.Forms.Form MainForm { get; set; }
+
         /// <summary>
         /// Os parâmetros do sistema: os da configuração da aplicação em curso, ou, sem ela, os lidos da base de dados.
         /// </summary>

@@ -67,6 +67,12 @@ namespace QuabeLor.Sige3.Business
             get { return Sistema == QuabeLor.Licences.SistemaTipos.Unicard; }
         }
 
+        /// <summary>Verdadeiro quando a aplicação usa a imagem da marca do Unicard (ver IsUnicard).</summary>
+        public bool IsValnotra
+        {
+            get { return IsUnicard; }
+        }
+
         /// <summary>O nome do sistema licenciado (ex.: SIGE).</summary>
         public string SistemaNome
         {

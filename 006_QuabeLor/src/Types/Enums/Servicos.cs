@@ -22,6 +22,7 @@ namespace QuabeLor.Types.Enums
         HardwareServer,
         Copiers,
         APICarregamento,
+        Caixa,
         SigeServer = SIGESerever, BiometriaServer = Biometria, Controltempo = ControloTemporizado, MXServer = MXReader, MxReaderServer = MXReaderServer, MXREADERSERVER = MXReaderServer, PaperCutServer = PaperCut, ScheduleServer = Schedule, SigeAccessServer = Access, CANServer = Can, CanteenServer = Canteen
     }
 }

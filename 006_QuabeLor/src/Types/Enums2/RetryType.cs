@@ -10,6 +10,9 @@ namespace QuabeLor.Types.Enums2
         [FriendlyName("Server em actualização")]
         Server_updating,
         [FriendlyName("Servidor SQL desligado")]
-        SQLServerOff
+        SQLServerOff,
+        ForceRecconectFormDBLog,
+        SIGEServerOpenFail = SIGE_Server_Open_Fail,
+        SIGEServerUpdating = Server_updating
     }
 }

@@ -322,7 +322,7 @@ namespace QuabeLor.Forms.SIGE3
             // config file is read on the next run.
             TextWriter writer = new StreamWriter(fileName);
             // guarda o ficheiro SigeApp3.config
-            frmCreateAppConfig.Run(writer, SistemaTipos.SIGESajOrgaos, false, QuabeLor.Types.Enums.Servicos.Caixa);
+            frmCreateAppConfig.Run(writer, SistemaTipos.SIGE, false, QuabeLor.Types.Enums.Servicos.Caixa);
 
             System.Windows.Forms.Application.Restart();
         }
