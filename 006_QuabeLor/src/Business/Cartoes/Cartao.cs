@@ -125,6 +125,15 @@ namespace QuabeLor.Business.Cartoes
             return l.Count > 0 ? l[0] : null;
         }
 
+        /// <summary>
+        /// Lê para este objecto o cartão com o número dado; false quando não há.
+        /// </summary>
+        public bool SelectByCardNumber(long number)
+        {
+            Cartao c = GetByNumber(number);
+            return c != null && Select(c.ID);
+        }
+
         public static Cartao GetByNumber(string number)
         {
             long n;

@@ -28,6 +28,9 @@ namespace QuabeLor.Business
         [ParameterDescription("Operador do gestor de ocorrências")]
         public Operador OperadorGestorOcorrencias { get { return _OperadorGestorOcorrencias; } set { _OperadorGestorOcorrencias = value; } }
 
+        /// <summary>O operador que entra sozinho (o operador por omissão) quando AutoLogin está ligado; senão null.</summary>
+        public Operador AutoLoginOperador { get { return AutoLogin ? OperadorPorDefeito as Operador : null; } }
+
         [ParameterDescription("Caixa")]
         public Plano Caixa { get { return _Caixa; } set { _Caixa = value; } }
 

@@ -67,6 +67,13 @@ namespace QuabeLor.Sige3.Business
             get { return Sistema == QuabeLor.Licences.SistemaTipos.Unicard; }
         }
 
+        /// <summary>Passa a trabalhar como o posto dado (escolhido no login).</summary>
+        public static void MudarPosto(QuabeLor.Business.Config.RedeSIGE.Postos.Posto posto)
+        {
+            if (posto != null && Info != null)
+                Info.Computer = posto;
+        }
+
         /// <summary>Verdadeiro quando a aplicação usa a imagem da marca do Unicard (ver IsUnicard).</summary>
         public bool IsValnotra
         {

@@ -185,7 +185,7 @@ namespace QuabeLor.Forms.SIGE3
             if (isAdminLogin)
                 return;
 
-            Operador operador2 = MioApplication.Params.AutoLogin;
+            Operador operador2 = MioApplication.Params.AutoLoginOperador;
             if (operador2 == null || operador2.Utilizador == null)
                 return;
 
@@ -397,13 +397,13 @@ namespace QuabeLor.Forms.SIGE3
                     if (MioCompare.IsOnlyDigists(tbOperador.Text))
                         cartao.SelectByCardNumber(MioConv.ToLong(tbOperador.Text));
 
-                    if (AutoLogin && tbOperador.Text == MioApplication.Params.AutoLogin.Utilizador.CardNumberAsStr
+                    if (AutoLogin && tbOperador.Text == MioApplication.Params.AutoLoginOperador.Utilizador.CardNumberAsStr
                         ||
                         (cartao.CartaoID != 0 && cartao.Utilizador != null && cartao.Utilizador.UtilizadorID != 0
                         && MioApplication.Login(cartao.Utilizador, tbPassword.Text)))
                     {
                         ut = cartao.Utilizador;
-                        if ((AutoLogin && tbOperador.Text == MioApplication.Params.AutoLogin.Utilizador.CardNumberAsStr) || !AutoLogin)
+                        if ((AutoLogin && tbOperador.Text == MioApplication.Params.AutoLoginOperador.Utilizador.CardNumberAsStr) || !AutoLogin)
                         {
                             RegistoLogin.Add(ut.ID.ToString(), "Numero de Cartão", MioApplication.Aplicacao.Nome, true);
                             AccessResult = true;
@@ -549,7 +549,7 @@ namespace QuabeLor.Forms.SIGE3
             }
             else
             {
-                QuabeLor.Business.MioApplication.SetOperador2(QuabeLor.Business.MioApplication.Params.AutoLogin);
+                QuabeLor.Business.MioApplication.SetOperador2(QuabeLor.Business.MioApplication.Params.AutoLoginOperador);
             }
 
             if (result == DialogResult.OK && MioApplication.AplicacaoTipo == AplicacaoTipos.SIGEGestor)

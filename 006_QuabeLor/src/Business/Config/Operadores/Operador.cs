@@ -43,6 +43,19 @@ namespace QuabeLor.Business.Config.Operadores
             }
         }
 
+        /// <summary>
+        /// Os postos onde o operador pode entrar.
+        /// </summary>
+        public OperadorPostoList Postos
+        {
+            get
+            {
+                OperadorPostoList postos = new OperadorPostoList(Database);
+                postos.SelectRowByOperador(ID);
+                return postos;
+            }
+        }
+
         public string Nome
         {
             get { return Utilizador != null ? Utilizador.Nome : usern; }

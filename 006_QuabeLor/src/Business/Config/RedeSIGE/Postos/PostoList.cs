@@ -27,6 +27,14 @@ namespace QuabeLor.Business.Config.RedeSIGE.Postos
             return list;
         }
 
+        /// <summary>
+        /// Verdadeiro quando o posto (computador) está na lista.
+        /// </summary>
+        public bool Contains(QuabeLor.Applications.Infos.IComputerBase computer)
+        {
+            return computer != null && Contains(computer.ID);
+        }
+
         public static PostoList GetAll()
         {
             return SelectAll(Sige3AppBase.Database);
