@@ -67,6 +67,19 @@ namespace QuabeLor.Sige3.Business
             get { return Sistema == QuabeLor.Licences.SistemaTipos.Unicard; }
         }
 
+        /// <summary>Passa a trabalhar como o posto dado (escolhido no login).</summary>
+        public static void MudarPosto(QuabeLor.Business.Config.RedeSIGE.Postos.Posto posto)
+        {
+            if (posto != null && Info != null)
+                Info.Computer = posto;
+        }
+
+        /// <summary>Verdadeiro quando a aplicação usa a imagem da marca do Unicard (ver IsUnicard).</summary>
+        public bool IsValnotra
+        {
+            get { return IsUnicard; }
+        }
+
         /// <summary>O nome do sistema licenciado (ex.: SIGE).</summary>
         public string SistemaNome
         {
@@ -81,6 +94,27 @@ namespace QuabeLor.Sige3.Business
         public void CardReadersDisConnect(CardReaders.EventConnect lerCartao)
         {
             Hardware.CardReaders.Disconnect(lerCartao);
+        }
+
+        private readonly System.Collections.Generic.Dictionary<QuabeLor.Business.Cartoes.ConnectCardResponse.EventResponse, CardReaders.EventConnect> _cardResponses =
+            new System.Collections.Generic.Dictionary<QuabeLor.Business.Cartoes.ConnectCardResponse.EventResponse, CardReaders.EventConnect>();
+
+        /// <summary>Liga um leitor que recebe o cartão lido já com o seu cartão e utilizador.</summary>
+        public void CardReadersConnect(QuabeLor.Business.Cartoes.ConnectCardResponse.EventResponse lerCartao)
+        {
+            CardReaders.EventConnect ev = (sender, card) => lerCartao(new QuabeLor.Business.Cartoes.ConnectCardResponse(card as QuabeLor.Hardware.Card));
+            _cardResponses[lerCartao] = ev;
+            CardReadersConnect(ev);
+        }
+
+        public void CardReadersDisConnect(QuabeLor.Business.Cartoes.ConnectCardResponse.EventResponse lerCartao)
+        {
+            CardReaders.EventConnect ev;
+            if (_cardResponses.TryGetValue(lerCartao, out ev))
+            {
+                _cardResponses.Remove(lerCartao);
+                CardReadersDisConnect(ev);
+            }
         }
 
         /// <summary>
