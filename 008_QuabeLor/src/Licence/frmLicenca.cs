@@ -33,7 +33,7 @@ namespace Quabelor.Licence
    using System.Xml.XPath;
    using QuabeLor.SIGE3.ServerConfig;
    using QuabeLor.Forms.SIGE3.Licensa;
-   using QuabeLor.BusinessLayer.Config;
+   using QuabeLor.Business;
    using QuabeLor.Business.Cartoes;
 
    public partial class frmLicenca : Form

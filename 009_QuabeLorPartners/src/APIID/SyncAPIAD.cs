@@ -2,7 +2,7 @@ using System;
 using System.Net;
 using System.IO;
 using QuabeLor.Business;
-using QuabeLor.BusinessLayer.Config;
+using QuabeLor.Business;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Applications;
 using BusinessLayer;

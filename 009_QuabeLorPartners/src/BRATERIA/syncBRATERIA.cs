@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using QuabeLor.Forms.sige3;
 using QuabeLor.Data.Sige3;
 using QuabeLor.BusinessLayer;
-using QuabeLor.BusinessLayer.Config;
+using QuabeLor.Business;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Business.Utilizadores.Grupos;
@@ -72,7 +72,7 @@ namespace QuabeLor.Partners.BRATERIA
                 MioApplicationBase.Log("LOG Impor Users Correu bem");
                 // Reached only when every page succeeded. An exception skips this save, and the
                 // next run repeats from the old date.
-                if (par == null) par = new QuabeLor.BusinessLayer.Config.ConfigParam(Sige3AppBase.Database);
+                if (par == null) par = new QuabeLor.Business.ConfigParam(Sige3AppBase.Database);
                 par.Chave = "LastImportBRATERIA";
                 par.Valor = lastupdate.ToString("yyyy-MM-dd HH:mm:ss");
                 par.UpdateOrInsert();

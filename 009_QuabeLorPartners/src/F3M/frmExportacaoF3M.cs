@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using QuabeLor.BusinessLayer.Config;
+using QuabeLor.Business;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;

@@ -1,4 +1,4 @@
-using QuabeLor.BusinessLayer.Config;
+using QuabeLor.Business;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos.Multibanco;
 using QuabeLor.Business.Licences;

@@ -193,7 +193,7 @@ namespace QuabeLor.Partners.REAP
         /// </summary>
         private static Result GetTransactions()
         {
-            QuabeLor.BusinessLayer.Config.ConfigParam networkInitDateTime = QuabeLor.BusinessLayer.Config.ConfigParamList.GetByChave("REAPTransactionsStartDate");
+            QuabeLor.Business.ConfigParam networkInitDateTime = QuabeLor.Business.ConfigParamList.GetByChave("REAPTransactionsStartDate");
 
             try
             {
@@ -205,7 +205,7 @@ namespace QuabeLor.Partners.REAP
                 if (networkInitDateTime == null)
                 {
                     ScheduleLog.Log(ScheduleLogTipo.Info, ScheduleTasks.GetByChave(Sige3AppBase.Database, "CarregamentosRVM"), "Get Transactions", "A criar parâmetro 'REAPTransactionsStartDate'.");
-                    networkInitDateTime = new QuabeLor.BusinessLayer.Config.ConfigParam(Sige3AppBase.Database);
+                    networkInitDateTime = new QuabeLor.Business.ConfigParam(Sige3AppBase.Database);
                     networkInitDateTime.Chave = "REAPTransactionsStartDate";
                     networkInitDateTime.Valor = s_startDate.ToUniversalTime().ToString("o");
                     if (networkInitDateTime.Insert() <= 0)

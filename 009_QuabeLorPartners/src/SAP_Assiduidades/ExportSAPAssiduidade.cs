@@ -7,7 +7,7 @@ using QuabeLor.Business.Salas;
 using QuabeLor.Business.Schedule;
 using QuabeLor.Partners.SAP_assiduidade;
 using QuabeLor.Applications;
-using QuabeLor.BusinessLayer.Config;
+using QuabeLor.Business;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.Sige3.Settings;
 using QuabeLor.Sige3.Business;

@@ -193,10 +193,10 @@ namespace QuabeLor.Partners.SIGARA
         {
             int page = 0;
 
-            BusinessLayer.Config.ConfigParamList param = new BusinessLayer.Config.ConfigParamList(Sige3AppBase.Database);
+            QuabeLor.Business.ConfigParamList param = new QuabeLor.Business.ConfigParamList(Sige3AppBase.Database);
             param.SelectByChave("LastImportSIGARRA");
 
-            BusinessLayer.Config.ConfigParam config = param.FirstOrDefault();
+            QuabeLor.Business.ConfigParam config = param.FirstOrDefault();
             string d = "";
             if (config == null)
                 d = new DateTime(1900, 1, 1).ToString("yyyy-MM-dd HH:mm:ss");
@@ -219,7 +219,7 @@ namespace QuabeLor.Partners.SIGARA
                     SyncSaldo(row, startDate);
                 }
             }
-            if (config == null) config = new BusinessLayer.Config.ConfigParam(Sige3AppBase.Database);
+            if (config == null) config = new QuabeLor.Business.ConfigParam(Sige3AppBase.Database);
 
             config.Chave = "LastImportSIGARRA";
             config.Valor = startDate.ToString("yyyy-MM-dd HH:mm:ss");
@@ -249,13 +249,13 @@ namespace QuabeLor.Partners.SIGARA
 
                 int page = 0;
 
-                BusinessLayer.Config.ConfigParamList param = new BusinessLayer.Config.ConfigParamList(Sige3AppBase.Database);
+                QuabeLor.Business.ConfigParamList param = new QuabeLor.Business.ConfigParamList(Sige3AppBase.Database);
                 param.SelectByChave("LastExportSIGARRA");
                 // The start time is taken before fetching, and that value is stored as the next
                 // "since" date, so changes made on the remote side while the import runs are
                 // fetched again next time rather than missed.
                 DateTime startDate = Sige3AppBase.Now;
-                BusinessLayer.Config.ConfigParam config = param.FirstOrDefault();
+                QuabeLor.Business.ConfigParam config = param.FirstOrDefault();
                 string d = "";
 
                 // With no stored date the first import asks for everything changed since
@@ -286,7 +286,7 @@ namespace QuabeLor.Partners.SIGARA
                     }
                     totalusers += r.UNICARD_USER_TABLE_C.UNICARD_USERS.Length;
                 }
-                if (config == null) config = new BusinessLayer.Config.ConfigParam(Sige3AppBase.Database);
+                if (config == null) config = new QuabeLor.Business.ConfigParam(Sige3AppBase.Database);
 
 
                 config.Chave = "LastExportSIGARRA";

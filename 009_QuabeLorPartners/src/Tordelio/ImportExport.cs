@@ -19,7 +19,7 @@ using QuabeLor.Business.Produtos.PlanoProfiles;
 using QuabeLor.Forms.Common;
 using System.Data.SqlClient;
 using QuabeLor.Data.Access;
-using QuabeLor.BusinessLayer.Config;
+using QuabeLor.Business;
 using QuabeLor.ActivityLogs;
 
 namespace Tordelio

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using QuabeLor.Business;
 using QuabeLor.Business.UserControls;
-using QuabeLor.BusinessLayer.Config;
+using QuabeLor.Business;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Strings;
 

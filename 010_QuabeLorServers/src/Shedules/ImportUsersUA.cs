@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using QuabeLor.BusinessLayer.Config;
+using QuabeLor.Business;
 using QuabeLor.Types.Enums2;
 using System.Text;
 using QuabeLor.Utils;

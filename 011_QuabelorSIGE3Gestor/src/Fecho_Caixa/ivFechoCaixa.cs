@@ -16,7 +16,7 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using QuabeLor.Types.Enums2;
 using SecurityNS;
-using QuabeLor.BusinessLayer.Config;
+using QuabeLor.Business;
 
 #endregion
 

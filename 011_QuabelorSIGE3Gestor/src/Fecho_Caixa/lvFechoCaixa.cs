@@ -20,7 +20,7 @@ using QuabeLor.Sige3.Partners.Communications;
 using QuabeLor.Strings;
 using SecurityNS;
 using QuabeLor.Types.Enums2;
-using QuabeLor.BusinessLayer.Config;
+using QuabeLor.Business;
 #endregion
 
 namespace QuabeLor.SIGE3.Gestor.Fecho_Caixa

@@ -23,5 +23,14 @@ namespace QuabeLor.Business
         {
             return new ConfigParamList(Database);
         }
+
+        /// <summary>
+        /// Relê da base de dados os valores dos parâmetros da aplicação em curso (depois de os alterar).
+        /// </summary>
+        public static void Refresh()
+        {
+            if (QuabeLor.Applications.Configs.ParameterClass.InitLista != null)
+                QuabeLor.Applications.Configs.ParameterClass.InitLista();
+        }
     }
 }

@@ -34,7 +34,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
             frm.ucParamConfig1.Init(keys);
             frm.ShowDialog();
             // Runs however the dialog closed, not only on OK.
-            QuabeLor.BusinessLayer.Config.ConfigParam.Refresh();
+            QuabeLor.Business.ConfigParam.Refresh();
         }
         /// <summary>
         /// A call to Run() with no arguments binds here, not to the optional-parameter overload;
@@ -46,7 +46,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
             var frm = new frmParamConfig();
             frm.ucParamConfig1.Init(null);
             frm.ShowDialog();
-            QuabeLor.BusinessLayer.Config.ConfigParam.Refresh();
+            QuabeLor.Business.ConfigParam.Refresh();
         }
         void InitConfigParam()
         {

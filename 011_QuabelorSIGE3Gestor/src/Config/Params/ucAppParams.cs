@@ -12,7 +12,7 @@ using QuabeLor.Forms.Data;
 using QuabeLor.SIGE.Config.Params;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Config.Operadores;
-using QuabeLor.BusinessLayer.Config;
+using QuabeLor.Business;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Produtos.Refeicoes;

@@ -1,5 +1,5 @@
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.BusinessLayer.Config;
+using QuabeLor.Business;
 using QuabeLor.Forms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
