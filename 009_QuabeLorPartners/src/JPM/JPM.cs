@@ -284,7 +284,7 @@ namespace QuabeLor.Partners.JPM
                         }
                         else
                         {
-                            BusinessLayer.ViewModels.RegistoAcessoInformacaoHelper.LogCreateOrUpdate(antigo, ut);
+                            global::BusinessLayer.ViewModels.RegistoAcessoInformacaoHelper.LogCreateOrUpdate(antigo, ut);
                         }
 
                     }                                        

@@ -14,7 +14,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
     using System;
     using System.Collections.Generic;
     using System.Drawing;
-    using BusinessLayer.ViewModels;
+    using global::BusinessLayer.ViewModels;
     using System.Windows.Forms;
     using QuabeLor.FileSql;
     using QuabeLor.Business.Licences;

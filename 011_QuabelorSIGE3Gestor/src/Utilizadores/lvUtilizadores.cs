@@ -274,9 +274,9 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
 
             if(result)
             {
-                BusinessLayer.ViewModels.RegistoAcessoInformacaoHelper.LogDelete((item as Utilizador));
+                global::BusinessLayer.ViewModels.RegistoAcessoInformacaoHelper.LogDelete((item as Utilizador));
                 // tem que apagar o custom do utilizador
-                BusinessLayer.ViewModels.RegistoAcessoInformacaoHelper.LogDelete((item as Utilizador).Custom);
+                global::BusinessLayer.ViewModels.RegistoAcessoInformacaoHelper.LogDelete((item as Utilizador).Custom);
             }
 
             return result;
@@ -325,7 +325,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                 filter_ = Grid.SelectedColumns[0].HeaderText + " = " + Grid.SearchDisplay.ShearchString;
             }
 
-            BusinessLayer.ViewModels.RegistoAcessoInformacaoHelper.LogRead<Utilizador>(ActivityLogs.ActivityType.Read, filter_, null);
+            global::BusinessLayer.ViewModels.RegistoAcessoInformacaoHelper.LogRead<Utilizador>(ActivityLogs.ActivityType.Read, filter_, null);
         }
 
         protected override void DataBind()
