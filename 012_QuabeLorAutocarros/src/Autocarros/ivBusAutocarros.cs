@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.NewForms.Data;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Autocarros;
 using QuabeLor.Sige3.Business;

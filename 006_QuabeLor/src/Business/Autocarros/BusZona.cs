@@ -19,6 +19,40 @@ namespace QuabeLor.Business.Autocarros
         {
         }
 
+        private BusZonaGrupoList _grupos;
+
+        /// <summary>
+        /// Os grupos a que a zona pertence.
+        /// </summary>
+        public BusZonaGrupoList Grupos
+        {
+            get
+            {
+                if (_grupos == null)
+                {
+                    _grupos = new BusZonaGrupoList(Database);
+                    var ligacoes = new BusZonaGrupoZonaList(Database);
+                    if (ID != 0)
+                        ligacoes.SelectByrefZona(ID);
+                    foreach (BusZonaGrupoZona l in ligacoes)
+                    {
+                        var g = new BusZonaGrupo(Database);
+                        if (g.Select(l.refZonaGrupo))
+                            _grupos.Add(g);
+                    }
+                }
+                return _grupos;
+            }
+        }
+
+        /// <summary>
+        /// Esquece os grupos lidos (relidos no proximo acesso).
+        /// </summary>
+        public void ClearGrupos()
+        {
+            _grupos = null;
+        }
+
         public override IDBEntityListBase GetListInstance()
         {
             return new BusZonaList(Database);

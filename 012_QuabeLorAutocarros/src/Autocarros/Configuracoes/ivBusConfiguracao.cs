@@ -5,7 +5,6 @@ using QuabeLor.Business.Autocarros;
 using QuabeLor.Forms.NewForms;
 using SecurityNS;
 using QuabeLor.Resources.Properties;
-using QuabeLor.Forms.NewForms.Data;
 
 namespace QuabeLor.Autocarros.Autocarros.Configuracoes
 {
