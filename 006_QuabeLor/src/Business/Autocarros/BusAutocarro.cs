@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Business.Utilizadores;
 using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Autocarros
@@ -17,6 +18,28 @@ namespace QuabeLor.Business.Autocarros
 
         public BusAutocarro(Sige3Database database) : base(database)
         {
+        }
+
+        /// <summary>
+        /// Os utilizadores ligados ao autocarro como motoristas.
+        /// </summary>
+        public UtilizadorList Motoristas
+        {
+            get
+            {
+                var motoristas = new UtilizadorList(Database);
+                if (ID == 0)
+                    return motoristas;
+                var ligacoes = new BusAutocarroMotoristaList(Database);
+                ligacoes.SelectByrefBus(ID);
+                foreach (BusAutocarroMotorista l in ligacoes)
+                {
+                    var u = new Utilizador(Database);
+                    if (u.Select(l.refUtilizador))
+                        motoristas.Add(u);
+                }
+                return motoristas;
+            }
         }
 
         public override IDBEntityListBase GetListInstance()
