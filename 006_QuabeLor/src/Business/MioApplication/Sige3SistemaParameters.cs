@@ -13,6 +13,7 @@ namespace QuabeLor.Business
         private bool _MultiEntidadeEmBaseDadosUnica;
         private bool _NaoSubstituiserial;
         private string _SIBSGatewayEntityId = "";
+        private QuabeLor.Business.Entidades.Entidade _EntidadePorDefeito;
 
         [ParameterDescription("Controlar a assiduidade")]
         public bool ControlaAssiduidade { get { return _ControlaAssiduidade; } set { _ControlaAssiduidade = value; } }
@@ -25,5 +26,8 @@ namespace QuabeLor.Business
 
         [ParameterDescription("SIBS Gateway - Entidade")]
         public string SIBSGatewayEntityId { get { return _SIBSGatewayEntityId; } set { _SIBSGatewayEntityId = value ?? ""; } }
+
+        [ParameterDescription("Entidade por omissão")]
+        public QuabeLor.Business.Entidades.Entidade EntidadePorDefeito { get { return _EntidadePorDefeito; } set { _EntidadePorDefeito = value; } }
     }
 }

@@ -67,6 +67,13 @@ namespace QuabeLor.Sige3.Business
             get { return Sistema == QuabeLor.Licences.SistemaTipos.Unicard; }
         }
 
+        /// <summary>Passa a trabalhar com a entidade dada (escolhida no login).</summary>
+        public static void MudarEntidade(QuabeLor.Business.Entidades.Entidade entidade)
+        {
+            if (entidade != null && Info != null)
+                Info.EntidadeBase = entidade as QuabeLor.Applications.Infos.IEntidadeBase;
+        }
+
         /// <summary>Passa a trabalhar como o posto dado (escolhido no login).</summary>
         public static void MudarPosto(QuabeLor.Business.Config.RedeSIGE.Postos.Posto posto)
         {

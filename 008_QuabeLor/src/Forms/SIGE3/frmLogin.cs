@@ -89,7 +89,7 @@ namespace QuabeLor.Forms.SIGE3
             QuabeLor.Business.Entidades.EntidadeList lstEntidades = new QuabeLor.Business.Entidades.EntidadeList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
             lstEntidades.SelectAll();
             lstEntidades.RemoveAll(p => QuabeLor.Business.MioApplication.SIGE.POS.Params.POSEscondeEntidades.Contains(p.ID));
-            cmbEntidade.BindList<QuabeLor.Business.Entidades.EntidadeList>("Nome", lstEntidades);
+            cmbEntidade.BindList("Nome", lstEntidades);
 
             if (QuabeLor.Business.MioApplication.Params.ActivaEscolhaPosto)
                 if (CheckAplicacao(tipo))
