@@ -1,11 +1,32 @@
+using System;
+using System.Collections;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace QuabeLor.Forms.NewForms.CommonControls
 {
     public class CTreeView : TreeView
     {
+        /// <summary>
+        /// O que um nó abre: a sua lista (ou, com filtro, a lista do nó acima filtrada) num visualizador novo.
+        /// </summary>
+        private class NodeInfo
+        {
+            public System.Func<object> CreateViewer;
+            public QuabeLor.Func<IList> Method;
+            public System.Func<object, bool> Predicate;
+            public object Filtro;
+            public string TabName;
+            public object ParentObject;
+            public Form Form;
+        }
+
+        private CTabControl _tabs;
+
         public CTreeView()
         {
+            ImageList = new ImageList();
+            NodeMouseDoubleClick += CTreeView_NodeMouseDoubleClick;
         }
 
         public CTreeView(System.ComponentModel.IContainer container)
@@ -14,5 +35,134 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             container.Add(this);
         }
 
+        /// <summary>Corre a acção no fio do controlo.</summary>
+        public static void SafeInvoke(Control control, Action action)
+        {
+            if (control.InvokeRequired)
+                control.Invoke(action);
+            else
+                action();
+        }
+
+        public TreeNode Add<T>(TreeNode parent, string name, Icon icon, QuabeLor.Func<IList> Method, string actionName, object NodeParentObject)
+            where T : IListViewer, new()
+        {
+            return AddNode(parent, name, icon, new NodeInfo { CreateViewer = () => new T(), Method = Method, ParentObject = NodeParentObject });
+        }
+
+        public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, string actionName, object NodeParentObject)
+            where T : IListViewer, new()
+        {
+            return Add<T, ItemT>(parent, name, icon, Method, actionName, null, null, NodeParentObject);
+        }
+
+        public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, string actionName, string tabname, object NodeParentObject)
+            where T : IListViewer, new()
+        {
+            return Add<T, ItemT>(parent, name, icon, Method, actionName, tabname, null, NodeParentObject);
+        }
+
+        /// <summary>
+        /// Nó cuja lista é a do nó acima, só com os itens que Method aceita.
+        /// </summary>
+        public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, string actionName, string tabname, object Filtro, object NodeParentObject)
+            where T : IListViewer, new()
+        {
+            return AddNode(parent, name, icon, new NodeInfo { CreateViewer = () => new T(), Predicate = o => o is ItemT && Method((ItemT)o),
+                TabName = tabname, Filtro = Filtro, ParentObject = NodeParentObject });
+        }
+
+        /// <summary>
+        /// Nó de um formulário, mostrado já num separador de tabs (que passa a ser onde os nós abrem).
+        /// </summary>
+        public TreeNode AddForm(TreeNode parent, string name, Icon icon, Form instance, CTabControl tabs)
+        {
+            _tabs = tabs;
+            TreeNode node = AddNode(parent, name, icon, new NodeInfo { Form = instance });
+            ShowInTab(name, instance);
+            return node;
+        }
+
+        private TreeNode AddNode(TreeNode parent, string name, Icon icon, NodeInfo info)
+        {
+            TreeNode node = new TreeNode(name) { Tag = info };
+            if (icon != null)
+            {
+                string key = icon.GetHashCode().ToString();
+                if (!ImageList.Images.ContainsKey(key))
+                    ImageList.Images.Add(key, icon);
+                node.ImageKey = node.SelectedImageKey = key;
+            }
+            if (parent == null)
+                Nodes.Add(node);
+            else
+                parent.Nodes.Add(node);
+            return node;
+        }
+
+        /// <summary>A lista do nó: a sua, ou a do primeiro nó acima com lista, filtrada.</summary>
+        private static IList LoadList(TreeNode node)
+        {
+            NodeInfo info = node.Tag as NodeInfo;
+            if (info == null)
+                return null;
+            if (info.Method != null)
+                return info.Method();
+            IList list = node.Parent == null ? null : LoadList(node.Parent);
+            if (list != null && info.Predicate != null)
+                for (int i = list.Count - 1; i >= 0; i--)
+                    if (!info.Predicate(list[i]))
+                        list.RemoveAt(i);
+            return list;
+        }
+
+        private void CTreeView_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            NodeInfo info = e.Node.Tag as NodeInfo;
+            if (info == null)
+                return;
+            if (info.Form != null)
+            {
+                ShowInTab(e.Node.Text, info.Form);
+                return;
+            }
+            IListViewer viewer = (IListViewer)info.CreateViewer();
+            if (info.ParentObject is QuabeLor.Data.IDBEntityBase && viewer is ListViewer)
+                ((ListViewer)viewer).ParentObject = (QuabeLor.Data.IDBEntityBase)info.ParentObject;
+            if (info.Filtro != null)
+                viewer.SetFiltroNew(info.Filtro);
+            viewer.SetList(LoadList(e.Node));
+            Control c = viewer as Control;
+            if (c == null)
+                return;
+            if (_tabs != null)
+                ShowInTab(info.TabName ?? e.Node.Text, c);
+            else if (c is Viewer)
+                Dialog.ShowControl((Viewer)c);
+        }
+
+        private void ShowInTab(string text, Control c)
+        {
+            if (_tabs == null)
+                return;
+            foreach (TabPage p in _tabs.TabPages)
+                if (p.Controls.Contains(c))
+                {
+                    _tabs.SelectedTab = p;
+                    return;
+                }
+            Form f = c as Form;
+            if (f != null)
+            {
+                f.TopLevel = false;
+                f.FormBorderStyle = FormBorderStyle.None;
+            }
+            c.Dock = DockStyle.Fill;
+            TabPage page = new TabPage(text);
+            page.Controls.Add(c);
+            _tabs.TabPages.Add(page);
+            _tabs.SelectedTab = page;
+            c.Show();
+        }
     }
 }
