@@ -25,7 +25,7 @@ namespace QuabeLor.Forms.Forms.Splash
 
         private System.ComponentModel.IContainer components = null;
 
-        private SistemaTipos sistema = SistemaTipos.SERVIDOR;
+        private SistemaTipos sistema = SistemaTipos.Desconhecido;
         private Servicos servico = Servicos.MXREADERSERVER;
         /// <summary>
         /// These stay empty until Run copies them from the text boxes.

@@ -23,6 +23,7 @@ namespace QuabeLor.Types.Enums
         Copiers,
         APICarregamento,
         Caixa,
+        ServerSigeBus,
         SigeServer = SIGESerever, BiometriaServer = Biometria, Controltempo = ControloTemporizado, MXServer = MXReader, MxReaderServer = MXReaderServer, MXREADERSERVER = MXReaderServer, PaperCutServer = PaperCut, ScheduleServer = Schedule, SigeAccessServer = Access, CANServer = Can, CanteenServer = Canteen
     }
 }
