@@ -569,6 +569,9 @@ namespace QuabeLor
                 case MoneyFormats.After:
                     real += RegionalSettings.SelectedLanguage.Settings.MoneySymbol;
                     break;
+                case MoneyFormats.After1Space:
+                    real += " " + RegionalSettings.SelectedLanguage.Settings.MoneySymbol;
+                    break;
                 case MoneyFormats.Before:
                     real = RegionalSettings.SelectedLanguage.Settings.MoneySymbol + real;
                     break;
@@ -626,6 +629,9 @@ namespace QuabeLor
                 {
                     case MoneyFormats.After:
                         real = unt + DecimalSymbol + dmt + RegionalSettings.SelectedLanguage.Settings.MoneySymbol;
+                        break;
+                    case MoneyFormats.After1Space:
+                        real = unt + DecimalSymbol + dmt + " " + RegionalSettings.SelectedLanguage.Settings.MoneySymbol;
                         break;
                     case MoneyFormats.Before:
                         real = RegionalSettings.SelectedLanguage.Settings.MoneySymbol + unt + DecimalSymbol + dmt;

@@ -9,6 +9,8 @@ using QuabeLor.Forms.Properties;
 
 namespace QuabeLor.Forms.Forms
 {
+    using Resources = QuabeLor.Forms.Properties.Resources;
+
     /// <summary>
     /// Formulário de edição de propriedades
     /// </summary>

@@ -18,6 +18,10 @@ namespace QuabeLor.Regional
 		/// <summary>
 		/// Sem símbolo apenas decimal
 		/// </summary>
-		Decimal
+		Decimal,
+		/// <summary>
+		/// Símbolo depois, separado por um espaço
+		/// </summary>
+		After1Space
 	}
 }
