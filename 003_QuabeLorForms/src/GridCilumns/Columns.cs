@@ -15,7 +15,9 @@ namespace QuabeLor.Forms.GridCilumns
             Boolean,
             CheckBox,
             Text,
-            Image
+            Image,
+            BD_Image,
+            Flag
         }
 
         #region Variáveis Privadas
