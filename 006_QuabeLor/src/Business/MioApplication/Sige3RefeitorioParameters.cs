@@ -26,5 +26,10 @@ namespace QuabeLor.Business
 
         [ParameterDescription("Produto dos consumos sem marcação")]
         public Produto ProdutoSemMarcacao { get { return _ProdutoSemMarcacao; } set { _ProdutoSemMarcacao = value; } }
+
+        private bool _InformaAniversario;
+
+        [ParameterDescription("Informa o aniversário do utilizador")]
+        public bool InformaAniversario { get { return _InformaAniversario; } set { _InformaAniversario = value; } }
     }
 }
