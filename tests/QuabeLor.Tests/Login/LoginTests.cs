@@ -71,6 +71,33 @@ namespace QuabeLor.Tests.Login
         }
 
         [Fact]
+        public void AdminIsAskedToSetItsPasswordAndThenEntersOnlyWithIt()
+        {
+            TestApp.Start();
+            bool pedido = false;
+            Action<Utilizador> h = u => pedido = u == null;
+            MioApplication.OnSetPassword += h;
+            var cp = new ConfigParam(Sige3AppBase.Database) { Chave = "MIOSA" };
+            try
+            {
+                Assert.False(MioApplication.AdmLogin("Admin.2026"));
+                Assert.True(pedido);
+
+                cp.Valor = Validacao.CalculateSha256("Admin.2026", "");
+                Assert.True(cp.Insert() > 0);
+                Assert.False(MioApplication.AdmLogin("admin.2026"));
+                Assert.True(MioApplication.AdmLogin("Admin.2026"));
+                Assert.False(MioApplication.QuabeLorLogin("Admin.2026"));
+            }
+            finally
+            {
+                MioApplication.OnSetPassword -= h;
+                if (cp.ID != 0)
+                    cp.Purge();
+            }
+        }
+
+        [Fact]
         public void NewPasswordsMeetTheOperatorAndUserRules()
         {
             Assert.True(Validacao.CheckPassComplexityAdmin("Gestor.2026"));
