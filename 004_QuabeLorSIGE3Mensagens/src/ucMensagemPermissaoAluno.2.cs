@@ -1,14 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using QuabeLor.Business.Alunos;
-using QuabeLor.Business.Diplomas;
-using QuabeLor.Business.Permissoes;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms;
 using QuabeLor.Business.Mensagens2;
-using QuabeLor.Tables;
 using QuabeLor.Strings;
 using QuabeLor.Business;
 using QuabeLor.Data.Sige3;

@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeLor.Forms.GLOBAL;
 using QuabeLor.Strings;
-using QuabeLor.Business.Core;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Mensagens2;
-using QuabeLor.Business.Escolas;
 using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.SIGE3.Mensagens

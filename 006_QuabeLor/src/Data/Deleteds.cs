@@ -18,6 +18,11 @@ namespace QuabeLor.Data
         NotDeleted = Ok,
 
         /// <summary>
+        /// Não foi apagado (nome usado nos ecrãs que gravam um registo temporário)
+        /// </summary>
+        None = Ok,
+
+        /// <summary>
         /// Foi apagado
         /// </summary>
         Deleted = 1
