@@ -7,7 +7,7 @@ using SecurityNS;
 using QuabeLor.Security;
 using QuabeLor.Business.Mensagens2;
 using QuabeLor.Business.Turmas;
-using QuabeLor.Business.Controls.Sige3;
+using MioSige = QuabeLor.Sige3.Business.Sige3AppBase;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Business.Utilizadores;
