@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Data.Sige3;
 
 namespace QuabeLor.Business.Mensagens2
@@ -16,6 +19,36 @@ namespace QuabeLor.Business.Mensagens2
         public void SelectByMensagemRegraEnvio(MensagemRegraEnvio regra)
         {
             SelectByrefMensagemRegraEnvio(regra == null ? 0 : regra.ID);
+        }
+
+        /// <summary>
+        /// Os tipos de mensagem que o utilizador pode enviar: os das regras em que ele, ou um dos seus grupos, e
+        /// origem. Sem regra nenhuma nao pode enviar nada.
+        /// </summary>
+        public static List<MensagemTipos> GetTiposPossiveisEnviar(Sige3Database database, Utilizador user)
+        {
+            var tipos = new List<MensagemTipos>();
+            var origens = new MensagemRegraEnvioRemetenteList(database);
+            origens.SelectAll();
+            foreach (MensagemRegraEnvioRemetente o in origens)
+            {
+                bool doUtilizador = o.refUtente != 0 && o.refUtente == user.ID;
+                bool doGrupo = o.refGrupo != 0 && user.Grupos.Exists(g => g.ID == o.refGrupo);
+                var regra = new MensagemRegraEnvio(database);
+                if (!(doUtilizador || doGrupo) || !regra.Select(o.refMensagemRegraEnvio))
+                    continue;
+                Junta(tipos, regra.Mensagem, MensagemTipos.Mensagem);
+                Junta(tipos, regra.Pergunta, MensagemTipos.Pergunta);
+                Junta(tipos, regra.Comunicado, MensagemTipos.Comunicado);
+                Junta(tipos, regra.Informativa, MensagemTipos.Informacao);
+            }
+            return tipos;
+        }
+
+        private static void Junta(List<MensagemTipos> tipos, bool permitido, MensagemTipos tipo)
+        {
+            if (permitido && !tipos.Contains(tipo))
+                tipos.Add(tipo);
         }
     }
 }

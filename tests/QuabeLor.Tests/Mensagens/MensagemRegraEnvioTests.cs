@@ -1,0 +1,58 @@
+using System;
+using QuabeLor.Business.Mensagens2;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.Mensagens
+{
+    /// <summary>
+    /// Sending rules in MariaDB: a user may send the message types of the rules whose origin is the user or one of
+    /// the user's groups; a type no such rule allows is stopped.
+    /// </summary>
+    public class MensagemRegraEnvioTests
+    {
+        [Fact]
+        public void SendingRuleAllowsItsTypesAndStopsTheOthers()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string codigo = Guid.NewGuid().ToString("N").Substring(0, 10);
+            var grupo = new UtilizadorGrupo(db) { Nome = "Professores " + codigo, Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            Assert.True(grupo.Insert() > 0);
+            var professor = new Utilizador(db) { Codigo = codigo, Nome = "Professor " + codigo, Tipo = UtilizadorTipos.Funcionario };
+            professor.Grupos.AddGrupo(grupo);
+            Assert.True(professor.Insert() > 0);
+            var outro = new Utilizador(db) { Codigo = codigo + "b", Nome = "Outro " + codigo, Tipo = UtilizadorTipos.Funcionario };
+            Assert.True(outro.Insert() > 0);
+
+            // The group may send messages and questions; only the other user may send notices.
+            var doGrupo = new MensagemRegraEnvio(db) { Nome = "Grupo " + codigo, Mensagem = true, Pergunta = true };
+            var doOutro = new MensagemRegraEnvio(db) { Nome = "Outro " + codigo, Comunicado = true };
+            Assert.True(doGrupo.Insert() > 0 && doOutro.Insert() > 0);
+            Assert.True(new MensagemRegraEnvioRemetente(db) { refMensagemRegraEnvio = doGrupo.ID, refGrupo = grupo.ID }.Insert() > 0);
+            Assert.True(new MensagemRegraEnvioRemetente(db) { refMensagemRegraEnvio = doOutro.ID, refUtente = outro.ID }.Insert() > 0);
+            try
+            {
+                var lido = new Utilizador(db);
+                Assert.True(lido.Select(professor.ID));
+                var tipos = MensagemRegraEnvioRemetenteList.GetTiposPossiveisEnviar(db, lido);
+                Assert.Contains(MensagemTipos.Mensagem, tipos);
+                Assert.Contains(MensagemTipos.Pergunta, tipos);
+                Assert.DoesNotContain(MensagemTipos.Comunicado, tipos);
+                Assert.Contains(MensagemTipos.Comunicado, MensagemRegraEnvioRemetenteList.GetTiposPossiveisEnviar(db, outro));
+
+                var origens = new MensagemRegraEnvioRemetenteList(db);
+                origens.SelectByMensagemRegraEnvio(doOutro);
+                Assert.Equal("Outro " + codigo, Assert.Single(origens).Nome);
+            }
+            finally
+            {
+                doGrupo.Purge();
+                doOutro.Purge();
+            }
+        }
+    }
+}
