@@ -1,0 +1,66 @@
+using System;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Mensagens2
+{
+    /// <summary>
+    /// Mensagem escrita por um remetente; cada envio da a um destinatario a sua copia (MensagemDestino).
+    /// </summary>
+    [Serializable]
+    public class MensagemOrigem : tblMensagemOrigem
+    {
+        public MensagemOrigem() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public MensagemOrigem(Sige3Database database) : base(database)
+        {
+        }
+
+        public Utilizador Remetente
+        {
+            get
+            {
+                var u = new Utilizador(Database);
+                return u.Select(refRemetente) ? u : null;
+            }
+        }
+
+        /// <summary>
+        /// Copia para edicao (o ecra edita a copia e so a grava no fim).
+        /// </summary>
+        public MensagemOrigem Clone()
+        {
+            return (MensagemOrigem)MemberwiseClone();
+        }
+
+        /// <summary>
+        /// Entrega a mensagem ao utilizador (fica na sua lista de recebidas).
+        /// </summary>
+        public bool Enviar(Utilizador destinatario)
+        {
+            var destino = new MensagemDestino(Database) { refMensagemOrigem = ID, refDestinatario = destinatario.ID };
+            return destino.Insert() > 0;
+        }
+
+        /// <summary>
+        /// Entrega a mensagem a cada membro do grupo.
+        /// </summary>
+        public bool Enviar(UtilizadorGrupo grupo)
+        {
+            bool ok = true;
+            foreach (Utilizador u in UtilizadorList.SelectByGrupo(Database, grupo))
+                ok &= Enviar(u);
+            return ok;
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new MensagemOrigemList(Database);
+        }
+    }
+}
