@@ -16,7 +16,6 @@ using QuabeLor.Forms.GridCilumns;
 using QuabeLor.Forms.SIGE3;
 
 using QuabeLor.Types;
-using QuabeLor.Enums;
 
 using QuabeLor.Business;
 
@@ -25,7 +24,6 @@ using QuabeLor.Strings;
 
 using QuabeLor.Business.Mensagens2;
 
-using QuabeLor.SIGE3.Reports.Print.Interface.Data;
 
 
 namespace QuabeLor.SIGE3.Mensagens.Interface

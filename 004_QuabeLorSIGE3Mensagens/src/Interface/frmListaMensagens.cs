@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Strings;
 using QuabeLor.Business;
-using QuabeLor.Business.Escolas;
 using QuabeLor.Business.Mensagens2;
-using QuabeLor.Business.Mensagens2.Lists;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.Containers;
 

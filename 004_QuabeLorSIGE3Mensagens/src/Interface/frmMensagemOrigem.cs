@@ -7,7 +7,6 @@ using QuabeLor.Business.Mensagens2;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.Escolas;
 using QuabeLor.Business;
 
 namespace QuabeLor.SIGE3.Mensagens.Interface

@@ -3,7 +3,6 @@ using QuabeLor.Forms;
 using QuabeLor.Business.Mensagens2;
 using QuabeLor.Business;
 using QuabeLor.Strings;
-using QuabeLor.BusinessLayer.Enums;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Business.Utilizadores;

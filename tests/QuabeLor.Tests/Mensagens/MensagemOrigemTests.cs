@@ -51,6 +51,7 @@ namespace QuabeLor.Tests.Mensagens
             var doProfessor = new MensagemDestinoList(db);
             doProfessor.SelectByDestinatario(professor);
             Assert.Empty(doProfessor);
+            Assert.Equal(string.Join("; ", membros.Select(m => m.Nome)), mensagem.DestinatariosNome);
             var destinos = new MensagemDestinoList(db);
             destinos.SelectByMensagemOrigem(mensagem);
             Assert.Equal(membros.Select(m => m.ID).OrderBy(i => i), destinos.Select(d => d.refDestinatario).OrderBy(i => i));

@@ -31,6 +31,34 @@ namespace QuabeLor.Business.Mensagens2
         }
 
         /// <summary>
+        /// Os nomes dos destinatarios, separados por "; ".
+        /// </summary>
+        public string DestinatariosNome
+        {
+            get
+            {
+                var nomes = new System.Collections.Generic.List<string>();
+                var destinos = new MensagemDestinoList(Database);
+                destinos.SelectByMensagemOrigem(this);
+                foreach (MensagemDestino d in destinos)
+                {
+                    var u = new Utilizador(Database);
+                    if (u.Select(d.refDestinatario))
+                        nomes.Add(u.Nome);
+                }
+                return string.Join("; ", nomes);
+            }
+        }
+
+        /// <summary>
+        /// O campo "Para:" da mensagem impressa.
+        /// </summary>
+        public string NomePara
+        {
+            get { return DestinatariosNome; }
+        }
+
+        /// <summary>
         /// Copia para edicao (o ecra edita a copia e so a grava no fim).
         /// </summary>
         public MensagemOrigem Clone()
