@@ -34,6 +34,8 @@ namespace QuabeLor.Tests.Mensagens
             Assert.True(doGrupo.Insert() > 0 && doOutro.Insert() > 0);
             Assert.True(new MensagemRegraEnvioRemetente(db) { refMensagemRegraEnvio = doGrupo.ID, refGrupo = grupo.ID }.Insert() > 0);
             Assert.True(new MensagemRegraEnvioRemetente(db) { refMensagemRegraEnvio = doOutro.ID, refUtente = outro.ID }.Insert() > 0);
+            // The group's messages and questions may go to the other user only.
+            Assert.True(new MensagemRegraEnvioDestinatario(db) { refMensagemRegraEnvio = doGrupo.ID, refUtente = outro.ID }.Insert() > 0);
             try
             {
                 var lido = new Utilizador(db);
@@ -43,6 +45,10 @@ namespace QuabeLor.Tests.Mensagens
                 Assert.Contains(MensagemTipos.Pergunta, tipos);
                 Assert.DoesNotContain(MensagemTipos.Comunicado, tipos);
                 Assert.Contains(MensagemTipos.Comunicado, MensagemRegraEnvioRemetenteList.GetTiposPossiveisEnviar(db, outro));
+
+                var paraQuem = MensagemRegraEnvioDestinatarioList.GetUtilizadoresComPermissaoEnvio(db, lido, MensagemTipos.Pergunta);
+                Assert.Equal(outro.ID, Assert.Single(paraQuem.Utilizadores).ID);
+                Assert.True(MensagemRegraEnvioDestinatarioList.GetUtilizadoresComPermissaoEnvio(db, lido, MensagemTipos.Comunicado).IsEmpty);
 
                 var origens = new MensagemRegraEnvioRemetenteList(db);
                 origens.SelectByMensagemRegraEnvio(doOutro);

@@ -28,6 +28,21 @@ namespace QuabeLor.Business.Mensagens2
         }
 
         /// <summary>
+        /// Se a regra deixa enviar mensagens do tipo.
+        /// </summary>
+        public bool Permite(MensagemTipos tipo)
+        {
+            switch (tipo)
+            {
+                case MensagemTipos.Mensagem: return Mensagem;
+                case MensagemTipos.Pergunta: return Pergunta;
+                case MensagemTipos.Comunicado: return Comunicado;
+                case MensagemTipos.Informacao: return Informativa;
+                default: return false;
+            }
+        }
+
+        /// <summary>
         /// Nome da origem ou destino de uma regra: o utilizador, o grupo, a turma ou o ano (guardado pelo nome).
         /// </summary>
         internal static string NomeDe(Sige3Database database, long refUtente, long refGrupo, long refTurma, string refAno)

@@ -28,6 +28,22 @@ namespace QuabeLor.Business.Mensagens2
         public static List<MensagemTipos> GetTiposPossiveisEnviar(Sige3Database database, Utilizador user)
         {
             var tipos = new List<MensagemTipos>();
+            foreach (MensagemRegraEnvio regra in GetRegrasDe(database, user))
+            {
+                Junta(tipos, regra.Mensagem, MensagemTipos.Mensagem);
+                Junta(tipos, regra.Pergunta, MensagemTipos.Pergunta);
+                Junta(tipos, regra.Comunicado, MensagemTipos.Comunicado);
+                Junta(tipos, regra.Informativa, MensagemTipos.Informacao);
+            }
+            return tipos;
+        }
+
+        /// <summary>
+        /// As regras cuja origem e o utilizador ou um dos seus grupos.
+        /// </summary>
+        internal static List<MensagemRegraEnvio> GetRegrasDe(Sige3Database database, Utilizador user)
+        {
+            var regras = new List<MensagemRegraEnvio>();
             var origens = new MensagemRegraEnvioRemetenteList(database);
             origens.SelectAll();
             foreach (MensagemRegraEnvioRemetente o in origens)
@@ -35,14 +51,10 @@ namespace QuabeLor.Business.Mensagens2
                 bool doUtilizador = o.refUtente != 0 && o.refUtente == user.ID;
                 bool doGrupo = o.refGrupo != 0 && user.Grupos.Exists(g => g.ID == o.refGrupo);
                 var regra = new MensagemRegraEnvio(database);
-                if (!(doUtilizador || doGrupo) || !regra.Select(o.refMensagemRegraEnvio))
-                    continue;
-                Junta(tipos, regra.Mensagem, MensagemTipos.Mensagem);
-                Junta(tipos, regra.Pergunta, MensagemTipos.Pergunta);
-                Junta(tipos, regra.Comunicado, MensagemTipos.Comunicado);
-                Junta(tipos, regra.Informativa, MensagemTipos.Informacao);
+                if ((doUtilizador || doGrupo) && !regras.Exists(r => r.ID == o.refMensagemRegraEnvio) && regra.Select(o.refMensagemRegraEnvio))
+                    regras.Add(regra);
             }
-            return tipos;
+            return regras;
         }
 
         private static void Junta(List<MensagemTipos> tipos, bool permitido, MensagemTipos tipo)
