@@ -1,6 +1,5 @@
 using QuabeLor.Business.Autocarros;
 using QuabeLor.Security;
-using QuabeLor.SIGE3.Business;
 using System;
 using System.Windows.Forms;
 using QuabeLor.Forms.NewForms.CommonControls;

@@ -22,6 +22,8 @@ namespace QuabeLor.Data.Sige3
         public decimal PrecoEscola { get; set; }
         public decimal PrecoComparticipado { get; set; }
         public bool UsaPrecos { get; set; }
+        public long refBusPeriodo { get; set; }
+        public long refProduto { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -36,6 +38,8 @@ namespace QuabeLor.Data.Sige3
             PrecoEscola = dr.GetDecimal(dr.GetOrdinal("PrecoEscola"));
             PrecoComparticipado = dr.GetDecimal(dr.GetOrdinal("PrecoComparticipado"));
             UsaPrecos = dr.GetBoolean(dr.GetOrdinal("UsaPrecos"));
+            refBusPeriodo = dr.GetInt64(dr.GetOrdinal("refBusPeriodo"));
+            refProduto = dr.GetInt64(dr.GetOrdinal("refProduto"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -45,6 +49,8 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PrecoEscola);
             Parameters.Add(PrecoComparticipado);
             Parameters.Add(UsaPrecos);
+            Parameters.Add(refBusPeriodo);
+            Parameters.Add(refProduto);
             Parameters.Add((int)deleted);
         }
 
@@ -56,12 +62,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "PrecoEscola", "PrecoComparticipado", "UsaPrecos", "deleted" });
+            propriedades.AddRange(new[] { "PrecoEscola", "PrecoComparticipado", "UsaPrecos", "refBusPeriodo", "refProduto", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(decimal), typeof(decimal), typeof(bool), typeof(int) });
+            tipos.AddRange(new[] { typeof(decimal), typeof(decimal), typeof(bool), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -19,5 +19,10 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        public void SelectByrefProduto(long refProduto)
+        {
+            LoadFromSP("tblBusPeriodoPasse_SelectByrefProduto", refProduto);
+        }
     }
 }
