@@ -1,5 +1,4 @@
 using QuabeLor.Strings;
-using QuabeLor.Multilanguage;
 using System.Windows.Forms;
 
 namespace QuabeLor.SIGE3.Reports

@@ -9,7 +9,6 @@ using System.Drawing;
 using QuabeLor.SIGE3.Reports.FormFilter.FilterList;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms;
-using QuabeLor.Multilanguage;
 using QuabeLor.Data.Sige3;
 
 namespace QuabeLor.SIGE3.Reports

@@ -12,7 +12,7 @@ using QuabeLor.Forms.Reports;
 using QuabeLor.Types;
 using QuabeLor.Types.Extensions;
 using QuabeLor.Types.Enums2;
-using QuabeLor.SIGE3.Business;
+using QuabeLor.Sige3.Business;
 using Sige3BL = QuabeLor.Sige3.Business.Sige3AppBase;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Relatorios.Enums;

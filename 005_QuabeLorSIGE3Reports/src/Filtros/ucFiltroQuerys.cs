@@ -15,7 +15,7 @@ using QuabeLor.Types;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Extensions;
 using QuabeLor.Types.Enums2;
-using QuabeLor.SIGE3.Business;
+using QuabeLor.Sige3.Business;
 using Sige3BL = QuabeLor.Sige3.Business.Sige3AppBase;
 using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.Data.Sige3;

@@ -44,7 +44,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
             if (_instance == null) _instance = new ucFilterTrueFalse();
             // Every read of Instance resets Text, so read Instance before setting
             // FilterTrueFalseOptions or its caption is overwritten.
-            _instance.Text = QuabeLor.Multilanguage.Translator.Translate("");
+            _instance.Text = QuabeLor.Strings.Translator.Translate("");
             return _instance;
         }
         private bool _valor;

@@ -6,7 +6,6 @@ using QuabeLor.Strings;
 using QuabeLor.Business.Mensagens2;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Multilanguage;
 
 namespace QuabeLor.SIGE3.Reports.Mensagens
 {

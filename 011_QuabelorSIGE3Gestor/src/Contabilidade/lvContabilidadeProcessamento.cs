@@ -14,7 +14,6 @@ namespace QuabeLor.SIGE3.Gestor.Contabilidade
     using Business.Contabilidade.Processamento.Config;
     using QuabeLor.Forms;
     using SecurityNS;
-    using QuabeLor.Multilanguage;
     using QuabeLor.Forms.NewForms.CommonControls;
     using SIGE3.Gestor.Contabilidade.ConfigConta;
     using SIGE3.Gestor.Contabilidade.DocsIgnorados;

@@ -3,7 +3,7 @@ using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.SIGE3.FechoDeMes;
 using QuabeLor.Resources.Properties;
 using QuabeLor.Security;
-using QuabeLor.SIGE3.Business;
+using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using System;
 using System.Windows.Forms;

@@ -11,7 +11,7 @@ using QuabeLor.Resources;
 using QuabeLor.Reports.Sige3;
 using QuabeLor.Utilities;
 using QuabeLor.SIGE3.Data;
-using QuabeLor.SIGE3.Business;
+using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Forms;
 using QuabeLor.SIGE3.Forms.NewForms;
 using QuabeLor.Resources.Properties;

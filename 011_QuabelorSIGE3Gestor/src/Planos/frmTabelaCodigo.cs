@@ -13,7 +13,7 @@ using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Planos;
-using QuabeLor.SIGE3.Business;
+using QuabeLor.Sige3.Business;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 

@@ -1,6 +1,6 @@
 using QuabeLor.Business.Autocarros;
 using QuabeLor.Security;
-using QuabeLor.SIGE3.Business;
+using QuabeLor.Sige3.Business;
 using System;
 using System.Windows.Forms;
 using QuabeLor.Forms.NewForms.CommonControls;

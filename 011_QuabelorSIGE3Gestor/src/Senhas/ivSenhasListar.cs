@@ -7,7 +7,7 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business.Senhas;
 using QuabeLor.Sige3.Reports.Senhas;
-using QuabeLor.Sige3.Reports;
+using QuabeLor.SIGE3.Reports;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Sige3.SIGE.Business;

@@ -5,7 +5,6 @@ using QuabeLor.Strings;
 using QuabeLor.Forms.Data;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.BusinessLayer.Enums;
-using QuabeLor.Multilanguage;
 
 namespace QuabeLor.SIGE3.Reports.Desenhos.UserControls
 {

@@ -6,7 +6,6 @@ using QuabeLor.Strings;
 using QuabeLor.Forms.Data;
 using QuabeLor.Sige3.Business;
 
-using QuabeLor.Multilanguage;
 using QuabeLor.BusinessLayer.Enums;
 using QuabeLor.Business.Relatorios.Grupos;
 using QuabeLor.Business.Relatorios;

@@ -10,7 +10,6 @@ using QuabeLor.Types;
 using QuabeLor.Business.Relatorios;
 using BusinessLayer.Reports;
 using QuabeLor.Business.CalteviaExceptions;
-using QuabeLor.Multilanguage;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Print;
 using QuabeLor.Strings;

@@ -17,7 +17,7 @@ using QuabeLor.Business.Mesas;
 using QuabeLor.Business.Outros;
 using QuabeLor.Business.Caixas;
 using QuabeLor.Business.Entidades;
-using QuabeLor.SIGE3.Business.Seguranca;
+using QuabeLor.Business.Seguranca;
 using QuabeLor.Print.Barcodes;
 using QuabeLor.Business.Impressoes;
 using QuabeLor.Business.FE;

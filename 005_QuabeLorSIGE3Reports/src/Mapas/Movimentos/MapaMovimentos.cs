@@ -7,7 +7,6 @@ using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Multilanguage;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Reports.Mapas.Movimentos

@@ -11,7 +11,6 @@ using QuabeLor.Sige3.Refeicoes;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Strings;
 using System.Windows.Forms;
-using QuabeLor.Multilanguage;
 
 namespace QuabeLor.SIGE3.Reports.Refeicoes.EmentaSemanal
 {

@@ -8,7 +8,6 @@ using QuabeLor.Print;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QuabeLor.Strings;
-using QuabeLor.Multilanguage;
 using QuabeLor.Types;
 
 namespace QuabeLor.SIGE3.Reports.Refeicoes.MapaVendas

@@ -14,7 +14,7 @@ using QuabeLor.Types;
 using QuabeLor.Forms;
 using QuabeLor.Utils;
 
-using QuabeLor.Sige3.Resources;
+using QuabeLor.Resources;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Student;
 using QuabeLor.Business.Utilizadores.Horarios;

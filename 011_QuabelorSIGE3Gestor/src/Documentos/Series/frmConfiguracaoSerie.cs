@@ -4,7 +4,6 @@ using QuabeLor.Strings;
 using QuabeLor.Data;
 using QuabeLor.Forms;
 using QuabeLor.Business;
-using QuabeLor.SIGE3.Business;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using QuabeLor.Forms.NewForms;

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.SIGE3.Business;
 using QuabeLor.SIGE3.Business.Sige3;
 using QuabeLor.SIGE3.Business.UtilsBase;
 using QuabeLor.Business.Producoes;

@@ -7,7 +7,6 @@ using QuabeLor.Business.Planos;
 using QuabeLor.Data.Sige3;
 
 using QuabeLor.Forms;
-using QuabeLor.Multilanguage;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using QuabeLor.Types.Enums2;

@@ -17,7 +17,7 @@ using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 
 using QuabeLor.IVA;
-using QuabeLor.Sige3.Reports;
+using QuabeLor.SIGE3.Reports;
 
 using QuabeLor.SIGE3.Sige3.Base;
 

@@ -7,7 +7,6 @@ using QuabeLor.Business.Terceiros;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Forms.SIGE3.EntradasAuto;
-using QuabeLor.SIGE3.Business;
 using QuabeLor.SIGE3.ControlesCriticos;
 using QuabeLor.SIGE3.Gestor.Terceiros;
 using QuabeLor.Strings;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Data;
-using QuabeLor.Sige3.Resources;
+using QuabeLor.Resources;
 using QuabeLor.Strings;
 using QuabeLor.Business.Sige3;
 using QuabeLor.SIGE3.Reports;

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeLor.Data;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Sige3.Resources;
+using QuabeLor.Resources;
 using QuabeLor.Strings;
 using QuabeLor.Business.Sige3;
 using SecurityNS;

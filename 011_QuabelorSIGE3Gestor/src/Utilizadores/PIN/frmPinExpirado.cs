@@ -10,7 +10,7 @@ using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Resources;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Sige3.Resources;
+using QuabeLor.Resources;
 using QuabeLor.Strings;
 using QuabeLor.Utils;
 using System.Text.RegularExpressions;

@@ -7,7 +7,7 @@ using QuabeLor.Strings;
 using QuabeLor.SIGE3.Gestor.APIConfiguracoes;
 using QuabeLor.Business.Financeiro;
 using System.Windows.Forms;
-using QuabeLor.SIGE3.Business;
+using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Business.Comercial;
 using QuabeLor.Business.Comercial;
 using QuabeLor.Business.Produtos;

@@ -13,7 +13,6 @@ using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Sige3.Business;
-using QuabeLor.SIGE3.Business;
 using QuabeLor.SIGE3.Business.Comercial;
 using QuabeLor.SIGE3.Business.Geografico;
 using QuabeLor.SIGE3.Business.Stocks;

@@ -6,7 +6,6 @@ using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;
-using QuabeLor.SIGE3.Business;
 using QuabeLor.Data.Business;
 using QuabeLor.Types.Enums;
 using QuabeLor.Business;

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using QuabeLor.Multilanguage;
+using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
 {

@@ -6,7 +6,7 @@ using QuabeLor.Forms;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.Mio;
-using QuabeLor.SIGE3.Business;
+using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools

@@ -3,7 +3,7 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 using QuabeLor.Security;
 using QuabeLor.Business.Escaloes;
-using QuabeLor.SIGE3.Business;
+using QuabeLor.Sige3.Business;
 using QuabeLor.Forms;
 using System.ComponentModel;
 using System.Windows.Forms;

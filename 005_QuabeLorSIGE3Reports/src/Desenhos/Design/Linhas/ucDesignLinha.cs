@@ -8,7 +8,7 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.EntitiesForms;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Sige3.Reports;
+using QuabeLor.SIGE3.Reports;
 using QuabeLor.Sige3.Reports.BusinessLayer;
 using QuabeLor.Strings;
 using QuabeLor.Business.Relatorios.Enums;

@@ -6,7 +6,7 @@ using QuabeLor.Forms.Data;
 using QuabeLor.Forms.EntitiesForms;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.BusinessLayer.Enums;
-using QuabeLor.Sige3.Reports;
+using QuabeLor.SIGE3.Reports;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Types;
 using QuabeLor.Sige3.Business;

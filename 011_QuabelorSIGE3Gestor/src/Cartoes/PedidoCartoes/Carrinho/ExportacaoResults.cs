@@ -7,7 +7,7 @@ using QuabeLor.DTS.CSV;
 using QuabeLor.Forms;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Strings;
-using QuabeLor.SIGE3.Business;
+using QuabeLor.Sige3.Business;
 using Newtonsoft.Json;
 using System.Web;
 namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes.Carrinho

@@ -13,7 +13,7 @@ using QuabeLor.Business.GestaoEscolar;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.GestaoEscolar.Utilizadores;
 using QuabeLor.Business.Produtos.Refeicoes;
-using QuabeLor.Sige3.Reports;
+using QuabeLor.SIGE3.Reports;
 using QuabeLor.Business.Refeicoes;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.Config;
