@@ -1,7 +1,6 @@
 using QuabeLor.DTS;
 using System.IO;
 using QuabeLor.Business.Turmas;
-using QuabeLor.Business.Professors;
 using QuabeLor.Business.Salas;
 using QuabeLor.Partners.GPUntis;
 

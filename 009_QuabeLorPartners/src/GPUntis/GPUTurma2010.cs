@@ -1,8 +1,6 @@
 using System;
 using QuabeLor.DTS;
 using QuabeLor.Partners.DCS;
-using QuabeLor.DTS.FormatManipulation;
-using QuabeLor.Parser;
 using QuabeLor.Partners.JPUntis.DataClasses;
 
 namespace QuabeLor.Partners.GPUntis

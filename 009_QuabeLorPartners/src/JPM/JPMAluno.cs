@@ -1,6 +1,5 @@
 using System;
 using QuabeLor.DTS;
-using QuabeLor.Partners.Alunos;
 using QuabeLor.Partners.JPM.Inscricoes;
 using QuabeLor;
 

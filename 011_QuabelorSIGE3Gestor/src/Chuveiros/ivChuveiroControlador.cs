@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using QuabeLor.Business;
 using QuabeLor.Business.Chuveiros;
-using QuabeLor.Business.Rest.Command;
 using QuabeLor.Data;
 using QuabeLor.Forms;
 using QuabeLor.Security;

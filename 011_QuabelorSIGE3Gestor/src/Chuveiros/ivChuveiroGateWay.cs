@@ -4,7 +4,6 @@ using QuabeLor.Business;
 using QuabeLor.Business.Chuveiros;
 using QuabeLor.Data;
 using QuabeLor.Forms;
-using QuabeLor.Forms.Decoracao;
 using QuabeLor.Security;
 using SecurityNS;
 

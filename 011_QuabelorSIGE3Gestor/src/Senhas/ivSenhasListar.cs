@@ -6,11 +6,9 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business.Senhas;
-using QuabeLor.Sige3.Reports.Senhas;
 using QuabeLor.SIGE3.Reports;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Sige3.SIGE.Business;
 
 namespace QuabeLor.SIGE3.Gestor.Senhas
 {

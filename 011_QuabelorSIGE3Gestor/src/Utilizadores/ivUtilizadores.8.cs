@@ -3,7 +3,6 @@ using QuabeLor.Partners;
 using QuabeLor.Forms.NewForms;
 using QuabeLor;
 using System;
-using Sige3.Resources;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores {
     public partial class ivUtilizadores : QuabeLor.Forms.NewForms.ItemViewer {

@@ -1,16 +1,10 @@
 using QuabeLor.DTS;
 using QuabeLor.Data;
 using QuabeLor.Business;
-using QuabeLor.Dispatchers;
 using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Strings;
-using QuabeLor.Forms.Tools;
 using System.IO;
-using QuabeLor.Business.Aluno;
-using QuabeLor.Business.Pessoas;
-using QuabeLor.Business.Estudos;
-using QuabeLor.Data.SQL_Server;
 
 namespace QuabeLor.Partners.JPM.Turmas
 {

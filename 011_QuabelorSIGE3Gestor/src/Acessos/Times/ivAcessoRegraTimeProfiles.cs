@@ -6,7 +6,6 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Strings;
-using QuabeLor.SIGE3.Gestor.TerceirosNS;
 using QuabeLor.Business;
 
 

@@ -2,9 +2,7 @@ using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Business.Schedule;
 using QuabeLor.Data;
-using QuabeLor.Business.People;
 using QuabeLor.Business.Interfaces;
-using QuabeLor.SIGE3.Gestor.People;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 

@@ -7,10 +7,8 @@ using QuabeLor.Business;
 using QuabeLor.Security;
 using QuabeLor.Strings;
 using SecurityNS;
-using QuabeLor.Business.Utilizadores.Filters;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business.Utilizadores.Acessos;
-using QuabeLor.Tools;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Acessos
 {

@@ -4,8 +4,6 @@ using QuabeLor.Resources;
 using QuabeLor.Strings;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.Autenticacoes;
-using QuabeLor.Business.Contabilidade;
 using QuabeLor.Business.Planos;
 using QuabeLor.Business.Utilizadores.Contas;
 

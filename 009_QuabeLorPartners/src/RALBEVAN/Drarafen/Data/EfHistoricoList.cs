@@ -1,8 +1,5 @@
 using IR.Bases.Data;
-using QuabeLor.Compatibility;
 using QuabeLor.Data.Sige3;
-using Sige3.Data.ModuleDB;
-using Sige3.Utilities;
 using QuabeLor.Data;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Terceiros;

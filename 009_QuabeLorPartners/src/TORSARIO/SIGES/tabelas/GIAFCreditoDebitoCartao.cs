@@ -1,5 +1,3 @@
-using Sige3.Resources.SIGE.Comum;
-using QuabeLor.Forms.SIGE3.Consultas;
 using IR.Bases.Data;
 using System;
 

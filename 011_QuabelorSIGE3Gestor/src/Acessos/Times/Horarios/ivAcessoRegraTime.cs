@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
 using QuabeLor.Business.ControloAcessos;
-using QuabeLor.Functions;
 using QuabeLor.Resources;
 using QuabeLor.Security;
 using QuabeLor.Strings;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.NewForms.Enums;
 using QuabeLor.Forms.NewForms.CommonControls;
 
 namespace QuabeLor.SIGE3.Gestor.Acessos.Times.Horarios

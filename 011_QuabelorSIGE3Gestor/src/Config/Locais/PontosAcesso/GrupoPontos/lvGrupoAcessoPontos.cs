@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeLor.Business.ControloAcessos;
-using QuabeLor.Business.Sales;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
