@@ -3,6 +3,7 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.Databases;
 using QuabeLor.Sige3.Business;
 using System;
+using QuabeLor.Data;
 
 namespace QuabeLor.Partners.EscolaDigital
 {

@@ -1,6 +1,7 @@
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Databases;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Data;
 
 namespace QuabeLor.Partners.EscolaDigital
 {

@@ -1,5 +1,6 @@
 using QuabeLor.Databases;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Data;
 
 namespace QuabeLor.Partners.EscolaDigital
 {

@@ -1,6 +1,7 @@
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Databases;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Data;
 
 namespace QuabeLor.Partners.EscolaDigital
 {
