@@ -1,27 +1,52 @@
 using System;
-using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
 using System.Net;
-using QuabeLor.Data;
-using QuabeLor.Security;
+using MySqlConnector;
 using QuabeLor.SIGE3.Gestor;
 using QuabeLor.Sige3.Business;
-using SecurityNS;
 using Xunit;
 
 namespace QuabeLor.Tests.Gestor
 {
     public class ArranqueTests
     {
-        class Acao : IProfileAction
+        /// <summary>
+        /// The .config the Gestor writes when its exe has none: read back, it points at the database and the SIGE
+        /// server on this machine.
+        /// </summary>
+        [Fact]
+        public void TheConfigWrittenAtFirstStartReadsBackWithThisMachinesDatabase()
         {
-            public string ActionName { get; set; }
-            public string DisplayName { get { return ActionName; } }
-            public string Description { get { return ActionName; } }
-            public IAction Action { get { return null; } }
-            public bool NoError { get { return true; } }
-            public string ErrorMsg() { return ""; }
-            public bool CanUpdate() { return true; }
-            public bool CanDelete() { return true; }
+            string ficheiro = Path.GetTempFileName();
+            try
+            {
+                using (var w = new StreamWriter(ficheiro))
+                    GestorConfig.CreateAppConfig(w);
+                var mapa = new ExeConfigurationFileMap { ExeConfigFilename = ficheiro };
+                var s = ConfigurationManager.OpenMappedExeConfiguration(mapa, ConfigurationUserLevel.None).AppSettings.Settings;
+                Assert.Equal("127.0.0.1", s["DBserver"].Value);
+                Assert.Equal("SIGE3", s["DBdatabase"].Value);
+                Assert.Equal("sige", s["DBUserID"].Value);
+                Assert.Equal("127.0.0.1", s["SIGEServer"].Value);
+            }
+            finally
+            {
+                File.Delete(ficheiro);
+            }
+        }
+
+        /// <summary>Runs one SQL statement with its values as parameters (@p0, @p1, ...) and returns the first column.</summary>
+        private static long Sql(string sql, params object[] valores)
+        {
+            using (var c = new MySqlConnection(Sige3AppBase.Database.ConnectionString))
+            using (var cmd = new MySqlCommand(sql, c))
+            {
+                for (int i = 0; i < valores.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, valores[i]);
+                c.Open();
+                return Convert.ToInt64(cmd.ExecuteScalar() ?? 0L);
+            }
         }
 
         /// <summary>
@@ -31,19 +56,14 @@ namespace QuabeLor.Tests.Gestor
         [Fact]
         public void AnUnregisteredComputerHasNoPostoAndARegisteredOneHasItsOwn()
         {
-            IMioDatabase db = Sige3AppBase.Database.MioDatabase;
             string nome = Dns.GetHostName();
-            var registados = new List<object[]>();
-            IMioDataReader r = db.ExecuteReader("corPosto_SelectRowByNome", nome);
-            while (r.Read())
-                registados.Add(new object[] { r["PostoID"], r["Descricao"], r["IP"], r["Nome"], r["PC"], r["USR"], r["refArmazem"], 0 });
-            db.Close(r);
-            registados.ForEach(p => db.ExecuteNonQuery("corPosto_Delete", 0L, 0L, p[0]));
+            // this computer's own postos are set aside (deleted = 2) for the test and given back after it
+            Sql("UPDATE corPosto SET deleted = @p1 WHERE Nome = @p0 AND deleted = @p2", nome, 2, 0);
             try
             {
                 Assert.Null(new GestorInfo(null).Computer);
 
-                long id = Convert.ToInt64(db.ExecuteScalar("corPosto_Insert", "Teste", "127.0.0.1", nome, 0L, 0L, 0L, 0));
+                long id = Sql("INSERT INTO corPosto (Nome, Descricao, IP) VALUES (@p0, @p1, @p2); SELECT LAST_INSERT_ID()", nome, "Teste", "127.0.0.1");
                 try
                 {
                     var posto = new GestorInfo(null).Computer;
@@ -52,12 +72,34 @@ namespace QuabeLor.Tests.Gestor
                 }
                 finally
                 {
-                    db.ExecuteNonQuery("corPosto_Purge", id);
+                    Sql("DELETE FROM corPosto WHERE PostoID = @p0", id);
                 }
             }
             finally
             {
-                registados.ForEach(p => db.ExecuteNonQuery("corPosto_Update", p));
+                Sql("UPDATE corPosto SET deleted = @p1 WHERE Nome = @p0 AND deleted = @p2", nome, 0, 2);
+            }
+        }
+
+        /// <summary>
+        /// The connect permission: only a posto on which the Gestor application is registered may connect.
+        /// </summary>
+        [Fact]
+        public void OnlyAPostoWithTheGestorRegisteredMayConnect()
+        {
+            long posto = Sql("INSERT INTO corPosto (Nome) VALUES (@p0); SELECT LAST_INSERT_ID()", "T" + Guid.NewGuid().ToString("N"));
+            long app = Sql("INSERT INTO corAplicacao (Nome, Tipo) VALUES (@p0, @p1); SELECT LAST_INSERT_ID()", "Teste", 1);
+            try
+            {
+                Assert.False(GestorInfo.IsAplicacaoDoPosto(posto, app));
+                Sql("INSERT INTO corPostoAplicacao (refAplicacao, refPosto) VALUES (@p0, @p1)", app, posto);
+                Assert.True(GestorInfo.IsAplicacaoDoPosto(posto, app));
+            }
+            finally
+            {
+                Sql("DELETE FROM corPostoAplicacao WHERE refPosto = @p0", posto);
+                Sql("DELETE FROM corAplicacao WHERE AplicacaoID = @p0", app);
+                Sql("DELETE FROM corPosto WHERE PostoID = @p0", posto);
             }
         }
 
@@ -67,20 +109,13 @@ namespace QuabeLor.Tests.Gestor
         [Fact]
         public void EveryMenuItemStandsUnderAnActionOfTheSecurityTree()
         {
-            Securities.CreateAction = nome => new Acao { ActionName = nome };
-            try
+            for (int i = 0; i < MenuGestor.Itens.GetLength(0); i++)
             {
-                for (int i = 0; i < MenuGestor.Itens.GetLength(0); i++)
-                {
-                    string caminho = MenuGestor.Itens[i, 2];
-                    if (caminho != null)
-                        Assert.Equal(caminho.Substring(caminho.LastIndexOf('.') + 1), MenuGestor.GetActionName(caminho));
-                }
+                string caminho = MenuGestor.Itens[i, 2];
+                if (caminho != null)
+                    Assert.Equal(caminho.Substring(caminho.LastIndexOf('.') + 1), MenuGestor.GetActionName(caminho));
             }
-            finally
-            {
-                Securities.CreateAction = null;
-            }
+            Assert.Throws<ArgumentException>(() => MenuGestor.GetActionName("Sistema.NaoExiste"));
         }
     }
 }
