@@ -86,3 +86,10 @@ DELIMITER //
 CREATE PROCEDURE tblUtilizador_SelectRowByProcessoTipo(IN p_Processo BIGINT, IN p_Tipo INT) SELECT * FROM tblUtilizador WHERE `Processo` = p_Processo AND (p_Tipo = 0 OR `Tipo` = p_Tipo) AND deleted = 0 //
 CREATE PROCEDURE tblUtilizador_SelectRowByGrupo(IN p_refUtilizadorGrupo BIGINT) SELECT u.* FROM tblUtilizador u JOIN tblUtilizadorGrupos g ON g.refUtilizador = u.UtilizadorID AND g.deleted = 0 WHERE g.refUtilizadorGrupo = p_refUtilizadorGrupo AND u.deleted = 0 ORDER BY u.Nome //
 DELIMITER ;
+-- the users that are not operators yet, the users in no group, a class's users, the users not in a state
+DELIMITER //
+CREATE PROCEDURE tblUtilizador_SelectRowAllToNewOperador() SELECT u.* FROM tblUtilizador u WHERE u.deleted = 0 AND NOT EXISTS (SELECT 1 FROM corOperador o WHERE o.refUtilizador = u.UtilizadorID AND o.deleted = 0) ORDER BY u.Nome //
+CREATE PROCEDURE tblUtilizador_SelectRowBySemGrupo() SELECT u.* FROM tblUtilizador u WHERE u.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblUtilizadorGrupos g WHERE g.refUtilizador = u.UtilizadorID AND g.deleted = 0) ORDER BY u.Nome //
+CREATE PROCEDURE tblUtilizador_SelectRowByTurma(IN p_refTurma BIGINT) SELECT u.* FROM tblUtilizador u JOIN tblTurmaUtilizador t ON t.refUtilizador = u.UtilizadorID AND t.deleted = 0 WHERE t.refTurma = p_refTurma AND u.deleted = 0 ORDER BY u.Nome //
+CREATE PROCEDURE tblUtilizador_SelectRowByNotEstado(IN p_Estado INT) SELECT * FROM tblUtilizador WHERE Estado <> p_Estado AND deleted = 0 ORDER BY Nome //
+DELIMITER ;

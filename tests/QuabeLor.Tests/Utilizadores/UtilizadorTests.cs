@@ -103,6 +103,10 @@ namespace QuabeLor.Tests.Utilizadores
                 Assert.False(lido.CheckPassword(""));
                 Assert.False(Utilizador.GetByID(semOperador.ID).IsOperador());
                 Assert.False(Utilizador.GetByID(semOperador.ID).CheckPassword(""));
+                var candidatos = new UtilizadorList(db);
+                candidatos.SelectRowAllToNewOperador();
+                Assert.Contains(candidatos, u => u.ID == semOperador.ID);
+                Assert.DoesNotContain(candidatos, u => u.ID == ut.ID);
 
                 // the operator seeded by db/900_seed_operador.sql (README "Database")
                 Utilizador gestor = Utilizador.GetByCodigo("gestor");

@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -42,6 +43,41 @@ namespace QuabeLor.Business.Utilizadores
             UtilizadorList list = new UtilizadorList(database);
             list.SelectRowByGrupo(grupo.UtilizadorGrupoID);
             return list;
+        }
+
+        public static UtilizadorList SelectByTurma(Sige3Database database, Turma turma)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectByTurma(turma.ID);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores que não estão no estado dado.
+        /// </summary>
+        public static UtilizadorList SelectByNotEstado(Sige3Database database, UtilizadorEstados estado)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowByNotEstado((int)estado);
+            return list;
+        }
+
+        public void SelectByTurma(long turmaID)
+        {
+            SelectRowByTurma(turmaID);
+        }
+
+        public void SelectProfessores()
+        {
+            SelectByTipo(UtilizadorTipos.Professor);
+        }
+
+        /// <summary>
+        /// Os utilizadores que não estão em nenhum grupo.
+        /// </summary>
+        public void SelectBySemGrupo()
+        {
+            SelectRowBySemGrupo();
         }
 
         /// <summary>

@@ -64,5 +64,25 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("tblUtilizador_SelectRowByGrupo", refUtilizadorGrupo);
         }
+
+        public void SelectRowAllToNewOperador()
+        {
+            LoadFromSP("tblUtilizador_SelectRowAllToNewOperador");
+        }
+
+        public void SelectRowBySemGrupo()
+        {
+            LoadFromSP("tblUtilizador_SelectRowBySemGrupo");
+        }
+
+        public void SelectRowByTurma(long refTurma)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByTurma", refTurma);
+        }
+
+        public void SelectRowByNotEstado(int Estado)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByNotEstado", Estado);
+        }
     }
 }
