@@ -59,6 +59,7 @@ DELIMITER ;
 
 -- Finders of the business classes (006_QuabeLor/src/Business/...).
 DELIMITER //
+CREATE PROCEDURE tblProduto_SelectRowAllOrderCodigo() SELECT * FROM tblProduto WHERE deleted = 0 ORDER BY `Codigo` //
 CREATE PROCEDURE tblProduto_SelectRowByCodigo(IN p_Codigo TEXT) SELECT * FROM tblProduto WHERE `Codigo` = p_Codigo AND deleted = 0 //
 CREATE PROCEDURE tblProduto_SelectRowByExternalID(IN p_ExternalID TEXT) SELECT * FROM tblProduto WHERE `ExternalID` = p_ExternalID AND deleted = 0 //
 CREATE PROCEDURE tblProduto_SelectRowByTipo(IN p_Tipo INT) SELECT * FROM tblProduto WHERE `Tipo` = p_Tipo AND deleted = 0 ORDER BY `Descricao` //

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using QuabeLor.Business.UnidadesMedidas;
-using QuabeLor.Collections;
 using QuabeLor.Strings;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Data;

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
-using QuabeLor.Business.UnidadesMedidas;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Refeicoes;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Collections;
 using QuabeLor.Strings;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Data;

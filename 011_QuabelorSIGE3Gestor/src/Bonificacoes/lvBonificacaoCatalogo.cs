@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.Bonificacoes;
-using QuabeLor.Business.Sige3;
 using QuabeLor.Strings;
-using Sige3.Resources;
 using QuabeLor.Resources.Properties;
 
 

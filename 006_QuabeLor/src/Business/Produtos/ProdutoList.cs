@@ -16,6 +16,11 @@ namespace QuabeLor.Business.Produtos
         {
         }
 
+        public void SelectRowAllOrderCodigo()
+        {
+            LoadFromSP("tblProduto_SelectRowAllOrderCodigo");
+        }
+
         public void SelectRowByCodigo(string Codigo)
         {
             LoadFromSP("tblProduto_SelectRowByCodigo", Codigo);
