@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Business.Disciplinas;
+using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -23,6 +24,11 @@ namespace QuabeLor.Business.NotasFaltas
         public override IDBEntityListBase GetListInstance()
         {
             return new FaltasUtilizadorList(Database);
+        }
+
+        public Utilizador Utilizador
+        {
+            get { return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador); }
         }
 
         public string NomeDisciplina
