@@ -3,6 +3,7 @@ using System.Linq;
 using QuabeLor.Business.Disciplinas;
 using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Business.Turmas;
+using QuabeLor.Business.Utilizadores;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
 using Xunit;
@@ -92,6 +93,30 @@ namespace QuabeLor.Tests.School
             Assert.True(falta.Justificada);
             Assert.Equal(hora, falta.HoraDisciplina);
             Assert.Equal("doente", falta.Observacao);
+        }
+
+        [Fact]
+        public void GradesAreReadBackPerClassInTheClassSchoolYear()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            var anoLectivo = NovoAnoLectivo(new DateTime(2004, 9, 1), false);
+            var turma = NovaTurma(anoLectivo);
+            long aluno = NovoUtilizador();
+            new TurmaUtilizador(database) { refTurma = turma.ID, refUtilizador = aluno }.Insert();
+            var doAno = new UtilizadorAnoLectivo(database) { refUtilizador = aluno, refAnoLectivo = anoLectivo.ID };
+            doAno.Insert();
+            var outroAno = new UtilizadorAnoLectivo(database) { refUtilizador = aluno, refAnoLectivo = NovoAnoLectivo(new DateTime(2005, 9, 1), false).ID };
+            outroAno.Insert();
+            var periodo = NotasPeriodoList.GetOrCreateByNumero(QuabeLor.Types.Enums.TipoRegimes.Regular, "1");
+            new NotasUtilizador(database) { refUtilizadorAnoLectivo = doAno.ID, Periodo = periodo, Nota = "4", FaltasInjustificadas = 2 }.Insert();
+            new NotasUtilizador(database) { refUtilizadorAnoLectivo = outroAno.ID, Periodo = periodo, Nota = "5" }.Insert();
+
+            var nota = Assert.Single(NotasUtilizadorList.GetByTurma(turma.ID));
+            Assert.Equal("4", nota.Nota);
+            Assert.Equal(2, nota.FaltasInjustificadas);
+            Assert.Equal(periodo.Nome, nota.NomePeriodo);
+            Assert.Equal(periodo.ID, NotasPeriodoList.GetOrCreateByNumero(QuabeLor.Types.Enums.TipoRegimes.Regular, "1").ID);
         }
 
         [Fact]
