@@ -74,5 +74,17 @@ namespace QuabeLor.Tests.Security
             Assert.False(QuabeLor.Sige3.Business.Sige3AppBase.CheckSecurity(ActionType.Remover, query));
             Assert.False(QuabeLor.Sige3.Business.Sige3AppBase.CheckSecurity(null));
         }
+
+        [Fact]
+        public void AListHidesTheCommandsTheOperatorMayNotUse()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            // The test application lets its operator see and edit but not delete.
+            var lista = new QuabeLor.Forms.NewForms.ListViewer { Action = new Acao { ActionName = "Query" } };
+            var apagar = lista.Commands.Find(c => c.Name == QuabeLor.Strings.CalteviaResources.Apagar);
+            var editar = lista.Commands.Find(c => c.Name == QuabeLor.Strings.MioResources.Editar);
+            Assert.False(apagar.CheckVisivel(null));
+            Assert.True(editar.CheckVisivel(null));
+        }
     }
 }
