@@ -5,7 +5,6 @@ using QuabeLor.Business.Chuveiros;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Data;
 using QuabeLor.Forms;
-using QuabeLor.Forms.Decoracao;
 using QuabeLor.Security;
 using SecurityNS;
 

@@ -4,11 +4,8 @@ using QuabeLor.Business.Turmas;
 using QuabeLor.Data;
 using QuabeLor.Business.Salas;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.Utils;
 using QuabeLor.Strings;
 using SecurityNS;
-using QuabeLor.Business.People;
-using QuabeLor.Business.Collections;
 
 namespace QuabeLor.SIGE3.Gestor.Salas
 {

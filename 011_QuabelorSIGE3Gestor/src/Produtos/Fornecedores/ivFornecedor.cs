@@ -1,7 +1,6 @@
 using QuabeLor;
 using QuabeLor.Business.Produtos.Fornecedores;
 using QuabeLor.Data;
-using QuabeLor.Data.Sige3.DataAccess;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Resources.Properties;

@@ -2,20 +2,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Business;
-using QuabeLor.Data.Sige3.Enums;
 using QuabeLor.Forms;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Relatorios;
 using QuabeLor.Resources;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Forms.Wizard;
-using QuabeLor.SIGE3.Gestor.Dialogs;
-using QuabeLor.Business.GestaoEscolar;
 using QuabeLor.Strings;
 using QuabeLor.Forms.GridCilumns;
-using QuabeLor.SIGE3.Gestor.Utils;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Business.Referenciacao;
 using QuabeLor.Business.Produtos;
 
 namespace QuabeLor.SIGE3.Gestor.Refeicoes.AgendamentoRefeicao

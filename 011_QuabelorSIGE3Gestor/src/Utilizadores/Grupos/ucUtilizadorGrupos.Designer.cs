@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types;
 using QuabeLor.Forms;
-using QuabeLor.Plataforms;
 using QuabeLor.Strings;
 using QuabeLor.Resources;
 using QuabeLor.Business.Utilizadores.Grupos;

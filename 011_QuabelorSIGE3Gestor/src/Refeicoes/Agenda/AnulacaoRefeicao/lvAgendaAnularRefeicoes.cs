@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using QuabeLor.Business.Enums;
-using QuabeLor.Business.GestaoEscolar;
 using QuabeLor.Forms.GridCilumns;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
