@@ -25,6 +25,7 @@ namespace QuabeLor.Tests.Security
         {
             var pedidos = new List<string>();
             var verificacao = Securities.Verificacao;
+            var criar = Securities.CreateAction;
             Securities.CreateAction = nome => new Acao { ActionName = nome };
             Securities.Verificacao = (tipo, nome) => { pedidos.Add(tipo + " " + nome); return SecurityResult.NewOk(); };
             try
@@ -40,7 +41,7 @@ namespace QuabeLor.Tests.Security
             }
             finally
             {
-                Securities.CreateAction = null;
+                Securities.CreateAction = criar;
                 Securities.Verificacao = verificacao;
             }
         }
@@ -49,7 +50,9 @@ namespace QuabeLor.Tests.Security
         public void WithoutAPermissionCheckEveryActionIsDenied()
         {
             var verificacao = Securities.Verificacao;
+            var criar = Securities.CreateAction;
             Securities.Verificacao = null;
+            Securities.CreateAction = null;
             try
             {
                 SecurityResult r = Securities.CheckSecurity(ActionType.View, "Utilizador");
@@ -60,6 +63,7 @@ namespace QuabeLor.Tests.Security
             finally
             {
                 Securities.Verificacao = verificacao;
+                Securities.CreateAction = criar;
             }
         }
 
