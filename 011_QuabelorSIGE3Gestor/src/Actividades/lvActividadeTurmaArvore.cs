@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeLor.Business.ActividadeTurmas;
-using QuabeLor.Business.UtilizadorIncricaoActividades;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Strings;
 using SecurityNS;

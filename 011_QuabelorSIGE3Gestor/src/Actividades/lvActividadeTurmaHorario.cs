@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
-using QuabeLor.SIGE3.Gestor.Forms.Salas;
 using QuabeLor.Strings;
 using SecurityNS;
 

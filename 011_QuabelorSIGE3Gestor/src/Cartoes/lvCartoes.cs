@@ -18,7 +18,6 @@ using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.Business.Cartoes.Pedidos;
 using QuabeLor.SIGE3.Gestor.CartoesFree;
-using QuabeLor.Business.Config.Locais;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business.Utilizadores;

@@ -8,8 +8,6 @@ using QuabeLor.Forms;
 using QuabeLor.Business.Utilizadores.Horarios;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.Turmas;
-using QuabeLor.SIGE3.Gestor.Desempenhos;
-using QuabeLor.MioCollections;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Strings;

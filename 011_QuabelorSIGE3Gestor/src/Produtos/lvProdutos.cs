@@ -2,23 +2,16 @@ using QuabeLor.Business;
 using QuabeLor.Business.Armazems;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Grupos;
-using QuabeLor.Business.Referencias;
 using QuabeLor.Business.UtilizadorInfos;
+using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Extensoes.Utilitarios;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Forms.NewForms.Common.Grid;
-using QuabeLor.Forms.SIGE3.Commands;
-using QuabeLor.Forms.SIGE3.Commands.StockMovementCommands;
-using QuabeLor.Forms.SIGE3.ItemViewers;
 using QuabeLor.Resources.Properties;
 using QuabeLor.SIGE3.Gestor.Arvore;
-using QuabeLor.SIGE3.Gestor.Processos.Referencias;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
-using QuabeLor.Windows.Forms.Geral;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -27,7 +20,6 @@ using System.Windows.Forms;
 using QuabeLor.SIGE3.Gestor.Produtos.IO;
 using QuabeLor.SIGE3.Gestor.Produtos.PlanoProfiles;
 using QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades;
-using QuabeLor.Forms.SIGE3.Commands.CommandExtensions;
 
 namespace QuabeLor.SIGE3.Gestor.Produtos
 {

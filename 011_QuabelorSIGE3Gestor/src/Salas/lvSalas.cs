@@ -2,17 +2,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Forms;
-using QuabeLor.Business.Academico.Salas;
 using QuabeLor.Business;
 using QuabeLor.Strings;
 using SecurityNS;
 using QuabeLor.Business.Salas;
 using QuabeLor.SIGE3.Gestor.Salas.Blocos;
-using QuabeLor.Business.Academico.Salas.Calendario;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Business.Schedule.DataHolders;
 using QuabeLor.SIGE3.Gestor.Horarios;
-using QuabeLor.SIGE3.Horarios;
 
 namespace QuabeLor.SIGE3.Gestor.Salas
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Data;
 using System.Windows.Forms;
 using QuabeLor.Security;
 using QuabeLor.Forms.NewForms;
@@ -8,10 +9,8 @@ using QuabeLor.Strings;
 using QuabeLor.SIGE3.Gestor.Utilizadores;
 using QuabeLor.Resources.Properties;
 using QuabeLor.SIGE3.Gestor.CestoComprasProduto;
-using QuabeLor.Business.SIGE3.Gestor;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Alunos.Suspensoes;
 using QuabeLor;
-using QuabeLor.Business.Custom;
 using QuabeLor.Types.Enums;
 namespace QuabeLor.SIGE3.Gestor.Utilizadores
 {

@@ -12,8 +12,8 @@ using QuabeLor.Strings;
 using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Forms.Common;
+using QuabeLor.Forms.Containers;
 using QuabeLor.Resources;
-using QuabeLor.Business.Tmp;
 using QuabeLor.Forms.NewForms.CommonControls;
 using CButton = QuabeLor.Forms.NewForms.CommonControls.CButton;
 

@@ -5,27 +5,13 @@ using System.Windows.Forms;
 using QuabeLor;
 using QuabeLor.Business;
 using QuabeLor.Resources;
-using QuabeLor.Reflection;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;
-using QuabeLor.Forms.Windows;
-using QuabeLor.Business.Compras;
-using QuabeLor.Business.Vendas;
 using QuabeLor.Business.Produtos;
-using QuabeLor.Business.Produtos.Stocks;
 using QuabeLor.Business.Produtos.Grupos;
-using QuabeLor.Business.Produtos.Categorias;
-using QuabeLor.Business.Produtos.Linhas;
-using QuabeLor.Business.Produtos.Marcas;
-using QuabeLor.Business.Produtos.Modelos;
-using QuabeLor.Business.Produtos.RestricaoMarked;
-using QuabeLor.Business.Standard.Empresas;
-using QuabeLor.Business.Produtos.ProdutoSeriePeriodoGarantias;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Strings;
 using QuabeLor.Forms;
-using QuabeLor.Forms.Documentos;
-using QuabeLor.Web;
 using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades

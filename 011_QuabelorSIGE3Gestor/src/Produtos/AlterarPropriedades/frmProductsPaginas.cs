@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;
-using QuabeLor.Business.SIGE3.POS.Paginas;
 using QuabeLor.Sige3.Business;
 using BI = QuabeLor.Business.UtilizadorInfos;
 using B = QuabeLor.Business;

@@ -3,7 +3,6 @@ using QuabeLor.Business.Produtos.IOs;
 using QuabeLor.BusinessLayer.IOs;
 using QuabeLor.Data;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Reflection;
 using QuabeLor.Resources.Properties;
 using QuabeLor.SIGE3.Gestor.Documentos;
 using QuabeLor.Strings;

@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Forms;
-using QuabeLor.Business.Academico.Salas;
 using QuabeLor.Business;
 using QuabeLor.Strings;
 using SecurityNS;
-using QuabeLor.Business.Academico.Salas.Calendario.ModelosDias;
 using QuabeLor.Data;
 using QuabeLor.Business.Salas;
 

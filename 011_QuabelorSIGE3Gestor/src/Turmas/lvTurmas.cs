@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+using QuabeLor.Business.Turmas;
+using QuabeLor.Forms.NewForms;
+using QuabeLor.Strings;
+
+namespace QuabeLor.SIGE3.Gestor.Turmas
+{
+    public class lvTurmas : ListViewer
+    {
+        public lvTurmas()
+        {
+            SetViewerType<ivTurmas>();
+            Title = MioResources.Turmas;
+        }
+
+        protected override void DataBind()
+        {
+            base.DataBind();
+            AddColumn("AnoNome", MioResources.Ano, 30);
+            AddColumn("Nome", MioResources.Nome, 70);
+        }
+
+        public static DialogResult ShowAll()
+        {
+            return ShowAll<lvTurmas, TurmaList>();
+        }
+    }
+}
