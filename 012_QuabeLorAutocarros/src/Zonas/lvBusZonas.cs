@@ -15,7 +15,7 @@ namespace QuabeLor.Autocarros.Zonas
       base.Title = MioResources.Zonas;
 
       // Adds a per-zone command that opens the group screen for the selected zone.
-      this.AddCommand<BusZona>(MioResources.Grupos_Zonas, Resources.BusParagem, vergrupozonas, "", "");
+      this.AddCommand<BusZona>(MioResources.Grupos_Zonas, QuabeLor.Resources.Properties.Resources.BusParagem, vergrupozonas, "", "");
 
     }
     /// <summary>
