@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Business
     [Serializable]
     public class DistritoList : tblDistritoList<Distrito>
     {
+        public DistritoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public DistritoList(Sige3Database database) : base(database)
         {
         }
