@@ -10,9 +10,9 @@ namespace QuabeLor.Forms.Common
     /// </summary>
     public class MioListBoxChoose : UserControl
     {
-        private readonly ListBox lbEscolhidos = new ListBox();
+        protected readonly ListBox lbEscolhidos = new ListBox();
         private readonly ListBox lbDisponiveis = new ListBox();
-        private readonly FlowLayoutPanel botoes = new FlowLayoutPanel();
+        protected readonly FlowLayoutPanel botoes = new FlowLayoutPanel();
         private string _ValueMember;
 
         public MioListBoxChoose()
@@ -111,7 +111,7 @@ namespace QuabeLor.Forms.Common
             }
         }
 
-        private static Button Botao(string texto, System.EventHandler click)
+        protected static Button Botao(string texto, System.EventHandler click)
         {
             var b = new Button { Text = texto, Width = 36 };
             b.Click += click;
