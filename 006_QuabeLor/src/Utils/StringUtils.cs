@@ -5,6 +5,12 @@ namespace QuabeLor.Utils
 {
     public static class StringUtils
     {
+        /// <summary>Os nomes dos dias da semana na cultura corrente, indexados por DiasSemana (0 = Domingo).</summary>
+        public static string[] DiasDaSemana()
+        {
+            return CultureInfo.CurrentCulture.DateTimeFormat.DayNames;
+        }
+
         /// <summary>Converte o texto para T (enumerados pelo nome ou número, o resto com a cultura invariante).</summary>
         public static T Parse2<T>(string value)
         {

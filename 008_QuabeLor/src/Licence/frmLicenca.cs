@@ -16,7 +16,6 @@ namespace Quabelor.Licence
    using QuabeLor.Business;
    using QuabeLor.Data;
    using QuabeLor.Sige3.Business;
-   using QuabeLor.Business.Common.Generic;
    using QuabeLor.Business.Licences;
    using QuabeLor.Licences;
    using System.Net.Sockets;

@@ -16,7 +16,6 @@ using QuabeLor.Utils;
 
 using QuabeLor.Resources;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Business.Student;
 using QuabeLor.Business.Utilizadores.Horarios;
 
 using Dados_Bloco = QuabeLor.Forms.Horario.Dados_Bloco;
@@ -555,10 +554,10 @@ namespace QuabeLor.Forms.SIGE3
             evento_dados = new List<dados_evento>();
             
             // Load dados_bloco
-            List<Forms.Horario.Dados_Bloco> dadosHorario = new List<Forms.Horario.Dados_Bloco>();
+            List<Dados_Bloco> dadosHorario = new List<Dados_Bloco>();
             foreach (QuabeLor.Business.Utilizadores.Horarios.Horario oHorario in horario)
                 if( oHorario.Fim > oHorario.Inicio )
-                    dadosHorario.Add( new Forms.Horario.Dados_Bloco(oHorario));				
+                    dadosHorario.Add( new Dados_Bloco(oHorario));				
 
             carrega_dados_horario(dadosHorario);
         }

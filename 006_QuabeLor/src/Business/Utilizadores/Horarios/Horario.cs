@@ -58,6 +58,11 @@ namespace QuabeLor.Business.Utilizadores.Horarios
             get { Disciplina d = Disciplina; return d == null ? "" : d.DisplayName; }
         }
 
+        public System.Drawing.Color DisciplinaBackColor
+        {
+            get { Disciplina d = Disciplina; return d == null ? System.Drawing.SystemColors.Window : d.ColorBack; }
+        }
+
         /// <summary>
         /// As salas deste tempo.
         /// </summary>
