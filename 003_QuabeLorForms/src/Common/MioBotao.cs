@@ -29,6 +29,7 @@ namespace QuabeLor.Forms.Common
 			Quadrado_75 = 1, //Largura 75 e altura 75, Icone centralizado e mensagens abaixo
 			Normal = Standard,
 			TextoSomente = Standard,
+			Texto = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -94,6 +95,7 @@ namespace QuabeLor.Forms.Common
 			Confirmar,
 			Normal = none,
 			Outros = none,
+			Texto = none,
 			OK = Ok,
 			Cancelar = Cancel,
 		}

@@ -2,11 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Sige3.Resources.Controls;
-using Sige3.Resources.Controls.Buttons;
-using Sige3.Resources.Controls.GenericControls;
-using Sige3.Resources.Controls.Paneis;
-using Sige3.Resources.Controls.PictureBoxes;
 
 using QuabeLor;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Strings;
-using Sige3.Resources;
 using QuabeLor.Business.Mensagens2;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;

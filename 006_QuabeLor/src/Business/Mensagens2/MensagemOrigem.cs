@@ -86,6 +86,28 @@ namespace QuabeLor.Business.Mensagens2
             return ok;
         }
 
+        /// <summary>
+        /// Entrega a mensagem a cada aluno da turma.
+        /// </summary>
+        public bool Enviar(QuabeLor.Business.Turmas.Turma turma)
+        {
+            bool ok = true;
+            foreach (Utilizador u in UtilizadorList.SelectByTurma(Database, turma))
+                ok &= Enviar(u);
+            return ok;
+        }
+
+        /// <summary>
+        /// Entrega a mensagem a cada turma do ano.
+        /// </summary>
+        public bool Enviar(QuabeLor.Business.Turmas.TurmaAno ano)
+        {
+            bool ok = true;
+            foreach (QuabeLor.Business.Turmas.Turma t in ano.Turmas)
+                ok &= Enviar(t);
+            return ok;
+        }
+
         public override IDBEntityListBase GetListInstance()
         {
             return new MensagemOrigemList(Database);
