@@ -25,7 +25,7 @@ namespace QuabeLor.Tests.Config
             var pos = new Aplicacao(database) { Nome = nome + " POS", Tipo = (int)AplicacaoTipos.POS };
             var outra = new Aplicacao(database) { Nome = nome + " Portaria", Tipo = (int)AplicacaoTipos.Porteiro };
             Assert.True(gestor.Insert() > 0 && pos.Insert() > 0 && outra.Insert() > 0);
-            var posto = new Posto(database) { Nome = nome, IP = "10.0.0.7", Descricao = "Secretaria", refEstablecimento = 4242 };
+            var posto = new Posto(database) { Nome = nome, IP = "127.0.0.7", Descricao = "Secretaria", refEstablecimento = 4242 };
             Assert.True(posto.Insert() > 0);
             foreach (var a in new[] { gestor, pos })
                 Assert.True(new PostoAplicacao(database) { refPosto = posto.ID, refAplicacao = a.ID }.Insert() > 0);
@@ -33,7 +33,7 @@ namespace QuabeLor.Tests.Config
             Posto lido = Posto.GetByNome(database, nome);
             Assert.NotNull(lido);
             Assert.Equal(posto.ID, lido.ID);
-            Assert.Equal("10.0.0.7", lido.IP);
+            Assert.Equal("127.0.0.7", lido.IP);
             Assert.Equal(4242, lido.refEstablecimento);
             Assert.Contains(PostoList.GetByEstabelecimento(4242), p => p.ID == posto.ID);
 
