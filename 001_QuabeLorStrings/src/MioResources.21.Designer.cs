@@ -1,1019 +1,343 @@
 namespace QuabeLor.Strings {
     public partial class MioResources {
         
-        public static string A {
-            get {
-                return ResourceManager.GetString("A", resourceCulture);
-            }
-        }
-        
-        public static string ACarregar {
-            get {
-                return ResourceManager.GetString("ACarregar", resourceCulture);
-            }
-        }
-        
-        public static string ACarregarDados {
-            get {
-                return ResourceManager.GetString("ACarregarDados", resourceCulture);
-            }
-        }
-        
-        public static string ACarregarListaTurmasRegime {
-            get {
-                return ResourceManager.GetString("ACarregarListaTurmasRegime", resourceCulture);
-            }
-        }
-        
-        public static string AChaveIntroduzidaInvalida {
-            get {
-                return ResourceManager.GetString("AChaveIntroduzidaInvalida", resourceCulture);
-            }
-        }
-        
-        public static string ACriarListaUtilizadores {
-            get {
-                return ResourceManager.GetString("ACriarListaUtilizadores", resourceCulture);
-            }
-        }
-        
-        public static string AEstabelecerLigacao {
-            get {
-                return ResourceManager.GetString("AEstabelecerLigacao", resourceCulture);
-            }
-        }
-        
-        public static string AIniciarTurmas {
-            get {
-                return ResourceManager.GetString("AIniciarTurmas", resourceCulture);
-            }
-        }
-        
-        public static string AInserirAlunos {
-            get {
-                return ResourceManager.GetString("AInserirAlunos", resourceCulture);
-            }
-        }
-        
-        public static string ALigarA {
-            get {
-                return ResourceManager.GetString("ALigarA", resourceCulture);
-            }
-        }
-        
-        public static string ALigarServidor {
-            get {
-                return ResourceManager.GetString("ALigarServidor", resourceCulture);
-            }
-        }
-        
-        public static string AObterListaAlunos {
-            get {
-                return ResourceManager.GetString("AObterListaAlunos", resourceCulture);
-            }
-        }
-        
-        public static string AObterListaCodigosPostais {
-            get {
-                return ResourceManager.GetString("AObterListaCodigosPostais", resourceCulture);
-            }
-        }
-        
-        public static string AObterListaTurmas {
-            get {
-                return ResourceManager.GetString("AObterListaTurmas", resourceCulture);
-            }
-        }
-        
-        public static string APasswordEARepeticaoNaoCoincidem {
-            get {
-                return ResourceManager.GetString("APasswordEARepeticaoNaoCoincidem", resourceCulture);
-            }
-        }
-        
-        public static string AProcessar {
-            get {
-                return ResourceManager.GetString("AProcessar", resourceCulture);
-            }
-        }
-        
-        public static string AProcessarAcessos_ {
-            get {
-                return ResourceManager.GetString("AProcessarAcessos_", resourceCulture);
-            }
-        }
-        
-        public static string AProcessarUtilizador {
-            get {
-                return ResourceManager.GetString("AProcessarUtilizador", resourceCulture);
-            }
-        }
-        
-        public static string A_aplicação_nao_se_encontra_configurada {
-            get {
-                return ResourceManager.GetString("A_aplicação_nao_se_encontra_configurada", resourceCulture);
-            }
-        }
-        
-        public static string A_aula_ {
-            get {
-                return ResourceManager.GetString("A_aula_", resourceCulture);
-            }
-        }
-        
-        public static string A_construir_lista_de_acessos {
-            get {
-                return ResourceManager.GetString("A_construir_lista_de_acessos", resourceCulture);
-            }
-        }
-        
-        public static string A_data_de_fim_tem_de_ser_maior_que_a_data_de_inicio {
-            get {
-                return ResourceManager.GetString("A_data_de_fim_tem_de_ser_maior_que_a_data_de_inicio", resourceCulture);
-            }
-        }
-        
-        public static string A_disciplina_ {
-            get {
-                return ResourceManager.GetString("A_disciplina_", resourceCulture);
-            }
-        }
-        
-        public static string A_executar_ {
-            get {
-                return ResourceManager.GetString("A_executar_", resourceCulture);
-            }
-        }
-        
-        public static string A_exportar_utilizadores {
-            get {
-                return ResourceManager.GetString("A_exportar_utilizadores", resourceCulture);
-            }
-        }
-        
-        public static string A_gerar_penalizacoes_ {
-            get {
-                return ResourceManager.GetString("A_gerar_penalizacoes_", resourceCulture);
-            }
-        }
-        
-        public static string A_geração_de_cartão_segue_a_seguinte_regra {
-            get {
-                return ResourceManager.GetString("A_geração_de_cartão_segue_a_seguinte_regra", resourceCulture);
-            }
-        }
-        
-        public static string A_gravar_utilizadores {
-            get {
-                return ResourceManager.GetString("A_gravar_utilizadores", resourceCulture);
-            }
-        }
-        
-        public static string A_importar {
-            get {
-                return ResourceManager.GetString("A_importar", resourceCulture);
-            }
-        }
-        
-        public static string A_importar_dados_ {
-            get {
-                return ResourceManager.GetString("A_importar_dados_", resourceCulture);
-            }
-        }
-        
-        public static string A_importar_disciplinas_ {
-            get {
-                return ResourceManager.GetString("A_importar_disciplinas_", resourceCulture);
-            }
-        }
-        
-        public static string A_importar_horarios_ {
-            get {
-                return ResourceManager.GetString("A_importar_horarios_", resourceCulture);
-            }
-        }
-        
-        public static string A_importar_professores_ {
-            get {
-                return ResourceManager.GetString("A_importar_professores_", resourceCulture);
-            }
-        }
-        
-        public static string A_importar_salas_ {
-            get {
-                return ResourceManager.GetString("A_importar_salas_", resourceCulture);
-            }
-        }
-        
-        public static string A_importar_turmas_ {
-            get {
-                return ResourceManager.GetString("A_importar_turmas_", resourceCulture);
-            }
-        }
-        
-        public static string A_pasta {
-            get {
-                return ResourceManager.GetString("A_pasta", resourceCulture);
-            }
-        }
-        
-        public static string A_processar_clientes {
-            get {
-                return ResourceManager.GetString("A_processar_clientes", resourceCulture);
-            }
-        }
-        
-        public static string A_processar_documentos {
-            get {
-                return ResourceManager.GetString("A_processar_documentos", resourceCulture);
-            }
-        }
-        
-        public static string A_processar_pre_inscricoes {
-            get {
-                return ResourceManager.GetString("A_processar_pre_inscricoes", resourceCulture);
-            }
-        }
-        
-        public static string A_processar_utilizadores {
-            get {
-                return ResourceManager.GetString("A_processar_utilizadores", resourceCulture);
-            }
-        }
-        
-        public static string A_quantidade_tem_de_ser_superior_a_zero {
-            get {
-                return ResourceManager.GetString("A_quantidade_tem_de_ser_superior_a_zero", resourceCulture);
-            }
-        }
-        
-        public static string A_sala_ {
-            get {
-                return ResourceManager.GetString("A_sala_", resourceCulture);
-            }
-        }
-        
-        public static string A_turma_ {
-            get {
-                return ResourceManager.GetString("A_turma_", resourceCulture);
-            }
-        }
-        
-        public static string AberturaEfetuadaComSucesso {
-            get {
-                return ResourceManager.GetString("AberturaEfetuadaComSucesso", resourceCulture);
-            }
-        }
-        
-        public static string Abril {
-            get {
-                return ResourceManager.GetString("Abril", resourceCulture);
-            }
-        }
-        
-        public static string AbrirCaixa {
-            get {
-                return ResourceManager.GetString("AbrirCaixa", resourceCulture);
-            }
-        }
-        
-        public static string AbrirFicha {
-            get {
-                return ResourceManager.GetString("AbrirFicha", resourceCulture);
-            }
-        }
-        
-        public static string AbrvDom {
-            get {
-                return ResourceManager.GetString("AbrvDom", resourceCulture);
-            }
-        }
-        
-        public static string AbrvQua {
-            get {
-                return ResourceManager.GetString("AbrvQua", resourceCulture);
-            }
-        }
-        
-        public static string AbrvQui {
-            get {
-                return ResourceManager.GetString("AbrvQui", resourceCulture);
-            }
-        }
-        
-        public static string AbrvSab {
-            get {
-                return ResourceManager.GetString("AbrvSab", resourceCulture);
-            }
-        }
-        
-        public static string AbrvSeg {
-            get {
-                return ResourceManager.GetString("AbrvSeg", resourceCulture);
-            }
-        }
-        
-        public static string AbrvSex {
-            get {
-                return ResourceManager.GetString("AbrvSex", resourceCulture);
-            }
-        }
-        
-        public static string AbrvTer {
-            get {
-                return ResourceManager.GetString("AbrvTer", resourceCulture);
-            }
-        }
-        
-        public static string Accoes {
-            get {
-                return ResourceManager.GetString("Accoes", resourceCulture);
-            }
-        }
-        
-        public static string Acesso {
-            get {
-                return ResourceManager.GetString("Acesso", resourceCulture);
-            }
-        }
-        
-        public static string AcessoEnderecoEfectuadoComSucesso {
-            get {
-                return ResourceManager.GetString("AcessoEnderecoEfectuadoComSucesso", resourceCulture);
-            }
-        }
-        
-        public static string AcessoEscolar {
-            get {
-                return ResourceManager.GetString("AcessoEscolar", resourceCulture);
-            }
-        }
-        
-        public static string AcessoHoraAlmoco {
-            get {
-                return ResourceManager.GetString("AcessoHoraAlmoco", resourceCulture);
-            }
-        }
-        
-        public static string AcessoNegado {
-            get {
-                return ResourceManager.GetString("AcessoNegado", resourceCulture);
-            }
-        }
-        
-        public static string AcessoPisos {
-            get {
-                return ResourceManager.GetString("AcessoPisos", resourceCulture);
-            }
-        }
-        
-        public static string AcessoTerminal {
-            get {
-                return ResourceManager.GetString("AcessoTerminal", resourceCulture);
-            }
-        }
-        
-        public static string Acessos {
-            get {
-                return ResourceManager.GetString("Acessos", resourceCulture);
-            }
-        }
-        
-        public static string AcessosAdicionais {
-            get {
-                return ResourceManager.GetString("AcessosAdicionais", resourceCulture);
-            }
-        }
-        
-        public static string AcoesPerfil {
-            get {
-                return ResourceManager.GetString("AcoesPerfil", resourceCulture);
-            }
-        }
-        
-        public static string Acompanhado {
-            get {
-                return ResourceManager.GetString("Acompanhado", resourceCulture);
-            }
-        }
-        
-        public static string Acompanhados {
-            get {
-                return ResourceManager.GetString("Acompanhados", resourceCulture);
-            }
-        }
-        
-        public static string Acompanhante {
-            get {
-                return ResourceManager.GetString("Acompanhante", resourceCulture);
-            }
-        }
-        
-        public static string Acompanhantes {
-            get {
-                return ResourceManager.GetString("Acompanhantes", resourceCulture);
-            }
-        }
-        
-        public static string Acrescentar {
-            get {
-                return ResourceManager.GetString("Acrescentar", resourceCulture);
-            }
-        }
-        
-        public static string AcrescentarFilho {
-            get {
-                return ResourceManager.GetString("AcrescentarFilho", resourceCulture);
-            }
-        }
-        
-        public static string Activa {
-            get {
-                return ResourceManager.GetString("Activa", resourceCulture);
-            }
-        }
-        
-        public static string Activacao {
-            get {
-                return ResourceManager.GetString("Activacao", resourceCulture);
-            }
-        }
-        
-        public static string Activar {
-            get {
-                return ResourceManager.GetString("Activar", resourceCulture);
-            }
-        }
-        
-        public static string ActivarSSL {
-            get {
-                return ResourceManager.GetString("ActivarSSL", resourceCulture);
-            }
-        }
-        
-        public static string Activas {
-            get {
-                return ResourceManager.GetString("Activas", resourceCulture);
-            }
-        }
-        
-        public static string Actividades {
-            get {
-                return ResourceManager.GetString("Actividades", resourceCulture);
-            }
-        }
-        
-        public static string Activo {
-            get {
-                return ResourceManager.GetString("Activo", resourceCulture);
-            }
-        }
-        
-        public static string Actualizacao {
-            get {
-                return ResourceManager.GetString("Actualizacao", resourceCulture);
-            }
-        }
-        
-        public static string AddCestoCompras {
-            get {
-                return ResourceManager.GetString("AddCestoCompras", resourceCulture);
-            }
-        }
-        
-        public static string Adiciona_desenho {
-            get {
-                return ResourceManager.GetString("Adiciona_desenho", resourceCulture);
-            }
-        }
-        
-        public static string Adiciona_grupo {
-            get {
-                return ResourceManager.GetString("Adiciona_grupo", resourceCulture);
-            }
-        }
-        
-        public static string Adicionar {
-            get {
-                return ResourceManager.GetString("Adicionar", resourceCulture);
-            }
-        }
-        
-        public static string AdicionarAssociado {
-            get {
-                return ResourceManager.GetString("AdicionarAssociado", resourceCulture);
-            }
-        }
-        
-        public static string AdicionarHorario {
-            get {
-                return ResourceManager.GetString("AdicionarHorario", resourceCulture);
-            }
-        }
-        
-        public static string AdicionarPerfisUtilizadores {
-            get {
-                return ResourceManager.GetString("AdicionarPerfisUtilizadores", resourceCulture);
-            }
-        }
-        
-        public static string Adicionar_Refeitorios_Serie {
-            get {
-                return ResourceManager.GetString("Adicionar_Refeitorios_Serie", resourceCulture);
-            }
-        }
-        
-        public static string Adicionar_Remover_Refeitorios_Serie {
-            get {
-                return ResourceManager.GetString("Adicionar_Remover_Refeitorios_Serie", resourceCulture);
-            }
-        }
-        
-        public static string Adicionar_regras_de_acesso {
-            get {
-                return ResourceManager.GetString("Adicionar_regras_de_acesso", resourceCulture);
-            }
-        }
-        
-        public static string Administracao {
-            get {
-                return ResourceManager.GetString("Administracao", resourceCulture);
-            }
-        }
-        
-        public static string Agenda {
-            get {
-                return ResourceManager.GetString("Agenda", resourceCulture);
-            }
-        }
-        
-        public static string AgendaAnularRefeicoes {
-            get {
-                return ResourceManager.GetString("AgendaAnularRefeicoes", resourceCulture);
-            }
-        }
-        
-        public static string Agenda_consumir_refeicoes {
-            get {
-                return ResourceManager.GetString("Agenda_consumir_refeicoes", resourceCulture);
-            }
-        }
-        
-        public static string Agenda_de_tarefas_Eventos {
-            get {
-                return ResourceManager.GetString("Agenda_de_tarefas_Eventos", resourceCulture);
-            }
-        }
-        
-        public static string AgendamentoCaucoes {
-            get {
-                return ResourceManager.GetString("AgendamentoCaucoes", resourceCulture);
-            }
-        }
-        
-        public static string Agendas {
-            get {
-                return ResourceManager.GetString("Agendas", resourceCulture);
-            }
-        }
-        
-        public static string Agosto {
-            get {
-                return ResourceManager.GetString("Agosto", resourceCulture);
-            }
-        }
-        
-        public static string Ajuda {
-            get {
-                return ResourceManager.GetString("Ajuda", resourceCulture);
-            }
-        }
-        
-        public static string AjusteStock {
-            get {
-                return ResourceManager.GetString("AjusteStock", resourceCulture);
-            }
-        }
-        
-        public static string Aleatorio {
-            get {
-                return ResourceManager.GetString("Aleatorio", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat1 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat1", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat10 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat10", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat11 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat11", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat12 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat12", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat13 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat13", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat14 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat14", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat2 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat2", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat3 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat3", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat4 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat4", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat5 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat5", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat6 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat6", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat7 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat7", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat8 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat8", resourceCulture);
-            }
-        }
-        
-        public static string Alergenicos_cat9 {
-            get {
-                return ResourceManager.GetString("Alergenicos_cat9", resourceCulture);
-            }
-        }
-        
-        public static string Alerta {
-            get {
-                return ResourceManager.GetString("Alerta", resourceCulture);
-            }
-        }
-        
-        public static string Alertas {
-            get {
-                return ResourceManager.GetString("Alertas", resourceCulture);
-            }
-        }
-        
-        public static string Alinhamento {
-            get {
-                return ResourceManager.GetString("Alinhamento", resourceCulture);
-            }
-        }
-        
-        public static string Alteracao {
-            get {
-                return ResourceManager.GetString("Alteracao", resourceCulture);
-            }
-        }
-        
-        public static string AlteracaoConcluida {
-            get {
-                return ResourceManager.GetString("AlteracaoConcluida", resourceCulture);
-            }
-        }
-        
-        public static string AlteracaoDe {
-            get {
-                return ResourceManager.GetString("AlteracaoDe", resourceCulture);
-            }
-        }
-        
-        public static string AlteracaoDePassword {
-            get {
-                return ResourceManager.GetString("AlteracaoDePassword", resourceCulture);
-            }
-        }
-        
-        public static string AlteracaoTurmasMultiUtilizador {
-            get {
-                return ResourceManager.GetString("AlteracaoTurmasMultiUtilizador", resourceCulture);
-            }
-        }
-        
-        public static string Alterar {
-            get {
-                return ResourceManager.GetString("Alterar", resourceCulture);
-            }
-        }
-        
-        public static string AlterarAcoesSeguranca {
-            get {
-                return ResourceManager.GetString("AlterarAcoesSeguranca", resourceCulture);
-            }
-        }
-        
-        public static string AlterarDecisao {
-            get {
-                return ResourceManager.GetString("AlterarDecisao", resourceCulture);
-            }
-        }
-        
-        public static string AlterarDisciplinas {
-            get {
-                return ResourceManager.GetString("AlterarDisciplinas", resourceCulture);
-            }
-        }
-        
-        public static string AlterarGrupo {
-            get {
-                return ResourceManager.GetString("AlterarGrupo", resourceCulture);
-            }
-        }
-        
-        public static string AlterarGrupos {
-            get {
-                return ResourceManager.GetString("AlterarGrupos", resourceCulture);
-            }
-        }
-        
-        public static string AlterarHorario {
-            get {
-                return ResourceManager.GetString("AlterarHorario", resourceCulture);
-            }
-        }
-        
-        public static string AlterarPIN {
-            get {
-                return ResourceManager.GetString("AlterarPIN", resourceCulture);
-            }
-        }
-        
-        public static string AlterarPerfil {
-            get {
-                return ResourceManager.GetString("AlterarPerfil", resourceCulture);
-            }
-        }
-        
-        public static string AlterarPerfis {
-            get {
-                return ResourceManager.GetString("AlterarPerfis", resourceCulture);
-            }
-        }
-        
-        public static string AlterarPontosAcesso {
-            get {
-                return ResourceManager.GetString("AlterarPontosAcesso", resourceCulture);
-            }
-        }
-        
-        public static string AlterarPropriedades {
-            get {
-                return ResourceManager.GetString("AlterarPropriedades", resourceCulture);
-            }
-        }
-        
-        public static string AlterarTipo {
-            get {
-                return ResourceManager.GetString("AlterarTipo", resourceCulture);
-            }
-        }
-        
-        public static string AlterarTipoDeConta {
-            get {
-                return ResourceManager.GetString("AlterarTipoDeConta", resourceCulture);
-            }
-        }
-        
-        public static string AlterarTurmas {
-            get {
-                return ResourceManager.GetString("AlterarTurmas", resourceCulture);
-            }
-        }
-        
-        public static string AlterarValidade {
-            get {
-                return ResourceManager.GetString("AlterarValidade", resourceCulture);
-            }
-        }
-        
-        public static string Alterar_N_serie {
-            get {
-                return ResourceManager.GetString("Alterar_N_serie", resourceCulture);
-            }
-        }
-        
-        public static string Alterar_tipo_de_grupo {
-            get {
-                return ResourceManager.GetString("Alterar_tipo_de_grupo", resourceCulture);
-            }
-        }
-        
-        public static string Altura {
-            get {
-                return ResourceManager.GetString("Altura", resourceCulture);
-            }
-        }
-        
-        public static string Aluno {
-            get {
-                return ResourceManager.GetString("Aluno", resourceCulture);
-            }
-        }
-        
-        public static string Alunos {
-            get {
-                return ResourceManager.GetString("Alunos", resourceCulture);
-            }
-        }
-        
-        public static string AlunosAImportar {
-            get {
-                return ResourceManager.GetString("AlunosAImportar", resourceCulture);
-            }
-        }
-        
-        public static string Ano {
-            get {
-                return ResourceManager.GetString("Ano", resourceCulture);
-            }
-        }
-        
-        public static string AnoEscolar {
-            get {
-                return ResourceManager.GetString("AnoEscolar", resourceCulture);
-            }
-        }
-        
-        public static string AnoLectivo {
-            get {
-                return ResourceManager.GetString("AnoLectivo", resourceCulture);
-            }
-        }
-        
-        public static string Ano_ {
-            get {
-                return ResourceManager.GetString("Ano_", resourceCulture);
-            }
-        }
-        
-        public static string Anos {
-            get {
-                return ResourceManager.GetString("Anos", resourceCulture);
-            }
-        }
-        
-        public static string AnosLectivos {
-            get {
-                return ResourceManager.GetString("AnosLectivos", resourceCulture);
-            }
-        }
-        
-        public static string Anual {
-            get {
-                return ResourceManager.GetString("Anual", resourceCulture);
-            }
-        }
-        
-        public static string Anuladas {
-            get {
-                return ResourceManager.GetString("Anuladas", resourceCulture);
-            }
-        }
-        
-        public static string Anular {
-            get {
-                return ResourceManager.GetString("Anular", resourceCulture);
-            }
-        }
-        
-        public static string AnularMovimento {
-            get {
-                return ResourceManager.GetString("AnularMovimento", resourceCulture);
-            }
-        }
-        
-        public static string AnularRefeicoes {
-            get {
-                return ResourceManager.GetString("AnularRefeicoes", resourceCulture);
-            }
-        }
-        
-        public static string AoCriarPedidoCartoes {
-            get {
-                return ResourceManager.GetString("AoCriarPedidoCartoes", resourceCulture);
-            }
-        }
-        
-        public static string AoProduto {
-            get {
-                return ResourceManager.GetString("AoProduto", resourceCulture);
-            }
-        }
-        
-        public static string Ao_introduzir_o_utilizador {
-            get {
-                return ResourceManager.GetString("Ao_introduzir_o_utilizador", resourceCulture);
-            }
-        }
-        
-        public static string Apagar {
-            get {
-                return ResourceManager.GetString("Apagar", resourceCulture);
-            }
-        }
-        
-        public static string ApagarLinha {
-            get {
-                return ResourceManager.GetString("ApagarLinha", resourceCulture);
-            }
-        }
-        
-        public static string Apagar_dados_pessoais {
-            get {
-                return ResourceManager.GetString("Apagar_dados_pessoais", resourceCulture);
-            }
-        }
-        
-        public static string Apagar_documento {
-            get {
-                return ResourceManager.GetString("Apagar_documento", resourceCulture);
-            }
-        }
-        
-        public static string ApenasUtilizadoresSemCartao {
-            get {
-                return ResourceManager.GetString("ApenasUtilizadoresSemCartao", resourceCulture);
-            }
-        }
-        
-        public static string Aplicacao {
-            get {
-                return ResourceManager.GetString("Aplicacao", resourceCulture);
-            }
-        }
-        
-        public static string Aplicacoes {
-            get {
-                return ResourceManager.GetString("Aplicacoes", resourceCulture);
-            }
-        }
-        
-        public static string Aplicar {
-            get {
-                return ResourceManager.GetString("Aplicar", resourceCulture);
-            }
-        }
-        
-        public static string Apoios {
-            get {
-                return ResourceManager.GetString("Apoios", resourceCulture);
-            }
-        }
-        
-        public static string Aprovada {
-            get {
-                return ResourceManager.GetString("Aprovada", resourceCulture);
-            }
-        }
-        
-        public static string AprovarMensagem {
-            get {
-                return ResourceManager.GetString("AprovarMensagem", resourceCulture);
-            }
-        }
+        public static string A => CalteviaResources.A;
+        
+        public static string ACarregar => CalteviaResources.ACarregar;
+        
+        public static string ACarregarDados => CalteviaResources.ACarregarDados;
+        
+        public static string ACarregarListaTurmasRegime => CalteviaResources.ACarregarListaTurmasRegime;
+        
+        public static string AChaveIntroduzidaInvalida => CalteviaResources.AChaveIntroduzidaInvalida;
+        
+        public static string ACriarListaUtilizadores => CalteviaResources.ACriarListaUtilizadores;
+        
+        public static string AEstabelecerLigacao => CalteviaResources.AEstabelecerLigacao;
+        
+        public static string AIniciarTurmas => CalteviaResources.AIniciarTurmas;
+        
+        public static string AInserirAlunos => CalteviaResources.AInserirAlunos;
+        
+        public static string ALigarA => CalteviaResources.ALigarA;
+        
+        public static string ALigarServidor => CalteviaResources.ALigarServidor;
+        
+        public static string AObterListaAlunos => CalteviaResources.AObterListaAlunos;
+        
+        public static string AObterListaCodigosPostais => CalteviaResources.AObterListaCodigosPostais;
+        
+        public static string AObterListaTurmas => CalteviaResources.AObterListaTurmas;
+        
+        public static string APasswordEARepeticaoNaoCoincidem => CalteviaResources.APasswordEARepeticaoNaoCoincidem;
+        
+        public static string AProcessar => CalteviaResources.AProcessar;
+        
+        public static string AProcessarAcessos_ => CalteviaResources.AProcessarAcessos_;
+        
+        public static string AProcessarUtilizador => CalteviaResources.AProcessarUtilizador;
+        
+        public static string A_aplicação_nao_se_encontra_configurada => CalteviaResources.A_aplicação_nao_se_encontra_configurada;
+        
+        public static string A_aula_ => CalteviaResources.A_aula_;
+        
+        public static string A_construir_lista_de_acessos => CalteviaResources.A_construir_lista_de_acessos;
+        
+        public static string A_data_de_fim_tem_de_ser_maior_que_a_data_de_inicio => CalteviaResources.A_data_de_fim_tem_de_ser_maior_que_a_data_de_inicio;
+        
+        public static string A_disciplina_ => CalteviaResources.A_disciplina_;
+        
+        public static string A_executar_ => CalteviaResources.A_executar_;
+        
+        public static string A_exportar_utilizadores => CalteviaResources.A_exportar_utilizadores;
+        
+        public static string A_gerar_penalizacoes_ => CalteviaResources.A_gerar_penalizacoes_;
+        
+        public static string A_geração_de_cartão_segue_a_seguinte_regra => CalteviaResources.A_geração_de_cartão_segue_a_seguinte_regra;
+        
+        public static string A_gravar_utilizadores => CalteviaResources.A_gravar_utilizadores;
+        
+        public static string A_importar => CalteviaResources.A_importar;
+        
+        public static string A_importar_dados_ => CalteviaResources.A_importar_dados_;
+        
+        public static string A_importar_disciplinas_ => CalteviaResources.A_importar_disciplinas_;
+        
+        public static string A_importar_horarios_ => CalteviaResources.A_importar_horarios_;
+        
+        public static string A_importar_professores_ => CalteviaResources.A_importar_professores_;
+        
+        public static string A_importar_salas_ => CalteviaResources.A_importar_salas_;
+        
+        public static string A_importar_turmas_ => CalteviaResources.A_importar_turmas_;
+        
+        public static string A_pasta => CalteviaResources.A_pasta;
+        
+        public static string A_processar_clientes => CalteviaResources.A_processar_clientes;
+        
+        public static string A_processar_documentos => CalteviaResources.A_processar_documentos;
+        
+        public static string A_processar_pre_inscricoes => CalteviaResources.A_processar_pre_inscricoes;
+        
+        public static string A_processar_utilizadores => CalteviaResources.A_processar_utilizadores;
+        
+        public static string A_quantidade_tem_de_ser_superior_a_zero => CalteviaResources.A_quantidade_tem_de_ser_superior_a_zero;
+        
+        public static string A_sala_ => CalteviaResources.A_sala_;
+        
+        public static string A_turma_ => CalteviaResources.A_turma_;
+        
+        public static string AberturaEfetuadaComSucesso => CalteviaResources.AberturaEfetuadaComSucesso;
+        
+        public static string Abril => CalteviaResources.Abril;
+        
+        public static string AbrirCaixa => CalteviaResources.AbrirCaixa;
+        
+        public static string AbrirFicha => CalteviaResources.AbrirFicha;
+        
+        public static string AbrvDom => CalteviaResources.AbrvDom;
+        
+        public static string AbrvQua => CalteviaResources.AbrvQua;
+        
+        public static string AbrvQui => CalteviaResources.AbrvQui;
+        
+        public static string AbrvSab => CalteviaResources.AbrvSab;
+        
+        public static string AbrvSeg => CalteviaResources.AbrvSeg;
+        
+        public static string AbrvSex => CalteviaResources.AbrvSex;
+        
+        public static string AbrvTer => CalteviaResources.AbrvTer;
+        
+        public static string Accoes => CalteviaResources.Accoes;
+        
+        public static string Acesso => CalteviaResources.Acesso;
+        
+        public static string AcessoEnderecoEfectuadoComSucesso => CalteviaResources.AcessoEnderecoEfectuadoComSucesso;
+        
+        public static string AcessoEscolar => CalteviaResources.AcessoEscolar;
+        
+        public static string AcessoHoraAlmoco => CalteviaResources.AcessoHoraAlmoco;
+        
+        public static string AcessoNegado => CalteviaResources.AcessoNegado;
+        
+        public static string AcessoPisos => CalteviaResources.AcessoPisos;
+        
+        public static string AcessoTerminal => CalteviaResources.AcessoTerminal;
+        
+        public static string Acessos => CalteviaResources.Acessos;
+        
+        public static string AcessosAdicionais => CalteviaResources.AcessosAdicionais;
+        
+        public static string AcoesPerfil => CalteviaResources.AcoesPerfil;
+        
+        public static string Acompanhado => CalteviaResources.Acompanhado;
+        
+        public static string Acompanhados => CalteviaResources.Acompanhados;
+        
+        public static string Acompanhante => CalteviaResources.Acompanhante;
+        
+        public static string Acompanhantes => CalteviaResources.Acompanhantes;
+        
+        public static string Acrescentar => CalteviaResources.Acrescentar;
+        
+        public static string AcrescentarFilho => CalteviaResources.AcrescentarFilho;
+        
+        public static string Activa => CalteviaResources.Activa;
+        
+        public static string Activacao => CalteviaResources.Activacao;
+        
+        public static string Activar => CalteviaResources.Activar;
+        
+        public static string ActivarSSL => CalteviaResources.ActivarSSL;
+        
+        public static string Activas => CalteviaResources.Activas;
+        
+        public static string Actividades => CalteviaResources.Actividades;
+        
+        public static string Activo => CalteviaResources.Activo;
+        
+        public static string Actualizacao => CalteviaResources.Actualizacao;
+        
+        public static string AddCestoCompras => CalteviaResources.AddCestoCompras;
+        
+        public static string Adiciona_desenho => CalteviaResources.Adiciona_desenho;
+        
+        public static string Adiciona_grupo => CalteviaResources.Adiciona_grupo;
+        
+        public static string Adicionar => CalteviaResources.Adicionar;
+        
+        public static string AdicionarAssociado => CalteviaResources.AdicionarAssociado;
+        
+        public static string AdicionarHorario => CalteviaResources.AdicionarHorario;
+        
+        public static string AdicionarPerfisUtilizadores => CalteviaResources.AdicionarPerfisUtilizadores;
+        
+        public static string Adicionar_Refeitorios_Serie => CalteviaResources.Adicionar_Refeitorios_Serie;
+        
+        public static string Adicionar_Remover_Refeitorios_Serie => CalteviaResources.Adicionar_Remover_Refeitorios_Serie;
+        
+        public static string Adicionar_regras_de_acesso => CalteviaResources.Adicionar_regras_de_acesso;
+        
+        public static string Administracao => CalteviaResources.Administracao;
+        
+        public static string Agenda => CalteviaResources.Agenda;
+        
+        public static string AgendaAnularRefeicoes => CalteviaResources.AgendaAnularRefeicoes;
+        
+        public static string Agenda_consumir_refeicoes => CalteviaResources.Agenda_consumir_refeicoes;
+        
+        public static string Agenda_de_tarefas_Eventos => CalteviaResources.Agenda_de_tarefas_Eventos;
+        
+        public static string AgendamentoCaucoes => CalteviaResources.AgendamentoCaucoes;
+        
+        public static string Agendas => CalteviaResources.Agendas;
+        
+        public static string Agosto => CalteviaResources.Agosto;
+        
+        public static string Ajuda => CalteviaResources.Ajuda;
+        
+        public static string AjusteStock => CalteviaResources.AjusteStock;
+        
+        public static string Aleatorio => CalteviaResources.Aleatorio;
+        
+        public static string Alergenicos_cat1 => CalteviaResources.Alergenicos_cat1;
+        
+        public static string Alergenicos_cat10 => CalteviaResources.Alergenicos_cat10;
+        
+        public static string Alergenicos_cat11 => CalteviaResources.Alergenicos_cat11;
+        
+        public static string Alergenicos_cat12 => CalteviaResources.Alergenicos_cat12;
+        
+        public static string Alergenicos_cat13 => CalteviaResources.Alergenicos_cat13;
+        
+        public static string Alergenicos_cat14 => CalteviaResources.Alergenicos_cat14;
+        
+        public static string Alergenicos_cat2 => CalteviaResources.Alergenicos_cat2;
+        
+        public static string Alergenicos_cat3 => CalteviaResources.Alergenicos_cat3;
+        
+        public static string Alergenicos_cat4 => CalteviaResources.Alergenicos_cat4;
+        
+        public static string Alergenicos_cat5 => CalteviaResources.Alergenicos_cat5;
+        
+        public static string Alergenicos_cat6 => CalteviaResources.Alergenicos_cat6;
+        
+        public static string Alergenicos_cat7 => CalteviaResources.Alergenicos_cat7;
+        
+        public static string Alergenicos_cat8 => CalteviaResources.Alergenicos_cat8;
+        
+        public static string Alergenicos_cat9 => CalteviaResources.Alergenicos_cat9;
+        
+        public static string Alerta => CalteviaResources.Alerta;
+        
+        public static string Alertas => CalteviaResources.Alertas;
+        
+        public static string Alinhamento => CalteviaResources.Alinhamento;
+        
+        public static string Alteracao => CalteviaResources.Alteracao;
+        
+        public static string AlteracaoConcluida => CalteviaResources.AlteracaoConcluida;
+        
+        public static string AlteracaoDe => CalteviaResources.AlteracaoDe;
+        
+        public static string AlteracaoDePassword => CalteviaResources.AlteracaoDePassword;
+        
+        public static string AlteracaoTurmasMultiUtilizador => CalteviaResources.AlteracaoTurmasMultiUtilizador;
+        
+        public static string Alterar => CalteviaResources.Alterar;
+        
+        public static string AlterarAcoesSeguranca => CalteviaResources.AlterarAcoesSeguranca;
+        
+        public static string AlterarDecisao => CalteviaResources.AlterarDecisao;
+        
+        public static string AlterarDisciplinas => CalteviaResources.AlterarDisciplinas;
+        
+        public static string AlterarGrupo => CalteviaResources.AlterarGrupo;
+        
+        public static string AlterarGrupos => CalteviaResources.AlterarGrupos;
+        
+        public static string AlterarHorario => CalteviaResources.AlterarHorario;
+        
+        public static string AlterarPIN => CalteviaResources.AlterarPIN;
+        
+        public static string AlterarPerfil => CalteviaResources.AlterarPerfil;
+        
+        public static string AlterarPerfis => CalteviaResources.AlterarPerfis;
+        
+        public static string AlterarPontosAcesso => CalteviaResources.AlterarPontosAcesso;
+        
+        public static string AlterarPropriedades => CalteviaResources.AlterarPropriedades;
+        
+        public static string AlterarTipo => CalteviaResources.AlterarTipo;
+        
+        public static string AlterarTipoDeConta => CalteviaResources.AlterarTipoDeConta;
+        
+        public static string AlterarTurmas => CalteviaResources.AlterarTurmas;
+        
+        public static string AlterarValidade => CalteviaResources.AlterarValidade;
+        
+        public static string Alterar_N_serie => CalteviaResources.Alterar_N_serie;
+        
+        public static string Alterar_tipo_de_grupo => CalteviaResources.Alterar_tipo_de_grupo;
+        
+        public static string Altura => CalteviaResources.Altura;
+        
+        public static string Aluno => CalteviaResources.Aluno;
+        
+        public static string Alunos => CalteviaResources.Alunos;
+        
+        public static string AlunosAImportar => CalteviaResources.AlunosAImportar;
+        
+        public static string Ano => CalteviaResources.Ano;
+        
+        public static string AnoEscolar => CalteviaResources.AnoEscolar;
+        
+        public static string AnoLectivo => CalteviaResources.AnoLectivo;
+        
+        public static string Ano_ => CalteviaResources.Ano_;
+        
+        public static string Anos => CalteviaResources.Anos;
+        
+        public static string AnosLectivos => CalteviaResources.AnosLectivos;
+        
+        public static string Anual => CalteviaResources.Anual;
+        
+        public static string Anuladas => CalteviaResources.Anuladas;
+        
+        public static string Anular => CalteviaResources.Anular;
+        
+        public static string AnularMovimento => CalteviaResources.AnularMovimento;
+        
+        public static string AnularRefeicoes => CalteviaResources.AnularRefeicoes;
+        
+        public static string AoCriarPedidoCartoes => CalteviaResources.AoCriarPedidoCartoes;
+        
+        public static string AoProduto => CalteviaResources.AoProduto;
+        
+        public static string Ao_introduzir_o_utilizador => CalteviaResources.Ao_introduzir_o_utilizador;
+        
+        public static string Apagar => CalteviaResources.Apagar;
+        
+        public static string ApagarLinha => CalteviaResources.ApagarLinha;
+        
+        public static string Apagar_dados_pessoais => CalteviaResources.Apagar_dados_pessoais;
+        
+        public static string Apagar_documento => CalteviaResources.Apagar_documento;
+        
+        public static string ApenasUtilizadoresSemCartao => CalteviaResources.ApenasUtilizadoresSemCartao;
+        
+        public static string Aplicacao => CalteviaResources.Aplicacao;
+        
+        public static string Aplicacoes => CalteviaResources.Aplicacoes;
+        
+        public static string Aplicar => CalteviaResources.Aplicar;
+        
+        public static string Apoios => CalteviaResources.Apoios;
+        
+        public static string Aprovada => CalteviaResources.Aprovada;
+        
+        public static string AprovarMensagem => CalteviaResources.AprovarMensagem;
         
         public static string ComplexUserDetails {
             get {
@@ -1027,125 +351,45 @@ namespace QuabeLor.Strings {
             }
         }
         
-        public static string FROM {
-            get {
-                return ResourceManager.GetString("FROM", resourceCulture);
-            }
-        }
+        public static string FROM => CalteviaResources.FROM;
         
-        public static string FW_ {
-            get {
-                return ResourceManager.GetString("FW_", resourceCulture);
-            }
-        }
+        public static string FW_ => CalteviaResources.FW_;
         
-        public static string FormatoDataLongo_ {
-            get {
-                return ResourceManager.GetString("FormatoDataLongo_", resourceCulture);
-            }
-        }
+        public static string FormatoDataLongo_ => CalteviaResources.FormatoDataLongo_;
         
-        public static string FormatoMoeda_ {
-            get {
-                return ResourceManager.GetString("FormatoMoeda_", resourceCulture);
-            }
-        }
+        public static string FormatoMoeda_ => CalteviaResources.FormatoMoeda_;
         
-        public static string Fornecedor {
-            get {
-                return ResourceManager.GetString("Fornecedor", resourceCulture);
-            }
-        }
+        public static string Fornecedor => CalteviaResources.Fornecedor;
         
-        public static string Fornecedores {
-            get {
-                return ResourceManager.GetString("Fornecedores", resourceCulture);
-            }
-        }
+        public static string Fornecedores => CalteviaResources.Fornecedores;
         
-        public static string Foto {
-            get {
-                return ResourceManager.GetString("Foto", resourceCulture);
-            }
-        }
+        public static string Foto => CalteviaResources.Foto;
         
-        public static string Foto_do_produto_X_importada {
-            get {
-                return ResourceManager.GetString("Foto_do_produto_X_importada", resourceCulture);
-            }
-        }
+        public static string Foto_do_produto_X_importada => CalteviaResources.Foto_do_produto_X_importada;
         
-        public static string Foto_do_produto_X_nao_existe {
-            get {
-                return ResourceManager.GetString("Foto_do_produto_X_nao_existe", resourceCulture);
-            }
-        }
+        public static string Foto_do_produto_X_nao_existe => CalteviaResources.Foto_do_produto_X_nao_existe;
         
-        public static string Foto_do_utilizador_X_importada {
-            get {
-                return ResourceManager.GetString("Foto_do_utilizador_X_importada", resourceCulture);
-            }
-        }
+        public static string Foto_do_utilizador_X_importada => CalteviaResources.Foto_do_utilizador_X_importada;
         
-        public static string Foto_do_utilizador_X_nao_existe {
-            get {
-                return ResourceManager.GetString("Foto_do_utilizador_X_nao_existe", resourceCulture);
-            }
-        }
+        public static string Foto_do_utilizador_X_nao_existe => CalteviaResources.Foto_do_utilizador_X_nao_existe;
         
-        public static string Fotocopiadora {
-            get {
-                return ResourceManager.GetString("Fotocopiadora", resourceCulture);
-            }
-        }
+        public static string Fotocopiadora => CalteviaResources.Fotocopiadora;
         
-        public static string Fotocopiadoras {
-            get {
-                return ResourceManager.GetString("Fotocopiadoras", resourceCulture);
-            }
-        }
+        public static string Fotocopiadoras => CalteviaResources.Fotocopiadoras;
         
-        public static string Fotos {
-            get {
-                return ResourceManager.GetString("Fotos", resourceCulture);
-            }
-        }
+        public static string Fotos => CalteviaResources.Fotos;
         
-        public static string Funcionario {
-            get {
-                return ResourceManager.GetString("Funcionario", resourceCulture);
-            }
-        }
+        public static string Funcionario => CalteviaResources.Funcionario;
         
-        public static string Funcionario_a {
-            get {
-                return ResourceManager.GetString("Funcionario_a", resourceCulture);
-            }
-        }
+        public static string Funcionario_a => CalteviaResources.Funcionario_a;
         
-        public static string FundoDeCaixa {
-            get {
-                return ResourceManager.GetString("FundoDeCaixa", resourceCulture);
-            }
-        }
+        public static string FundoDeCaixa => CalteviaResources.FundoDeCaixa;
         
-        public static string GPU {
-            get {
-                return ResourceManager.GetString("GPU", resourceCulture);
-            }
-        }
+        public static string GPU => CalteviaResources.GPU;
         
-        public static string GateWay {
-            get {
-                return ResourceManager.GetString("GateWay", resourceCulture);
-            }
-        }
+        public static string GateWay => CalteviaResources.GateWay;
         
-        public static string GateWays {
-            get {
-                return ResourceManager.GetString("GateWays", resourceCulture);
-            }
-        }
+        public static string GateWays => CalteviaResources.GateWays;
         
         public static string Gateway {
             get {
@@ -1153,353 +397,121 @@ namespace QuabeLor.Strings {
             }
         }
         
-        public static string Geral {
-            get {
-                return ResourceManager.GetString("Geral", resourceCulture);
-            }
-        }
+        public static string Geral => CalteviaResources.Geral;
         
-        public static string GerarPedidoExcluindoErros {
-            get {
-                return ResourceManager.GetString("GerarPedidoExcluindoErros", resourceCulture);
-            }
-        }
+        public static string GerarPedidoExcluindoErros => CalteviaResources.GerarPedidoExcluindoErros;
         
-        public static string GerarPedidoIncluindoErros {
-            get {
-                return ResourceManager.GetString("GerarPedidoIncluindoErros", resourceCulture);
-            }
-        }
+        public static string GerarPedidoIncluindoErros => CalteviaResources.GerarPedidoIncluindoErros;
         
-        public static string GerirRele {
-            get {
-                return ResourceManager.GetString("GerirRele", resourceCulture);
-            }
-        }
+        public static string GerirRele => CalteviaResources.GerirRele;
         
-        public static string GestaoDeCartoes {
-            get {
-                return ResourceManager.GetString("GestaoDeCartoes", resourceCulture);
-            }
-        }
+        public static string GestaoDeCartoes => CalteviaResources.GestaoDeCartoes;
         
-        public static string GestaoDePins {
-            get {
-                return ResourceManager.GetString("GestaoDePins", resourceCulture);
-            }
-        }
+        public static string GestaoDePins => CalteviaResources.GestaoDePins;
         
-        public static string GestaoEspacos {
-            get {
-                return ResourceManager.GetString("GestaoEspacos", resourceCulture);
-            }
-        }
+        public static string GestaoEspacos => CalteviaResources.GestaoEspacos;
         
-        public static string GestaoTerminais {
-            get {
-                return ResourceManager.GetString("GestaoTerminais", resourceCulture);
-            }
-        }
+        public static string GestaoTerminais => CalteviaResources.GestaoTerminais;
         
-        public static string Gestor {
-            get {
-                return ResourceManager.GetString("Gestor", resourceCulture);
-            }
-        }
+        public static string Gestor => CalteviaResources.Gestor;
         
-        public static string GestorProcesso {
-            get {
-                return ResourceManager.GetString("GestorProcesso", resourceCulture);
-            }
-        }
+        public static string GestorProcesso => CalteviaResources.GestorProcesso;
         
-        public static string Gpu_ {
-            get {
-                return ResourceManager.GetString("Gpu_", resourceCulture);
-            }
-        }
+        public static string Gpu_ => CalteviaResources.Gpu_;
         
-        public static string Gravar {
-            get {
-                return ResourceManager.GetString("Gravar", resourceCulture);
-            }
-        }
+        public static string Gravar => CalteviaResources.Gravar;
         
-        public static string Grupo {
-            get {
-                return ResourceManager.GetString("Grupo", resourceCulture);
-            }
-        }
+        public static string Grupo => CalteviaResources.Grupo;
         
-        public static string GrupoAcesso {
-            get {
-                return ResourceManager.GetString("GrupoAcesso", resourceCulture);
-            }
-        }
+        public static string GrupoAcesso => CalteviaResources.GrupoAcesso;
         
-        public static string GrupoArmazem {
-            get {
-                return ResourceManager.GetString("GrupoArmazem", resourceCulture);
-            }
-        }
+        public static string GrupoArmazem => CalteviaResources.GrupoArmazem;
         
-        public static string GrupoHorario {
-            get {
-                return ResourceManager.GetString("GrupoHorario", resourceCulture);
-            }
-        }
+        public static string GrupoHorario => CalteviaResources.GrupoHorario;
         
-        public static string GrupoHorarios {
-            get {
-                return ResourceManager.GetString("GrupoHorarios", resourceCulture);
-            }
-        }
+        public static string GrupoHorarios => CalteviaResources.GrupoHorarios;
         
-        public static string GrupoProdutos {
-            get {
-                return ResourceManager.GetString("GrupoProdutos", resourceCulture);
-            }
-        }
+        public static string GrupoProdutos => CalteviaResources.GrupoProdutos;
         
-        public static string GrupoUtilizadores {
-            get {
-                return ResourceManager.GetString("GrupoUtilizadores", resourceCulture);
-            }
-        }
+        public static string GrupoUtilizadores => CalteviaResources.GrupoUtilizadores;
         
-        public static string GrupoUtilizadoresSemHorarioDefinido {
-            get {
-                return ResourceManager.GetString("GrupoUtilizadoresSemHorarioDefinido", resourceCulture);
-            }
-        }
+        public static string GrupoUtilizadoresSemHorarioDefinido => CalteviaResources.GrupoUtilizadoresSemHorarioDefinido;
         
-        public static string Grupo_zonas {
-            get {
-                return ResourceManager.GetString("Grupo_zonas", resourceCulture);
-            }
-        }
+        public static string Grupo_zonas => CalteviaResources.Grupo_zonas;
         
-        public static string Grupos {
-            get {
-                return ResourceManager.GetString("Grupos", resourceCulture);
-            }
-        }
+        public static string Grupos => CalteviaResources.Grupos;
         
-        public static string GruposDeProdutos {
-            get {
-                return ResourceManager.GetString("GruposDeProdutos", resourceCulture);
-            }
-        }
+        public static string GruposDeProdutos => CalteviaResources.GruposDeProdutos;
         
-        public static string GruposProdutos {
-            get {
-                return ResourceManager.GetString("GruposProdutos", resourceCulture);
-            }
-        }
+        public static string GruposProdutos => CalteviaResources.GruposProdutos;
         
-        public static string GruposTurmas {
-            get {
-                return ResourceManager.GetString("GruposTurmas", resourceCulture);
-            }
-        }
+        public static string GruposTurmas => CalteviaResources.GruposTurmas;
         
-        public static string GruposZona {
-            get {
-                return ResourceManager.GetString("GruposZona", resourceCulture);
-            }
-        }
+        public static string GruposZona => CalteviaResources.GruposZona;
         
-        public static string Grupos_Zonas {
-            get {
-                return ResourceManager.GetString("Grupos_Zonas", resourceCulture);
-            }
-        }
+        public static string Grupos_Zonas => CalteviaResources.Grupos_Zonas;
         
-        public static string Grupos_de_Pontos_de_Acesso {
-            get {
-                return ResourceManager.GetString("Grupos_de_Pontos_de_Acesso", resourceCulture);
-            }
-        }
+        public static string Grupos_de_Pontos_de_Acesso => CalteviaResources.Grupos_de_Pontos_de_Acesso;
         
-        public static string Gráfico {
-            get {
-                return ResourceManager.GetString("Gráfico", resourceCulture);
-            }
-        }
+        public static string Gráfico => CalteviaResources.Gráfico;
         
-        public static string GuardarFicheiroErros {
-            get {
-                return ResourceManager.GetString("GuardarFicheiroErros", resourceCulture);
-            }
-        }
+        public static string GuardarFicheiroErros => CalteviaResources.GuardarFicheiroErros;
         
-        public static string GuardarFicheiroPins {
-            get {
-                return ResourceManager.GetString("GuardarFicheiroPins", resourceCulture);
-            }
-        }
+        public static string GuardarFicheiroPins => CalteviaResources.GuardarFicheiroPins;
         
-        public static string Hardware {
-            get {
-                return ResourceManager.GetString("Hardware", resourceCulture);
-            }
-        }
+        public static string Hardware => CalteviaResources.Hardware;
         
-        public static string Historico {
-            get {
-                return ResourceManager.GetString("Historico", resourceCulture);
-            }
-        }
+        public static string Historico => CalteviaResources.Historico;
         
-        public static string HistoricoCartoes {
-            get {
-                return ResourceManager.GetString("HistoricoCartoes", resourceCulture);
-            }
-        }
+        public static string HistoricoCartoes => CalteviaResources.HistoricoCartoes;
         
-        public static string Hora {
-            get {
-                return ResourceManager.GetString("Hora", resourceCulture);
-            }
-        }
+        public static string Hora => CalteviaResources.Hora;
         
-        public static string HoraFim {
-            get {
-                return ResourceManager.GetString("HoraFim", resourceCulture);
-            }
-        }
+        public static string HoraFim => CalteviaResources.HoraFim;
         
-        public static string HoraFinal {
-            get {
-                return ResourceManager.GetString("HoraFinal", resourceCulture);
-            }
-        }
+        public static string HoraFinal => CalteviaResources.HoraFinal;
         
-        public static string HoraInicial {
-            get {
-                return ResourceManager.GetString("HoraInicial", resourceCulture);
-            }
-        }
+        public static string HoraInicial => CalteviaResources.HoraInicial;
         
-        public static string HoraInicio {
-            get {
-                return ResourceManager.GetString("HoraInicio", resourceCulture);
-            }
-        }
+        public static string HoraInicio => CalteviaResources.HoraInicio;
         
-        public static string HoraProcessamento {
-            get {
-                return ResourceManager.GetString("HoraProcessamento", resourceCulture);
-            }
-        }
+        public static string HoraProcessamento => CalteviaResources.HoraProcessamento;
         
-        public static string Hora_fim_superior_hora_inicio {
-            get {
-                return ResourceManager.GetString("Hora_fim_superior_hora_inicio", resourceCulture);
-            }
-        }
+        public static string Hora_fim_superior_hora_inicio => CalteviaResources.Hora_fim_superior_hora_inicio;
         
-        public static string Horario {
-            get {
-                return ResourceManager.GetString("Horario", resourceCulture);
-            }
-        }
+        public static string Horario => CalteviaResources.Horario;
         
-        public static string HorarioDaTurma {
-            get {
-                return ResourceManager.GetString("HorarioDaTurma", resourceCulture);
-            }
-        }
+        public static string HorarioDaTurma => CalteviaResources.HorarioDaTurma;
         
-        public static string HorarioDoUtilizador {
-            get {
-                return ResourceManager.GetString("HorarioDoUtilizador", resourceCulture);
-            }
-        }
+        public static string HorarioDoUtilizador => CalteviaResources.HorarioDoUtilizador;
         
-        public static string Horarios {
-            get {
-                return ResourceManager.GetString("Horarios", resourceCulture);
-            }
-        }
+        public static string Horarios => CalteviaResources.Horarios;
         
-        public static string Horarios_de_mensalidades {
-            get {
-                return ResourceManager.GetString("Horarios_de_mensalidades", resourceCulture);
-            }
-        }
+        public static string Horarios_de_mensalidades => CalteviaResources.Horarios_de_mensalidades;
         
-        public static string Horas {
-            get {
-                return ResourceManager.GetString("Horas", resourceCulture);
-            }
-        }
+        public static string Horas => CalteviaResources.Horas;
         
-        public static string HorasExtra {
-            get {
-                return ResourceManager.GetString("HorasExtra", resourceCulture);
-            }
-        }
+        public static string HorasExtra => CalteviaResources.HorasExtra;
         
-        public static string IBAN {
-            get {
-                return ResourceManager.GetString("IBAN", resourceCulture);
-            }
-        }
+        public static string IBAN => CalteviaResources.IBAN;
         
-        public static string IBAN_Entidade {
-            get {
-                return ResourceManager.GetString("IBAN_Entidade", resourceCulture);
-            }
-        }
+        public static string IBAN_Entidade => CalteviaResources.IBAN_Entidade;
         
-        public static string Icone {
-            get {
-                return ResourceManager.GetString("Icone", resourceCulture);
-            }
-        }
+        public static string Icone => CalteviaResources.Icone;
         
-        public static string IconesGrandes {
-            get {
-                return ResourceManager.GetString("IconesGrandes", resourceCulture);
-            }
-        }
+        public static string IconesGrandes => CalteviaResources.IconesGrandes;
         
-        public static string IconesPequenos {
-            get {
-                return ResourceManager.GetString("IconesPequenos", resourceCulture);
-            }
-        }
+        public static string IconesPequenos => CalteviaResources.IconesPequenos;
         
-        public static string IdentificacaoSistema_ {
-            get {
-                return ResourceManager.GetString("IdentificacaoSistema_", resourceCulture);
-            }
-        }
+        public static string IdentificacaoSistema_ => CalteviaResources.IdentificacaoSistema_;
         
-        public static string Idioma_ {
-            get {
-                return ResourceManager.GetString("Idioma_", resourceCulture);
-            }
-        }
+        public static string Idioma_ => CalteviaResources.Idioma_;
         
-        public static string Idiomas {
-            get {
-                return ResourceManager.GetString("Idiomas", resourceCulture);
-            }
-        }
+        public static string Idiomas => CalteviaResources.Idiomas;
         
-        public static string Imagem {
-            get {
-                return ResourceManager.GetString("Imagem", resourceCulture);
-            }
-        }
+        public static string Imagem => CalteviaResources.Imagem;
         
-        public static string ImagemFooterDocumento {
-            get {
-                return ResourceManager.GetString("ImagemFooterDocumento", resourceCulture);
-            }
-        }
+        public static string ImagemFooterDocumento => CalteviaResources.ImagemFooterDocumento;
         
         public static string InvertSerial {
             get {
@@ -1915,155 +927,55 @@ namespace QuabeLor.Strings {
             }
         }
         
-        public static string NaoAutorizarLista {
-            get {
-                return ResourceManager.GetString("NaoAutorizarLista", resourceCulture);
-            }
-        }
+        public static string NaoAutorizarLista => CalteviaResources.NaoAutorizarLista;
         
-        public static string NaoAutorizarListaTodasCondicoes {
-            get {
-                return ResourceManager.GetString("NaoAutorizarListaTodasCondicoes", resourceCulture);
-            }
-        }
+        public static string NaoAutorizarListaTodasCondicoes => CalteviaResources.NaoAutorizarListaTodasCondicoes;
         
-        public static string NaoEPossivelSuspenderContasDesteTipo {
-            get {
-                return ResourceManager.GetString("NaoEPossivelSuspenderContasDesteTipo", resourceCulture);
-            }
-        }
+        public static string NaoEPossivelSuspenderContasDesteTipo => CalteviaResources.NaoEPossivelSuspenderContasDesteTipo;
         
-        public static string NaoExisteCartaoComNumero_ {
-            get {
-                return ResourceManager.GetString("NaoExisteCartaoComNumero_", resourceCulture);
-            }
-        }
+        public static string NaoExisteCartaoComNumero_ => CalteviaResources.NaoExisteCartaoComNumero_;
         
-        public static string NaoExisteDocumentoParaVisualizar {
-            get {
-                return ResourceManager.GetString("NaoExisteDocumentoParaVisualizar", resourceCulture);
-            }
-        }
+        public static string NaoExisteDocumentoParaVisualizar => CalteviaResources.NaoExisteDocumentoParaVisualizar;
         
-        public static string NaoExistemDestinatarios_ {
-            get {
-                return ResourceManager.GetString("NaoExistemDestinatarios_", resourceCulture);
-            }
-        }
+        public static string NaoExistemDestinatarios_ => CalteviaResources.NaoExistemDestinatarios_;
         
-        public static string NaoFoiPossivelAlterarPasswordAgora {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelAlterarPasswordAgora", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelAlterarPasswordAgora => CalteviaResources.NaoFoiPossivelAlterarPasswordAgora;
         
-        public static string NaoFoiPossivelEliminarCentroCustoProdutos_ {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelEliminarCentroCustoProdutos_", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelEliminarCentroCustoProdutos_ => CalteviaResources.NaoFoiPossivelEliminarCentroCustoProdutos_;
         
-        public static string NaoFoiPossivelEliminarCentroCustoUtilizadores_ {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelEliminarCentroCustoUtilizadores_", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelEliminarCentroCustoUtilizadores_ => CalteviaResources.NaoFoiPossivelEliminarCentroCustoUtilizadores_;
         
-        public static string NaoFoiPossivelEliminarChaves_ {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelEliminarChaves_", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelEliminarChaves_ => CalteviaResources.NaoFoiPossivelEliminarChaves_;
         
-        public static string NaoFoiPossivelEliminarEscaloesBusPasses_ {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelEliminarEscaloesBusPasses_", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelEliminarEscaloesBusPasses_ => CalteviaResources.NaoFoiPossivelEliminarEscaloesBusPasses_;
         
-        public static string NaoFoiPossivelEliminarEscaloesBusZonaGrupos_ {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelEliminarEscaloesBusZonaGrupos_", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelEliminarEscaloesBusZonaGrupos_ => CalteviaResources.NaoFoiPossivelEliminarEscaloesBusZonaGrupos_;
         
-        public static string NaoFoiPossivelEliminarEscaloesProdutos_ {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelEliminarEscaloesProdutos_", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelEliminarEscaloesProdutos_ => CalteviaResources.NaoFoiPossivelEliminarEscaloesProdutos_;
         
-        public static string NaoFoiPossivelEliminarMensagemPermissaoAlunos_ {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelEliminarMensagemPermissaoAlunos_", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelEliminarMensagemPermissaoAlunos_ => CalteviaResources.NaoFoiPossivelEliminarMensagemPermissaoAlunos_;
         
-        public static string NaoFoiPossivelEliminarMensagemPermissaoEncarregados_ {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelEliminarMensagemPermissaoEncarregados_", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelEliminarMensagemPermissaoEncarregados_ => CalteviaResources.NaoFoiPossivelEliminarMensagemPermissaoEncarregados_;
         
-        public static string NaoFoiPossivelEliminarOsSeguintesFechoMes {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelEliminarOsSeguintesFechoMes", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelEliminarOsSeguintesFechoMes => CalteviaResources.NaoFoiPossivelEliminarOsSeguintesFechoMes;
         
-        public static string NaoFoiPossivelEliminarPIRegras_ {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelEliminarPIRegras_", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelEliminarPIRegras_ => CalteviaResources.NaoFoiPossivelEliminarPIRegras_;
         
-        public static string NaoFoiPossivelEliminarPISeries_ {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelEliminarPISeries_", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelEliminarPISeries_ => CalteviaResources.NaoFoiPossivelEliminarPISeries_;
         
-        public static string NaoFoiPossivelEliminarPIVagas_ {
-            get {
-                return ResourceManager.GetString("NaoFoiPossivelEliminarPIVagas_", resourceCulture);
-            }
-        }
+        public static string NaoFoiPossivelEliminarPIVagas_ => CalteviaResources.NaoFoiPossivelEliminarPIVagas_;
         
-        public static string Nao_foi_possivel_eliminar_Totais_ {
-            get {
-                return ResourceManager.GetString("Nao_foi_possivel_eliminar_Totais_", resourceCulture);
-            }
-        }
+        public static string Nao_foi_possivel_eliminar_Totais_ => CalteviaResources.Nao_foi_possivel_eliminar_Totais_;
         
-        public static string Nao_foi_possivel_gravar_ficheiro {
-            get {
-                return ResourceManager.GetString("Nao_foi_possivel_gravar_ficheiro", resourceCulture);
-            }
-        }
+        public static string Nao_foi_possivel_gravar_ficheiro => CalteviaResources.Nao_foi_possivel_gravar_ficheiro;
         
-        public static string Nao_foi_possivel_guardar_produto {
-            get {
-                return ResourceManager.GetString("Nao_foi_possivel_guardar_produto", resourceCulture);
-            }
-        }
+        public static string Nao_foi_possivel_guardar_produto => CalteviaResources.Nao_foi_possivel_guardar_produto;
         
-        public static string Nao_foi_possivel_resgistar_a_operacao {
-            get {
-                return ResourceManager.GetString("Nao_foi_possivel_resgistar_a_operacao", resourceCulture);
-            }
-        }
+        public static string Nao_foi_possivel_resgistar_a_operacao => CalteviaResources.Nao_foi_possivel_resgistar_a_operacao;
         
-        public static string Nao_foram_encontrados_utilizadores {
-            get {
-                return ResourceManager.GetString("Nao_foram_encontrados_utilizadores", resourceCulture);
-            }
-        }
+        public static string Nao_foram_encontrados_utilizadores => CalteviaResources.Nao_foram_encontrados_utilizadores;
         
-        public static string Nao_tem_permissao_para_entrar_na_aplicacao {
-            get {
-                return ResourceManager.GetString("Nao_tem_permissao_para_entrar_na_aplicacao", resourceCulture);
-            }
-        }
+        public static string Nao_tem_permissao_para_entrar_na_aplicacao => CalteviaResources.Nao_tem_permissao_para_entrar_na_aplicacao;
         
         public static string Portahardware {
             get {
@@ -2083,383 +995,131 @@ namespace QuabeLor.Strings {
             }
         }
         
-        public static string THOR {
-            get {
-                return ResourceManager.GetString("THOR", resourceCulture);
-            }
-        }
+        public static string THOR => CalteviaResources.THOR;
         
-        public static string TemCertezaQueDesejaEliminar {
-            get {
-                return ResourceManager.GetString("TemCertezaQueDesejaEliminar", resourceCulture);
-            }
-        }
+        public static string TemCertezaQueDesejaEliminar => CalteviaResources.TemCertezaQueDesejaEliminar;
         
-        public static string TemCertezaQuePretendeRetornarSaldo {
-            get {
-                return ResourceManager.GetString("TemCertezaQuePretendeRetornarSaldo", resourceCulture);
-            }
-        }
+        public static string TemCertezaQuePretendeRetornarSaldo => CalteviaResources.TemCertezaQuePretendeRetornarSaldo;
         
-        public static string TemDeEscolher {
-            get {
-                return ResourceManager.GetString("TemDeEscolher", resourceCulture);
-            }
-        }
+        public static string TemDeEscolher => CalteviaResources.TemDeEscolher;
         
-        public static string TemDeEscolherASala {
-            get {
-                return ResourceManager.GetString("TemDeEscolherASala", resourceCulture);
-            }
-        }
+        public static string TemDeEscolherASala => CalteviaResources.TemDeEscolherASala;
         
-        public static string TemDeIndicarOArmazem {
-            get {
-                return ResourceManager.GetString("TemDeIndicarOArmazem", resourceCulture);
-            }
-        }
+        public static string TemDeIndicarOArmazem => CalteviaResources.TemDeIndicarOArmazem;
         
-        public static string TemDePreencherAFamilia {
-            get {
-                return ResourceManager.GetString("TemDePreencherAFamilia", resourceCulture);
-            }
-        }
+        public static string TemDePreencherAFamilia => CalteviaResources.TemDePreencherAFamilia;
         
-        public static string TemDePreencher_o_parametro {
-            get {
-                return ResourceManager.GetString("TemDePreencher_o_parametro", resourceCulture);
-            }
-        }
+        public static string TemDePreencher_o_parametro => CalteviaResources.TemDePreencher_o_parametro;
         
-        public static string TemDeSelecionarDia {
-            get {
-                return ResourceManager.GetString("TemDeSelecionarDia", resourceCulture);
-            }
-        }
+        public static string TemDeSelecionarDia => CalteviaResources.TemDeSelecionarDia;
         
-        public static string TemDeSelecionarPeloMenosUmUtilizador {
-            get {
-                return ResourceManager.GetString("TemDeSelecionarPeloMenosUmUtilizador", resourceCulture);
-            }
-        }
+        public static string TemDeSelecionarPeloMenosUmUtilizador => CalteviaResources.TemDeSelecionarPeloMenosUmUtilizador;
         
-        public static string TemPreencherCampo {
-            get {
-                return ResourceManager.GetString("TemPreencherCampo", resourceCulture);
-            }
-        }
+        public static string TemPreencherCampo => CalteviaResources.TemPreencherCampo;
         
-        public static string TemPreencherMorada {
-            get {
-                return ResourceManager.GetString("TemPreencherMorada", resourceCulture);
-            }
-        }
+        public static string TemPreencherMorada => CalteviaResources.TemPreencherMorada;
         
-        public static string TemPreencherNumContribuinte {
-            get {
-                return ResourceManager.GetString("TemPreencherNumContribuinte", resourceCulture);
-            }
-        }
+        public static string TemPreencherNumContribuinte => CalteviaResources.TemPreencherNumContribuinte;
         
-        public static string TemQueExistirUmAnoLetivoAtivo {
-            get {
-                return ResourceManager.GetString("TemQueExistirUmAnoLetivoAtivo", resourceCulture);
-            }
-        }
+        public static string TemQueExistirUmAnoLetivoAtivo => CalteviaResources.TemQueExistirUmAnoLetivoAtivo;
         
-        public static string TemQueSelecionarPeloMenosUmPlano {
-            get {
-                return ResourceManager.GetString("TemQueSelecionarPeloMenosUmPlano", resourceCulture);
-            }
-        }
+        public static string TemQueSelecionarPeloMenosUmPlano => CalteviaResources.TemQueSelecionarPeloMenosUmPlano;
         
-        public static string TemSelecionarPeloMenosUmCartao_ {
-            get {
-                return ResourceManager.GetString("TemSelecionarPeloMenosUmCartao_", resourceCulture);
-            }
-        }
+        public static string TemSelecionarPeloMenosUmCartao_ => CalteviaResources.TemSelecionarPeloMenosUmCartao_;
         
-        public static string TemSelecionarPeloMenosUmProduto {
-            get {
-                return ResourceManager.GetString("TemSelecionarPeloMenosUmProduto", resourceCulture);
-            }
-        }
+        public static string TemSelecionarPeloMenosUmProduto => CalteviaResources.TemSelecionarPeloMenosUmProduto;
         
-        public static string TemSelecionarUmMovimento {
-            get {
-                return ResourceManager.GetString("TemSelecionarUmMovimento", resourceCulture);
-            }
-        }
+        public static string TemSelecionarUmMovimento => CalteviaResources.TemSelecionarUmMovimento;
         
-        public static string TemSelecionarUtilizador {
-            get {
-                return ResourceManager.GetString("TemSelecionarUtilizador", resourceCulture);
-            }
-        }
+        public static string TemSelecionarUtilizador => CalteviaResources.TemSelecionarUtilizador;
         
-        public static string TemTerUmAnoLetivoAtivoParaImportar {
-            get {
-                return ResourceManager.GetString("TemTerUmAnoLetivoAtivoParaImportar", resourceCulture);
-            }
-        }
+        public static string TemTerUmAnoLetivoAtivoParaImportar => CalteviaResources.TemTerUmAnoLetivoAtivoParaImportar;
         
-        public static string Tem_de_selecionar_os_campos_a_exportar {
-            get {
-                return ResourceManager.GetString("Tem_de_selecionar_os_campos_a_exportar", resourceCulture);
-            }
-        }
+        public static string Tem_de_selecionar_os_campos_a_exportar => CalteviaResources.Tem_de_selecionar_os_campos_a_exportar;
         
-        public static string Tempo {
-            get {
-                return ResourceManager.GetString("Tempo", resourceCulture);
-            }
-        }
+        public static string Tempo => CalteviaResources.Tempo;
         
-        public static string TempoAlmoco {
-            get {
-                return ResourceManager.GetString("TempoAlmoco", resourceCulture);
-            }
-        }
+        public static string TempoAlmoco => CalteviaResources.TempoAlmoco;
         
-        public static string TempoDelay {
-            get {
-                return ResourceManager.GetString("TempoDelay", resourceCulture);
-            }
-        }
+        public static string TempoDelay => CalteviaResources.TempoDelay;
         
-        public static string TempoExcedido {
-            get {
-                return ResourceManager.GetString("TempoExcedido", resourceCulture);
-            }
-        }
+        public static string TempoExcedido => CalteviaResources.TempoExcedido;
         
-        public static string TempoMinimoDePermanecia {
-            get {
-                return ResourceManager.GetString("TempoMinimoDePermanecia", resourceCulture);
-            }
-        }
+        public static string TempoMinimoDePermanecia => CalteviaResources.TempoMinimoDePermanecia;
         
-        public static string TempoMinimo_ES {
-            get {
-                return ResourceManager.GetString("TempoMinimo_ES", resourceCulture);
-            }
-        }
+        public static string TempoMinimo_ES => CalteviaResources.TempoMinimo_ES;
         
-        public static string TempoPreparacao_m_ {
-            get {
-                return ResourceManager.GetString("TempoPreparacao_m_", resourceCulture);
-            }
-        }
+        public static string TempoPreparacao_m_ => CalteviaResources.TempoPreparacao_m_;
         
-        public static string Tempo_min {
-            get {
-                return ResourceManager.GetString("Tempo_min", resourceCulture);
-            }
-        }
+        public static string Tempo_min => CalteviaResources.Tempo_min;
         
-        public static string Temporario {
-            get {
-                return ResourceManager.GetString("Temporario", resourceCulture);
-            }
-        }
+        public static string Temporario => CalteviaResources.Temporario;
         
-        public static string Tempos_ {
-            get {
-                return ResourceManager.GetString("Tempos_", resourceCulture);
-            }
-        }
+        public static string Tempos_ => CalteviaResources.Tempos_;
         
-        public static string TenteNovamente {
-            get {
-                return ResourceManager.GetString("TenteNovamente", resourceCulture);
-            }
-        }
+        public static string TenteNovamente => CalteviaResources.TenteNovamente;
         
-        public static string Terca {
-            get {
-                return ResourceManager.GetString("Terca", resourceCulture);
-            }
-        }
+        public static string Terca => CalteviaResources.Terca;
         
-        public static string Terca_Feira {
-            get {
-                return ResourceManager.GetString("Terca_Feira", resourceCulture);
-            }
-        }
+        public static string Terca_Feira => CalteviaResources.Terca_Feira;
         
-        public static string Terceiro {
-            get {
-                return ResourceManager.GetString("Terceiro", resourceCulture);
-            }
-        }
+        public static string Terceiro => CalteviaResources.Terceiro;
         
-        public static string TerceiroPeriodo {
-            get {
-                return ResourceManager.GetString("TerceiroPeriodo", resourceCulture);
-            }
-        }
+        public static string TerceiroPeriodo => CalteviaResources.TerceiroPeriodo;
         
-        public static string Terceiros {
-            get {
-                return ResourceManager.GetString("Terceiros", resourceCulture);
-            }
-        }
+        public static string Terceiros => CalteviaResources.Terceiros;
         
-        public static string Terminais {
-            get {
-                return ResourceManager.GetString("Terminais", resourceCulture);
-            }
-        }
+        public static string Terminais => CalteviaResources.Terminais;
         
-        public static string Terminais_Passa_apenas_cartao {
-            get {
-                return ResourceManager.GetString("Terminais_Passa_apenas_cartao", resourceCulture);
-            }
-        }
+        public static string Terminais_Passa_apenas_cartao => CalteviaResources.Terminais_Passa_apenas_cartao;
         
-        public static string Terminal {
-            get {
-                return ResourceManager.GetString("Terminal", resourceCulture);
-            }
-        }
+        public static string Terminal => CalteviaResources.Terminal;
         
-        public static string TestarEnvio {
-            get {
-                return ResourceManager.GetString("TestarEnvio", resourceCulture);
-            }
-        }
+        public static string TestarEnvio => CalteviaResources.TestarEnvio;
         
-        public static string TestarIP {
-            get {
-                return ResourceManager.GetString("TestarIP", resourceCulture);
-            }
-        }
+        public static string TestarIP => CalteviaResources.TestarIP;
         
-        public static string Teste {
-            get {
-                return ResourceManager.GetString("Teste", resourceCulture);
-            }
-        }
+        public static string Teste => CalteviaResources.Teste;
         
-        public static string Texto {
-            get {
-                return ResourceManager.GetString("Texto", resourceCulture);
-            }
-        }
+        public static string Texto => CalteviaResources.Texto;
         
-        public static string TextoEmBotoes_ {
-            get {
-                return ResourceManager.GetString("TextoEmBotoes_", resourceCulture);
-            }
-        }
+        public static string TextoEmBotoes_ => CalteviaResources.TextoEmBotoes_;
         
-        public static string Timeout {
-            get {
-                return ResourceManager.GetString("Timeout", resourceCulture);
-            }
-        }
+        public static string Timeout => CalteviaResources.Timeout;
         
-        public static string Tipo {
-            get {
-                return ResourceManager.GetString("Tipo", resourceCulture);
-            }
-        }
+        public static string Tipo => CalteviaResources.Tipo;
         
-        public static string TipoAcesso {
-            get {
-                return ResourceManager.GetString("TipoAcesso", resourceCulture);
-            }
-        }
+        public static string TipoAcesso => CalteviaResources.TipoAcesso;
         
-        public static string TipoCartao {
-            get {
-                return ResourceManager.GetString("TipoCartao", resourceCulture);
-            }
-        }
+        public static string TipoCartao => CalteviaResources.TipoCartao;
         
-        public static string TipoConta {
-            get {
-                return ResourceManager.GetString("TipoConta", resourceCulture);
-            }
-        }
+        public static string TipoConta => CalteviaResources.TipoConta;
         
-        public static string TipoCopia {
-            get {
-                return ResourceManager.GetString("TipoCopia", resourceCulture);
-            }
-        }
+        public static string TipoCopia => CalteviaResources.TipoCopia;
         
-        public static string TipoDeDocumento {
-            get {
-                return ResourceManager.GetString("TipoDeDocumento", resourceCulture);
-            }
-        }
+        public static string TipoDeDocumento => CalteviaResources.TipoDeDocumento;
         
-        public static string TipoDePena {
-            get {
-                return ResourceManager.GetString("TipoDePena", resourceCulture);
-            }
-        }
+        public static string TipoDePena => CalteviaResources.TipoDePena;
         
-        public static string TipoDestinatario {
-            get {
-                return ResourceManager.GetString("TipoDestinatario", resourceCulture);
-            }
-        }
+        public static string TipoDestinatario => CalteviaResources.TipoDestinatario;
         
-        public static string TipoDocSerie {
-            get {
-                return ResourceManager.GetString("TipoDocSerie", resourceCulture);
-            }
-        }
+        public static string TipoDocSerie => CalteviaResources.TipoDocSerie;
         
-        public static string TipoDocumento {
-            get {
-                return ResourceManager.GetString("TipoDocumento", resourceCulture);
-            }
-        }
+        public static string TipoDocumento => CalteviaResources.TipoDocumento;
         
-        public static string TipoFalta {
-            get {
-                return ResourceManager.GetString("TipoFalta", resourceCulture);
-            }
-        }
+        public static string TipoFalta => CalteviaResources.TipoFalta;
         
-        public static string TipoImagem {
-            get {
-                return ResourceManager.GetString("TipoImagem", resourceCulture);
-            }
-        }
+        public static string TipoImagem => CalteviaResources.TipoImagem;
         
-        public static string TipoLicenca_ {
-            get {
-                return ResourceManager.GetString("TipoLicenca_", resourceCulture);
-            }
-        }
+        public static string TipoLicenca_ => CalteviaResources.TipoLicenca_;
         
-        public static string Tipo_Accao {
-            get {
-                return ResourceManager.GetString("Tipo_Accao", resourceCulture);
-            }
-        }
+        public static string Tipo_Accao => CalteviaResources.Tipo_Accao;
         
-        public static string Tipo_Operacao_ {
-            get {
-                return ResourceManager.GetString("Tipo_Operacao_", resourceCulture);
-            }
-        }
+        public static string Tipo_Operacao_ => CalteviaResources.Tipo_Operacao_;
         
-        public static string Tipo_de_mensagem {
-            get {
-                return ResourceManager.GetString("Tipo_de_mensagem", resourceCulture);
-            }
-        }
+        public static string Tipo_de_mensagem => CalteviaResources.Tipo_de_mensagem;
         
-        public static string Tipo_relatorio {
-            get {
-                return ResourceManager.GetString("Tipo_relatorio", resourceCulture);
-            }
-        }
+        public static string Tipo_relatorio => CalteviaResources.Tipo_relatorio;
         
         public static string UseSharedAccounts {
             get {
@@ -2467,28 +1127,12 @@ namespace QuabeLor.Strings {
             }
         }
         
-        public static string _AtribuirEscaloes {
-            get {
-                return ResourceManager.GetString("_AtribuirEscaloes", resourceCulture);
-            }
-        }
+        public static string _AtribuirEscaloes => CalteviaResources._AtribuirEscaloes;
         
-        public static string _AtribuirHorarioTurma {
-            get {
-                return ResourceManager.GetString("_AtribuirHorarioTurma", resourceCulture);
-            }
-        }
+        public static string _AtribuirHorarioTurma => CalteviaResources._AtribuirHorarioTurma;
         
-        public static string _Copiar {
-            get {
-                return ResourceManager.GetString("_Copiar", resourceCulture);
-            }
-        }
+        public static string _Copiar => CalteviaResources._Copiar;
         
-        public static string _Imprimir {
-            get {
-                return ResourceManager.GetString("_Imprimir", resourceCulture);
-            }
-        }
+        public static string _Imprimir => CalteviaResources._Imprimir;
     }
 }
