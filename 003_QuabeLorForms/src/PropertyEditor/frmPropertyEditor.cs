@@ -14,6 +14,8 @@ namespace QuabeLor.Forms.PropertyEditor
         private readonly DataGridViewSelectedRowCollection _Selecteds;
         private readonly Button btnOk = new Button();
         private readonly Button btnCancel = new Button();
+        private readonly ProgressBar pbProgresso = new ProgressBar();
+        private readonly Label lblProgresso = new Label();
 
         public frmPropertyEditor()
         {
@@ -24,6 +26,15 @@ namespace QuabeLor.Forms.PropertyEditor
             btnOk.Click += (s, e) => { if (DoOk()) { DialogResult = DialogResult.OK; Close(); } };
             Controls.Add(btnOk);
             Controls.Add(btnCancel);
+            pbProgresso.Dock = DockStyle.Bottom;
+            pbProgresso.Height = 6;
+            pbProgresso.Visible = false;
+            lblProgresso.Dock = DockStyle.Bottom;
+            lblProgresso.AutoSize = false;
+            lblProgresso.Height = 16;
+            lblProgresso.Visible = false;
+            Controls.Add(pbProgresso);
+            Controls.Add(lblProgresso);
             AcceptButton = btnOk;
             CancelButton = btnCancel;
         }
@@ -32,6 +43,18 @@ namespace QuabeLor.Forms.PropertyEditor
             : this()
         {
             _Selecteds = Selecteds;
+            Init();
+        }
+
+        /// <summary>Cria os controlos do editor (o construtor com as fichas escolhidas chama-o).</summary>
+        public virtual void Init()
+        {
+        }
+
+        /// <summary>As linhas escolhidas na grelha.</summary>
+        protected DataGridViewSelectedRowCollection Selecionados
+        {
+            get { return _Selecteds; }
         }
 
         protected virtual string EntityName
@@ -44,9 +67,20 @@ namespace QuabeLor.Forms.PropertyEditor
         {
         }
 
+        /// <summary>As subclasses gravam as fichas e chamam-no no fim.</summary>
         protected virtual bool DoOk()
         {
-            return Save();
+            return true;
+        }
+
+        /// <summary>Mostra o avanço da gravação: actual de total, com o texto da ficha.</summary>
+        protected void SetProgress(int total, int actual, string texto)
+        {
+            pbProgresso.Visible = lblProgresso.Visible = true;
+            pbProgresso.Maximum = Math.Max(total, 1);
+            pbProgresso.Value = Math.Min(Math.Max(actual, 0), pbProgresso.Maximum);
+            lblProgresso.Text = texto;
+            Application.DoEvents();
         }
 
         protected override void OnLoad(EventArgs e)
@@ -70,7 +104,7 @@ namespace QuabeLor.Forms.PropertyEditor
                 object item = r.DataBoundItem;
                 if (item is ICanBeConverted)
                     item = (item as ICanBeConverted).Convert();
-                Aplicar(this, item);
+                SetValues(item, this);
                 var entidade = item as IDBEntityBase;
                 if (entidade != null && !entidade.Update())
                 {
@@ -81,7 +115,8 @@ namespace QuabeLor.Forms.PropertyEditor
             return true;
         }
 
-        private static void Aplicar(Control c, object item)
+        /// <summary>Dá a item o valor de cada PropertyEditor activo de c (ou dos controlos dentro de c).</summary>
+        protected virtual void SetValues(object item, Control c)
         {
             var pe = c as PropertyEditor;
             if (pe != null)
@@ -91,7 +126,7 @@ namespace QuabeLor.Forms.PropertyEditor
                 return;
             }
             foreach (Control x in c.Controls)
-                Aplicar(x, item);
+                SetValues(item, x);
         }
     }
 }

@@ -27,6 +27,19 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             set { DataSource = value; }
         }
 
+        /// <summary>Os objectos das linhas escolhidas, pela ordem das linhas.</summary>
+        public IList Selecteds
+        {
+            get
+            {
+                var linhas = new System.Collections.Generic.List<DataGridViewRow>();
+                foreach (DataGridViewRow r in SelectedRows)
+                    linhas.Add(r);
+                linhas.Sort((a, b) => a.Index.CompareTo(b.Index));
+                return linhas.ConvertAll(r => r.DataBoundItem);
+            }
+        }
+
         /// <summary>Selecciona a linha do objecto (o mesmo, ou uma entidade com o mesmo ID).</summary>
         public void Select(object obj)
         {

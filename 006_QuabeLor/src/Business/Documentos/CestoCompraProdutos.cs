@@ -1,0 +1,37 @@
+using System;
+using QuabeLor.Business.Produtos;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Documentos
+{
+    /// <summary>
+    /// Linha do cesto de compras de um utilizador: produto, preço, quantidade e se já foi facturada.
+    /// </summary>
+    [Serializable]
+    public class CestoCompraProdutos : tblCestoCompraProdutos
+    {
+        public CestoCompraProdutos() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public CestoCompraProdutos(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new CestoCompraProdutosList(Database);
+        }
+
+        public string ProdutoNome
+        {
+            get
+            {
+                Produto p = refProduto == 0 ? null : Produto.GetByID(refProduto);
+                return p == null ? "" : p.Descricao;
+            }
+        }
+    }
+}
