@@ -67,5 +67,36 @@ namespace QuabeLor.Business.UtilizadorInfos
             list.SelectRowByEstado((int)estado);
             return list;
         }
+    
+        /// <summary>
+        /// Os utilizadores do grupo, turma, estabelecimento, regime, ciclo e ano dados (0: todos) no ano lectivo
+        /// corrente; semTurma: só os que não têm turma nesse ano.
+        /// </summary>
+        public static UtilizadorInfoList GetByGrupoTurma(long grupoID, long turmaID = 0, long entidadeID = 0, long regimeID = 0, long cicloID = 0, long anoID = 0, bool semTurma = false)
+        {
+            UtilizadorInfoList list = new UtilizadorInfoList(Sige3AppBase.Database);
+            list.SelectRowByGrupoTurma(grupoID, turmaID, entidadeID, regimeID, cicloID, anoID, semTurma, Sige3AppBase.AnoLectivoID);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores que têm cartão.
+        /// </summary>
+        public static UtilizadorInfoList GetComCartao()
+        {
+            UtilizadorInfoList list = new UtilizadorInfoList(Sige3AppBase.Database);
+            list.SelectRowComCartao(-1);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores com cartão que estão num grupo do tipo dado.
+        /// </summary>
+        public static UtilizadorInfoList GetComCartaoByTipo(UtilizadorGrupoTipos tipo)
+        {
+            UtilizadorInfoList list = new UtilizadorInfoList(Sige3AppBase.Database);
+            list.SelectRowComCartao((int)tipo);
+            return list;
+        }
     }
 }

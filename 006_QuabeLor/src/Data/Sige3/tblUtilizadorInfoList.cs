@@ -39,5 +39,15 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("tblUtilizadorInfo_SelectRowByEstado", Estado);
         }
+    
+        public void SelectRowByGrupoTurma(long Grupo, long Turma, long Entidade, long Regime, long Ciclo, long Ano, bool SemTurma, long AnoLectivo)
+        {
+            LoadFromSP("tblUtilizadorInfo_SelectRowByGrupoTurma", Grupo, Turma, Entidade, Regime, Ciclo, Ano, SemTurma, AnoLectivo);
+        }
+
+        public void SelectRowComCartao(int Tipo)
+        {
+            LoadFromSP("tblUtilizadorInfo_SelectRowComCartao", Tipo);
+        }
     }
 }
