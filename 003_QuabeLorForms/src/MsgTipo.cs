@@ -21,6 +21,7 @@ namespace QuabeLor.Forms
         Warning = Aviso,
         Pergunta = Question,
         Interrogacao = Question,
-        Confirmacao = Question
+        Confirmacao = Question,
+        Ok = Sucesso
     }
 }

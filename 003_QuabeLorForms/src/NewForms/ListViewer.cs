@@ -276,7 +276,7 @@ namespace QuabeLor.Forms.NewForms
             return Dialog.ShowControl(lv);
         }
 
-        public static DialogResult Show<Lv>(Func<IList> list, IDBEntityBase parent, string title) where Lv : ListViewer, new()
+        public static DialogResult Show<Lv>(Func<IList> list, IDBEntityBase parent, string title = "") where Lv : ListViewer, new()
         {
             var lv = new Lv();
             lv.ParentObject = parent;

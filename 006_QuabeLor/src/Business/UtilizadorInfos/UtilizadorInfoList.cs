@@ -85,7 +85,7 @@ namespace QuabeLor.Business.UtilizadorInfos
         public static UtilizadorInfoList GetComCartao()
         {
             UtilizadorInfoList list = new UtilizadorInfoList(Sige3AppBase.Database);
-            list.SelectRowComCartao(-1);
+            list.SelectRowComCartao(0);
             return list;
         }
 

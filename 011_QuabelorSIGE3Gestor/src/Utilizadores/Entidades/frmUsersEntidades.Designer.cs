@@ -1,9 +1,7 @@
 using System;
 using QuabeLor.Forms;
 using QuabeLor.Business.Entidades;
-using QuabeLor.Business.Impostos;
 using QuabeLor.Business;
-using QuabeLor.Data.DataBase;
 using QuabeLor.Forms.Common;
 using QuabeLor.Strings;
 using System.Windows.Forms;
@@ -42,7 +40,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Entidades
             this.Progress.Maximum = this.Selecionados.Count;
             foreach(DataGridViewRow Row in this.Selecionados)
             {
-                QuabeLor.Business.Utilizadores.Utilizador User = (Row.DataBoundItem as UtilizadorInfos.UtilizadorInfo).Utilizador;
+                QuabeLor.Business.Utilizadores.Utilizador User = (Row.DataBoundItem as QuabeLor.Business.UtilizadorInfos.UtilizadorInfo).Utilizador;
 
                 if (rdbAdd.Checked)
                 {

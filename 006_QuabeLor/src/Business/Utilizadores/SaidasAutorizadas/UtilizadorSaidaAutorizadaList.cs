@@ -10,6 +10,10 @@ namespace QuabeLor.Business.Utilizadores.SaidasAutorizadas
     [Serializable]
     public class UtilizadorSaidaAutorizadaList : tblUtilizadorSaidaAutorizadaList<UtilizadorSaidaAutorizada>
     {
+        public UtilizadorSaidaAutorizadaList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public UtilizadorSaidaAutorizadaList(Sige3Database database) : base(database)
         {
         }

@@ -10,6 +10,10 @@ namespace QuabeLor.Business.Utilizadores.Suspensoes
     [Serializable]
     public class UtilizadorSuspensaoList : tblUtilizadorSuspensaoList<UtilizadorSuspensao>
     {
+        public UtilizadorSuspensaoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public UtilizadorSuspensaoList(Sige3Database database) : base(database)
         {
         }

@@ -19,7 +19,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Alunos.Suspensoes
             InitializeComponent();
             // Items opened or created from this list are edited in ivSuspensao.
             this.SetViewerType<ivSuspensao>();
-            this.Icon = Resources.Suspensoes;
+            this.Icon = QuabeLor.Resources.Properties.Resources.Suspensoes;
         }
         
 		/// <summary>
