@@ -66,6 +66,34 @@ namespace QuabeLor.Business.Config.Operadores
             get { return Nome; }
         }
 
+        /// <summary>
+        /// O número do primeiro cartão do utilizador do operador (0 sem utilizador ou sem cartão).
+        /// </summary>
+        public long NumCartao
+        {
+            get
+            {
+                if (refUtilizador == 0) return 0;
+                var cartoes = QuabeLor.Business.Cartoes.CartaoList.GetByUserID(refUtilizador);
+                return cartoes.Count == 0 ? 0 : cartoes[0].CardNumber;
+            }
+        }
+
+        public long NumProcesso
+        {
+            get { return Utilizador != null ? Utilizador.Processo : 0; }
+        }
+
+        public string Grupo
+        {
+            get { return Utilizador != null ? Utilizador.GrupoNome : null; }
+        }
+
+        public QuabeLor.Business.Config.Aplicacoes.Operadores.OperadorAlertaList GetAlertas()
+        {
+            return QuabeLor.Business.Config.Aplicacoes.Operadores.OperadorAlertaList.GetByOperador(ID);
+        }
+
         public static Operador GetByID(long id)
         {
             Operador operador = new Operador(Sige3AppBase.Database);

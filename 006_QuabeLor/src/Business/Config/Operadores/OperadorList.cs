@@ -19,5 +19,15 @@ namespace QuabeLor.Business.Config.Operadores
             list.SelectAll();
             return list;
         }
+
+        /// <summary>
+        /// Os operadores, sem os das entradas internas (admin e quabelor).
+        /// </summary>
+        public static OperadorList GetAllRemoveMaster()
+        {
+            OperadorList list = SelectAll(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+            list.RemoveAll(o => string.Equals(o.usern, "admin", StringComparison.OrdinalIgnoreCase) || string.Equals(o.usern, "quabelor", StringComparison.OrdinalIgnoreCase));
+            return list;
+        }
     }
 }
