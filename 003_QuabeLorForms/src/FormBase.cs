@@ -7,10 +7,26 @@ namespace QuabeLor.Forms
     /// </summary>
     public class FormBase : Form
     {
+        bool _readOnly;
+
         public string Title
         {
             get { return Text; }
             set { Text = value; }
+        }
+
+        /// <summary>
+        /// Só para ver: os registos (RecordBase) do formulário ficam sem edição.
+        /// </summary>
+        public bool ReadOnly
+        {
+            get { return _readOnly; }
+            set
+            {
+                _readOnly = value;
+                foreach (Control c in Controls)
+                    if (c is RecordBase) c.Enabled = !value;
+            }
         }
     }
 }

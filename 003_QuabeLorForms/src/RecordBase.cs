@@ -13,7 +13,9 @@ namespace QuabeLor.Forms
         {
             None,
             Normal,
-            Insert
+            Insert,
+            none = None,
+            Editing = Normal
         }
 
         public UpdateTypes UpdateType { get; set; }

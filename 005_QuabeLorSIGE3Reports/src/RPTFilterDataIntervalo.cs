@@ -20,7 +20,7 @@ namespace QuabeLor.SIGE3.Reports
             private static RPTFilterDataIntervalo _instance;
         #endregion
 
-            public event Events._OnRPTFilterDateChanged OnDateChanged;
+            public event FormFilter.Events._OnRPTFilterDateChanged OnDateChanged;
             private void RaiseDateChanged(DateTime value, DateTimeTypes type)
             {
                 // Does nothing when there are no subscribers.
@@ -35,7 +35,7 @@ namespace QuabeLor.SIGE3.Reports
             _instance = this;
             // Every construction subscribes again to the shared control's event. Earlier objects
             // stay subscribed and keep raising their own OnDateChanged.
-            UCDataIntervalo.OnDateChanged += new Events._OnRPTFilterDateChanged(UCDataIntervalo_OnDateChanged);
+            UCDataIntervalo.OnDateChanged += new FormFilter.Events._OnRPTFilterDateChanged(UCDataIntervalo_OnDateChanged);
         }
 
         public FilterDataIntervalOptions Option 

@@ -30,6 +30,8 @@ namespace QuabeLor.Forms.Common
 			Normal = Standard,
 			TextoSomente = Standard,
 			Texto = Standard,
+			stdNormal = Standard,
+			text = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.

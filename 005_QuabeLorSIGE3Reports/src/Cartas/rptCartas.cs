@@ -7,8 +7,6 @@ using QuabeLor.Data.Sige3;
 using QuabeLor.Strings;
 using System.Drawing;
 using QuabeLor.Types;
-using QuabeLor.SIGE3.Reports.Processo;
-using QuabeLor.Data.Sige;
 using QuabeLor.Types.Enums;
 
 namespace QuabeLor.SIGE3.Reports.Cartas

@@ -18,8 +18,6 @@ using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Planos;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Business.Documentos.Recibos;
-using QuabeLor.Business.Hardware.Money;
 
 
 #endregion

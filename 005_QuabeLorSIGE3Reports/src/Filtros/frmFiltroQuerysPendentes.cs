@@ -1,4 +1,3 @@
-using QuabeLor.Forms.ListBase;
 using System.Windows.Forms;
 using QuabeLor.Forms;
 

@@ -1,8 +1,6 @@
 using QuabeLor;
 using QuabeLor.Strings;
-using QuabeLor.BusinessLayer.Database;
 using QuabeLor.Forms;
-using QuabeLor.BusinessLayer.MultiLanguage;
 
 namespace QuabeLor.SIGE3.Reports.FormFilter
 {

@@ -1,17 +1,11 @@
 using System.Windows.Forms;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Business.Grids;
 using QuabeLor.Forms.Containers;
-using QuabeLor.Business.Classes;
-using QuabeLor.Business.Eventos;
 using QuabeLor.SIGE3.Reports.FormFilter;
 using QuabeLor.SIGE3.Reports.FormFilter.Lists;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Planos;
-using QuabeLor.Business.Filiais;
 using QuabeLor.Forms.Common;
-using Interface.Classes;
-using Interface.Extesions;
 using QuabeLor.SIGE3.Reports.FormFilter.FilterList;
 using QuabeLor.Strings;
 namespace QuabeLor.SIGE3.Reports.FormFilter

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using QuabeLor.Forms.Classes;
 using System.Windows.Forms;
 using QuabeLor.Strings;
 using QuabeLor.Data.Sige3;

@@ -18,7 +18,6 @@ using QuabeLor.Relatorios.FilterForm;
 using QuabeLor.Resources;
 using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Reports.Desenhos.Base;
-using QuabeLor.SIGE3.Reports.Desenhos.Classes;
 using QuabeLor.SIGE3.Reports.FormFilter.Classes;
 using QuabeLor.SIGE3.Reports.FormFilter.Exports;
 using QuabeLor.SIGE3.Reports.FormFilter.FilterDatas;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Business.Documentos.ListagensZ;
 using QuabeLor.Business.Documentos.Tipos;
 using static QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Produtos;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using QuabeLor;
 using QuabeLor.Business;
-using QuabeLor.Business.Ocorrencias;
 using QuabeLor.Business.Config;
 using QuabeLor.Print;
 using QuabeLor.Strings;

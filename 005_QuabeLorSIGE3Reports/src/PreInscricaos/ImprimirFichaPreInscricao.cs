@@ -5,11 +5,9 @@ using QuabeLor.Data;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.PreInscricoes;
 using QuabeLor.Business.Config;
-using QuabeLor.Business.Listagens;
 using QuabeLor.Business;
 using QuabeLor.Utils;
 using QuabeLor.Print;
-using QuabeLor.Globals;
 using QuabeLor.Forms;
 using System.Drawing.Printing;
 

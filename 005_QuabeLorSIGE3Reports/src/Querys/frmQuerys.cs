@@ -1,10 +1,6 @@
 using QuabeLor.Business.Relatorios.Querys;
-using QuabeLor.DBReport;
 using QuabeLor.Forms;
-using QuabeLor.Forms.ListBase;
 using QuabeLor.SIGE3.Reports;
-using Translations;
-using Sige3.Resources;
 using QuabeLor.Strings;
 
 

@@ -1,6 +1,5 @@
 using QuabeLor.Business.Relatorios.GrupoRelatorios;
 using QuabeLor.Forms;
-using QuabeLor.Forms.ListBase;
 
 namespace QuabeLor.SIGE3.Reports.RelatorioBase
 {

@@ -8,7 +8,6 @@ using QuabeLor.BusinessLayer.Enums;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.Business.Relatorios.Enums;
-using QuabeLor.BusinessLayer.Query;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 

@@ -7,7 +7,6 @@ using QuabeLor.Business.Relatorios;
 using QuabeLor.Forms;
 using QuabeLor.Business.Relatorios.GrupoRelatorios;
 using QuabeLor.Forms.GLOBAL;
-using QuabeLor.Business.Crms;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.GridCilumns;

@@ -5,7 +5,6 @@ using PdfSharp;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 
-using QuabeLor.Business.Takeaways;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Print;
 using QuabeLor.Data;
@@ -13,8 +12,6 @@ using CalteviaConv = QuabeLor.CalteviaConv;
 using Translator = QuabeLor.Regional.Translator;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Config;
-using QuabeLor.Tools;
-using QuabeLor.Reports;
 
 namespace QuabeLor.SIGE3.Reports.Takeaways
 {

@@ -1,5 +1,4 @@
 using QuabeLor.Sige3.Business;
-using QuabeLor.Business.Takeaways;
 using QuabeLor.Forms;
 using QuabeLor.Print.Tickets;
 using CalteviaConv = QuabeLor.CalteviaConv;

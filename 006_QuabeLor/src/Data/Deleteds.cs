@@ -22,6 +22,10 @@ namespace QuabeLor.Data
         /// </summary>
         None = Ok,
 
+        Nao = Ok,
+
+        Normal = Ok,
+
         /// <summary>
         /// Foi apagado
         /// </summary>

@@ -1,5 +1,4 @@
 using QuabeLor.Forms;
-using QuabeLor.Forms.ListBase;
 using QuabeLor.Relatorios.FilterForm;
 using QuabeLor.Strings;
 

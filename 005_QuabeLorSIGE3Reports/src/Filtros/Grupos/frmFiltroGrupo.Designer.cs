@@ -2,7 +2,6 @@ using QuabeLor.Forms.Containers;
 using System.Windows.Forms;
 using QuabeLor.Forms.Common;
 using System.Drawing;
-using QuabeLor.Forms.Validation;
  
 namespace QuabeLor.SIGE3.Reports.Filtros.Grupos
 {

@@ -6,8 +6,6 @@ using QuabeLor.Business.Relatorios.Filters;
 using QuabeLor.Data;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
-using QuabeLor.Forms.Databases;
-using QuabeLor.Forms.Validation;
 using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Reports.Filtros;
 

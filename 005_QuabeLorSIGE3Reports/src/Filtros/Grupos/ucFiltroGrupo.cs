@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeLor.Business.Relatorios.Filters;
 using QuabeLor.Forms;
-using QuabeLor.Forms.Validation;
 using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Reports.Filtros;
  

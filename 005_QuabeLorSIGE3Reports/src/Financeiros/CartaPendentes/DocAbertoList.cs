@@ -4,16 +4,12 @@ using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Exceptions;
 using QuabeLor.Strings;
-using QuabeLor.Data.DataTable;
-using QuabeLor.Data.SQLDinamico;
 using QuabeLor.Regional;
 using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Reports;
 using QuabeLor.Business.Config;
 using QuabeLor.Print;
 using QuabeLor.SIGE3.Reports.FormFilter;
-using QuabeLor.Business.Escolas;
-using QuabeLor.Business.Inscricoes;
 
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Terceiros;

@@ -3,16 +3,12 @@ using System.Windows.Forms;
 using QuabeLor.Data;
 using QuabeLor.Exceptions;
 using QuabeLor.Strings;
-using QuabeLor.Data.DataTable;
-using QuabeLor.Data.SQLDinamico;
 using QuabeLor.Regional;
 using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Reports;
 using QuabeLor.Business.Config;
 using QuabeLor.Print;
 using QuabeLor.SIGE3.Reports.FormFilter;
-using QuabeLor.Business.Escolas;
-using QuabeLor.Business.Inscricoes;
 
 using QuabeLor.Business.Documentos;
 

@@ -1,5 +1,4 @@
 using QuabeLor.Business.Documentos;
-using QuabeLor.Tables;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.CartaPendentes
 {

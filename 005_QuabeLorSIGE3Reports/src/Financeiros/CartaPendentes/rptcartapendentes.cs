@@ -11,16 +11,11 @@ using QuabeLor.Strings;
 using QuabeLor.Print;
 using QuabeLor.Regional;
 using QuabeLor.SIGE3.Reports.FormFilter;
-using QuabeLor.Business.Escolas;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Config;
-using QuabeLor.SIGE3.Reports.FormFilter.RPTFilterAlunos;
 using QuabeLor.Data;
-using QuabeLor.Business.Alunos;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Business.Documentos.Pagamentos;
 
-using QuabeLor.Business.Inscricoes;
 
 using QuabeLor.Business.Licences;
 

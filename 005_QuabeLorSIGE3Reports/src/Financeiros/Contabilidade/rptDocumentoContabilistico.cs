@@ -8,8 +8,6 @@ using QuabeLor.Business.Relatorios.Enums;
 
 using QuabeLor.Types;
 using QuabeLor.Business.Relatorios;
-using BusinessLayer.Reports;
-using QuabeLor.Business.CalteviaExceptions;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Print;
 using QuabeLor.Strings;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using QuabeLor;
-using QuabeLor.Business.Escolas;
 using QuabeLor.Print;
 using QuabeLor.Forms;
 using QuabeLor.Strings;
@@ -13,7 +12,6 @@ using QuabeLor.Business.Config;
 
 using QuabeLor.Business.Licences;
 
-using QuabeLor.Business.Contabilidade.Processamento;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.Contabilidade
 {

@@ -1,11 +1,9 @@
 using QuabeLor;
 using QuabeLor.Business;
 using QuabeLor.Business.Armazems;
-using QuabeLor.Business.DocumentoImagems;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Licences;
 using QuabeLor.Business.Multibanco;
-using QuabeLor.PlataformaMB;
 using QuabeLor.Print;
 using QuabeLor.Regional;
 using QuabeLor.Sige3.Business;

@@ -23,9 +23,6 @@ using QuabeLor.Utils;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Business.Config;
-using QuabeLor.Business.Contabilidade;
-using QuabeLor.Business.SAFT;
-using QuabeLor.Business.DocumentoImagems;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 {

@@ -14,7 +14,6 @@ using QuabeLor.Data;
 using QuabeLor;
 using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Business.ComEx;
 using QuabeLor.Business.ControloAcessos.Results;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos

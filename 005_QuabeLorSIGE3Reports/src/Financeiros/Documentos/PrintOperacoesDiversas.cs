@@ -7,7 +7,6 @@ using QuabeLor.Business.Documentos;
 using QuabeLor.Business;
 using QuabeLor.Business.Licences;
 using QuabeLor.Business.Config;
-using QuabeLor.Business.Comercial;
 using QuabeLor.Data;
 using QuabeLor;
 using QuabeLor.Strings;
@@ -15,10 +14,6 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Senhas;
-using QuabeLor.Business.Socios;
-using QuabeLor.Business.Formacao;
-using QuabeLor.Business.Stocks;
-using QuabeLor.Business.PapeisUtilizador;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 {

@@ -8,15 +8,10 @@ using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Licences;
 using QuabeLor.Business.Config;
-using QuabeLor.Business.Comercial;
 using QuabeLor.Print;
 using QuabeLor;
 using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Business.Campanhas;
-using QuabeLor.Business.TiposDocumento;
-using QuabeLor.Business.VendasSuspensas;
-using QuabeLor.Business.Periodos;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 {

@@ -4,24 +4,15 @@ using QuabeLor.Business;
 using QuabeLor.Print;
 using System.Drawing;
 using System.Transactions;
-using QuabeLor.Success;
 using QuabeLor.Exceptions;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using QuabeLor.Print.Tickets;
 using Ticket = QuabeLor.Print.Tickets.Ticket;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Business.Faturacao;
 using QuabeLor.Business.Config;
-using QuabeLor.Business.Series;
-using QuabeLor.Business.Mesas;
-using QuabeLor.Business.Outros;
-using QuabeLor.Business.Caixas;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Seguranca;
-using QuabeLor.Print.Barcodes;
-using QuabeLor.Business.Impressoes;
-using QuabeLor.Business.FE;
 using QuabeLor.Business.Produtos.Refeicoes;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos

@@ -2,8 +2,6 @@ using System;
 using QuabeLor.Print;
 using QuabeLor.Print.Tickets;
 using QuabeLor.Business;
-using QuabeLor.Business.Entity;
-using QuabeLor.Business.Entity.CalteviaBusiness;
 using System.Drawing;
 using QuabeLor.Strings;
 using PdfSharp.Pdf;

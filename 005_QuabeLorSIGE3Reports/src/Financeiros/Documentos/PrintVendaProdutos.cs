@@ -10,7 +10,6 @@ using QuabeLor.Types;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Business.CalteviaExceptions;
 using QuabeLor.Business.Config;
 using QuabeLor.Business.Licences;
 using QuabeLor.Business.Produtos;
@@ -22,7 +21,6 @@ using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;
 
 using BusinessLayer;
-using QuabeLor.Business.EntregaIncrementalDetalhes;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 {

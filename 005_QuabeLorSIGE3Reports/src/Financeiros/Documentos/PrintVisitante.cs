@@ -12,7 +12,6 @@ using QuabeLor.Types.Enums2;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.ControloAcessos.Results;
 using QuabeLor.Business.ControloAcessos;
-using QuabeLor.Business.CalteviaExceptions;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Config;
 

@@ -11,7 +11,6 @@ using QuabeLor.Print.Tickets;
 using Ticket = QuabeLor.Print.Tickets.Ticket;
 using MioApplication = QuabeLor.Business.MioApplication;
 using static QuabeLor.Business.MioApplication.SIGE.POS;
-using QuabeLor.Business.Hardware.Money;
 
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.FechoCaixa

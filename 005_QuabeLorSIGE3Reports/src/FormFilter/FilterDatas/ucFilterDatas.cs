@@ -1,14 +1,9 @@
 using System;
 using System.Windows.Forms;
-using QuabeLor.Forms.BaseClasses;
 using QuabeLor.Forms.Common;
 using QuabeLor;
 using QuabeLor.Applications;
-using QuabeLor.Business.Localizacao.Entities.Base;
-using QuabeLor.Business.Localizacao.Entities.Enums;
 using QuabeLor.Business.Relatorios.Enums;
-using QuabeLor.Sige3.Business.Localizacao.Entities;
-using QuabeLor.Sige3.Business.Localizacao.Entities.Base;
 using QuabeLor.SIGE3.Reports.FormFilter.Events;
 using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;

@@ -3,14 +3,10 @@
 using System.Windows.Forms;
 
 using QuabeLor.Forms;
-using QuabeLor.Forms.DataGridFormat;
 using QuabeLor.Forms.GridCilumns;
 using QuabeLor.Strings;
-using QuabeLor.Navigator;
-using QuabeLor.Navigator.ArvoreActions;
 using QuabeLor.Business;
 using QuabeLor.Business.Relatorios.Filters;
-using QuabeLor.Business.Listagens;
 using QuabeLor.Sige3.Business;
 
 using _Resources = Sige3.Resources.Languages.Messages;

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Forms.Common;
-using QuabeLor.Forms.ListBase;
-using QuabeLor.Forms.NewForms.Filtros;
 
 namespace QuabeLor.SIGE3.Reports.Querys.SubReports
 {

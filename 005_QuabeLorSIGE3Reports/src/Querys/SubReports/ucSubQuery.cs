@@ -6,16 +6,12 @@ using QuabeLor.Data.Sige3;
 
 using QuabeLor.Forms;
 using QuabeLor.Forms.Data;
-using QuabeLor.Forms.Alert;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Business.Types;
 
-using QuabeLor.SecurityNS;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Types.Enums;
 
 using QuabeLor.Sige3.Business;
-using QuabeLor.Sige3.Business.Types;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.SIGE3.Reports.Querys.SubReports;
 

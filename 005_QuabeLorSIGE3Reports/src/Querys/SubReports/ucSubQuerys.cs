@@ -7,7 +7,6 @@ using QuabeLor.Forms.Data;
 
 using QuabeLor.Resources;
 
-using QuabeLor.Types.Exceptions;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 

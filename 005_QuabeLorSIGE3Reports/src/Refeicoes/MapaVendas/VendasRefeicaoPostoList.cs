@@ -3,7 +3,6 @@ using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.SIGE3.Reports.RelatorioBase;
 using QuabeLor.Business.Config.RedeSIGE;
 using QuabeLor.Business.Relatorios;
-using QuabeLor.SIGE3.Reports.Refeicoes.Relatorios;
 
 
 

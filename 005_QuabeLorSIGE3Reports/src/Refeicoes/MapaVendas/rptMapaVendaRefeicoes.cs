@@ -2,7 +2,6 @@ using QuabeLor;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Data.Sige3;
 using QuabeLor.SIGE3.Reports.RelatorioBase;
-using QuabeLor.Type2;
 using QuabeLor.Exceptions;
 using QuabeLor.Print;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using QuabeLor.Data.Sige3;
-using QuabeLor.Forms.Model;
 using QuabeLor.Forms.Common;
 
 namespace QuabeLor.SIGE3.Reports.RelatorioBase.FiltrosExtra {

@@ -7,7 +7,6 @@ using QuabeLor.Forms.GridCilumns;
 using QuabeLor.Resources;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
-using QuabeLor.Tools;
 using QuabeLor.Types.Enums2;
 using SecurityNS;
 using System.Collections.Generic;

@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Business.Relatorios.Enums;
+using QuabeLor.Business.Relatorios.Filters;
 using QuabeLor.Business.Relatorios.GrupoRelatorios;
 using QuabeLor.Business.Relatorios.Grupos;
 using QuabeLor.Data;
@@ -90,6 +91,32 @@ namespace QuabeLor.Business.Relatorios
         public RelatorioList SubRelatorios
         {
             get { return RelatorioList.GetByrefRelatorio(Database, this); }
+        }
+
+        /// <summary>
+        /// Os grupos de filtros que o relatório oferece.
+        /// </summary>
+        public RelatorioFiltroGruposList FiltroGrupos
+        {
+            get
+            {
+                var list = new RelatorioFiltroGruposList(Database);
+                list.SelectByRelatorio(ID);
+                return list;
+            }
+        }
+
+        /// <summary>
+        /// Os filtros que a consulta do relatório pede, pela ordem dela.
+        /// </summary>
+        public FiltroList Filtros
+        {
+            get
+            {
+                var list = new RelatorioFiltroList(Database);
+                list.SelectbyQuery(refRelatorioQuery);
+                return list.Filtros;
+            }
         }
 
         public GrupoRelatorio GrupoRelatorio

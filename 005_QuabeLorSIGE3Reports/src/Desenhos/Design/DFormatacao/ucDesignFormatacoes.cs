@@ -7,7 +7,6 @@ using QuabeLor.Forms.Common;
 using QuabeLor.Types.Enums2;
 using C = QuabeLor.Business.Relatorios;
 
-using QuabeLor.SIGE3.Reports.Desenhos.Design.DGrupos;
 
 namespace QuabeLor.SIGE3.Reports.Desenhos.Design.DFormatacao
 {

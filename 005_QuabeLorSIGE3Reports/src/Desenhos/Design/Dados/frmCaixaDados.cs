@@ -8,11 +8,8 @@ using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 
 using QuabeLor.Forms;
-using QuabeLor.Forms.ListBase;
 using QuabeLor.Forms.GLOBAL;
-using QuabeLor.Forms.RecordBase;
 using QuabeLor.Forms.Common;
-using QuabeLor.Forms.GLOBAL.GridChoose;
 
 using QuabeLor.Relatorios.FilterForm;
 

@@ -10,7 +10,6 @@ using QuabeLor.Forms;
 using QuabeLor.Resources;
 using C = QuabeLor.Business.Relatorios;
 using QuabeLor.SIGE3.Reports;
-using QuabeLor.SIGE3.Reports.Desenhos.Design.DGrupos;
     
 namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Espacamentos
 {

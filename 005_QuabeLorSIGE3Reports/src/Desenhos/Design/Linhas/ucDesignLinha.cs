@@ -5,11 +5,9 @@ using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.BusinessLayer.Enums;
 using QuabeLor.Data;
 using QuabeLor.Forms;
-using QuabeLor.Forms.EntitiesForms;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Reports;
-using QuabeLor.Sige3.Reports.BusinessLayer;
 using QuabeLor.Strings;
 using QuabeLor.Business.Relatorios.Enums;
 

@@ -3,14 +3,12 @@ using System.Windows.Forms;
 using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Data;
-using QuabeLor.Forms.EntitiesForms;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.BusinessLayer.Enums;
 using QuabeLor.SIGE3.Reports;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Types;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Sige3.Reports.BusinessLayer;
 using QuabeLor.Strings;
 using QuabeLor.Business.Relatorios.Enums;
 

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Forms;
-using QuabeLor.Forms.ListBase;
 using QuabeLor.Strings;
 using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Business.Relatorios;

@@ -12,7 +12,6 @@ using QuabeLor.Business.Relatorios.Campos;
 using QuabeLor.Business.Relatorios.Fontes;
 using QuabeLor.Data.Reports;
 
-using QuabeLor.SIGE3.Reports.Desenhos.AxisCharts;
 using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.Business.Relatorios.Grupos;
 using QuabeLor.Business.Relatorios.Querys.Tabelas;

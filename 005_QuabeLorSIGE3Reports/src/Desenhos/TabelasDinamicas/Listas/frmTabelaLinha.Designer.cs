@@ -1,15 +1,11 @@
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Business;
-using QuabeLor.Business.Esquemas;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Business.Relatorios.Campos;
 using QuabeLor.Data;
-using QuabeLor.Data.Esquemas;
-using QuabeLor.Data.Relatorios;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
-using QuabeLor.Forms.ListBase;
 using QuabeLor.Strings;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;

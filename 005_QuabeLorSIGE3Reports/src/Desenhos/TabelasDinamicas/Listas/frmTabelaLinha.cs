@@ -7,7 +7,6 @@ using QuabeLor.Business.Relatorios.Grupos;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Forms.ListBase;
 using QuabeLor.Forms;
 using QuabeLor.Business;
 using QuabeLor.Relatorios.FilterForm;

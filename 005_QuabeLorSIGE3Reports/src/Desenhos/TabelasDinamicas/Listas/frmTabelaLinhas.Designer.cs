@@ -1,11 +1,7 @@
-using QuabeLor.Business.Esquemas;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Data;
-using QuabeLor.Data.Esquemas;
-using QuabeLor.Data.Relatorios;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
-using QuabeLor.Forms.ListBase;
 using QuabeLor.Strings;
 using QuabeLor.Business.Relatorios.Campos;
 namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Listas {

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
-using QuabeLor.Business.Esquemas;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Business.Relatorios.Grupos;
 using QuabeLor.Data;
-using QuabeLor.Data.Relatorios;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
 using QuabeLor.Strings;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Utils;
-using QuabeLor.Types.General;
 using QuabeLor.Exceptions;
 using QuabeLor.Strings;
 using QuabeLor.Business.Relatorios.Grupos;

@@ -1,7 +1,6 @@
 using QuabeLor.Forms;
 using QuabeLor.Utils;
 using System.Windows.Forms;
-using QuabeLor.Types.General;
 using QuabeLor.Resources;
 using QuabeLor.Strings;
 using QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Campos;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using QuabeLor.Business;
-using QuabeLor.Business.Generic;
 using QuabeLor.Business.Relatorios.Filters;
 using QuabeLor.Data;
 using QuabeLor.Forms;

@@ -9,7 +9,6 @@ using QuabeLor.Types;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Business.CalteviaExceptions;
 using QuabeLor.Business.Config;
 using QuabeLor.Business.Licences;
 using QuabeLor.Business.Produtos;

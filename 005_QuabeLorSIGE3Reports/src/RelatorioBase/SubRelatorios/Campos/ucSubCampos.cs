@@ -9,7 +9,6 @@ using QuabeLor.Resources;
 using QuabeLor.Types.Enums2;
 using System.Drawing;
 using System.Windows.Forms;
-using QuabeLor.SIGE3.Reports.RelatorioBase.RelatoriosSaida;
 
 namespace QuabeLor.SIGE3.Reports.RelatorioBase.SubRelatorios.Campos
 {
