@@ -7,7 +7,6 @@ using QuabeLor.Types;
 using QuabeLor.Data;
 using QuabeLor.Forms;
 using System.Windows.Forms;
-using QuabeLor.Forms.sige3;
 using QuabeLor.Data.Sige3;
 using QuabeLor.BusinessLayer;
 using QuabeLor.Business;
@@ -15,9 +14,7 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Business;
-using QuabeLor.Business.Utilizadores.ImportacaoUtilizadoresBRATERIA;
 using QuabeLor.Business.Cartoes;
-using QuabeLor.Forms.SIGE3.Base.Dialogs;
 
 namespace QuabeLor.Partners.BRATERIA
 {

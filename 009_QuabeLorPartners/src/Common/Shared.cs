@@ -18,12 +18,7 @@ using System.Data;
 using System.Data.Common;
 
 
-using QuabeLor.BusinessLayer.Clientes;
-using QuabeLor.Business.Formandos;
-using QuabeLor.Business.Formandos.Inscricoes;
 
-using Sige3.Business;
-using Sige3.Resources;
 namespace QuabeLor.Partners.Common
 {
     public static class Shared

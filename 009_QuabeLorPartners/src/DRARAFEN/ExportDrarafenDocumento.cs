@@ -1,4 +1,3 @@
-using Business;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Salas;

@@ -1,4 +1,3 @@
-using CalteviaConv = QuabeLor.Utils.Convertor;
 
 using System;
 using System.Collections.Generic;

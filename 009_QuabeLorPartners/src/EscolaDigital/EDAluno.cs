@@ -5,9 +5,7 @@ using QuabeLor.Databases;
 using QuabeLor.Strings;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Business.Tarifarios;
 using QuabeLor.Business;
-using QuabeLor.Controls.Comercial;
 using QuabeLor.Data;
 using QuabeLor.Business.Utilizadores.Contas;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using QuabeLor.Forms;
-using QuabeLor.Business.Partners.Exports;
 using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Partners.Exports

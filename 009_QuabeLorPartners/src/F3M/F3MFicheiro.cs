@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using QuabeLor.Sige3.Business;
-using SAFT.Forms;
 
 namespace QuabeLor.Partners.F3M
 {

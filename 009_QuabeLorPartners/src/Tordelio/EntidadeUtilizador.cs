@@ -1,6 +1,5 @@
 using System;
 using IR.Bases.Data;
-using IR.Bases.Base;
 
 namespace Tordelio
 {

@@ -1,4 +1,3 @@
-using QuabeLor.Business.MISIE;
 using QuabeLor.Sige3.Business;
 using System;
 using System.Collections.Generic;

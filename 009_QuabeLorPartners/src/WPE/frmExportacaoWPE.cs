@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business;
 using System.IO;
-using QuabeLor.Business.Sistema;
 using QuabeLor.Resources;
 
 namespace QuabeLor.Partners.WPE

@@ -1,6 +1,5 @@
 using System;
 using IR.Bases.Data;
-using IR.Bases.Data.Helpers;
 using System.Data.SqlClient;
 using System.Data.Common;
 

@@ -1,13 +1,10 @@
 using System;
 using IR.Bases.Data;
-using QuabeLor.Compatibility;
 using QuabeLor.Data.Sige3;
-using Sige3.Data.ModuleDB;
 using QuabeLor.Data;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.CentroCustos;
 using QuabeLor.Business.Documentos;
-using Sige3.Business;
 
 namespace QuabeLor.Partners.RALBEVAN.Drarafen.Data
 {

@@ -1,7 +1,5 @@
 using IR.Bases.Data;
-using QuabeLor.Compatibility;
 using QuabeLor.Data.Sige3;
-using Sige3.Data.ModuleDB;
 using QuabeLor.Data;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Terceiros;
