@@ -176,7 +176,7 @@ namespace QuabeLor.Partners.APIID
                     _grupo = new UtilizadorGrupo(MioApplication.Database);
                     _grupo.Nome = user.categoria;
                     _grupo.ExternalID = user.categoria;
-                    _grupo.Tipo = _type;
+                    _grupo.Tipo = (QuabeLor.Types.Enums2.UtilizadorGrupoTipos)_type;
                     _grupo.UpdateOrInsert();
 
                     _user.Grupos.AddGrupo(_grupo);

@@ -47,7 +47,7 @@ namespace QuabeLor.Partners.WPE
 
         /// <summary>
         /// Defaults avoid nulls: empty strings, process 0, 1900-01-01 as the "no time" marker and
-        /// movement type NONE.
+        /// movement type Indefinido.
         /// </summary>
         public UserRegistoImport()
         {
@@ -55,7 +55,7 @@ namespace QuabeLor.Partners.WPE
             this.Processo = 0;
             this.DataHora = System.Convert.ToDateTime("1900-01-01 00:00:00.000");
             this.Observacoes = "";
-            this.TipoMovimento = QuabeLor.Types.Enums2.AccessTypes.NONE;
+            this.TipoMovimento = QuabeLor.Types.Enums2.AccessTypes.Indefinido;
 
         }
 

@@ -7,6 +7,8 @@ namespace QuabeLor.Types.Enums
     {
         Regular,
         Profissional,
-        Noturno
+        Noturno,
+        // nomes com que a importação Winga os escreve (notas por módulo são do regime profissional)
+        Diurno = Regular, Parcial = Profissional
     }
 }
