@@ -1,3 +1,4 @@
+using QuabeLor.Data;
 using System.Collections.Generic;
 using QuabeLor.Business.Familias;
 using QuabeLor.Business.Produtos;

@@ -1,3 +1,4 @@
+using QuabeLor.Data;
 using QuabeLor.Business.Produtos.Grupos;
 using QuabeLor.Databases;
 using QuabeLor.Sige3.Business;

@@ -1,3 +1,4 @@
+using QuabeLor.Data;
 using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Turmas.Ciclos;

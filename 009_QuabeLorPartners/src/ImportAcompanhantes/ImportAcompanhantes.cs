@@ -35,8 +35,8 @@ namespace QuabeLor.Partners.ImportAcompanhantes
         IWorkbook hssfwb;
 
         public Sub<int, int, int> OnProgress;
-        public QuabeLor.Forms.NewForms.CommonControls.NodeInfo.Action<int, string> OnReportProgress;
-        public QuabeLor.Forms.NewForms.CommonControls.NodeInfo.Action<int, string> OnReportError;
+        public System.Action<int, string> OnReportProgress;
+        public System.Action<int, string> OnReportError;
 
         /// <summary>
         /// Função que encontra o indice de uma determinada coluna.

@@ -20,6 +20,7 @@ namespace QuabeLor.Business
         private int _HorarioInicio = 8;
         private int _HorarioFim = 20;
         private QuabeLor.Types.Enums.CartaoTipoTecnologia _CartaoPedidoTipo;
+        private long _EscalaoDefaultID;
 
         [ParameterDescription("Talões - Imprimir pelo controlador da impressora (POS)")]
         public bool UtilizaDriverPOS { get { return _UtilizaDriverPOS; } set { _UtilizaDriverPOS = value; } }
@@ -53,5 +54,16 @@ namespace QuabeLor.Business
 
         [ParameterDescription("Pedido de cartões - Tipo de cartão")]
         public QuabeLor.Types.Enums.CartaoTipoTecnologia CartaoPedidoTipo { get { return _CartaoPedidoTipo; } set { _CartaoPedidoTipo = value; } }
+
+        [ParameterDescription("Importações - Escalão por defeito dos utilizadores novos")]
+        public long EscalaoDefaultID { get { return _EscalaoDefaultID; } set { _EscalaoDefaultID = value; } }
+
+        /// <summary>
+        /// O escalão de EscalaoDefaultID (null se não houver); só de leitura, não é guardado.
+        /// </summary>
+        public QuabeLor.Business.Escaloes.dbEscalao EscalaoDefault
+        {
+            get { return _EscalaoDefaultID == 0 ? null : QuabeLor.Business.Escaloes.dbEscalao.GetByID(_EscalaoDefaultID); }
+        }
     }
 }
