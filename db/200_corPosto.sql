@@ -25,4 +25,5 @@ CREATE PROCEDURE corPosto_Purge(IN p_ID BIGINT) DELETE FROM corPosto WHERE `Post
 CREATE PROCEDURE corPosto_SelectRowByIP(IN p_IP TEXT) SELECT * FROM corPosto WHERE `IP` = p_IP AND deleted = 0 //
 CREATE PROCEDURE corPosto_SelectRowByNome(IN p_Nome TEXT) SELECT * FROM corPosto WHERE `Nome` = p_Nome AND deleted = 0 //
 CREATE PROCEDURE corPosto_SelectByEstablecimento(IN p_refEstablecimento BIGINT) SELECT * FROM corPosto WHERE `refEstablecimento` = p_refEstablecimento AND deleted = 0 //
+CREATE PROCEDURE corPosto_SelectByAcessoPonto(IN p_refAcessoPonto BIGINT) SELECT * FROM corPosto WHERE deleted = 0 AND `PostoID` IN (SELECT `refPosto` FROM corPostoHardware WHERE `refAcessoPonto` = p_refAcessoPonto AND deleted = 0) //
 DELIMITER ;

@@ -22,4 +22,5 @@ CREATE PROCEDURE tblAcessoPonto_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_PC B
 CREATE PROCEDURE tblAcessoPonto_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblAcessoPonto SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `AcessoPontoID` = p_ID //
 CREATE PROCEDURE tblAcessoPonto_Purge(IN p_ID BIGINT) DELETE FROM tblAcessoPonto WHERE `AcessoPontoID` = p_ID //
 CREATE PROCEDURE tblAcessoPonto_SelectRowByAcessoLocal(IN p_ID BIGINT) SELECT * FROM tblAcessoPonto WHERE `refAcessoLocal` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblAcessoPonto_SelectRowByRedeEthernet(IN p_ID BIGINT) SELECT * FROM tblAcessoPonto WHERE deleted = 0 AND `AcessoPontoID` IN (SELECT `refAcessoPonto` FROM tblAcessoTerminal WHERE `refRedeEthernet` = p_ID AND deleted = 0) //
 DELIMITER ;

@@ -1,4 +1,3 @@
-using QuabeLor.Business.ServerSIGE.Classes;
 using QuabeLor.Types.Enums2;
 
 

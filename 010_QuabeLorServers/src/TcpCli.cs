@@ -1,5 +1,4 @@
 using System;
-using QuabeLor.Business.ServerSIGE.Classes;
 using System.Diagnostics;
 using System.Timers;
 using QuabeLor.Net;

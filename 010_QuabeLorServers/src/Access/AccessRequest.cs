@@ -3,19 +3,14 @@
 using System;
 using System.Diagnostics;
 using BusinessLayer;
-using BusinessLayer.ControlosInternos.Validations;
 using QuabeLor.Applications;
 using QuabeLor.Business.Acessos.Acompanhados;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Config.RedesEthernet;
-using QuabeLor.Business.Config.Targets;
 using QuabeLor.Business.Config.Terminais;
-using QuabeLor.Business.Config.VisaoGeral;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.ControloAcessos.Results;
 using QuabeLor.Business.MxReaders;
-using QuabeLor.Business.Pessoas;
-using QuabeLor.Business.ServerSIGE;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Acessos;
 using QuabeLor.Hardware;
@@ -24,12 +19,7 @@ using QuabeLor.Hardware.CAN.Cards.Results;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Business.Applications;
 using QuabeLor.Types.Enums2;
-using static BusinessLayer.QRCode.QRCodeAccess;
-using QuabeLor.Bio.Terminals.Results;
-using QuabeLor.Business.MxReaders.Passivo;
 using QuabeLor.Business.Biometria;
-using QuabeLor.Bio.Response;
-using QuabeLor.Bio.Events.EventArgs;
 using QuabeLor.Hardware.MXS;
 
 #endregion

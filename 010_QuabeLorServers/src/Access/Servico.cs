@@ -1,7 +1,6 @@
 #region
 
 using QuabeLor.Business.Config.RedesEthernet;
-using QuabeLor.Business.Config.VisaoGeral;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.ControloAcessos.Results;
 using QuabeLor.Business.Utilizadores;
@@ -22,31 +21,13 @@ using Timer = System.Timers.Timer;
 using QuabeLor.Business.Config.RedeSIGE;
 using QuabeLor.Hardware;
 using QuabeLor.Business.Biometria;
-using QuabeLor.Business.Config.TaloesRefeicao;
-using QuabeLor.Bio.Terminals.Results;
-using QuabeLor.Bio.Response;
-using QuabeLor.Business.ServerSIGE;
 using QuabeLor.Business.Acessos.Acompanhados;
-using QuabeLor.Business.EstadosElevador;
 using QuabeLor.Business.MxReaders;
 using static QuabeLor.Net.TCPServer2;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Sige3.Business.DatabaseSync;
-using QuabeLor.Sige3.Server;
-using QuabeLor.Bio.Events.EventArgs;
 using System.Linq;
 using QuabeLor.Business.Cartoes;
-using QuabeLor.Business.RelogioPonto;
-using QuabeLor.Bio;
-using QuabeLor.Business.Pessoas;
-using QuabeLor.Bio.Message;
-using BusinessLayer.Pessoal.Validations;
-using BusinessLayer.GestaoTalcoes.Results;
-using BusinessLayer.GestaoTalcoes;
-using QuabeLor.Business.ControloTalao;
 using QuabeLor.Hardware.MXS;
-using QuabeLor.Business.Alarme;
-using BusinessLayer.Alarmes;
 
 #endregion
 

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using QuabeLor.Business.Config.RedesEthernet;
+using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.ControloAcessos.Results;
 using QuabeLor.Hardware;
 using QuabeLor.Hardware.CAN.Cards.Results;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.Biometria.Terminais;
 using QuabeLor.Business;
 using System.Diagnostics;
 using QuabeLor.Strings;

@@ -1,4 +1,3 @@
-using QuabeLor.Business.Hardware.Copiers;
 using QuabeLor.Hardware;
 using QuabeLor.Hardware.CAN.Networks;
 using QuabeLor.Hardware.CAN;

@@ -8,17 +8,14 @@ using QuabeLor.Hardware.CAN.Cards.Results;
 using QuabeLor.Hardware.CAN;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Business.Applications;
-using Refeitório.SigeServer;
 using static QuabeLor.Net.TCPServer2;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Config.RedeSIGE;
-using QuabeLor.Business.Config.RedeSIGE.Nodos;
 using System.Diagnostics;
 using QuabeLor.Business;
 using System.ServiceProcess;
 using System.Threading;
 using QuabeLor.Applications;
-using QuabeLor.Business.ComunicacoesRemotas;
 using QuabeLor.Data;
 
 namespace QuabeLor.Servers.Can

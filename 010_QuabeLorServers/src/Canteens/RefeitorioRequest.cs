@@ -1,6 +1,5 @@
 using System;
 using BusinessLayer;
-using BusinessLayer.QRCode;
 using QuabeLor.Business.Refeicoes;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Utilizadores;

@@ -11,7 +11,7 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Business.Applications;
 using Timer = System.Timers.Timer;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
-using Refeitório.SigeServer;
+using QuabeLor.Servers.Refeitório.SigeServer;
 
 namespace QuabeLor.Servers.Canteens
 {

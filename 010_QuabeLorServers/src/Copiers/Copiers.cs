@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using QuabeLor.Business.Hardware.Copiers;
 using QuabeLor.Sige3.Business;
 using System.Threading;
 

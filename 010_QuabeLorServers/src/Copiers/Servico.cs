@@ -18,7 +18,6 @@ using QuabeLor.Debugs;
 using QuabeLor.Hardware.CAN.Networks;
 using QuabeLor.Hardware.CAN.Cards.Results;
 using QuabeLor.Business.ControloAcessos;
-using QuabeLor.Business.Exceptions;
 using QuabeLor.Net.Frames;
 
 namespace QuabeLor.Servers.Copiers

@@ -1,5 +1,4 @@
 using System.Web.Services;
-using PaperCut;
 using QuabeLor.Applications;
 using System.ServiceProcess;
 using System.Net;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Archive;
 using System.DirectoryServices;
 using QuabeLor.Applications;
 using QuabeLor.Business.Salas;

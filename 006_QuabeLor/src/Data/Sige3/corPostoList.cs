@@ -34,5 +34,10 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("corPosto_SelectByEstablecimento", refEstablecimento);
         }
+
+        public void SelectByAcessoPonto(long refAcessoPonto)
+        {
+            LoadFromSP("corPosto_SelectByAcessoPonto", refAcessoPonto);
+        }
     }
 }

@@ -28,6 +28,11 @@ namespace QuabeLor.Data.Sige3
         public int Porto { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
+        public long refPosto { get; set; }
+        public long refAcessoPonto { get; set; }
+        public long refRefeitorio { get; set; }
+        public long refSala { get; set; }
+        public int Sentido { get; set; }
         public override Deleteds deleted { get; set; }
         int global::QuabeLor.Business.IcorRedeEthernet.deleted
         {
@@ -48,6 +53,11 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            refPosto = dr.GetInt64(dr.GetOrdinal("refPosto"));
+            refAcessoPonto = dr.GetInt64(dr.GetOrdinal("refAcessoPonto"));
+            refRefeitorio = dr.GetInt64(dr.GetOrdinal("refRefeitorio"));
+            refSala = dr.GetInt64(dr.GetOrdinal("refSala"));
+            Sentido = dr.GetInt32(dr.GetOrdinal("Sentido"));
             return true;
         }
 
@@ -64,6 +74,11 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Porto);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
+            Parameters.Add(refPosto);
+            Parameters.Add(refAcessoPonto);
+            Parameters.Add(refRefeitorio);
+            Parameters.Add(refSala);
+            Parameters.Add(Sentido);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -74,12 +89,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "AcessosMultiplos", "IP", "LerNCartao", "Modo", "Nome", "PC", "Porto", "USR", "deleted" });
+            propriedades.AddRange(new[] { "AcessosMultiplos", "IP", "LerNCartao", "Modo", "Nome", "PC", "Porto", "USR", "deleted", "refPosto", "refAcessoPonto", "refRefeitorio", "refSala", "Sentido" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(bool), typeof(string), typeof(int), typeof(int), typeof(string), typeof(long), typeof(int), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(bool), typeof(string), typeof(int), typeof(int), typeof(string), typeof(long), typeof(int), typeof(long), typeof(int), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName
