@@ -33,6 +33,8 @@ namespace QuabeLor.Forms.Common
 			Default = Standard,
 			Padrao = Standard,
 			Full = Standard,
+			stdNormal = Standard,
+			text = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
