@@ -11,6 +11,7 @@ namespace QuabeLor.Tests.Cartoes
     /// <summary>
     /// Cards on MariaDB: a card from stock given to a user and found again by its number.
     /// </summary>
+    [Collection("Cartoes")]
     public class CartaoTests
     {
         [Fact]
