@@ -22,5 +22,14 @@ SELECT i.* FROM tblUtilizadorInfo i WHERE i.deleted = 0 AND (p_Grupo = 0 OR EXIS
   AND ((p_Turma = 0 AND p_Regime = 0 AND p_Ciclo = 0 AND p_Ano = 0) OR EXISTS (SELECT 1 FROM tblTurmaUtilizador tu JOIN tblTurma t ON t.TurmaID = tu.refTurma AND t.deleted = 0 WHERE tu.refUtilizador = i.UtilizadorID AND tu.deleted = 0
     AND (p_Turma = 0 OR t.TurmaID = p_Turma) AND (p_Turma <> 0 OR t.refAnoLectivo = p_AnoLectivo) AND (p_Regime = 0 OR t.refRegime = p_Regime) AND (p_Ciclo = 0 OR t.refCiclo = p_Ciclo) AND (p_Ano = 0 OR t.refAno = p_Ano)))
 ORDER BY i.Nome //
+CREATE PROCEDURE tblUtilizadorInfo_SelectRowByFiltro(IN p_Grupo BIGINT, IN p_Turma BIGINT, IN p_Entidade BIGINT, IN p_Regime BIGINT, IN p_Ciclo BIGINT, IN p_Ano BIGINT, IN p_SemTurma TINYINT(1), IN p_Classe BIGINT, IN p_IncluirInactivos TINYINT(1), IN p_ApenasAlunos TINYINT(1), IN p_AnoLectivo BIGINT)
+SELECT i.* FROM tblUtilizadorInfo i WHERE i.deleted = 0 AND (p_IncluirInactivos <> 0 OR i.Estado = 0) AND (p_ApenasAlunos = 0 OR i.Tipo = -5)
+  AND (p_Classe = 0 OR EXISTS (SELECT 1 FROM tblUtilizador u WHERE u.UtilizadorID = i.UtilizadorID AND u.refUtilizadorClasse = p_Classe))
+  AND (p_Grupo = 0 OR EXISTS (SELECT 1 FROM tblUtilizadorGrupos ug WHERE ug.refUtilizador = i.UtilizadorID AND ug.refUtilizadorGrupo = p_Grupo AND ug.deleted = 0))
+  AND (p_Entidade = 0 OR EXISTS (SELECT 1 FROM tblUtilizadorAnoLectivo ua WHERE ua.refUtilizador = i.UtilizadorID AND ua.refAnoLectivo = p_AnoLectivo AND ua.refEstabelecimento = p_Entidade AND ua.deleted = 0))
+  AND (p_SemTurma = 0 OR NOT EXISTS (SELECT 1 FROM tblTurmaUtilizador tu JOIN tblTurma t ON t.TurmaID = tu.refTurma AND t.deleted = 0 WHERE tu.refUtilizador = i.UtilizadorID AND tu.deleted = 0 AND t.refAnoLectivo = p_AnoLectivo))
+  AND ((p_Turma = 0 AND p_Regime = 0 AND p_Ciclo = 0 AND p_Ano = 0) OR EXISTS (SELECT 1 FROM tblTurmaUtilizador tu JOIN tblTurma t ON t.TurmaID = tu.refTurma AND t.deleted = 0 WHERE tu.refUtilizador = i.UtilizadorID AND tu.deleted = 0
+    AND (p_Turma = 0 OR t.TurmaID = p_Turma) AND (p_Turma <> 0 OR t.refAnoLectivo = p_AnoLectivo) AND (p_Regime = 0 OR t.refRegime = p_Regime) AND (p_Ciclo = 0 OR t.refCiclo = p_Ciclo) AND (p_Ano = 0 OR t.refAno = p_Ano)))
+ORDER BY i.Nome //
 CREATE PROCEDURE tblUtilizadorInfo_SelectRowComCartao(IN p_Tipo INT) SELECT i.* FROM tblUtilizadorInfo i WHERE i.deleted = 0 AND EXISTS (SELECT 1 FROM tblCartao c WHERE c.refUtilizador = i.UtilizadorID AND c.deleted = 0) AND (p_Tipo = 0 OR EXISTS (SELECT 1 FROM tblUtilizadorGrupos ug JOIN tblUtilizadorGrupo g ON g.UtilizadorGrupoID = ug.refUtilizadorGrupo AND g.deleted = 0 WHERE ug.refUtilizador = i.UtilizadorID AND ug.deleted = 0 AND g.Tipo = p_Tipo)) ORDER BY i.Nome //
 DELIMITER ;

@@ -2538,6 +2538,16 @@ namespace QuabeLor.Resources.Properties
         /// <summary>
         ///   Procura um recurso Icon localizado, similar a (Icon).
         /// </summary>
+        public static global::System.Drawing.Icon entidade {
+            get {
+                object obj = ResourceManager.GetObject("entidade", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
         public static global::System.Drawing.Icon Insert {
             get {
                 object obj = ResourceManager.GetObject("Insert", _resourceCulture);

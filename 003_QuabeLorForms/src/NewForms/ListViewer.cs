@@ -24,6 +24,7 @@ namespace QuabeLor.Forms.NewForms
 
         public CDataGrid Grid;
         public ListFilter Filter;
+        protected GroupBox groupBox1;
 
         public ListViewer()
         {
@@ -41,7 +42,11 @@ namespace QuabeLor.Forms.NewForms
             Filter = new ListFilter();
             Filter.Dock = DockStyle.Top;
             Filter.Visible = false;
+            groupBox1 = new GroupBox();
+            groupBox1.Dock = DockStyle.Top;
+            groupBox1.Visible = false;
             Controls.Add(Grid);
+            Controls.Add(groupBox1);
             Controls.Add(Filter);
             Grid.BringToFront();
             cmdNovo = AddCommand<IDBEntityBase>(MioResources.Novo, Properties.Resources.icon_insert, p => NewItem(CreateItem()), p => CanNew && CheckAction(ActionType.Create), false);
@@ -54,6 +59,17 @@ namespace QuabeLor.Forms.NewForms
 
         /// <summary>Registo que é dono da lista (novos registos pertencem-lhe).</summary>
         public IDBEntityBase ParentObject { get; set; }
+
+        /// <summary>O objecto do nó da árvore que abriu a lista (grupo, entidade, ...), ou null.</summary>
+        public object NodeObject { get; set; }
+
+        /// <summary>Com false a barra de comandos fica escondida.</summary>
+        public bool ToolStripVisible
+        {
+            get { return _ToolStripVisible; }
+            set { _ToolStripVisible = value; Tools.Visible = value; }
+        }
+        private bool _ToolStripVisible = true;
 
         public bool CanNew { get; set; }
         public bool CanEdit { get; set; }
@@ -290,6 +306,31 @@ namespace QuabeLor.Forms.NewForms
         public static DialogResult Show<Lv, P>(Func<IList, P> getter, P p, IDBEntityBase parent, string title = "") where Lv : ListViewer, new()
         {
             return Show<Lv>(() => getter(p), parent, title);
+        }
+
+        /// <summary>Mostra a lista de list(parent) (parent: o ParentObject, aqui nenhum).</summary>
+        public static DialogResult Show<Lv, XList>(Func<XList, IDBEntityBase> list) where Lv : ListViewer, new() where XList : IList
+        {
+            return Show<Lv>(() => list(null), null);
+        }
+
+        /// <summary>
+        /// Mostra a lista para escolher vários registos; devolve a mesma lista só com os escolhidos, ou null se o
+        /// operador cancelar.
+        /// </summary>
+        public static XList ShowSelectList<Lv, XList>(XList list, bool soLeitura = false) where Lv : ListViewer, new() where XList : class, IList
+        {
+            var lv = new Lv();
+            if (soLeitura)
+                lv.CanNew = lv.CanEdit = lv.CanDelete = false;
+            lv.SetListMethod(() => list);
+            if (Dialog.ShowControl(lv) != DialogResult.OK)
+                return null;
+            var escolhidos = lv.Grid.Selecteds;
+            for (int i = list.Count - 1; i >= 0; i--)
+                if (!escolhidos.Contains(list[i]))
+                    list.RemoveAt(i);
+            return list;
         }
 
         /// <summary>

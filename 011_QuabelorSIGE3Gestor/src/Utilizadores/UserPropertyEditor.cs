@@ -536,6 +536,12 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
         #endregion
         #endregion
         #endregion
+        public UserPropertyEditor(System.Windows.Forms.DataGridViewSelectedRowCollection Selecteds)
+            : this()
+        {
+            Selecionados = Selecteds;
+        }
+
         public UserPropertyEditor()
         {
             InitializeComponent();

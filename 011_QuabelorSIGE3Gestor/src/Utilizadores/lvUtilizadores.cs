@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Data;
 using System.Windows.Forms;
 using QuabeLor.Security;
@@ -12,8 +13,11 @@ using QuabeLor.SIGE3.Gestor.CestoComprasProduto;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Alunos.Suspensoes;
 using QuabeLor;
 using QuabeLor.Types.Enums;
+using QuabeLor.Business;
+using QuabeLor.Forms;
 namespace QuabeLor.SIGE3.Gestor.Utilizadores
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public class lvUtilizadores : ListViewer
     {
         private ToolStripDropDown dropAlterarPropriedades;
@@ -28,7 +32,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
             this.Title = MioResources.Utilizadores;
             this.Icon = QuabeLor.Resources.Properties.Resources.Utilizadores;
 
-            this.Action = (IProfileAction)QuabeLor.SIGE3.Gestor.SecurityNS.Securities.Utilizadores.Utilizador;
+            this.Action = (IProfileAction)SecurityNS.Securities.Utilizadores.Utilizador;
         }
 
         public override bool NewItem(IDBEntityBase obj)
@@ -87,8 +91,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                 // licensed, and the current profile also has View100 on the time-clock action.
                 if ((QuabeLor.Business.MioApplication.SIGE.Sistema.Params.ControlaAssiduidade 
                     || QuabeLor.Business.Licences.Licenca.CheckModuloAssiduidade())
-                    && QuabeLor.SIGE3.Gestor.SecurityNS.Securities.CheckSecurity(ActionType.View100,
-                        QuabeLor.SIGE3.Gestor.SecurityNS.Securities.Acessos.RelogioDePonto.ActionName).Ok)
+                    && SecurityNS.Securities.CheckSecurity(ActionType.View100,
+                        SecurityNS.Securities.Acessos.RelogioDePonto.ActionName).Ok)
                 {
                     this.AddDialogCommand<Utilizador>(
                         MioResources.Registos,
@@ -104,7 +108,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                         Resources.Horario,
                         new Func<bool,UtilizadorList>(HorasExtra),
                         false,
-                        QuabeLor.SIGE3.Gestor.SecurityNS.Securities.Utilizadores.Utilizador.ActionName);
+                        SecurityNS.Securities.Utilizadores.Utilizador.ActionName);
                 }
 
                 // Commands given dropAlterarPropriedades are placed under the property dropdown
@@ -114,7 +118,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                     Resources.Alterarpropriedades,
                     new Func<bool, UtilizadorList>(PermissoesAcessoMultiplos),
                     false,
-                    QuabeLor.SIGE3.Gestor.SecurityNS.Securities.Acessos.PermissoesAcesso.ActionName);
+                    SecurityNS.Securities.Acessos.PermissoesAcesso.ActionName);
                 this.AddCommand<UtilizadorList>(dropAlterarPropriedades, 
                     MioResources.Restricoes, 
                     Resources.Alterarpropriedades_ref, 

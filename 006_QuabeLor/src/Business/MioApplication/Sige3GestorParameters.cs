@@ -21,6 +21,7 @@ namespace QuabeLor.Business
         private int _HorarioFim = 20;
         private QuabeLor.Types.Enums.CartaoTipoTecnologia _CartaoPedidoTipo;
         private long _EscalaoDefaultID;
+        private QuabeLor.Types.Enums.GridUtilizadorTipos _GridUtilizadorTipo;
 
         [ParameterDescription("Talões - Imprimir pelo controlador da impressora (POS)")]
         public bool UtilizaDriverPOS { get { return _UtilizaDriverPOS; } set { _UtilizaDriverPOS = value; } }
@@ -57,6 +58,9 @@ namespace QuabeLor.Business
 
         [ParameterDescription("Importações - Escalão por defeito dos utilizadores novos")]
         public long EscalaoDefaultID { get { return _EscalaoDefaultID; } set { _EscalaoDefaultID = value; } }
+
+        [ParameterDescription("Utilizadores - Colunas da lista")]
+        public QuabeLor.Types.Enums.GridUtilizadorTipos GridUtilizadorTipo { get { return _GridUtilizadorTipo; } set { _GridUtilizadorTipo = value; } }
 
         /// <summary>
         /// O escalão de EscalaoDefaultID (null se não houver); só de leitura, não é guardado.

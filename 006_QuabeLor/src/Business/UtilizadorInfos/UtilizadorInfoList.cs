@@ -98,5 +98,15 @@ namespace QuabeLor.Business.UtilizadorInfos
             list.SelectRowComCartao((int)tipo);
             return list;
         }
+    
+        /// <summary>
+        /// Carrega os utilizadores do grupo, turma, estabelecimento, regime, ciclo, ano e classe dados (0: todos) no
+        /// ano lectivo dado; semTurma: só os que não têm turma nesse ano; sem incluirInactivos, só os activos;
+        /// apenasAlunos: só os alunos.
+        /// </summary>
+        public void Select(long grupoID, long turmaID, bool semTurma, long entidadeID, long regimeID, long cicloID, long anoID, long classeID, bool incluirInactivos, bool apenasAlunos, long anoLectivoID)
+        {
+            SelectRowByFiltro(grupoID, turmaID, entidadeID, regimeID, cicloID, anoID, semTurma, classeID, incluirInactivos, apenasAlunos, anoLectivoID);
+        }
     }
 }

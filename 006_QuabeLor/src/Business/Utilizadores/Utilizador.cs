@@ -111,6 +111,11 @@ namespace QuabeLor.Business.Utilizadores
             }
         }
 
+        /// <summary>
+        /// O grupo em que um utilizador novo foi criado (o do nó da árvore); a ficha grava-o entre os seus grupos.
+        /// </summary>
+        public UtilizadorGrupo GruposDefault { get; set; }
+
         public UtilizadorGrupo PrimeiroGrupo
         {
             get { return Grupos.Count > 0 ? Grupos[0] : null; }

@@ -49,5 +49,10 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("tblUtilizadorInfo_SelectRowComCartao", Tipo);
         }
+    
+        public void SelectRowByFiltro(long Grupo, long Turma, long Entidade, long Regime, long Ciclo, long Ano, bool SemTurma, long Classe, bool IncluirInactivos, bool ApenasAlunos, long AnoLectivo)
+        {
+            LoadFromSP("tblUtilizadorInfo_SelectRowByFiltro", Grupo, Turma, Entidade, Regime, Ciclo, Ano, SemTurma, Classe, IncluirInactivos, ApenasAlunos, AnoLectivo);
+        }
     }
 }

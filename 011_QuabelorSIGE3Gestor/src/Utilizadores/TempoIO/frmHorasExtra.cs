@@ -1,22 +1,15 @@
 using System;
 using System.Windows.Forms;
 
-using QuabeLor.Forms.NewForms.UtilizadoresForms;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Forms.Containers;
 using QuabeLor.BusinessLayer.Enums;
 using QuabeLor.Forms.Data;
-using QuabeLor.Forms.NewForms.DespesasEFaturacaoAutomaticaForms;
-using QuabeLor.Business.FaturasEspera;
-using QuabeLor.BusinessLayer.EscritoriosBLL;
-using QuabeLor.Business.Escritorios;
-using QuabeLor.Sige3.Business.Sige3AppBase;
-using QuabeLor.Sige3.Business.Sige3AppBase.Database;
+using QuabeLor.Sige3.Business;
 using QuabeLor.Types;
-using QuabeLor.Business.TempoIO;
 using QuabeLor.Business;
-using Sige3.Resources;
+using QuabeLor.Resources;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
@@ -44,7 +37,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
 
         void frmHorasExtra_Shown(object sender, EventArgs e)
         {
-            var dataMin = PropertiesProvider.GetDataMin();
+            var dataMin = Sige3AppBase.Database.PropertiesProvider.GetDataMin();
             this.inicializaCombos((DateTime)dataMin);
         }
 
