@@ -13,7 +13,7 @@ using QuabeLor.Forms.Wizard;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Cartoes.Pedidos;
 using System.Windows.Forms.VisualStyles;
-using Sige3.Resources;
+using QuabeLor.Resources;
 
 namespace QuabeLor.SIGE3.Gestor
 {

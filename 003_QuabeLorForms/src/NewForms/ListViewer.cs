@@ -25,6 +25,7 @@ namespace QuabeLor.Forms.NewForms
         public CDataGrid Grid;
         public ListFilter Filter;
         protected GroupBox groupBox1;
+        protected Button btnFechar;
 
         public ListViewer()
         {
@@ -45,6 +46,12 @@ namespace QuabeLor.Forms.NewForms
             groupBox1 = new GroupBox();
             groupBox1.Dock = DockStyle.Top;
             groupBox1.Visible = false;
+            groupBox1.Height = 44;
+            btnFechar = new Button();
+            btnFechar.Text = MioResources.Fechar;
+            btnFechar.Dock = DockStyle.Right;
+            btnFechar.Click += (s, e) => { var f = FindForm(); if (f != null) { f.DialogResult = DialogResult.Cancel; f.Close(); } };
+            groupBox1.Controls.Add(btnFechar);
             Controls.Add(Grid);
             Controls.Add(groupBox1);
             Controls.Add(Filter);
@@ -70,6 +77,35 @@ namespace QuabeLor.Forms.NewForms
             set { _ToolStripVisible = value; Tools.Visible = value; }
         }
         private bool _ToolStripVisible = true;
+
+        /// <summary>Mostra a barra de botões de baixo (groupBox1, com o botão Fechar).</summary>
+        public bool ShowButtons
+        {
+            get { return _ShowButtons; }
+            set { _ShowButtons = groupBox1.Visible = value; }
+        }
+        private bool _ShowButtons;
+
+        /// <summary>Mostra a caixa de pesquisa (Filter).</summary>
+        public bool ShowSearsh
+        {
+            get { return _ShowSearsh; }
+            set { _ShowSearsh = Filter.Visible = value; }
+        }
+        private bool _ShowSearsh;
+
+        public bool CanClose
+        {
+            get { return btnFechar.Enabled; }
+            set { btnFechar.Enabled = value; }
+        }
+
+        public bool HideFechar
+        {
+            get { return _HideFechar; }
+            set { _HideFechar = value; btnFechar.Visible = !value; }
+        }
+        private bool _HideFechar;
 
         public bool CanNew { get; set; }
         public bool CanEdit { get; set; }

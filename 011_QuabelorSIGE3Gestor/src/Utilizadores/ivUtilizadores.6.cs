@@ -8,7 +8,7 @@ using QuabeLor.Partners;
 using QuabeLor.Partners.Cartao;
 using QuabeLor.Partners.Entities;
 using QuabeLor.Security;
-using Sige3.Resources;
+using QuabeLor.Resources;
 using System;
 using System.Collections;
 using System.Collections.Generic;

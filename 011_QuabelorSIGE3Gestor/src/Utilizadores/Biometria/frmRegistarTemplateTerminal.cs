@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using QuabeLor.Business;
 using QuabeLor.Business.Storage;
 using System.Threading;
-using Sige3.Resources;
+using QuabeLor.Resources;
 using QuabeLor.SIGE3.Gestor.Biometria;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Applications;

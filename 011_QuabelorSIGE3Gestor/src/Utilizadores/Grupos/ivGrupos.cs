@@ -4,7 +4,7 @@ using SecurityNS;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Data;
 using QuabeLor.Forms.NewForms;
-using Sige3.Resources;
+using QuabeLor.Resources;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos

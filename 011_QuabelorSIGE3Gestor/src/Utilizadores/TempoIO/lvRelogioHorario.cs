@@ -5,7 +5,7 @@ using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.NewForms;
 using System.Windows.Forms;
 using QuabeLor.Strings;
-using Sige3.Resources;
+using QuabeLor.Resources;
 using QuabeLor.Resources.Properties;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
