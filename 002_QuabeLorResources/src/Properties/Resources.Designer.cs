@@ -230,6 +230,7 @@ namespace QuabeLor.Resources.Properties
             public const string icon_retry = "icon_retry";
             public const string icon_save = "icon_save";
             public const string icon_struct_hide_collapsed = "icon_struct_hide_collapsed";
+            public const string alarmclock = "alarmclock";
             public const string icon_user1 = "icon_user1";
             public const string icon_yes = "icon_yes";
             public const string IconContaArtigosApoio = "IconContaArtigosApoio";
@@ -2468,6 +2469,13 @@ namespace QuabeLor.Resources.Properties
         /// <summary>
         ///   Procura um recurso Icon localizado, similar a (Icon).
         /// </summary>
+        public static global::System.Drawing.Icon alarmclock {
+            get {
+                object obj = ResourceManager.GetObject("alarmclock", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
         public static global::System.Drawing.Icon icon_user1 {
             get {
                 object obj = ResourceManager.GetObject("icon_user1", _resourceCulture);

@@ -47,9 +47,51 @@ namespace QuabeLor.Forms.NewForms
             cmdNovo = AddCommand<IDBEntityBase>(MioResources.Novo, Properties.Resources.icon_insert, p => NewItem(CreateItem()), p => CanNew && CheckAction(ActionType.Create), false);
             cmdEditar = AddCommand<IDBEntityBase>(MioResources.Editar, Properties.Resources.icon_edit, p => Edit(GetEditingIten()), p => CanEdit && CheckAction(ActionType.View));
             cmdApagar = AddCommand<IDBEntityBase>(CalteviaResources.Apagar, Properties.Resources.icon_delete, p => Apagar(p), p => CanDelete && CheckAction(ActionType.Delete));
-            cmdNovo.Visivel = p => !HideNew && !HideAll && CheckAction(ActionType.Create);
-            cmdEditar.Visivel = p => !HideEdit && !HideAll && CheckAction(ActionType.View);
-            cmdApagar.Visivel = p => !HideApagar && !HideAll && CheckAction(ActionType.Delete);
+            cmdNovo.Visivel = p => !HideNew && !hideAll && CheckAction(ActionType.Create);
+            cmdEditar.Visivel = p => !HideEdit && !hideAll && CheckAction(ActionType.View);
+            cmdApagar.Visivel = p => !HideApagar && !hideAll && CheckAction(ActionType.Delete);
+            btnAcrescentar = new BotaoLista(this, cmdNovo, v => HideNew = !v);
+            btnAlterar = new BotaoLista(this, cmdEditar, v => HideEdit = !v);
+            btnApagar = new BotaoLista(this, cmdApagar, v => HideApagar = !v);
+        }
+
+        /// <summary>Os botões Novo, Editar e Apagar: esconder um esconde o seu comando; o texto muda o do botão.</summary>
+        protected readonly BotaoLista btnAcrescentar, btnAlterar, btnApagar;
+
+        protected class BotaoLista
+        {
+            private readonly ListViewer lv;
+            private readonly ICommand cmd;
+            private readonly Action<bool> mostrar;
+
+            internal BotaoLista(ListViewer lv, ICommand cmd, Action<bool> mostrar)
+            {
+                this.lv = lv;
+                this.cmd = cmd;
+                this.mostrar = mostrar;
+            }
+
+            private ToolStripItem Item
+            {
+                get
+                {
+                    foreach (ToolStripItem i in lv.Tools.Items)
+                        if (i.Tag == cmd) return i;
+                    return null;
+                }
+            }
+
+            public bool Visible
+            {
+                get { return Item != null && Item.Visible; }
+                set { mostrar(value); lv.TestCommands(lv.Obj); }
+            }
+
+            public string Text
+            {
+                get { return Item == null ? null : Item.Text; }
+                set { if (Item != null) Item.Text = value; }
+            }
         }
 
         /// <summary>Registo que é dono da lista (novos registos pertencem-lhe).</summary>
@@ -61,7 +103,14 @@ namespace QuabeLor.Forms.NewForms
         public bool HideNew { get; set; }
         public bool HideEdit { get; set; }
         public bool HideApagar { get; set; }
-        public bool HideAll { get; set; }
+        private bool hideAll;
+
+        /// <summary>Esconde os comandos Novo, Editar e Apagar.</summary>
+        public void HideAll()
+        {
+            hideAll = true;
+            TestCommands(Obj);
+        }
 
         protected Type ItemViewerType { get; set; }
 
@@ -132,6 +181,23 @@ namespace QuabeLor.Forms.NewForms
             if (format != null)
                 c.DefaultCellStyle.Format = format;
             Grid.Columns.Add(c);
+            return c;
+        }
+
+        /// <summary>Coluna com o texto que text dá do valor (do tipo T) da propriedade.</summary>
+        public DataGridViewColumn AddColumn<T>(string prop, string title, int width, Func<string, T> text)
+        {
+            var c = AddColumn(prop, title, width);
+            c.DataPropertyName = null;
+            Grid.CellFormatting += (s, e) =>
+            {
+                if (e.ColumnIndex == c.Index && e.RowIndex >= 0)
+                {
+                    var v = ReflectionUtils.GetPropertyValue(Grid.Rows[e.RowIndex].DataBoundItem, prop);
+                    e.Value = v is T ? text((T)v) : null;
+                    e.FormattingApplied = true;
+                }
+            };
             return c;
         }
 
@@ -276,7 +342,7 @@ namespace QuabeLor.Forms.NewForms
             return Dialog.ShowControl(lv);
         }
 
-        public static DialogResult Show<Lv>(Func<IList> list, IDBEntityBase parent, string title) where Lv : ListViewer, new()
+        public static DialogResult Show<Lv>(Func<IList> list, IDBEntityBase parent = null, string title = "") where Lv : ListViewer, new()
         {
             var lv = new Lv();
             lv.ParentObject = parent;

@@ -167,6 +167,11 @@ namespace QuabeLor.Forms.NewForms
             return Tools.AddDialogCommand(name, icon, method, key, toolTip);
         }
 
+        public Command<T> AddDialogCommand<T>(string name, Icon icon, Func<DialogResult, T> method, Func<bool, T> tester, string key = "", string toolTip = "") where T : class
+        {
+            return Tools.AddDialogCommand(name, icon, method, tester, key, toolTip);
+        }
+
         public static DialogResult ShowForm(Viewer v, object item, Color backColor)
         {
             v.Obj = item;

@@ -41,10 +41,15 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         public bool InListRefresh { get; set; }
         public bool AutoSort { get; set; }
 
-        /// <summary>Liga a propriedade a todos os registos de TList.</summary>
-        public void Bind<TList>(object obj, string propertyName) where TList : IDBEntityListBase, new()
+        /// <summary>Liga a propriedade a todos os registos de TList; sendo TList um enum, aos seus valores.</summary>
+        public void Bind<TList>(object obj, string propertyName)
         {
-            var l = new TList();
+            if (typeof(TList).IsEnum)
+            {
+                Bind<TList>(obj, propertyName, e => QuabeLor.BusinessLayer.Enums.EnumList.Format(e));
+                return;
+            }
+            var l = (IDBEntityListBase)Activator.CreateInstance(typeof(TList));
             l.SelectAll();
             Bind(obj, propertyName, l);
         }

@@ -19,5 +19,10 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        public void SelectRowByLanguage(long ID)
+        {
+            LoadFromSP("corLanguageRegional_SelectRowByLanguage", ID);
+        }
     }
 }

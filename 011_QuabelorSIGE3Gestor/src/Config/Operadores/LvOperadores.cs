@@ -19,6 +19,7 @@ using QuabeLor.ActivityLogs;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Operadores
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public partial class lvOperadores : ListViewer
     {
         public lvOperadores()
@@ -27,9 +28,9 @@ namespace QuabeLor.SIGE3.Gestor.Config.Operadores
 
             SetViewerType<ivOperadores>();
 
-            AddDialogCommand(MioResources.PerfisSeguranca, Resources.Seguranca, Quabelor.SIGE3.Gestor.Seguranca.frmOperadorProfile.Run, OperadorTester, Securities.Sistema.Profiles.ActionName);
-            AddDialogCommand(MioResources.Utilizador, Resources.icon_user1, ShowUser, OperadorTester, Securities.Sistema.ConfiguracaoSistema.SegurancaOperador.ActionName);
-            AddDialogCommand(MioResources.Alertas, Resources.alarmclock, lvAlertas.ShowByOperador, OperadorTester, Securities.Sistema.ConfiguracaoSistema.SegurancaOperador.ActionName);
+            AddDialogCommand<Operador>(MioResources.PerfisSeguranca, Resources.Seguranca, Quabelor.SIGE3.Gestor.Seguranca.frmOperadorProfile.Run, OperadorTester, Securities.Sistema.Profiles.ActionName);
+            AddDialogCommand<Operador>(MioResources.Utilizador, Resources.icon_user1, ShowUser, OperadorTester, Securities.Sistema.ConfiguracaoSistema.SegurancaOperador.ActionName);
+            AddDialogCommand<Operador>(MioResources.Alertas, Resources.alarmclock, lvAlertas.ShowByOperador, OperadorTester, Securities.Sistema.ConfiguracaoSistema.SegurancaOperador.ActionName);
 
             Title = MioResources.Operadores;
         }

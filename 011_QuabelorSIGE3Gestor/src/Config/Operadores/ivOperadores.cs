@@ -3,15 +3,11 @@ using System.Windows.Forms;
 using QuabeLor.SIGE3.Gestor.Config.Operadores.Language;
 using System.Data;
 using QuabeLor.Forms.NewForms;
-using SexyPictureBox;
 using SecurityNS;
-using QuabeLor.Resources.Icons;
 using QuabeLor.Resources.Properties;
-using QuabeLor.Business.AppConfiguration;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Config.Operadores;
 using QuabeLor.Business.MultiLanguage;
-using QuabeLor.Strings.Dictionaries.Terceiros;
 using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;
 using BusinessLayer.ViewModels;
@@ -19,6 +15,7 @@ using QuabeLor.ActivityLogs;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Operadores
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public partial class ivOperadores : ItemViewer
     {
         public ivOperadores()
@@ -32,8 +29,8 @@ namespace QuabeLor.SIGE3.Gestor.Config.Operadores
 
             // The workstation command is enabled only through PostoTester, that is, while the
             // access-by-workstation box is checked.
-            AddDialogCommand(MioResources.EscolherPostos, Resources.Terminais, Postos, PostoTester, Securities.Sistema.OperadorPostos.ActionName);
-            AddDialogCommand(MioResources.PerfisSeguranca, Resources.Seguranca, Quabelor.SIGE3.Gestor.Seguranca.frmOperadorProfile.Run, Securities.Sistema.Profiles.ActionName);
+            AddDialogCommand<Operador>(MioResources.EscolherPostos, Resources.Terminais, Postos, PostoTester, Securities.Sistema.OperadorPostos.ActionName);
+            AddDialogCommand<Operador>(MioResources.PerfisSeguranca, Resources.Seguranca, Quabelor.SIGE3.Gestor.Seguranca.frmOperadorProfile.Run, Securities.Sistema.Profiles.ActionName);
 
             chkCAcessoPosto.CheckedChanged += chkCAcessoPosto_CheckedChanged;
 

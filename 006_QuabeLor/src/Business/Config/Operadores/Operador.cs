@@ -94,6 +94,12 @@ namespace QuabeLor.Business.Config.Operadores
             return QuabeLor.Business.Config.Aplicacoes.Operadores.OperadorAlertaList.GetByOperador(ID);
         }
 
+        public static Operador Select(Sige3Database database, long id)
+        {
+            Operador operador = new Operador(database);
+            return operador.Select(id) ? operador : null;
+        }
+
         public static Operador GetByID(long id)
         {
             Operador operador = new Operador(Sige3AppBase.Database);

@@ -2,22 +2,18 @@ using System;
 using System.Windows.Forms;
 using QuabeLor;
 using QuabeLor.Business;
-using QuabeLor.Business.Contabilidade;
 using QuabeLor.Business.MultiLanguage;
-using QuabeLor.Business.Sistema;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Forms.DetailSelectView;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Resources.Properties;
-using QuabeLor.SIGE3.Gestor.Config.Contabilidade;
 using QuabeLor.SIGE3.Gestor.Config.Operadores.Language.Regional;
-using QuabeLor.SIGE3.Gestor.Contabilidade;
 using QuabeLor.Strings;
 using SecurityNS;
 using QuabeLor.SIGE3.Gestor.Config.Operadores.Alertas;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Operadores.Language
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public partial class lvLanguages : ListViewer
     {
         public lvLanguages()
@@ -35,7 +31,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Operadores.Language
             btnAlterar.Visible = false;
             btnApagar.Visible = false;
 
-            AddDialogCommand(MioResources.Regional, Resources.RegionalSettings, ivRegional.Show, Securities.Sistema.ConfiguracaoSistema.OpcoesRegIdioma.ActionName);
+            AddDialogCommand<QuabeLor.Business.MultiLanguage.Language>(MioResources.Regional, Resources.RegionalSettings, ivRegional.Show, Securities.Sistema.ConfiguracaoSistema.OpcoesRegIdioma.ActionName);
         }
 
         protected override void DataBind()

@@ -208,7 +208,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Operadores.Language.Regional
         /// <summary>
         /// Opens this viewer on the Regional object of the given language; l must not be null.
         /// </summary>
-        public static DialogResult Show(Language l)
+        public static DialogResult Show(QuabeLor.Business.MultiLanguage.Language l)
         {
             return ShowForm<ivRegional>(l.Regional);
         }
