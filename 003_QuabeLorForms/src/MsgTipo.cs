@@ -18,9 +18,11 @@ namespace QuabeLor.Forms
         Alert = Aviso,
         MsgAlerta = Aviso,
         Atencao = Aviso,
+        Accao = Aviso,
         Warning = Aviso,
         Pergunta = Question,
         Interrogacao = Question,
-        Confirmacao = Question
+        Confirmacao = Question,
+        Questao = Question
     }
 }

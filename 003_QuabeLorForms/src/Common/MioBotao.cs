@@ -32,6 +32,8 @@ namespace QuabeLor.Forms.Common
 			Texto = Standard,
 			stdNormal = Standard,
 			text = Standard,
+			Text = Standard,
+			Todos = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -100,6 +102,8 @@ namespace QuabeLor.Forms.Common
 			Texto = none,
 			OK = Ok,
 			Cancelar = Cancel,
+			Positivo = Ok,
+			Negativo = Cancel,
 		}
 		#region SECURITY
 

@@ -99,7 +99,7 @@ namespace QuabeLor.SIGE3.Gestor.Horarios
             if (horario1.SelectedId > 0)
             {
 
-                DialogResult res = MsgBox.Go(MsgTipo.Questao, MioResources.DesejaApagarDisciclina, MsgBots.Yes + MsgBots.No);
+                DialogResult res = MsgBox.Go(MsgTipo.Questao, MioResources.DesejaApagarDisciclina, MsgBots.Yes | MsgBots.No);
                 if (res == DialogResult.Yes)
                 {
                     //-->Carrega o horario a partir da base de dados
@@ -202,7 +202,7 @@ namespace QuabeLor.SIGE3.Gestor.Horarios
         /// <summary>
         /// With a null list the form is not shown and None is returned.
         /// </summary>
-        public static DialogResult Run(HorarioList horariolist, Utilizador ut, Turma t)
+        public static DialogResult Run(HorarioList horariolist, Utilizador ut = null, Turma t = null)
         {
             frmHorarioGrafico fhg = new frmHorarioGrafico();
             if (horariolist == null)

@@ -8,9 +8,6 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Types;
 using QuabeLor.Types.Enums;
-using MiP = QuabeLor.Permissions.SIGE3.UtilizadorPermission;
-using MB = QuabeLor.SIGE3.CForms.Forms.MioBusiness;
-using Ms = QuabeLor.SIGE3.CForms.Forms.MioSecurity;
 using M = QuabeLor.Business.Utilizadores.Horarios.Horario;
 using R = QuabeLor.Strings.MioResources;
 

@@ -11,6 +11,7 @@ using AccessTypes = QuabeLor.Types.Enums2.AccessTypes;
 
 namespace QuabeLor.SIGE3.Gestor.Salas
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public partial class lvAcessosSala : ListViewer
     {
         #region Construtor

@@ -28,6 +28,14 @@ namespace QuabeLor.Business.Salas
             get { return Nome; }
         }
 
+        /// <summary>
+        /// Os tempos do horário escolar dados nesta sala.
+        /// </summary>
+        public QuabeLor.Business.Utilizadores.Horarios.HorarioList Horarios
+        {
+            get { return QuabeLor.Business.Utilizadores.Horarios.HorarioList.GetBySala(ID); }
+        }
+
         public SalaBloco Bloco
         {
             get

@@ -22,6 +22,7 @@ namespace QuabeLor.Data.Sige3
         public long refTurma { get; set; }
         public long refDisciplina { get; set; }
         public long refAnoLectivo { get; set; }
+        public long refUtilizador { get; set; }
         public global::QuabeLor.Types.Enums2.DiasSemana DiaDaSemana { get; set; }
         public DateTime Inicio { get; set; }
         public DateTime Fim { get; set; }
@@ -44,6 +45,7 @@ namespace QuabeLor.Data.Sige3
             refTurma = dr.GetInt64(dr.GetOrdinal("refTurma"));
             refDisciplina = dr.GetInt64(dr.GetOrdinal("refDisciplina"));
             refAnoLectivo = dr.GetInt64(dr.GetOrdinal("refAnoLectivo"));
+            refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
             DiaDaSemana = (global::QuabeLor.Types.Enums2.DiasSemana)dr.GetInt32(dr.GetOrdinal("DiaDaSemana"));
             Inicio = dr.GetDateTime(dr.GetOrdinal("Inicio"));
             Fim = dr.GetDateTime(dr.GetOrdinal("Fim"));
@@ -63,6 +65,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refTurma);
             Parameters.Add(refDisciplina);
             Parameters.Add(refAnoLectivo);
+            Parameters.Add(refUtilizador);
             Parameters.Add((int)DiaDaSemana);
             Parameters.Add(Inicio);
             Parameters.Add(Fim);
@@ -81,12 +84,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refTurma", "refDisciplina", "refAnoLectivo", "DiaDaSemana", "Inicio", "Fim", "ExternalID", "E360ID", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refTurma", "refDisciplina", "refAnoLectivo", "refUtilizador", "DiaDaSemana", "Inicio", "Fim", "ExternalID", "E360ID", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(int), typeof(DateTime), typeof(DateTime), typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(DateTime), typeof(DateTime), typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

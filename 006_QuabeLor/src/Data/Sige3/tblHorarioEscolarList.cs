@@ -35,6 +35,11 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblHorarioEscolar_SelectRowByProfessor", refProfessor);
         }
 
+        public void SelectRowBySala(long refSala)
+        {
+            LoadFromSP("tblHorarioEscolar_SelectRowBySala", refSala);
+        }
+
         public void SelectRowByUtilizador(long refUtilizador)
         {
             LoadFromSP("tblHorarioEscolar_SelectRowByUtilizador", refUtilizador);

@@ -17,6 +17,13 @@ namespace QuabeLor.Types.Enums2
         Touggle = -5,
         Nao_Entrou = -1,
         Nao_saiu = -9,
-        Falta = 3
+        Falta = 3,
+        // Os nomes dos leitores do controlo de salas: IN e OUT são Entrada e Saida.
+        IN = Entrada,
+        OUT = Saida,
+        IN_HAND = 2,
+        NOLICENSE = -3,
+        OUT_BUTTON = 10,
+        OPEN_DOOR = 11
     }
 }

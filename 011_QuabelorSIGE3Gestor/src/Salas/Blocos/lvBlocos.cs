@@ -33,7 +33,7 @@ namespace QuabeLor.SIGE3.Gestor.Salas.Blocos
 
         private void Changed(object sender, EventArgs e)
         {
-            Events.Raise(BlocosChanged);
+            QuabeLor.Events.Raise(BlocosChanged);
         }
 
         protected override void DataBind()

@@ -36,6 +36,16 @@ namespace QuabeLor.Business.Utilizadores.Horarios
         }
 
         /// <summary>
+        /// Os tempos dados na sala.
+        /// </summary>
+        public static HorarioList GetBySala(long salaID)
+        {
+            HorarioList list = new HorarioList(Sige3AppBase.Database);
+            list.SelectRowBySala(salaID);
+            return list;
+        }
+
+        /// <summary>
         /// Os tempos que o professor dá.
         /// </summary>
         public void SelectByProfessor(Utilizador professor)

@@ -29,5 +29,15 @@ namespace QuabeLor.Business.Utilizadores.Horarios
             get { return refProfessor == 0 ? null : Utilizador.GetByID(refProfessor); }
             set { refProfessor = value == null ? 0 : value.ID; }
         }
+
+        public HorarioSalaProfessor Clone()
+        {
+            return (HorarioSalaProfessor)MemberwiseClone();
+        }
+
+        public string ProfessorNome
+        {
+            get { Utilizador p = Professor; return p == null ? "" : p.Nome; }
+        }
     }
 }
