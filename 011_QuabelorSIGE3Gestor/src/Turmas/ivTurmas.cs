@@ -90,7 +90,7 @@ namespace QuabeLor.SIGE3.Gestor.Turmas
 
             // In private mode the school is not chosen by the user. Every bind resets
             // refEstablecimento to the default entity, overwriting any earlier value.
-            if (MioApplication.Params.ModoFuncionamentoSistema != ModoFuncionamentoSistema.Privado)
+            if (MioApplication.Params.ModoFuncionamentoSistema != QuabeLor.Types.Enums.FuncionamentoSistemaTipos.Privado)
             {
                 cmbEstabelecimento.Bind<EstablecimentoList>(Item, "refEstablecimento", "Nome", this.GetEstablecimentoList());
             }
@@ -98,7 +98,7 @@ namespace QuabeLor.SIGE3.Gestor.Turmas
             {
                 cmbEstabelecimento.Visible = false;
                 cLabel8.Visible = false;
-                Item.refEstablecimento = Establecimento.GetDefaultEntidade();
+                Item.refEstablecimento = Establecimento.GetDefaultEntidade().ID;
             }
 
             // This runs after the bindings so the subjects tab reflects the item just bound.

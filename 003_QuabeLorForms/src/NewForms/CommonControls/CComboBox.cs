@@ -68,6 +68,11 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             SetItens(itens, obj, propertyName);
         }
 
+        public void Bind<T>(object obj, string propertyName, string displayMember, IList list)
+        {
+            Bind(obj, propertyName, displayMember, list);
+        }
+
         public void Bind(object obj, string propertyName, IList list)
         {
             Bind(obj, propertyName, list, "DisplayName", "ID");

@@ -20,5 +20,10 @@ namespace QuabeLor.Business.Entidades
             list.SelectAll();
             return list;
         }
+
+        public void OrderByNome()
+        {
+            Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture));
+        }
     }
 }

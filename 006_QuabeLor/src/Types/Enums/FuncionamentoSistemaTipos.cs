@@ -7,6 +7,8 @@ namespace QuabeLor.Types.Enums
     {
         Normal,
         Central,
-        Cliente
+        Cliente,
+        // Um só estabelecimento, o por defeito (não se escolhe).
+        Privado
     }
 }
