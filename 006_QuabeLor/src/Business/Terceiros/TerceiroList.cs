@@ -36,6 +36,16 @@ namespace QuabeLor.Business.Terceiros
             return list;
         }
 
+        /// <summary>
+        /// Os clientes inactivos (Estado Inactivo).
+        /// </summary>
+        public static TerceiroList GetClientesInactivos()
+        {
+            TerceiroList list = GetClientes();
+            list.RemoveAll(t => t.Estado != (int)QuabeLor.Types.Enums.TerceiroEstados.Inactivo);
+            return list;
+        }
+
         public void SelectByTipo(TerceiroTipos tipo)
         {
             SelectRowByTipo((int)tipo);
