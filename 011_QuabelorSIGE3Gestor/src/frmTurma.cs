@@ -9,9 +9,7 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Resources;
 using QuabeLor.Strings;
-using QuabeLor.Utilities;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Forms.AlertBox;
 
 namespace QuabeLor.SIGE3.Gestor
 {

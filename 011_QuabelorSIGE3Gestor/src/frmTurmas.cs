@@ -4,7 +4,6 @@ using QuabeLor.Forms;
 using QuabeLor.Strings;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Forms.AlertBox;
 
 namespace QuabeLor.SIGE3.Gestor
 {

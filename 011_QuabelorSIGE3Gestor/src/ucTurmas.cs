@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using QuabeLor;
 using QuabeLor.Forms;
 using QuabeLor.Strings;
-using QuabeLor.Config;
 using QuabeLor.Partners;
-using QuabeLor.Sige3.Forms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business;
 

@@ -10,8 +10,6 @@ using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;
-using QuabeLor.Forms.SIGE3.Common;
-using QuabeLor.Forms.SIGE3.Gestor;
 using QuabeLor.Resources;
 using QuabeLor.Strings;
 

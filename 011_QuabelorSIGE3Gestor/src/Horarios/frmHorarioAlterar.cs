@@ -7,7 +7,6 @@ using QuabeLor.BusinessLayer.Enums;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
-using QuabeLor.Forms.Common.Collections;
 using QuabeLor.Resources;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;

@@ -2,14 +2,11 @@ using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Data;
 using QuabeLor.Forms.NewForms;
 using SecurityNS;
-using QuabeLor.TeachingAndRegistryControl.Speeches.Organization.EducationalAxis;
 using System;
 using System.Windows.Forms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Strings;
-using QuabeLor.Modularity;
-using QuabeLor.ControlPanel.Business;
 
 namespace QuabeLor.SIGE3.Gestor.Notas_e_Faltas
 {

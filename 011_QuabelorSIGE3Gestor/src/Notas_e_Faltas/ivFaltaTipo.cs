@@ -4,7 +4,6 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.SIGE3.Reports;
 using SecurityNS;
 using QuabeLor.Sige3.Business;
-using QuabeLor.TeachingAndRegistryControl.Speeches.Organization.EducationalAxis;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

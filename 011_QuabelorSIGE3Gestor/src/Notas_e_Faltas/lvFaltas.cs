@@ -8,10 +8,8 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 using QuabeLor.SIGE3.Gestor.Properties;
 using QuabeLor.Security;
-using Sige3.Resources.Languages;
 using SecurityNS;
 using QuabeLor;
-using QuabeLor.SIGE3.Gestor.Faltas;
 using QuabeLor.Business.Utilizadores;
 
 namespace QuabeLor.SIGE3.Gestor.Notas_e_Faltas

@@ -1,24 +1,11 @@
 using System.Windows.Forms;
 using QuabeLor.Business;
 using QuabeLor.Strings;
-using QuabeLor.SIGE3.InicioFim;
 using QuabeLor.Forms;
-using QuabeLor.SIGE3.Calendario;
-using QuabeLor.Business.Academico.Calendario;
-using QuabeLor.Business.Academico.DocumentosOficiais;
 using SecurityNS;
 using QuabeLor.Security;
-using QuabeLor.Business.Academico;
 using QuabeLor.Data;
-using Sige3.Resources;
-using QuabeLor.SIGE3.Salas;
-using QuabeLor.Business.Academico.Salas;
-using QuabeLor.Business.Academico.Salas.Calendario;
-using QuabeLor.Forms.SIGE3.Select;
-using QuabeLor.SIGE3.Horarios;
-using QuabeLor.Business.Sistema;
 using QuabeLor.Business.Horarios;
-using QuabeLor.Sige3.ArtigosApoio;
 
 namespace QuabeLor.SIGE3.Gestor.Salas
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using QuabeLor.Business.Salas;
 using QuabeLor.Data;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.Utils;
 using QuabeLor.Strings;
 
 using SecurityNS;

@@ -89,6 +89,34 @@ namespace QuabeLor.Business.Config.Operadores
             get { return Utilizador != null ? Utilizador.GrupoNome : null; }
         }
 
+        /// <summary>
+        /// Os perfis de segurança do operador.
+        /// </summary>
+        public QuabeLor.Business.Profiles.ProfileList Profiles
+        {
+            get { return QuabeLor.Business.Profiles.ProfileList.GetByOperador(this); }
+        }
+
+        /// <summary>
+        /// Passa o operador a ter exactamente os perfis dados: apaga as ligações aos outros e grava as que faltam.
+        /// </summary>
+        public void SetProfiles(QuabeLor.Business.Profiles.ProfileList profiles)
+        {
+            var ligacoes = new QuabeLor.Business.Profiles.OperadorProfileList(Database);
+            ligacoes.SelectByOperador(ID);
+            foreach (var l in ligacoes)
+                if (!profiles.Exists(p => p.ID == l.refSecurityProfile))
+                    l.Delete();
+            foreach (var p in profiles)
+                if (!ligacoes.Exists(l => l.refSecurityProfile == p.ID))
+                {
+                    var l = new QuabeLor.Business.Profiles.OperadorProfile(Database);
+                    l.refOperador = ID;
+                    l.refSecurityProfile = p.ID;
+                    l.Insert();
+                }
+        }
+
         public QuabeLor.Business.Config.Aplicacoes.Operadores.OperadorAlertaList GetAlertas()
         {
             return QuabeLor.Business.Config.Aplicacoes.Operadores.OperadorAlertaList.GetByOperador(ID);
