@@ -23,6 +23,7 @@ namespace QuabeLor.Forms
         Pergunta = Question,
         Interrogacao = Question,
         Confirmacao = Question,
-        Questao = Question
+        Questao = Question,
+        Ok = Sucesso
     }
 }
