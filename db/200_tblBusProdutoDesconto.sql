@@ -18,4 +18,5 @@ CREATE PROCEDURE tblBusProdutoDesconto_InsertTable(IN p_refCiclo BIGINT, IN p_re
 CREATE PROCEDURE tblBusProdutoDesconto_Update(IN p_ID BIGINT, IN p_refCiclo BIGINT, IN p_refConcelho BIGINT, IN p_refProduto BIGINT, IN p_Desconto DOUBLE, IN p_deleted INT) UPDATE tblBusProdutoDesconto SET `refCiclo` = p_refCiclo, `refConcelho` = p_refConcelho, `refProduto` = p_refProduto, `Desconto` = p_Desconto, `deleted` = p_deleted WHERE `BusProdutoDescontoID` = p_ID //
 CREATE PROCEDURE tblBusProdutoDesconto_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblBusProdutoDesconto SET deleted = 1 WHERE `BusProdutoDescontoID` = p_ID //
 CREATE PROCEDURE tblBusProdutoDesconto_Purge(IN p_ID BIGINT) DELETE FROM tblBusProdutoDesconto WHERE `BusProdutoDescontoID` = p_ID //
+CREATE PROCEDURE tblBusProdutoDesconto_SelectRowByProduto(IN p_ProdutoID BIGINT) SELECT * FROM tblBusProdutoDesconto WHERE `refProduto` = p_ProdutoID AND deleted = 0 //
 DELIMITER ;

@@ -20,4 +20,5 @@ CREATE PROCEDURE tblProdutoComposto_InsertTable(IN p_PC BIGINT, IN p_Quant DOUBL
 CREATE PROCEDURE tblProdutoComposto_Update(IN p_ID BIGINT, IN p_PC BIGINT, IN p_Quant DOUBLE, IN p_refProduto BIGINT, IN p_refProdutoComponente BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblProdutoComposto SET `PC` = p_PC, `Quant` = p_Quant, `refProduto` = p_refProduto, `refProdutoComponente` = p_refProdutoComponente, `USR` = p_USR, `deleted` = p_deleted WHERE `ProdutoCompostoID` = p_ID //
 CREATE PROCEDURE tblProdutoComposto_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblProdutoComposto SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ProdutoCompostoID` = p_ID //
 CREATE PROCEDURE tblProdutoComposto_Purge(IN p_ID BIGINT) DELETE FROM tblProdutoComposto WHERE `ProdutoCompostoID` = p_ID //
+CREATE PROCEDURE tblProdutoComposto_SelectRowByProduto(IN p_ProdutoID BIGINT) SELECT * FROM tblProdutoComposto WHERE `refProduto` = p_ProdutoID AND deleted = 0 //
 DELIMITER ;

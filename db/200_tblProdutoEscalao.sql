@@ -22,4 +22,5 @@ CREATE PROCEDURE tblProdutoEscalao_InsertTable(IN p_MultaActiva TINYINT(1), IN p
 CREATE PROCEDURE tblProdutoEscalao_Update(IN p_ID BIGINT, IN p_MultaActiva TINYINT(1), IN p_MultaPreco DECIMAL(19,4), IN p_PC BIGINT, IN p_Preco DECIMAL(19,4), IN p_refEscalao BIGINT, IN p_refProduto BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblProdutoEscalao SET `MultaActiva` = p_MultaActiva, `MultaPreco` = p_MultaPreco, `PC` = p_PC, `Preco` = p_Preco, `refEscalao` = p_refEscalao, `refProduto` = p_refProduto, `USR` = p_USR, `deleted` = p_deleted WHERE `ProdutoEscalaoID` = p_ID //
 CREATE PROCEDURE tblProdutoEscalao_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblProdutoEscalao SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ProdutoEscalaoID` = p_ID //
 CREATE PROCEDURE tblProdutoEscalao_Purge(IN p_ID BIGINT) DELETE FROM tblProdutoEscalao WHERE `ProdutoEscalaoID` = p_ID //
+CREATE PROCEDURE tblProdutoEscalao_SelectRowByProduto(IN p_ProdutoID BIGINT) SELECT * FROM tblProdutoEscalao WHERE `refProduto` = p_ProdutoID AND deleted = 0 //
 DELIMITER ;

@@ -19,4 +19,5 @@ CREATE PROCEDURE tblUtilizadorProdutoPreco_InsertTable(IN p_refUtilizador BIGINT
 CREATE PROCEDURE tblUtilizadorProdutoPreco_Update(IN p_ID BIGINT, IN p_refUtilizador BIGINT, IN p_refProduto BIGINT, IN p_Preco DECIMAL(19,4), IN p_Multa DECIMAL(19,4), IN p_MultaActiva TINYINT(1), IN p_deleted INT) UPDATE tblUtilizadorProdutoPreco SET `refUtilizador` = p_refUtilizador, `refProduto` = p_refProduto, `Preco` = p_Preco, `Multa` = p_Multa, `MultaActiva` = p_MultaActiva, `deleted` = p_deleted WHERE `UtilizadorProdutoPrecoID` = p_ID //
 CREATE PROCEDURE tblUtilizadorProdutoPreco_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblUtilizadorProdutoPreco SET deleted = 1 WHERE `UtilizadorProdutoPrecoID` = p_ID //
 CREATE PROCEDURE tblUtilizadorProdutoPreco_Purge(IN p_ID BIGINT) DELETE FROM tblUtilizadorProdutoPreco WHERE `UtilizadorProdutoPrecoID` = p_ID //
+CREATE PROCEDURE tblUtilizadorProdutoPreco_SelectRowByProduto(IN p_ProdutoID BIGINT) SELECT * FROM tblUtilizadorProdutoPreco WHERE `refProduto` = p_ProdutoID AND deleted = 0 //
 DELIMITER ;

@@ -25,6 +25,17 @@ namespace QuabeLor.Forms.NewForms
         public CDataGrid Grid;
         public ListFilter Filter;
 
+        /// <summary>Barra de botões de baixo (Seleccionar, Novo, Alterar, Apagar, Fechar), para listas sem barra de ferramentas.</summary>
+        protected GroupBox groupBox1;
+        public Button btnSelect;
+        public Button btnAcrescentar;
+        public Button btnAlterar;
+        public Button btnApagar;
+        public Button btnFechar;
+        private bool _ShowButtons;
+        private bool _HideFechar;
+        private bool _CanClose = true;
+
         public ListViewer()
         {
             CanNew = CanEdit = CanDelete = true;
@@ -41,8 +52,19 @@ namespace QuabeLor.Forms.NewForms
             Filter = new ListFilter();
             Filter.Dock = DockStyle.Top;
             Filter.Visible = false;
+            groupBox1 = new GroupBox();
+            groupBox1.Dock = DockStyle.Bottom;
+            groupBox1.Height = 48;
+            groupBox1.Visible = false;
+            btnFechar = Botao(MioResources.Fechar, (s, e) => { if (Dialog != null) Dialog.DialogResult = DialogResult.Cancel; });
+            btnApagar = Botao(CalteviaResources.Apagar, (s, e) => Executar(cmdApagar));
+            btnAlterar = Botao(MioResources.Editar, (s, e) => Executar(cmdEditar));
+            btnAcrescentar = Botao(MioResources.Novo, (s, e) => Executar(cmdNovo));
+            btnSelect = Botao(CalteviaResources.Seleccionar, (s, e) => { if (Dialog != null && Obj != null) Dialog.DialogResult = DialogResult.OK; });
+            btnSelect.Visible = false;
             Controls.Add(Grid);
             Controls.Add(Filter);
+            Controls.Add(groupBox1);
             Grid.BringToFront();
             cmdNovo = AddCommand<IDBEntityBase>(MioResources.Novo, Properties.Resources.icon_insert, p => NewItem(CreateItem()), p => CanNew && CheckAction(ActionType.Create), false);
             cmdEditar = AddCommand<IDBEntityBase>(MioResources.Editar, Properties.Resources.icon_edit, p => Edit(GetEditingIten()), p => CanEdit && CheckAction(ActionType.View));
@@ -52,8 +74,69 @@ namespace QuabeLor.Forms.NewForms
             cmdApagar.Visivel = p => !HideApagar && !HideAll && CheckAction(ActionType.Delete);
         }
 
+        private Button Botao(string texto, EventHandler click)
+        {
+            var b = new Button();
+            b.Text = texto;
+            b.Dock = DockStyle.Right;
+            b.Width = 90;
+            b.Click += click;
+            groupBox1.Controls.Add(b);
+            return b;
+        }
+
         /// <summary>Registo que é dono da lista (novos registos pertencem-lhe).</summary>
         public IDBEntityBase ParentObject { get; set; }
+
+        public void SetParentObject(IDBEntityBase parent)
+        {
+            ParentObject = parent;
+        }
+
+        /// <summary>O nó da árvore de navegação que abriu a lista.</summary>
+        public object NodeObject { get; set; }
+
+        /// <summary>Mostra os botões de baixo em vez de (ou além de) a barra de ferramentas.</summary>
+        public bool ShowButtons
+        {
+            get { return _ShowButtons; }
+            set { _ShowButtons = value; groupBox1.Visible = value; AcertaFechar(); }
+        }
+
+        public bool HideFechar
+        {
+            get { return _HideFechar; }
+            set { _HideFechar = value; AcertaFechar(); }
+        }
+
+        /// <summary>A lista pode ser fechada pelo seu botão Fechar (não quando está embutida num ecrã).</summary>
+        public bool CanClose
+        {
+            get { return _CanClose; }
+            set { _CanClose = value; AcertaFechar(); }
+        }
+
+        private void AcertaFechar()
+        {
+            btnFechar.Visible = !_HideFechar && _CanClose;
+        }
+
+        private bool _ToolStripVisible = true;
+
+        public bool ToolStripVisible
+        {
+            get { return _ToolStripVisible; }
+            set { _ToolStripVisible = value; Tools.Visible = value; }
+        }
+
+        /// <summary>Mostra o filtro de pesquisa sobre a grelha.</summary>
+        private bool _ShowSearsh;
+
+        public bool ShowSearsh
+        {
+            get { return _ShowSearsh; }
+            set { _ShowSearsh = value; Filter.Visible = value; }
+        }
 
         public bool CanNew { get; set; }
         public bool CanEdit { get; set; }
@@ -132,6 +215,22 @@ namespace QuabeLor.Forms.NewForms
             if (format != null)
                 c.DefaultCellStyle.Format = format;
             Grid.Columns.Add(c);
+            return c;
+        }
+
+        /// <summary>Coluna com o texto que format dá do valor da propriedade.</summary>
+        public DataGridViewColumn AddColumn<T>(string prop, string title, int width, Func<string, T> format)
+        {
+            var c = AddColumn(prop, title, width);
+            Grid.CellFormatting += (s, e) =>
+            {
+                if (e.ColumnIndex == c.Index && e.RowIndex >= 0)
+                {
+                    var v = ReflectionUtils.GetPropertyValue(Grid.Rows[e.RowIndex].DataBoundItem, prop);
+                    e.Value = format(v is T ? (T)v : default(T));
+                    e.FormattingApplied = true;
+                }
+            };
             return c;
         }
 
@@ -249,6 +348,15 @@ namespace QuabeLor.Forms.NewForms
         private string ActionName
         {
             get { return Action.ActionName; }
+        }
+
+        /// <summary>Um comando que muda a lista (RefreshLista) lê-a de novo depois de correr.</summary>
+        protected override Result ExecuteCommand(ICommand c)
+        {
+            var r = base.ExecuteCommand(c);
+            if (c.RefreshLista && r.Ok)
+                Refresh();
+            return r;
         }
 
         private void Executar(ICommand c)

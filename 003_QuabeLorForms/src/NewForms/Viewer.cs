@@ -167,6 +167,21 @@ namespace QuabeLor.Forms.NewForms
             return Tools.AddDialogCommand(name, icon, method, key, toolTip);
         }
 
+        public Command<T> AddDialogCommand<T>(string name, Icon icon, Func<DialogResult, T> method, Func<bool, T> tester, string key = "", string toolTip = "") where T : class
+        {
+            return Tools.AddDialogCommand(name, icon, method, tester, key, toolTip);
+        }
+
+        /// <summary>Comando num menu da barra; com refreshLista a lista é lida de novo depois de o correr.</summary>
+        public Command<T> AddCommand<T>(ToolStripDropDown parent, string name, Icon icon, Func<bool, T> method, bool itemCommand, string key = "", bool refreshLista = false) where T : class
+        {
+            var c = Tools.AddCommand(parent, name, icon, method, key);
+            c.ItemCommand = itemCommand;
+            c.KEY = key;
+            c.RefreshLista = refreshLista;
+            return c;
+        }
+
         public static DialogResult ShowForm(Viewer v, object item, Color backColor)
         {
             v.Obj = item;

@@ -14,6 +14,7 @@ namespace QuabeLor.Forms.PropertyEditor
         private readonly DataGridViewSelectedRowCollection _Selecteds;
         private readonly Button btnOk = new Button();
         private readonly Button btnCancel = new Button();
+        private readonly ProgressBar pbProgresso = new ProgressBar();
 
         public frmPropertyEditor()
         {
@@ -26,6 +27,32 @@ namespace QuabeLor.Forms.PropertyEditor
             Controls.Add(btnCancel);
             AcceptButton = btnOk;
             CancelButton = btnCancel;
+            pbProgresso.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            pbProgresso.Visible = false;
+            Controls.Add(pbProgresso);
+            if (!MioEnv.InDesignMode)
+                Init();
+        }
+
+        /// <summary>Cria os controlos do editor (o InitializeComponent das subclasses).</summary>
+        public virtual void Init()
+        {
+        }
+
+        /// <summary>As linhas escolhidas na grelha.</summary>
+        protected DataGridViewSelectedRowCollection Selecionados
+        {
+            get { return _Selecteds; }
+        }
+
+        /// <summary>Mostra o avanço: actual de total fichas tratadas, a última a chamada texto.</summary>
+        protected void SetProgress(int total, int actual, string texto)
+        {
+            pbProgresso.Visible = true;
+            pbProgresso.Maximum = Math.Max(total, 1);
+            pbProgresso.Value = Math.Min(Math.Max(actual + 1, 0), pbProgresso.Maximum);
+            pbProgresso.Text = texto;
+            Application.DoEvents();
         }
 
         public frmPropertyEditor(DataGridViewSelectedRowCollection Selecteds)
@@ -54,6 +81,8 @@ namespace QuabeLor.Forms.PropertyEditor
             base.OnLoad(e);
             btnCancel.Location = new System.Drawing.Point(ClientSize.Width - btnCancel.Width - 8, ClientSize.Height - btnCancel.Height - 8);
             btnOk.Location = new System.Drawing.Point(btnCancel.Left - btnOk.Width - 6, btnCancel.Top);
+            pbProgresso.Location = new System.Drawing.Point(8, btnCancel.Top);
+            pbProgresso.Width = Math.Max(btnOk.Left - 16, 10);
             if (string.IsNullOrEmpty(Text))
                 Text = EntityName;
             if (!MioEnv.InDesignMode)
@@ -79,6 +108,12 @@ namespace QuabeLor.Forms.PropertyEditor
                 }
             }
             return true;
+        }
+
+        /// <summary>Dá a item os valores dos editores activos dentro de c.</summary>
+        protected void SetValues(object item, Control c)
+        {
+            Aplicar(c, item);
         }
 
         private static void Aplicar(Control c, object item)

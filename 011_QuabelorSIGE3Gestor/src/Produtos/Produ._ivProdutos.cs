@@ -1,21 +1,14 @@
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Business.Estabelecimentos;
-using QuabeLor.Business.FrameWork;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Data;
-using QuabeLor.Data.Sql;
-using QuabeLor.Extensoes;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
-using QuabeLor.Forms.ItemViewer;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Logger.MLB.Events;
 using QuabeLor.Regional;
 using QuabeLor.Resources;
 using QuabeLor.Security;
-using QuabeLor.SIGE3.Gestor.Clientes;
 using QuabeLor.SIGE3.Gestor.Produtos.Compostos;
 using QuabeLor.SIGE3.Gestor.Produtos.Desconto;
 using QuabeLor.SIGE3.Gestor.Produtos;
@@ -24,8 +17,6 @@ using QuabeLor.SIGE3.Gestor.Produtos.Escalões;
 using QuabeLor.SIGE3.Gestor.Produtos.Parques;
 using QuabeLor.SIGE3.Gestor.Produtos.PrecoEstabelecimento;
 using QuabeLor.SIGE3.Gestor.Produtos.Restricoes;
-using QuabeLor.SIGE3.Reports.Exceps;
-using QuabeLor.SIGE3.Reports.Generator;
 using QuabeLor.Strings;
 using SecurityNS;
 using System;
@@ -33,30 +24,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using QuabeLor.SIGE3.Gestor.Produtos.Impressoras;
-using QuabeLor.Forms.NewForms.LibraryImports;
-using QuabeLor.Business.Globals;
-using QuabeLor.Business.Desk;
-using QuabeLor.SIGE3.Gestor.Produtos.PrinterGroup;
 using QuabeLor.SIGE3.Gestor.Produtos.Agendas;
-using QuabeLor.Business.Outros;
-using QuabeLor.Business.Documentos.Actions;
-using AsyncClients;
-using QuabeLor.Business.ClassesUtilizadores;
-using QuabeLor.Data.Enumerados;
-using QuabeLor.SIGE3.Gestor.Armazem;
-using AsyncClients.RetaguardaWS;
-using QuabeLor.SIGE3.Gestor.MensagensUser;
-using QuabeLor.Business.Outros.NFCe.Tools;
-using DevExtensions;
 using ListViewItem = System.Windows.Forms.ListViewItem;
-using QuabeLor.Business.XMLCommon;
-using QuabeLor.SIGE3.Gestor.TabelasResumo;
-using QuabeLor.Business.Produtos.BalancaPlus;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using QuabeLor.SIGE3.Gestor.Produtos.Alergenia;
-using QuabeLor.SIGE3.Reports.ReportForms;
 using System.Collections.Concurrent;
 using System.Dynamic;
 
@@ -261,10 +232,10 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             btnGrupos.Icone = QuabeLor.Resources.Properties.Resources.produto;
             btnPaginas.Icone = QuabeLor.Resources.Properties.Resources.produto;
 
-            AddDialogCommand(MioResources.Movimentos, QuabeLor.Resources.Properties.Resources.relatorio, Movimentos, Securities.ComprasVendasCarregamentos.Produtos.Movimentos.ActionName);
+            AddDialogCommand<Produto>(MioResources.Movimentos, QuabeLor.Resources.Properties.Resources.relatorio, Movimentos, Securities.ComprasVendasCarregamentos.Produtos.Movimentos.ActionName);
             // Activar is offered only when ActivarTester allows it, whereas Movimentos is tied to
             // the movements access right.
-            AddDialogCommand(MioResources.Activar, QuabeLor.Resources.Properties.Resources.confirmar, Activar, ActivarTester);
+            AddDialogCommand<Produto>(MioResources.Activar, QuabeLor.Resources.Properties.Resources.confirmar, Activar, ActivarTester);
 
             //adicionar controlos de seguranca à tab...
             TabControl.AddSecurity(this.tabComposto, Securities.ComprasVendasCarregamentos.Produtos.Composto.ActionName);

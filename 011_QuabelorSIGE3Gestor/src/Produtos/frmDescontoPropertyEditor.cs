@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Forms;
+using QuabeLor.Forms.PropertyEditor;
 using QuabeLor.Forms.Common;
 using QuabeLor;
 using QuabeLor.Forms.NewForms.CommonControls;

@@ -4,7 +4,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Business.Documentos.Extornos;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Grupos;
 using QuabeLor.Forms;

@@ -6,6 +6,7 @@ using QuabeLor.Business.Produtos;
 using System.ComponentModel;
 using QuabeLor.Data;
 using QuabeLor.Forms;
+using QuabeLor.Forms.PropertyEditor;
 using QuabeLor.Business;
 using QuabeLor.Business.Familias;
 using QuabeLor.Strings;

@@ -10,6 +10,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
     using QuabeLor.Business.Produtos.IOs;
     using QuabeLor.Business.UtilizadorInfos;
     using QuabeLor.Forms;
+    using QuabeLor.Forms.PropertyEditor;
     using QuabeLor.Forms.Common;
     using QuabeLor.Sige3.Business;
     using QuabeLor.Strings;

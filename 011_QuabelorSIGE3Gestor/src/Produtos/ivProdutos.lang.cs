@@ -2,29 +2,18 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using QuabeLor.SIGE3.Gestor;
-using QuabeLor.Reports.RDLC;
-using QuabeLor.Business.Report;
 using QuabeLor.Resources.Properties;
-using QuabeLor.Business.Pricing;
-using QuabeLor.Business.DocContas;
 using QuabeLor.Data;
+using QuabeLor.Strings;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Produtos;
-using QuabeLor.Business.Docs.EstadoDocs;
-using QuabeLor.Business.Docs.Vendas;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.BancoPortugal;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Business.Licences;
-using QuabeLor.Business.Docs.Financeiro;
-using QuabeLor.Sige3.Business.SIGE;
-using QuabeLor.Business.Docs.Compras;
 using QuabeLor.Business;
-using QuabeLor.Business.Docs.Utils;
-using QuabeLor.Do;
 using QuabeLor.Business.SIGE3.POS.Paginas;
 
 namespace QuabeLor.SIGE3.Gestor.Produtos

@@ -63,6 +63,35 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             SetItens(itens, obj, propertyName);
         }
 
+        /// <summary>Liga a propriedade (do tipo enum TEnum) aos valores dados, com os nomes dados.</summary>
+        public void Bind<TEnum>(object obj, string propertyName, Func<string, TEnum> names, IEnumerable<TEnum> values)
+        {
+            var itens = new List<Entrada>();
+            foreach (TEnum e in values)
+                itens.Add(new Entrada { Nome = names(e), Valor = Convert.ToInt32(e), Objecto = e });
+            SetItens(itens, obj, propertyName);
+        }
+
+        /// <summary>
+        /// Liga a propriedade enum aos valores do seu tipo (o da propriedade), com os nomes dados; um formatador
+        /// genérico (EnumT.ToString) corre com o tipo da propriedade.
+        /// </summary>
+        public void Bind(object obj, string propertyName, Func<string, Enum> names)
+        {
+            var tipo = ReflectionUtils.GetPropertyType(obj, propertyName);
+            tipo = Nullable.GetUnderlyingType(tipo) ?? tipo;
+            var metodo = names.Method.IsGenericMethod ? names.Method.GetGenericMethodDefinition().MakeGenericMethod(tipo) : null;
+            var itens = new List<Entrada>();
+            foreach (Enum e in Enum.GetValues(tipo))
+                itens.Add(new Entrada { Nome = metodo != null ? (string)metodo.Invoke(names.Target, new object[] { e }) : names(e), Valor = Convert.ToInt32(e), Objecto = e });
+            SetItens(itens, obj, propertyName);
+        }
+
+        public void Bind<TList>(object obj, string propertyName, string displayMember, IList list)
+        {
+            Bind(obj, propertyName, list, displayMember, "ID");
+        }
+
         public void Bind(object obj, string propertyName, IList list)
         {
             Bind(obj, propertyName, list, "DisplayName", "ID");

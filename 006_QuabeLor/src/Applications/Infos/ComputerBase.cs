@@ -22,6 +22,9 @@ namespace QuabeLor.Applications.Infos
             }
         }
 
+        /// <summary>O armazém do posto (0: nenhum).</summary>
+        public long refArmazem { get; set; }
+
         public string Nome
         {
             get

@@ -56,6 +56,7 @@ namespace QuabeLor.Applications.Infos
         string IP { get; }
         string Nome { get; }
         long refEstablecimento { get; }
+        long refArmazem { get; }
     }
 
     /// <summary>

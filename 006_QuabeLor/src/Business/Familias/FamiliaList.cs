@@ -10,6 +10,10 @@ namespace QuabeLor.Business.Familias
     [Serializable]
     public class FamiliaList : tblFamiliaList<Familia>
     {
+        public FamiliaList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public FamiliaList(Sige3Database database) : base(database)
         {
         }

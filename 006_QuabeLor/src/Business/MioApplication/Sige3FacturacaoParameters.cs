@@ -15,6 +15,16 @@ namespace QuabeLor.Business
         [ParameterDescription("Permitir valor negativo nos produtos")]
         public bool PermiteValorNegativoProduto { get { return _PermiteValorNegativoProduto; } set { _PermiteValorNegativoProduto = value; } }
 
+        private bool _TemIva = true;
+
+        [ParameterDescription("Os documentos têm IVA")]
+        public bool TemIva { get { return _TemIva; } set { _TemIva = value; } }
+
+        private bool _DocumentosCertificados;
+
+        [ParameterDescription("Documentos emitidos por programa certificado")]
+        public bool DocumentosCertificados { get { return _DocumentosCertificados; } set { _DocumentosCertificados = value; } }
+
         private Plano _PlanoTicket;
 
         [ParameterDescription("Plano dos talões")]

@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using QuabeLor.Business.Familias;
+using QuabeLor.Business.Images;
 using QuabeLor.Business.Produtos.Desconto;
 using QuabeLor.Business.Produtos.Grupos;
 using QuabeLor.Business.Produtos.IOs;
 using QuabeLor.Business.Produtos.PlanoProfiles;
+using QuabeLor.Business.SIGE3.POS.Paginas;
 using QuabeLor.Business.Taxes.IVA;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
@@ -24,10 +27,12 @@ namespace QuabeLor.Business.Produtos
 
         public Produto() : base(Sige3AppBase.Database)
         {
+            Activo = true;
         }
 
         public Produto(Sige3Database database) : base(database)
         {
+            Activo = true;
         }
 
         public override IDBEntityListBase GetListInstance()
@@ -104,6 +109,113 @@ namespace QuabeLor.Business.Produtos
         public decimal PrecoSemIva
         {
             get { return IvaIncluido ? Math.Round(PrecoBase / (1 + (decimal)IvaTaxa), 2) : PrecoBase; }
+        }
+
+        public new ProdutoSubsidioTipos SubsidioTotal
+        {
+            get { return (ProdutoSubsidioTipos)base.SubsidioTotal; }
+            set { base.SubsidioTotal = (int)value; }
+        }
+
+        public new RestricaoTipos RestricaoDefault
+        {
+            get { return (RestricaoTipos)base.RestricaoDefault; }
+            set { base.RestricaoDefault = (int)value; }
+        }
+
+        public Familia Familia
+        {
+            get
+            {
+                Familia f = new Familia(Database);
+                return refFamilia != 0 && f.Select(refFamilia) ? f : null;
+            }
+        }
+
+        private Imagem _Imagem;
+
+        /// <summary>
+        /// A foto do produto (refImagem).
+        /// </summary>
+        public Imagem Imagem
+        {
+            get
+            {
+                if (refImagem == 0) return null;
+                if (_Imagem == null || _Imagem.ID != refImagem) _Imagem = Imagem.GetByID(refImagem);
+                return _Imagem;
+            }
+            set
+            {
+                _Imagem = value;
+                refImagem = value == null ? 0 : value.ID;
+            }
+        }
+
+        /// <summary>
+        /// A cor do botão do produto (Cor, em ARGB).
+        /// </summary>
+        public System.Drawing.Color Color
+        {
+            get { return System.Drawing.Color.FromArgb(Cor); }
+            set { Cor = value.ToArgb(); }
+        }
+
+        /// <summary>
+        /// O stock do produto em todos os armazéns: a soma do stock que os movimentos de cada armazém dão.
+        /// </summary>
+        public double Stock
+        {
+            get
+            {
+                if (ProdutoID == 0) return 0;
+                ProdutoIOList l = new ProdutoIOList(Database);
+                l.SelectRowByProduto(ProdutoID);
+                double stock = 0;
+                foreach (IGrouping<long, ProdutoIO> g in l.GroupBy(io => io.refArmazem))
+                {
+                    ProdutoIOList doArmazem = new ProdutoIOList(Database);
+                    doArmazem.AddRange(g);
+                    stock += doArmazem.GetStock();
+                }
+                return stock;
+            }
+        }
+
+        private ProdutoAlergenicos _Alergenicos;
+
+        public ProdutoAlergenicos Alergenicos
+        {
+            get { return _Alergenicos ?? (_Alergenicos = ProdutoAlergenicos.GetByProduto(this)); }
+        }
+
+        /// <summary>
+        /// As páginas do POS em que o produto está.
+        /// </summary>
+        public List<POSPagina> Paginas
+        {
+            get
+            {
+                List<POSPagina> l = new List<POSPagina>();
+                POSPaginaProdutoList pp = new POSPaginaProdutoList(Database);
+                pp.SelectByPOSProduto(this);
+                foreach (POSPaginaProduto p in pp)
+                {
+                    POSPagina pg = new POSPagina(Database);
+                    if (pg.Select(p.refPOSPagina)) l.Add(pg);
+                }
+                return l;
+            }
+        }
+
+        /// <summary>
+        /// Tira o produto de todas as páginas do POS.
+        /// </summary>
+        public void DeletePosPAginaProduto()
+        {
+            POSPaginaProdutoList pp = new POSPaginaProdutoList(Database);
+            pp.SelectByPOSProduto(this);
+            foreach (POSPaginaProduto p in pp) p.Delete();
         }
 
         public PlanoProfile PlanoProfile

@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Utilizadores
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Business.Utilizadores
     [Serializable]
     public class UtilizadorClasseList : tblUtilizadorClasseList<UtilizadorClasse>
     {
+        public UtilizadorClasseList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public UtilizadorClasseList(Sige3Database database) : base(database)
         {
         }

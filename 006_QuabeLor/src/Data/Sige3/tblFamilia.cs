@@ -24,6 +24,7 @@ namespace QuabeLor.Data.Sige3
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
+        public long refSectorIRS { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -40,6 +41,7 @@ namespace QuabeLor.Data.Sige3
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            refSectorIRS = dr.GetInt64(dr.GetOrdinal("refSectorIRS"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -52,6 +54,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Codigo);
             Parameters.Add(PC);
             Parameters.Add(USR);
+            Parameters.Add(refSectorIRS);
             Parameters.Add((int)deleted);
         }
 
@@ -63,12 +66,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "Codigo", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "Codigo", "PC", "USR", "refSectorIRS", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

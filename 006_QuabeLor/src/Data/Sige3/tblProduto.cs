@@ -60,6 +60,23 @@ namespace QuabeLor.Data.Sige3
         public double StockMinimo { get; set; }
         public bool IsSuplemento { get; set; }
         public long refFamilia { get; set; }
+        public bool Activo { get; set; }
+        public bool Apoio_Active { get; set; }
+        public long Apoio_refProdutoPlanoProfile { get; set; }
+        public long Suplementos_refProdutoPlanoProfile { get; set; }
+        public bool VisitaEstudo_Active { get; set; }
+        public long VisitaEstudo_refProdutoPlanoProfile { get; set; }
+        public bool ContemAlergenicos { get; set; }
+        public double KCal { get; set; }
+        public decimal PrecoCusto { get; set; }
+        public decimal PrecoUltimaEntrada { get; set; }
+        public DateTime DataUltimaEntrada { get; set; }
+        public int ValidadeDias { get; set; }
+        public int ProlongamentoDuracao { get; set; }
+        public bool RequerPreparacao { get; set; }
+        public bool ResticaoActiva { get; set; }
+        public int RestricaoDefault { get; set; }
+        public long refRetencaoFonte { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -112,6 +129,23 @@ namespace QuabeLor.Data.Sige3
             StockMinimo = dr.GetDouble(dr.GetOrdinal("StockMinimo"));
             IsSuplemento = dr.GetBoolean(dr.GetOrdinal("IsSuplemento"));
             refFamilia = dr.GetInt64(dr.GetOrdinal("refFamilia"));
+            Activo = dr.GetBoolean(dr.GetOrdinal("Activo"));
+            Apoio_Active = dr.GetBoolean(dr.GetOrdinal("Apoio_Active"));
+            Apoio_refProdutoPlanoProfile = dr.GetInt64(dr.GetOrdinal("Apoio_refProdutoPlanoProfile"));
+            Suplementos_refProdutoPlanoProfile = dr.GetInt64(dr.GetOrdinal("Suplementos_refProdutoPlanoProfile"));
+            VisitaEstudo_Active = dr.GetBoolean(dr.GetOrdinal("VisitaEstudo_Active"));
+            VisitaEstudo_refProdutoPlanoProfile = dr.GetInt64(dr.GetOrdinal("VisitaEstudo_refProdutoPlanoProfile"));
+            ContemAlergenicos = dr.GetBoolean(dr.GetOrdinal("ContemAlergenicos"));
+            KCal = dr.GetDouble(dr.GetOrdinal("KCal"));
+            PrecoCusto = dr.GetDecimal(dr.GetOrdinal("PrecoCusto"));
+            PrecoUltimaEntrada = dr.GetDecimal(dr.GetOrdinal("PrecoUltimaEntrada"));
+            DataUltimaEntrada = dr.GetDateTime(dr.GetOrdinal("DataUltimaEntrada"));
+            ValidadeDias = dr.GetInt32(dr.GetOrdinal("ValidadeDias"));
+            ProlongamentoDuracao = dr.GetInt32(dr.GetOrdinal("ProlongamentoDuracao"));
+            RequerPreparacao = dr.GetBoolean(dr.GetOrdinal("RequerPreparacao"));
+            ResticaoActiva = dr.GetBoolean(dr.GetOrdinal("ResticaoActiva"));
+            RestricaoDefault = dr.GetInt32(dr.GetOrdinal("RestricaoDefault"));
+            refRetencaoFonte = dr.GetInt64(dr.GetOrdinal("refRetencaoFonte"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -160,6 +194,23 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(StockMinimo);
             Parameters.Add(IsSuplemento);
             Parameters.Add(refFamilia);
+            Parameters.Add(Activo);
+            Parameters.Add(Apoio_Active);
+            Parameters.Add(Apoio_refProdutoPlanoProfile);
+            Parameters.Add(Suplementos_refProdutoPlanoProfile);
+            Parameters.Add(VisitaEstudo_Active);
+            Parameters.Add(VisitaEstudo_refProdutoPlanoProfile);
+            Parameters.Add(ContemAlergenicos);
+            Parameters.Add(KCal);
+            Parameters.Add(PrecoCusto);
+            Parameters.Add(PrecoUltimaEntrada);
+            Parameters.Add(DataUltimaEntrada);
+            Parameters.Add(ValidadeDias);
+            Parameters.Add(ProlongamentoDuracao);
+            Parameters.Add(RequerPreparacao);
+            Parameters.Add(ResticaoActiva);
+            Parameters.Add(RestricaoDefault);
+            Parameters.Add(refRetencaoFonte);
             Parameters.Add((int)deleted);
         }
 
@@ -171,12 +222,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "IsComposto", "Codigo", "ControlaStock", "Descricao", "DescricaoCompleta", "IRS", "IvaIncluido", "PC", "PodeVender", "PrecoBase", "refIva", "refProdutoPlanoProfile", "Tipo", "Unidade", "USR", "PrecoMedioCusto", "Cor", "CustoTipo", "EAN", "EAN2", "ExternalID", "Finalistas", "NomeLivre", "PrecoSubsidio", "PrecoVariavel", "refImagem", "refVector", "Sub_Active", "Sub_refProdutoPlanoProfile", "SubLivro_Active", "SubLivro_Preco", "SubLivro_refProdutoPlanoProfile", "SubLivro_Totalidade", "SubsidioTotal", "Viagens", "ViagensTipo", "LimiteDiario", "StockMinimo", "IsSuplemento", "refFamilia", "deleted" });
+            propriedades.AddRange(new[] { "IsComposto", "Codigo", "ControlaStock", "Descricao", "DescricaoCompleta", "IRS", "IvaIncluido", "PC", "PodeVender", "PrecoBase", "refIva", "refProdutoPlanoProfile", "Tipo", "Unidade", "USR", "PrecoMedioCusto", "Cor", "CustoTipo", "EAN", "EAN2", "ExternalID", "Finalistas", "NomeLivre", "PrecoSubsidio", "PrecoVariavel", "refImagem", "refVector", "Sub_Active", "Sub_refProdutoPlanoProfile", "SubLivro_Active", "SubLivro_Preco", "SubLivro_refProdutoPlanoProfile", "SubLivro_Totalidade", "SubsidioTotal", "Viagens", "ViagensTipo", "LimiteDiario", "StockMinimo", "IsSuplemento", "refFamilia", "Activo", "Apoio_Active", "Apoio_refProdutoPlanoProfile", "Suplementos_refProdutoPlanoProfile", "VisitaEstudo_Active", "VisitaEstudo_refProdutoPlanoProfile", "ContemAlergenicos", "KCal", "PrecoCusto", "PrecoUltimaEntrada", "DataUltimaEntrada", "ValidadeDias", "ProlongamentoDuracao", "RequerPreparacao", "ResticaoActiva", "RestricaoDefault", "refRetencaoFonte", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(bool), typeof(string), typeof(bool), typeof(string), typeof(string), typeof(bool), typeof(bool), typeof(long), typeof(bool), typeof(decimal), typeof(long), typeof(long), typeof(int), typeof(string), typeof(long), typeof(decimal), typeof(int), typeof(int), typeof(string), typeof(string), typeof(string), typeof(bool), typeof(bool), typeof(decimal), typeof(bool), typeof(long), typeof(long), typeof(bool), typeof(long), typeof(bool), typeof(decimal), typeof(long), typeof(bool), typeof(int), typeof(int), typeof(int), typeof(bool), typeof(double), typeof(bool), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(bool), typeof(string), typeof(bool), typeof(string), typeof(string), typeof(bool), typeof(bool), typeof(long), typeof(bool), typeof(decimal), typeof(long), typeof(long), typeof(int), typeof(string), typeof(long), typeof(decimal), typeof(int), typeof(int), typeof(string), typeof(string), typeof(string), typeof(bool), typeof(bool), typeof(decimal), typeof(bool), typeof(long), typeof(long), typeof(bool), typeof(long), typeof(bool), typeof(decimal), typeof(long), typeof(bool), typeof(int), typeof(int), typeof(int), typeof(bool), typeof(double), typeof(bool), typeof(long), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(bool), typeof(long), typeof(bool), typeof(double), typeof(decimal), typeof(decimal), typeof(DateTime), typeof(int), typeof(int), typeof(bool), typeof(bool), typeof(int), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -7,8 +7,6 @@ using System.Drawing;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business;
-using QuabeLor.Business.Modelo;
-using QuabeLor.Business.Sige3;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Agendas;
 

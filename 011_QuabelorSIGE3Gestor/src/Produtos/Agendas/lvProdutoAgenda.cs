@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Business;
-using QuabeLor.Business.Sige3;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Agendas;
 

@@ -6,12 +6,9 @@ using QuabeLor.Strings;
 using QuabeLor.Business.Produtos.Compostos;
 using QuabeLor.Business.Produtos;
 using System.ComponentModel;
-using QuabeLor.Business.Base;
 using QuabeLor.Data;
 using QuabeLor.Business.Autocarros;
-using QuabeLor.SIGE3.Gestor.Autocarros.PeriodoPasse;
 using QuabeLor.SIGE3.Gestor.Produtos.Desconto;
-using QuabeLor.Business.Tmp;
 
 #endregion
 

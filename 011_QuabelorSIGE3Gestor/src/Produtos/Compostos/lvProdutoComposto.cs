@@ -6,7 +6,6 @@ using QuabeLor.Strings;
 using QuabeLor.Business.Produtos.Compostos;
 using QuabeLor.Business.Produtos;
 using System.ComponentModel;
-using QuabeLor.Business.Base;
 using QuabeLor.Data;
 
 #endregion

@@ -1,13 +1,7 @@
 using QuabeLor.Business.Documentos.Tipos;
-using QuabeLor.Business.EntradaProdutoTipoDocumentos;
-using QuabeLor.Business.Produtos.EntradaDeProdutos;
-using QuabeLor.Business.Produtos.Produtos;
-using QuabeLor.Business.Produtos.Unidades;
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Forms.SIGE3.EntradasAuto;
-using QuabeLor.SIGE3.ControlesCriticos;
 using QuabeLor.SIGE3.Gestor.Terceiros;
 using QuabeLor.Strings;
 using System;
@@ -19,7 +13,6 @@ using QuabeLor.Types.Enums2;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types;
 using QuabeLor.Business.Armazems;
-using QuabeLor.SIGE3.Gestor.Produtos.Produtos;
 using SecurityNS;
 
 namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QuabeLor;
-using QuabeLor.Business.EntradaProdutoTipoDocumentos;
 using QuabeLor.BusinessLayer.Enums;
 using QuabeLor.BusinessLayer.IOs;
 using QuabeLor.Data;

@@ -1,8 +1,6 @@
 using QuabeLor;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Business.EntradaProdutoDocumentos;
-using QuabeLor.Business.EntradaProdutoTipoDocumentos;
 using QuabeLor.Business.Pos;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Forms.NewForms;

@@ -1,4 +1,3 @@
-using QuabeLor.Business.EntradaProdutoTipoDocumentos;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 using System.Windows.Forms;

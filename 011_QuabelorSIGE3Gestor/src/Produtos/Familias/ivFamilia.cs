@@ -6,7 +6,6 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Data;
 using QuabeLor.Resources;
 using QuabeLor.Strings;
-using QuabeLor.Business.Sige3;
 using QuabeLor.SIGE3.Reports;
 using SecurityNS;
 using QuabeLor.Business.Produtos;
@@ -14,7 +13,6 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Business.Produtos.IRS;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Business.Produtos.TiposProdutos;
 using QuabeLor.Business.Familias;
 
 namespace QuabeLor.SIGE3.Gestor.Produtos.Familias

@@ -4,7 +4,6 @@ using QuabeLor.Data;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Resources;
 using QuabeLor.Strings;
-using QuabeLor.Business.Sige3;
 using SecurityNS;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Forms.NewForms;

@@ -3,7 +3,6 @@ using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.MioControls;
 using QuabeLor.Resources.Properties;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Functions;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Parques;
 using QuabeLor.Strings;

@@ -6,7 +6,6 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Business.Stocks;
 using QuabeLor.Business.Produtos;
 
 namespace QuabeLor.SIGE3.Gestor.Produtos.PeriodosVenda

@@ -4,10 +4,6 @@ using QuabeLor.Forms.Common;
 using QuabeLor.Forms;
 using QuabeLor.Strings;
 using QuabeLor.Business.Produtos.PlanoProfiles;
-using QuabeLor.Business.Produtos.Planos;
-using QuabeLor.Business.Utilizadores.Alunos;
-using QuabeLor.Business.Produtos.Faturacoes;
-using QuabeLor.Business.Transacoes.Documentos;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.Utilizadores.Contas;
 

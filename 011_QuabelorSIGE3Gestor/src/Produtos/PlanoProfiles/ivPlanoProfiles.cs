@@ -12,10 +12,8 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.PlanoProfiles
     using System.Windows.Forms.Design;
     using System.Runtime.CompilerServices;
     using QuabeLor.Forms.NewForms.CommonControls;
-    using SIGE3;
     using QuabeLor.Business.Planos;
     using QuabeLor.Forms;
-    using QuabeLor.SIGE3.Gestor.Financas.Planos;
     using QuabeLor.SIGE3.Gestor.Utilizadores.Contas;
     using QuabeLor.Business.Utilizadores.Contas;
     using QuabeLor.Types.Enums2;

@@ -9,8 +9,6 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Partners;
 
-using QuabeLor.SIGE3.Gestor.Financas.Planos;
-using QuabeLor.SIGE3.Gestor.Financas.Planos.Base;
 
 
 namespace QuabeLor.SIGE3.Gestor.Produtos.PlanoProfiles

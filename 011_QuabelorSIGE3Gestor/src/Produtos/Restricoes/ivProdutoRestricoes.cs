@@ -3,7 +3,6 @@ using QuabeLor.Business.Armazems;
 using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Produtos;
-using QuabeLor.Business.Produtos.Restricoes;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Turmas.Ciclos;
 using QuabeLor.Business.Utilizadores;

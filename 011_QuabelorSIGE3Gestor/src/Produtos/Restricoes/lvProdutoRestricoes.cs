@@ -1,5 +1,4 @@
 using QuabeLor.Business.Produtos;
-using QuabeLor.Business.Produtos.Restricoes;
 using QuabeLor.Data;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;

@@ -24,6 +24,12 @@ namespace QuabeLor.Business.Produtos.Grupos
             return new ProdutoGrupoList(Database);
         }
 
+        public new ProdutoGrupoTipos Tipo
+        {
+            get { return (ProdutoGrupoTipos)base.Tipo; }
+            set { base.Tipo = (int)value; }
+        }
+
         public static ProdutoGrupo GetByID(long id)
         {
             ProdutoGrupo g = new ProdutoGrupo(Sige3AppBase.Database);

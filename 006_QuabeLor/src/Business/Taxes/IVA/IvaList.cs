@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Taxes.IVA
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Business.Taxes.IVA
     [Serializable]
     public class IvaList : tblIvaList<Iva>
     {
+        public IvaList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public IvaList(Sige3Database database) : base(database)
         {
         }

@@ -1,0 +1,25 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Produtos.Escaloes
+{
+    [Serializable]
+    public class ProdutoEscalaoList : tblProdutoEscalaoList<ProdutoEscalao>
+    {
+        public ProdutoEscalaoList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public ProdutoEscalaoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static ProdutoEscalaoList GetByProduto(Produto produto)
+        {
+            ProdutoEscalaoList l = new ProdutoEscalaoList(Sige3AppBase.Database);
+            if (produto != null) l.SelectRowByProduto(produto.ID);
+            return l;
+        }
+    }
+}

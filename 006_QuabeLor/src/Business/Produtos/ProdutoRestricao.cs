@@ -1,0 +1,80 @@
+using System;
+using QuabeLor.Business.Armazems;
+using QuabeLor.Business.Escaloes;
+using QuabeLor.Business.NotasFaltas;
+using QuabeLor.Business.Turmas;
+using QuabeLor.Business.Turmas.Ciclos;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Data;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Produtos
+{
+    /// <summary>
+    /// Restrição de venda de um produto: o destinatário (um utilizador, grupo, escalão, classe, ano, ciclo, turma
+    /// ou armazém) conforme o tipo.
+    /// </summary>
+    [Serializable]
+    public class ProdutoRestricao : tblProdutoRestricao
+    {
+        public ProdutoRestricao() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public ProdutoRestricao(Sige3Database database) : base(database)
+        {
+        }
+
+        public override IDBEntityListBase GetListInstance()
+        {
+            return new ProdutoRestricaoList(Database);
+        }
+
+        public new ProdutoRestricaoTipos Tipo
+        {
+            get { return (ProdutoRestricaoTipos)base.Tipo; }
+            set { base.Tipo = (int)value; }
+        }
+
+        public int TipoAsInt
+        {
+            get { return base.Tipo; }
+            set { base.Tipo = value; }
+        }
+
+        public Utilizador Utilizador
+        {
+            get { return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador); }
+            set { refUtilizador = value == null ? 0 : value.ID; }
+        }
+
+        /// <summary>
+        /// O nome do destinatário da restrição, conforme o tipo; nada sem destinatário.
+        /// </summary>
+        public string Destinatario
+        {
+            get
+            {
+                switch (Tipo)
+                {
+                    case ProdutoRestricaoTipos.Utilizador: return Nome(new Utilizador(Database), refUtilizador);
+                    case ProdutoRestricaoTipos.GrupoUtilizador: return Nome(new UtilizadorGrupo(Database), refUtilizadorGrupo);
+                    case ProdutoRestricaoTipos.Escalao: return Nome(new dbEscalao(Database), refEscalao);
+                    case ProdutoRestricaoTipos.ClasseUtilizador: return Nome(new UtilizadorClasse(Database), refClasse);
+                    case ProdutoRestricaoTipos.Ano: return Nome(new Ano(Database), refAno);
+                    case ProdutoRestricaoTipos.Ciclo: return Nome(new TurmaCiclo(Database), refCiclo);
+                    case ProdutoRestricaoTipos.Turma: return Nome(new Turma(Database), refTurma);
+                    case ProdutoRestricaoTipos.Armazem: return Nome(new Armazem(Database), refArmazem);
+                    default: return "";
+                }
+            }
+        }
+
+        private static string Nome(IDBEntityBase e, long id)
+        {
+            return id != 0 && e.Select(id) ? e.DisplayName : "";
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Produtos.Retencoes
+{
+    [Serializable]
+    public class RetencaoFonteList : tblRetencaoFonteList<RetencaoFonte>
+    {
+        public RetencaoFonteList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public RetencaoFonteList(Sige3Database database) : base(database)
+        {
+        }
+    }
+}

@@ -1,0 +1,21 @@
+-- tblPOSPagina: pages of product buttons of the POS; table and procedures (see 006_QuabeLor/src/Data/Sige3/tblIva.cs for the pattern)
+CREATE TABLE tblPOSPagina (
+  `POSPaginaID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `Nome` TEXT NULL,
+  `PC` BIGINT NOT NULL DEFAULT 0,
+  `UPD` DATETIME(3) NOT NULL DEFAULT CURRENT_TIMESTAMP(3) ON UPDATE CURRENT_TIMESTAMP(3),
+  `USR` BIGINT NOT NULL DEFAULT 0,
+  `deleted` INT NOT NULL DEFAULT 0
+);
+DELIMITER //
+CREATE PROCEDURE tblPOSPagina_Select(IN p_ID BIGINT) SELECT * FROM tblPOSPagina WHERE `POSPaginaID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblPOSPagina_SelectIncludingDeleteds(IN p_ID BIGINT) SELECT * FROM tblPOSPagina WHERE `POSPaginaID` = p_ID //
+CREATE PROCEDURE tblPOSPagina_SelectAll() SELECT * FROM tblPOSPagina WHERE deleted = 0 //
+CREATE PROCEDURE tblPOSPagina_SelectAllIncludingDeleteds() SELECT * FROM tblPOSPagina //
+CREATE PROCEDURE tblPOSPagina_GetUpdates(IN p_UPD DATETIME(3)) SELECT * FROM tblPOSPagina WHERE UPD > p_UPD //
+CREATE PROCEDURE tblPOSPagina_Insert(IN p_Nome TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblPOSPagina (`Nome`, `PC`, `USR`, `deleted`) VALUES (p_Nome, p_PC, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblPOSPagina_InsertTable(IN p_Nome TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) INSERT INTO tblPOSPagina (`Nome`, `PC`, `USR`, `deleted`) VALUES (p_Nome, p_PC, p_USR, p_deleted) //
+CREATE PROCEDURE tblPOSPagina_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblPOSPagina SET `Nome` = p_Nome, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted WHERE `POSPaginaID` = p_ID //
+CREATE PROCEDURE tblPOSPagina_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblPOSPagina SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `POSPaginaID` = p_ID //
+CREATE PROCEDURE tblPOSPagina_Purge(IN p_ID BIGINT) DELETE FROM tblPOSPagina WHERE `POSPaginaID` = p_ID //
+DELIMITER ;
