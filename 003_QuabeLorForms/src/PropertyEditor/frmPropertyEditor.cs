@@ -15,6 +15,7 @@ namespace QuabeLor.Forms.PropertyEditor
         private readonly Button btnOk = new Button();
         private readonly Button btnCancel = new Button();
         private readonly ProgressBar pbProgresso = new ProgressBar();
+        private readonly Label lblProgresso = new Label();
 
         public frmPropertyEditor()
         {
@@ -25,16 +26,27 @@ namespace QuabeLor.Forms.PropertyEditor
             btnOk.Click += (s, e) => { if (DoOk()) { DialogResult = DialogResult.OK; Close(); } };
             Controls.Add(btnOk);
             Controls.Add(btnCancel);
+            pbProgresso.Dock = DockStyle.Bottom;
+            pbProgresso.Height = 6;
+            pbProgresso.Visible = false;
+            lblProgresso.Dock = DockStyle.Bottom;
+            lblProgresso.AutoSize = false;
+            lblProgresso.Height = 16;
+            lblProgresso.Visible = false;
+            Controls.Add(pbProgresso);
+            Controls.Add(lblProgresso);
             AcceptButton = btnOk;
             CancelButton = btnCancel;
-            pbProgresso.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            pbProgresso.Visible = false;
-            Controls.Add(pbProgresso);
-            if (!MioEnv.InDesignMode)
-                Init();
         }
 
-        /// <summary>Cria os controlos do editor (o InitializeComponent das subclasses).</summary>
+        public frmPropertyEditor(DataGridViewSelectedRowCollection Selecteds)
+            : this()
+        {
+            _Selecteds = Selecteds;
+            Init();
+        }
+
+        /// <summary>Cria os controlos do editor (o construtor com as fichas escolhidas chama-o).</summary>
         public virtual void Init()
         {
         }
@@ -43,22 +55,6 @@ namespace QuabeLor.Forms.PropertyEditor
         protected DataGridViewSelectedRowCollection Selecionados
         {
             get { return _Selecteds; }
-        }
-
-        /// <summary>Mostra o avanço: actual de total fichas tratadas, a última a chamada texto.</summary>
-        protected void SetProgress(int total, int actual, string texto)
-        {
-            pbProgresso.Visible = true;
-            pbProgresso.Maximum = Math.Max(total, 1);
-            pbProgresso.Value = Math.Min(Math.Max(actual + 1, 0), pbProgresso.Maximum);
-            pbProgresso.Text = texto;
-            Application.DoEvents();
-        }
-
-        public frmPropertyEditor(DataGridViewSelectedRowCollection Selecteds)
-            : this()
-        {
-            _Selecteds = Selecteds;
         }
 
         protected virtual string EntityName
@@ -71,9 +67,20 @@ namespace QuabeLor.Forms.PropertyEditor
         {
         }
 
+        /// <summary>As subclasses gravam as fichas e chamam-no no fim.</summary>
         protected virtual bool DoOk()
         {
-            return Save();
+            return true;
+        }
+
+        /// <summary>Mostra o avanço da gravação: actual de total, com o texto da ficha.</summary>
+        protected void SetProgress(int total, int actual, string texto)
+        {
+            pbProgresso.Visible = lblProgresso.Visible = true;
+            pbProgresso.Maximum = Math.Max(total, 1);
+            pbProgresso.Value = Math.Min(Math.Max(actual, 0), pbProgresso.Maximum);
+            lblProgresso.Text = texto;
+            Application.DoEvents();
         }
 
         protected override void OnLoad(EventArgs e)
@@ -81,8 +88,6 @@ namespace QuabeLor.Forms.PropertyEditor
             base.OnLoad(e);
             btnCancel.Location = new System.Drawing.Point(ClientSize.Width - btnCancel.Width - 8, ClientSize.Height - btnCancel.Height - 8);
             btnOk.Location = new System.Drawing.Point(btnCancel.Left - btnOk.Width - 6, btnCancel.Top);
-            pbProgresso.Location = new System.Drawing.Point(8, btnCancel.Top);
-            pbProgresso.Width = Math.Max(btnOk.Left - 16, 10);
             if (string.IsNullOrEmpty(Text))
                 Text = EntityName;
             if (!MioEnv.InDesignMode)
@@ -99,7 +104,7 @@ namespace QuabeLor.Forms.PropertyEditor
                 object item = r.DataBoundItem;
                 if (item is ICanBeConverted)
                     item = (item as ICanBeConverted).Convert();
-                Aplicar(this, item);
+                SetValues(item, this);
                 var entidade = item as IDBEntityBase;
                 if (entidade != null && !entidade.Update())
                 {
@@ -110,13 +115,8 @@ namespace QuabeLor.Forms.PropertyEditor
             return true;
         }
 
-        /// <summary>Dá a item os valores dos editores activos dentro de c.</summary>
-        protected void SetValues(object item, Control c)
-        {
-            Aplicar(c, item);
-        }
-
-        private static void Aplicar(Control c, object item)
+        /// <summary>Dá a item o valor de cada PropertyEditor activo de c (ou dos controlos dentro de c).</summary>
+        protected virtual void SetValues(object item, Control c)
         {
             var pe = c as PropertyEditor;
             if (pe != null)
@@ -126,7 +126,7 @@ namespace QuabeLor.Forms.PropertyEditor
                 return;
             }
             foreach (Control x in c.Controls)
-                Aplicar(x, item);
+                SetValues(item, x);
         }
     }
 }
