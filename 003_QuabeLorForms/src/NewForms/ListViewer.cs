@@ -25,6 +25,10 @@ namespace QuabeLor.Forms.NewForms
         public CDataGrid Grid;
         public ListFilter Filter;
 
+        /// <summary>Barra de botões do fundo, como os ecrãs de lista a nomeiam (Seleccionar, Fechar, Alterar, Novo, Apagar).</summary>
+        protected GroupBox groupBox1;
+        protected CButton btnSelect, btnFechar, btnAlterar, btnAcrescentar, btnApagar;
+
         public ListViewer()
         {
             CanNew = CanEdit = CanDelete = true;
@@ -50,6 +54,31 @@ namespace QuabeLor.Forms.NewForms
             cmdNovo.Visivel = p => !HideNew && !HideAll && CheckAction(ActionType.Create);
             cmdEditar.Visivel = p => !HideEdit && !HideAll && CheckAction(ActionType.View);
             cmdApagar.Visivel = p => !HideApagar && !HideAll && CheckAction(ActionType.Delete);
+            groupBox1 = new GroupBox();
+            groupBox1.Dock = DockStyle.Bottom;
+            groupBox1.Height = 54;
+            btnSelect = AddBotao(MioResources.Seleccionar, () => FecharDialog(DialogResult.OK));
+            btnFechar = AddBotao(MioResources.Fechar, () => FecharDialog(DialogResult.Cancel));
+            btnApagar = AddBotao(CalteviaResources.Apagar, () => { if (cmdApagar.CheckCanRun(Obj)) Executar(cmdApagar); });
+            btnAlterar = AddBotao(MioResources.Alterar, () => { if (cmdEditar.CheckCanRun(Obj)) Executar(cmdEditar); });
+            btnAcrescentar = AddBotao(MioResources.Novo, () => { if (cmdNovo.CheckCanRun(Obj)) Executar(cmdNovo); });
+            Controls.Add(groupBox1);
+        }
+
+        private CButton AddBotao(string texto, Action accao)
+        {
+            var b = new CButton();
+            b.Text = texto;
+            b.Dock = DockStyle.Right;
+            b.Click += (s, e) => accao();
+            groupBox1.Controls.Add(b);
+            return b;
+        }
+
+        private void FecharDialog(DialogResult resultado)
+        {
+            if (Dialog != null)
+                Dialog.DialogResult = resultado;
         }
 
         /// <summary>Registo que é dono da lista (novos registos pertencem-lhe).</summary>
@@ -132,6 +161,21 @@ namespace QuabeLor.Forms.NewForms
             if (format != null)
                 c.DefaultCellStyle.Format = format;
             Grid.Columns.Add(c);
+            return c;
+        }
+
+        /// <summary>Coluna com o texto que format dá ao valor da propriedade.</summary>
+        public DataGridViewColumn AddColumn<T>(string prop, string title, int width, QuabeLor.Func<string, T> format)
+        {
+            var c = AddColumn(prop, title, width);
+            Grid.CellFormatting += (s, e) =>
+            {
+                if (e.ColumnIndex == c.Index && e.RowIndex >= 0 && e.Value is T)
+                {
+                    e.Value = format((T)e.Value);
+                    e.FormattingApplied = true;
+                }
+            };
             return c;
         }
 

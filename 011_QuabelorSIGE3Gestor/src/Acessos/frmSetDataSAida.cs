@@ -3,7 +3,6 @@ using QuabeLor.Forms.Common;
 using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.ControloAcessos;
-using Sige3.Resources.Properties;
 using QuabeLor.Forms.NewForms.CommonControls;
 
 namespace QuabeLor.SIGE3.Gestor.Acessos

@@ -8,7 +8,6 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 using QuabeLor.SIGE3.Gestor.Properties;
 using QuabeLor.Security;
-using Sige3.Resources.Languages;
 using SecurityNS;
 using QuabeLor;
 using QuabeLor.Forms.NewForms.CommonControls;

@@ -2,7 +2,6 @@ using System;
 using QuabeLor.Security;
 using System.ComponentModel;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.SIGE3.Gestor.SecurityNS;
 using QuabeLor.Business.Motivos;
 using QuabeLor.Strings;
 

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.Config.Aplicacoes;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
-using QuabeLor.Business.Artigos.Mapas;
-using QuabeLor.Business.AcessosDB.Dominios;
 using QuabeLor.Business.Armazems;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Dominios
