@@ -135,6 +135,22 @@ namespace QuabeLor.Forms.NewForms
             return c;
         }
 
+        /// <summary>Coluna com o texto calculado a partir do valor (objecto) da propriedade.</summary>
+        public DataGridViewColumn AddColumn<T>(string prop, string title, int width, Func<string, T> text)
+        {
+            var c = AddColumn(prop, title, width);
+            c.DataPropertyName = null;
+            Grid.CellFormatting += (s, e) =>
+            {
+                if (e.ColumnIndex == c.Index && e.RowIndex >= 0)
+                {
+                    var v = ReflectionUtils.GetPropertyValue(Grid.Rows[e.RowIndex].DataBoundItem, prop);
+                    e.Value = v is T ? text((T)v) : "";
+                }
+            };
+            return c;
+        }
+
         /// <summary>Coluna com uma imagem calculada a partir do valor da propriedade.</summary>
         public DataGridViewColumn AddImageColumn<T>(string prop, string title, int width, Func<Image, T> image)
         {

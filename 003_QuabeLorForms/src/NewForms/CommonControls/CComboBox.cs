@@ -73,6 +73,11 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             Bind(obj, propertyName, list, displayMember, "ID");
         }
 
+        public void Bind<TList>(object obj, string propertyName, string displayMember, IList list, string valueMember)
+        {
+            Bind(obj, propertyName, list, displayMember, valueMember);
+        }
+
         public void Bind(object obj, string propertyName, IList list, string displayMember, string valueMember)
         {
             var tipo = ReflectionUtils.GetPropertyType(obj, propertyName);

@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Relatorios.Assinaturas;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Business.Relatorios.Filters;
 using QuabeLor.Business.Relatorios.GrupoRelatorios;
@@ -104,6 +105,30 @@ namespace QuabeLor.Business.Relatorios
                 list.SelectByRelatorio(ID);
                 return list;
             }
+        }
+
+        /// <summary>
+        /// Os grupos de filtros do relatório, como grupos.
+        /// </summary>
+        public FiltroGrupoList GruposFiltros
+        {
+            get
+            {
+                var list = new FiltroGrupoList(Database);
+                foreach (RelatorioFiltroGrupos rfg in FiltroGrupos)
+                    if (rfg.FiltroGrupo != null) list.Add(rfg.FiltroGrupo);
+                return list;
+            }
+        }
+
+        /// <summary>
+        /// Os blocos de assinatura do rodapé, por posição.
+        /// </summary>
+        public AssinaturaRelatorioList GetAssinaturas()
+        {
+            var list = new AssinaturaRelatorioList(Database);
+            list.SelectbyRelatorio(ID);
+            return list;
         }
 
         /// <summary>

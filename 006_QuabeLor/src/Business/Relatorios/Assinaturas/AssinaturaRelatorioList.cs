@@ -1,0 +1,21 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Relatorios.Assinaturas
+{
+    /// <summary>
+    /// Os blocos de assinatura dos relatórios (por posição).
+    /// </summary>
+    [Serializable]
+    public class AssinaturaRelatorioList : tblAssinaturaRelatorioList<AssinaturaRelatorio>
+    {
+        public AssinaturaRelatorioList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public AssinaturaRelatorioList(Sige3Database database) : base(database)
+        {
+        }
+    }
+}
