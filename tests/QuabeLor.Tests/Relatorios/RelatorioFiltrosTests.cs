@@ -1,0 +1,110 @@
+using System;
+using System.Linq;
+using QuabeLor.Business.RelatorioContextos;
+using QuabeLor.Business.RelatorioLocals;
+using QuabeLor.Business.Relatorios;
+using QuabeLor.Business.Relatorios.Assinaturas;
+using QuabeLor.Business.Relatorios.Filters;
+using QuabeLor.Business.Relatorios.GrupoRelatorios;
+using QuabeLor.Business.Relatorios.RelatoriosCliente;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.Relatorios
+{
+    /// <summary>
+    /// What a stored report offers besides its drawing: filter groups (J026, J021), the filters its query asks for,
+    /// signature blocks (J022), the clients it is made for (J023) and the screens it is offered on (J027).
+    /// </summary>
+    public class RelatorioFiltrosTests
+    {
+        static string Nome()
+        {
+            return "F" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        [Fact]
+        public void FilterGroupsAndQueryFiltersOfAReport()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            string nome = Nome();
+            var ano = new Filtro(database) { Titulo = nome + " ano" };
+            var turma = new Filtro(database) { Titulo = nome + " turma" };
+            Assert.True(ano.Insert() > 0 && turma.Insert() > 0);
+            var grupo = new FiltroGrupo(database) { Nome = nome };
+            Assert.True(grupo.Insert() > 0);
+            Assert.True(new FiltroGrupos(database) { refFiltroGrupo = grupo.ID, refFiltro = turma.ID, Campo = "Turma" }.Insert() > 0);
+            Assert.True(new FiltroGrupos(database) { refFiltroGrupo = grupo.ID, refFiltro = ano.ID, Campo = "Ano" }.Insert() > 0);
+            var rel = new Relatorio(database) { Nome = nome, refRelatorioQuery = 990000 + new Random().Next(9999) };
+            Assert.True(rel.Insert() > 0);
+            Assert.True(new RelatorioFiltroGrupos(database) { refRelatorio = rel.ID, refFiltroGrupo = grupo.ID }.Insert() > 0);
+
+            var lido = Relatorio.GetByID(database, rel.ID);
+            Assert.Equal(nome, lido.FiltroGrupos.Single().FiltroGrupoNome);
+            Assert.Equal(new[] { grupo.ID }, lido.GruposFiltros.Select(g => g.ID).ToArray());
+            Assert.Equal(new[] { "Turma", "Ano" }, grupo.FiltroGrupos.Select(f => f.Campo).ToArray());
+            Assert.Equal(new[] { turma.Titulo, ano.Titulo }, grupo.Filtros.Select(f => f.Titulo).ToArray());
+            var doGrupo = new FiltroGruposList(database);
+            doGrupo.SelectByGrupo(grupo);
+            Assert.Equal(turma.Titulo, doGrupo[0].FiltroNome);
+
+            // the query's filters come in the order the query text names them; they are rewritten from scratch
+            Assert.True(new RelatorioFiltro(database) { refQuery = rel.refRelatorioQuery, refFiltro = ano.ID, Ordem = 1 }.Insert() > 0);
+            Assert.True(new RelatorioFiltro(database) { refQuery = rel.refRelatorioQuery, refFiltro = turma.ID, Ordem = 0 }.Insert() > 0);
+            Assert.Equal(new[] { turma.ID, ano.ID }, lido.Filtros.Select(f => f.ID).ToArray());
+            RelatorioFiltroList.DeleteAllByQueryID(rel.refRelatorioQuery);
+            Assert.Empty(lido.Filtros);
+        }
+
+        [Fact]
+        public void SignatureBlocksTakeTheLocalNameOfTheirKey()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            string nome = Nome();
+            int chave = new Random().Next(100000, 900000);
+            var director = new Assinatura(database) { Chave = chave, Titulo = nome + " Director" };
+            var tesoureiro = new Assinatura(database) { Chave = chave + 1, Titulo = nome + " Tesoureiro" };
+            Assert.True(director.Insert() > 0 && tesoureiro.Insert() > 0);
+            Assert.True(new AssinaturaCustom(database) { Chave = chave, Titulo = "O Director", Nome = "Ana Silva" }.Insert() > 0);
+            var rel = new Relatorio(database) { Nome = nome };
+            Assert.True(rel.Insert() > 0);
+            Assert.True(new AssinaturaRelatorio(database) { refRelatorio = rel.ID, refAssinatura = tesoureiro.ID, Posicao = 2 }.Insert() > 0);
+            Assert.True(new AssinaturaRelatorio(database) { refRelatorio = rel.ID, refAssinatura = director.ID, Posicao = 1 }.Insert() > 0);
+
+            var assinaturas = Relatorio.GetByID(database, rel.ID).GetAssinaturas();
+            Assert.Equal(new[] { "O Director - Ana Silva", tesoureiro.Titulo }, assinaturas.Select(a => a.TituloNome).ToArray());
+            Assert.Equal("", assinaturas[1].AssinaturaDescricao.Nome);
+            Assert.Contains(AssinaturaList.GetAll(), a => a.ID == director.ID);
+        }
+
+        [Fact]
+        public void ClientReportsAndContextsOfAReport()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            string nome = Nome();
+            var pasta = new GrupoRelatorio(database) { Nome = nome + " pasta" };
+            Assert.True(pasta.Insert() > 0);
+            var rel = new Relatorio(database) { Nome = nome, NumeroRelatorio = 4321, refGrupoRelatorio = pasta.ID };
+            Assert.True(rel.Insert() > 0);
+            Assert.True(new RelatorioCliente(database) { refRelatorio = rel.ID, Cliente = "ESCOLA1", RelatorioClienteSQL = "SELECT 1" }.Insert() > 0);
+            Assert.Equal(new[] { "ESCOLA1" }, RelatorioClienteList.GetByRelatorio(database, rel.ID).Select(c => c.Cliente).ToArray());
+
+            var local = new RelatorioLocal(database) { Local = "ivUtilizadores" };
+            Assert.True(local.Insert() > 0);
+            var contexto = new RelatorioContexto(database) { refRelatorio = rel.ID, refRelatorioLocal = local.ID };
+            Assert.True(contexto.CanUpdate() && contexto.Insert() > 0);
+            var lido = new RelatorioContexto(database);
+            Assert.True(lido.Select(contexto.ID));
+            IRelatorioContexto ic = lido;
+            Assert.Equal("ivUtilizadores", ic.Contexto);
+            Assert.Equal(nome, ic.NomeRelatorio);
+            Assert.Equal(pasta.Nome, ic.Grupo);
+            Assert.Equal(4321, ic.Numero);
+            Assert.False(new RelatorioContexto(database) { refRelatorio = rel.ID }.CanUpdate());
+        }
+    }
+}
