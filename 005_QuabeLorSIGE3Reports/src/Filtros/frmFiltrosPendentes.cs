@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using QuabeLor.Forms;
+using static QuabeLor.Forms.ListBase;
 
 namespace QuabeLor.SIGE3.Reports.Filtros
 {

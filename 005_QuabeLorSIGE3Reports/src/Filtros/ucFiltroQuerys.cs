@@ -16,6 +16,7 @@ using Sige3BL = QuabeLor.Sige3.Business.Sige3AppBase;
 using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Relatorios.Enums;
+using static QuabeLor.Forms.ListBase;
 
 namespace QuabeLor.SIGE3.Reports.Filtros
 {

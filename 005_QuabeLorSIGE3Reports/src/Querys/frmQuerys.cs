@@ -2,6 +2,7 @@ using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.Forms;
 using QuabeLor.SIGE3.Reports;
 using QuabeLor.Strings;
+using static QuabeLor.Forms.ListBase;
 
 
 namespace QuabeLor.SIGE3.Reports.Querys

@@ -1,5 +1,6 @@
 using QuabeLor.Business.Relatorios.GrupoRelatorios;
 using QuabeLor.Forms;
+using static QuabeLor.Forms.ListBase;
 
 namespace QuabeLor.SIGE3.Reports.RelatorioBase
 {

@@ -1,6 +1,7 @@
 using QuabeLor.Forms;
 using QuabeLor.Relatorios.FilterForm;
 using QuabeLor.Strings;
+using static QuabeLor.Forms.ListBase;
 
 namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas
 {

@@ -9,7 +9,6 @@ using QuabeLor.Business;
 using QuabeLor.Business.Relatorios.Filters;
 using QuabeLor.Sige3.Business;
 
-using _Resources = Sige3.Resources.Languages.Messages;
 
 #endregion
 

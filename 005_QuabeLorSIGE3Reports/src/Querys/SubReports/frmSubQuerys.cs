@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Forms.Common;
+using static QuabeLor.Forms.ListBase;
 
 namespace QuabeLor.SIGE3.Reports.Querys.SubReports
 {

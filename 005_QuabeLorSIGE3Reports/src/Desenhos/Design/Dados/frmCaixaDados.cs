@@ -15,6 +15,7 @@ using QuabeLor.Relatorios.FilterForm;
 
 using QuabeLor.SIGE3.Reports.Desenhos.Design.Dados;
 using QuabeLor.Strings;
+using static QuabeLor.Forms.ListBase;
 
 namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Dados
 {

@@ -5,6 +5,7 @@ using QuabeLor.Forms;
 using QuabeLor.Strings;
 using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Business.Relatorios;
+using static QuabeLor.Forms.ListBase;
 
 namespace QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports
 {
