@@ -15,7 +15,8 @@ namespace QuabeLor.Forms
             Normal,
             Insert,
             none = None,
-            Editing = Normal
+            Editing = Normal,
+            Update = Normal
         }
 
         public UpdateTypes UpdateType { get; set; }

@@ -52,7 +52,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.FiltrosExtra {
 	 }
 
     public static void ShowReadOnly(RelatorioFiltroExtra val){
-      if (QuabeLor.Forms.MioEnv.InDesignMode) return;
+      if (QuabeLor.MioEnv.InDesignMode) return;
       if (val == null) return;
       form = new frmRelatorioFiltroExtra();
       form.Val = val;

@@ -8,6 +8,7 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Business.Relatorios;
+using QuabeLor.Data;
 using QuabeLor.Forms.GLOBAL;
 
 
@@ -125,7 +126,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.RelatoriosExtra
             else
             {
                 DialogResult = DialogResult.None;
-                MsgBox.Go(MsgTipo.Ok, ucRelatorioExtra1.RelatorioExtra.ErrorMsg(), MsgBots.Ok);
+                MsgBox.Go(MsgTipo.Erro, ucRelatorioExtra1.RelatorioExtra.ErrorMsg(), MsgBots.Ok);
             }
         }
 

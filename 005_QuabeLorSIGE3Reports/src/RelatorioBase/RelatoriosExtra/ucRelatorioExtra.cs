@@ -72,7 +72,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.RelatoriosExtra
             base.DefineDataBind();
 
             // Offers only Select-type queries, showing Nome and storing the chosen ID in refQuery.
-            cbQuery.DataBind(RelatorioExtra, "refQuery", QueryList.GetByTipo(Sige3AppBase.Database, QueryTipos.Select).AsGeneric,"Nome","ID");
+            cbQuery.DataBind(RelatorioExtra, "refQuery", QueryList.GetByTipo(Sige3AppBase.Database, QueryTipos.Relatorio).AsGeneric,"Nome","ID");
         }
 
         protected override void Dispose(bool disposing)
