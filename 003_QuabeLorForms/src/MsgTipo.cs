@@ -10,6 +10,7 @@ namespace QuabeLor.Forms
         Aviso,
         Question,
         Sucesso,
+        Critica = Erro,
         Error = Erro,
         ERRO = Erro,
         Info = Informacao,

@@ -32,6 +32,7 @@ namespace QuabeLor.Forms.Common
 			Texto = Standard,
 			stdNormal = Standard,
 			text = Standard,
+			Actions = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -100,6 +101,8 @@ namespace QuabeLor.Forms.Common
 			Texto = none,
 			OK = Ok,
 			Cancelar = Cancel,
+			botao = none,
+			botaoOk = Ok,
 		}
 		#region SECURITY
 

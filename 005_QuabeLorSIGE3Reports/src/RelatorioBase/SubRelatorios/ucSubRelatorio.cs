@@ -86,7 +86,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.SubRelatorios
             Relatorio.VersaoRelatorio++;
             tbVercao.Bind(Relatorio, "VersaoRelatorio");
             tbNumero.Bind(Relatorio, "NumeroRelatorio");
-            cbQuery.DataBind(Relatorio, "refRelatorioQuery", QueryList.GetByTipo(Sige3AppBase.Database, QueryTipos.Print).AsGeneric, "Nome", "ID");
+            cbQuery.DataBind(Relatorio, "refRelatorioQuery", QueryList.GetByTipo(Sige3AppBase.Database, QueryTipos.Relatorio).AsGeneric, "Nome", "ID");
 
             cbTipo.DataBind(Relatorio, "TipoAsInt", EnumList.RelatorioTipos, "Nome", "Value");
             cbTipoFim.DataBind(Relatorio, "TipoRelatorioAsInt", EnumList.FinalRelatorioTipos, "Nome", "Value");
@@ -140,7 +140,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.SubRelatorios
         internal void SetRelatorioPai(Relatorio rpai)
         {
             this._rpai = rpai;
-            Relatorio.refRelatorio = rpai.ID;
+            Relatorio.refRelatorioPai = rpai.ID;
         }
     }
 }

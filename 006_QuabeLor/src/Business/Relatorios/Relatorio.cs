@@ -89,6 +89,14 @@ namespace QuabeLor.Business.Relatorios
             }
         }
 
+        /// <summary>
+        /// O relatório de que este é sub-relatório, ou null.
+        /// </summary>
+        public Relatorio RelatorioPai
+        {
+            get { return refRelatorioPai == 0 ? null : GetByID(Database, refRelatorioPai); }
+        }
+
         public RelatorioList SubRelatorios
         {
             get { return RelatorioList.GetByrefRelatorio(Database, this); }

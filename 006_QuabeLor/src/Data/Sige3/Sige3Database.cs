@@ -34,6 +34,14 @@ namespace QuabeLor.Data.Sige3
             get { return (Sige3PropertiesProvider)base.PropertiesProvider; }
         }
 
+        /// <summary>
+        /// A entidade com que a aplicação trabalha (a do login), ou null.
+        /// </summary>
+        public QuabeLor.Business.Entidades.Entidade EntidadeActual
+        {
+            get { return MioApplicationBase.Info == null ? null : MioApplicationBase.Info.EntidadeBase as QuabeLor.Business.Entidades.Entidade; }
+        }
+
         protected override DBConnectionStringResponse GetConnectionString()
         {
             if (Sige3AppBase.OnGetConnectionString != null)

@@ -80,7 +80,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Espacamentos
 
 		public static void ShowReadOnly(QuabeLor.Business.Relatorios.Desenhos.Espacamento r)
 		{
-			if (QuabeLor.Forms.MioEnv.InDesignMode)
+			if (QuabeLor.MioEnv.InDesignMode)
 			  return;
 			
 			if (r == null)

@@ -58,7 +58,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.SubRelatorios.Campos
 
         public static void ShowReadOnly(SubRelatorio r)
         {
-            if (Forms.MioEnv.InDesignMode) return;
+            if (QuabeLor.MioEnv.InDesignMode) return;
             if (r == null)
                 return;
             form = new frmSubCampo();

@@ -34,7 +34,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.SubRelatorios.Campos
         /// </summary>
         SubRelatorio GetSubRelatorio()
         {
-            if (Forms.MioEnv.InDesignMode) return null;
+            if (QuabeLor.MioEnv.InDesignMode) return null;
             if (_SubRelatorio != null) return _SubRelatorio;
                 _SubRelatorio = new SubRelatorio(Sige3AppBase.Database);
                 CleanRecord();
@@ -48,7 +48,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.SubRelatorios.Campos
         /// </summary>
         void SetSubRelatorio(SubRelatorio value)
         {
-            if (Forms.MioEnv.InDesignMode) return;
+            if (QuabeLor.MioEnv.InDesignMode) return;
             
                 _SubRelatorio = value;
                 if (_SubRelatorio != null) _SubRelatorio = _SubRelatorio.Clone();
