@@ -30,9 +30,14 @@ namespace QuabeLor.Forms.Common
 			Normal = Standard,
 			TextoSomente = Standard,
 			Texto = Standard,
+			Default = Standard,
+			Padrao = Standard,
+			Full = Standard,
 			stdNormal = Standard,
 			text = Standard,
 			Actions = Standard,
+			Text = Standard,
+			Todos = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -103,6 +108,8 @@ namespace QuabeLor.Forms.Common
 			Cancelar = Cancel,
 			botao = none,
 			botaoOk = Ok,
+			Positivo = Ok,
+			Negativo = Cancel,
 		}
 		#region SECURITY
 
