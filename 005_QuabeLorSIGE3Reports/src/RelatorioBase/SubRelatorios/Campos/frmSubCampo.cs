@@ -102,7 +102,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.SubRelatorios.Campos
                     list.Add(rs);
             }
 
-            Forms.GLOBAL.DeleteErrors.CheckErrors("Não foi possível eliminar os seguintes SubRelatorios:", "Nome", objList, list);
+            GLOBAL.DeleteErrors.CheckErrors("Não foi possível eliminar os seguintes SubRelatorios:", "Nome", objList, list);
 
 
             return list;
