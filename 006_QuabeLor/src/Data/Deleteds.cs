@@ -23,6 +23,11 @@ namespace QuabeLor.Data
         None = Ok,
 
         /// <summary>
+        /// Não foi apagado (nome usado por quem torna definitivo um registo gravado com InsertTemp)
+        /// </summary>
+        Inserted = Ok,
+
+        /// <summary>
         /// Foi apagado
         /// </summary>
         Deleted = 1

@@ -5,6 +5,7 @@ using BusinessLayer.ViewModels;
 using QuabeLor.Applications;
 using QuabeLor.Data.Access;
 using QuabeLor.Sige3.Business;
+using IR.Bases.Data;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.NotasFaltas;

@@ -10,6 +10,7 @@ using QuabeLor.Business.ControloAcessos;
 
 using mio = QuabeLor.Strings.MioResources;
 using QuabeLor.Types;
+using Enums2 = QuabeLor.Types.Enums2;
 
 namespace QuabeLor.Partners.WPE
 {

@@ -54,7 +54,7 @@ namespace QuabeLor.Partners.WPE
             this.cCancelar.AutoDisable = true;
             this.cCancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cCancelar.Icone = null;
-            this.cCancelar.iconeSize = QuabeLor.Forms.NewForms.CommonControls.CButton.IconSize.Small;
+            this.cCancelar.iconeSize = 16;
             this.cCancelar.Location = new System.Drawing.Point(316, 19);
             this.cCancelar.Name = "cCancelar";
             this.cCancelar.Size = new System.Drawing.Size(75, 30);
@@ -66,7 +66,7 @@ namespace QuabeLor.Partners.WPE
             // 
             this.cExportar.AutoDisable = true;
             this.cExportar.Icone = null;
-            this.cExportar.iconeSize = QuabeLor.Forms.NewForms.CommonControls.CButton.IconSize.Small;
+            this.cExportar.iconeSize = 16;
             this.cExportar.Location = new System.Drawing.Point(204, 19);
             this.cExportar.Name = "cExportar";
             this.cExportar.Size = new System.Drawing.Size(75, 30);
@@ -96,7 +96,7 @@ namespace QuabeLor.Partners.WPE
             // 
             this.cPasta.AutoDisable = true;
             this.cPasta.Icone = null;
-            this.cPasta.iconeSize = QuabeLor.Forms.NewForms.CommonControls.CButton.IconSize.Small;
+            this.cPasta.iconeSize = 16;
             this.cPasta.Location = new System.Drawing.Point(349, 11);
             this.cPasta.Name = "cPasta";
             this.cPasta.Size = new System.Drawing.Size(62, 21);

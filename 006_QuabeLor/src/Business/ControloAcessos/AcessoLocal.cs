@@ -10,6 +10,8 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoLocal : tblAcessoLocal
     {
+        AcessoPontoList _acessoPontos;
+
         public AcessoLocal()
         {
         }
@@ -21,6 +23,23 @@ namespace QuabeLor.Business.ControloAcessos
         public override IDBEntityListBase GetListInstance()
         {
             return new AcessoLocalList(Database);
+        }
+
+        /// <summary>
+        /// Os pontos de acesso do local (lidos uma vez; os juntados à lista gravam-se à parte).
+        /// </summary>
+        public AcessoPontoList AcessoPontos
+        {
+            get
+            {
+                if (_acessoPontos == null)
+                {
+                    _acessoPontos = new AcessoPontoList(Database);
+                    if (ID != 0)
+                        _acessoPontos.SelectRowByAcessoLocal(ID);
+                }
+                return _acessoPontos;
+            }
         }
     }
 }

@@ -29,6 +29,7 @@ namespace QuabeLor.Data.Sige3
         public long refCartao { get; set; }
         public long refGrupoUtilizador { get; set; }
         public long refLocal { get; set; }
+        public long refPontoAcesso { get; set; }
         public long refUtilizador { get; set; }
         public int TipoAcesso { get; set; }
         public DateTime UPD { get; set; }
@@ -60,6 +61,7 @@ namespace QuabeLor.Data.Sige3
             refCartao = dr.GetInt64(dr.GetOrdinal("refCartao"));
             refGrupoUtilizador = dr.GetInt64(dr.GetOrdinal("refGrupoUtilizador"));
             refLocal = dr.GetInt64(dr.GetOrdinal("refLocal"));
+            refPontoAcesso = dr.GetInt64(dr.GetOrdinal("refPontoAcesso"));
             refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
             TipoAcesso = dr.GetInt32(dr.GetOrdinal("TipoAcesso"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
@@ -84,6 +86,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refCartao);
             Parameters.Add(refGrupoUtilizador);
             Parameters.Add(refLocal);
+            Parameters.Add(refPontoAcesso);
             Parameters.Add(refUtilizador);
             Parameters.Add(TipoAcesso);
             Parameters.Add(USR);
@@ -98,12 +101,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Data", "Hora", "InOut", "Manual", "Motivo", "Obs", "Operador", "PC", "refCartao", "refGrupoUtilizador", "refLocal", "refUtilizador", "TipoAcesso", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Data", "Hora", "InOut", "Manual", "Motivo", "Obs", "Operador", "PC", "refCartao", "refGrupoUtilizador", "refLocal", "refPontoAcesso", "refUtilizador", "TipoAcesso", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(DateTime), typeof(DateTime), typeof(int), typeof(bool), typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(DateTime), typeof(DateTime), typeof(int), typeof(bool), typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -17,6 +17,11 @@ namespace QuabeLor.Types.Enums2
         Touggle = -5,
         Nao_Entrou = -1,
         Nao_saiu = -9,
-        Falta = 3
+        Falta = 3,
+        // saída e regresso do almoço (importação WPE: códigos "-2" e "9" do ficheiro)
+        SaidaAlmoco = 2,
+        EntradaAlmoco = 8,
+        // nomes com que as outras partes os escrevem
+        In = Entrada, Out = Saida, Invalido2 = SaidaAlmoco, Desconhecido = EntradaAlmoco
     }
 }

@@ -62,6 +62,7 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         private int _SIGARRATempoUtilizadores;
         private bool _SyncNaoAlteraEscalao;
         private List<long> _REAPClasses = new List<long>();
+        private List<long> _LocaisExportacao = new List<long>();
 
         [ParameterDescription("API AD - Autorização")]
         public string APIADAutoriation { get { return _APIADAutoriation; } set { _APIADAutoriation = value ?? ""; } }
@@ -208,6 +209,11 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         /// REAP - as classes de utilizador (refUtilizadorClasse) abrangidas.
         /// </summary>
         public List<long> REAPClasses { get { return _REAPClasses; } }
+
+        /// <summary>
+        /// WPE - os pontos de acesso (refPontoAcesso) cujos registos são exportados; vazia, nada se exporta.
+        /// </summary>
+        public List<long> LocaisExportacao { get { return _LocaisExportacao; } }
 
         private ModoPagamento _REAPModoPagamento;
         private Plano _REAPPlanoCaixa;
