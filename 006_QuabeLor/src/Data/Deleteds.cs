@@ -22,6 +22,10 @@ namespace QuabeLor.Data
         /// </summary>
         None = Ok,
 
+        Nao = Ok,
+
+        Normal = Ok,
+
         /// <summary>
         /// Não foi apagado (nome usado por quem torna definitivo um registo gravado com InsertTemp)
         /// </summary>
