@@ -34,4 +34,5 @@ CREATE PROCEDURE tblUtilizadorAcesso_SelectAcessoUtilizadorIn(IN p_UtilizadorID 
 CREATE PROCEDURE tblUtilizadorAcesso_SelectRowByUtilizador(IN p_UtilizadorID BIGINT) SELECT * FROM tblUtilizadorAcesso WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
 CREATE PROCEDURE tblUtilizadorAcesso_SelectRowByUtilizadorLast10(IN p_UtilizadorID BIGINT) SELECT * FROM tblUtilizadorAcesso WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
 CREATE PROCEDURE tblUtilizadorAcesso_SelectRowByUPD(IN p_UPD DATETIME(3)) SELECT * FROM tblUtilizadorAcesso WHERE UPD > p_UPD AND deleted = 0 ORDER BY Data, Hora //
+CREATE PROCEDURE tblUtilizadorAcesso_SelectAcessoUtilizadoresIn() SELECT * FROM tblUtilizadorAcesso WHERE `InOut` = 1 AND deleted = 0 ORDER BY Data, Hora //
 DELIMITER ;
