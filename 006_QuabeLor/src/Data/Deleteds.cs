@@ -34,6 +34,11 @@ namespace QuabeLor.Data
         /// <summary>
         /// Foi apagado
         /// </summary>
-        Deleted = 1
+        Deleted = 1,
+
+        /// <summary>
+        /// Os nomes sim/não (apagado) com que algumas exportações os escrevem
+        /// </summary>
+        YES = Deleted, NO = Ok
 	}
 }

@@ -35,6 +35,15 @@ namespace QuabeLor.Business.Utilizadores
             set { base.InOut = (int)value; }
         }
 
+        /// <summary>
+        /// A validação do acesso guardada na coluna TipoAcesso.
+        /// </summary>
+        public new AccessValidation TipoAcesso
+        {
+            get { return (AccessValidation)base.TipoAcesso; }
+            set { base.TipoAcesso = (int)value; }
+        }
+
         public Utilizador Utilizador
         {
             get { return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador); }
@@ -51,6 +60,24 @@ namespace QuabeLor.Business.Utilizadores
             {
                 refPontoAcesso = value == null ? 0 : value.ID;
                 refLocal = value == null ? 0 : value.refAcessoLocal;
+            }
+        }
+
+        public string PontoAcessoNome
+        {
+            get { AcessoPonto p = AcessoPonto; return p == null ? "" : p.Nome; }
+        }
+
+        /// <summary>
+        /// O número do cartão com que se passou ("" sem cartão).
+        /// </summary>
+        public string CartaoNumero
+        {
+            get
+            {
+                if (refCartao == 0) return "";
+                QuabeLor.Business.Cartoes.Cartao c = new QuabeLor.Business.Cartoes.Cartao(Database);
+                return c.Select(refCartao) ? c.CardNumber.ToString() : "";
             }
         }
 

@@ -25,6 +25,17 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// Os registos de acesso do utilizador com data entre inicio e fim (nenhum com null).
+        /// </summary>
+        public void SelectByUtilizadorPeriodoOFF(Utilizador utilizador, DateTime inicio, DateTime fim)
+        {
+            if (utilizador == null)
+                Clear();
+            else
+                SelectRowByUtilizadorPeriodo(utilizador.ID, inicio, fim);
+        }
+
+        /// <summary>
         /// Os registos gravados ou alterados depois de desde, pela ordem da data e hora.
         /// </summary>
         public void SelectRowByUPD(DateTime desde)

@@ -12,8 +12,20 @@ namespace QuabeLor.Business.Utilizadores
     [Serializable]
     public class UtilizadorList : tblUtilizadorList<Utilizador>
     {
+        public UtilizadorList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public UtilizadorList(Sige3Database database) : base(database)
         {
+        }
+
+        /// <summary>
+        /// Os utilizadores gravados, alterados ou apagados depois de desde (os apagados também).
+        /// </summary>
+        public void SelectByUPD(DateTime desde)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByUPD", desde);
         }
 
         /// <summary>

@@ -30,6 +30,7 @@ namespace QuabeLor.Data.Sige3
         public long refGrupoUtilizador { get; set; }
         public long refLocal { get; set; }
         public long refPontoAcesso { get; set; }
+        public int Evento { get; set; }
         public long refUtilizador { get; set; }
         public int TipoAcesso { get; set; }
         public DateTime UPD { get; set; }
@@ -62,6 +63,7 @@ namespace QuabeLor.Data.Sige3
             refGrupoUtilizador = dr.GetInt64(dr.GetOrdinal("refGrupoUtilizador"));
             refLocal = dr.GetInt64(dr.GetOrdinal("refLocal"));
             refPontoAcesso = dr.GetInt64(dr.GetOrdinal("refPontoAcesso"));
+            Evento = dr.GetInt32(dr.GetOrdinal("Evento"));
             refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
             TipoAcesso = dr.GetInt32(dr.GetOrdinal("TipoAcesso"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
@@ -87,6 +89,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refGrupoUtilizador);
             Parameters.Add(refLocal);
             Parameters.Add(refPontoAcesso);
+            Parameters.Add(Evento);
             Parameters.Add(refUtilizador);
             Parameters.Add(TipoAcesso);
             Parameters.Add(USR);
@@ -101,12 +104,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Data", "Hora", "InOut", "Manual", "Motivo", "Obs", "Operador", "PC", "refCartao", "refGrupoUtilizador", "refLocal", "refPontoAcesso", "refUtilizador", "TipoAcesso", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Data", "Hora", "InOut", "Manual", "Motivo", "Obs", "Operador", "PC", "refCartao", "refGrupoUtilizador", "refLocal", "refPontoAcesso", "Evento", "refUtilizador", "TipoAcesso", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(DateTime), typeof(DateTime), typeof(int), typeof(bool), typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(DateTime), typeof(DateTime), typeof(int), typeof(bool), typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -6,6 +6,8 @@ namespace QuabeLor.Types.Enums2
     public enum AccessValidation
     {
         Valido,
-        Invalido
+        Invalido,
+        // nomes com que as exportações os escrevem
+        Validado = Valido, WithAuthorization = Valido
     }
 }

@@ -22,6 +22,6 @@ namespace QuabeLor.Types.Enums2
         SaidaAlmoco = 2,
         EntradaAlmoco = 8,
         // nomes com que as outras partes os escrevem
-        In = Entrada, Out = Saida, Invalido2 = SaidaAlmoco, Desconhecido = EntradaAlmoco
+        In = Entrada, Out = Saida, Entry = Entrada, Output = Saida, Invalido2 = SaidaAlmoco, Desconhecido = EntradaAlmoco
     }
 }

@@ -1,0 +1,21 @@
+-- tblTR2000Perfil: table and procedures (see 006_QuabeLor/src/Data/Sige3/tblIva.cs for the pattern)
+CREATE TABLE tblTR2000Perfil (
+  `TR2000PerfilID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `Nome` TEXT NULL,
+  `PC` BIGINT NOT NULL DEFAULT 0,
+  `UPD` DATETIME(3) NOT NULL DEFAULT CURRENT_TIMESTAMP(3) ON UPDATE CURRENT_TIMESTAMP(3),
+  `USR` BIGINT NOT NULL DEFAULT 0,
+  `deleted` INT NOT NULL DEFAULT 0
+);
+DELIMITER //
+CREATE PROCEDURE tblTR2000Perfil_Select(IN p_ID BIGINT) SELECT * FROM tblTR2000Perfil WHERE `TR2000PerfilID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblTR2000Perfil_SelectIncludingDeleteds(IN p_ID BIGINT) SELECT * FROM tblTR2000Perfil WHERE `TR2000PerfilID` = p_ID //
+CREATE PROCEDURE tblTR2000Perfil_SelectAll() SELECT * FROM tblTR2000Perfil WHERE deleted = 0 //
+CREATE PROCEDURE tblTR2000Perfil_SelectAllIncludingDeleteds() SELECT * FROM tblTR2000Perfil //
+CREATE PROCEDURE tblTR2000Perfil_GetUpdates(IN p_UPD DATETIME(3)) SELECT * FROM tblTR2000Perfil WHERE UPD > p_UPD //
+CREATE PROCEDURE tblTR2000Perfil_Insert(IN p_Nome TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblTR2000Perfil (`Nome`, `PC`, `USR`, `deleted`) VALUES (p_Nome, p_PC, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblTR2000Perfil_InsertTable(IN p_Nome TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblTR2000Perfil (`Nome`, `PC`, `USR`, `deleted`) VALUES (p_Nome, p_PC, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblTR2000Perfil_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblTR2000Perfil SET `Nome` = p_Nome, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted WHERE `TR2000PerfilID` = p_ID //
+CREATE PROCEDURE tblTR2000Perfil_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblTR2000Perfil SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `TR2000PerfilID` = p_ID //
+CREATE PROCEDURE tblTR2000Perfil_Purge(IN p_ID BIGINT) DELETE FROM tblTR2000Perfil WHERE `TR2000PerfilID` = p_ID //
+DELIMITER ;
