@@ -18,4 +18,5 @@ CREATE PROCEDURE tblUtilizadorClasse_InsertTable(IN p_Nome TEXT, IN p_PC BIGINT,
 CREATE PROCEDURE tblUtilizadorClasse_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblUtilizadorClasse SET `Nome` = p_Nome, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted WHERE `UtilizadorClasseID` = p_ID //
 CREATE PROCEDURE tblUtilizadorClasse_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblUtilizadorClasse SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `UtilizadorClasseID` = p_ID //
 CREATE PROCEDURE tblUtilizadorClasse_Purge(IN p_ID BIGINT) DELETE FROM tblUtilizadorClasse WHERE `UtilizadorClasseID` = p_ID //
+CREATE PROCEDURE tblUtilizadorClasse_SelectRowByNome(IN p_Nome TEXT) SELECT * FROM tblUtilizadorClasse WHERE `Nome` = p_Nome AND deleted = 0 //
 DELIMITER ;

@@ -233,7 +233,7 @@ namespace QuabeLor.Partners.BRATERIA
                     {
                         Nome = this.getGrupoFromTipo(user.TIPO),
                         ExternalID = this.getGrupoFromTipo(user.TIPO),
-                        Tipo = GetTipo(user.TIPO)
+                        Tipo = (QuabeLor.Types.Enums2.UtilizadorGrupoTipos)GetTipo(user.TIPO)
                     };
                     gr.UpdateOrInsert();
                     // The group is created under the same name and ExternalID so the lookup finds

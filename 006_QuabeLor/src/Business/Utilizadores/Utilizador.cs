@@ -140,6 +140,7 @@ namespace QuabeLor.Business.Utilizadores
                 UtilizadorGrupos ligacao = new UtilizadorGrupos(Database);
                 ligacao.refUtilizador = ID;
                 ligacao.refUtilizadorGrupo = grupo.UtilizadorGrupoID;
+                ligacao.ExternalID = _grupos.GetOrigem(grupo);
                 ligacao.Insert();
             }
         }

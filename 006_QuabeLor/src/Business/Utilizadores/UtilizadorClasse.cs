@@ -23,5 +23,14 @@ namespace QuabeLor.Business.Utilizadores
         {
             return new UtilizadorClasseList(Database);
         }
+
+        /// <summary>
+        /// A classe com o ID dado (null se não existir).
+        /// </summary>
+        public static UtilizadorClasse Select(Sige3Database database, long id)
+        {
+            UtilizadorClasse c = new UtilizadorClasse(database);
+            return c.Select(id) ? c : null;
+        }
     }
 }

@@ -21,6 +21,7 @@ namespace QuabeLor.Data.Sige3
         public long UtilizadorGruposID { get; set; }
         public long refUtilizador { get; set; }
         public long refUtilizadorGrupo { get; set; }
+        public string ExternalID { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -37,6 +38,7 @@ namespace QuabeLor.Data.Sige3
             UtilizadorGruposID = dr.GetInt64(dr.GetOrdinal("UtilizadorGruposID"));
             refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
             refUtilizadorGrupo = dr.GetInt64(dr.GetOrdinal("refUtilizadorGrupo"));
+            ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -50,6 +52,7 @@ namespace QuabeLor.Data.Sige3
             USR = Database.GetUSR();
             Parameters.Add(refUtilizador);
             Parameters.Add(refUtilizadorGrupo);
+            Parameters.Add(ExternalID);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -63,12 +66,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refUtilizador", "refUtilizadorGrupo", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refUtilizador", "refUtilizadorGrupo", "ExternalID", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(string), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

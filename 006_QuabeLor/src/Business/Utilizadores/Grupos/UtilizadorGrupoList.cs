@@ -44,6 +44,28 @@ namespace QuabeLor.Business.Utilizadores.Grupos
                 Add(grupo);
         }
 
+        readonly System.Collections.Generic.Dictionary<long, string> _origens = new System.Collections.Generic.Dictionary<long, string>();
+
+        /// <summary>
+        /// Junta o grupo à lista, se ainda não estiver nela, indicando a origem da ligação (por exemplo "LDAP"), que
+        /// fica no ExternalID da ligação gravada.
+        /// </summary>
+        public void AddGrupo(UtilizadorGrupo grupo, string origem)
+        {
+            AddGrupo(grupo);
+            if (grupo != null)
+                _origens[grupo.ID] = origem;
+        }
+
+        /// <summary>
+        /// A origem com que o grupo foi juntado (null se não foi indicada).
+        /// </summary>
+        public string GetOrigem(UtilizadorGrupo grupo)
+        {
+            string o;
+            return grupo != null && _origens.TryGetValue(grupo.ID, out o) ? o : null;
+        }
+
         public UtilizadorGrupoListBusinessBase GetBusiness()
         {
             return new UtilizadorGrupoListBusinessBase(this);
