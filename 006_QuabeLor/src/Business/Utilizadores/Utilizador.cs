@@ -129,7 +129,7 @@ namespace QuabeLor.Business.Utilizadores
         /// <summary>
         /// Grava as ligações aos grupos juntados que ainda não estão gravadas.
         /// </summary>
-        void GravarGrupos()
+        internal void GravarGrupos()
         {
             if (_grupos == null || ID == 0)
                 return;

@@ -48,13 +48,15 @@ namespace QuabeLor.Business.Utilizadores.Grupos
 
         /// <summary>
         /// Junta o grupo à lista, se ainda não estiver nela, indicando a origem da ligação (por exemplo "LDAP"), que
-        /// fica no ExternalID da ligação gravada.
+        /// fica no ExternalID da ligação; a de um utilizador já gravado grava-se logo, a de um novo quando ele for gravado.
         /// </summary>
         public void AddGrupo(UtilizadorGrupo grupo, string origem)
         {
             AddGrupo(grupo);
             if (grupo != null)
                 _origens[grupo.ID] = origem;
+            if (Utilizador != null && Utilizador.ID != 0)
+                Utilizador.GravarGrupos();
         }
 
         /// <summary>
