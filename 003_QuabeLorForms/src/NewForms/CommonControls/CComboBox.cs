@@ -41,10 +41,15 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         public bool InListRefresh { get; set; }
         public bool AutoSort { get; set; }
 
-        /// <summary>Liga a propriedade a todos os registos de TList.</summary>
-        public void Bind<TList>(object obj, string propertyName) where TList : IDBEntityListBase, new()
+        /// <summary>Liga a propriedade a todos os registos de TList; sendo TList um enum, aos seus valores.</summary>
+        public void Bind<TList>(object obj, string propertyName)
         {
-            var l = new TList();
+            if (typeof(TList).IsEnum)
+            {
+                Bind<TList>(obj, propertyName, e => QuabeLor.BusinessLayer.Enums.EnumList.Format(e));
+                return;
+            }
+            var l = (IDBEntityListBase)Activator.CreateInstance(typeof(TList));
             l.SelectAll();
             Bind(obj, propertyName, l);
         }
@@ -61,6 +66,11 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             foreach (TEnum e in Enum.GetValues(typeof(TEnum)))
                 itens.Add(new Entrada { Nome = names(e), Valor = Convert.ToInt32(e), Objecto = e });
             SetItens(itens, obj, propertyName);
+        }
+
+        public void Bind<T>(object obj, string propertyName, string displayMember, IList list)
+        {
+            Bind(obj, propertyName, displayMember, list);
         }
 
         public void Bind(object obj, string propertyName, IList list)

@@ -18,8 +18,15 @@ namespace QuabeLor.Types.Enums2
         Nao_Entrou = -1,
         Nao_saiu = -9,
         Falta = 3,
+        // Os nomes dos leitores do controlo de salas: IN e OUT são Entrada e Saida.
+        IN = Entrada,
+        OUT = Saida,
+        IN_HAND = 2,
+        NOLICENSE = -3,
+        OUT_BUTTON = 10,
+        OPEN_DOOR = 11,
         // saída e regresso do almoço (importação WPE: códigos "-2" e "9" do ficheiro)
-        SaidaAlmoco = 2,
+        SaidaAlmoco = 4,
         EntradaAlmoco = 8,
         // nomes com que as outras partes os escrevem
         In = Entrada, Out = Saida, Entry = Entrada, Output = Saida, Invalido2 = SaidaAlmoco, Desconhecido = EntradaAlmoco
