@@ -27,8 +27,18 @@ namespace QuabeLor.Data
         Normal = Ok,
 
         /// <summary>
+        /// Não foi apagado (nome usado por quem torna definitivo um registo gravado com InsertTemp)
+        /// </summary>
+        Inserted = Ok,
+
+        /// <summary>
         /// Foi apagado
         /// </summary>
-        Deleted = 1
+        Deleted = 1,
+
+        /// <summary>
+        /// Os nomes sim/não (apagado) com que algumas exportações os escrevem
+        /// </summary>
+        YES = Deleted, NO = Ok
 	}
 }
