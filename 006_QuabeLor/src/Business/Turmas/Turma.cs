@@ -3,6 +3,7 @@ using QuabeLor.Business.Disciplinas;
 using QuabeLor.Business.Horarios;
 using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Business.Turmas.Ciclos;
+using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -71,6 +72,19 @@ namespace QuabeLor.Business.Turmas
                         _disciplinas.SelectByTurma(TurmaID);
                 }
                 return _disciplinas;
+            }
+        }
+
+        /// <summary>
+        /// Os alunos da turma.
+        /// </summary>
+        public UtilizadorList Utilizadores
+        {
+            get
+            {
+                UtilizadorList l = new UtilizadorList(Database);
+                l.SelectByTurma(TurmaID);
+                return l;
             }
         }
 

@@ -12,6 +12,10 @@ namespace QuabeLor.Business.Utilizadores
     [Serializable]
     public class UtilizadorList : tblUtilizadorList<Utilizador>
     {
+        public UtilizadorList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public UtilizadorList(Sige3Database database) : base(database)
         {
         }
@@ -99,6 +103,19 @@ namespace QuabeLor.Business.Utilizadores
         public void SelectByGrupo(long grupoID)
         {
             SelectRowByGrupo(grupoID);
+        }
+
+        /// <summary>
+        /// Os utilizadores do ano lectivo que não estão em nenhuma turma desse ano.
+        /// </summary>
+        public void SelectBySemTurmaByAnoLectivo(QuabeLor.Business.NotasFaltas.AnoLectivo anoLectivo)
+        {
+            SelectRowBySemTurma(anoLectivo == null ? 0 : anoLectivo.ID);
+        }
+
+        public void SelectRowBySemTurma(long refAnoLectivo)
+        {
+            LoadFromSP("tblUtilizador_SelectRowBySemTurma", refAnoLectivo);
         }
 
         public void SortByNome()

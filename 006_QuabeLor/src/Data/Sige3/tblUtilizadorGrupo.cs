@@ -25,6 +25,7 @@ namespace QuabeLor.Data.Sige3
         public int Ano { get; set; }
         public long refEscalao { get; set; }
         public DateTime ValidadeEntrega { get; set; }
+        public int IconAsInt { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -45,6 +46,7 @@ namespace QuabeLor.Data.Sige3
             Ano = dr.GetInt32(dr.GetOrdinal("Ano"));
             refEscalao = dr.GetInt64(dr.GetOrdinal("refEscalao"));
             ValidadeEntrega = dr.GetDateTime(dr.GetOrdinal("ValidadeEntrega"));
+            IconAsInt = dr.GetInt32(dr.GetOrdinal("Icon"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -65,6 +67,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
+            Parameters.Add(IconAsInt);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -75,12 +78,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "Tipo", "ExternalID", "Ano", "refEscalao", "ValidadeEntrega", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "Tipo", "ExternalID", "Ano", "refEscalao", "ValidadeEntrega", "PC", "USR", "deleted", "IconAsInt" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(int), typeof(string), typeof(int), typeof(long), typeof(DateTime), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(int), typeof(string), typeof(int), typeof(long), typeof(DateTime), typeof(long), typeof(long), typeof(int), typeof(int) });
         }
 
         public override string DisplayName

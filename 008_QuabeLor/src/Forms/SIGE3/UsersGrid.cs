@@ -107,6 +107,11 @@ namespace QuabeLor.Forms.SIGE3
             return Output;
         }
 
+        public T GetSelectionAs<T>() where T : System.Collections.IList, new()
+        {
+            return GetSelectionAs(new T());
+        }
+
         /// <summary>
         /// Reads the first generic argument of the list's base type, so a class deriving from
         /// List&lt;X&gt; gives X. Returns null if there is no base type or it has no generic

@@ -47,6 +47,16 @@ namespace QuabeLor.Business.Utilizadores.Grupos
             get { return UtilizadorList.SelectByGrupo(Database, this); }
         }
 
+        /// <summary>
+        /// Os utilizadores do grupo inscritos no ano lectivo.
+        /// </summary>
+        public UtilizadorList GetUtilizadoresAnoLectivo(QuabeLor.Business.NotasFaltas.AnoLectivo anoLectivo)
+        {
+            UtilizadorList l = Utilizadores;
+            l.RemoveAll(u => u.GetUtilizadorAnoLectivo(anoLectivo).ID == 0);
+            return l;
+        }
+
         public static UtilizadorGrupo GetByID(long id)
         {
             UtilizadorGrupo grupo = new UtilizadorGrupo(Sige3AppBase.Database);
