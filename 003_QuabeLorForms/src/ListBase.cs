@@ -712,7 +712,7 @@ namespace QuabeLor.Forms
             _viewType = ViewTypes.Edit;
         }
 
-        protected enum ItemsTipo { editar, eliminar, inserir, visualizar, none, Edit = editar, Update = editar, IsLine = editar, Delete = eliminar, IsDelete = eliminar, Insert = inserir }
+        protected enum ItemsTipo { editar, eliminar, inserir, visualizar, none, Edit = editar, Update = editar, IsLine = editar, Delete = eliminar, IsDelete = eliminar, Insert = inserir, Button = none }
 
         MioPanel _panel_botoes;
         /// <summary>

@@ -15,7 +15,9 @@ namespace QuabeLor.Forms
             Normal,
             Insert,
             none = None,
-            Editing = Normal
+            Editing = Normal,
+            Default = Normal,
+            Dynamic = Normal
         }
 
         public UpdateTypes UpdateType { get; set; }

@@ -6,6 +6,7 @@ using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.BusinessLayer.Enums;
 
 namespace QuabeLor.SIGE3.Mensagens.Interface
 {

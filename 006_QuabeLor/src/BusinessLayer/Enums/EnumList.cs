@@ -44,6 +44,7 @@ namespace QuabeLor.BusinessLayer.Enums
             return list;
         }
 
+        public static List<object> MensagemTipos { get { return Lista<Business.Mensagens2.MensagemTipos>(); } }
         public static List<object> AlinhamentoTipos { get { return Lista<Alinhamento>(); } }
         public static List<object> CabecalhoPaginaTipos { get { return Lista<Business.Relatorios.Enums.CabecalhoPaginaTipos>(); } }
         public static List<object> CabecalhoReportTipos { get { return Lista<Business.Relatorios.Enums.CabecalhoReportTipos>(); } }
