@@ -8,6 +8,7 @@ using QuabeLor.Hardware.CAN.Cards.Results;
 using QuabeLor.Hardware.CAN;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Business.Applications;
+using Refeitório.SigeServer;
 using static QuabeLor.Net.TCPServer2;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Config.RedeSIGE;

@@ -11,7 +11,7 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Business.Applications;
 using Timer = System.Timers.Timer;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
-using QuabeLor.Servers.Refeitório.SigeServer;
+using Refeitório.SigeServer;
 
 namespace QuabeLor.Servers.Canteens
 {
