@@ -1,4 +1,5 @@
 using System.Web.Services;
+using PaperCut;
 using QuabeLor.Applications;
 using System.ServiceProcess;
 using System.Net;

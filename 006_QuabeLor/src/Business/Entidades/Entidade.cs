@@ -23,5 +23,11 @@ namespace QuabeLor.Business.Entidades
         {
             return new EntidadeList(Database);
         }
+
+        public static Entidade GetByID(long id)
+        {
+            Entidade ent = new Entidade(Sige3AppBase.Database);
+            return ent.Select(id) ? ent : null;
+        }
     }
 }
