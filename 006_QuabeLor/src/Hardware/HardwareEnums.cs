@@ -15,7 +15,11 @@ namespace QuabeLor.Hardware
         AcessosCiclo = 5,
         AssiduidadeLocalDia = 6,
         AcessosSalas = 7,
-        RelogioPontoSalas = 8
+        RelogioPontoSalas = 8,
+        /// <summary>
+        /// Controlo de salas que só deixa entrar os alunos das turmas com aula na sala.
+        /// </summary>
+        ControloSalasLista = 9
     }
 
     /// <summary>

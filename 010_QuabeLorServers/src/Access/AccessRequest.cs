@@ -42,7 +42,7 @@ namespace QuabeLor.Servers.Access
             bool relogioPonto = false;
             // Room-control modes skip the card-status, validity and schedule checks below and only
             // record a room access, so no UtilizadorAcesso row is written for these reads.
-            if (_reader.Modo == CanCardModes.ControloSalas || _reader.Modo == CanCardModes.ControloSalasLista)
+            if (_reader.Modo == CanCardModes.AcessosSalas || _reader.Modo == CanCardModes.ControloSalasLista)
             {
                 AccessSalasResults res = CanAccessSalas.CanAccess(card, Sige3AppBase.Now, _reader.TipoAccesso, _reader.GetSalaID(), _reader.Modo == CanCardModes.ControloSalasLista);
                 AcessoSala.Registar(res, _reader.ID);
@@ -64,12 +64,12 @@ namespace QuabeLor.Servers.Access
             // other mode leaves the card null.
             switch (_redeethernet.LerNCartao)
             {
-                case TipoLeituraCartoes.LerNumero:
+                case TipoLeituraCartoes.N_Cartao:
                     // long.Parse throws on non-numeric or out-of-range input, and the exception
                     // propagates to the caller.
                     card = Cartao.GetByCardNumberForced(Sige3AppBase.Database, long.Parse(msg.Serial));
                     break;
-                case TipoLeituraCartoes.LerSerial:
+                case TipoLeituraCartoes.N_Codificado:
                     card = Cartao.GetBySerial(msg.Serial);
 
                     // On a miss, leading zero padding is stripped and the lookup is retried once.
@@ -85,7 +85,7 @@ namespace QuabeLor.Servers.Access
                         card = Cartao.GetBySerial(msg.Serial);
                     }
                     break;
-                case TipoLeituraCartoes.LeituraQRCode:
+                case TipoLeituraCartoes.QRCode:
                     // The QR text resolves to a user ID and the card is that user's card; a failed
                     // decode is logged and leaves the card null.
                     Result<long?> qrCodeID = GetUtilizadorID(msg.Serial);
@@ -102,7 +102,7 @@ namespace QuabeLor.Servers.Access
             }
 
             bool relogioPonto = false;
-            if (_redeethernet.Modo == CanCardModes.ControloSalas || _redeethernet.Modo == CanCardModes.ControloSalasLista)
+            if (_redeethernet.Modo == CanCardModes.AcessosSalas || _redeethernet.Modo == CanCardModes.ControloSalasLista)
             {
                 // Unlike the serial-reader overload, this one uses the message's own time and
                 // direction instead of the current time and reader default.
@@ -125,10 +125,10 @@ namespace QuabeLor.Servers.Access
             Cartao card;
             switch (_redeethernet.LerNCartao)
             {
-                case TipoLeituraCartoes.LerNumero:
+                case TipoLeituraCartoes.N_Cartao:
                     card = Cartao.GetByCardNumberForced(Sige3AppBase.Database, long.Parse(msg.Serial));
                     break;
-                case TipoLeituraCartoes.LerSerial:
+                case TipoLeituraCartoes.N_Codificado:
                     card = Cartao.GetBySerial(msg.Serial);
 
                     if (card == null)
@@ -153,10 +153,10 @@ namespace QuabeLor.Servers.Access
             Cartao card;
             switch (can.Tlc)
             {
-                case TipoLeituraCartoes.LerNumero:
+                case TipoLeituraCartoes.N_Cartao:
                     card = Cartao.GetByCardNumberForced(Sige3AppBase.Database, long.Parse(can.Serial));
                     break;
-                case TipoLeituraCartoes.LerSerial:
+                case TipoLeituraCartoes.N_Codificado:
                     card = Cartao.GetBySerial(can.Serial);
                     break;
                 default:
@@ -169,7 +169,7 @@ namespace QuabeLor.Servers.Access
             AcessoPonto io = AcessoPonto.Select(Sige3AppBase.Database, can.TcpAcessoPontoID);
             bool relogioPonto = false;
 
-            if (can.CanCard != null && (can.CanCard.Mode == CanCardModes.ControloSalas || can.CanCard.Mode == CanCardModes.ControloSalasLista))
+            if (can.CanCard != null && (can.CanCard.Mode == CanCardModes.AcessosSalas || can.CanCard.Mode == CanCardModes.ControloSalasLista))
             {
                 AccessSalasResults res = CanAccessSalas.CanAccess(card, dt, can.Sentido, can.TcpAcessoPontoID, can.CanCard.Mode == CanCardModes.ControloSalasLista);
                 AcessoSala.Registar(res, can.CanCard.ID);
@@ -251,10 +251,10 @@ namespace QuabeLor.Servers.Access
             Cartao card;
             switch (can.Tlc)
             {
-                case TipoLeituraCartoes.LerNumero:
+                case TipoLeituraCartoes.N_Cartao:
                     card = Cartao.GetByCardNumberForced(Sige3AppBase.Database, long.Parse(can.Serial));
                     break;
-                case TipoLeituraCartoes.LerSerial:
+                case TipoLeituraCartoes.N_Codificado:
                     card = Cartao.GetBySerial(can.Serial);
                     break;
                 default:
@@ -264,7 +264,7 @@ namespace QuabeLor.Servers.Access
 
             bool relogioPonto = false;
 
-            if (can.CanCard != null && (can.CanCard.Mode == CanCardModes.ControloSalas || can.CanCard.Mode == CanCardModes.ControloSalasLista))
+            if (can.CanCard != null && (can.CanCard.Mode == CanCardModes.AcessosSalas || can.CanCard.Mode == CanCardModes.ControloSalasLista))
             {
                 SalaTerminalList terminal = new SalaTerminalList();
                 terminal.SelectByrefEthernet(can.TcpAcessoPontoID);

@@ -19,6 +19,7 @@ using System.Timers;
 using QuabeLor.Applications;
 using Timer = System.Timers.Timer;
 using QuabeLor.Business.Config.RedeSIGE;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Hardware;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Business.Acessos.Acompanhados;

@@ -27,6 +27,7 @@ namespace QuabeLor.Data.Sige3
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public long VendingID { get; set; }
+        public bool VerificaLimiteDiario { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -47,6 +48,7 @@ namespace QuabeLor.Data.Sige3
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             VendingID = dr.GetInt64(dr.GetOrdinal("VendingID"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            VerificaLimiteDiario = dr.GetBoolean(dr.GetOrdinal("VerificaLimiteDiario"));
             return true;
         }
 
@@ -62,6 +64,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Tipo);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
+            Parameters.Add(VerificaLimiteDiario);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -72,12 +75,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "IP", "Nome", "PC", "refProduto", "refTipoDocumentoSerie", "Tipo", "USR", "deleted" });
+            propriedades.AddRange(new[] { "IP", "Nome", "PC", "refProduto", "refTipoDocumentoSerie", "Tipo", "USR", "deleted", "VerificaLimiteDiario" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int), typeof(bool) });
         }
 
         public override string DisplayName
