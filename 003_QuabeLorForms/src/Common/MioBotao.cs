@@ -30,9 +30,14 @@ namespace QuabeLor.Forms.Common
 			Normal = Standard,
 			TextoSomente = Standard,
 			Texto = Standard,
+			Default = Standard,
+			Padrao = Standard,
+			Full = Standard,
 			stdNormal = Standard,
 			text = Standard,
 			Icone = Standard,
+			Text = Standard,
+			Todos = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -101,6 +106,8 @@ namespace QuabeLor.Forms.Common
 			Texto = none,
 			OK = Ok,
 			Cancelar = Cancel,
+			Positivo = Ok,
+			Negativo = Cancel,
 		}
 		#region SECURITY
 
