@@ -113,6 +113,19 @@ namespace QuabeLor.Business.Utilizadores
             SelectRowByGrupo(grupoID);
         }
 
+        /// <summary>
+        /// Os utilizadores do ano lectivo que não estão em nenhuma turma desse ano.
+        /// </summary>
+        public void SelectBySemTurmaByAnoLectivo(QuabeLor.Business.NotasFaltas.AnoLectivo anoLectivo)
+        {
+            SelectRowBySemTurma(anoLectivo == null ? 0 : anoLectivo.ID);
+        }
+
+        public void SelectRowBySemTurma(long refAnoLectivo)
+        {
+            LoadFromSP("tblUtilizador_SelectRowBySemTurma", refAnoLectivo);
+        }
+
         public void SortByNome()
         {
             Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCultureIgnoreCase));
