@@ -10,6 +10,7 @@ namespace QuabeLor.Forms
         Aviso,
         Question,
         Sucesso,
+        Critica = Erro,
         Error = Erro,
         ERRO = Erro,
         Info = Informacao,
@@ -18,10 +19,12 @@ namespace QuabeLor.Forms
         Alert = Aviso,
         MsgAlerta = Aviso,
         Atencao = Aviso,
+        Accao = Aviso,
         Warning = Aviso,
         Pergunta = Question,
         Interrogacao = Question,
         Confirmacao = Question,
+        Questao = Question,
         Ok = Sucesso
     }
 }

@@ -35,6 +35,10 @@ namespace QuabeLor.Forms.Common
 			Full = Standard,
 			stdNormal = Standard,
 			text = Standard,
+			Actions = Standard,
+			Icone = Standard,
+			Text = Standard,
+			Todos = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -103,6 +107,10 @@ namespace QuabeLor.Forms.Common
 			Texto = none,
 			OK = Ok,
 			Cancelar = Cancel,
+			botao = none,
+			botaoOk = Ok,
+			Positivo = Ok,
+			Negativo = Cancel,
 		}
 		#region SECURITY
 

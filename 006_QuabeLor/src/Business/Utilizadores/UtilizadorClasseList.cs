@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Utilizadores
 {
@@ -9,8 +10,22 @@ namespace QuabeLor.Business.Utilizadores
     [Serializable]
     public class UtilizadorClasseList : tblUtilizadorClasseList<UtilizadorClasse>
     {
+        public UtilizadorClasseList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public UtilizadorClasseList(Sige3Database database) : base(database)
         {
+        }
+
+        /// <summary>
+        /// A classe com o nome dado (null se não existir).
+        /// </summary>
+        public static UtilizadorClasse SelectByName(Sige3Database database, string nome)
+        {
+            UtilizadorClasseList l = new UtilizadorClasseList(database);
+            l.LoadFromSP("tblUtilizadorClasse_SelectRowByNome", nome);
+            return l.Count > 0 ? l[0] : null;
         }
     }
 }

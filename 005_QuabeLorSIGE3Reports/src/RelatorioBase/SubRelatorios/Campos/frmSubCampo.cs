@@ -58,7 +58,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.SubRelatorios.Campos
 
         public static void ShowReadOnly(SubRelatorio r)
         {
-            if (Forms.MioEnv.InDesignMode) return;
+            if (QuabeLor.MioEnv.InDesignMode) return;
             if (r == null)
                 return;
             form = new frmSubCampo();
@@ -102,7 +102,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.SubRelatorios.Campos
                     list.Add(rs);
             }
 
-            Forms.GLOBAL.DeleteErrors.CheckErrors("Não foi possível eliminar os seguintes SubRelatorios:", "Nome", objList, list);
+            GLOBAL.DeleteErrors.CheckErrors("Não foi possível eliminar os seguintes SubRelatorios:", "Nome", objList, list);
 
 
             return list;

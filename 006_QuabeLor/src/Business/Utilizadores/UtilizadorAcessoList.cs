@@ -1,0 +1,46 @@
+using System;
+using QuabeLor.Data.Sige3;
+
+namespace QuabeLor.Business.Utilizadores
+{
+    /// <summary>
+    /// Lista de registos de acesso dos utilizadores.
+    /// </summary>
+    [Serializable]
+    public class UtilizadorAcessoList : tblUtilizadorAcessoList<UtilizadorAcesso>
+    {
+        public UtilizadorAcessoList(Sige3Database database) : base(database)
+        {
+        }
+
+        /// <summary>
+        /// Os registos de acesso do utilizador (nenhum com null).
+        /// </summary>
+        public void SelectByUtilizador(Utilizador utilizador)
+        {
+            if (utilizador == null)
+                Clear();
+            else
+                SelectRowByUtilizador(utilizador.ID);
+        }
+
+        /// <summary>
+        /// Os registos de acesso do utilizador com data entre inicio e fim (nenhum com null).
+        /// </summary>
+        public void SelectByUtilizadorPeriodoOFF(Utilizador utilizador, DateTime inicio, DateTime fim)
+        {
+            if (utilizador == null)
+                Clear();
+            else
+                SelectRowByUtilizadorPeriodo(utilizador.ID, inicio, fim);
+        }
+
+        /// <summary>
+        /// Os registos gravados ou alterados depois de desde, pela ordem da data e hora.
+        /// </summary>
+        public void SelectRowByUPD(DateTime desde)
+        {
+            LoadFromSP("tblUtilizadorAcesso_SelectRowByUPD", desde);
+        }
+    }
+}
