@@ -111,6 +111,7 @@ namespace QuabeLor.Forms.Common
 			botaoOk = Ok,
 			Positivo = Ok,
 			Negativo = Cancel,
+			Basico = none,
 		}
 		#region SECURITY
 

@@ -12,5 +12,15 @@ namespace QuabeLor.Business.Utilizadores
         public UtilizadorAnoLectivoList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// Os dados do utilizador no ano lectivo dado, ou null se não estiver inscrito nesse ano.
+        /// </summary>
+        public static UtilizadorAnoLectivo SelectByUtilizadorAnoLectivo(Sige3Database database, long utilizadorID, long anoLectivoID)
+        {
+            UtilizadorAnoLectivoList list = new UtilizadorAnoLectivoList(database);
+            list.SelectRowByUtilizadorAnoLectivo(utilizadorID, anoLectivoID);
+            return list.Count > 0 ? list[0] : null;
+        }
     }
 }

@@ -19,6 +19,16 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// Todas as classes não apagadas.
+        /// </summary>
+        public static UtilizadorClasseList SelectAll(Sige3Database database)
+        {
+            UtilizadorClasseList l = new UtilizadorClasseList(database);
+            l.SelectAll();
+            return l;
+        }
+
+        /// <summary>
         /// A classe com o nome dado (null se não existir).
         /// </summary>
         public static UtilizadorClasse SelectByName(Sige3Database database, string nome)

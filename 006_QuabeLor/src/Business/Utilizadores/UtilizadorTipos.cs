@@ -15,6 +15,7 @@ namespace QuabeLor.Business.Utilizadores
         Outros = -8,
         Cliente = -16,
         Encarregado = -17,
+        GestorConta = -18,
         // nomes com que as outras partes os escrevem
         Alunos = Aluno, Estudante = Aluno, aluno = Aluno, BaseProfessor = Professor, Docente = Professor, Professores = Professor,
         Outro = Outros, Pais = Encarregado, EncarregadoEducacao = Encarregado, ResponsavelEducativo = Encarregado, Nenhum = Todos,

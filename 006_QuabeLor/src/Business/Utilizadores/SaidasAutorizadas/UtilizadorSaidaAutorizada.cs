@@ -48,9 +48,18 @@ namespace QuabeLor.Business.Utilizadores.SaidasAutorizadas
             }
         }
 
+        /// <summary>
+        /// O utilizador da saída (refUtilizador); null sem utilizador.
+        /// </summary>
+        public Utilizador Utilizador
+        {
+            get { return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador); }
+            set { refUtilizador = value == null ? 0 : value.ID; }
+        }
+
         public string UtilizadorNome
         {
-            get { Utilizador u = refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador); return u == null ? "" : u.Nome; }
+            get { Utilizador u = Utilizador; return u == null ? "" : u.Nome; }
         }
 
         public UtilizadorSaidaAutorizada Clone()
