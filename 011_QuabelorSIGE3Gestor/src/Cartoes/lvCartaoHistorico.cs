@@ -16,6 +16,7 @@ using QuabeLor.Business.Utilizadores;
 
 namespace QuabeLor.SIGE3.Gestor.Cartoes
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public class lvCartaoHistorico : ListViewer
     {
         private IContainer components;

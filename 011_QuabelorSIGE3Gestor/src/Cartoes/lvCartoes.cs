@@ -25,6 +25,7 @@ using QuabeLor.Applications;
 
 namespace QuabeLor.SIGE3.Gestor.Cartoes
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public class lvCartoes : ListViewer
     {
         private System.ComponentModel.IContainer components = null;

@@ -92,6 +92,29 @@ namespace QuabeLor.Business.Cartoes
                 return u == null ? "" : u.NomeCompleto;
             }
         }
+
+        public string UtilizadorProcessoStr
+        {
+            get
+            {
+                Utilizador u = GetUtilizador();
+                return u == null ? "" : u.Processo.ToString();
+            }
+        }
+
+        public string UtilizadorGrupoNome
+        {
+            get
+            {
+                Utilizador u = GetUtilizador();
+                return u == null ? "" : u.GrupoNome;
+            }
+        }
+
+        public string DataEmissaoAsStr
+        {
+            get { return DataEmissao <= new DateTime(1900, 1, 1) ? "" : DataEmissao.ToString("dd-MM-yyyy"); }
+        }
         #endregion
 
         #region Acções
@@ -119,6 +142,16 @@ namespace QuabeLor.Business.Cartoes
         public bool Activar()
         {
             Estado = CartaoEstados.Activo;
+            return Update();
+        }
+
+        /// <summary>
+        /// Retira o cartão ao utilizador (fica livre).
+        /// </summary>
+        public bool Libertar()
+        {
+            refUtilizador = 0;
+            Estado = CartaoEstados.Normal;
             return Update();
         }
 

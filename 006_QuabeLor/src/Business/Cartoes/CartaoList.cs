@@ -94,6 +94,21 @@ namespace QuabeLor.Business.Cartoes
         }
 
         /// <summary>
+        /// O histórico dos cartões da lista.
+        /// </summary>
+        public CartaoHistoricoList GetHistoricoList()
+        {
+            CartaoHistoricoList historico = new CartaoHistoricoList(Database);
+            foreach (Cartao c in this)
+            {
+                CartaoHistoricoList h = new CartaoHistoricoList(Database);
+                h.SelectRowByCartao(c.ID);
+                historico.AddRange(h);
+            }
+            return historico;
+        }
+
+        /// <summary>
         /// Retira os cartões aos utilizadores (ficam livres).
         /// </summary>
         public bool Libertar()

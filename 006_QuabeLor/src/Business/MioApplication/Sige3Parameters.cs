@@ -44,6 +44,7 @@ namespace QuabeLor.Business
         private int _RGPD_HistoricoUtilizadores = 10;
         private bool _RefreshUsersTerminal;
         private bool _SisteaUsaRequerAutorizacao;
+        private QuabeLor.Business.Cartoes.MultiCartaoTipos _MultiCartao;
         private int _TransferenciasCicloV2 = 100;
         private string _UrlSIGEWeb = "";
         private bool _UsaParque;
@@ -172,6 +173,9 @@ namespace QuabeLor.Business
 
         [ParameterDescription("Actualizar os utilizadores dos terminais")]
         public bool RefreshUsersTerminal { get { return _RefreshUsersTerminal; } set { _RefreshUsersTerminal = value; } }
+
+        [ParameterDescription("Cartões - Vários cartões por utilizador")]
+        public QuabeLor.Business.Cartoes.MultiCartaoTipos MultiCartao { get { return _MultiCartao; } set { _MultiCartao = value; } }
 
         [ParameterDescription("Sistema usa pedido de autorização")]
         public bool SisteaUsaRequerAutorizacao { get { return _SisteaUsaRequerAutorizacao; } set { _SisteaUsaRequerAutorizacao = value; } }

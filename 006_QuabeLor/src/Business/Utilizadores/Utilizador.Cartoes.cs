@@ -27,6 +27,40 @@ namespace QuabeLor.Business.Utilizadores
             _cartao = null;
         }
 
+        /// <summary>
+        /// Todos os cartões do utilizador.
+        /// </summary>
+        public CartaoList Cartoes
+        {
+            get { return CartaoList.GetByUserID(ID); }
+        }
+
+        /// <summary>
+        /// Os cartões activos do utilizador.
+        /// </summary>
+        public CartaoList CartoesActivos
+        {
+            get
+            {
+                CartaoList l = Cartoes;
+                l.RemoveAll(c => !c.IsActivo);
+                return l;
+            }
+        }
+
+        /// <summary>
+        /// O histórico dos cartões que o utilizador teve.
+        /// </summary>
+        public CartaoHistoricoList HistoricoCartoes
+        {
+            get
+            {
+                CartaoHistoricoList h = new CartaoHistoricoList(Database);
+                h.SelectRowByUtilizador(ID);
+                return h;
+            }
+        }
+
         public long CardNumber
         {
             get { return Cartao == null ? 0 : Cartao.CardNumber; }

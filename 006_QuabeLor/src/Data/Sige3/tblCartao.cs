@@ -37,6 +37,8 @@ namespace QuabeLor.Data.Sige3
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public bool ValidadeActiva { get; set; }
+        public QuabeLor.Types.Enums.CartaoTipoTecnologia TipoTecnologia { get; set; }
+        public long refEstablecimento { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -61,6 +63,8 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             ValidadeActiva = dr.GetBoolean(dr.GetOrdinal("ValidadeActiva"));
+            TipoTecnologia = (QuabeLor.Types.Enums.CartaoTipoTecnologia)dr.GetInt32(dr.GetOrdinal("TipoTecnologia"));
+            refEstablecimento = dr.GetInt64(dr.GetOrdinal("refEstablecimento"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -81,6 +85,8 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Tipo);
             Parameters.Add(USR);
             Parameters.Add(ValidadeActiva);
+            Parameters.Add((int)TipoTecnologia);
+            Parameters.Add(refEstablecimento);
             Parameters.Add((int)deleted);
         }
 
@@ -92,12 +98,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "AutoBlock", "AutoBlockData", "CardNumber", "DataEmissao", "DataValidade", "Estado", "PC", "refUtilizador", "Serial", "Tipo", "USR", "ValidadeActiva", "deleted" });
+            propriedades.AddRange(new[] { "AutoBlock", "AutoBlockData", "CardNumber", "DataEmissao", "DataValidade", "Estado", "PC", "refUtilizador", "Serial", "Tipo", "USR", "ValidadeActiva", "TipoTecnologia", "refEstablecimento", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(bool), typeof(DateTime), typeof(long), typeof(DateTime), typeof(DateTime), typeof(int), typeof(long), typeof(long), typeof(string), typeof(int), typeof(long), typeof(bool), typeof(int) });
+            tipos.AddRange(new[] { typeof(bool), typeof(DateTime), typeof(long), typeof(DateTime), typeof(DateTime), typeof(int), typeof(long), typeof(long), typeof(string), typeof(int), typeof(long), typeof(bool), typeof(int), typeof(long), typeof(int) });
         }
 
         public override string DisplayName
