@@ -50,13 +50,31 @@ namespace QuabeLor.Forms.NewForms
             cmdNovo.Visivel = p => !HideNew && !hideAll && CheckAction(ActionType.Create);
             cmdEditar.Visivel = p => !HideEdit && !hideAll && CheckAction(ActionType.View);
             cmdApagar.Visivel = p => !HideApagar && !hideAll && CheckAction(ActionType.Delete);
+            cmdSelect = AddCommand<IDBEntityBase>(MioResources.Seleccionar, Properties.Resources.icon_ok, p => Fechar(DialogResult.OK), p => p != null);
+            cmdSelect.Visivel = p => Seleccao && Dialog != null;
+            cmdFechar = AddCommand<IDBEntityBase>(MioResources.Fechar, Properties.Resources.botCancelIcon, p => Fechar(DialogResult.Cancel), false);
+            cmdFechar.Visivel = p => !HideFechar && Dialog != null;
+            btnSelect = new BotaoLista(this, cmdSelect, v => Seleccao = v);
+            btnFechar = new BotaoLista(this, cmdFechar, v => HideFechar = !v);
             btnAcrescentar = new BotaoLista(this, cmdNovo, v => HideNew = !v);
             btnAlterar = new BotaoLista(this, cmdEditar, v => HideEdit = !v);
             btnApagar = new BotaoLista(this, cmdApagar, v => HideApagar = !v);
         }
 
-        /// <summary>Os botões Novo, Editar e Apagar: esconder um esconde o seu comando; o texto muda o do botão.</summary>
-        protected readonly BotaoLista btnAcrescentar, btnAlterar, btnApagar;
+        /// <summary>Os botões Novo, Editar e Apagar, Seleccionar e Fechar: esconder um esconde o seu comando; o texto muda o do botão.</summary>
+        protected readonly BotaoLista btnAcrescentar, btnAlterar, btnApagar, btnSelect, btnFechar;
+        private readonly Command<IDBEntityBase> cmdSelect, cmdFechar;
+
+        /// <summary>A lista foi aberta para escolher um registo (ShowSelect): o comando Seleccionar fecha-a com ele.</summary>
+        protected bool Seleccao { get; set; }
+        public bool HideFechar { get; set; }
+
+        private bool Fechar(DialogResult resultado)
+        {
+            if (Dialog != null)
+                Dialog.DialogResult = resultado;
+            return true;
+        }
 
         protected class BotaoLista
         {
@@ -221,6 +239,12 @@ namespace QuabeLor.Forms.NewForms
             return c;
         }
 
+        /// <summary>Coluna com o visto (icon_ok) nas linhas em que a propriedade bool é verdadeira.</summary>
+        public DataGridViewColumn AddBoolImage(string prop, string title, int width)
+        {
+            return AddImageColumn<bool>(prop, title, width, v => v ? BitmapCache.GetBitmap(Properties.Resources.icon_ok, 16) : null);
+        }
+
         /// <summary>Lê a lista e mostra-a.</summary>
         protected override void DataBind()
         {
@@ -370,6 +394,7 @@ namespace QuabeLor.Forms.NewForms
             if (!string.IsNullOrEmpty(title))
                 lv.Title = title;
             lv.SetListMethod(() => list);
+            lv.Seleccao = true;
             lv.Grid.CellDoubleClick += (s, e) => { if (lv.Dialog != null && e.RowIndex >= 0) { lv.Dialog.DialogResult = DialogResult.OK; } };
             if (Dialog.ShowControl(lv) != DialogResult.OK)
                 return default(T);

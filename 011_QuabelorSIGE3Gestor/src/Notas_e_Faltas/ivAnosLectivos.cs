@@ -21,7 +21,7 @@ namespace QuabeLor.SIGE3.Gestor.Notas_e_Faltas
             this.chkActivo.Text = MioResources.Activo;
             this.btnOk.Text = MioResources.Ok;
             this.btnCancel.Text = MioResources.Cancel;
-            this.Action = ConfiguracaoSistema.AnosLectivos;
+            this.Action = Securities.Sistema.ConfiguracaoSistema.AnosLectivos;
             this.Title = MioResources.AnoLectivo;
         }
 

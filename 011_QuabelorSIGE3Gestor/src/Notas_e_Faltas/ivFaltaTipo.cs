@@ -12,6 +12,7 @@ using QuabeLor.Resources.Properties;
 
 namespace QuabeLor.SIGE3.Gestor.Notas_e_Faltas
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public partial class ivFaltaTipo : ItemViewer
     {
         public ivFaltaTipo()
@@ -23,7 +24,7 @@ namespace QuabeLor.SIGE3.Gestor.Notas_e_Faltas
             this.btnOk.Text = MioResources.Ok;
             this.Title = MioResources.TipoFalta;
 
-            this.Action = NotasFaltasHorarios.TiposFalta;
+            this.Action = Securities.NotasFaltasHorarios.TiposFalta;
             // The absences icon is shared with the other absence screens' resource.
             this.Icon = Resources.faltas;
         }

@@ -17,7 +17,7 @@ namespace QuabeLor.SIGE3.Gestor.Notas_e_Faltas
         {
             InitializeComponent();
 
-            this.Action = NotasFaltasHorarios.Faltas;
+            this.Action = Securities.NotasFaltasHorarios.Faltas;
             this.Title = MioResources.Falta;
 
             this.cLabel1.Text = MioResources.Aluno;

@@ -13,6 +13,7 @@ using QuabeLor;
 
 namespace QuabeLor.SIGE3.Gestor.Notas_e_Faltas
 {
+    using Resources = QuabeLor.SIGE3.Gestor.Properties.Resources;
     /// <summary>
     /// List screen for school years. Each row opens in ivAnosLectivos.
     /// </summary>

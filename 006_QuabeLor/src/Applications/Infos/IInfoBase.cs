@@ -37,6 +37,8 @@ namespace QuabeLor.Applications.Infos
     {
         long ID { get; }
         string Nome { get; }
+        /// <summary>A entrada de assistência do fornecedor (operador "quabelor").</summary>
+        bool IsQuabeLor { get; }
     }
 
     /// <summary>

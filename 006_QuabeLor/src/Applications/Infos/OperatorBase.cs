@@ -28,5 +28,10 @@ namespace QuabeLor.Applications.Infos
                 _nome = value;
             }
         }
+
+        public bool IsQuabeLor
+        {
+            get { return string.Equals(_nome, "quabelor", System.StringComparison.OrdinalIgnoreCase); }
+        }
     }
 }

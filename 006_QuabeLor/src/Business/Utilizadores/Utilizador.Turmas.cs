@@ -37,6 +37,19 @@ namespace QuabeLor.Business.Utilizadores
             get { return Turmas.Count > 0 ? Turmas[0] : null; }
         }
 
+        /// <summary>
+        /// As disciplinas das turmas do utilizador no ano lectivo activo (cada uma uma vez).
+        /// </summary>
+        public QuabeLor.Business.Disciplinas.DisciplinaList GetDisciplinas()
+        {
+            var list = new QuabeLor.Business.Disciplinas.DisciplinaList(Database);
+            foreach (Turma t in Turmas)
+                foreach (var d in t.GetDisciplinas())
+                    if (!list.Exists(x => x.ID == d.ID))
+                        list.Add(d);
+            return list;
+        }
+
         public string TurmaNome
         {
             get { return Turma == null ? "" : Turma.DisplayName; }

@@ -12,5 +12,10 @@ namespace QuabeLor.Business.Utilizadores
         public UtilizadorAnoLectivoList(Sige3Database database) : base(database)
         {
         }
+
+        public void SelectUtilizadorAnoLectivo(long refUtilizador, long refAnoLectivo)
+        {
+            SelectRowByUtilizadorAnoLectivo(refUtilizador, refAnoLectivo);
+        }
     }
 }

@@ -24,6 +24,10 @@ namespace QuabeLor.Data.Sige3
         public DateTime Fim { get; set; }
         public int Ano { get; set; }
         public bool Activo { get; set; }
+        public DateTime RenovacaoActividadeInicio { get; set; }
+        public DateTime RenovacaoActividadeFim { get; set; }
+        public DateTime IncricaoActividadeInicio { get; set; }
+        public DateTime IncricaoActividadeFim { get; set; }
         public DateTime DataInicio
         {
             get { return Inicio; }
@@ -52,6 +56,10 @@ namespace QuabeLor.Data.Sige3
             Fim = dr.GetDateTime(dr.GetOrdinal("Fim"));
             Ano = dr.GetInt32(dr.GetOrdinal("Ano"));
             Activo = dr.GetInt32(dr.GetOrdinal("Activo")) != 0;
+            RenovacaoActividadeInicio = dr.GetDateTime(dr.GetOrdinal("RenovacaoActividadeInicio"));
+            RenovacaoActividadeFim = dr.GetDateTime(dr.GetOrdinal("RenovacaoActividadeFim"));
+            IncricaoActividadeInicio = dr.GetDateTime(dr.GetOrdinal("IncricaoActividadeInicio"));
+            IncricaoActividadeFim = dr.GetDateTime(dr.GetOrdinal("IncricaoActividadeFim"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -68,6 +76,10 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Fim);
             Parameters.Add(Ano);
             Parameters.Add(Activo ? 1 : 0);
+            Parameters.Add(RenovacaoActividadeInicio);
+            Parameters.Add(RenovacaoActividadeFim);
+            Parameters.Add(IncricaoActividadeInicio);
+            Parameters.Add(IncricaoActividadeFim);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -81,12 +93,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "Inicio", "Fim", "Ano", "Activo", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "Inicio", "Fim", "Ano", "Activo", "RenovacaoActividadeInicio", "RenovacaoActividadeFim", "IncricaoActividadeInicio", "IncricaoActividadeFim", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(DateTime), typeof(DateTime), typeof(int), typeof(int), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(DateTime), typeof(DateTime), typeof(int), typeof(int), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

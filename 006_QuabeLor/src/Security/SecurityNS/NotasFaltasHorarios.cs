@@ -15,6 +15,7 @@ namespace SecurityNS
             public static IProfileAction PerfisAvaliacao { get { return Get(); } }
             public static IProfileAction PeriodosAvaliacao { get { return Get(); } }
             public static IProfileAction PublicacaoNotas { get { return Get(); } }
+            public static IProfileAction TiposFalta { get { return Get(); } }
         }
     }
 }

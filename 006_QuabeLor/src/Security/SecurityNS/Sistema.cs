@@ -33,6 +33,7 @@ namespace SecurityNS
 
             public static class ConfiguracaoSistema
             {
+                public static IProfileAction AnosLectivos { get { return Get(); } }
                 public static IProfileAction Armazens { get { return Get(); } }
                 public static IProfileAction Concelho { get { return Get(); } }
                 public static IProfileAction Entidade { get { return Get(); } }
