@@ -25,6 +25,17 @@ namespace QuabeLor.Forms.NewForms
         public CDataGrid Grid;
         public ListFilter Filter;
 
+        /// <summary>Barra de botões de baixo (Seleccionar, Novo, Alterar, Apagar, Fechar), para listas sem barra de ferramentas.</summary>
+        protected GroupBox groupBox1;
+        public Button btnSelect;
+        public Button btnAcrescentar;
+        public Button btnAlterar;
+        public Button btnApagar;
+        public Button btnFechar;
+        private bool _ShowButtons;
+        private bool _HideFechar;
+        private bool _CanClose = true;
+
         public ListViewer()
         {
             CanNew = CanEdit = CanDelete = true;
@@ -41,8 +52,19 @@ namespace QuabeLor.Forms.NewForms
             Filter = new ListFilter();
             Filter.Dock = DockStyle.Top;
             Filter.Visible = false;
+            groupBox1 = new GroupBox();
+            groupBox1.Dock = DockStyle.Bottom;
+            groupBox1.Height = 48;
+            groupBox1.Visible = false;
+            btnFechar = Botao(MioResources.Fechar, (s, e) => { if (Dialog != null) Dialog.DialogResult = DialogResult.Cancel; });
+            btnApagar = Botao(CalteviaResources.Apagar, (s, e) => Executar(cmdApagar));
+            btnAlterar = Botao(MioResources.Editar, (s, e) => Executar(cmdEditar));
+            btnAcrescentar = Botao(MioResources.Novo, (s, e) => Executar(cmdNovo));
+            btnSelect = Botao(CalteviaResources.Seleccionar, (s, e) => { if (Dialog != null && Obj != null) Dialog.DialogResult = DialogResult.OK; });
+            btnSelect.Visible = false;
             Controls.Add(Grid);
             Controls.Add(Filter);
+            Controls.Add(groupBox1);
             Grid.BringToFront();
             cmdNovo = AddCommand<IDBEntityBase>(MioResources.Novo, Properties.Resources.icon_insert, p => NewItem(CreateItem()), p => CanNew && CheckAction(ActionType.Create), false);
             cmdEditar = AddCommand<IDBEntityBase>(MioResources.Editar, Properties.Resources.icon_edit, p => Edit(GetEditingIten()), p => CanEdit && CheckAction(ActionType.View));
@@ -50,70 +72,71 @@ namespace QuabeLor.Forms.NewForms
             cmdNovo.Visivel = p => !HideNew && !hideAll && CheckAction(ActionType.Create);
             cmdEditar.Visivel = p => !HideEdit && !hideAll && CheckAction(ActionType.View);
             cmdApagar.Visivel = p => !HideApagar && !hideAll && CheckAction(ActionType.Delete);
-            cmdSelect = AddCommand<IDBEntityBase>(MioResources.Seleccionar, Properties.Resources.icon_ok, p => Fechar(DialogResult.OK), p => p != null);
-            cmdSelect.Visivel = p => Seleccao && Dialog != null;
-            cmdFechar = AddCommand<IDBEntityBase>(MioResources.Fechar, Properties.Resources.botCancelIcon, p => Fechar(DialogResult.Cancel), false);
-            cmdFechar.Visivel = p => !HideFechar && Dialog != null;
-            btnSelect = new BotaoLista(this, cmdSelect, v => Seleccao = v);
-            btnFechar = new BotaoLista(this, cmdFechar, v => HideFechar = !v);
-            btnAcrescentar = new BotaoLista(this, cmdNovo, v => HideNew = !v);
-            btnAlterar = new BotaoLista(this, cmdEditar, v => HideEdit = !v);
-            btnApagar = new BotaoLista(this, cmdApagar, v => HideApagar = !v);
         }
 
-        /// <summary>Os botões Novo, Editar e Apagar, Seleccionar e Fechar: esconder um esconde o seu comando; o texto muda o do botão.</summary>
-        protected readonly BotaoLista btnAcrescentar, btnAlterar, btnApagar, btnSelect, btnFechar;
-        private readonly Command<IDBEntityBase> cmdSelect, cmdFechar;
-
-        /// <summary>A lista foi aberta para escolher um registo (ShowSelect): o comando Seleccionar fecha-a com ele.</summary>
-        protected bool Seleccao { get; set; }
-        public bool HideFechar { get; set; }
-
-        private bool Fechar(DialogResult resultado)
+        private Button Botao(string texto, EventHandler click)
         {
-            if (Dialog != null)
-                Dialog.DialogResult = resultado;
-            return true;
-        }
-
-        protected class BotaoLista
-        {
-            private readonly ListViewer lv;
-            private readonly ICommand cmd;
-            private readonly Action<bool> mostrar;
-
-            internal BotaoLista(ListViewer lv, ICommand cmd, Action<bool> mostrar)
-            {
-                this.lv = lv;
-                this.cmd = cmd;
-                this.mostrar = mostrar;
-            }
-
-            private ToolStripItem Item
-            {
-                get
-                {
-                    foreach (ToolStripItem i in lv.Tools.Items)
-                        if (i.Tag == cmd) return i;
-                    return null;
-                }
-            }
-
-            public bool Visible
-            {
-                get { return Item != null && Item.Visible; }
-                set { mostrar(value); lv.TestCommands(lv.Obj); }
-            }
-
-            public string Text
-            {
-                get { return Item == null ? null : Item.Text; }
-                set { if (Item != null) Item.Text = value; }
-            }
+            var b = new Button();
+            b.Text = texto;
+            b.Dock = DockStyle.Right;
+            b.Width = 90;
+            b.Click += click;
+            groupBox1.Controls.Add(b);
+            return b;
         }
 
         /// <summary>Registo que é dono da lista (novos registos pertencem-lhe).</summary>
         public IDBEntityBase ParentObject { get; set; }
+
+        public void SetParentObject(IDBEntityBase parent)
+        {
+            ParentObject = parent;
+        }
+
+        /// <summary>O nó da árvore de navegação que abriu a lista.</summary>
+        public object NodeObject { get; set; }
+
+        /// <summary>Mostra os botões de baixo em vez de (ou além de) a barra de ferramentas.</summary>
+        public bool ShowButtons
+        {
+            get { return _ShowButtons; }
+            set { _ShowButtons = value; groupBox1.Visible = value; AcertaFechar(); }
+        }
+
+        public bool HideFechar
+        {
+            get { return _HideFechar; }
+            set { _HideFechar = value; AcertaFechar(); }
+        }
+
+        /// <summary>A lista pode ser fechada pelo seu botão Fechar (não quando está embutida num ecrã).</summary>
+        public bool CanClose
+        {
+            get { return _CanClose; }
+            set { _CanClose = value; AcertaFechar(); }
+        }
+
+        private void AcertaFechar()
+        {
+            btnFechar.Visible = !_HideFechar && _CanClose;
+        }
+
+        private bool _ToolStripVisible = true;
+
+        public bool ToolStripVisible
+        {
+            get { return _ToolStripVisible; }
+            set { _ToolStripVisible = value; Tools.Visible = value; }
+        }
+
+        /// <summary>Mostra o filtro de pesquisa sobre a grelha.</summary>
+        private bool _ShowSearsh;
+
+        public bool ShowSearsh
+        {
+            get { return _ShowSearsh; }
+            set { _ShowSearsh = value; Filter.Visible = value; }
+        }
 
         public bool CanNew { get; set; }
         public bool CanEdit { get; set; }
@@ -341,6 +364,15 @@ namespace QuabeLor.Forms.NewForms
             get { return Action.ActionName; }
         }
 
+        /// <summary>Um comando que muda a lista (RefreshLista) lê-a de novo depois de correr.</summary>
+        protected override Result ExecuteCommand(ICommand c)
+        {
+            var r = base.ExecuteCommand(c);
+            if (c.RefreshLista && r.Ok)
+                Refresh();
+            return r;
+        }
+
         private void Executar(ICommand c)
         {
             var r = ExecuteCommand(c);
@@ -394,7 +426,6 @@ namespace QuabeLor.Forms.NewForms
             if (!string.IsNullOrEmpty(title))
                 lv.Title = title;
             lv.SetListMethod(() => list);
-            lv.Seleccao = true;
             lv.Grid.CellDoubleClick += (s, e) => { if (lv.Dialog != null && e.RowIndex >= 0) { lv.Dialog.DialogResult = DialogResult.OK; } };
             if (Dialog.ShowControl(lv) != DialogResult.OK)
                 return default(T);

@@ -58,6 +58,7 @@ namespace QuabeLor.Applications.Infos
         string IP { get; }
         string Nome { get; }
         long refEstablecimento { get; }
+        long refArmazem { get; }
     }
 
     /// <summary>
