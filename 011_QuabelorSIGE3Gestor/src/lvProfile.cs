@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using QuabeLor.SIGE3.Gestor.Segurança;
 using Quabelor.SIGE3.Gestor;
 
 using QuabeLor.Business.Profiles;
@@ -15,8 +14,6 @@ using QuabeLor.Resources.Properties;
 using QuabeLor.Strings;
 using QuabeLor.Security;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Business.Org.Vendedores;
-using QuabeLor.Business.StartUp;
 using QuabeLor.Sige3.Business;
 
 namespace Quabelor.SIGE3.Gestor

@@ -189,7 +189,7 @@ namespace QuabeLor.Forms.NewForms
         }
 
         /// <summary>Depois de cada leitura da lista.</summary>
-        public event EventHandler ListChanged;
+        public EventHandler ListChanged;
 
         public void SetListMethod(Func<IEnumerable> method)
         {
@@ -260,6 +260,29 @@ namespace QuabeLor.Forms.NewForms
                 }
             };
             return c;
+        }
+
+        /// <summary>A linha seleccionada antes de um registo novo (-1: nenhuma).</summary>
+        protected int SelectedIndex { get; set; }
+
+        /// <summary>Abre uma transacção na base de dados da aplicação, se não houver uma; true se foi esta a abri-la.</summary>
+        protected bool DoStartTransaction()
+        {
+            var db = QuabeLor.Sige3.Business.Sige3AppBase.Database;
+            if (db.IsInTransaction)
+                return false;
+            db.StartTransaction();
+            return true;
+        }
+
+        protected void DoCommitTransaction()
+        {
+            QuabeLor.Sige3.Business.Sige3AppBase.Database.Commit();
+        }
+
+        protected void DoRollbackTransaction()
+        {
+            QuabeLor.Sige3.Business.Sige3AppBase.Database.Rollback();
         }
 
         /// <summary>Coluna com o visto (icon_ok) nas linhas em que a propriedade bool é verdadeira.</summary>

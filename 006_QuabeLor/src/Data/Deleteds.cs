@@ -26,6 +26,10 @@ namespace QuabeLor.Data
 
         Normal = Ok,
 
+        Undeleted = Ok,
+
+        FALSE = Ok,
+
         /// <summary>
         /// Foi apagado
         /// </summary>

@@ -2,14 +2,8 @@ using System;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Actions;
 using QuabeLor.Business.Profiles;
-using QuabeLor.Sige3.Business.Sige3;
-using QuabeLor.Logs;
 using QuabeLor.Security;
 using QuabeLor.Data;
-using QuabeLor.Sige3.Business.Utilizadores;
-using Quabelor.Server.Daemons;
-using Quabelor.Server.Daemons.Http;
-using Quabelor.Server.Daemons.WCR880;
 using QuabeLor.Forms;
 
 namespace Quabelor.SIGE3.Gestor.Seguranca

@@ -58,6 +58,26 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             }
         }
 
+        /// <summary>O índice da linha do objecto (-1 se não estiver na grelha).</summary>
+        public int GetItemIndex(object obj)
+        {
+            foreach (DataGridViewRow r in Rows)
+            {
+                var o = r.DataBoundItem;
+                if (Equals(o, obj) || (o is QuabeLor.Data.IDBEntityBase && obj is QuabeLor.Data.IDBEntityBase
+                    && (o as QuabeLor.Data.IDBEntityBase).ID == (obj as QuabeLor.Data.IDBEntityBase).ID))
+                    return r.Index;
+            }
+            return -1;
+        }
+
+        /// <summary>Desloca a grelha até à primeira linha seleccionada.</summary>
+        public void ScrollToSelected()
+        {
+            if (SelectedRows.Count > 0 && SelectedRows[0].Index >= 0)
+                FirstDisplayedScrollingRowIndex = SelectedRows[0].Index;
+        }
+
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);

@@ -35,6 +35,33 @@ namespace QuabeLor.Business.Actions
             return list.FirstOrDefault();
         }
 
+        public static Action GetByName(string name)
+        {
+            return GetByName(Sige3AppBase.Database, name);
+        }
+
+        /// <summary>
+        /// Marca de alteração por gravar (no ecrã das acções de um perfil); não é gravada.
+        /// </summary>
+        public bool HaveUpdates { get; set; }
+
+        /// <summary>
+        /// As acções deste grupo.
+        /// </summary>
+        public ActionList Childs
+        {
+            get { return ActionList.GetByParent(this); }
+        }
+
+        /// <summary>
+        /// Grava a acção se tiver alterações por gravar.
+        /// </summary>
+        public void UpdateIfMeeded()
+        {
+            if (HaveUpdates)
+                Update();
+        }
+
         public override string DisplayName
         {
             get { return string.IsNullOrEmpty(Description) ? Name : Description; }

@@ -26,6 +26,21 @@ namespace QuabeLor.Business.Actions
         }
 
         /// <summary>
+        /// As acções que são grupos.
+        /// </summary>
+        public static ActionList GetGroups()
+        {
+            var list = GetAll();
+            list.RemoveAll(a => !a.IsGroup);
+            return list;
+        }
+
+        public static Action GetByName(string name)
+        {
+            return Action.GetByName(Sige3AppBase.Database, name);
+        }
+
+        /// <summary>
         /// As acções do grupo (as da raiz sem grupo).
         /// </summary>
         public static ActionList GetByParent(Action parent)

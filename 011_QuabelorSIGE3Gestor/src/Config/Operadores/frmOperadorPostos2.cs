@@ -62,7 +62,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Operadores
 		/// </summary>
 		public static void ShowReadOnly(Operador operador)
 		{
-			if (QuabeLor.Forms.MioEnv.InDesignMode) return;
+			if (QuabeLor.MioEnv.InDesignMode) return;
 
             frmOperadorPostos2 f = new frmOperadorPostos2();
 			f.Operador = operador;
