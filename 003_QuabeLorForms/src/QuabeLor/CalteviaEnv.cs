@@ -1,7 +1,7 @@
 namespace QuabeLor
 {
     /// <summary>
-    /// O mesmo que MioEnv (o outro nome com que o código o chama).
+    /// O mesmo que MioEnv, com o nome com que os ecrãs mais antigos o chamam.
     /// </summary>
     public static class CalteviaEnv
     {
