@@ -31,5 +31,27 @@ namespace QuabeLor.Business.Config.Operadores
                 return postos;
             }
         }
+
+        /// <summary>
+        /// Passa o operador a ter exactamente os postos dados: apaga as ligações aos outros e grava as que faltam.
+        /// </summary>
+        public void Update(Operador operador, PostoList postos)
+        {
+            for (int i = Count - 1; i >= 0; i--)
+            {
+                OperadorPosto op = this[i];
+                if (!postos.Exists(p => p.ID == op.refPosto) && op.Delete())
+                    RemoveAt(i);
+            }
+            foreach (Posto p in postos)
+                if (!Exists(op => op.refPosto == p.ID))
+                {
+                    OperadorPosto op = new OperadorPosto(Database);
+                    op.refOperador = operador.ID;
+                    op.refPosto = p.ID;
+                    op.Insert();
+                    Add(op);
+                }
+        }
     }
 }
