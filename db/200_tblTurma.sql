@@ -37,4 +37,5 @@ CREATE PROCEDURE tblTurma_SelectByExternalID(IN p_ExternalID TEXT) SELECT * FROM
 CREATE PROCEDURE tblTurma_SelectByE360ID(IN p_E360ID TEXT) SELECT * FROM tblTurma WHERE deleted = 0 AND E360ID = p_E360ID //
 CREATE PROCEDURE tblTurma_SelectByAnoNome(IN p_AnoNome TEXT, IN p_Nome TEXT) SELECT * FROM tblTurma WHERE deleted = 0 AND AnoNome = p_AnoNome AND Nome = p_Nome //
 CREATE PROCEDURE tblTurma_SelectRowByAnoLectivo(IN p_refAnoLectivo BIGINT) SELECT * FROM tblTurma WHERE deleted = 0 AND refAnoLectivo = p_refAnoLectivo ORDER BY AnoNome, Nome //
+CREATE PROCEDURE tblTurma_SelectRowByCicloRegime(IN p_refEstablecimento BIGINT, IN p_refCiclo BIGINT, IN p_refRegime BIGINT, IN p_refAnoLectivo BIGINT) SELECT * FROM tblTurma WHERE deleted = 0 AND refEstablecimento = p_refEstablecimento AND refCiclo = p_refCiclo AND refRegime = p_refRegime AND refAnoLectivo = p_refAnoLectivo ORDER BY AnoNome, Nome //
 DELIMITER ;

@@ -23,4 +23,15 @@ SELECT i.* FROM tblUtilizadorInfo i WHERE i.deleted = 0 AND (p_Grupo = 0 OR EXIS
     AND (p_Turma = 0 OR t.TurmaID = p_Turma) AND (p_Turma <> 0 OR t.refAnoLectivo = p_AnoLectivo) AND (p_Regime = 0 OR t.refRegime = p_Regime) AND (p_Ciclo = 0 OR t.refCiclo = p_Ciclo) AND (p_Ano = 0 OR t.refAno = p_Ano)))
 ORDER BY i.Nome //
 CREATE PROCEDURE tblUtilizadorInfo_SelectRowComCartao(IN p_Tipo INT) SELECT i.* FROM tblUtilizadorInfo i WHERE i.deleted = 0 AND EXISTS (SELECT 1 FROM tblCartao c WHERE c.refUtilizador = i.UtilizadorID AND c.deleted = 0) AND (p_Tipo = 0 OR EXISTS (SELECT 1 FROM tblUtilizadorGrupos ug JOIN tblUtilizadorGrupo g ON g.UtilizadorGrupoID = ug.refUtilizadorGrupo AND g.deleted = 0 WHERE ug.refUtilizador = i.UtilizadorID AND ug.deleted = 0 AND g.Tipo = p_Tipo)) ORDER BY i.Nome //
+CREATE PROCEDURE tblUtilizadorInfo_SelectRowByLocal(IN p_Local BIGINT, IN p_Ponto BIGINT)
+SELECT i.* FROM tblUtilizadorInfo i WHERE i.deleted = 0 AND EXISTS (SELECT 1 FROM tblAcessoRegraProfiles rp JOIN tblAcessoPonto ap ON ap.AcessoPontoID = rp.refAcessoPonto AND ap.deleted = 0
+    WHERE rp.deleted = 0 AND (p_Local = 0 OR ap.refAcessoLocal = p_Local) AND (p_Ponto = 0 OR ap.AcessoPontoID = p_Ponto)
+    AND (rp.refAcessoRegra IN (SELECT ru.refAcessoRegra FROM tblAcessoRegraUtilizador ru WHERE ru.refUtilizador = i.UtilizadorID AND ru.deleted = 0)
+      OR rp.refAcessoRegra IN (SELECT rg.refAcessoRegra FROM tblAcessoRegraUtilizadorGrupo rg JOIN tblUtilizadorGrupos ug ON ug.refUtilizadorGrupo = rg.refUtilizadorGrupo AND ug.deleted = 0
+        WHERE ug.refUtilizador = i.UtilizadorID AND rg.deleted = 0)))
+ORDER BY i.Nome //
+CREATE PROCEDURE tblUtilizadorInfo_SelectRowSemBiometria(IN p_Entidade BIGINT, IN p_AnoLectivo BIGINT)
+SELECT i.* FROM tblUtilizadorInfo i JOIN tblUtilizador u ON u.UtilizadorID = i.UtilizadorID WHERE i.deleted = 0 AND i.Estado = 0 AND u.FingerPrintNumber = 0
+  AND (p_Entidade = 0 OR EXISTS (SELECT 1 FROM tblUtilizadorAnoLectivo ua WHERE ua.refUtilizador = i.UtilizadorID AND ua.refAnoLectivo = p_AnoLectivo AND ua.refEstabelecimento = p_Entidade AND ua.deleted = 0))
+ORDER BY i.Nome //
 DELIMITER ;

@@ -231,6 +231,8 @@ namespace QuabeLor.Resources.Properties
             public const string icon_save = "icon_save";
             public const string icon_struct_hide_collapsed = "icon_struct_hide_collapsed";
             public const string alarmclock = "alarmclock";
+            public const string Dashboard_icone_Gestor_01 = "Dashboard_icone_Gestor_01";
+            public const string entidade = "entidade";
             public const string icon_user1 = "icon_user1";
             public const string icon_yes = "icon_yes";
             public const string IconContaArtigosApoio = "IconContaArtigosApoio";
@@ -2472,6 +2474,20 @@ namespace QuabeLor.Resources.Properties
         public static global::System.Drawing.Icon alarmclock {
             get {
                 object obj = ResourceManager.GetObject("alarmclock", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Icon Dashboard_icone_Gestor_01 {
+            get {
+                object obj = ResourceManager.GetObject("Dashboard_icone_Gestor_01", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Icon entidade {
+            get {
+                object obj = ResourceManager.GetObject("entidade", _resourceCulture);
                 return ((global::System.Drawing.Icon)(obj));
             }
         }

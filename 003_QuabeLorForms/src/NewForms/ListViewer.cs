@@ -15,7 +15,7 @@ namespace QuabeLor.Forms.NewForms
     /// Editar e Apagar, que abrem o ItemViewer (SetViewerType) e gravam ou apagam pela própria entidade.
     /// A permissão (Action) esconde os comandos que o operador não pode usar.
     /// </summary>
-    public class ListViewer : Viewer
+    public class ListViewer : Viewer, IListViewer
     {
         private Func<IEnumerable> _ListMethod;
         private readonly Command<IDBEntityBase> cmdNovo;
@@ -194,6 +194,14 @@ namespace QuabeLor.Forms.NewForms
         public void SetListMethod(Func<IEnumerable> method)
         {
             _ListMethod = method;
+        }
+
+        /// <summary>O filtro que o nó da árvore deu à lista (para os registos novos).</summary>
+        public object Filtro { get; private set; }
+
+        public void SetFiltroNew(object filtro)
+        {
+            Filtro = filtro;
         }
 
         public void SetList(IList list)

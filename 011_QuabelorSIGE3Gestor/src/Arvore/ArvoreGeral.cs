@@ -314,7 +314,7 @@ namespace QuabeLor.SIGE3.Gestor.Arvore {
 					var grupo = grupos[i];
 					Icon icon = grupo.GetIcon();
 					// Only student groups are broken down by regime, cycle and year.
-					if(grupos[i].Tipo == UtilizadorTipo.Aluno) {
+					if(grupos[i].Tipo == QuabeLor.Types.Enums2.UtilizadorGrupoTipos.Aluno) {
 						TreeNode cn = Add<lvCartoes>(en, grupo.Nome, icon, () => CartaoInfoList.GetByGrupoTurma(grupo.ID, 0, EntidadeID), Securities.Utilizadores.Cartoes.Cartao, grupo);
 						if(cn != null)
 							AddRegimesCartoes(cn, e, grupo);
@@ -354,7 +354,7 @@ namespace QuabeLor.SIGE3.Gestor.Arvore {
 					for(int i = 0; i < grupos.Count; i++) {
 						var grupo = grupos[i];
 						Icon icon = grupo.GetIcon();
-						if(grupos[i].Tipo == UtilizadorTipo.Aluno) {
+						if(grupos[i].Tipo == QuabeLor.Types.Enums2.UtilizadorGrupoTipos.Aluno) {
 							TreeNode cn = Add<lvUtilizadores>(en, grupo.Nome, icon, () => UtilizadorInfoList.GetByGrupoTurma(grupo.ID, 0, EntidadeID), Securities.Utilizadores.Utilizador, grupo);
 							if(cn != null)
 								AddRegimesUtilizadores(cn, entidade, grupo);

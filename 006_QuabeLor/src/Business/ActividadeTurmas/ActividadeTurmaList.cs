@@ -28,5 +28,12 @@ namespace QuabeLor.Business.ActividadeTurmas
                 list.SelectByNivel(nivel.ID);
             return list;
         }
+
+        public static ActividadeTurmaList GetAll()
+        {
+            ActividadeTurmaList list = new ActividadeTurmaList();
+            list.SelectAll();
+            return list;
+        }
     }
 }

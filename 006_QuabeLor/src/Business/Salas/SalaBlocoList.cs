@@ -18,5 +18,12 @@ namespace QuabeLor.Business.Salas
         {
             SelectRowByExternalID(ExternalID);
         }
+
+        public static SalaBlocoList GetAll()
+        {
+            SalaBlocoList list = new SalaBlocoList();
+            list.SelectAll();
+            return list;
+        }
     }
 }

@@ -40,5 +40,12 @@ namespace QuabeLor.Business.Salas
             SelectRowByExternalID(ExternalID);
             Cached.AddRange(this);
         }
+
+        public static SalaList GetAll()
+        {
+            SalaList list = new SalaList();
+            list.SelectAll();
+            return list;
+        }
     }
 }

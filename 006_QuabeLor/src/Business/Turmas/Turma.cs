@@ -49,6 +49,24 @@ namespace QuabeLor.Business.Turmas
         }
 
         /// <summary>
+        /// O número do ano de escolaridade (os algarismos do início de AnoNome: "10º" dá 10; 0 sem eles), para
+        /// ordenar os anos.
+        /// </summary>
+        public int AnoValor
+        {
+            get
+            {
+                int n = 0;
+                foreach (char c in (AnoNome ?? "").Trim())
+                {
+                    if (!char.IsDigit(c)) break;
+                    n = n * 10 + (c - '0');
+                }
+                return n;
+            }
+        }
+
+        /// <summary>
         /// Ano e nome da turma ("5 A").
         /// </summary>
         public string NomeAno

@@ -59,5 +59,15 @@ namespace QuabeLor.Business.Turmas
         {
             SelectByAnoAnoLectivo(ano.ID, Sige3AppBase.AnoLectivoID);
         }
+
+        /// <summary>
+        /// As turmas do estabelecimento, ciclo e regime no ano lectivo corrente.
+        /// </summary>
+        public static TurmaList GetByCicloRegime(QuabeLor.Business.Entidades.Establecimento establecimento, QuabeLor.Business.Turmas.Ciclos.TurmaCiclo ciclo, QuabeLor.Business.RegimeEnsinos.RegimeEnsino regime)
+        {
+            TurmaList list = new TurmaList(Sige3AppBase.Database);
+            list.LoadFromSP("tblTurma_SelectRowByCicloRegime", establecimento.ID, ciclo.ID, regime.ID, Sige3AppBase.AnoLectivoID);
+            return list;
+        }
     }
 }

@@ -80,6 +80,30 @@ namespace QuabeLor.Business.UtilizadorInfos
         }
 
         /// <summary>
+        /// Os utilizadores com permissão (regra de acesso deles ou de um grupo seu) num ponto do local dado, ou só no
+        /// ponto dado (0: todos); sem inactivos quando incluirInactivos é false.
+        /// </summary>
+        public static UtilizadorInfoList GetByLocal(long localID, long pontoID, bool incluirInactivos)
+        {
+            UtilizadorInfoList list = new UtilizadorInfoList(Sige3AppBase.Database);
+            list.LoadFromSP("tblUtilizadorInfo_SelectRowByLocal", localID, pontoID);
+            if (!incluirInactivos)
+                list.RemoveAll(u => u.Estado != UtilizadorEstados.Activo);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores activos sem impressão digital registada, do estabelecimento dado no ano lectivo corrente
+        /// (0: todos).
+        /// </summary>
+        public static UtilizadorInfoList GetByUserSemBiometria(long entidadeID)
+        {
+            UtilizadorInfoList list = new UtilizadorInfoList(Sige3AppBase.Database);
+            list.LoadFromSP("tblUtilizadorInfo_SelectRowSemBiometria", entidadeID, Sige3AppBase.AnoLectivoID);
+            return list;
+        }
+
+        /// <summary>
         /// Os utilizadores que têm cartão.
         /// </summary>
         public static UtilizadorInfoList GetComCartao()
