@@ -445,6 +445,31 @@ namespace QuabeLor.Forms.NewForms
             return Show<Lv>(() => getter(p), parent, title);
         }
 
+        /// <summary>Mostra a lista de list(parent) (parent: o ParentObject, aqui nenhum).</summary>
+        public static DialogResult Show<Lv, XList>(Func<XList, IDBEntityBase> list) where Lv : ListViewer, new() where XList : IList
+        {
+            return Show<Lv>(() => list(null), null);
+        }
+
+        /// <summary>
+        /// Mostra a lista para escolher vários registos; devolve a mesma lista só com os escolhidos, ou null se o
+        /// operador cancelar.
+        /// </summary>
+        public static XList ShowSelectList<Lv, XList>(XList list, bool soLeitura = false) where Lv : ListViewer, new() where XList : class, IList
+        {
+            var lv = new Lv();
+            if (soLeitura)
+                lv.CanNew = lv.CanEdit = lv.CanDelete = false;
+            lv.SetListMethod(() => list);
+            if (Dialog.ShowControl(lv) != DialogResult.OK)
+                return null;
+            var escolhidos = lv.Grid.Selecteds;
+            for (int i = list.Count - 1; i >= 0; i--)
+                if (!escolhidos.Contains(list[i]))
+                    list.RemoveAt(i);
+            return list;
+        }
+
         /// <summary>
         /// Mostra a lista para escolher um registo; devolve o escolhido, ou o valor por omissão se
         /// o operador cancelar. Com soLeitura não se pode criar, editar nem apagar.
