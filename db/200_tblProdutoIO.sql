@@ -35,4 +35,5 @@ CREATE PROCEDURE tblProdutoIO_SelectRowByProduto(IN p_ID BIGINT) SELECT * FROM t
 CREATE PROCEDURE tblProdutoIO_SelectRowByDocumntoLinha(IN p_ID BIGINT) SELECT * FROM tblProdutoIO WHERE `refDocumentoLinha` = p_ID AND deleted = 0 //
 CREATE PROCEDURE tblProdutoIO_SelectRowByDocumento(IN p_ID BIGINT) SELECT io.* FROM tblProdutoIO io JOIN tblDocumentoLinha l ON l.`ID` = io.`refDocumentoLinha` WHERE l.`refDocumento` = p_ID AND io.deleted = 0 //
 CREATE PROCEDURE tblProdutoIO_SelectRowByProdutoArmazem(IN p_ProdutoID BIGINT, IN p_ArmazemID BIGINT) SELECT * FROM tblProdutoIO WHERE `refProduto` = p_ProdutoID AND `refArmazem` = p_ArmazemID AND deleted = 0 ORDER BY `Data`, `ProdutoIOID` //
+CREATE PROCEDURE tblProdutoIO_SelectRowByProdutoDatas(IN p_ProdutoID BIGINT, IN p_Inicio DATETIME(3), IN p_Fim DATETIME(3)) SELECT * FROM tblProdutoIO WHERE `refProduto` = p_ProdutoID AND `Data` >= p_Inicio AND `Data` < p_Fim AND deleted = 0 ORDER BY `Data` //
 DELIMITER ;

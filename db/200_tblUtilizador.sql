@@ -93,4 +93,5 @@ CREATE PROCEDURE tblUtilizador_SelectRowBySemGrupo() SELECT u.* FROM tblUtilizad
 CREATE PROCEDURE tblUtilizador_SelectRowByTurma(IN p_refTurma BIGINT) SELECT u.* FROM tblUtilizador u JOIN tblTurmaUtilizador t ON t.refUtilizador = u.UtilizadorID AND t.deleted = 0 WHERE t.refTurma = p_refTurma AND u.deleted = 0 ORDER BY u.Nome //
 CREATE PROCEDURE tblUtilizador_SelectRowByNotEstado(IN p_Estado INT) SELECT * FROM tblUtilizador WHERE Estado <> p_Estado AND deleted = 0 ORDER BY Nome //
 CREATE PROCEDURE UtilizadorMaxProcesso() SELECT CAST(IFNULL(MAX(Processo), 0) AS SIGNED) FROM tblUtilizador WHERE deleted = 0 //
+CREATE PROCEDURE tblUtilizador_SelectRowAll1(IN p_AnoLectivoID BIGINT) SELECT u.* FROM tblUtilizador u JOIN tblUtilizadorAnoLectivo a ON a.`refUtilizador` = u.`UtilizadorID` WHERE a.`refAnoLectivo` = p_AnoLectivoID AND a.deleted = 0 AND u.deleted = 0 //
 DELIMITER ;

@@ -14,6 +14,7 @@ namespace QuabeLor.Forms
         ERRO = Erro,
         Info = Informacao,
         Information = Informacao,
+        Informação = Informacao,
         Alerta = Aviso,
         Alert = Aviso,
         MsgAlerta = Aviso,

@@ -32,6 +32,8 @@ namespace QuabeLor.Forms.Common
 			Texto = Standard,
 			stdNormal = Standard,
 			text = Standard,
+			Default = Standard,
+			Padrao = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -100,6 +102,10 @@ namespace QuabeLor.Forms.Common
 			Texto = none,
 			OK = Ok,
 			Cancelar = Cancel,
+			Default = none,
+			Side = none,
+			Verde = Ok,
+			Vermelho = Cancel,
 		}
 		#region SECURITY
 

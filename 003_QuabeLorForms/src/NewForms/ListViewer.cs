@@ -195,6 +195,15 @@ namespace QuabeLor.Forms.NewForms
             Refresh();
         }
 
+        /// <summary>O primeiro registo seleccionado que é um T (null sem nenhum).</summary>
+        public T Firts<T>() where T : class
+        {
+            foreach (DataGridViewRow r in Grid.SelectedRows)
+                if (r.DataBoundItem is T)
+                    return (T)r.DataBoundItem;
+            return Obj as T;
+        }
+
         public TList SelectedList<TList>() where TList : IList, new()
         {
             var l = new TList();

@@ -19,7 +19,7 @@ namespace QuabeLor.Tests.Documentos
     {
         private static TipoDocumentoSerie NovaSerie(Sige3Database database, TiposDocumento tipo)
         {
-            var td = new TipoDocumento(database) { Codigo = "FS", Nome = tipo.ToString(), Tipo = (int)tipo };
+            var td = new TipoDocumento(database) { Codigo = "FS", Nome = tipo.ToString(), Tipo = tipo };
             td.Insert();
             var serie = new TipoDocumentoSerie(database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série", refTipoDocumento = td.ID };
             serie.Insert();

@@ -39,7 +39,8 @@ namespace QuabeLor.Tests.Produtos
             Assert.Equal(6, produto.GetStockByArmazem(bar.ID));
             Assert.Equal(4, produto.GetStockByArmazem(cozinha.ID));
 
-            Movimento(produto, bar, ProdutoIOTipo.SetStock, 20, -1);
+            // An adjustment records the difference to the counted stock (20 - 6).
+            Movimento(produto, bar, ProdutoIOTipo.SetStock, 14, -1);
             Movimento(produto, bar, ProdutoIOTipo.Saida, 5, 0);
             Assert.Equal(15, produto.GetStockByArmazem(bar.ID));
         }

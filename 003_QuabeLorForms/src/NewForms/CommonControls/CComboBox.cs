@@ -41,10 +41,15 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         public bool InListRefresh { get; set; }
         public bool AutoSort { get; set; }
 
-        /// <summary>Liga a propriedade a todos os registos de TList.</summary>
-        public void Bind<TList>(object obj, string propertyName) where TList : IDBEntityListBase, new()
+        /// <summary>Liga a propriedade a todos os registos de TList (ou, sendo TList um enum, aos seus valores).</summary>
+        public void Bind<TList>(object obj, string propertyName)
         {
-            var l = new TList();
+            if (typeof(TList).IsEnum)
+            {
+                Bind<TList>(obj, propertyName, e => EnumT.ToString(e));
+                return;
+            }
+            var l = (IDBEntityListBase)Activator.CreateInstance(typeof(TList));
             l.SelectAll();
             Bind(obj, propertyName, l);
         }
@@ -58,8 +63,10 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         public void Bind<TEnum>(object obj, string propertyName, Func<string, TEnum> names)
         {
             var itens = new List<Entrada>();
+            // Um valor com vários nomes (sinónimos) aparece uma só vez.
             foreach (TEnum e in Enum.GetValues(typeof(TEnum)))
-                itens.Add(new Entrada { Nome = names(e), Valor = Convert.ToInt32(e), Objecto = e });
+                if (!itens.Exists(x => x.Valor.Equals(Convert.ToInt32(e))))
+                    itens.Add(new Entrada { Nome = names(e), Valor = Convert.ToInt32(e), Objecto = e });
             SetItens(itens, obj, propertyName);
         }
 
@@ -83,7 +90,8 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             var metodo = names.Method.IsGenericMethod ? names.Method.GetGenericMethodDefinition().MakeGenericMethod(tipo) : null;
             var itens = new List<Entrada>();
             foreach (Enum e in Enum.GetValues(tipo))
-                itens.Add(new Entrada { Nome = metodo != null ? (string)metodo.Invoke(names.Target, new object[] { e }) : names(e), Valor = Convert.ToInt32(e), Objecto = e });
+                if (!itens.Exists(x => x.Valor.Equals(Convert.ToInt32(e))))
+                    itens.Add(new Entrada { Nome = metodo != null ? (string)metodo.Invoke(names.Target, new object[] { e }) : names(e), Valor = Convert.ToInt32(e), Objecto = e });
             SetItens(itens, obj, propertyName);
         }
 

@@ -65,6 +65,12 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             Carregar();
         }
 
+        /// <summary>O botão abre um ecrã (a lista do tipo, p.e. lvFamilia.ShowAll); depois a lista é lida de novo.</summary>
+        public void Bind(object obj, string propertyName, string displayMember, Func<IList> getter, Func<DialogResult> button)
+        {
+            Bind(obj, propertyName, displayMember, getter, () => { button(); });
+        }
+
         public void Bind<TList>(object obj, string propertyName, Sub button) where TList : IDBEntityListBase, new()
         {
             Bind(obj, propertyName, "DisplayName", () => { var l = new TList(); l.SelectAll(); return l; }, button);

@@ -25,6 +25,13 @@ namespace QuabeLor.Business.Escaloes
             LoadFromSP("tblEscaloes_SelectRowByE360ID", E360ID);
         }
 
+        public static EscalaoList SelectAll(Sige3Database database)
+        {
+            EscalaoList l = new EscalaoList(database);
+            l.SelectAll();
+            return l;
+        }
+
         public static EscalaoList GetAll()
         {
             EscalaoList l = new EscalaoList(Sige3AppBase.Database);

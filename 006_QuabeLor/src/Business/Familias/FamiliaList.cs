@@ -21,6 +21,13 @@ namespace QuabeLor.Business.Familias
         /// <summary>
         /// A família com este código (null se não houver).
         /// </summary>
+        public static FamiliaList GetAll()
+        {
+            FamiliaList l = new FamiliaList(Sige3AppBase.Database);
+            l.SelectAll();
+            return l;
+        }
+
         public static Familia GetByCodigo(string codigo)
         {
             FamiliaList list = new FamiliaList(Sige3AppBase.Database);

@@ -18,6 +18,13 @@ namespace QuabeLor.Business.NotasFaltas
         {
         }
 
+        public static AnoList SelectAll(Sige3Database database)
+        {
+            AnoList l = new AnoList(database);
+            l.SelectAll();
+            return l;
+        }
+
         public static AnoList GetAll()
         {
             AnoList list = new AnoList(Sige3AppBase.Database);

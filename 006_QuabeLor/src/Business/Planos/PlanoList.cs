@@ -15,6 +15,24 @@ namespace QuabeLor.Business.Planos
         {
         }
 
+        public static PlanoList GetByTipo(QuabeLor.Types.Enums2.PlanoTipos tipo)
+        {
+            PlanoList l = new PlanoList(Sige3AppBase.Database);
+            l.SelectRowByTipo((int)tipo);
+            return l;
+        }
+
+        /// <summary>
+        /// As contas de vendas: normais, subsidiadas e de manuais.
+        /// </summary>
+        public static PlanoList GetByVendas()
+        {
+            PlanoList l = GetByTipo(QuabeLor.Types.Enums2.PlanoTipos.Venda);
+            l.AddRange(GetByTipo(QuabeLor.Types.Enums2.PlanoTipos.VendaSubsidiada));
+            l.AddRange(GetByTipo(QuabeLor.Types.Enums2.PlanoTipos.VendaManuais));
+            return l;
+        }
+
         public static PlanoList GetAll()
         {
             PlanoList l = new PlanoList(Sige3AppBase.Database);

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using QuabeLor.Business.Familias;
 using QuabeLor.Business.Images;
+using QuabeLor.Business.Produtos.Agendas;
 using QuabeLor.Business.Produtos.Desconto;
+using QuabeLor.Business.Produtos.Escaloes;
 using QuabeLor.Business.Produtos.Grupos;
 using QuabeLor.Business.Produtos.IOs;
 using QuabeLor.Business.Produtos.PlanoProfiles;
@@ -221,6 +223,78 @@ namespace QuabeLor.Business.Produtos
         public PlanoProfile PlanoProfile
         {
             get { return refProdutoPlanoProfile == 0 ? null : PlanoProfile.GetByID(refProdutoPlanoProfile); }
+            set { refProdutoPlanoProfile = value == null ? 0 : value.ID; }
+        }
+
+        /// <summary>O preço de custo do produto.</summary>
+        public decimal Custo
+        {
+            get { return PrecoCusto; }
+        }
+
+        /// <summary>Os preços do produto por escalão.</summary>
+        public ProdutoEscalaoList Precos
+        {
+            get { return ProdutoEscalaoList.GetByProduto(this); }
+        }
+
+        public ProdutoRestricoes Restricoes
+        {
+            get { return new ProdutoRestricoes(this); }
+        }
+
+        /// <summary>O produto tem agendas (de venda).</summary>
+        public bool ExisteMenus()
+        {
+            return ProdutoAgendaList.GetByProduto(this).Count > 0;
+        }
+
+        public void DeleteAgendas()
+        {
+            foreach (ProdutoAgenda a in ProdutoAgendaList.GetByProduto(this)) a.Delete();
+        }
+
+        public void AddGrupo(ProdutoGrupo grupo)
+        {
+            if (grupo != null) AddToGroup(grupo.ID);
+        }
+
+        /// <summary>Tira o produto do grupo.</summary>
+        public void RemoveGrupo(ProdutoGrupo grupo)
+        {
+            if (grupo == null) return;
+            _GruposPorGravar.Remove(grupo.ID);
+            ProdutoGruposList l = new ProdutoGruposList(Database);
+            l.SelectRowByProduto(ProdutoID);
+            foreach (ProdutoGrupos pg in l)
+                if (pg.refProdutoGrupo == grupo.ID) pg.Delete();
+        }
+
+        /// <summary>Põe o produto (no fim) da página do POS, se ainda não está nela.</summary>
+        public void AddPagina(POSPagina pagina)
+        {
+            if (pagina == null || ProdutoID == 0) return;
+            POSPaginaProdutoList pp = new POSPaginaProdutoList(Database);
+            pp.SelectByPOSProduto(this);
+            if (pp.Exists(p => p.refPOSPagina == pagina.ID)) return;
+            POSPaginaProduto n = new POSPaginaProduto(Database);
+            n.refPOSPagina = pagina.ID;
+            n.refProduto = ProdutoID;
+            n.Insert();
+        }
+
+        public void RemovePagina(POSPagina pagina)
+        {
+            if (pagina == null) return;
+            POSPaginaProdutoList pp = new POSPaginaProdutoList(Database);
+            pp.SelectByPOSProduto(this);
+            foreach (POSPaginaProduto p in pp)
+                if (p.refPOSPagina == pagina.ID) p.Delete();
+        }
+
+        /// <summary>As páginas (Paginas) são lidas de novo a cada uso; nada a guardar.</summary>
+        public void RefreshPaginas()
+        {
         }
 
         /// <summary>

@@ -41,6 +41,22 @@ namespace QuabeLor.Business.Produtos
             LoadFromSP("tblProduto_SelectRowByGrupo", ProdutoGrupoID);
         }
 
+        public static ProdutoList SelectAll(Sige3Database database)
+        {
+            ProdutoList l = new ProdutoList(database);
+            l.SelectAll();
+            return l;
+        }
+
+        /// <summary>
+        /// A lista ordenada pela descrição.
+        /// </summary>
+        public static ProdutoList OrderByNome(ProdutoList lista)
+        {
+            lista.Sort((a, b) => string.Compare(a.Descricao, b.Descricao, StringComparison.CurrentCulture));
+            return lista;
+        }
+
         public static ProdutoList GetAll()
         {
             ProdutoList l = new ProdutoList(Sige3AppBase.Database);

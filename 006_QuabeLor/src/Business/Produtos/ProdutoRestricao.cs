@@ -72,6 +72,27 @@ namespace QuabeLor.Business.Produtos
             }
         }
 
+        /// <summary>
+        /// O utilizador (com o seu escalão e classe) é o destinatário da restrição.
+        /// </summary>
+        public bool Cumpre(Utilizador ut, ItblEscaloes escalao, ItblUtilizadorClasse utilizadorClasse)
+        {
+            Turma turma = ut == null ? null : ut.Turma;
+            switch (Tipo)
+            {
+                case ProdutoRestricaoTipos.Todos: return true;
+                case ProdutoRestricaoTipos.Utilizador: return ut != null && ut.ID == refUtilizador;
+                case ProdutoRestricaoTipos.GrupoUtilizador: return ut != null && ut.Grupos.Exists(g => g.ID == refUtilizadorGrupo);
+                case ProdutoRestricaoTipos.Escalao: return escalao != null && escalao.ID == refEscalao;
+                case ProdutoRestricaoTipos.ClasseUtilizador:
+                    return (utilizadorClasse != null ? utilizadorClasse.ID : ut == null ? 0 : ut.refUtilizadorClasse) == refClasse;
+                case ProdutoRestricaoTipos.Turma: return turma != null && turma.ID == refTurma;
+                case ProdutoRestricaoTipos.Ano: return turma != null && turma.refAno == refAno;
+                case ProdutoRestricaoTipos.Ciclo: return turma != null && turma.refCiclo == refCiclo;
+                default: return false;
+            }
+        }
+
         private static string Nome(IDBEntityBase e, long id)
         {
             return id != 0 && e.Select(id) ? e.DisplayName : "";

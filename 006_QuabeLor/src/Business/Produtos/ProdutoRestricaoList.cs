@@ -1,11 +1,13 @@
 using System;
+using QuabeLor.Business.Produtos.Resticoes;
+using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Produtos
 {
     [Serializable]
-    public class ProdutoRestricaoList : tblProdutoRestricaoList<ProdutoRestricao>
+    public class ProdutoRestricaoList : tblProdutoRestricaoList<ProdutoRestricao>, ItblProdutoRestricaoList
     {
         public ProdutoRestricaoList() : base(Sige3AppBase.Database)
         {
@@ -13,6 +15,24 @@ namespace QuabeLor.Business.Produtos
 
         public ProdutoRestricaoList(Sige3Database database) : base(database)
         {
+        }
+
+        /// <summary>
+        /// O utilizador está na lista: cumpre uma das restrições (todos: cumpre todas, e a lista não está vazia).
+        /// </summary>
+        public bool IsIn(ItblUtilizador ut, ItblEscaloes escalao, bool todos, ItblUtilizadorClasse utilizadorClasse)
+        {
+            if (Count == 0)
+                return false;
+            foreach (ProdutoRestricao r in this)
+            {
+                bool cumpre = r.Cumpre(ut as Utilizador, escalao, utilizadorClasse);
+                if (cumpre && !todos)
+                    return true;
+                if (!cumpre && todos)
+                    return false;
+            }
+            return todos;
         }
 
         public static ProdutoRestricaoList GetByProduto(Produto produto)

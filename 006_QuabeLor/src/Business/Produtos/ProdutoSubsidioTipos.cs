@@ -7,6 +7,10 @@ namespace QuabeLor.Business.Produtos
         /// </summary>
         Parcial,
         Total,
-        PrecoCusto
+        PrecoCusto,
+        Sem_Subsidio,
+        pstValorManual = Parcial,
+        pstTotalidade = Total,
+        Subsidia_Custo = PrecoCusto
     }
 }

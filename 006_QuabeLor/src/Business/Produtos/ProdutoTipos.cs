@@ -22,6 +22,15 @@ namespace QuabeLor.Business.Produtos
         AluguerEspacosAcessoPontual = 14,
         ProdutoConfecaoRefeicao = 17,
         AAAF = 18,
+        ProdutoManual = 12,
+        SegurosViagem = 15,
+        Passe = Bus_Passe,
+        PreBar = Parque_PrePago,
+        PosBar = Parque_PosPago,
+        EmentaRefeicao = Parque_PrePago,
+        MenuRefeicao = Parque_PosPago,
+        ProdutoMenu = Prolongamento,
+        ProdutoMenus = Prolongamento_Avulso,
         Seleccionar = -1000
     }
 }

@@ -6,6 +6,7 @@ namespace QuabeLor.Business.Produtos
         NegarLista = 1,
         AutorizarListaTodos = 2,
         NegarListaTodos = 3,
-        Autorizar = AutorizarLista, AutorizaLista = AutorizarLista, NaoAutorizar = NegarLista, NaoAutorizaLista = NegarLista, Negar = NegarLista, AutorizarTodas = AutorizarListaTodos, AutorizarTodos = AutorizarListaTodos, AutorizaListaTodasCondicoes = AutorizarListaTodos, NaoAutorizarTodas = NegarListaTodos, NegarTodos = NegarListaTodos, NaoAutorizaListaTodasCondicoes = NegarListaTodos
+        Autorizar = AutorizarLista, AutorizaLista = AutorizarLista, NaoAutorizar = NegarLista, NaoAutorizaLista = NegarLista, Negar = NegarLista, AutorizarTodas = AutorizarListaTodos, AutorizarTodos = AutorizarListaTodos, AutorizaListaTodasCondicoes = AutorizarListaTodos, NaoAutorizarTodas = NegarListaTodos, NegarTodos = NegarListaTodos, NaoAutorizaListaTodasCondicoes = NegarListaTodos,
+        allow = AutorizarLista, deny = NegarLista, allowAll = AutorizarListaTodos, denyAll = NegarListaTodos
     }
 }

@@ -26,6 +26,18 @@ namespace QuabeLor.Business.Turmas
             return list;
         }
 
+        /// <summary>
+        /// Ordena as turmas pelo ano e, no mesmo ano, pelo nome.
+        /// </summary>
+        public void SortByAno()
+        {
+            Sort((a, b) =>
+            {
+                int r = string.Compare(a.Ano == null ? "" : a.Ano.Nome, b.Ano == null ? "" : b.Ano.Nome, StringComparison.CurrentCulture);
+                return r != 0 ? r : string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture);
+            });
+        }
+
         public static TurmaList GetAll()
         {
             return SelectAll(Sige3AppBase.Database);

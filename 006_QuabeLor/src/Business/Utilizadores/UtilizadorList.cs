@@ -19,6 +19,14 @@ namespace QuabeLor.Business.Utilizadores
         /// <summary>
         /// Todos os utilizadores não apagados.
         /// </summary>
+        /// <summary>
+        /// Os utilizadores inscritos no ano lectivo.
+        /// </summary>
+        public void SelectRowAll1(long AnoLectivoID)
+        {
+            LoadFromSP("tblUtilizador_SelectRowAll1", AnoLectivoID);
+        }
+
         public static UtilizadorList SelectAll(Sige3Database database)
         {
             UtilizadorList list = new UtilizadorList(database);

@@ -31,6 +31,7 @@ namespace QuabeLor.Data.Sige3
         public long refPlanoVendaSub { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
+        public int ContaTipo { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -54,6 +55,7 @@ namespace QuabeLor.Data.Sige3
             refPlanoVendaSub = dr.GetInt64(dr.GetOrdinal("refPlanoVendaSub"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            ContaTipo = dr.GetInt32(dr.GetOrdinal("ContaTipo"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -73,6 +75,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refPlanoVendaIva);
             Parameters.Add(refPlanoVendaSub);
             Parameters.Add(USR);
+            Parameters.Add(ContaTipo);
             Parameters.Add((int)deleted);
         }
 
@@ -84,12 +87,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "PC", "refPlanoCompra", "refPlanoCompraDev", "refPlanoCompraIva", "refPlanoCusto", "refPlanoVenda", "refPlanoVendaDev", "refPlanoVendaIva", "refPlanoVendaSub", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "PC", "refPlanoCompra", "refPlanoCompraDev", "refPlanoCompraIva", "refPlanoCusto", "refPlanoVenda", "refPlanoVendaDev", "refPlanoVendaIva", "refPlanoVendaSub", "USR", "ContaTipo", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(int) });
         }
 
         public override string DisplayName

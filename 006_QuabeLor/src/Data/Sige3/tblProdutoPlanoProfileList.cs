@@ -19,5 +19,10 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        public void SelectRowByContaTipo(int ContaTipoID)
+        {
+            LoadFromSP("tblProdutoPlanoProfile_SelectRowByContaTipo", ContaTipoID);
+        }
     }
 }

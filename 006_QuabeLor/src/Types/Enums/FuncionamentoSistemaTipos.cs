@@ -7,6 +7,7 @@ namespace QuabeLor.Types.Enums
     {
         Normal,
         Central,
-        Cliente
+        Cliente,
+        WithoutStock
     }
 }

@@ -18,6 +18,8 @@ namespace QuabeLor.Types.Enums2
         Fornecedor = 22,
         Utilizador = 268,
         Outra = 0,
+        Retenções = 242,
+        PlanoVendaIva = Imposto,
         Banco = Bancario, ContaBancaria = Bancario, Subsidiado = VendaSubsidiada
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Produtos.Escaloes;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Strings;
 using QuabeLor.Data;

@@ -6,6 +6,7 @@ using QuabeLor.Forms.Containers;
 using QuabeLor.Sige3.Business;
 using BI = QuabeLor.Business.UtilizadorInfos;
 using B = QuabeLor.Business;
+using QuabeLor.Business.SIGE3.POS.Paginas;
 
 namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
 {

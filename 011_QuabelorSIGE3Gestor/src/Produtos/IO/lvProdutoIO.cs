@@ -29,7 +29,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.IO
             Title = MioResources.Produtos + " - " + MioResources.Movimentos;
             Action = Securities.ComprasVendasCarregamentos.Produtos.Movimentos;
             Grid.SelectionChanged += new EventHandler(Grid_SelectionChanged);
-            AddDialogCommand<ProdutoIO>(MioResources.VerDocumento, Resources.PaginaCabecalho, verDocumento, TesteProdutoIO, Action.ActionName, "");
+            AddDialogCommand<ProdutoIO>(MioResources.VerDocumento, QuabeLor.Resources.Properties.Resources.PaginaCabecalho, verDocumento, TesteProdutoIO, Action.ActionName, "");
             Grid.CellFormatting += new DataGridViewCellFormattingEventHandler(Grid_CellFormatting);
         }
 

@@ -25,14 +25,20 @@ namespace QuabeLor.Business.Documentos.Tipos
             return new TipoDocumentoList(Database);
         }
 
+        public new TiposDocumento Tipo
+        {
+            get { return (TiposDocumento)base.Tipo; }
+            set { base.Tipo = (int)value; }
+        }
+
         public int TipoAsInt
         {
-            get { return Tipo; }
+            get { return base.Tipo; }
         }
 
         public TiposDocumento TipoDocumentoTipo
         {
-            get { return (TiposDocumento)Tipo; }
+            get { return Tipo; }
         }
 
         public static TipoDocumento GetByID(long id)

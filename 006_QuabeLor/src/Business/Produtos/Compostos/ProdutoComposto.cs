@@ -37,6 +37,12 @@ namespace QuabeLor.Business.Produtos.Compostos
             }
         }
 
+        public Produto ProdutoComponente
+        {
+            get { return Componente; }
+            set { refProdutoComponente = value == null ? 0 : value.ID; }
+        }
+
         public string Codigo
         {
             get { return Componente == null ? "" : Componente.Codigo; }

@@ -15,6 +15,14 @@ namespace QuabeLor.Business.Produtos.Escaloes
         {
         }
 
+        /// <summary>
+        /// A posição do preço do escalão na lista, -1 se não está.
+        /// </summary>
+        public int IndexOfEscalao(QuabeLor.Business.Escaloes.dbEscalao escalao)
+        {
+            return escalao == null ? -1 : FindIndex(p => p.refEscalao == escalao.ID);
+        }
+
         public static ProdutoEscalaoList GetByProduto(Produto produto)
         {
             ProdutoEscalaoList l = new ProdutoEscalaoList(Sige3AppBase.Database);

@@ -15,6 +15,13 @@ namespace QuabeLor.Business.Produtos.Grupos
         {
         }
 
+        public static ProdutoGrupoList SelectAll(Sige3Database database)
+        {
+            ProdutoGrupoList l = new ProdutoGrupoList(database);
+            l.SelectAll();
+            return l;
+        }
+
         public static ProdutoGrupoList GetAll()
         {
             ProdutoGrupoList l = new ProdutoGrupoList(Sige3AppBase.Database);

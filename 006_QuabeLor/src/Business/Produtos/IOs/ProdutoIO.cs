@@ -44,6 +44,19 @@ namespace QuabeLor.Business.Produtos.IOs
             }
         }
 
+        /// <summary>
+        /// O documento de que o movimento vem (pela sua linha), null num movimento manual.
+        /// </summary>
+        public QuabeLor.Business.Documentos.Documento Documento
+        {
+            get
+            {
+                if (refDocumentoLinha == 0) return null;
+                QuabeLor.Business.Documentos.DocumentoLinha l = new QuabeLor.Business.Documentos.DocumentoLinha(Database);
+                return l.Select(refDocumentoLinha) && l.refDocumento != 0 ? QuabeLor.Business.Documentos.Documento.GetByID(l.refDocumento) : null;
+            }
+        }
+
         public string ProdutoCodigo
         {
             get { return Produto == null ? null : Produto.Codigo; }

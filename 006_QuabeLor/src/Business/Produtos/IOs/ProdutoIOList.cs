@@ -21,20 +21,29 @@ namespace QuabeLor.Business.Produtos.IOs
             SelectRowByDocumntoLinha(linha.ID);
         }
 
+        /// <summary>
+        /// Os movimentos do produto entre as duas datas (dias inteiros).
+        /// </summary>
+        public void SelectRowByProdutoDatas(long ProdutoID, DateTime inicio, DateTime fim)
+        {
+            LoadFromSP("tblProdutoIO_SelectRowByProdutoDatas", ProdutoID, inicio.Date, fim.Date.AddDays(1));
+        }
+
         public void SelectRowByProdutoArmazem(long ProdutoID, long ArmazemID)
         {
             LoadFromSP("tblProdutoIO_SelectRowByProdutoArmazem", ProdutoID, ArmazemID);
         }
 
         /// <summary>
-        /// O stock que os movimentos (por ordem de data) dão: cada SetStock fixa-o, os outros somam com o seu sinal.
+        /// O stock que os movimentos dão: cada um soma com o seu sinal; um acerto (SetStock) soma a diferença que
+        /// registou (frmSotckPropertyEditor grava valor - stock).
         /// </summary>
         public double GetStock()
         {
             double stock = 0;
             foreach (ProdutoIO io in this)
             {
-                if (io.Tipo == ProdutoIOTipo.SetStock) stock = io.Quant;
+                if (io.Tipo == ProdutoIOTipo.SetStock) stock += io.Quant;
                 else stock += io.Sinal * io.Quant;
             }
             return stock;

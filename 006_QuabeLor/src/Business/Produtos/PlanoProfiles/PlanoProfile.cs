@@ -25,6 +25,15 @@ namespace QuabeLor.Business.Produtos.PlanoProfiles
             return new PlanoProfileList(Database);
         }
 
+        /// <summary>
+        /// O tipo de conta (ContaTipos) para que o perfil serve.
+        /// </summary>
+        public int ContaTipoAsInt
+        {
+            get { return ContaTipo; }
+            set { ContaTipo = value; }
+        }
+
         public static PlanoProfile GetByID(long id)
         {
             PlanoProfile p = new PlanoProfile(Sige3AppBase.Database);

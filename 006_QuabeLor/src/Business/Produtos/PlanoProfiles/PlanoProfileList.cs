@@ -22,6 +22,16 @@ namespace QuabeLor.Business.Produtos.PlanoProfiles
             return l;
         }
 
+        /// <summary>
+        /// Os perfis do tipo de conta.
+        /// </summary>
+        public static PlanoProfileList GetByContaTipos(QuabeLor.Business.Utilizadores.Contas.ContaTipos tipo)
+        {
+            PlanoProfileList l = new PlanoProfileList(Sige3AppBase.Database);
+            l.SelectRowByContaTipo((int)tipo);
+            return l;
+        }
+
         public static PlanoProfile GetByNome(string nome)
         {
             PlanoProfileList l = GetAll();

@@ -14,5 +14,12 @@ namespace QuabeLor.Business.Produtos.Retencoes
         public RetencaoFonteList(Sige3Database database) : base(database)
         {
         }
+
+        public static RetencaoFonteList GetAll()
+        {
+            RetencaoFonteList l = new RetencaoFonteList(Sige3AppBase.Database);
+            l.SelectAll();
+            return l;
+        }
     }
 }

@@ -10,6 +10,10 @@ namespace QuabeLor.Business.Utilizadores.Grupos
     [Serializable]
     public class UtilizadorGrupoList : tblUtilizadorGrupoList<UtilizadorGrupo>, ItblUtilizadorGrupoList
     {
+        public UtilizadorGrupoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public UtilizadorGrupoList(Sige3Database database) : base(database)
         {
         }
