@@ -19,9 +19,12 @@ namespace QuabeLor.Forms
         Alert = Aviso,
         MsgAlerta = Aviso,
         Atencao = Aviso,
+        Accao = Aviso,
         Warning = Aviso,
         Pergunta = Question,
         Interrogacao = Question,
-        Confirmacao = Question
+        Confirmacao = Question,
+        Questao = Question,
+        Ok = Sucesso
     }
 }

@@ -30,10 +30,13 @@ namespace QuabeLor.Forms.Common
 			Normal = Standard,
 			TextoSomente = Standard,
 			Texto = Standard,
-			stdNormal = Standard,
-			text = Standard,
 			Default = Standard,
 			Padrao = Standard,
+			Full = Standard,
+			stdNormal = Standard,
+			text = Standard,
+			Text = Standard,
+			Todos = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -106,6 +109,8 @@ namespace QuabeLor.Forms.Common
 			Side = none,
 			Verde = Ok,
 			Vermelho = Cancel,
+			Positivo = Ok,
+			Negativo = Cancel,
 		}
 		#region SECURITY
 

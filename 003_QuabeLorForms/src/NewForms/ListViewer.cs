@@ -25,16 +25,15 @@ namespace QuabeLor.Forms.NewForms
         public CDataGrid Grid;
         public ListFilter Filter;
 
-        /// <summary>Barra de botões de baixo (Seleccionar, Novo, Alterar, Apagar, Fechar), para listas sem barra de ferramentas.</summary>
+        /// <summary>Botões de baixo (Seleccionar, Fechar), para listas sem barra de ferramentas (ShowButtons).</summary>
         protected GroupBox groupBox1;
         public Button btnSelect;
-        public Button btnAcrescentar;
-        public Button btnAlterar;
-        public Button btnApagar;
         public Button btnFechar;
         private bool _ShowButtons;
         private bool _HideFechar;
         private bool _CanClose = true;
+        private bool _ToolStripVisible = true;
+        private bool _ShowSearsh;
 
         public ListViewer()
         {
@@ -57,9 +56,6 @@ namespace QuabeLor.Forms.NewForms
             groupBox1.Height = 48;
             groupBox1.Visible = false;
             btnFechar = Botao(MioResources.Fechar, (s, e) => { if (Dialog != null) Dialog.DialogResult = DialogResult.Cancel; });
-            btnApagar = Botao(CalteviaResources.Apagar, (s, e) => Executar(cmdApagar));
-            btnAlterar = Botao(MioResources.Editar, (s, e) => Executar(cmdEditar));
-            btnAcrescentar = Botao(MioResources.Novo, (s, e) => Executar(cmdNovo));
             btnSelect = Botao(CalteviaResources.Seleccionar, (s, e) => { if (Dialog != null && Obj != null) Dialog.DialogResult = DialogResult.OK; });
             btnSelect.Visible = false;
             Controls.Add(Grid);
@@ -69,9 +65,51 @@ namespace QuabeLor.Forms.NewForms
             cmdNovo = AddCommand<IDBEntityBase>(MioResources.Novo, Properties.Resources.icon_insert, p => NewItem(CreateItem()), p => CanNew && CheckAction(ActionType.Create), false);
             cmdEditar = AddCommand<IDBEntityBase>(MioResources.Editar, Properties.Resources.icon_edit, p => Edit(GetEditingIten()), p => CanEdit && CheckAction(ActionType.View));
             cmdApagar = AddCommand<IDBEntityBase>(CalteviaResources.Apagar, Properties.Resources.icon_delete, p => Apagar(p), p => CanDelete && CheckAction(ActionType.Delete));
-            cmdNovo.Visivel = p => !HideNew && !HideAll && CheckAction(ActionType.Create);
-            cmdEditar.Visivel = p => !HideEdit && !HideAll && CheckAction(ActionType.View);
-            cmdApagar.Visivel = p => !HideApagar && !HideAll && CheckAction(ActionType.Delete);
+            cmdNovo.Visivel = p => !HideNew && !hideAll && CheckAction(ActionType.Create);
+            cmdEditar.Visivel = p => !HideEdit && !hideAll && CheckAction(ActionType.View);
+            cmdApagar.Visivel = p => !HideApagar && !hideAll && CheckAction(ActionType.Delete);
+            btnAcrescentar = new BotaoLista(this, cmdNovo, v => HideNew = !v);
+            btnAlterar = new BotaoLista(this, cmdEditar, v => HideEdit = !v);
+            btnApagar = new BotaoLista(this, cmdApagar, v => HideApagar = !v);
+        }
+
+        /// <summary>Os botões Novo, Editar e Apagar: esconder um esconde o seu comando; o texto muda o do botão.</summary>
+        protected readonly BotaoLista btnAcrescentar, btnAlterar, btnApagar;
+
+        protected class BotaoLista
+        {
+            private readonly ListViewer lv;
+            private readonly ICommand cmd;
+            private readonly Action<bool> mostrar;
+
+            internal BotaoLista(ListViewer lv, ICommand cmd, Action<bool> mostrar)
+            {
+                this.lv = lv;
+                this.cmd = cmd;
+                this.mostrar = mostrar;
+            }
+
+            private ToolStripItem Item
+            {
+                get
+                {
+                    foreach (ToolStripItem i in lv.Tools.Items)
+                        if (i.Tag == cmd) return i;
+                    return null;
+                }
+            }
+
+            public bool Visible
+            {
+                get { return Item != null && Item.Visible; }
+                set { mostrar(value); lv.TestCommands(lv.Obj); }
+            }
+
+            public string Text
+            {
+                get { return Item == null ? null : Item.Text; }
+                set { if (Item != null) Item.Text = value; }
+            }
         }
 
         private Button Botao(string texto, EventHandler click)
@@ -96,11 +134,11 @@ namespace QuabeLor.Forms.NewForms
         /// <summary>O nó da árvore de navegação que abriu a lista.</summary>
         public object NodeObject { get; set; }
 
-        /// <summary>Mostra os botões de baixo em vez de (ou além de) a barra de ferramentas.</summary>
+        /// <summary>Mostra os botões de baixo.</summary>
         public bool ShowButtons
         {
             get { return _ShowButtons; }
-            set { _ShowButtons = value; groupBox1.Visible = value; AcertaFechar(); }
+            set { _ShowButtons = value; groupBox1.Visible = value; }
         }
 
         public bool HideFechar
@@ -121,8 +159,6 @@ namespace QuabeLor.Forms.NewForms
             btnFechar.Visible = !_HideFechar && _CanClose;
         }
 
-        private bool _ToolStripVisible = true;
-
         public bool ToolStripVisible
         {
             get { return _ToolStripVisible; }
@@ -130,8 +166,6 @@ namespace QuabeLor.Forms.NewForms
         }
 
         /// <summary>Mostra o filtro de pesquisa sobre a grelha.</summary>
-        private bool _ShowSearsh;
-
         public bool ShowSearsh
         {
             get { return _ShowSearsh; }
@@ -144,7 +178,14 @@ namespace QuabeLor.Forms.NewForms
         public bool HideNew { get; set; }
         public bool HideEdit { get; set; }
         public bool HideApagar { get; set; }
-        public bool HideAll { get; set; }
+        private bool hideAll;
+
+        /// <summary>Esconde os comandos Novo, Editar e Apagar.</summary>
+        public void HideAll()
+        {
+            hideAll = true;
+            TestCommands(Obj);
+        }
 
         protected Type ItemViewerType { get; set; }
 
@@ -227,16 +268,17 @@ namespace QuabeLor.Forms.NewForms
             return c;
         }
 
-        /// <summary>Coluna com o texto que format dá do valor da propriedade.</summary>
-        public DataGridViewColumn AddColumn<T>(string prop, string title, int width, Func<string, T> format)
+        /// <summary>Coluna com o texto que text dá do valor (do tipo T) da propriedade.</summary>
+        public DataGridViewColumn AddColumn<T>(string prop, string title, int width, Func<string, T> text)
         {
             var c = AddColumn(prop, title, width);
+            c.DataPropertyName = null;
             Grid.CellFormatting += (s, e) =>
             {
                 if (e.ColumnIndex == c.Index && e.RowIndex >= 0)
                 {
                     var v = ReflectionUtils.GetPropertyValue(Grid.Rows[e.RowIndex].DataBoundItem, prop);
-                    e.Value = format(v is T ? (T)v : default(T));
+                    e.Value = v is T ? text((T)v) : null;
                     e.FormattingApplied = true;
                 }
             };
@@ -393,7 +435,7 @@ namespace QuabeLor.Forms.NewForms
             return Dialog.ShowControl(lv);
         }
 
-        public static DialogResult Show<Lv>(Func<IList> list, IDBEntityBase parent, string title) where Lv : ListViewer, new()
+        public static DialogResult Show<Lv>(Func<IList> list, IDBEntityBase parent = null, string title = "") where Lv : ListViewer, new()
         {
             var lv = new Lv();
             lv.ParentObject = parent;

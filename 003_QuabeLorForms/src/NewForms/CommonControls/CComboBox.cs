@@ -41,12 +41,12 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         public bool InListRefresh { get; set; }
         public bool AutoSort { get; set; }
 
-        /// <summary>Liga a propriedade a todos os registos de TList (ou, sendo TList um enum, aos seus valores).</summary>
+        /// <summary>Liga a propriedade a todos os registos de TList; sendo TList um enum, aos seus valores.</summary>
         public void Bind<TList>(object obj, string propertyName)
         {
             if (typeof(TList).IsEnum)
             {
-                Bind<TList>(obj, propertyName, e => EnumT.ToString(e));
+                Bind<TList>(obj, propertyName, e => QuabeLor.BusinessLayer.Enums.EnumList.Format(e));
                 return;
             }
             var l = (IDBEntityListBase)Activator.CreateInstance(typeof(TList));
@@ -95,9 +95,9 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             SetItens(itens, obj, propertyName);
         }
 
-        public void Bind<TList>(object obj, string propertyName, string displayMember, IList list)
+        public void Bind<T>(object obj, string propertyName, string displayMember, IList list)
         {
-            Bind(obj, propertyName, list, displayMember, "ID");
+            Bind(obj, propertyName, displayMember, list);
         }
 
         public void Bind(object obj, string propertyName, IList list)

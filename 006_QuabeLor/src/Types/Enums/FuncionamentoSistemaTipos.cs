@@ -8,6 +8,8 @@ namespace QuabeLor.Types.Enums
         Normal,
         Central,
         Cliente,
+        // Um só estabelecimento, o por defeito (não se escolhe).
+        Privado,
         WithoutStock
     }
 }
