@@ -73,9 +73,9 @@ namespace QuabeLor.Business.Produtos
         }
 
         /// <summary>
-        /// O utilizador (com o seu escalão e classe) é o destinatário da restrição.
+        /// O utilizador (com o escalão e a classe dados) é o destinatário da restrição.
         /// </summary>
-        public bool Cumpre(Utilizador ut, ItblEscaloes escalao, ItblUtilizadorClasse utilizadorClasse)
+        public bool Cumpre(Utilizador ut, long escalaoID, long classeID)
         {
             Turma turma = ut == null ? null : ut.Turma;
             switch (Tipo)
@@ -83,9 +83,8 @@ namespace QuabeLor.Business.Produtos
                 case ProdutoRestricaoTipos.Todos: return true;
                 case ProdutoRestricaoTipos.Utilizador: return ut != null && ut.ID == refUtilizador;
                 case ProdutoRestricaoTipos.GrupoUtilizador: return ut != null && ut.Grupos.Exists(g => g.ID == refUtilizadorGrupo);
-                case ProdutoRestricaoTipos.Escalao: return escalao != null && escalao.ID == refEscalao;
-                case ProdutoRestricaoTipos.ClasseUtilizador:
-                    return (utilizadorClasse != null ? utilizadorClasse.ID : ut == null ? 0 : ut.refUtilizadorClasse) == refClasse;
+                case ProdutoRestricaoTipos.Escalao: return escalaoID != 0 && escalaoID == refEscalao;
+                case ProdutoRestricaoTipos.ClasseUtilizador: return classeID != 0 && classeID == refClasse;
                 case ProdutoRestricaoTipos.Turma: return turma != null && turma.ID == refTurma;
                 case ProdutoRestricaoTipos.Ano: return turma != null && turma.refAno == refAno;
                 case ProdutoRestricaoTipos.Ciclo: return turma != null && turma.refCiclo == refCiclo;

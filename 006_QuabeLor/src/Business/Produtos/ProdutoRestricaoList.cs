@@ -26,7 +26,9 @@ namespace QuabeLor.Business.Produtos
                 return false;
             foreach (ProdutoRestricao r in this)
             {
-                bool cumpre = r.Cumpre(ut as Utilizador, escalao, utilizadorClasse);
+                Utilizador u = ut as Utilizador;
+                long classe = utilizadorClasse != null ? utilizadorClasse.ID : u == null ? 0 : u.refUtilizadorClasse;
+                bool cumpre = r.Cumpre(u, escalao == null ? 0 : escalao.ID, classe);
                 if (cumpre && !todos)
                     return true;
                 if (!cumpre && todos)
