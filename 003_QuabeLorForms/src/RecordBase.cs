@@ -15,7 +15,10 @@ namespace QuabeLor.Forms
             Normal,
             Insert,
             none = None,
-            Editing = Normal
+            Editing = Normal,
+            Update = Normal,
+            Default = Normal,
+            Dynamic = Normal
         }
 
         public UpdateTypes UpdateType { get; set; }

@@ -35,6 +35,8 @@ namespace QuabeLor.Forms.Common
 			Full = Standard,
 			stdNormal = Standard,
 			text = Standard,
+			Actions = Standard,
+			Icone = Standard,
 			Text = Standard,
 			Todos = Standard,
 		}
@@ -109,6 +111,8 @@ namespace QuabeLor.Forms.Common
 			Side = none,
 			Verde = Ok,
 			Vermelho = Cancel,
+			botao = none,
+			botaoOk = Ok,
 			Positivo = Ok,
 			Negativo = Cancel,
 		}

@@ -68,48 +68,6 @@ namespace QuabeLor.Forms.NewForms
             cmdNovo.Visivel = p => !HideNew && !hideAll && CheckAction(ActionType.Create);
             cmdEditar.Visivel = p => !HideEdit && !hideAll && CheckAction(ActionType.View);
             cmdApagar.Visivel = p => !HideApagar && !hideAll && CheckAction(ActionType.Delete);
-            btnAcrescentar = new BotaoLista(this, cmdNovo, v => HideNew = !v);
-            btnAlterar = new BotaoLista(this, cmdEditar, v => HideEdit = !v);
-            btnApagar = new BotaoLista(this, cmdApagar, v => HideApagar = !v);
-        }
-
-        /// <summary>Os botões Novo, Editar e Apagar: esconder um esconde o seu comando; o texto muda o do botão.</summary>
-        protected readonly BotaoLista btnAcrescentar, btnAlterar, btnApagar;
-
-        protected class BotaoLista
-        {
-            private readonly ListViewer lv;
-            private readonly ICommand cmd;
-            private readonly Action<bool> mostrar;
-
-            internal BotaoLista(ListViewer lv, ICommand cmd, Action<bool> mostrar)
-            {
-                this.lv = lv;
-                this.cmd = cmd;
-                this.mostrar = mostrar;
-            }
-
-            private ToolStripItem Item
-            {
-                get
-                {
-                    foreach (ToolStripItem i in lv.Tools.Items)
-                        if (i.Tag == cmd) return i;
-                    return null;
-                }
-            }
-
-            public bool Visible
-            {
-                get { return Item != null && Item.Visible; }
-                set { mostrar(value); lv.TestCommands(lv.Obj); }
-            }
-
-            public string Text
-            {
-                get { return Item == null ? null : Item.Text; }
-                set { if (Item != null) Item.Text = value; }
-            }
         }
 
         private Button Botao(string texto, EventHandler click)

@@ -70,6 +70,11 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             SetItens(itens, obj, propertyName);
         }
 
+        public void Bind<T>(object obj, string propertyName, string displayMember, IList list)
+        {
+            Bind(obj, propertyName, displayMember, list);
+        }
+
         /// <summary>Liga a propriedade (do tipo enum TEnum) aos valores dados, com os nomes dados.</summary>
         public void Bind<TEnum>(object obj, string propertyName, Func<string, TEnum> names, IEnumerable<TEnum> values)
         {
@@ -95,10 +100,6 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             SetItens(itens, obj, propertyName);
         }
 
-        public void Bind<T>(object obj, string propertyName, string displayMember, IList list)
-        {
-            Bind(obj, propertyName, displayMember, list);
-        }
 
         public void Bind(object obj, string propertyName, IList list)
         {
@@ -108,6 +109,11 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         public void Bind(object obj, string propertyName, string displayMember, IList list)
         {
             Bind(obj, propertyName, list, displayMember, "ID");
+        }
+
+        public void Bind<TList>(object obj, string propertyName, string displayMember, IList list, string valueMember)
+        {
+            Bind(obj, propertyName, list, displayMember, valueMember);
         }
 
         public void Bind(object obj, string propertyName, IList list, string displayMember, string valueMember)
