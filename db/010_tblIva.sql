@@ -13,7 +13,10 @@ CREATE TABLE tblIva (
   deleted INT NOT NULL DEFAULT 0,
   PC BIGINT NULL,
   UPD DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  USR BIGINT NULL
+  USR BIGINT NULL,
+  Codigo VARCHAR(20) NULL,
+  Motivo TEXT NULL,
+  MotivoCodigo VARCHAR(10) NULL
 );
 
 DELIMITER //
@@ -26,23 +29,24 @@ BEGIN
   SELECT * FROM tblIva WHERE IvaID = pIvaID;
 END //
 CREATE PROCEDURE tblIva_Insert(IN pNome VARCHAR(50), IN pTaxa DOUBLE, IN pTipoCodigo INT, IN pTipoLocal INT,
-  IN pdeleted INT, IN pPC BIGINT, IN pUSR BIGINT)
+  IN pdeleted INT, IN pPC BIGINT, IN pUSR BIGINT, IN pCodigo VARCHAR(20), IN pMotivo TEXT, IN pMotivoCodigo VARCHAR(10))
 BEGIN
-  INSERT INTO tblIva (Nome, Taxa, TipoCodigo, TipoLocal, deleted, PC, UPD, USR)
-  VALUES (pNome, pTaxa, pTipoCodigo, pTipoLocal, pdeleted, pPC, NOW(), pUSR);
+  INSERT INTO tblIva (Nome, Taxa, TipoCodigo, TipoLocal, deleted, PC, UPD, USR, Codigo, Motivo, MotivoCodigo)
+  VALUES (pNome, pTaxa, pTipoCodigo, pTipoLocal, pdeleted, pPC, NOW(), pUSR, pCodigo, pMotivo, pMotivoCodigo);
   SELECT CAST(LAST_INSERT_ID() AS SIGNED);
 END //
 CREATE PROCEDURE tblIva_InsertTable(IN pNome VARCHAR(50), IN pTaxa DOUBLE, IN pTipoCodigo INT, IN pTipoLocal INT,
-  IN pdeleted INT, IN pPC BIGINT, IN pUSR BIGINT)
+  IN pdeleted INT, IN pPC BIGINT, IN pUSR BIGINT, IN pCodigo VARCHAR(20), IN pMotivo TEXT, IN pMotivoCodigo VARCHAR(10))
 BEGIN
-  INSERT INTO tblIva (Nome, Taxa, TipoCodigo, TipoLocal, deleted, PC, UPD, USR)
-  VALUES (pNome, pTaxa, pTipoCodigo, pTipoLocal, pdeleted, pPC, NOW(), pUSR);
+  INSERT INTO tblIva (Nome, Taxa, TipoCodigo, TipoLocal, deleted, PC, UPD, USR, Codigo, Motivo, MotivoCodigo)
+  VALUES (pNome, pTaxa, pTipoCodigo, pTipoLocal, pdeleted, pPC, NOW(), pUSR, pCodigo, pMotivo, pMotivoCodigo);
 END //
 CREATE PROCEDURE tblIva_Update(IN pIvaID BIGINT, IN pNome VARCHAR(50), IN pTaxa DOUBLE, IN pTipoCodigo INT,
-  IN pTipoLocal INT, IN pdeleted INT, IN pPC BIGINT, IN pUSR BIGINT)
+  IN pTipoLocal INT, IN pdeleted INT, IN pPC BIGINT, IN pUSR BIGINT, IN pCodigo VARCHAR(20), IN pMotivo TEXT,
+  IN pMotivoCodigo VARCHAR(10))
 BEGIN
   UPDATE tblIva SET Nome = pNome, Taxa = pTaxa, TipoCodigo = pTipoCodigo, TipoLocal = pTipoLocal,
-    deleted = pdeleted, PC = pPC, UPD = NOW(), USR = pUSR
+    deleted = pdeleted, PC = pPC, UPD = NOW(), USR = pUSR, Codigo = pCodigo, Motivo = pMotivo, MotivoCodigo = pMotivoCodigo
   WHERE IvaID = pIvaID;
 END //
 CREATE PROCEDURE tblIva_Delete(IN pPC BIGINT, IN pUSR BIGINT, IN pIvaID BIGINT)

@@ -25,15 +25,16 @@ namespace QuabeLor.Forms.NewForms
         public CDataGrid Grid;
         public ListFilter Filter;
 
-        /// <summary>Botões de baixo (Seleccionar, Fechar), para listas sem barra de ferramentas (ShowButtons).</summary>
+        /// <summary>Barra de botões de baixo (Seleccionar, Novo, Alterar, Apagar, Fechar), para listas sem barra de ferramentas.</summary>
         protected GroupBox groupBox1;
         public Button btnSelect;
+        public Button btnAcrescentar;
+        public Button btnAlterar;
+        public Button btnApagar;
         public Button btnFechar;
         private bool _ShowButtons;
         private bool _HideFechar;
         private bool _CanClose = true;
-        private bool _ToolStripVisible = true;
-        private bool _ShowSearsh;
 
         public ListViewer()
         {
@@ -56,6 +57,9 @@ namespace QuabeLor.Forms.NewForms
             groupBox1.Height = 48;
             groupBox1.Visible = false;
             btnFechar = Botao(MioResources.Fechar, (s, e) => { if (Dialog != null) Dialog.DialogResult = DialogResult.Cancel; });
+            btnApagar = Botao(CalteviaResources.Apagar, (s, e) => Executar(cmdApagar));
+            btnAlterar = Botao(MioResources.Editar, (s, e) => Executar(cmdEditar));
+            btnAcrescentar = Botao(MioResources.Novo, (s, e) => Executar(cmdNovo));
             btnSelect = Botao(CalteviaResources.Seleccionar, (s, e) => { if (Dialog != null && Obj != null) Dialog.DialogResult = DialogResult.OK; });
             btnSelect.Visible = false;
             Controls.Add(Grid);
@@ -92,11 +96,11 @@ namespace QuabeLor.Forms.NewForms
         /// <summary>O nó da árvore de navegação que abriu a lista.</summary>
         public object NodeObject { get; set; }
 
-        /// <summary>Mostra os botões de baixo.</summary>
+        /// <summary>Mostra os botões de baixo em vez de (ou além de) a barra de ferramentas.</summary>
         public bool ShowButtons
         {
             get { return _ShowButtons; }
-            set { _ShowButtons = value; groupBox1.Visible = value; }
+            set { _ShowButtons = value; groupBox1.Visible = value; AcertaFechar(); }
         }
 
         public bool HideFechar
@@ -117,6 +121,8 @@ namespace QuabeLor.Forms.NewForms
             btnFechar.Visible = !_HideFechar && _CanClose;
         }
 
+        private bool _ToolStripVisible = true;
+
         public bool ToolStripVisible
         {
             get { return _ToolStripVisible; }
@@ -124,6 +130,8 @@ namespace QuabeLor.Forms.NewForms
         }
 
         /// <summary>Mostra o filtro de pesquisa sobre a grelha.</summary>
+        private bool _ShowSearsh;
+
         public bool ShowSearsh
         {
             get { return _ShowSearsh; }

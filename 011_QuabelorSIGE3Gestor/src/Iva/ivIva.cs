@@ -170,7 +170,7 @@ namespace QuabeLor.SIGE3.Gestor.Iva
 
 		private void bIvaMotivos_Click(object sender, EventArgs e)
 		{
-			IvaPT result = ListViewer.ShowSelect<lvIvaPT, IvaPT>(Business.Taxes.Iva.IvaPTList.SelectAll(Sige3AppBase.Database));
+			IvaPT result = ListViewer.ShowSelect<lvIvaPT, IvaPT>(Business.Taxes.IVA.IvaPTList.SelectAll(Sige3AppBase.Database));
 			// A null result leaves the reason unchanged.
 			if (result!=null)
 			{

@@ -20,7 +20,7 @@ namespace QuabeLor.Tests.Data
             var database = Sige3AppBase.Database;
             string nome = "Teste " + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-            var iva = new Iva(database) { Nome = nome, Taxa = 0.23, TipoLocal = 1 };
+            var iva = new Iva(database) { Nome = nome, Taxa = 0.23, TipoLocal = "Acores" };
             long id = iva.Insert();
             Assert.True(id > 0);
             Assert.Equal(id, iva.ID);

@@ -112,6 +112,18 @@ namespace QuabeLor.Tests.Produtos
         }
 
         [Fact]
+        public void TaxasDeIvaListadasComATaxaEmPercentagem()
+        {
+            var iva = new QuabeLor.Business.Taxes.IVA.Iva(Sige3AppBase.Database) { Nome = "Taxa " + Guid.NewGuid().ToString("N").Substring(0, 6), Taxa = 0.23, TipoLocal = "Madeira" };
+            iva.Insert();
+            var lv = Carregar(new QuabeLor.SIGE3.Gestor.Iva.lvIva(), null, () => QuabeLor.Business.Taxes.IVA.IvaList.SelectAll(Sige3AppBase.Database));
+
+            var lido = lv.Grid.Rows.Cast<DataGridViewRow>().Select(r => (QuabeLor.Business.Taxes.IVA.Iva)r.DataBoundItem).Single(i => i.ID == iva.ID);
+            Assert.Equal(23, lido.Taxa100);
+            Assert.Equal("Madeira", lido.TipoLocal);
+        }
+
+        [Fact]
         public void RetencaoNaFonteTemNomeEPercentagemValida()
         {
             var r = new RetencaoFonte(Sige3AppBase.Database) { Nome = "IRS 25%", Percentagem = 25 };

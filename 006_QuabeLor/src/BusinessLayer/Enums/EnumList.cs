@@ -74,5 +74,6 @@ namespace QuabeLor.BusinessLayer.Enums
         public static List<object> ProdutoTipos { get { return Lista<Business.Produtos.ProdutoTipos>(); } }
         public static List<object> ProdutoSubsidioTipos { get { return Lista<Business.Produtos.ProdutoSubsidioTipos>(); } }
         public static List<object> ProdutoRestricaoTipos { get { return Lista<RestricaoTipos>(); } }
+        public static List<object> IvaTipoCodigos { get { return Lista<Business.Taxes.IVA.IvaTipoCodigoTipos>(); } }
     }
 }

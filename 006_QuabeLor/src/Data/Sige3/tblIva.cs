@@ -49,6 +49,9 @@ namespace QuabeLor.Data.Sige3
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
+        public string Codigo { get; set; }
+        public string Motivo { get; set; }
+        public string MotivoCodigo { get; set; }
 
         public override long ID
         {
@@ -69,6 +72,9 @@ namespace QuabeLor.Data.Sige3
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            Codigo = dr.IsDBNull(dr.GetOrdinal("Codigo")) ? null : dr.GetString(dr.GetOrdinal("Codigo"));
+            Motivo = dr.IsDBNull(dr.GetOrdinal("Motivo")) ? null : dr.GetString(dr.GetOrdinal("Motivo"));
+            MotivoCodigo = dr.IsDBNull(dr.GetOrdinal("MotivoCodigo")) ? null : dr.GetString(dr.GetOrdinal("MotivoCodigo"));
             return true;
         }
 
@@ -83,6 +89,9 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add((int)deleted);
             Parameters.Add(PC);
             Parameters.Add(USR);
+            Parameters.Add(Codigo);
+            Parameters.Add(Motivo);
+            Parameters.Add(MotivoCodigo);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -93,12 +102,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "Taxa", "TipoCodigo", "TipoLocal", "deleted", "PC", "USR" });
+            propriedades.AddRange(new[] { "Nome", "Taxa", "TipoCodigo", "TipoLocal", "deleted", "PC", "USR", "Codigo", "Motivo", "MotivoCodigo" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(double), typeof(int), typeof(int), typeof(int), typeof(long), typeof(long) });
+            tipos.AddRange(new[] { typeof(string), typeof(double), typeof(int), typeof(int), typeof(int), typeof(long), typeof(long), typeof(string), typeof(string), typeof(string) });
         }
 
         public override string DisplayName

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QuabeLor.Forms;
-using SncDev;
 using QuabeLor.Forms.NewForms;
 using SecurityNS;
 using QuabeLor.Strings;

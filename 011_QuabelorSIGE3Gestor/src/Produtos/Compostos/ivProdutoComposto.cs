@@ -104,7 +104,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Compostos
         {
             this.components = new System.ComponentModel.Container();
             this.cGroupBox1 = new QuabeLor.Forms.NewForms.CommonControls.CGroupBox(this.components);
-            this.ucProdutoSelector1 = new QuabeLor.SIGE3.Gestor.ucProdutoSelector();
+            this.ucProdutoSelector1 = new QuabeLor.SIGE3.Gestor.Produtos.ucProdutoSelector();
             this.nudQuantidade = new QuabeLor.Forms.NewForms.CommonControls.CNumericUpAndDown(this.components);
             this.cLabel2 = new QuabeLor.Forms.NewForms.CommonControls.CLabel(this.components);
             this.cLabel1 = new QuabeLor.Forms.NewForms.CommonControls.CLabel(this.components);

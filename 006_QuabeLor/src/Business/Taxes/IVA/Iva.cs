@@ -22,5 +22,30 @@ namespace QuabeLor.Business.Taxes.IVA
         {
             return new IvaList(Database);
         }
+
+        /// <summary>A taxa em percentagem (23 para 0,23).</summary>
+        public double Taxa100
+        {
+            get { return Math.Round(Taxa * 100, 4); }
+            set { Taxa = value / 100; }
+        }
+
+        public int CodigoTipoAsInt
+        {
+            get { return TipoCodigo; }
+            set { TipoCodigo = value; }
+        }
+
+        /// <summary>O espaço fiscal pelo seu nome (o do enum IvaTipoLocal).</summary>
+        public new string TipoLocal
+        {
+            get { return EnumT.ToString((IvaTipoLocal)base.TipoLocal); }
+            set
+            {
+                foreach (IvaTipoLocal t in Enum.GetValues(typeof(IvaTipoLocal)))
+                    if (EnumT.ToString(t) == value || t.ToString() == value)
+                        base.TipoLocal = (int)t;
+            }
+        }
     }
 }
