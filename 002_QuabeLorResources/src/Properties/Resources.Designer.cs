@@ -2986,6 +2986,16 @@ namespace QuabeLor.Resources.Properties
         /// <summary>
         ///   Procura um recurso Icon localizado, similar a (Icon).
         /// </summary>
+        public static global::System.Drawing.Icon icon_product {
+            get {
+                object obj = ResourceManager.GetObject("icon_product", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
         public static global::System.Drawing.Icon produto {
             get {
                 object obj = ResourceManager.GetObject("produto", _resourceCulture);

@@ -15,7 +15,7 @@ namespace QuabeLor.SIGE3.Gestor.Bonificacoes
             InitializeComponent();
             Title = MioResources.Bonificacao;
             Action = Securities.ComprasVendasCarregamentos.Produtos.Bonificacoes;
-            this.Icon = Resources.prop_gerais;
+            this.Icon = QuabeLor.Resources.Properties.Resources.prop_gerais;
             lbCodigo.Text = MioResources.Codigo + ":";
             lbDescricao.Text = MioResources.Designacao + ":";
             lInicio.Text = MioResources.Inicio + ":";

@@ -18,7 +18,7 @@ namespace QuabeLor.SIGE3.Gestor.Bonificacoes
             InitializeComponent();
             Title = MioResources.BonificacoesCatalogo;
             Action = Securities.ComprasVendasCarregamentos.Produtos.Bonificacoes;
-            this.Icon = Resources.prop_gerais;
+            this.Icon = QuabeLor.Resources.Properties.Resources.prop_gerais;
             lbProduto.Text = MioResources.Produto + ":";
             lbPeriodo.Text = MioResources.Periodo + ":";
             lbPontos.Text = MioResources.Pontos + ":";

@@ -15,14 +15,14 @@ namespace QuabeLor.SIGE3.Gestor.Bonificacoes
         {
             InitializeComponent();
             SetViewerType<ivBonificacao>();
-            Icon = Resources.prop_gerais;
+            Icon = QuabeLor.Resources.Properties.Resources.prop_gerais;
             Action = SecurityNS.Securities.ComprasVendasCarregamentos.Produtos.Bonificacoes;
             Title = MioResources.Bonificacoes;
             // Both commands act on the selected row. Each is enabled only while its test method
             // accepts that row. ShowByBonificacao reads c.Designacao, so the non-null test must
             // stay in place.
-            AddCommand<Bonificacao>(MioResources.BonificacoesCatalogo, Resources.icon_product, VerCatalogo, VerCatalogoTeste,false,SecurityNS.Securities.ComprasVendasCarregamentos.Produtos.Bonificacoes.ActionName).ItemCommand = true;
-            AddCommand<Bonificacao>(MioResources.BonificacoesDescontos, Resources.icon_product, VerDescontos, VerDescontosTeste, false, SecurityNS.Securities.ComprasVendasCarregamentos.Produtos.Bonificacoes.ActionName).ItemCommand = true;
+            AddCommand<Bonificacao>(MioResources.BonificacoesCatalogo, QuabeLor.Resources.Properties.Resources.icon_product, VerCatalogo, VerCatalogoTeste,false,SecurityNS.Securities.ComprasVendasCarregamentos.Produtos.Bonificacoes.ActionName).ItemCommand = true;
+            AddCommand<Bonificacao>(MioResources.BonificacoesDescontos, QuabeLor.Resources.Properties.Resources.icon_product, VerDescontos, VerDescontosTeste, false, SecurityNS.Securities.ComprasVendasCarregamentos.Produtos.Bonificacoes.ActionName).ItemCommand = true;
         }
 
         /// <summary>

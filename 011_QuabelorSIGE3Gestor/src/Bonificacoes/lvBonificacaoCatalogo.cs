@@ -16,7 +16,7 @@ namespace QuabeLor.SIGE3.Gestor.Bonificacoes
         {
             InitializeComponent();
             SetViewerType<ivBonificacaoCatalogo>();
-            Icon = Resources.icon_product;
+            Icon = QuabeLor.Resources.Properties.Resources.icon_product;
             Action = SecurityNS.Securities.ComprasVendasCarregamentos.Produtos.Bonificacoes;
             Title = MioResources.BonificacoesCatalogo;
         }

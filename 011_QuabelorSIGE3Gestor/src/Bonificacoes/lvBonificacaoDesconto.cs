@@ -16,7 +16,7 @@ namespace QuabeLor.SIGE3.Gestor.Bonificacoes
         {
             InitializeComponent();
             SetViewerType<ivBonificacaoDesconto>();
-            Icon = Resources.pontos;
+            Icon = QuabeLor.Resources.Properties.Resources.pontos;
             Action = SecurityNS.Securities.ComprasVendasCarregamentos.Produtos.Bonificacoes;
             Title = MioResources.BonificacoesDescontos;
         }

@@ -23,6 +23,9 @@ namespace QuabeLor.Data.Sige3
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
+        public DateTime HoraInicio { get; set; }
+        public DateTime HoraFim { get; set; }
+        public int Tipo { get; set; }
         public override Deleteds deleted { get; set; }
 
         protected internal override bool InitFromReader(IMioDataReader dr)
@@ -32,6 +35,9 @@ namespace QuabeLor.Data.Sige3
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            HoraInicio = dr.GetDateTime(dr.GetOrdinal("HoraInicio"));
+            HoraFim = dr.GetDateTime(dr.GetOrdinal("HoraFim"));
+            Tipo = dr.GetInt32(dr.GetOrdinal("Tipo"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -43,6 +49,9 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Nome);
             Parameters.Add(PC);
             Parameters.Add(USR);
+            Parameters.Add(HoraInicio);
+            Parameters.Add(HoraFim);
+            Parameters.Add(Tipo);
             Parameters.Add((int)deleted);
         }
 
@@ -54,12 +63,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "PC", "USR", "HoraInicio", "HoraFim", "Tipo", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(long), typeof(DateTime), typeof(DateTime), typeof(int), typeof(int) });
         }
 
         public override string DisplayName

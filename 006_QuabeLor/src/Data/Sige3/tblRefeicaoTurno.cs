@@ -20,12 +20,16 @@ namespace QuabeLor.Data.Sige3
 
         public override long ID { get; set; }
         public string Nome { get; set; }
+        public DateTime Inicio { get; set; }
+        public DateTime Fim { get; set; }
         public override Deleteds deleted { get; set; }
 
         protected internal override bool InitFromReader(IMioDataReader dr)
         {
             ID = dr.GetInt64(dr.GetOrdinal("ID"));
             Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            Inicio = dr.GetDateTime(dr.GetOrdinal("Inicio"));
+            Fim = dr.GetDateTime(dr.GetOrdinal("Fim"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -33,6 +37,8 @@ namespace QuabeLor.Data.Sige3
         protected internal override void FillParametersInsert(List<object> Parameters)
         {
             Parameters.Add(Nome);
+            Parameters.Add(Inicio);
+            Parameters.Add(Fim);
             Parameters.Add((int)deleted);
         }
 
@@ -44,12 +50,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "Inicio", "Fim", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(DateTime), typeof(DateTime), typeof(int) });
         }
 
         public override string DisplayName

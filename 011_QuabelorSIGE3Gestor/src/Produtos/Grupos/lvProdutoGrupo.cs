@@ -24,7 +24,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Grupos
         public lvProdutoGrupo()
         {
             SetViewerType<ivProdutoGrupo>();
-            Icon = Resources.produto;
+            Icon = QuabeLor.Resources.Properties.Resources.produto;
             Title = MioResources.Produtos + " - " + MioResources.Grupos;
             this.ListChanged += new EventHandler(Changed);
         }

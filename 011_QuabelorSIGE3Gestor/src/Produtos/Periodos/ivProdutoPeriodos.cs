@@ -30,7 +30,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Periodos
 			InitializeComponent();
 			this.Title = MioResources.Periodo;
 			this.Action = Securities.ComprasVendasCarregamentos.Refeicoes.RefeicaoPeriodo;
-			this.Icon = Resources.Horario;
+			this.Icon = QuabeLor.Resources.Properties.Resources.Horario;
 			// These handlers write to Item, so a Periodo must be assigned before either picker's
 			// value changes.
 			this.dtpInicio.ValueChanged += dtpInicio_ValueChanged;

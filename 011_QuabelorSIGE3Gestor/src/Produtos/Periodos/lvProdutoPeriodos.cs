@@ -18,7 +18,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Periodos
         {
             InitializeComponent();
             SetViewerType<ivProdutoPeriodos>();
-            Icon = Resources.Horario;
+            Icon = QuabeLor.Resources.Properties.Resources.Horario;
             Title = MioResources.Refeicoes_Periodos;
         }
 

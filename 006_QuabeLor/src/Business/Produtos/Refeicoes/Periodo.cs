@@ -24,6 +24,22 @@ namespace QuabeLor.Business.Produtos.Refeicoes
             return new PeriodoList(Database);
         }
 
+        public int TipoAsInt
+        {
+            get { return Tipo; }
+            set { Tipo = value; }
+        }
+
+        /// <summary>
+        /// Outro período (não apagado) tem horas que se sobrepõem às deste.
+        /// </summary>
+        public bool ExisteSubreposicao()
+        {
+            PeriodoList todos = new PeriodoList(Database);
+            todos.SelectAll();
+            return todos.Exists(p => p.ID != ID && p.HoraInicio.TimeOfDay < HoraFim.TimeOfDay && HoraInicio.TimeOfDay < p.HoraFim.TimeOfDay);
+        }
+
         public override string ToString()
         {
             return Nome;
