@@ -32,6 +32,7 @@ namespace QuabeLor.Forms.Common
 			Texto = Standard,
 			stdNormal = Standard,
 			text = Standard,
+			Padrao = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.

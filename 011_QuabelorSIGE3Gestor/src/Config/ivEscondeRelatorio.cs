@@ -38,7 +38,7 @@ namespace QuabeLor.SIGE3.Gestor.Config
         {
             InitializeComponent();
             this.Title = CalteviaResources.EscondeRelatorio;
-            this.Icon = Resources.relatorio;
+            this.Icon = QuabeLor.Resources.Properties.Resources.relatorio;
             // Uses the same action as lvEscondeRelatorios, so the list and its editor follow one
             // permission.
             this.Action = Securities.Relatorios.RelatorioAssinaturas;

@@ -25,7 +25,7 @@ namespace QuabeLor.SIGE3.Gestor.Config
             InitializeComponent();
             // Rows opened from this list are edited with ivEscondeRelatorio.
             this.SetViewerType<ivEscondeRelatorio>();
-            this.Icon = Resources.relatorio;
+            this.Icon = QuabeLor.Resources.Properties.Resources.relatorio;
             // Same action as ivEscondeRelatorio, so viewing and editing share one permission.
             this.Action = Securities.Relatorios.RelatorioAssinaturas;
             this.Title = CalteviaResources.EsconderRelatorios;

@@ -9,7 +9,6 @@ using QuabeLor;
 using QuabeLor.Forms;
 using QuabeLor.SIGE3.Gestor.Properties;
 using QuabeLor.Strings;
-using QuabeLor.Strings.FileConst;
 using QuabeLor.Data;
 
 namespace QuabeLor.SIGE3.Gestor.Emails
@@ -52,7 +51,7 @@ namespace QuabeLor.SIGE3.Gestor.Emails
          
             // The test command receives the ConfigEmailServer being edited, and the result of
             // frmTestarEnvioEmail.Run is passed back as the command's DialogResult.
-            this.AddDialogCommand<ConfigEmailServer>(MioResources.TestarEnvio, Resources.sms, TestarEnvio);
+            this.AddDialogCommand<ConfigEmailServer>(MioResources.TestarEnvio, QuabeLor.SIGE3.Gestor.Properties.Resources.sms, TestarEnvio);
         }
 
         private DialogResult TestarEnvio(ConfigEmailServer t1)

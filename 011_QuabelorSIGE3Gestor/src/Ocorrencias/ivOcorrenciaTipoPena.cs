@@ -2,18 +2,15 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using QuabeLor.Copyright.SIGE3.Gestor.Properties;
 
 using QuabeLor.Business;
 using QuabeLor.Business.Ocorrencias;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
-using QuabeLor.Forms.Editor;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Security;
-using QuabeLor.Security.ActionHelpers;
 using QuabeLor.Strings;
 
 using SecurityNS;

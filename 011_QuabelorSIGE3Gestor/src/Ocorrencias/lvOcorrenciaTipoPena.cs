@@ -2,16 +2,14 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using QuabeLor.Copyright.SIGE3.Gestor.Properties;
-
 using QuabeLor.Business.Ocorrencias;
+
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Security;
 using QuabeLor.Strings;
 
 using SecurityNS;
-using QuabeLor.Security.ActionHelpers;
 
 namespace QuabeLor.SIGE3.Gestor.Ocorrencias
 {

@@ -20,6 +20,15 @@ namespace QuabeLor.Business.Relatorios
         {
         }
 
+        /// <summary>
+        /// Os relatórios que não são sub-relatório de outro.
+        /// </summary>
+        public void SelectRowWithoutSub()
+        {
+            SelectAll();
+            RemoveAll(r => r.refRelatorioPai != 0);
+        }
+
         public void SelectByGrupoRelatorio(GrupoRelatorio gr)
         {
             SelectByGrupoRelatorioID(gr.ID);
