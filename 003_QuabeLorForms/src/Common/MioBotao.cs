@@ -30,9 +30,15 @@ namespace QuabeLor.Forms.Common
 			Normal = Standard,
 			TextoSomente = Standard,
 			Texto = Standard,
+			Default = Standard,
+			Padrao = Standard,
+			Full = Standard,
 			stdNormal = Standard,
 			text = Standard,
-			Padrao = Standard,
+			Actions = Standard,
+			Icone = Standard,
+			Text = Standard,
+			Todos = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -101,6 +107,10 @@ namespace QuabeLor.Forms.Common
 			Texto = none,
 			OK = Ok,
 			Cancelar = Cancel,
+			botao = none,
+			botaoOk = Ok,
+			Positivo = Ok,
+			Negativo = Cancel,
 		}
 		#region SECURITY
 

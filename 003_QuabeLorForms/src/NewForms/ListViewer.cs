@@ -25,9 +25,16 @@ namespace QuabeLor.Forms.NewForms
         public CDataGrid Grid;
         public ListFilter Filter;
 
-        /// <summary>Barra de botões do fundo, como os ecrãs de lista a nomeiam (Seleccionar, Fechar, Alterar, Novo, Apagar).</summary>
+        /// <summary>Barra de botões de baixo (Seleccionar, Novo, Alterar, Apagar, Fechar), para listas sem barra de ferramentas.</summary>
         protected GroupBox groupBox1;
-        protected CButton btnSelect, btnFechar, btnAlterar, btnAcrescentar, btnApagar;
+        public Button btnSelect;
+        public Button btnAcrescentar;
+        public Button btnAlterar;
+        public Button btnApagar;
+        public Button btnFechar;
+        private bool _ShowButtons;
+        private bool _HideFechar;
+        private bool _CanClose = true;
 
         public ListViewer()
         {
@@ -45,44 +52,91 @@ namespace QuabeLor.Forms.NewForms
             Filter = new ListFilter();
             Filter.Dock = DockStyle.Top;
             Filter.Visible = false;
+            groupBox1 = new GroupBox();
+            groupBox1.Dock = DockStyle.Bottom;
+            groupBox1.Height = 48;
+            groupBox1.Visible = false;
+            btnFechar = Botao(MioResources.Fechar, (s, e) => { if (Dialog != null) Dialog.DialogResult = DialogResult.Cancel; });
+            btnApagar = Botao(CalteviaResources.Apagar, (s, e) => Executar(cmdApagar));
+            btnAlterar = Botao(MioResources.Editar, (s, e) => Executar(cmdEditar));
+            btnAcrescentar = Botao(MioResources.Novo, (s, e) => Executar(cmdNovo));
+            btnSelect = Botao(CalteviaResources.Seleccionar, (s, e) => { if (Dialog != null && Obj != null) Dialog.DialogResult = DialogResult.OK; });
+            btnSelect.Visible = false;
             Controls.Add(Grid);
             Controls.Add(Filter);
+            Controls.Add(groupBox1);
             Grid.BringToFront();
             cmdNovo = AddCommand<IDBEntityBase>(MioResources.Novo, Properties.Resources.icon_insert, p => NewItem(CreateItem()), p => CanNew && CheckAction(ActionType.Create), false);
             cmdEditar = AddCommand<IDBEntityBase>(MioResources.Editar, Properties.Resources.icon_edit, p => Edit(GetEditingIten()), p => CanEdit && CheckAction(ActionType.View));
             cmdApagar = AddCommand<IDBEntityBase>(CalteviaResources.Apagar, Properties.Resources.icon_delete, p => Apagar(p), p => CanDelete && CheckAction(ActionType.Delete));
-            cmdNovo.Visivel = p => !HideNew && !HideAll && CheckAction(ActionType.Create);
-            cmdEditar.Visivel = p => !HideEdit && !HideAll && CheckAction(ActionType.View);
-            cmdApagar.Visivel = p => !HideApagar && !HideAll && CheckAction(ActionType.Delete);
-            groupBox1 = new GroupBox();
-            groupBox1.Dock = DockStyle.Bottom;
-            groupBox1.Height = 54;
-            btnSelect = AddBotao(MioResources.Seleccionar, () => FecharDialog(DialogResult.OK));
-            btnFechar = AddBotao(MioResources.Fechar, () => FecharDialog(DialogResult.Cancel));
-            btnApagar = AddBotao(CalteviaResources.Apagar, () => { if (cmdApagar.CheckCanRun(Obj)) Executar(cmdApagar); });
-            btnAlterar = AddBotao(MioResources.Alterar, () => { if (cmdEditar.CheckCanRun(Obj)) Executar(cmdEditar); });
-            btnAcrescentar = AddBotao(MioResources.Novo, () => { if (cmdNovo.CheckCanRun(Obj)) Executar(cmdNovo); });
-            Controls.Add(groupBox1);
+            cmdNovo.Visivel = p => !HideNew && !hideAll && CheckAction(ActionType.Create);
+            cmdEditar.Visivel = p => !HideEdit && !hideAll && CheckAction(ActionType.View);
+            cmdApagar.Visivel = p => !HideApagar && !hideAll && CheckAction(ActionType.Delete);
         }
 
-        private CButton AddBotao(string texto, Action accao)
+        private Button Botao(string texto, EventHandler click)
         {
-            var b = new CButton();
+            var b = new Button();
             b.Text = texto;
             b.Dock = DockStyle.Right;
-            b.Click += (s, e) => accao();
+            b.Width = 90;
+            b.Click += click;
             groupBox1.Controls.Add(b);
             return b;
         }
 
-        private void FecharDialog(DialogResult resultado)
-        {
-            if (Dialog != null)
-                Dialog.DialogResult = resultado;
-        }
-
         /// <summary>Registo que é dono da lista (novos registos pertencem-lhe).</summary>
         public IDBEntityBase ParentObject { get; set; }
+
+        public void SetParentObject(IDBEntityBase parent)
+        {
+            ParentObject = parent;
+        }
+
+        /// <summary>O nó da árvore de navegação que abriu a lista.</summary>
+        public object NodeObject { get; set; }
+
+        /// <summary>Mostra os botões de baixo em vez de (ou além de) a barra de ferramentas.</summary>
+        public bool ShowButtons
+        {
+            get { return _ShowButtons; }
+            set { _ShowButtons = value; groupBox1.Visible = value; AcertaFechar(); }
+        }
+
+        public bool HideFechar
+        {
+            get { return _HideFechar; }
+            set { _HideFechar = value; AcertaFechar(); }
+        }
+
+        /// <summary>A lista pode ser fechada pelo seu botão Fechar (não quando está embutida num ecrã).</summary>
+        public bool CanClose
+        {
+            get { return _CanClose; }
+            set { _CanClose = value; AcertaFechar(); }
+        }
+
+        private void AcertaFechar()
+        {
+            btnFechar.Visible = !_HideFechar && _CanClose;
+        }
+
+        private bool _ToolStripVisible = true;
+
+        public bool ToolStripVisible
+        {
+            get { return _ToolStripVisible; }
+            set { _ToolStripVisible = value; Tools.Visible = value; }
+        }
+
+        /// <summary>Mostra o filtro de pesquisa sobre a grelha.</summary>
+        private bool _ShowSearsh;
+
+        public bool ShowSearsh
+        {
+            get { return _ShowSearsh; }
+            set { _ShowSearsh = value; Filter.Visible = value; }
+        }
 
         public bool CanNew { get; set; }
         public bool CanEdit { get; set; }
@@ -90,7 +144,14 @@ namespace QuabeLor.Forms.NewForms
         public bool HideNew { get; set; }
         public bool HideEdit { get; set; }
         public bool HideApagar { get; set; }
-        public bool HideAll { get; set; }
+        private bool hideAll;
+
+        /// <summary>Esconde os comandos Novo, Editar e Apagar.</summary>
+        public void HideAll()
+        {
+            hideAll = true;
+            TestCommands(Obj);
+        }
 
         protected Type ItemViewerType { get; set; }
 
@@ -164,15 +225,17 @@ namespace QuabeLor.Forms.NewForms
             return c;
         }
 
-        /// <summary>Coluna com o texto que format dá ao valor da propriedade.</summary>
-        public DataGridViewColumn AddColumn<T>(string prop, string title, int width, QuabeLor.Func<string, T> format)
+        /// <summary>Coluna com o texto que text dá do valor (do tipo T) da propriedade.</summary>
+        public DataGridViewColumn AddColumn<T>(string prop, string title, int width, Func<string, T> text)
         {
             var c = AddColumn(prop, title, width);
+            c.DataPropertyName = null;
             Grid.CellFormatting += (s, e) =>
             {
-                if (e.ColumnIndex == c.Index && e.RowIndex >= 0 && e.Value is T)
+                if (e.ColumnIndex == c.Index && e.RowIndex >= 0)
                 {
-                    e.Value = format((T)e.Value);
+                    var v = ReflectionUtils.GetPropertyValue(Grid.Rows[e.RowIndex].DataBoundItem, prop);
+                    e.Value = v is T ? text((T)v) : null;
                     e.FormattingApplied = true;
                 }
             };
@@ -295,6 +358,15 @@ namespace QuabeLor.Forms.NewForms
             get { return Action.ActionName; }
         }
 
+        /// <summary>Um comando que muda a lista (RefreshLista) lê-a de novo depois de correr.</summary>
+        protected override Result ExecuteCommand(ICommand c)
+        {
+            var r = base.ExecuteCommand(c);
+            if (c.RefreshLista && r.Ok)
+                Refresh();
+            return r;
+        }
+
         private void Executar(ICommand c)
         {
             var r = ExecuteCommand(c);
@@ -320,7 +392,7 @@ namespace QuabeLor.Forms.NewForms
             return Dialog.ShowControl(lv);
         }
 
-        public static DialogResult Show<Lv>(Func<IList> list, IDBEntityBase parent, string title) where Lv : ListViewer, new()
+        public static DialogResult Show<Lv>(Func<IList> list, IDBEntityBase parent = null, string title = "") where Lv : ListViewer, new()
         {
             var lv = new Lv();
             lv.ParentObject = parent;

@@ -1,18 +1,17 @@
-using System;
-
 namespace QuabeLor.Emails
 {
     /// <summary>
-    /// Um ficheiro anexo de um e-mail (caminho e tipo MIME).
+    /// Um anexo de um email: o ficheiro e o seu tipo (MIME).
     /// </summary>
     public class Anexos
     {
         public string Caminho { get; set; }
-        public string MimeType { get; set; }
 
-        public static Anexos SetAnexo(string caminho, string mimeType)
+        public string Tipo { get; set; }
+
+        public static Anexos SetAnexo(string caminho, string tipo)
         {
-            return new Anexos { Caminho = caminho, MimeType = mimeType };
+            return new Anexos { Caminho = caminho, Tipo = tipo };
         }
     }
 }

@@ -6,63 +6,53 @@ using System.Net.Mail;
 namespace QuabeLor.Emails
 {
     /// <summary>
-    /// Envio de e-mails pelo servidor SMTP escolhido (SetByServer) ou, sem escolha, pelo primeiro servidor configurado.
+    /// Envio de emails pelo servidor SMTP escolhido (Servidor, Porta, De, Utilizador, Password, ActivarSSL); sem
+    /// servidor, nada é enviado e o resultado diz porquê.
     /// </summary>
     public static class EmailSend
     {
-        private static ConfigEmailServer _Server;
+        public static string Servidor { get; set; }
+        public static int Porta { get; set; } = 25;
+        public static string De { get; set; }
+        public static string Utilizador { get; set; }
+        public static string Password { get; set; }
+        public static bool ActivarSSL { get; set; }
 
-        public static void SetByServer(ConfigEmailServer server)
+        /// <summary>
+        /// Escolhe o servidor configurado (tblConfigEmailServer) para os envios seguintes.
+        /// </summary>
+        public static void SetByServer(ConfigEmailServer s)
         {
-            _Server = server;
-        }
-
-        private static ConfigEmailServer Server
-        {
-            get
-            {
-                if (_Server == null)
-                {
-                    ConfigEmailServerList list = ConfigEmailServerList.GetAll();
-                    _Server = list.Count > 0 ? list[0] : null;
-                }
-                return _Server;
-            }
+            Servidor = s.SMTP;
+            Porta = s.Porta > 0 ? s.Porta : 25;
+            De = s.DE;
+            Utilizador = s.Utilizador;
+            Password = s.Password;
+            ActivarSSL = s.ActivarSSL;
         }
 
         /// <summary>
-        /// Envia o e-mail agora (na thread de quem chama); devolve o erro do envio, se houver.
+        /// Envia já (nesta thread) a mensagem ao destinatário, com os anexos dados (ou nenhum).
         /// </summary>
         public static Result EmSendNoThread(string para, string assunto, string mensagem, List<Anexos> anexos = null)
         {
-            ConfigEmailServer s = Server;
-            if (s == null || string.IsNullOrEmpty(s.SMTP))
-                return Result.Error("Sem servidor de e-mail configurado.");
+            if (string.IsNullOrEmpty(Servidor)) return Result.Error("Servidor de email não configurado.");
             try
             {
-                using (MailMessage msg = new MailMessage(s.DE, para, assunto, mensagem))
-                using (SmtpClient smtp = new SmtpClient(s.SMTP))
+                using (MailMessage m = new MailMessage(string.IsNullOrEmpty(De) ? Utilizador : De, para, assunto, mensagem))
+                using (SmtpClient smtp = new SmtpClient(Servidor, Porta))
                 {
-                    msg.IsBodyHtml = mensagem != null && mensagem.TrimStart().StartsWith("<");
-                    if (s.SendConfirm)
-                        msg.Headers.Add("Disposition-Notification-To", s.DE);
-                    if (s.SendEntregue)
-                        msg.DeliveryNotificationOptions = DeliveryNotificationOptions.OnSuccess | DeliveryNotificationOptions.OnFailure;
                     if (anexos != null)
-                        foreach (Anexos a in anexos)
-                            msg.Attachments.Add(new Attachment(a.Caminho, a.MimeType));
-                    if (s.Porta > 0)
-                        smtp.Port = s.Porta;
-                    smtp.EnableSsl = s.ActivarSSL;
-                    if (!string.IsNullOrEmpty(s.Utilizador))
-                        smtp.Credentials = new NetworkCredential(s.Utilizador, s.Password);
-                    smtp.Send(msg);
+                        foreach (Anexos a in anexos) m.Attachments.Add(new Attachment(a.Caminho, a.Tipo));
+                    smtp.EnableSsl = ActivarSSL;
+                    if (!string.IsNullOrEmpty(Utilizador)) smtp.Credentials = new NetworkCredential(Utilizador, Password);
+                    smtp.Send(m);
                 }
                 return Result.NewOk();
             }
             catch (Exception ex)
             {
-                return Result.Error(ex);
+                return Result.Error(ex.Message);
             }
         }
     }

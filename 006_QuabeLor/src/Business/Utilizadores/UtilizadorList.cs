@@ -12,8 +12,20 @@ namespace QuabeLor.Business.Utilizadores
     [Serializable]
     public class UtilizadorList : tblUtilizadorList<Utilizador>
     {
+        public UtilizadorList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public UtilizadorList(Sige3Database database) : base(database)
         {
+        }
+
+        /// <summary>
+        /// Os utilizadores gravados, alterados ou apagados depois de desde (os apagados também).
+        /// </summary>
+        public void SelectByUPD(DateTime desde)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByUPD", desde);
         }
 
         /// <summary>
@@ -99,6 +111,19 @@ namespace QuabeLor.Business.Utilizadores
         public void SelectByGrupo(long grupoID)
         {
             SelectRowByGrupo(grupoID);
+        }
+
+        /// <summary>
+        /// Os utilizadores do ano lectivo que não estão em nenhuma turma desse ano.
+        /// </summary>
+        public void SelectBySemTurmaByAnoLectivo(QuabeLor.Business.NotasFaltas.AnoLectivo anoLectivo)
+        {
+            SelectRowBySemTurma(anoLectivo == null ? 0 : anoLectivo.ID);
+        }
+
+        public void SelectRowBySemTurma(long refAnoLectivo)
+        {
+            LoadFromSP("tblUtilizador_SelectRowBySemTurma", refAnoLectivo);
         }
 
         public void SortByNome()
