@@ -914,7 +914,9 @@ namespace QuabeLor.Forms.Common
             _string = 0, _int = 1, _long = 2, _double = 3, _decimal = 4, _dateTime = 5,
             String = _string,
             Text = _string,
-            Money = _decimal
+            Money = _decimal,
+            Texto = _string,
+            ALFAN = _string
         }
     }
 }
