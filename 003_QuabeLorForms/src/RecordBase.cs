@@ -16,7 +16,8 @@ namespace QuabeLor.Forms
             Insert,
             none = None,
             Editing = Normal,
-            Update = Normal
+            Update = Normal,
+            loaded = Normal
         }
 
         public UpdateTypes UpdateType { get; set; }

@@ -36,6 +36,7 @@ namespace QuabeLor.Forms.Common
 			stdNormal = Standard,
 			text = Standard,
 			Actions = Standard,
+			Imagem16Texto = Standard,
 			Text = Standard,
 			Todos = Standard,
 		}

@@ -95,10 +95,10 @@ namespace QuabeLor.SIGE3.Reports.Filtros
         public override void InitMenu()
         {
             AddReadOnlyButton("04", CanRead);
-            ToolBar_Add_Item("Filtros Extra", "05", Resources.GetIcon("find"));
-            Menu_Add_Item("Novo", "01", Resources.GetIcon("Documento_novo"), ItemsTipo.Novo);
-            Menu_Add_Item("Alterar", "02", Resources.GetIcon("editar"), ItemsTipo.Alterar);
-            Menu_Add_Item("Eliminar", "03", Resources.GetIcon("eliminar"), ItemsTipo.Eliminar);
+            ToolBar_Add_Item("Filtros Extra", "05", Resources.Resources.GetIcon("find"));
+            Menu_Add_Item("Novo", "01", Resources.Resources.GetIcon("Documento_novo"), ItemsTipo.Novo);
+            Menu_Add_Item("Alterar", "02", Resources.Resources.GetIcon("editar"), ItemsTipo.Alterar);
+            Menu_Add_Item("Eliminar", "03", Resources.Resources.GetIcon("eliminar"), ItemsTipo.Eliminar);
             Menu.Items.Add(new ToolStripSeparator());
             OnRefresh += ucQuerys_OnRefresh;
         }

@@ -55,9 +55,9 @@ namespace QuabeLor.SIGE3.Reports.Filtros
 
             // Keys "01" to "04" link these handlers to the menu items that InitMenu adds under the
             // same keys.
-            this.Form.Commands.Set("01", this.Insert).AddTester(this.InsertTest);
-            this.Form.Commands.Set("02", this.Edit).AddTester(EditTest);
-            this.Form.Commands.Set("03", this.Delete).AddTester(DeleteTest);
+            this.Form.Commands.Set("01", this.Insert); this.Form.Commands.AddTester("01", this.InsertTest);
+            this.Form.Commands.Set("02", this.Edit); this.Form.Commands.AddTester("02", EditTest);
+            this.Form.Commands.Set("03", this.Delete); this.Form.Commands.AddTester("03", DeleteTest);
             this.Form.Commands.Set("04", this.ReadOnly);
             this.Form.Commands.NewControl(this);
             this.Form.Commands.RunTester();

@@ -26,6 +26,10 @@ namespace QuabeLor.Data
 
         Normal = Ok,
 
+        NoDeleted = Ok,
+
+        Visible = Ok,
+
         /// <summary>
         /// Foi apagado
         /// </summary>

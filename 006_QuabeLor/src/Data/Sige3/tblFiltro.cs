@@ -28,6 +28,7 @@ namespace QuabeLor.Data.Sige3
         public bool MultiSeleccao { get; set; }
         public int TipoAsInt { get; set; }
         public int TipoDataAsInt { get; set; }
+        public bool Obrigatorio { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -51,6 +52,7 @@ namespace QuabeLor.Data.Sige3
             MultiSeleccao = dr.GetBoolean(dr.GetOrdinal("MultiSeleccao"));
             TipoAsInt = dr.GetInt32(dr.GetOrdinal("TipoAsInt"));
             TipoDataAsInt = dr.GetInt32(dr.GetOrdinal("TipoDataAsInt"));
+            Obrigatorio = dr.GetBoolean(dr.GetOrdinal("Obrigatorio"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -71,6 +73,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(MultiSeleccao);
             Parameters.Add(TipoAsInt);
             Parameters.Add(TipoDataAsInt);
+            Parameters.Add(Obrigatorio);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -84,12 +87,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Titulo", "refFiltroQuery", "IndexFiltroQuery", "IndexFiltroDisplay", "ApresentaFiltro", "MostraCampoFiltro", "MultiSeleccao", "TipoAsInt", "TipoDataAsInt", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Titulo", "refFiltroQuery", "IndexFiltroQuery", "IndexFiltroDisplay", "ApresentaFiltro", "MostraCampoFiltro", "MultiSeleccao", "TipoAsInt", "TipoDataAsInt", "Obrigatorio", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(int), typeof(int), typeof(bool), typeof(bool), typeof(bool), typeof(int), typeof(int), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(int), typeof(int), typeof(bool), typeof(bool), typeof(bool), typeof(int), typeof(int), typeof(bool), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -93,7 +93,7 @@ namespace QuabeLor.Business.Relatorios.Enums
         Texto = 3,
         Nenhum = 4,
         // nomes com que as outras partes os escrevem
-        List = Listagem, Text = Texto, Datas = Data, Number = Numero
+        List = Listagem, Text = Texto, Datas = Data, Number = Numero, Objecto = Listagem
     }
 
     /// <summary>
