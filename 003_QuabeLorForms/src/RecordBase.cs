@@ -17,7 +17,9 @@ namespace QuabeLor.Forms
             none = None,
             Editing = Normal,
             Update = Normal,
-            loaded = Normal
+            loaded = Normal,
+            Default = Normal,
+            Dynamic = Normal
         }
 
         public UpdateTypes UpdateType { get; set; }

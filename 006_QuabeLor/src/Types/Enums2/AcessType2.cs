@@ -24,6 +24,11 @@ namespace QuabeLor.Types.Enums2
         IN_HAND = 2,
         NOLICENSE = -3,
         OUT_BUTTON = 10,
-        OPEN_DOOR = 11
+        OPEN_DOOR = 11,
+        // saída e regresso do almoço (importação WPE: códigos "-2" e "9" do ficheiro)
+        SaidaAlmoco = 4,
+        EntradaAlmoco = 8,
+        // nomes com que as outras partes os escrevem
+        In = Entrada, Out = Saida, Entry = Entrada, Output = Saida, Invalido2 = SaidaAlmoco, Desconhecido = EntradaAlmoco
     }
 }
