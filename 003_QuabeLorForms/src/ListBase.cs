@@ -712,7 +712,7 @@ namespace QuabeLor.Forms
             _viewType = ViewTypes.Edit;
         }
 
-        protected enum ItemsTipo { editar, eliminar, inserir, visualizar, none, Edit = editar, Update = editar, IsLine = editar, Delete = eliminar, IsDelete = eliminar, Insert = inserir, Novo = inserir, Editar = editar, Alterar = editar, Edicao = editar, Eliminar = eliminar, Remover = eliminar, Other = none, DropDown = none, Button = none }
+        protected enum ItemsTipo { editar, eliminar, inserir, visualizar, none, Edit = editar, Update = editar, IsLine = editar, Delete = eliminar, IsDelete = eliminar, Insert = inserir, Novo = inserir, Editar = editar, Alterar = editar, Edicao = editar, Eliminar = eliminar, Remover = eliminar, Other = none, DropDown = none, Button = none, Cima = none, Novalinha = none, Baixo = none }
 
         MioPanel _panel_botoes;
         /// <summary>

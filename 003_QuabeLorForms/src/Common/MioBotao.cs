@@ -37,6 +37,7 @@ namespace QuabeLor.Forms.Common
 			text = Standard,
 			Actions = Standard,
 			Imagem16Texto = Standard,
+			Wrap = Standard,
 			Icone = Standard,
 			Text = Standard,
 			Todos = Standard,

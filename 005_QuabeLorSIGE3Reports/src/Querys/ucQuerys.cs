@@ -82,7 +82,7 @@ namespace QuabeLor.SIGE3.Reports.Querys
 
         void LoadGrid()
         {
-            SetCursorWait();
+            SetCursorWait(true);
             ListSelect();
             GridFormat();
             SetCursorWait(false);

@@ -92,8 +92,9 @@ namespace QuabeLor.Business.Relatorios.Enums
         Numero = 2,
         Texto = 3,
         Nenhum = 4,
+        Opcional = 5,
         // nomes com que as outras partes os escrevem
-        List = Listagem, Text = Texto, Datas = Data, Number = Numero, Objecto = Listagem
+        List = Listagem, Text = Texto, Datas = Data, Number = Numero, Objecto = Listagem, Tabela = Opcional
     }
 
     /// <summary>
