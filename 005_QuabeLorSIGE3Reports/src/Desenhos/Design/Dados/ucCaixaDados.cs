@@ -54,7 +54,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Dados
             }
         }
 
-        public override void Init( QuabeLor.Forms.FormCalteviaBase frm , object tag )
+        public override void Init( QuabeLor.Forms.FormMioBase frm , object tag )
         {
             base.Init( frm , tag );
             OnGridResize += new Event( ucTabelaChaves_OnGridResize );

@@ -7,7 +7,7 @@ using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Dados.campos
 {
-    public class frmCaixaDadosCampos : QuabeLor.Forms.FormCalteviaBase
+    public class frmCaixaDadosCampos : QuabeLor.Forms.FormMioBase
     {
         private ucCaixaDadosCampos ucCaixaDadosCampos1;
         private System.ComponentModel.IContainer components = null;
