@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using QuabeLor.Business.Relatorios;
+using QuabeLor.Business.Relatorios.Enums;
+using QuabeLor.Business.Relatorios.Filters;
+using QuabeLor.Business.Relatorios.FiltroSubReport;
+using QuabeLor.Business.Relatorios.Querys;
+using QuabeLor.SIGE3.Reports.Querys.FiltrosExtra;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.Relatorios
+{
+    /// <summary>
+    /// Sub-reports and their link fields (J018), a query's extra filters offered to its reports (J019, J020)
+    /// and the filter definitions the query editor adds (J024, J025).
+    /// </summary>
+    public class SubRelatorioTests
+    {
+        [Fact]
+        public void SubReportKnowsItsParentAndItsLinkField()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            string nome = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var pai = new Relatorio(database) { Nome = nome };
+            Assert.True(pai.Insert() > 0);
+            var filho = new Relatorio(database) { Nome = nome + " linhas", refRelatorioPai = pai.ID };
+            Assert.True(filho.Insert() > 0);
+            var ligacao = new SubRelatorio(database) { refRelatorio = filho.ID, IndexCampo = 2 };
+            Assert.True(ligacao.CanUpdate() && ligacao.Insert() > 0);
+
+            var lidas = new SubRelatorioList(database);
+            lidas.SelectByRefRelatorio(filho.ID);
+            Assert.Equal(2, lidas.Single().IndexCampo);
+            Assert.Equal(filho.Nome, lidas[0].RelatorioNome);
+            Assert.Equal(pai.ID, Relatorio.GetByID(database, filho.ID).RelatorioPai.ID);
+            Assert.Null(pai.RelatorioPai);
+            Assert.False(new SubRelatorio(database).CanUpdate());
+        }
+
+        [Fact]
+        public void ExtraFiltersOfAQueryAreOfferedToItsReports()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            string nome = "Q" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var query = new Query(database) { Nome = nome, QuerySQL = "SELECT 1" };
+            Assert.True(query.Insert() > 0);
+            var filtro = new Filtro(database) { Titulo = nome + " turma", Obrigatorio = true, Tipo = FiltroTipos.Tabela };
+            Assert.True(filtro.Insert() > 0);
+            var lido = Filtro.GetByID(database, filtro.ID);
+            Assert.True(lido.Obrigatorio);
+            Assert.Equal(FiltroTipos.Opcional, lido.Tipo);
+
+            // a new extra filter made from the query's list belongs to that query
+            var lista = new frmQueryFiltroExtras { ParentObject = query };
+            lista.SetListMethod(() => new QueryFiltroExtraList(database));
+            var extra = (QueryFiltroExtra)lista.CreateItem();
+            Assert.Equal(query.ID, extra.refQuery);
+            extra.Nome = "Turma";
+            extra.refFiltro = filtro.ID;
+            Assert.True(extra.Insert() > 0);
+
+            var rel = new Relatorio(database) { Nome = nome, refRelatorioQuery = query.ID };
+            Assert.True(rel.Insert() > 0);
+            var oferecidos = QueryFiltroExtraList.SelectByRelatorio(database, rel);
+            Assert.Equal(new[] { "Turma" }, oferecidos.Select(e => e.Nome).ToArray());
+            Assert.Equal(filtro.Titulo, oferecidos[0].FiltroNome);
+            Assert.Empty(QueryFiltroExtraList.SelectByRelatorio(database, new Relatorio(database) { Nome = nome }));
+        }
+    }
+}
