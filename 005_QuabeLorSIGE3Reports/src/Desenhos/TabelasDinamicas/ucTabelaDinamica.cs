@@ -1,4 +1,5 @@
 using QuabeLor.BusinessLayer.Enums;
+using QuabeLor.Business.Relatorios.Grupos;
 using QuabeLor.Forms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;

@@ -6,12 +6,8 @@ using System.Windows.Forms;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Business.Relatorios.Campos;
 using QuabeLor.Business.Relatorios.Desenhos;
-using QuabeLor.Business.Relatorios.DataAccess;
-using QuabeLor.Business.Relatorios.DataAccess.Column;
 using QuabeLor.Business.Relatorios.Fontes;
 using QuabeLor.Business.Relatorios.Grupos;
-using QuabeLor.Business.Relatorios.Tabelas;
-using QuabeLor.Business.Relatorios.Variaveis;
 
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;

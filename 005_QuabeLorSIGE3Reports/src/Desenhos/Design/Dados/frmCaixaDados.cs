@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Business.Relatorios;
-using QuabeLor.Business.Relatorios.DataAccess;
 
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;

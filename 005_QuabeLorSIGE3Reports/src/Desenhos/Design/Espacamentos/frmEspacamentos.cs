@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Business.Relatorios.Desenhos;
-using C = QuabeLor.Business.Relatorios.Business;
 
 namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Espacamentos
 {

@@ -6,7 +6,6 @@ using QuabeLor.Forms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.BusinessLayer.Enums;
 using QuabeLor.Business.Relatorios;
-using QuabeLor.Business.Relatorios.Relatorios;
 using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Business.Relatorios.Grupos;
 using QuabeLor.Forms.Common;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Forms.GridCilumns;
-using QuabeLor.Business.Relatorios.Relatorios;
 using QuabeLor.Forms.Data;
 using QuabeLor.Business.Relatorios;
 

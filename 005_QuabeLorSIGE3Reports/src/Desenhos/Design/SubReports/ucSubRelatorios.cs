@@ -9,7 +9,6 @@ using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Forms.Data;
 using QuabeLor.Business.Relatorios.Grupos;
 using QuabeLor.Business.Relatorios.Desenhos;
-using QuabeLor.Business.Relatorios.SubRelatorios;
 using QuabeLor.Sige3.Business;
 
 

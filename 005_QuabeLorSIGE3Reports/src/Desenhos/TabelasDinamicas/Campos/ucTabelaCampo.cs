@@ -14,7 +14,6 @@ using QuabeLor.Data.Reports;
 
 using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.Business.Relatorios.Grupos;
-using QuabeLor.Business.Relatorios.Querys.Tabelas;
 
 
 
