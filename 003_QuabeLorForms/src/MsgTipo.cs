@@ -11,6 +11,7 @@ namespace QuabeLor.Forms
         Question,
         Sucesso,
         Critica = Erro,
+        error = Erro,
         Error = Erro,
         ERRO = Erro,
         Info = Informacao,

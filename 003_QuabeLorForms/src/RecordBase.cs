@@ -19,7 +19,9 @@ namespace QuabeLor.Forms
             Update = Normal,
             loaded = Normal,
             Default = Normal,
-            Dynamic = Normal
+            Dynamic = Normal,
+            alter = Normal,
+            insert = Insert
         }
 
         public UpdateTypes UpdateType { get; set; }

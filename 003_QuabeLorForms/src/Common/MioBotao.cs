@@ -38,6 +38,9 @@ namespace QuabeLor.Forms.Common
 			Actions = Standard,
 			Imagem16Texto = Standard,
 			Wrap = Standard,
+			text_and_image = Standard,
+			Grande = Quadrado_75,
+			NONE = Standard,
 			Icone = Standard,
 			Text = Standard,
 			Todos = Standard,
@@ -111,6 +114,8 @@ namespace QuabeLor.Forms.Common
 			Cancelar = Cancel,
 			botao = none,
 			botaoOk = Ok,
+			Voltar = Cancel,
+			Alterar = Edit,
 			Positivo = Ok,
 			Negativo = Cancel,
 		}

@@ -30,6 +30,18 @@ namespace QuabeLor.Data
 
         Visible = Ok,
 
+        NaoEliminado = Ok,
+
+        Nop = Ok,
+
+        Activo = Ok,
+
+        Not_Deleted = Ok,
+
+        no = Ok,
+
+        not = Ok,
+
         /// <summary>
         /// Não foi apagado (nome usado por quem torna definitivo um registo gravado com InsertTemp)
         /// </summary>

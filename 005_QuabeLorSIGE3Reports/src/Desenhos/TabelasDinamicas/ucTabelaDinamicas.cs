@@ -222,7 +222,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas
 
             // Adds the row only if BelongsToActualGrid accepts the group. An insert that was
             // cancelled returns null, and nothing is added.
-            grid.AddBindRow(new DItemBelongsToGrid(BelongsToActualGrid), d);
+            grid.AddBindRow(new MioDataGridSearch.DItemBelongsToGrid(BelongsToActualGrid), d);
         }
 
         //Atualizar uma linha na Grid
@@ -231,7 +231,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas
             if (d == null)
                 return;
 
-            grid.UpdateBindRow(new DItemBelongsToGrid(BelongsToActualGrid), d);
+            grid.UpdateBindRow(new MioDataGridSearch.DItemBelongsToGrid(BelongsToActualGrid), d);
         }
 
         //Menu Inserir

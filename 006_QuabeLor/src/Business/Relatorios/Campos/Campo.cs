@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Relatorios.Fontes;
 using QuabeLor.Business.Relatorios.Grupos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
@@ -39,6 +40,22 @@ namespace QuabeLor.Business.Relatorios.Campos
         /// <summary>
         /// O formato sem as chavetas de composição ({0:...}).
         /// </summary>
+        /// <summary>
+        /// A letra do campo (refFont), ou null.
+        /// </summary>
+        public Fonte FonteCampo
+        {
+            get { return refFont == 0 ? null : Fonte.GetByID(Database, refFont); }
+        }
+
+        /// <summary>
+        /// A letra da linha de totais do campo (refFontLinha), ou null.
+        /// </summary>
+        public Fonte FonteLinha
+        {
+            get { return refFontLinha == 0 ? null : Fonte.GetByID(Database, refFontLinha); }
+        }
+
         public string CleanFormat
         {
             get
