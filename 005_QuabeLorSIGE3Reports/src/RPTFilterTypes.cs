@@ -28,5 +28,10 @@ namespace QuabeLor.SIGE3.Reports {
 		TrueFalse = 524288,
 		Signature_Funcionario = 1048576,
 		Produtos = 2097152,
+		// nomes com que os filtros os escrevem
+		Clientes_e_Dependentes = Clientes_Com_Dependentes,
+		DataIntervaloSemana = Data_Limites_Semana,
+		Signature = Signature_Funcionario,
+		DiasAtraso = DiasEmAtraso,
 	}
 }

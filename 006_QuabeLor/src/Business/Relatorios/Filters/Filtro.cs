@@ -12,7 +12,7 @@ namespace QuabeLor.Business.Relatorios.Filters
     /// (refFiltroQuery: coluna do valor IndexFiltroQuery, coluna mostrada IndexFiltroDisplay).
     /// </summary>
     [Serializable]
-    public class Filtro : tblFiltro
+    public class Filtro : tblFiltro, IFiltro
     {
         public Filtro() : base(Sige3AppBase.Database)
         {
@@ -50,6 +50,11 @@ namespace QuabeLor.Business.Relatorios.Filters
         public Query Query
         {
             get { return refFiltroQuery == 0 ? null : Query.GetByID(Database, refFiltroQuery); }
+        }
+
+        public FiltroBusinessBase GetBusiness()
+        {
+            return new FiltroBusiness(this);
         }
 
         public Filtro Clone()

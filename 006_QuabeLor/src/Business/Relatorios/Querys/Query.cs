@@ -36,6 +36,19 @@ namespace QuabeLor.Business.Relatorios.Querys
             set { TipoAsInt = (int)value; }
         }
 
+        /// <summary>
+        /// Os filtros extra da consulta.
+        /// </summary>
+        public QueryFiltroExtraList FiltrosExtra
+        {
+            get
+            {
+                var list = new QueryFiltroExtraList(Database);
+                list.SelectByQuery(ID);
+                return list;
+            }
+        }
+
         public Query Clone()
         {
             return (Query)MemberwiseClone();
