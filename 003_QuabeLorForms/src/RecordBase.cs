@@ -16,7 +16,9 @@ namespace QuabeLor.Forms
             Insert,
             none = None,
             Editing = Normal,
-            Update = Normal
+            Update = Normal,
+            Default = Normal,
+            Dynamic = Normal
         }
 
         public UpdateTypes UpdateType { get; set; }
