@@ -111,6 +111,9 @@ namespace QuabeLor.Forms.Common
 			botaoOk = Ok,
 			Positivo = Ok,
 			Negativo = Cancel,
+			Acrescentar = Insert,
+			Apagar = Delete,
+			Accept = Ok,
 		}
 		#region SECURITY
 

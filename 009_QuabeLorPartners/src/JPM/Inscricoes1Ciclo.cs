@@ -8,7 +8,7 @@ namespace QuabeLor.Partners.JPM
     /// class changes and grade sheets are not read for this level.
     /// </summary>
     [File("Inscr1p")]
-    public class Inscricoes1Ciclo : JPM.Inscricoes.InscricoesBase, JPM.Inscricoes.IInscricoes
+    public class Inscricoes1Ciclo : Inscricoes.InscricoesBase, Inscricoes.IInscricoes
     {
         private string _Ano;
         private string _Turma;

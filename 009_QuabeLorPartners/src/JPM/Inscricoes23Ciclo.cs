@@ -8,7 +8,7 @@ namespace QuabeLor.Partners.JPM
     /// grade sheet number (Pauta) and an exam flag.
     /// </summary>
     [File("Inscr23p")]
-    public class Inscricoes23Ciclo : JPM.Inscricoes.InscricoesBase, JPM.Inscricoes.IInscricoes
+    public class Inscricoes23Ciclo : Inscricoes.InscricoesBase, Inscricoes.IInscricoes
     {
         private string _Ano;
         private string _Turma;

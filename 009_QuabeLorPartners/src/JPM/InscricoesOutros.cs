@@ -8,7 +8,7 @@ namespace QuabeLor.Partners.JPM
     /// 1st-cycle mapping but reads a different table.
     /// </summary>
     [File("Inscrocp")]
-    public class InscricoesOutros : JPM.Inscricoes.InscricoesBase, JPM.Inscricoes.IInscricoes
+    public class InscricoesOutros : Inscricoes.InscricoesBase, Inscricoes.IInscricoes
     {
         private string _Ano;
         private string _Turma;

@@ -11,7 +11,7 @@ namespace QuabeLor.Partners.JPM
     /// way.
     /// </summary>
     [File("Inscrrep")]
-    public class InscricoesRecorrente : JPM.Inscricoes.InscricoesBase, JPM.Inscricoes.IInscricoes
+    public class InscricoesRecorrente : Inscricoes.InscricoesBase, Inscricoes.IInscricoes
     {
         private string _Curso;
         private string _Turma;

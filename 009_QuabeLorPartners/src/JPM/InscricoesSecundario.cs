@@ -8,7 +8,7 @@ namespace QuabeLor.Partners.JPM
     /// the exam flag is replaced by the text column Pat.
     /// </summary>
     [File("Inscrsep")]
-    public class InscricoesSecundario : JPM.Inscricoes.InscricoesBase, JPM.Inscricoes.IInscricoes
+    public class InscricoesSecundario : Inscricoes.InscricoesBase, Inscricoes.IInscricoes
     {
         private string _Ano;
         private string _Turma;

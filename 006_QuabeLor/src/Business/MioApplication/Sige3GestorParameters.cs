@@ -21,6 +21,7 @@ namespace QuabeLor.Business
         private int _HorarioFim = 20;
         private QuabeLor.Types.Enums.CartaoTipoTecnologia _CartaoPedidoTipo;
         private long _EscalaoDefaultID;
+        private long _PerfilFeriasDefaultID;
 
         [ParameterDescription("Talões - Imprimir pelo controlador da impressora (POS)")]
         public bool UtilizaDriverPOS { get { return _UtilizaDriverPOS; } set { _UtilizaDriverPOS = value; } }
@@ -64,6 +65,22 @@ namespace QuabeLor.Business
         public QuabeLor.Business.Escaloes.dbEscalao EscalaoDefault
         {
             get { return _EscalaoDefaultID == 0 ? null : QuabeLor.Business.Escaloes.dbEscalao.GetByID(_EscalaoDefaultID); }
+        }
+
+        [ParameterDescription("Importações - Perfil de férias por defeito dos utilizadores novos")]
+        public long PerfilFeriasDefaultID { get { return _PerfilFeriasDefaultID; } set { _PerfilFeriasDefaultID = value; } }
+
+        /// <summary>
+        /// O perfil de férias de PerfilFeriasDefaultID (null se não houver); só de leitura, não é guardado.
+        /// </summary>
+        public QuabeLor.Business.Ferias.FeriasPerfil PerfilFeriasDefault
+        {
+            get
+            {
+                if (_PerfilFeriasDefaultID == 0) return null;
+                QuabeLor.Business.Ferias.FeriasPerfil f = new QuabeLor.Business.Ferias.FeriasPerfil();
+                return f.Select(_PerfilFeriasDefaultID) ? f : null;
+            }
         }
     }
 }

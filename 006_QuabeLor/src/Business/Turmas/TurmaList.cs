@@ -19,6 +19,38 @@ namespace QuabeLor.Business.Turmas
         {
         }
 
+        /// <summary>
+        /// O utilizador dono da lista (Utilizador.Turmas): AddTurma e RemoveTurma gravam logo a ligação dele à turma.
+        /// </summary>
+        public QuabeLor.Business.Utilizadores.Utilizador Utilizador { get; internal set; }
+
+        /// <summary>
+        /// Junta a turma à lista, se ainda não estiver nela; o utilizador dono, se já gravado, fica inscrito nela.
+        /// </summary>
+        public void AddTurma(Turma turma)
+        {
+            if (turma == null || IndexOfID(turma.ID) >= 0)
+                return;
+            Add(turma);
+            if (Utilizador != null && Utilizador.ID != 0 && turma.ID != 0 && TurmaUtilizadorList.GetByTurmaUtilizador(turma.ID, Utilizador.ID).Count == 0)
+                new TurmaUtilizador(Database) { refTurma = turma.ID, refUtilizador = Utilizador.ID }.Insert();
+        }
+
+        /// <summary>
+        /// Tira a turma da lista; o utilizador dono deixa de estar inscrito nela.
+        /// </summary>
+        public void RemoveTurma(Turma turma)
+        {
+            if (turma == null)
+                return;
+            int i = IndexOfID(turma.ID);
+            if (i >= 0)
+                RemoveAt(i);
+            if (Utilizador != null && Utilizador.ID != 0)
+                foreach (TurmaUtilizador tu in TurmaUtilizadorList.GetByTurmaUtilizador(turma.ID, Utilizador.ID))
+                    tu.Delete();
+        }
+
         public static TurmaList SelectAll(Sige3Database database)
         {
             TurmaList list = new TurmaList(database);

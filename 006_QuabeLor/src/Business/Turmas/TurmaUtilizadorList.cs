@@ -17,5 +17,27 @@ namespace QuabeLor.Business.Turmas
         public TurmaUtilizadorList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// Tira todos os alunos de todas as turmas (apaga as ligações).
+        /// </summary>
+        public static void DeleteAll()
+        {
+            TurmaUtilizadorList l = new TurmaUtilizadorList(Sige3AppBase.Database);
+            l.SelectAll();
+            foreach (TurmaUtilizador tu in l)
+                tu.Delete();
+        }
+
+        /// <summary>
+        /// As ligações do utilizador à turma.
+        /// </summary>
+        public static TurmaUtilizadorList GetByTurmaUtilizador(long refTurma, long refUtilizador)
+        {
+            TurmaUtilizadorList l = new TurmaUtilizadorList(Sige3AppBase.Database);
+            l.SelectRowByTurma(refTurma);
+            l.RemoveAll(tu => tu.refUtilizador != refUtilizador);
+            return l;
+        }
     }
 }

@@ -19,6 +19,7 @@ namespace QuabeLor.Business.Utilizadores
                     _turmas = new TurmaList(Database);
                     if (ID != 0)
                         _turmas.SelectRowByUtilizador(ID, Sige3AppBase.AnoLectivoID);
+                    _turmas.Utilizador = this;
                 }
                 return _turmas;
             }

@@ -1,0 +1,9 @@
+namespace QuabeLor
+{
+    /// <summary>
+    /// Nome Caltevia da classe MioCompare.
+    /// </summary>
+    public class CalteviaCompare : MioCompare
+    {
+    }
+}
