@@ -39,6 +39,7 @@ namespace QuabeLor.Forms.Common
 			Icone = Standard,
 			Text = Standard,
 			Todos = Standard,
+			Completo = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.

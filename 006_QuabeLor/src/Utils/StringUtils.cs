@@ -22,6 +22,12 @@ namespace QuabeLor.Utils
             return (T)Convert.ChangeType(value, t, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>Converte o texto para T, como Parse2 ("12".Parse&lt;int&gt;()).</summary>
+        public static T Parse<T>(this string value)
+        {
+            return Parse2<T>(value);
+        }
+
         /// <summary>O texto entre as posições begin e end, sem os caracteres dessas posições.</summary>
         public static string BetweenIndexes(string s, int begin, int end)
         {

@@ -89,6 +89,24 @@ namespace QuabeLor.Business.Documentos
             }
         }
 
+        public string SerieNome
+        {
+            get { return Serie == null ? "" : Serie.Nome; }
+        }
+
+        /// <summary>
+        /// A condição de pagamento do documento (null sem condição).
+        /// </summary>
+        public QuabeLor.Business.Terceiros.CondicoesPagamentos.CondicaoPagamento CondicaoPagamento
+        {
+            get
+            {
+                if (refCondicaoPagamento == 0) return null;
+                var c = new QuabeLor.Business.Terceiros.CondicoesPagamentos.CondicaoPagamento(Database);
+                return c.Select(refCondicaoPagamento) ? c : null;
+            }
+        }
+
         public Terceiro Terceiro
         {
             get { return refTerceiro == 0 ? null : Terceiro.GetByID(refTerceiro); }

@@ -36,6 +36,30 @@ namespace QuabeLor.Business.Turmas
                 new TurmaUtilizador(Database) { refTurma = turma.ID, refUtilizador = Utilizador.ID }.Insert();
         }
 
+        public int IndexOfTurma(Turma turma)
+        {
+            return turma == null ? -1 : IndexOfID(turma.ID);
+        }
+
+        /// <summary>
+        /// Tira todas as turmas da lista; o utilizador dono deixa de estar inscrito nas turmas do ano lectivo activo,
+        /// ou nas de todos os anos lectivos com todosAnosLectivos.
+        /// </summary>
+        public void RemoveTurmas(bool todosAnosLectivos)
+        {
+            Clear();
+            if (Utilizador == null || Utilizador.ID == 0)
+                return;
+            TurmaList inscrito = new TurmaList(Database);
+            if (todosAnosLectivos)
+                inscrito.SelectRowByUtilizador(Utilizador.ID);
+            else
+                inscrito.SelectRowByUtilizador(Utilizador.ID, Sige3AppBase.AnoLectivoID);
+            foreach (Turma t in inscrito)
+                foreach (TurmaUtilizador tu in TurmaUtilizadorList.GetByTurmaUtilizador(t.ID, Utilizador.ID))
+                    tu.Delete();
+        }
+
         /// <summary>
         /// Tira a turma da lista; o utilizador dono deixa de estar inscrito nela.
         /// </summary>

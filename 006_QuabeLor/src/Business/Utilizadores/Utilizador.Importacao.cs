@@ -1,5 +1,9 @@
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Ferias;
+using QuabeLor.Business.Planos;
+using QuabeLor.Business.Utilizadores.Contas;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
 
 namespace QuabeLor.Business.Utilizadores
 {
@@ -41,6 +45,42 @@ namespace QuabeLor.Business.Utilizadores
                 return f.Select(refFeriasPerfil) ? f : null;
             }
             set { refFeriasPerfil = value == null ? 0 : value.ID; }
+        }
+
+        /// <summary>
+        /// Lança o saldo inicial valor na conta do tipo dado (a conta e o seu plano criam-se se faltarem); com
+        /// substituir, os saldos iniciais que a conta já tinha são apagados antes. Falso se não gravar.
+        /// </summary>
+        public bool SetSaldoInicial(bool substituir, ContaTipos tipo, decimal valor)
+        {
+            if (ID == 0)
+                return false;
+            UtilizadorConta conta = ContaList.Find(c => c.Tipo == tipo);
+            Plano plano = conta == null ? null : conta.Plano;
+            if (plano == null)
+            {
+                plano = new Plano(Database) { Codigo = Processo.ToString(), Nome = NomeCompleto ?? Nome, Tipo = PlanoTipos.Cliente };
+                if (plano.Insert() == 0)
+                    return false;
+                if (conta == null)
+                {
+                    conta = new UtilizadorConta(Database) { refUtilizador = ID, Tipo = tipo, Estado = EstadoContaTipos.Activa, refPlano = plano.ID };
+                    if (conta.Insert() == 0)
+                        return false;
+                    ContasRefresh();
+                }
+                else
+                {
+                    conta.refPlano = plano.ID;
+                    conta.Update();
+                }
+            }
+            if (substituir)
+                foreach (PlanoCC cc in plano.Movimentos)
+                    if (cc.IsSaldoInicial)
+                        cc.Delete();
+            PlanoCC saldo = new PlanoCC(Database) { refPlano = plano.ID, Valor = valor, Descricao = QuabeLor.Strings.MioResources.SaldoInicial, Data = Sige3AppBase.Now, IsSaldoInicial = true };
+            return saldo.Insert() != 0;
         }
 
         /// <summary>

@@ -38,6 +38,14 @@ namespace QuabeLor.Business.Utilizadores
             get { return Turmas.Count > 0 ? Turmas[0] : null; }
         }
 
+        /// <summary>
+        /// O ano de escolaridade da primeira turma do utilizador ("" sem turma).
+        /// </summary>
+        public string Ano
+        {
+            get { return Turma == null ? "" : Turma.AnoNome ?? ""; }
+        }
+
         public string TurmaNome
         {
             get { return Turma == null ? "" : Turma.DisplayName; }

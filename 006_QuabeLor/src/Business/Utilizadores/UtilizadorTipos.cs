@@ -17,6 +17,6 @@ namespace QuabeLor.Business.Utilizadores
         Encarregado = -17,
         // nomes com que as outras partes os escrevem
         Alunos = Aluno, Estudante = Aluno, aluno = Aluno, BaseProfessor = Professor, Docente = Professor, Professores = Professor,
-        Outro = Outros, Pais = Encarregado, EncarregadoEducacao = Encarregado, ResponsavelEducativo = Encarregado, Nenhum = Todos,
+        Outro = Outros, ColaboradorOutros = Funcionario, ColaboradorDocente = Professor, Pais = Encarregado, EncarregadoEducacao = Encarregado, ResponsavelEducativo = Encarregado, Nenhum = Todos,
     }
 }

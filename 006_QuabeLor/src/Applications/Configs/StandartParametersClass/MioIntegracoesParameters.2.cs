@@ -31,6 +31,9 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         private string _DrarafenPassword = "";
         private string _EPAConnectionString = "";
         private string _F3MCaminhoExportacao = "";
+        private int _F3MCodigoDescritivo;
+        private string _F3MCodigoDiario = "";
+        private int _F3MInstituicaoDestino;
         private string _GURU_UALogin = "";
         private string _GURU_UAPass = "";
         private string _GURU_UAServer = "";
@@ -114,6 +117,15 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
 
         [ParameterDescription("F3M - Pasta de exportação")]
         public string F3MCaminhoExportacao { get { return _F3MCaminhoExportacao; } set { _F3MCaminhoExportacao = value ?? ""; } }
+
+        [ParameterDescription("F3M - Código descritivo das linhas M")]
+        public int F3MCodigoDescritivo { get { return _F3MCodigoDescritivo; } set { _F3MCodigoDescritivo = value; } }
+
+        [ParameterDescription("F3M - Código do diário")]
+        public string F3MCodigoDiario { get { return _F3MCodigoDiario; } set { _F3MCodigoDiario = value ?? ""; } }
+
+        [ParameterDescription("F3M - Instituição de destino")]
+        public int F3MInstituicaoDestino { get { return _F3MInstituicaoDestino; } set { _F3MInstituicaoDestino = value; } }
 
         [ParameterDescription("GURU UA - Utilizador")]
         public string GURU_UALogin { get { return _GURU_UALogin; } set { _GURU_UALogin = value ?? ""; } }

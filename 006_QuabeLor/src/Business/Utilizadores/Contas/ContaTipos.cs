@@ -19,7 +19,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
 		VisitasEstudo = 8,
 		SIGA = 9,
         ParaFaturacao = 20,
-        ArtigosApoio = Artigos_de_apoio, Apoio = Artigos_de_apoio, Manuais = Livros, Subsidios = Subsidiada, VisitaEstudo = VisitasEstudo, VisitasEstudos = VisitasEstudo, Visitas = VisitasEstudo
+        ArtigosApoio = Artigos_de_apoio, Apoio = Artigos_de_apoio, Manuais = Livros, Subsidios = Subsidiada, SaldoSubs = Subsidiada, ContaCorrente = Normal, Credito = Normal, VisitaEstudo = VisitasEstudo, VisitasEstudos = VisitasEstudo, Visitas = VisitasEstudo
 
 	}
 }

@@ -65,7 +65,7 @@ namespace IR.Bases.Data
         /// Ex: se tiver uma classe User, o TableName é Tab_Users
         /// o procedure a chamar têm de ser Tab_Users_SelAll
         /// </summary>
-        public void ExecuteProcedure(string[] parameters)
+        public void ExecuteProcedure(params string[] parameters)
         {
             FillFromCommand(CDB.Instance.GetStored<T>(parameters));
         }
