@@ -29,6 +29,7 @@ namespace QuabeLor.Data.Sige3
         public int MultaMaximoNumero { get; set; }
         public int MultaMaximoPercent { get; set; }
         public global::QuabeLor.Business.Refeicoes.MultaMaximoTipos MultaMaximoTipo { get; set; }
+        public string Nome { get; set; }
         public long PC { get; set; }
         public int SemMultaDias { get; set; }
         public DateTime SemMultaHora { get; set; }
@@ -49,6 +50,7 @@ namespace QuabeLor.Data.Sige3
             MultaMaximoNumero = dr.GetInt32(dr.GetOrdinal("MultaMaximoNumero"));
             MultaMaximoPercent = dr.GetInt32(dr.GetOrdinal("MultaMaximoPercent"));
             MultaMaximoTipo = (global::QuabeLor.Business.Refeicoes.MultaMaximoTipos)dr.GetInt32(dr.GetOrdinal("MultaMaximoTipo"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             SemMultaDias = dr.GetInt32(dr.GetOrdinal("SemMultaDias"));
             SemMultaHora = dr.GetDateTime(dr.GetOrdinal("SemMultaHora"));
@@ -72,6 +74,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(MultaMaximoNumero);
             Parameters.Add(MultaMaximoPercent);
             Parameters.Add((int)MultaMaximoTipo);
+            Parameters.Add(Nome);
             Parameters.Add(PC);
             Parameters.Add(SemMultaDias);
             Parameters.Add(SemMultaHora);
@@ -87,12 +90,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Activa", "CancelarActivo", "CancelarDias", "CancelarHora", "ComMultaActivo", "ComMultaDias", "ComMultaHora", "MultaMaximoNumero", "MultaMaximoPercent", "MultaMaximoTipo", "PC", "SemMultaDias", "SemMultaHora", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Activa", "CancelarActivo", "CancelarDias", "CancelarHora", "ComMultaActivo", "ComMultaDias", "ComMultaHora", "MultaMaximoNumero", "MultaMaximoPercent", "MultaMaximoTipo", "Nome", "PC", "SemMultaDias", "SemMultaHora", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(bool), typeof(bool), typeof(int), typeof(DateTime), typeof(bool), typeof(int), typeof(DateTime), typeof(int), typeof(int), typeof(int), typeof(long), typeof(int), typeof(DateTime), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(bool), typeof(bool), typeof(int), typeof(DateTime), typeof(bool), typeof(int), typeof(DateTime), typeof(int), typeof(int), typeof(int), typeof(string), typeof(long), typeof(int), typeof(DateTime), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -1,0 +1,33 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Produtos.Refeicoes
+{
+    /// <summary>
+    /// Nome com que os ecrãs das refeições chamam a lista dos períodos de refeição (PeriodoList).
+    /// </summary>
+    [Serializable]
+    public class ProdPeriodoList : PeriodoList
+    {
+        public ProdPeriodoList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public ProdPeriodoList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static ProdPeriodoList SelectAll(Sige3Database database)
+        {
+            ProdPeriodoList l = new ProdPeriodoList(database);
+            l.SelectAll();
+            return l;
+        }
+
+        public static ProdPeriodoList GetAll()
+        {
+            return SelectAll(Sige3AppBase.Database);
+        }
+    }
+}

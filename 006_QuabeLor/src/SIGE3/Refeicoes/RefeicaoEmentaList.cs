@@ -1,0 +1,33 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Sige3.Refeicoes
+{
+    [Serializable]
+    public class RefeicaoEmentaList : tblRefeicaoEmentaList<RefeicaoEmenta>
+    {
+        public RefeicaoEmentaList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public RefeicaoEmentaList(Sige3Database database) : base(database)
+        {
+        }
+
+        /// <summary>
+        /// Os pratos com o título dado.
+        /// </summary>
+        public void SelectByTitulo(string titulo)
+        {
+            SelectRowByTitulo(titulo);
+        }
+
+        public static RefeicaoEmentaList GetAll()
+        {
+            RefeicaoEmentaList l = new RefeicaoEmentaList(Sige3AppBase.Database);
+            l.SelectAll();
+            return l;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+-- tblRefeicaoEmenta: table and procedures (see 006_QuabeLor/src/Data/Sige3/tblIva.cs for the pattern)
+CREATE TABLE tblRefeicaoEmenta (
+  `RefeicaoEmentaID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `Titulo` TEXT NULL,
+  `Tipo` INT NOT NULL DEFAULT 0,
+  `SemInformacao` TINYINT(1) NOT NULL DEFAULT 0,
+  `ExternalID` TEXT NULL,
+  `PC` BIGINT NOT NULL DEFAULT 0,
+  `UPD` DATETIME(3) NOT NULL DEFAULT CURRENT_TIMESTAMP(3) ON UPDATE CURRENT_TIMESTAMP(3),
+  `USR` BIGINT NOT NULL DEFAULT 0,
+  `deleted` INT NOT NULL DEFAULT 0
+);
+DELIMITER //
+CREATE PROCEDURE tblRefeicaoEmenta_Select(IN p_ID BIGINT) SELECT * FROM tblRefeicaoEmenta WHERE `RefeicaoEmentaID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblRefeicaoEmenta_SelectIncludingDeleteds(IN p_ID BIGINT) SELECT * FROM tblRefeicaoEmenta WHERE `RefeicaoEmentaID` = p_ID //
+CREATE PROCEDURE tblRefeicaoEmenta_SelectAll() SELECT * FROM tblRefeicaoEmenta WHERE deleted = 0 //
+CREATE PROCEDURE tblRefeicaoEmenta_SelectAllIncludingDeleteds() SELECT * FROM tblRefeicaoEmenta //
+CREATE PROCEDURE tblRefeicaoEmenta_GetUpdates(IN p_UPD DATETIME(3)) SELECT * FROM tblRefeicaoEmenta WHERE UPD > p_UPD //
+CREATE PROCEDURE tblRefeicaoEmenta_Insert(IN p_Titulo TEXT, IN p_Tipo INT, IN p_SemInformacao TINYINT(1), IN p_ExternalID TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblRefeicaoEmenta (`Titulo`, `Tipo`, `SemInformacao`, `ExternalID`, `PC`, `USR`, `deleted`) VALUES (p_Titulo, p_Tipo, p_SemInformacao, p_ExternalID, p_PC, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblRefeicaoEmenta_InsertTable(IN p_Titulo TEXT, IN p_Tipo INT, IN p_SemInformacao TINYINT(1), IN p_ExternalID TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblRefeicaoEmenta (`Titulo`, `Tipo`, `SemInformacao`, `ExternalID`, `PC`, `USR`, `deleted`) VALUES (p_Titulo, p_Tipo, p_SemInformacao, p_ExternalID, p_PC, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblRefeicaoEmenta_Update(IN p_ID BIGINT, IN p_Titulo TEXT, IN p_Tipo INT, IN p_SemInformacao TINYINT(1), IN p_ExternalID TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblRefeicaoEmenta SET `Titulo` = p_Titulo, `Tipo` = p_Tipo, `SemInformacao` = p_SemInformacao, `ExternalID` = p_ExternalID, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted WHERE `RefeicaoEmentaID` = p_ID //
+CREATE PROCEDURE tblRefeicaoEmenta_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblRefeicaoEmenta SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `RefeicaoEmentaID` = p_ID //
+CREATE PROCEDURE tblRefeicaoEmenta_Purge(IN p_ID BIGINT) DELETE FROM tblRefeicaoEmenta WHERE `RefeicaoEmentaID` = p_ID //
+CREATE PROCEDURE tblRefeicaoEmenta_SelectRowByTitulo(IN p_Titulo TEXT) SELECT * FROM tblRefeicaoEmenta WHERE `Titulo` = p_Titulo AND deleted = 0 //
+DELIMITER ;

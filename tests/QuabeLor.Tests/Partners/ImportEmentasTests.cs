@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using NPOI.HSSF.UserModel;
+using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
+using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Produtos.Refeicoes;
+using QuabeLor.Partners.ImportacaoEmentas;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Sige3.Refeicoes;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.Partners
+{
+    /// <summary>
+    /// Menus import from .xls (J092): each day block gives an agenda day per dish line, its dishes kept once as menu
+    /// entries.
+    /// </summary>
+    public class ImportEmentasTests
+    {
+        [Fact]
+        public void DayBlockGivesOneAgendaDayPerDishSharingTheSoup()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string n = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var periodo = new Periodo(db) { Nome = "Almoço " + n };
+            periodo.Insert();
+            var cantina = new Refeitorio(db) { Nome = "Cantina " + n };
+            cantina.Insert();
+            var normal = new Produto(db) { Descricao = "Almoço " + n };
+            normal.Insert();
+            var dieta = new Produto(db) { Descricao = "Dieta " + n };
+            dieta.Insert();
+            var regra = new RefeicaoRegra(db) { Nome = "Regra " + n };
+            regra.Insert();
+
+            string ficheiro = Path.Combine(Path.GetTempPath(), "ementa_" + n + ".xls");
+            var wb = new HSSFWorkbook();
+            var sheet = wb.CreateSheet("Semana");
+            string[,] linhas =
+            {
+                { "2ª Feira", "Sopa", "Creme " + n }, { "", "Prato", "Bacalhau " + n }, { "", "Dieta", "Pescada " + n },
+                { "", "Vegetariano", "" }, { "", "Outro", "" }, { "", "Opção", "Salada " + n }, { "", "Sobremesa", "Fruta " + n }, { "", "", "" }
+            };
+            for (int r = 0; r < 8; r++)
+            {
+                var row = sheet.CreateRow(r);
+                for (int c = 0; c < 3; c++) row.CreateCell(c).SetCellValue(linhas[r, c]);
+            }
+            using (var fs = File.Create(ficheiro)) wb.Write(fs);
+            try
+            {
+                var segunda = new DateTime(2026, 12, 14);
+                var imp = new ImportEmentas { FilePath = ficheiro, Inicio = segunda, Periodo = periodo, Refeitorio = cantina, ProdutoNormal = normal, ProdutoDieta = dieta, Regra = regra };
+                Assert.True(imp.Import().Ok);
+                Assert.Equal(2, imp.EmentasImportadas);
+
+                var agenda = new RefeicaoAgendaList(db);
+                agenda.SelectAll();
+                var dias = agenda.FindAll(a => a.refCantina == cantina.ID);
+                Assert.Equal(2, dias.Count);
+                var bacalhau = dias.Find(a => a.refProduto == normal.ID);
+                var pescada = dias.Find(a => a.refProduto == dieta.ID);
+                Assert.Equal("Bacalhau " + n, bacalhau.Prato1);
+                Assert.Equal(segunda, bacalhau.Inicio.Date);
+                Assert.True(bacalhau.Seg);
+                Assert.Equal(regra.ID, bacalhau.refRefeicaoRegra);
+                Assert.NotEqual(0, bacalhau.refEmentaSopa);
+                Assert.Equal(bacalhau.refEmentaSopa, pescada.refEmentaSopa);
+                var sopas = new RefeicaoEmentaList(db);
+                sopas.SelectByTitulo("Creme " + n);
+                Assert.Single(sopas);
+                Assert.Equal(EmentaTipos.Sopa, sopas[0].Tipo);
+
+                // a start that is not a Monday is refused
+                Assert.False(new ImportEmentas { FilePath = ficheiro, Inicio = segunda.AddDays(1), Periodo = periodo, Refeitorio = cantina, ProdutoNormal = normal, ProdutoDieta = dieta, Regra = regra }.Import().Ok);
+            }
+            finally
+            {
+                File.Delete(ficheiro);
+            }
+        }
+    }
+}
