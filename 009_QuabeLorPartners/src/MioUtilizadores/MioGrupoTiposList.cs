@@ -1,3 +1,4 @@
+using QuabeLor.Partners.MioCartoes;
 namespace QuabeLor.Partners.MioUtilizadores
 {
     using System.Collections.Generic;

@@ -1,0 +1,9 @@
+namespace QuabeLor.Partners
+{
+    /// <summary>
+    /// Nome Caltevia da classe MioNotasFaltas.
+    /// </summary>
+    public class CalteviaNotasFaltas : MioNotasFaltas
+    {
+    }
+}
