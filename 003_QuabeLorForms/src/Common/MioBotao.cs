@@ -44,6 +44,7 @@ namespace QuabeLor.Forms.Common
 			Icone = Standard,
 			Text = Standard,
 			Todos = Standard,
+			Completo = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -123,6 +124,9 @@ namespace QuabeLor.Forms.Common
 			Positivo = Ok,
 			Negativo = Cancel,
 			Basico = none,
+			Acrescentar = Insert,
+			Apagar = Delete,
+			Accept = Ok,
 		}
 		#region SECURITY
 

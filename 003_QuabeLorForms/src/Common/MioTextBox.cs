@@ -917,7 +917,10 @@ namespace QuabeLor.Forms.Common
             Money = _decimal,
             Texto = _string,
             ALFAN = _string,
-            Double = _double
+            Double = _double,
+            Normal = _string,
+            Inteiro = _int,
+            Hora = _dateTime
         }
     }
 }
