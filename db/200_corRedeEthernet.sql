@@ -29,4 +29,5 @@ CREATE PROCEDURE corRedeEthernet_Update(IN p_ID BIGINT, IN p_AcessosMultiplos TI
 CREATE PROCEDURE corRedeEthernet_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE corRedeEthernet SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ID` = p_ID //
 CREATE PROCEDURE corRedeEthernet_Purge(IN p_ID BIGINT) DELETE FROM corRedeEthernet WHERE `ID` = p_ID //
 CREATE PROCEDURE corRedeEthernet_SelectRowByPosto(IN p_refPosto BIGINT) SELECT * FROM corRedeEthernet WHERE `refPosto` = p_refPosto AND deleted = 0 //
+CREATE PROCEDURE corRedeEthernet_SelectRowByAcessoLocal(IN p_refAcessoLocal BIGINT) SELECT * FROM corRedeEthernet WHERE deleted = 0 AND (`refAcessoPonto` IN (SELECT `AcessoPontoID` FROM tblAcessoPonto WHERE `refAcessoLocal` = p_refAcessoLocal AND deleted = 0) OR `ID` IN (SELECT t.`refRedeEthernet` FROM tblAcessoTerminal t JOIN tblAcessoPonto p ON p.`AcessoPontoID` = t.`refAcessoPonto` AND p.deleted = 0 WHERE p.`refAcessoLocal` = p_refAcessoLocal AND t.deleted = 0)) //
 DELIMITER ;

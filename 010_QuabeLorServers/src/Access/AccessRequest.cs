@@ -21,6 +21,7 @@ using QuabeLor.Sige3.Business.Applications;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Hardware.MXS;
+using static BusinessLayer.QRCode.QRCodeAccess;
 
 #endregion
 

@@ -485,7 +485,7 @@ namespace QuabeLor.Servers.Access
         {
             // Stops when the stored value is null or DBNull.
             var lastAccessPonto = Sige3AppBase.Database.PropertiesProvider.AlterLasAccessPonto(_terminal.refAcessoPonto,
-                                                                            Sige3AppBase.Info.Computer.PostoID);
+                                                                            Sige3AppBase.Info.Computer.ID);
             if (lastAccessPonto == null
                 || lastAccessPonto.GetType() == typeof(DBNull)) return;
 

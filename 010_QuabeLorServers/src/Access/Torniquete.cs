@@ -67,7 +67,7 @@ namespace QuabeLor.Servers.Access
             catch (Exception ex)
             {
                 LogWriter.WriteError("Torniquete.AccessMXSReq", ex);
-                return new CanAccessRequestResult(CanAccessRequestResult.AccessResults.None);
+                return new CanAccessRequestResult(CanAccessRequestResult.AccessResults.Erro);
             }
         }
 

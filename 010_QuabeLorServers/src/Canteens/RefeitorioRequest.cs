@@ -1,5 +1,6 @@
 using System;
 using BusinessLayer;
+using BusinessLayer.QRCode;
 using QuabeLor.Business.Refeicoes;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Utilizadores;

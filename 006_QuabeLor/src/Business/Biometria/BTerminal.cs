@@ -29,6 +29,19 @@ namespace QuabeLor.Business.Biometria
             get { return Nome; }
         }
 
+        /// <summary>
+        /// Os postos que mostram os acessos do terminal: os que têm periférico no seu ponto de acesso.
+        /// </summary>
+        public QuabeLor.Business.Config.RedeSIGE.Postos.PostoList PostosAcessos
+        {
+            get
+            {
+                var l = new QuabeLor.Business.Config.RedeSIGE.Postos.PostoList(Database);
+                if (refAcessoPonto != 0) l.SelectByAcessoPonto(refAcessoPonto);
+                return l;
+            }
+        }
+
         public int TipoAsInt
         {
             get { return Tipo; }

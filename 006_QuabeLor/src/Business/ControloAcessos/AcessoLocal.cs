@@ -22,5 +22,18 @@ namespace QuabeLor.Business.ControloAcessos
         {
             return new AcessoLocalList(Database);
         }
+
+        /// <summary>
+        /// As placas Ethernet dos pontos de acesso do local.
+        /// </summary>
+        public QuabeLor.Business.Config.RedesEthernet.RedeEthernetList RedesEthernet
+        {
+            get
+            {
+                var l = new QuabeLor.Business.Config.RedesEthernet.RedeEthernetList(Database);
+                l.SelectRowByAcessoLocal(ID);
+                return l;
+            }
+        }
     }
 }

@@ -28,6 +28,16 @@ namespace QuabeLor.Business.ControloAcessos
             get { return refAcessoRegra == 0 ? null : AcessoRegra.GetByID(Database, refAcessoRegra); }
         }
 
+        /// <summary>
+        /// A regra do grupo ainda vale para o utilizador: é válida na hora e o utilizador está no grupo.
+        /// </summary>
+        public bool IsAcessoValido(DateTime dt, long utilizadorID)
+        {
+            if (!IsValido(dt)) return false;
+            QuabeLor.Business.Utilizadores.Utilizador ut = QuabeLor.Business.Utilizadores.Utilizador.GetByID(utilizadorID);
+            return ut != null && ut.Grupos.Contains(refUtilizadorGrupo);
+        }
+
         public bool IsValido(DateTime dt)
         {
             return AcessoRegraUtilizador.IsValido(UtilizaValidade, ValidadeInicio, ValidadeFimActiva, ValidadeFim, dt);

@@ -7,6 +7,15 @@ namespace QuabeLor.Data.Sige3
         /// <summary>
         /// O maior número de processo dos utilizadores (0 sem utilizadores); o próximo é este mais um.
         /// </summary>
+        /// <summary>
+        /// O último acesso registado pelo posto passa para o local do ponto de acesso; devolve o seu ID (null sem
+        /// nenhum).
+        /// </summary>
+        public object AlterLasAccessPonto(long refAcessoPonto, long refPosto)
+        {
+            return GetFromSP("AlterLasAccessPonto", refAcessoPonto, refPosto);
+        }
+
         public object UtilizadorMaxProcesso()
         {
             return GetFromSP("UtilizadorMaxProcesso");

@@ -24,6 +24,11 @@ namespace QuabeLor.Business.Config.RedesEthernet
             LoadFromSP("corRedeEthernet_SelectRowByPosto", refPosto);
         }
 
+        public void SelectRowByAcessoLocal(long refAcessoLocal)
+        {
+            LoadFromSP("corRedeEthernet_SelectRowByAcessoLocal", refAcessoLocal);
+        }
+
         /// <summary>
         /// Deixa na lista só as placas num dos modos dados.
         /// </summary>

@@ -37,6 +37,17 @@ namespace QuabeLor.Business.ControloAcessos.Results
         {
         }
 
+        /// <summary>
+        /// O resultado dado, de outro com a regra de grupo que o reviu (mesmo cartão, utilizador, hora, sentido e ponto).
+        /// </summary>
+        public AccessResults(AccessResults res, AcessoRegraUtilizadorGrupo regra, Results result)
+            : this(result, res.Data, res.Ut, res.AccessTypes, res.AcessoPonto, res.SemaforoTipos)
+        {
+            Cartao = res.Cartao;
+            GrupoUtilizadorID = res.GrupoUtilizadorID;
+            RegraUtilizador = regra;
+        }
+
         public AccessResults(Results result, DateTime data, Utilizador ut, AccessTypes io, AcessoPonto ponto, SemaforoTipos semaforo)
             : base(result)
         {
@@ -60,6 +71,31 @@ namespace QuabeLor.Business.ControloAcessos.Results
         /// </summary>
         public AcessoRegra Regra { get; set; }
         public long GrupoUtilizadorID { get; set; }
+
+        /// <summary>
+        /// A regra do grupo do utilizador que deixou passar (null quando foi uma regra do próprio utilizador).
+        /// </summary>
+        public AcessoRegraUtilizadorGrupo RegraUtilizador { get; set; }
+
+        /// <summary>
+        /// O resultado do acesso do utilizador acompanhado, quando a leitura chama o seu acompanhante.
+        /// </summary>
+        public AccessResults UserAccessResults { get; set; }
+
+        /// <summary>
+        /// A chamada do acompanhante (identificação de um acompanhante).
+        /// </summary>
+        public QuabeLor.Business.Acessos.Acompanhados.Chamada chamada { get; set; }
+
+        public QuabeLor.Business.Acessos.Acompanhados.Chamada Chamada
+        {
+            get { return chamada; }
+        }
+
+        /// <summary>
+        /// O valor enviado à placa com a resposta ("" sem valor).
+        /// </summary>
+        public string Valor { get; set; } = "";
         public bool Manual { get; set; }
         public string Obs { get; set; }
         public string MotivoManual { get; set; }
@@ -104,6 +140,29 @@ namespace QuabeLor.Business.ControloAcessos.Results
         public static AccessResults IdentificacaoResult(Utilizador ut, AcessoPonto ponto)
         {
             return new AccessResults(ut == null ? Results.UtilizadorNull : Results.Ok, Sige3AppBase.Now, ut, AccessTypes.Identificacao, ponto, SemaforoTipos.Nenhum);
+        }
+
+        /// <summary>
+        /// O acesso a uma sala como resultado de acesso (sem ponto de acesso).
+        /// </summary>
+        public static AccessResults SalaResult(AccessSalasResults res)
+        {
+            Results r = res.Permit ? Results.Ok
+                : res.Result == AccessSalasResults.Results.NumeroInvalido ? Results.NumeroInvalido
+                : res.Result == AccessSalasResults.Results.UtilizadorNull ? Results.UtilizadorNull : Results.ForaDeHoras;
+            AccessResults a = new AccessResults(r, res.Data, res.Ut, res.AccessTypes, null, SemaforoTipos.Nenhum);
+            a.Cartao = res.Cartao;
+            return a;
+        }
+
+        /// <summary>
+        /// A chamada do acompanhante do visitante, como identificação do acompanhado no ponto da chamada.
+        /// </summary>
+        public static AccessResults AcompanhadoResult(QuabeLor.Business.Acessos.Acompanhados.Chamada chamada)
+        {
+            AccessResults a = IdentificacaoResult(Utilizador.GetByID(chamada.refAcompanhado), AcessoPonto.Select(chamada.Database, chamada.refAcessoPonto));
+            a.chamada = chamada;
+            return a;
         }
 
         /// <summary>

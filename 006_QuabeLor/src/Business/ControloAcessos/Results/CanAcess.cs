@@ -27,6 +27,7 @@ namespace QuabeLor.Business.ControloAcessos.Results
             Utilizador ut = card.GetUtilizador();
             AccessResults.Results result;
             AcessoRegra permitida = null;
+            AcessoRegraUtilizadorGrupo regraGrupo = null;
             long grupoID = 0;
 
             if (ut == null) result = AccessResults.Results.UtilizadorNull;
@@ -61,6 +62,7 @@ namespace QuabeLor.Business.ControloAcessos.Results
                         {
                             result = AccessResults.Results.Ok;
                             permitida = regra;
+                            regraGrupo = rg;
                             grupoID = g.ID;
                             break;
                         }
@@ -74,6 +76,7 @@ namespace QuabeLor.Business.ControloAcessos.Results
             res.Cartao = card;
             res.Regra = permitida;
             res.GrupoUtilizadorID = grupoID;
+            res.RegraUtilizador = regraGrupo;
             return res;
         }
     }

@@ -37,6 +37,27 @@ namespace QuabeLor.Business.Utilizadores.Acessos
             get { return Data.ToString("dd-MM-yyyy"); }
         }
 
+        /// <summary>
+        /// Grava a leitura de um leitor de sala (permitida ou não) de um utilizador conhecido; devolve o registo (null
+        /// sem utilizador).
+        /// </summary>
+        public static AcessoSala Registar(QuabeLor.Business.ControloAcessos.Results.AccessSalasResults res, long refLeitor)
+        {
+            if (res == null || res.Ut == null) return null;
+            AcessoSala a = new AcessoSala(res.Ut.Database)
+            {
+                refSala = res.refSala,
+                refUtilizador = res.Ut.ID,
+                refLeitor = refLeitor,
+                Data = res.Data,
+                InOut = res.AccessTypes,
+                Permit = res.Permit,
+                Motivo = res.Motivo
+            };
+            a.ID = a.Insert();
+            return a;
+        }
+
         public string HoraAsStr
         {
             get { return Data.ToString("HH:mm:ss"); }
