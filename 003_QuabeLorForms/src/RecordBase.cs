@@ -16,6 +16,7 @@ namespace QuabeLor.Forms
             Insert,
             none = None,
             Editing = Normal,
+            Update = Normal,
             Default = Normal,
             Dynamic = Normal
         }

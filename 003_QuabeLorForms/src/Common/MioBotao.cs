@@ -35,6 +35,7 @@ namespace QuabeLor.Forms.Common
 			Full = Standard,
 			stdNormal = Standard,
 			text = Standard,
+			Actions = Standard,
 			Icone = Standard,
 			Text = Standard,
 			Todos = Standard,
@@ -106,6 +107,8 @@ namespace QuabeLor.Forms.Common
 			Texto = none,
 			OK = Ok,
 			Cancelar = Cancel,
+			botao = none,
+			botaoOk = Ok,
 			Positivo = Ok,
 			Negativo = Cancel,
 		}

@@ -21,6 +21,14 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// Os utilizadores gravados, alterados ou apagados depois de desde (os apagados também).
+        /// </summary>
+        public void SelectByUPD(DateTime desde)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByUPD", desde);
+        }
+
+        /// <summary>
         /// Todos os utilizadores não apagados.
         /// </summary>
         public static UtilizadorList SelectAll(Sige3Database database)

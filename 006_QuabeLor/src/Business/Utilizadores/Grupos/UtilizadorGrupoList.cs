@@ -44,6 +44,30 @@ namespace QuabeLor.Business.Utilizadores.Grupos
                 Add(grupo);
         }
 
+        readonly System.Collections.Generic.Dictionary<long, string> _origens = new System.Collections.Generic.Dictionary<long, string>();
+
+        /// <summary>
+        /// Junta o grupo à lista, se ainda não estiver nela, indicando a origem da ligação (por exemplo "LDAP"), que
+        /// fica no ExternalID da ligação; a de um utilizador já gravado grava-se logo, a de um novo quando ele for gravado.
+        /// </summary>
+        public void AddGrupo(UtilizadorGrupo grupo, string origem)
+        {
+            AddGrupo(grupo);
+            if (grupo != null)
+                _origens[grupo.ID] = origem;
+            if (Utilizador != null && Utilizador.ID != 0)
+                Utilizador.GravarGrupos();
+        }
+
+        /// <summary>
+        /// A origem com que o grupo foi juntado (null se não foi indicada).
+        /// </summary>
+        public string GetOrigem(UtilizadorGrupo grupo)
+        {
+            string o;
+            return grupo != null && _origens.TryGetValue(grupo.ID, out o) ? o : null;
+        }
+
         public UtilizadorGrupoListBusinessBase GetBusiness()
         {
             return new UtilizadorGrupoListBusinessBase(this);
