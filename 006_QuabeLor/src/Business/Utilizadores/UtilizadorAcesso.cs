@@ -90,5 +90,53 @@ namespace QuabeLor.Business.Utilizadores
                 return l.Select(refLocal) ? l : null;
             }
         }
+
+        /// <summary>
+        /// Grava o acesso do dono do cartão (ver a outra forma); sem dono, não grava e devolve null.
+        /// </summary>
+        public static UtilizadorAcesso RegisterAcesso(QuabeLor.Business.Cartoes.Cartao card, AccessTypes io, DateTime data, DateTime hora,
+            long refLocal, bool manual, QuabeLor.Business.ControloAcessos.Results.AccessResults res, string obs, string operador,
+            long refGrupoUtilizador, AcessoPonto ponto, bool relogioPonto = false)
+        {
+            Utilizador ut = card == null ? null : card.GetUtilizador();
+            if (ut == null) return null;
+            return RegisterAcesso(ut, card, io, data, hora, refLocal, manual, res, obs, operador, refGrupoUtilizador, ponto, relogioPonto);
+        }
+
+        public static UtilizadorAcesso RegisterAcesso(Utilizador ut, AccessTypes io, DateTime data, DateTime hora,
+            long refLocal, bool manual, QuabeLor.Business.ControloAcessos.Results.AccessResults res, string obs, string operador,
+            long refGrupoUtilizador, AcessoPonto ponto, bool relogioPonto = false)
+        {
+            return RegisterAcesso(ut, res == null ? null : res.Cartao, io, data, hora, refLocal, manual, res, obs, operador, refGrupoUtilizador, ponto, relogioPonto);
+        }
+
+        /// <summary>
+        /// Grava o acesso (permitido: Valido; recusado: Invalido, com o motivo do resultado) do utilizador no local e
+        /// ponto dados; o relógio de ponto grava-se como evento 1. Devolve o registo gravado.
+        /// </summary>
+        static UtilizadorAcesso RegisterAcesso(Utilizador ut, QuabeLor.Business.Cartoes.Cartao card, AccessTypes io, DateTime data, DateTime hora,
+            long refLocal, bool manual, QuabeLor.Business.ControloAcessos.Results.AccessResults res, string obs, string operador,
+            long refGrupoUtilizador, AcessoPonto ponto, bool relogioPonto)
+        {
+            UtilizadorAcesso a = new UtilizadorAcesso(ut.Database)
+            {
+                refUtilizador = ut.ID,
+                refCartao = card == null ? 0 : card.ID,
+                InOut = io,
+                Data = data,
+                Hora = hora,
+                refLocal = refLocal,
+                refPontoAcesso = ponto == null ? 0 : ponto.ID,
+                Manual = manual,
+                TipoAcesso = res == null || res.Permit ? AccessValidation.Valido : AccessValidation.Invalido,
+                Motivo = res == null ? "" : res.Motivo,
+                Obs = obs,
+                Operador = operador,
+                refGrupoUtilizador = refGrupoUtilizador,
+                Evento = relogioPonto ? 1 : 0
+            };
+            a.ID = a.Insert();
+            return a;
+        }
     }
 }

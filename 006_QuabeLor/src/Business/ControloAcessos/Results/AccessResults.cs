@@ -38,6 +38,15 @@ namespace QuabeLor.Business.ControloAcessos.Results
         }
 
         /// <summary>
+        /// Um acesso já registado como resultado (permitido quando foi válido).
+        /// </summary>
+        public AccessResults(UtilizadorAcesso acesso)
+            : this(acesso.TipoAcesso == AccessValidation.Valido ? Results.Ok : Results.SemRegra, acesso.Data, acesso.Utilizador,
+                  acesso.InOut, acesso.AcessoPonto, SemaforoTipos.Nenhum)
+        {
+        }
+
+        /// <summary>
         /// O resultado dado, de outro com a regra de grupo que o reviu (mesmo cartão, utilizador, hora, sentido e ponto).
         /// </summary>
         public AccessResults(AccessResults res, AcessoRegraUtilizadorGrupo regra, Results result)
