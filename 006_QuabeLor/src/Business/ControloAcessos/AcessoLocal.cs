@@ -26,6 +26,19 @@ namespace QuabeLor.Business.ControloAcessos
         }
 
         /// <summary>
+        /// As placas Ethernet dos pontos de acesso do local.
+        /// </summary>
+        public QuabeLor.Business.Config.RedesEthernet.RedeEthernetList RedesEthernet
+        {
+            get
+            {
+                var l = new QuabeLor.Business.Config.RedesEthernet.RedeEthernetList(Database);
+                l.SelectRowByAcessoLocal(ID);
+                return l;
+            }
+        }
+
+        /// <summary>
         /// Os pontos de acesso do local (lidos uma vez; os juntados à lista gravam-se à parte).
         /// </summary>
         public AcessoPontoList AcessoPontos
