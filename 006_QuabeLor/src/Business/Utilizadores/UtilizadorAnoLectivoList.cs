@@ -13,6 +13,11 @@ namespace QuabeLor.Business.Utilizadores
         {
         }
 
+        public void SelectUtilizadorAnoLectivo(long refUtilizador, long refAnoLectivo)
+        {
+            SelectRowByUtilizadorAnoLectivo(refUtilizador, refAnoLectivo);
+        }
+
         /// <summary>
         /// Os dados do utilizador no ano lectivo dado, ou null se não estiver inscrito nesse ano.
         /// </summary>
