@@ -39,6 +39,7 @@ namespace QuabeLor.Data.Sige3
         public bool ValidadeActiva { get; set; }
         public QuabeLor.Types.Enums.CartaoTipoTecnologia TipoTecnologia { get; set; }
         public long refEstablecimento { get; set; }
+        public string Obs { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -65,6 +66,7 @@ namespace QuabeLor.Data.Sige3
             ValidadeActiva = dr.GetBoolean(dr.GetOrdinal("ValidadeActiva"));
             TipoTecnologia = (QuabeLor.Types.Enums.CartaoTipoTecnologia)dr.GetInt32(dr.GetOrdinal("TipoTecnologia"));
             refEstablecimento = dr.GetInt64(dr.GetOrdinal("refEstablecimento"));
+            Obs = dr.IsDBNull(dr.GetOrdinal("Obs")) ? null : dr.GetString(dr.GetOrdinal("Obs"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -87,6 +89,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(ValidadeActiva);
             Parameters.Add((int)TipoTecnologia);
             Parameters.Add(refEstablecimento);
+            Parameters.Add(Obs);
             Parameters.Add((int)deleted);
         }
 
@@ -98,12 +101,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "AutoBlock", "AutoBlockData", "CardNumber", "DataEmissao", "DataValidade", "Estado", "PC", "refUtilizador", "Serial", "Tipo", "USR", "ValidadeActiva", "TipoTecnologia", "refEstablecimento", "deleted" });
+            propriedades.AddRange(new[] { "AutoBlock", "AutoBlockData", "CardNumber", "DataEmissao", "DataValidade", "Estado", "PC", "refUtilizador", "Serial", "Tipo", "USR", "ValidadeActiva", "TipoTecnologia", "refEstablecimento", "Obs", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(bool), typeof(DateTime), typeof(long), typeof(DateTime), typeof(DateTime), typeof(int), typeof(long), typeof(long), typeof(string), typeof(int), typeof(long), typeof(bool), typeof(int), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(bool), typeof(DateTime), typeof(long), typeof(DateTime), typeof(DateTime), typeof(int), typeof(long), typeof(long), typeof(string), typeof(int), typeof(long), typeof(bool), typeof(int), typeof(long), typeof(string), typeof(int) });
         }
 
         public override string DisplayName

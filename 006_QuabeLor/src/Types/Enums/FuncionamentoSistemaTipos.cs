@@ -10,6 +10,9 @@ namespace QuabeLor.Types.Enums
         Cliente,
         // Um só estabelecimento, o por defeito (não se escolhe).
         Privado,
-        WithoutStock
+        WithoutStock,
+        // nomes com que os ecrãs os escrevem: o servidor central (backoffice) gere vários estabelecimentos;
+        // o cliente é um estabelecimento servido por ele
+        Interno = Central, Backoffice = Central, Partilhado = Central, MultiSchool = Central, Externo = Cliente
     }
 }
