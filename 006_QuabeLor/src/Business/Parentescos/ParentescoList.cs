@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Parentescos
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Business.Parentescos
     [Serializable]
     public class ParentescoList : tblParentescoList<Parentesco>
     {
+        public ParentescoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public ParentescoList(Sige3Database database) : base(database)
         {
         }
