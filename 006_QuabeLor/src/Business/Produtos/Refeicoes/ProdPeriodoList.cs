@@ -5,10 +5,11 @@ using QuabeLor.Sige3.Business;
 namespace QuabeLor.Business.Produtos.Refeicoes
 {
     /// <summary>
-    /// Os períodos de refeição (PeriodoList) pelo nome que os ecrãs de produtos e refeições lhe dão.
+    /// Os períodos de refeição (como PeriodoList) pelo nome que os ecrãs de produtos e refeições lhe dão; deriva
+    /// directamente da lista da tabela, de cujo nome vêm os procedimentos (tblRefeicaoPeriodo_SelectAll...).
     /// </summary>
     [Serializable]
-    public class ProdPeriodoList : PeriodoList
+    public class ProdPeriodoList : tblRefeicaoPeriodoList<Periodo>
     {
         public ProdPeriodoList() : base(Sige3AppBase.Database)
         {
