@@ -19,6 +19,7 @@ namespace QuabeLor.Business.Utilizadores
                     _turmas = new TurmaList(Database);
                     if (ID != 0)
                         _turmas.SelectRowByUtilizador(ID, Sige3AppBase.AnoLectivoID);
+                    _turmas.Utilizador = this;
                 }
                 return _turmas;
             }
@@ -48,6 +49,14 @@ namespace QuabeLor.Business.Utilizadores
                     if (!list.Exists(x => x.ID == d.ID))
                         list.Add(d);
             return list;
+        }
+
+        /// <summary>
+        /// O ano de escolaridade da primeira turma do utilizador ("" sem turma).
+        /// </summary>
+        public string Ano
+        {
+            get { return Turma == null ? "" : Turma.AnoNome ?? ""; }
         }
 
         public string TurmaNome
