@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QuabeLor.Forms;
-using QuabeLor.Windows.Forms;
 using QuabeLor.Data.Sige3;
 
 using QuabeLor.Business.Documentos;

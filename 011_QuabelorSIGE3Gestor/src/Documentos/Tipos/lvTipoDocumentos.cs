@@ -11,9 +11,7 @@ using SecurityNS;
 using QuabeLor.Strings;
 
 using Resources = QuabeLor.Resources.Properties.Resources;
-using QuabeLor.Forms.Interfaces;
 using QuabeLor.Security;
-using QuabeLor.Interfaces;
 using QuabeLor.Data.Sige3;
 
 namespace QuabeLor.SIGE3.Gestor.Documentos.Tipos
