@@ -10,6 +10,10 @@ namespace QuabeLor.Print
 		/// Escala de impressora de tickets
 		/// </summary>
 		ForceTicket,
-		ForceA4
+		ForceA4,
+		/// <summary>
+		/// Pré-visualização de um documento gravado
+		/// </summary>
+		PreviewReport
 	}
 }

@@ -179,6 +179,11 @@ namespace QuabeLor.Business.Documentos
         #endregion
 
         #region Número
+        /// <summary>
+        /// O documento é impresso como correcção (não gravado): as impressões marcam-no.
+        /// </summary>
+        public bool Correcao { get; set; }
+
         public string NumAsStr
         {
             get { return Num.ToString(); }

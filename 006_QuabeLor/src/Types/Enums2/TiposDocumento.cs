@@ -96,6 +96,7 @@ namespace QuabeLor.Types.Enums2
         AnulacaoConsumoMenus = -35,
 
         CarregamentoSocial = 36,
+        TalaoVendaSuspensa = 37,
         InventarioInicial = Stock_inicial,
 
     }
