@@ -3,12 +3,9 @@ using System;
 namespace QuabeLor.SIGE3.Gestor.Utilizadores
 {
     using QuabeLor.Business;
-    using QuabeLor.Business.Common;
-    using QuabeLor.Business.Custom;
     using QuabeLor.Business.UtilizadorFiliacaos;
     using QuabeLor.Data;
     using QuabeLor.Forms.NewForms;
-    using QuabeLor.Partners.Gestor;
     using QuabeLor.Sige3.Business;
     using QuabeLor.Utils;
     using System;
@@ -16,18 +13,11 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
     using System.Drawing;
     using global::BusinessLayer.ViewModels;
     using System.Windows.Forms;
-    using QuabeLor.FileSql;
     using QuabeLor.Business.Licences;
     using QuabeLor.Business.Relatorios;
     using QuabeLor.Business.Utilizadores;
-    using QuabeLor.Business.Utilizadores.Cartoes;
     using QuabeLor.Business.Utilizadores.Contas;
-    using QuabeLor.Business.Utilizadores.EncarregadosEducacao;
-    using QuabeLor.Business.Utilizadores.Estabelecimentos;
     using QuabeLor.Business.Utilizadores.Grupos;
-    using QuabeLor.Business.Utilizadores.Turmas;
-    using QuabeLor.Business.Utilizadores.Utilizadores;
-    using QuabeLor.DataOperations.Entities;
     using QuabeLor.Relatorios.Classes;
     using QuabeLor.Resources.Properties;
     using QuabeLor.Strings;

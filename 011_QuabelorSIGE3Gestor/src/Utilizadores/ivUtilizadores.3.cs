@@ -10,19 +10,11 @@ using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Copyright;
 using QuabeLor.Data;
 using QuabeLor.Hardware;
-using QuabeLor.Forms.Base.Resources;
 using QuabeLor.Resources.Properties;
 using QuabeLor.Types;
 using QuabeLor.Forms;
-using QuabeLor.Globalization;
-using QuabeLor.Business.Educacao;
-using Sige3.Resources.Localization;
-using QuabeLor.Data.Sige3.Geral;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Utilizadores.Horarios;
-using QuabeLor.Data.Base;
-using QuabeLor.Forms.Localization;
-using QuabeLor.SIGE3.Gestor.Educacao;
 using QuabeLor.Sige3.Business;
 
 

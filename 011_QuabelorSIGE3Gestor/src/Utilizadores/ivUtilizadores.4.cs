@@ -2,58 +2,39 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.NewForms;
 using System.Windows.Forms;
-using QuabeLor.Response;
-using QuabeLor.Biostation;
 using SecurityNS;
 
 using QuabeLor.SIGE3.Gestor.Refeicoes;
 using QuabeLor.SIGE3.Gestor.Adultos;
 using QuabeLor.SIGE3.Gestor.Notas_e_Faltas;
 
-using QuabeLor.SIGE3.Gestor.Elearning;
 using QuabeLor.Strings;
 using QuabeLor.Types.Enums;
 using QuabeLor.Business;
-using QuabeLor.Business.Core;
 
-using SIGE.Business.Arguments;
 using ARG = SIGE.Business.Arguments;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Resources;
 
-using QuabeLor.UI;
 using QuabeLor.Forms.Ribbon;
-using QuabeLor.Setup;
 
-using QuabeLor.Business.MSG;
 using QuabeLor.SIGE3.Gestor.Cartoes;
 using ICSharpCode.SharpZipLib.Zip;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Data;
 
-using QuabeLor.Forms.Controls;
 
 using QuabeLor.SIGE3.Gestor.Produtos;
-using MioXmlToExternalData;
-using MioIO;
 
-using MioHealth;
 using QuabeLor.Forms;
 
-using QuabeLor.Sige3.API;
-using QuabeLor.Business.Utilizadores.TempoIO;
 using QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO;
-using QuabeLor.Contracts;
-using QuabeLor.SIGE3.Gestor.Produtos.Configurador;
-using QuabeLor.SIGE3.Gestor.Caixas;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Pontos;
 using QuabeLor.SIGE3.Gestor.CestoComprasProduto;
 using Newtonsoft.Json;
-using QuabeLor.SIGE3.Gestor.Portal_dos_pais_e_alunos.PedidosIdentificacoesOnline;
 using QuabeLor.SIGE3.Gestor.Actividades;
 using QuabeLor.Business.Actividades;
-using QuabeLor.Business.OnlineRequests;
 
 using QuabeLor.Business.Acessos;
 

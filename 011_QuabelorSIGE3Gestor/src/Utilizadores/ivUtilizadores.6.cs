@@ -5,8 +5,6 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Partners;
-using QuabeLor.Partners.Cartao;
-using QuabeLor.Partners.Entities;
 using QuabeLor.Security;
 using QuabeLor.Resources;
 using System;
