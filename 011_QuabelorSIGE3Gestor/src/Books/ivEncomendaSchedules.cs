@@ -4,7 +4,6 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Forms;
 using QuabeLor.Business;
-using Sige3.Profiles;
 using QuabeLor.Data;
 using SecurityNS;
 using QuabeLor.Strings;

@@ -5,7 +5,6 @@ using QuabeLor.Data;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Business.Dispositivo;
 using QuabeLor.Strings;
 using QuabeLor.Resources.Properties;
 

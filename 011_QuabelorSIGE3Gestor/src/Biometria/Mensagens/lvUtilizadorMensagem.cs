@@ -5,7 +5,6 @@ using QuabeLor.Data;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Data.Sige3;
-using QuabeLor.SIGE3.Bussiness.Utilizadores;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Resources.Properties;
 using QuabeLor.Strings;

@@ -3,7 +3,6 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Data;
-using QuabeLor.Business.Common;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Biometria.PerfilHorarios

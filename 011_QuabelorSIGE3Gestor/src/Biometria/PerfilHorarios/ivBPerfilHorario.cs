@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Business.Biometria;
-using QuabeLor.Business.Biometria.Interfaces;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.NewForms;

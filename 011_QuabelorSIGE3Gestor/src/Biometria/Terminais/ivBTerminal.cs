@@ -1,10 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BusinessLayer.Biometria;
-using BusinessLayer.ControloAcessos.Services;
-using BusinessLayer.RedeSige.Services;
-using CustomServices.Sige3.Biometria;
 using QuabeLor;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
@@ -14,22 +10,11 @@ using QuabeLor.Forms.Common;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Hardware;
-using QuabeLor.Hardware.Leitores.InBio;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Sige3.Data.Communications;
-using QuabeLor.Sige3.Data.Sige3;
 using QuabeLor.Strings;
 using SecurityNS;
 using System.Data.SqlClient;
-using QuabeLor.Security.Localization;
-using QuabeLor.Services;
-using QuabeLor.Business.ControloAcessos.Services;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
-using QuabeLor.Business.Config.Redes;
-using QuabeLor.Database;
-using QuabeLor.Sige3.Services.Parameters;
-using QuabeLor.Communications.SIGE3.Client;
-using QuabeLor.SIGE3.Comunicacao.M3;
 using QuabeLor.Business.ControloAcessos;
 
 namespace QuabeLor.SIGE3.Gestor.Biometria.Terminais

@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 using QuabeLor.Forms.Common;
 using QuabeLor.Business.Biometria;
-using QuabeLor.Business.Common;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 using QuabeLor.Resources.Properties;

@@ -4,15 +4,11 @@ using System.ComponentModel;
 
 using QuabeLor.Forms.Common;
 using QuabeLor.Business.Biometria;
-using QuabeLor.Business.Common;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 using QuabeLor.Resources.Properties;
 using Securities = SecurityNS.Securities;
 using QuabeLor.SIGE3.Gestor.Biometria;
-using QuabeLor.SIGE3.Gestor.GestaoPedidos;
-using QuabeLor.Licensing;
-using QuabeLor.Licensing.SIGE3;
 using QuabeLor;
 using QuabeLor.Forms;
 using System.Windows.Forms;

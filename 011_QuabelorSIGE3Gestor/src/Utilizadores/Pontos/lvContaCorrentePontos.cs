@@ -2,17 +2,10 @@ using System.ComponentModel;
 using System.Drawing;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Business;
-using QuabeLor.Data.Business;
 using QuabeLor.Strings;
-using QuabeLor.SIGE3.Gestor.APIConfiguracoes;
-using QuabeLor.Business.Financeiro;
 using System.Windows.Forms;
 using QuabeLor.Sige3.Business;
-using QuabeLor.SIGE3.Business.Comercial;
-using QuabeLor.Business.Comercial;
 using QuabeLor.Business.Produtos;
-using QuabeLor.Business.Geografico;
-using QuabeLor.Business.Stocks;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Bonificacoes;
 

@@ -6,7 +6,6 @@ using QuabeLor.Security;
 using Securities = SecurityNS.Securities;
 using QuabeLor.Strings;
 using QuabeLor.Resources.Properties;
-using QuabeLor.SIGE3.Gestor.AtalhosTeclado;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Regras
 {

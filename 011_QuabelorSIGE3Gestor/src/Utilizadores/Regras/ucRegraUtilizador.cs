@@ -6,18 +6,11 @@ using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Data.Business;
 using QuabeLor.Types.Enums;
 using QuabeLor.Business;
-using QuabeLor.SIGE3.Gestor.APIConfiguracoes;
 using System.Windows.Forms;
 using QuabeLor.SIGE3.Reports;
-using QuabeLor.Business.Geografico;
-using QuabeLor.Business.Comercial;
-using QuabeLor.Business.Common;
-using QuabeLor.Business.Stocks;
 using QuabeLor.Business.Produtos;
-using QuabeLor.Business.Financeiro;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.ControloAcessos;
 

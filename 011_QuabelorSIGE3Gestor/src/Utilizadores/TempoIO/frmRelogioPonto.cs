@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using QuabeLor.Copyright;
 using QuabeLor.Forms;
-using QuabeLor.Forms.Controls;
 using QuabeLor.Forms.Common;
 using System.Windows.Forms;
 using QuabeLor.Forms.NewForms.CommonControls;
@@ -11,16 +10,10 @@ using QuabeLor.BusinessLayer.Enums;
 using QuabeLor.Business.TempoIO;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Strings;
-using QuabeLor.Forms.Forms.TreeOrders;
-using QuabeLor.Business.Contabilidades;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business;
 using QuabeLor.Resources;
-using QuabeLor.Business.Enums;
-using QuabeLor.SIGE3.Gestor.Resources;
-using QuabeLor.Business.Catalogos;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.Stocks;
 using QuabeLor.Types;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO

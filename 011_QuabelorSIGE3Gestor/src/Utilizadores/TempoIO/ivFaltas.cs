@@ -5,13 +5,10 @@ using QuabeLor.Business.TempoIO;
 using QuabeLor.Data;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Reports2;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using MioApplication = QuabeLor.Business.MioApplication;
-using QuabeLor.SIGE3.Gestor.DataImport;
-using QuabeLor.Forms.SIGE3.Logs;
 using QuabeLor.Types.Enums2;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO

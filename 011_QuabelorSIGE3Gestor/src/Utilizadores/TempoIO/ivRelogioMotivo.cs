@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using QuabeLor.UI;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.TextBox;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.TempoIO;
 using QuabeLor.Data.Sige3;

@@ -1,15 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Business.Contracts;
-using QuabeLor.Business.Products;
 using QuabeLor.Business.Acessos;
-using QuabeLor.Business.Persons;
 using QuabeLor.Business;
-using QuabeLor.Business.Integration;
-using QuabeLor.Business.Db;
-using QuabeLor.Business.Faturacao;
-using Sige3.Resources.Properties;
 using QuabeLor.Business.TempoIO;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO

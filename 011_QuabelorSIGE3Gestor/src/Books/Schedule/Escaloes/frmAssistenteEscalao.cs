@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Data;
-using QuabeLor.Sige3.Encomendas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Strings;

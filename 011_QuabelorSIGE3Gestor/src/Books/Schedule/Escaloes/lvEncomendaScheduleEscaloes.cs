@@ -5,7 +5,6 @@ using QuabeLor.Data;
 using System.Windows.Forms;
 using SecurityNS;
 using QuabeLor.Resources.Properties;
-using Sige3.Profiles;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Strings;
 
