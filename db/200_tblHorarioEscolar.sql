@@ -28,6 +28,8 @@ CREATE PROCEDURE tblHorarioEscolar_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_
 CREATE PROCEDURE tblHorarioEscolar_Purge(IN p_ID BIGINT) DELETE FROM tblHorarioEscolar WHERE `HorarioEscolarID` = p_ID //
 CREATE PROCEDURE tblHorarioEscolar_SelectRowByTurma(IN p_refTurma BIGINT) SELECT * FROM tblHorarioEscolar WHERE `refTurma` = p_refTurma AND deleted = 0 //
 CREATE PROCEDURE tblHorarioEscolar_SelectRowByE360ID(IN p_E360ID TEXT) SELECT * FROM tblHorarioEscolar WHERE `E360ID` = p_E360ID AND deleted = 0 //
+CREATE PROCEDURE tblHorarioEscolar_SelectDistinctTurmasUtilizadores() SELECT h.* FROM tblHorarioEscolar h WHERE h.deleted = 0 AND h.HorarioEscolarID IN (SELECT MIN(HorarioEscolarID) FROM tblHorarioEscolar WHERE deleted = 0 GROUP BY refTurma, refUtilizador) ORDER BY h.refTurma, h.refUtilizador //
+CREATE PROCEDURE tblHorarioEscolar_SelectRowByDisciplina(IN p_refDisciplina BIGINT) SELECT * FROM tblHorarioEscolar WHERE deleted = 0 AND refDisciplina = p_refDisciplina ORDER BY DiaDaSemana, Inicio //
 DELIMITER ;
 -- finders written by hand: a teacher's slots (through the rooms of the slot), a user's slots (the teacher's and
 -- those of the user's classes)

@@ -39,6 +39,7 @@ namespace QuabeLor.Forms.Common
 			Icone = Standard,
 			Text = Standard,
 			Todos = Standard,
+			ImagemTexto = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -111,6 +112,8 @@ namespace QuabeLor.Forms.Common
 			botaoOk = Ok,
 			Positivo = Ok,
 			Negativo = Cancel,
+			Primario = Ok,
+			Secundario = Cancel,
 		}
 		#region SECURITY
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using QuabeLor.SIGE3.Gestor;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Data;
-using QuabeLor.SIGE3.Forms;
 using System.Windows.Forms;
 using QuabeLor.Business.Utilizadores.Horarios;
 using QuabeLor.Business.Disciplinas;

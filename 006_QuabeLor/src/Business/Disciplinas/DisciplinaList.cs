@@ -18,6 +18,13 @@ namespace QuabeLor.Business.Disciplinas
         {
         }
 
+        public static DisciplinaList SelectAll(Sige3Database database)
+        {
+            DisciplinaList list = new DisciplinaList(database);
+            list.SelectAll();
+            return list;
+        }
+
         public static DisciplinaList GetAll()
         {
             DisciplinaList list = new DisciplinaList(Sige3AppBase.Database);

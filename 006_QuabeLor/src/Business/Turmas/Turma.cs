@@ -125,6 +125,19 @@ namespace QuabeLor.Business.Turmas
             return list;
         }
 
+        public Turma Clone()
+        {
+            return (Turma)MemberwiseClone();
+        }
+
+        /// <summary>
+        /// O horário da turma.
+        /// </summary>
+        public QuabeLor.Business.Utilizadores.Horarios.HorarioList Horarios
+        {
+            get { return QuabeLor.Business.Utilizadores.Horarios.HorarioList.GetByTurma(this); }
+        }
+
         public override string ToString()
         {
             return Nome;

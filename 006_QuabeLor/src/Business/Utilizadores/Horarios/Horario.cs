@@ -80,6 +80,43 @@ namespace QuabeLor.Business.Utilizadores.Horarios
             }
         }
 
+        /// <summary>
+        /// O utilizador de um tempo do seu horário pessoal (refUtilizador; null nos tempos de uma turma).
+        /// </summary>
+        public Utilizador Utilizador
+        {
+            get { return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador); }
+            set { refUtilizador = value == null ? 0 : value.ID; }
+        }
+
+        /// <summary>
+        /// A turma do tempo, ou o utilizador quando é do horário pessoal dele.
+        /// </summary>
+        public string TurmaVSUtilizador
+        {
+            get
+            {
+                if (refTurma != 0) return TurmaAsStr;
+                Utilizador u = Utilizador;
+                return u == null ? "" : u.Nome;
+            }
+        }
+
+        public string DisciplinaNome
+        {
+            get { return DisciplinaAsStr; }
+        }
+
+        public string HoraInicioHM
+        {
+            get { return Inicio.ToString("HH:mm"); }
+        }
+
+        public string HoraFimHM
+        {
+            get { return Fim.ToString("HH:mm"); }
+        }
+
         public Horario Clone()
         {
             return (Horario)MemberwiseClone();

@@ -46,6 +46,19 @@ namespace QuabeLor.Business.Utilizadores.Horarios
         }
 
         /// <summary>
+        /// Um tempo por turma e por utilizador com horário pessoal (o primeiro de cada).
+        /// </summary>
+        public void SelectDistinctTurmasUtilizadores()
+        {
+            LoadFromSP("tblHorarioEscolar_SelectDistinctTurmasUtilizadores");
+        }
+
+        public void SelectByrefDisciplina(long refDisciplina)
+        {
+            LoadFromSP("tblHorarioEscolar_SelectRowByDisciplina", refDisciplina);
+        }
+
+        /// <summary>
         /// Os tempos que o professor dá.
         /// </summary>
         public void SelectByProfessor(Utilizador professor)
