@@ -50,7 +50,7 @@ namespace QuabeLor.SIGE3.Gestor {
                if(form.UltimoTempo.Delete())
                   return null;
               
-             form.UltimoTempo.deleted = Deleteds.NotSet;
+             form.UltimoTempo.deleted = Deleteds.Ok;
              form.UltimoTempo.Update();
              return form.UltimoTempo;
          }

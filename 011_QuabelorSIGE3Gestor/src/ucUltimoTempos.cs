@@ -60,9 +60,9 @@ namespace QuabeLor.SIGE3.Gestor
 
         public override void InitMenu()
         {
-            Menu_Add_Item(MioResources.Novo, "01", QuabeLor.Resources.Resources.GetIcon("Documento_novo"), ItemsTipo.List);
-            Menu_Add_Item(MioResources.Alterar, "02", QuabeLor.Resources.Resources.GetIcon("editar"), ItemsTipo.First);
-            Menu_Add_Item(MioResources.Eliminar, "03", QuabeLor.Resources.Resources.GetIcon("eliminar"), ItemsTipo.Middle);
+            Menu_Add_Item(MioResources.Novo, "01", QuabeLor.Resources.Resources.GetIcon("Documento_novo"), ItemsTipo.inserir);
+            Menu_Add_Item(MioResources.Alterar, "02", QuabeLor.Resources.Resources.GetIcon("editar"), ItemsTipo.editar);
+            Menu_Add_Item(MioResources.Eliminar, "03", QuabeLor.Resources.Resources.GetIcon("eliminar"), ItemsTipo.eliminar);
             Menu.Items.Add(new ToolStripSeparator());
             // Refresh only reselects and rebinds rows; the columns set up in GridFormat are kept.
             OnRefresh += ucProdutos_OnRefresh;

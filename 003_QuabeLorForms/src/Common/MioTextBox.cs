@@ -913,7 +913,8 @@ namespace QuabeLor.Forms.Common
         {
             _string = 0, _int = 1, _long = 2, _double = 3, _decimal = 4, _dateTime = 5,
             String = _string,
-            Hora = _dateTime
+            Hora = _dateTime,
+            Hour = _dateTime
         }
     }
 }
