@@ -210,6 +210,15 @@ namespace QuabeLor.Forms.NewForms
             Refresh();
         }
 
+        /// <summary>O primeiro registo seleccionado que é um T (null sem nenhum).</summary>
+        public T Firts<T>() where T : class
+        {
+            foreach (DataGridViewRow r in Grid.SelectedRows)
+                if (r.DataBoundItem is T)
+                    return (T)r.DataBoundItem;
+            return Obj as T;
+        }
+
         public TList SelectedList<TList>() where TList : IList, new()
         {
             var l = new TList();
@@ -443,6 +452,31 @@ namespace QuabeLor.Forms.NewForms
         public static DialogResult Show<Lv, P>(Func<IList, P> getter, P p, IDBEntityBase parent, string title = "") where Lv : ListViewer, new()
         {
             return Show<Lv>(() => getter(p), parent, title);
+        }
+
+        /// <summary>Mostra a lista de list(parent) (parent: o ParentObject, aqui nenhum).</summary>
+        public static DialogResult Show<Lv, XList>(Func<XList, IDBEntityBase> list) where Lv : ListViewer, new() where XList : IList
+        {
+            return Show<Lv>(() => list(null), null);
+        }
+
+        /// <summary>
+        /// Mostra a lista para escolher vários registos; devolve a mesma lista só com os escolhidos, ou null se o
+        /// operador cancelar.
+        /// </summary>
+        public static XList ShowSelectList<Lv, XList>(XList list, bool soLeitura = false) where Lv : ListViewer, new() where XList : class, IList
+        {
+            var lv = new Lv();
+            if (soLeitura)
+                lv.CanNew = lv.CanEdit = lv.CanDelete = false;
+            lv.SetListMethod(() => list);
+            if (Dialog.ShowControl(lv) != DialogResult.OK)
+                return null;
+            var escolhidos = lv.Grid.Selecteds;
+            for (int i = list.Count - 1; i >= 0; i--)
+                if (!escolhidos.Contains(list[i]))
+                    list.RemoveAt(i);
+            return list;
         }
 
         /// <summary>

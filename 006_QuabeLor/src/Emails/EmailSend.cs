@@ -19,6 +19,19 @@ namespace QuabeLor.Emails
         public static bool ActivarSSL { get; set; }
 
         /// <summary>
+        /// Escolhe o servidor configurado (tblConfigEmailServer) para os envios seguintes.
+        /// </summary>
+        public static void SetByServer(ConfigEmailServer s)
+        {
+            Servidor = s.SMTP;
+            Porta = s.Porta > 0 ? s.Porta : 25;
+            De = s.DE;
+            Utilizador = s.Utilizador;
+            Password = s.Password;
+            ActivarSSL = s.ActivarSSL;
+        }
+
+        /// <summary>
         /// Envia já (nesta thread) a mensagem ao destinatário, com os anexos dados (ou nenhum).
         /// </summary>
         public static Result EmSendNoThread(string para, string assunto, string mensagem, List<Anexos> anexos = null)
