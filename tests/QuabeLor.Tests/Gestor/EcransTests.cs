@@ -1,12 +1,14 @@
 using System;
 using System.Linq;
 using MySqlConnector;
+using QuabeLor.Business.Acessos.UltimosTempos;
 using QuabeLor.Business.Config.Aplicacoes.Operadores;
 using QuabeLor.Business.Config.Operadores;
 using QuabeLor.Business.Config.Rede.Locais;
 using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Business.Profiles;
 using QuabeLor.Business.Salas;
+using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Utilizadores.Horarios;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
@@ -120,6 +122,49 @@ namespace QuabeLor.Tests.Gestor
 
             Assert.Equal(new[] { h.ID }, sala.Horarios.Select(p => p.ID));
             Assert.Empty(outra.Horarios);
+        }
+
+        [Fact]
+        public void TheTimetablesListHasOneRowPerClassAndPerUserWithAPersonalTimetable()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            var turma = new Turma(database) { Nome = Novo("T") };
+            turma.Insert();
+            long utilizador = 700000 + new Random().Next(99999);
+            foreach (int hora in new[] { 8, 9 })
+            {
+                new Horario(database) { refTurma = turma.ID, Inicio = new DateTime(1900, 1, 1, hora, 0, 0), Fim = new DateTime(1900, 1, 1, hora, 50, 0) }.Insert();
+                new Horario(database) { refUtilizador = utilizador, Inicio = new DateTime(1900, 1, 1, hora, 0, 0), Fim = new DateTime(1900, 1, 1, hora, 50, 0) }.Insert();
+            }
+
+            var lista = new HorarioList(database);
+            lista.SelectDistinctTurmasUtilizadores();
+            Assert.Single(lista, h => h.refTurma == turma.ID);
+            Assert.Single(lista, h => h.refUtilizador == utilizador);
+            Assert.Equal(turma.NomeAno, lista.Single(h => h.refTurma == turma.ID).TurmaVSUtilizador);
+        }
+
+        [Fact]
+        public void ALastLessonIsSavedOnlyWithItsClassAndAnEndAfterItsStart()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            var turma = new Turma(database) { Nome = Novo("T") };
+            turma.Insert();
+            var tempo = new UltimoTempo(database) { Datas = DateTime.Today, Inicio = new DateTime(1900, 1, 1, 16, 0, 0), Fim = new DateTime(1900, 1, 1, 15, 0, 0) };
+            Assert.False(tempo.CanUpdate());
+            tempo.refTurma = turma.ID;
+            Assert.False(tempo.CanUpdate());
+            tempo.Fim = new DateTime(1900, 1, 1, 16, 50, 0);
+            Assert.True(tempo.CanUpdate());
+            Assert.True(tempo.Insert() > 0);
+
+            var lida = new UltimoTempoList(database);
+            lida.SelectAll();
+            var t = lida.Single(x => x.ID == tempo.ID);
+            Assert.Equal("16:50", t.HoraFim);
+            Assert.Equal(turma.NomeAno, t.TurmaNome);
         }
 
         [Fact]
