@@ -45,6 +45,7 @@ namespace QuabeLor.Forms.Common
 			Text = Standard,
 			Todos = Standard,
 			ImagemTexto = Standard,
+			Completo = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -126,6 +127,9 @@ namespace QuabeLor.Forms.Common
 			Primario = Ok,
 			Secundario = Cancel,
 			Basico = none,
+			Acrescentar = Insert,
+			Apagar = Delete,
+			Accept = Ok,
 		}
 		#region SECURITY
 

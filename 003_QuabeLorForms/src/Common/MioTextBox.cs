@@ -913,13 +913,14 @@ namespace QuabeLor.Forms.Common
         {
             _string = 0, _int = 1, _long = 2, _double = 3, _decimal = 4, _dateTime = 5,
             String = _string,
-            Hora = _dateTime,
-            Hour = _dateTime,
             Text = _string,
             Money = _decimal,
             Texto = _string,
             ALFAN = _string,
             Double = _double,
+            Normal = _string,
+            Inteiro = _int,
+            Hora = _dateTime
         }
     }
 }

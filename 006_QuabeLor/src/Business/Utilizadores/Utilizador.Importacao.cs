@@ -1,0 +1,94 @@
+using QuabeLor.Business.Escaloes;
+using QuabeLor.Business.Ferias;
+using QuabeLor.Business.Planos;
+using QuabeLor.Business.Utilizadores.Contas;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
+
+namespace QuabeLor.Business.Utilizadores
+{
+    public partial class Utilizador
+    {
+        UtilizadorList _dependentes;
+
+        /// <summary>
+        /// Os utilizadores que dependem do mesmo terceiro (refTerceiro) que este, ele incluído; nenhum sem terceiro.
+        /// </summary>
+        public UtilizadorList Dependentes
+        {
+            get
+            {
+                if (_dependentes == null)
+                {
+                    _dependentes = new UtilizadorList(Database);
+                    if (refTerceiro != 0)
+                        _dependentes.SelectRowByTerceiro(refTerceiro);
+                }
+                return _dependentes;
+            }
+        }
+
+        public void DependentesRefresh()
+        {
+            _dependentes = null;
+        }
+
+        /// <summary>
+        /// O perfil de férias do utilizador (refFeriasPerfil; null sem perfil).
+        /// </summary>
+        public FeriasPerfil Ferias
+        {
+            get
+            {
+                if (refFeriasPerfil == 0) return null;
+                FeriasPerfil f = new FeriasPerfil(Database);
+                return f.Select(refFeriasPerfil) ? f : null;
+            }
+            set { refFeriasPerfil = value == null ? 0 : value.ID; }
+        }
+
+        /// <summary>
+        /// Lança o saldo inicial valor na conta do tipo dado (a conta e o seu plano criam-se se faltarem); com
+        /// substituir, os saldos iniciais que a conta já tinha são apagados antes. Falso se não gravar.
+        /// </summary>
+        public bool SetSaldoInicial(bool substituir, ContaTipos tipo, decimal valor)
+        {
+            if (ID == 0)
+                return false;
+            UtilizadorConta conta = ContaList.Find(c => c.Tipo == tipo);
+            Plano plano = conta == null ? null : conta.Plano;
+            if (plano == null)
+            {
+                plano = new Plano(Database) { Codigo = Processo.ToString(), Nome = NomeCompleto ?? Nome, Tipo = PlanoTipos.Cliente };
+                if (plano.Insert() == 0)
+                    return false;
+                if (conta == null)
+                {
+                    conta = new UtilizadorConta(Database) { refUtilizador = ID, Tipo = tipo, Estado = EstadoContaTipos.Activa, refPlano = plano.ID };
+                    if (conta.Insert() == 0)
+                        return false;
+                    ContasRefresh();
+                }
+                else
+                {
+                    conta.refPlano = plano.ID;
+                    conta.Update();
+                }
+            }
+            if (substituir)
+                foreach (PlanoCC cc in plano.Movimentos)
+                    if (cc.IsSaldoInicial)
+                        cc.Delete();
+            PlanoCC saldo = new PlanoCC(Database) { refPlano = plano.ID, Valor = valor, Descricao = QuabeLor.Strings.MioResources.SaldoInicial, Data = Sige3AppBase.Now, IsSaldoInicial = true };
+            return saldo.Insert() != 0;
+        }
+
+        /// <summary>
+        /// Põe o utilizador no escalão dado (sem escalão com null).
+        /// </summary>
+        public void SetEscalao(dbEscalao escalao)
+        {
+            refEscalao = escalao == null ? 0 : escalao.ID;
+        }
+    }
+}
