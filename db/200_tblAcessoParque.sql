@@ -22,4 +22,5 @@ CREATE PROCEDURE tblAcessoParque_InsertTable(IN p_PC BIGINT, IN p_refUtilizador 
 CREATE PROCEDURE tblAcessoParque_Update(IN p_ID BIGINT, IN p_PC BIGINT, IN p_refUtilizador BIGINT, IN p_refAcessoRegra BIGINT, IN p_USR BIGINT, IN p_refDocumentoLinha BIGINT, IN p_Saida DATETIME(3), IN p_Entrada DATETIME(3), IN p_deleted INT) UPDATE tblAcessoParque SET `PC` = p_PC, `refUtilizador` = p_refUtilizador, `refAcessoRegra` = p_refAcessoRegra, `USR` = p_USR, `refDocumentoLinha` = p_refDocumentoLinha, `Saida` = p_Saida, `Entrada` = p_Entrada, `deleted` = p_deleted WHERE `ID` = p_ID //
 CREATE PROCEDURE tblAcessoParque_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblAcessoParque SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ID` = p_ID //
 CREATE PROCEDURE tblAcessoParque_Purge(IN p_ID BIGINT) DELETE FROM tblAcessoParque WHERE `ID` = p_ID //
+CREATE PROCEDURE tblAcessoParque_SelectEntreDatasPorSair(IN p_Inicio DATETIME(3), IN p_Fim DATETIME(3)) SELECT * FROM tblAcessoParque WHERE Entrada BETWEEN p_Inicio AND p_Fim AND Saida < Entrada AND deleted = 0 ORDER BY Entrada //
 DELIMITER ;

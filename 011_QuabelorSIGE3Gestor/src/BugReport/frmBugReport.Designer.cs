@@ -127,7 +127,7 @@ namespace QuabeLor.SIGE3.Gestor.BugReport
 			this.btnCancel.DefaultButton = false;
 			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.btnCancel.Enabled2 = true;
-			this.btnCancel.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.Imagem_e_texto;
+			this.btnCancel.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.Standard;
 			this.btnCancel.Hash = "Cancel";
 			this.btnCancel.Icone = null;
 			this.btnCancel.IconKey = null;
@@ -141,7 +141,7 @@ namespace QuabeLor.SIGE3.Gestor.BugReport
 			this.btnCancel.TabIndex = 1;
 			this.btnCancel.Text = "Cancelar";
 			this.btnCancel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-			this.btnCancel.Tipo = QuabeLor.Forms.Common.MioBotao.Tipos.Nao;
+			this.btnCancel.Tipo = QuabeLor.Forms.Common.MioBotao.Tipos.No;
 			this.btnCancel.UseVisualStyleBackColor = true;
 			// 
 			// btnOK
@@ -152,7 +152,7 @@ namespace QuabeLor.SIGE3.Gestor.BugReport
 			this.btnOK.DefaultButton = true;
 			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.Enabled2 = true;
-			this.btnOK.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.Imagem_e_texto;
+			this.btnOK.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.Standard;
 			this.btnOK.Hash = "Ok";
 			this.btnOK.Icone = null;
 			this.btnOK.IconKey = null;

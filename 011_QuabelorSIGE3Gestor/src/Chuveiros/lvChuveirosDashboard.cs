@@ -64,15 +64,15 @@ namespace QuabeLor.SIGE3.Gestor.Chuveiros
             switch (c) 
             { 
                 case 0:
-                    return QuabeLor.Forms.NewForms.BitmapCache.GetBitmap(Resources.Cancel, 16);
+                    return QuabeLor.Forms.NewForms.BitmapCache.GetBitmap(QuabeLor.Resources.Properties.Resources.Cancel, 16);
                 case 1:
-                    return QuabeLor.Forms.NewForms.BitmapCache.GetBitmap(Resources.Ok, 16);
+                    return QuabeLor.Forms.NewForms.BitmapCache.GetBitmap(QuabeLor.Resources.Properties.Resources.Ok, 16);
                 case 2:
-                    return QuabeLor.Forms.NewForms.BitmapCache.GetBitmap(Resources.alarmclock, 16);
+                    return QuabeLor.Forms.NewForms.BitmapCache.GetBitmap(QuabeLor.Resources.Properties.Resources.alarmclock, 16);
                 case 3:
-                    return QuabeLor.Forms.NewForms.BitmapCache.GetBitmap(Resources.alarmclock, 16);
+                    return QuabeLor.Forms.NewForms.BitmapCache.GetBitmap(QuabeLor.Resources.Properties.Resources.alarmclock, 16);
                 default:
-                    return QuabeLor.Forms.NewForms.BitmapCache.GetBitmap(Resources.Cancel, 16);
+                    return QuabeLor.Forms.NewForms.BitmapCache.GetBitmap(QuabeLor.Resources.Properties.Resources.Cancel, 16);
             }
         }
         public static DialogResult ShowAll(ChuveirosDashboard x)

@@ -13,5 +13,15 @@ namespace QuabeLor.Business.Acessos
         public AcessoPontoElevadorList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// Os elevadores do ponto de acesso.
+        /// </summary>
+        public static AcessoPontoElevadorList GetByPonto(QuabeLor.Business.ControloAcessos.AcessoPonto ponto)
+        {
+            AcessoPontoElevadorList list = new AcessoPontoElevadorList(ponto.Database);
+            list.SelectRowByAcessoPonto(ponto.ID);
+            return list;
+        }
     }
 }

@@ -13,5 +13,13 @@ namespace QuabeLor.Business.ControloAcessos
         public AcessoParqueList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// As entradas no parque entre as duas datas que ainda não têm saída.
+        /// </summary>
+        public void SelectEntreDatasPorSair(DateTime inicio, DateTime fim)
+        {
+            LoadFromSP("tblAcessoParque_SelectEntreDatasPorSair", inicio, fim);
+        }
     }
 }
