@@ -107,10 +107,15 @@ namespace QuabeLor.Forms.Common
 			Texto = none,
 			OK = Ok,
 			Cancelar = Cancel,
+			Default = none,
+			Side = none,
+			Verde = Ok,
+			Vermelho = Cancel,
 			botao = none,
 			botaoOk = Ok,
 			Positivo = Ok,
 			Negativo = Cancel,
+			Basico = none,
 		}
 		#region SECURITY
 

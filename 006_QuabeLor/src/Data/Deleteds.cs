@@ -26,6 +26,10 @@ namespace QuabeLor.Data
 
         Normal = Ok,
 
+        Undeleted = Ok,
+
+        FALSE = Ok,
+
         /// <summary>
         /// Não foi apagado (nome usado por quem torna definitivo um registo gravado com InsertTemp)
         /// </summary>

@@ -26,6 +26,18 @@ namespace QuabeLor.Business.Turmas
             return list;
         }
 
+        /// <summary>
+        /// Ordena as turmas pelo ano e, no mesmo ano, pelo nome.
+        /// </summary>
+        public void SortByAno()
+        {
+            Sort((a, b) =>
+            {
+                int r = string.Compare(a.Ano == null ? "" : a.Ano.Nome, b.Ano == null ? "" : b.Ano.Nome, StringComparison.CurrentCulture);
+                return r != 0 ? r : string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture);
+            });
+        }
+
         public static TurmaList GetAll()
         {
             return SelectAll(Sige3AppBase.Database);
@@ -58,6 +70,16 @@ namespace QuabeLor.Business.Turmas
         public void SelectByAno(TurmaAno ano)
         {
             SelectByAnoAnoLectivo(ano.ID, Sige3AppBase.AnoLectivoID);
+        }
+
+        /// <summary>
+        /// As turmas do estabelecimento, ciclo e regime no ano lectivo corrente.
+        /// </summary>
+        public static TurmaList GetByCicloRegime(QuabeLor.Business.Entidades.Establecimento establecimento, QuabeLor.Business.Turmas.Ciclos.TurmaCiclo ciclo, QuabeLor.Business.RegimeEnsinos.RegimeEnsino regime)
+        {
+            TurmaList list = new TurmaList(Sige3AppBase.Database);
+            list.LoadFromSP("tblTurma_SelectRowByCicloRegime", establecimento.ID, ciclo.ID, regime.ID, Sige3AppBase.AnoLectivoID);
+            return list;
         }
     }
 }
