@@ -22,4 +22,5 @@ CREATE PROCEDURE tblCopierProduto_Update(IN p_ID BIGINT, IN p_PC BIGINT, IN p_re
 CREATE PROCEDURE tblCopierProduto_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblCopierProduto SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `CopierProdutoID` = p_ID //
 CREATE PROCEDURE tblCopierProduto_Purge(IN p_ID BIGINT) DELETE FROM tblCopierProduto WHERE `CopierProdutoID` = p_ID //
 CREATE PROCEDURE tblCopierProduto_SelectRowByProdutoID(IN p_ProdutoID BIGINT) SELECT * FROM tblCopierProduto WHERE `refProduto` = p_ProdutoID AND deleted = 0 //
+CREATE PROCEDURE tblCopierProduto_SelectRowByCopier(IN p_ID BIGINT) SELECT * FROM tblCopierProduto WHERE `refCopier` = p_ID AND deleted = 0 //
 DELIMITER ;

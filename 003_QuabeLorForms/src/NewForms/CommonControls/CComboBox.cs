@@ -54,6 +54,14 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             Bind(obj, propertyName, l);
         }
 
+        /// <summary>Liga à lista TList completa (SelectAll), mostrando displayMember.</summary>
+        public void Bind<TList>(object obj, string propertyName, string displayMember) where TList : IDBEntityListBase, new()
+        {
+            var l = new TList();
+            l.SelectAll();
+            Bind(obj, propertyName, displayMember, l);
+        }
+
         public void Bind<T>(object obj, string propertyName, IList list)
         {
             Bind(obj, propertyName, list);

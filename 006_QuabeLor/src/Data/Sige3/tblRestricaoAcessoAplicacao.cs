@@ -23,6 +23,9 @@ namespace QuabeLor.Data.Sige3
         public long refAplicacao { get; set; }
         public long refPosto { get; set; }
         public long refUtilizadorGrupo { get; set; }
+        public long refVending { get; set; }
+        public long refCopier { get; set; }
+        public int refRestricaoAcessoTipo { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
@@ -39,6 +42,9 @@ namespace QuabeLor.Data.Sige3
             refAplicacao = dr.GetInt64(dr.GetOrdinal("refAplicacao"));
             refPosto = dr.GetInt64(dr.GetOrdinal("refPosto"));
             refUtilizadorGrupo = dr.GetInt64(dr.GetOrdinal("refUtilizadorGrupo"));
+            refVending = dr.GetInt64(dr.GetOrdinal("refVending"));
+            refCopier = dr.GetInt64(dr.GetOrdinal("refCopier"));
+            refRestricaoAcessoTipo = dr.GetInt32(dr.GetOrdinal("refRestricaoAcessoTipo"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
@@ -53,6 +59,9 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refAplicacao);
             Parameters.Add(refPosto);
             Parameters.Add(refUtilizadorGrupo);
+            Parameters.Add(refVending);
+            Parameters.Add(refCopier);
+            Parameters.Add(refRestricaoAcessoTipo);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
         }
@@ -65,12 +74,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "PC", "refAplicacao", "refPosto", "refUtilizadorGrupo", "USR", "deleted" });
+            propriedades.AddRange(new[] { "PC", "refAplicacao", "refPosto", "refUtilizadorGrupo", "refVending", "refCopier", "refRestricaoAcessoTipo", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -73,7 +73,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.AcessosPostos
             aplicacoes.SelectAll();
             // Only FotocopiarPC and FotocopiarScanner applications stay selectable; every other
             // type is removed.
-            aplicacoes.RemoveAll(p => p.Tipo != AplicacaoTipos.FotocopiarPC && p.Tipo != AplicacaoTipos.FotocopiarScanner);
+            aplicacoes.RemoveAll(p => (AplicacaoTipos)p.Tipo != AplicacaoTipos.FotocopiarPC && (AplicacaoTipos)p.Tipo != AplicacaoTipos.FotocopiarScanner);
 
             aplicacoes.Add(new Aplicacao(Sige3AppBase.Database) { Nome = "Todos" });
 

@@ -1,0 +1,21 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Config.AcessosPosto
+{
+    /// <summary>
+    /// Lista das restrições de consumo.
+    /// </summary>
+    [Serializable]
+    public class RestricaoAcessoAplicacaoList : tblRestricaoAcessoAplicacaoList<RestricaoAcessoAplicacao>
+    {
+        public RestricaoAcessoAplicacaoList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public RestricaoAcessoAplicacaoList(Sige3Database database) : base(database)
+        {
+        }
+    }
+}
