@@ -36,9 +36,15 @@ namespace QuabeLor.Forms.Common
 			stdNormal = Standard,
 			text = Standard,
 			Actions = Standard,
+			Imagem16Texto = Standard,
+			Wrap = Standard,
+			text_and_image = Standard,
+			Grande = Quadrado_75,
+			NONE = Standard,
 			Icone = Standard,
 			Text = Standard,
 			Todos = Standard,
+			Completo = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -113,9 +119,14 @@ namespace QuabeLor.Forms.Common
 			Vermelho = Cancel,
 			botao = none,
 			botaoOk = Ok,
+			Voltar = Cancel,
+			Alterar = Edit,
 			Positivo = Ok,
 			Negativo = Cancel,
 			Basico = none,
+			Acrescentar = Insert,
+			Apagar = Delete,
+			Accept = Ok,
 		}
 		#region SECURITY
 

@@ -916,7 +916,11 @@ namespace QuabeLor.Forms.Common
             Text = _string,
             Money = _decimal,
             Texto = _string,
-            ALFAN = _string
+            ALFAN = _string,
+            Double = _double,
+            Normal = _string,
+            Inteiro = _int,
+            Hora = _dateTime
         }
     }
 }

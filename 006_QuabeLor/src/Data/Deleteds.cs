@@ -29,6 +29,21 @@ namespace QuabeLor.Data
         Undeleted = Ok,
 
         FALSE = Ok,
+        NoDeleted = Ok,
+
+        Visible = Ok,
+
+        NaoEliminado = Ok,
+
+        Nop = Ok,
+
+        Activo = Ok,
+
+        Not_Deleted = Ok,
+
+        no = Ok,
+
+        not = Ok,
 
         /// <summary>
         /// Não foi apagado (nome usado por quem torna definitivo um registo gravado com InsertTemp)
