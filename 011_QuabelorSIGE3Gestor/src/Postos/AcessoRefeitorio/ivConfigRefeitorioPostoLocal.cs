@@ -11,15 +11,11 @@ using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
-using QuabeLor.Forms.Autocomplete;
-using QuabeLor.Forms.Grids;
-using QuabeLor.Forms.Grids.Query;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Security;
 using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;
 
-using QuabeLor.SIGE3.Sige3.Base;
 
 namespace QuabeLor.SIGE3.Gestor.Postos.AcessoRefeitorio
 {

@@ -2,13 +2,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using QuabeLor;
-using QuabeLor.Configurations;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
-using QuabeLor.Forms.Grids;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Reports;
 using QuabeLor.Security;
 using QuabeLor.Strings;
 
@@ -16,10 +13,8 @@ using QuabeLor.Business.Config;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 
-using QuabeLor.IVA;
 using QuabeLor.SIGE3.Reports;
 
-using QuabeLor.SIGE3.Sige3.Base;
 
 namespace QuabeLor.SIGE3.Gestor.Postos.AcessoRefeitorio
 {
