@@ -12,6 +12,7 @@ namespace QuabeLor.Forms
         Sucesso,
         Critica = Erro,
         error = Erro,
+        MsgBoxError = Erro,
         Error = Erro,
         ERRO = Erro,
         Info = Informacao,

@@ -21,7 +21,8 @@ namespace QuabeLor.Forms
             Default = Normal,
             Dynamic = Normal,
             alter = Normal,
-            insert = Insert
+            insert = Insert,
+            Simple = Normal
         }
 
         public UpdateTypes UpdateType { get; set; }

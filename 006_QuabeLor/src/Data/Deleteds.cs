@@ -55,6 +55,6 @@ namespace QuabeLor.Data
         /// <summary>
         /// Os nomes sim/não (apagado) com que algumas exportações os escrevem
         /// </summary>
-        YES = Deleted, NO = Ok
+        YES = Deleted, NO = Ok, yes = Deleted
 	}
 }

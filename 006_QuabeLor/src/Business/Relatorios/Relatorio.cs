@@ -60,6 +60,12 @@ namespace QuabeLor.Business.Relatorios
             set { TipoRelatorioAsInt = (int)value; }
         }
 
+        public TipoLocais TipoLocal
+        {
+            get { return (TipoLocais)TipoLocalAsInt; }
+            set { TipoLocalAsInt = (int)value; }
+        }
+
         public RodapeTipos TipoRodape
         {
             get { return (RodapeTipos)TipoRodapeAsInt; }

@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Business.Relatorios.GrupoRelatorios;
 using QuabeLor.Data.Sige3;
@@ -23,6 +24,20 @@ namespace QuabeLor.Business.Relatorios
         public void SelectByGrupoRelatorio(GrupoRelatorio gr)
         {
             SelectByGrupoRelatorioID(gr.ID);
+        }
+
+        /// <summary>
+        /// Os sub-relatórios que os desenhos da lista mostram.
+        /// </summary>
+        public void SelectByDesenhoList(DesenhoList desenhos)
+        {
+            Clear();
+            foreach (Desenho d in desenhos)
+            {
+                if (d.Tipo != DesenhoTipos.subRelatorio || d.refID == 0) continue;
+                Relatorio r = GetByID(d.refID);
+                if (r != null) Add(r);
+            }
         }
 
         public void SelectByRelatorioPai(Relatorio r)

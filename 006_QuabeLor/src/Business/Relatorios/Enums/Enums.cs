@@ -195,7 +195,9 @@ namespace QuabeLor.Business.Relatorios.Enums
         Lista = 2,
         Grupo_Rodapé = 3,
         Relatorio_Rodapé = 4,
-        Grupo_footer = 5
+        Grupo_footer = 5,
+        // nomes com que os ecrãs do desenhador os escrevem
+        CabecalhoGrupo = Grupo_Cabeçalho, RodapeGrupo = Grupo_Rodapé, Rodape = Relatorio_Rodapé
     }
 
     /// <summary>
