@@ -231,6 +231,8 @@ namespace QuabeLor.Resources.Properties
             public const string icon_save = "icon_save";
             public const string icon_struct_hide_collapsed = "icon_struct_hide_collapsed";
             public const string alarmclock = "alarmclock";
+            public const string Dashboard_icone_Gestor_01 = "Dashboard_icone_Gestor_01";
+            public const string entidade = "entidade";
             public const string icon_user1 = "icon_user1";
             public const string icon_yes = "icon_yes";
             public const string IconContaArtigosApoio = "IconContaArtigosApoio";
@@ -2476,6 +2478,20 @@ namespace QuabeLor.Resources.Properties
             }
         }
         
+        public static global::System.Drawing.Icon Dashboard_icone_Gestor_01 {
+            get {
+                object obj = ResourceManager.GetObject("Dashboard_icone_Gestor_01", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        public static global::System.Drawing.Icon entidade {
+            get {
+                object obj = ResourceManager.GetObject("entidade", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
         public static global::System.Drawing.Icon icon_user1 {
             get {
                 object obj = ResourceManager.GetObject("icon_user1", _resourceCulture);
@@ -2979,6 +2995,16 @@ namespace QuabeLor.Resources.Properties
         public static global::System.Drawing.Icon POSICON {
             get {
                 object obj = ResourceManager.GetObject("POSICON", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon icon_product {
+            get {
+                object obj = ResourceManager.GetObject("icon_product", _resourceCulture);
                 return ((global::System.Drawing.Icon)(obj));
             }
         }

@@ -44,6 +44,7 @@ namespace QuabeLor.Forms.Common
 			Icone = Standard,
 			Text = Standard,
 			Todos = Standard,
+			Completo = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -112,12 +113,20 @@ namespace QuabeLor.Forms.Common
 			Texto = none,
 			OK = Ok,
 			Cancelar = Cancel,
+			Default = none,
+			Side = none,
+			Verde = Ok,
+			Vermelho = Cancel,
 			botao = none,
 			botaoOk = Ok,
 			Voltar = Cancel,
 			Alterar = Edit,
 			Positivo = Ok,
 			Negativo = Cancel,
+			Basico = none,
+			Acrescentar = Insert,
+			Apagar = Delete,
+			Accept = Ok,
 		}
 		#region SECURITY
 

@@ -912,7 +912,15 @@ namespace QuabeLor.Forms.Common
         public enum DataTypes
         {
             _string = 0, _int = 1, _long = 2, _double = 3, _decimal = 4, _dateTime = 5,
-            String = _string, Double = _double
+            String = _string,
+            Text = _string,
+            Money = _decimal,
+            Texto = _string,
+            ALFAN = _string,
+            Double = _double,
+            Normal = _string,
+            Inteiro = _int,
+            Hora = _dateTime
         }
     }
 }

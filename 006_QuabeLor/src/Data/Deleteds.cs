@@ -26,6 +26,9 @@ namespace QuabeLor.Data
 
         Normal = Ok,
 
+        Undeleted = Ok,
+
+        FALSE = Ok,
         NoDeleted = Ok,
 
         Visible = Ok,

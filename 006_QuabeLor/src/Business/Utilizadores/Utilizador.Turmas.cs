@@ -19,6 +19,7 @@ namespace QuabeLor.Business.Utilizadores
                     _turmas = new TurmaList(Database);
                     if (ID != 0)
                         _turmas.SelectRowByUtilizador(ID, Sige3AppBase.AnoLectivoID);
+                    _turmas.Utilizador = this;
                 }
                 return _turmas;
             }
@@ -35,6 +36,27 @@ namespace QuabeLor.Business.Utilizadores
         public Turma Turma
         {
             get { return Turmas.Count > 0 ? Turmas[0] : null; }
+        }
+
+        /// <summary>
+        /// As disciplinas das turmas do utilizador no ano lectivo activo (cada uma uma vez).
+        /// </summary>
+        public QuabeLor.Business.Disciplinas.DisciplinaList GetDisciplinas()
+        {
+            var list = new QuabeLor.Business.Disciplinas.DisciplinaList(Database);
+            foreach (Turma t in Turmas)
+                foreach (var d in t.GetDisciplinas())
+                    if (!list.Exists(x => x.ID == d.ID))
+                        list.Add(d);
+            return list;
+        }
+
+        /// <summary>
+        /// O ano de escolaridade da primeira turma do utilizador ("" sem turma).
+        /// </summary>
+        public string Ano
+        {
+            get { return Turma == null ? "" : Turma.AnoNome ?? ""; }
         }
 
         public string TurmaNome
