@@ -67,19 +67,19 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
         internal System.Windows.Forms.Control GetFilter()
         {
             // Grupo 
-            Forms.Containers.MioGroupBox g = new Forms.Containers.MioGroupBox();
+            QuabeLor.Forms.Containers.MioGroupBox g = new QuabeLor.Forms.Containers.MioGroupBox();
             g.Text = Title;
             g.Size = new System.Drawing.Size(350, 110);
             g.DoNotTranslate = true;
 
             // Panel
-            Forms.Containers.MioPanel p = new Forms.Containers.MioPanel();
+            QuabeLor.Forms.Containers.MioPanel p = new QuabeLor.Forms.Containers.MioPanel();
             p.Size = new System.Drawing.Size(320, 90);
             p.Location = new System.Drawing.Point(5, 15);
 
-            Forms.Common.MioTextBox tb1 = new Forms.Common.MioTextBox();
+            QuabeLor.Forms.Common.MioTextBox tb1 = new QuabeLor.Forms.Common.MioTextBox();
             // The box accepts decimal input, but the handler converts the text to an int.
-            tb1.DataType = Forms.Common.MioTextBox.DataTypes.Double;
+            tb1.DataType = QuabeLor.Forms.Common.MioTextBox.DataTypes.Double;
             tb1.Size = new System.Drawing.Size(100, 30);
             tb1.Location = new System.Drawing.Point(10, 0);
             // The handler is attached before Text is set, so assigning "30" fires it at once and
@@ -95,7 +95,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
         // tb1_TextChanged
         void tb1_TextChanged(object sender, System.EventArgs e)
         {
-            Forms.Common.MioTextBox tb = (Forms.Common.MioTextBox)sender;
+            QuabeLor.Forms.Common.MioTextBox tb = (QuabeLor.Forms.Common.MioTextBox)sender;
             // The value is stored on every keystroke, so DiasEmAtraso always follows the current
             // text of the box.
             DiasEmAtraso.DiasEmAtraso = QuabeLor.MioConv.ToInt(tb.Text);

@@ -28,7 +28,7 @@ namespace QuabeLor.SIGE3.Reports.Querys
                 // OK is this button's DialogResult, so resetting it to None keeps the dialog open
                 // while the query can't be saved.
                 DialogResult = System.Windows.Forms.DialogResult.None;
-                Forms.MsgBox.Go(Forms.MsgTipo.Error, ucQuery1.Query.ErrorMsg(), Forms.MsgBots.Ok);
+                QuabeLor.Forms.MsgBox.Go(QuabeLor.Forms.MsgTipo.Error, ucQuery1.Query.ErrorMsg(), QuabeLor.Forms.MsgBots.Ok);
                 return;
             }
         }
