@@ -1,3 +1,4 @@
+using Business;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Salas;

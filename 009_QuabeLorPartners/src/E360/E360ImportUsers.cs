@@ -1,3 +1,4 @@
+using CalteviaConv = QuabeLor.Utils.Convertor;
 
 using System;
 using System.Collections.Generic;

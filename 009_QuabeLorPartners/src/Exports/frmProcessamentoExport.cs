@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QuabeLor.Forms;
+using QuabeLor.Business.Partners.Exports;
 
 namespace QuabeLor.Partners.Exports
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using QuabeLor.Forms;
+using QuabeLor.Business.Partners.Exports;
 using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Partners.Exports

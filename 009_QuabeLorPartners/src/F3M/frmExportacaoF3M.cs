@@ -23,6 +23,7 @@ using QuabeLor.Strings;
 using QuabeLor.Types;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
+using QuabeLor.Types.Intervals;
 
 #endregion
 

@@ -1,5 +1,6 @@
 namespace QuabeLor.Partners.Generico
 {
+    using QuabeLor.Business.EncEducacao;
     using QuabeLor.Business.NotasFaltas;
     using QuabeLor.Business.Turmas;
     using QuabeLor.Business.Utilizadores;
@@ -9,8 +10,10 @@ namespace QuabeLor.Partners.Generico
     using QuabeLor.Forms.Data;
     using QuabeLor.Forms.SIGE3;
     using QuabeLor.Forms.Wizard;
+    using QuabeLor.Forms.Variables;
     using QuabeLor.Resources;
     using QuabeLor.Sige3.Business;
+    using QuabeLor.Sige3.Data;
     using QuabeLor.Strings;
     using System;
     using System.Collections.Generic;

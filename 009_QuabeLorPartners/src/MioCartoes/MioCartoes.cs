@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Data.MyMessages;
+using QuabeLor.Business.MyMessages;
 using QuabeLor.Types;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.Data;

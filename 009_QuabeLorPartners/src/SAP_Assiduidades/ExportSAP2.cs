@@ -8,16 +8,24 @@ using QuabeLor.Applications;
 using System.Diagnostics;
 using QuabeLor.Data;
 using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.Exportacoes;
 using QuabeLor.Business.Planos;
+using QuabeLor.Sige3.Business.BancosMovimentos;
 using QuabeLor.Types.Enums2;
+using QuabeLor.Business.Bancos;
 using QuabeLor.Business.CentroCustos;
 using QuabeLor.Business.Terceiros;
+using QuabeLor.Business.PropertiesNS;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Documentos.Recibos;
+using MioFormsControls;
+using Sige3.Resources;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.SIGE3;
 using System.IO;
 using QuabeLor.Business;
+using QuabeLor.Business.Documentos.Tpas;
 
 namespace QuabeLor.Partners.SAP_Assiduidades
 {

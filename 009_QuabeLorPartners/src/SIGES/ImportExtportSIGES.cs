@@ -3,28 +3,48 @@ using Microsoft.Win32;
 using System.Windows.Forms;
 
 using System.Linq;
+using QuabeLor.Data.Connection;
 using QuabeLor.Data.Access;
 using MioApplication = QuabeLor.Business.MioApplication;
+using QuabeLor.Data.SqlGenerator;
+using QuabeLor.Forms.SIGE3.Areas.Base.Search;
+using Sige3.Resources.Localizations;
+using QuabeLor.Business.Codigos;
 
+using QuabeLor.Forms.SIGE3.Areas.OperacoesDocumento.DescarregarListaPOS;
 using QuabeLor.Sige3.Business;
+using Sige3.Resources.Objects.Database.Records;
+using Sige3.Resources.Objects;
+using Business.Codigos;
 using QuabeLor.Business.Utilizadores;
+using Sige3.Resources;
 using QuabeLor.Partners.SIGES.tabelas;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.PlanoProfiles;
 using QuabeLor.Business.Familias;
+using QuabeLor.Business.Config.RedeSIGE.PostosSIGE;
 using QuabeLor.Types;
 using QuabeLor.Business.Produtos.Refeicoes;
 using QuabeLor.Business.Produtos.IOs;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Documentos;
+using QuabeLor.Forms.SIGE3.Areas.OperacoesDocumento.DocumentoHistory;
 using QuabeLor.Forms.SIGE3;
+using QuabeLor.Forms.SIGE3.Properties;
+using QuabeLor.Forms.SIGE3.Sessions;
 using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Business.Produtos.Validation;
 
+using QuabeLor.Business.Codigos.ORM;
+using QuabeLor.Business.Codigos.ORM2;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Business.Codigos.ORM1;
+using QuabeLor.Business.Utilizadores.UtilizadorClasses;
 using QuabeLor.Business.Taxes.IVA;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using Newtonsoft.Json;
 using QuabeLor.Partners.TORSARIO.SIGES.tabelas;
+using QuabeLor.Sige3.Business.Persistance;
 
 namespace QuabeLor.Partners.SIGES
 {

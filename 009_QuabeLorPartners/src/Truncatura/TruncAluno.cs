@@ -1,3 +1,4 @@
+using QuabeLor.Business.MISIE;
 using QuabeLor.Sige3.Business;
 using System;
 using System.Collections.Generic;

@@ -10,6 +10,7 @@ using QuabeLor.Business.RegimeEnsinos;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business.Turmas;
+using Truncatura;
 using QuabeLor.Business.Turmas.Ciclos;
 using System.Linq;
 using BusinessLayer.ViewModels;

@@ -18,37 +18,41 @@ namespace QuabeLor.Tests.Partners
     /// </summary>
     public class BrateriaTests
     {
-        static string Servir(System.Func<int, string> pagina, Action<string> comPrefixo)
+        /// <summary>Serves page p of pagina (query "page") on a loopback port while comPrefixo runs; returns the last
+        /// Authorization header received.</summary>
+        internal static string Servir(System.Func<int, string> pagina, Action<string> comPrefixo)
         {
             var tl = new TcpListener(IPAddress.Loopback, 0);
             tl.Start();
-            int porta = ((IPEndPoint)tl.LocalEndpoint).Port;
-            tl.Stop();
-            string prefixo = "http://127.0.0.1:" + porta + "/users/";
-            var http = new HttpListener();
-            http.Prefixes.Add(prefixo);
-            http.Start();
             string auth = null;
             var t = new Thread(() =>
             {
                 try
                 {
-                    while (http.IsListening)
+                    while (true)
                     {
-                        var ctx = http.GetContext();
-                        auth = ctx.Request.Headers["Authorization"];
-                        byte[] b = Encoding.UTF8.GetBytes(pagina(int.Parse(ctx.Request.QueryString["page"])));
-                        ctx.Response.ContentType = "application/json";
-                        ctx.Response.OutputStream.Write(b, 0, b.Length);
-                        ctx.Response.Close();
+                        using (TcpClient c = tl.AcceptTcpClient())
+                        using (var ns = c.GetStream())
+                        {
+                            var r = new System.IO.StreamReader(ns, Encoding.ASCII);
+                            string pedido = r.ReadLine(), l;
+                            while (!string.IsNullOrEmpty(l = r.ReadLine()))
+                                if (l.StartsWith("Authorization:", StringComparison.OrdinalIgnoreCase))
+                                    auth = l.Substring(14).Trim();
+                            var m = System.Text.RegularExpressions.Regex.Match(pedido, @"[?&]page=(\d+)");
+                            byte[] corpo = Encoding.UTF8.GetBytes(pagina(int.Parse(m.Groups[1].Value)));
+                            byte[] cab = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/json\r\nContent-Length: " + corpo.Length + "\r\nConnection: close\r\n\r\n");
+                            ns.Write(cab, 0, cab.Length);
+                            ns.Write(corpo, 0, corpo.Length);
+                        }
                     }
                 }
                 catch (Exception) { }
             });
             t.IsBackground = true;
             t.Start();
-            try { comPrefixo(prefixo); }
-            finally { http.Stop(); }
+            try { comPrefixo("http://127.0.0.1:" + ((IPEndPoint)tl.LocalEndpoint).Port + "/users/"); }
+            finally { tl.Stop(); }
             return auth;
         }
 

@@ -94,7 +94,7 @@ namespace QuabeLor.Business.Utilizadores
 
         #region Grupos
         /// <summary>
-        /// Os grupos do utilizador; um grupo juntado com AddGrupo fica gravado quando o utilizador é gravado.
+        /// Os grupos do utilizador; um grupo juntado com AddGrupo fica gravado logo, ou quando o utilizador novo é gravado.
         /// </summary>
         public UtilizadorGrupoList Grupos
         {

@@ -19,7 +19,7 @@ namespace QuabeLor.Business.Utilizadores.Grupos
         }
 
         /// <summary>
-        /// O utilizador dono da lista (os grupos juntados com AddGrupo ficam gravados quando ele é gravado).
+        /// O utilizador dono da lista (os grupos juntados com AddGrupo ficam gravados como seus).
         /// </summary>
         public Utilizador Utilizador { get; internal set; }
 
@@ -36,27 +36,28 @@ namespace QuabeLor.Business.Utilizadores.Grupos
         }
 
         /// <summary>
-        /// Junta o grupo à lista, se ainda não estiver nela.
+        /// Junta o grupo à lista, se ainda não estiver nela; a ligação de um utilizador já gravado grava-se logo, a de
+        /// um novo quando ele for gravado.
         /// </summary>
         public void AddGrupo(UtilizadorGrupo grupo)
         {
             if (grupo != null && IndexOfID(grupo.ID) < 0)
                 Add(grupo);
+            if (Utilizador != null && Utilizador.ID != 0)
+                Utilizador.GravarGrupos();
         }
 
         readonly System.Collections.Generic.Dictionary<long, string> _origens = new System.Collections.Generic.Dictionary<long, string>();
 
         /// <summary>
         /// Junta o grupo à lista, se ainda não estiver nela, indicando a origem da ligação (por exemplo "LDAP"), que
-        /// fica no ExternalID da ligação; a de um utilizador já gravado grava-se logo, a de um novo quando ele for gravado.
+        /// fica no ExternalID da ligação gravada.
         /// </summary>
         public void AddGrupo(UtilizadorGrupo grupo, string origem)
         {
-            AddGrupo(grupo);
             if (grupo != null)
                 _origens[grupo.ID] = origem;
-            if (Utilizador != null && Utilizador.ID != 0)
-                Utilizador.GravarGrupos();
+            AddGrupo(grupo);
         }
 
         /// <summary>
