@@ -39,6 +39,19 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// As disciplinas das turmas do utilizador no ano lectivo activo (cada uma uma vez).
+        /// </summary>
+        public QuabeLor.Business.Disciplinas.DisciplinaList GetDisciplinas()
+        {
+            var list = new QuabeLor.Business.Disciplinas.DisciplinaList(Database);
+            foreach (Turma t in Turmas)
+                foreach (var d in t.GetDisciplinas())
+                    if (!list.Exists(x => x.ID == d.ID))
+                        list.Add(d);
+            return list;
+        }
+
+        /// <summary>
         /// O ano de escolaridade da primeira turma do utilizador ("" sem turma).
         /// </summary>
         public string Ano

@@ -9,6 +9,7 @@ namespace QuabeLor.Types.Enums
         Central,
         Cliente,
         // Um só estabelecimento, o por defeito (não se escolhe).
-        Privado
+        Privado,
+        WithoutStock
     }
 }

@@ -5,7 +5,7 @@ using QuabeLor.Sige3.Business;
 namespace QuabeLor.Business.Produtos.Refeicoes
 {
     /// <summary>
-    /// Nome com que os ecrãs das refeições chamam a lista dos períodos de refeição (PeriodoList).
+    /// Os períodos de refeição (PeriodoList) pelo nome que os ecrãs de produtos e refeições lhe dão.
     /// </summary>
     [Serializable]
     public class ProdPeriodoList : PeriodoList
