@@ -1,7 +1,6 @@
 namespace QuabeLor.Partners.Generico
 {
-    using QuabeLor.Business.EncEducacao;
-    using QuabeLor.Business.NotasFaltas;
+        using QuabeLor.Business.NotasFaltas;
     using QuabeLor.Business.Turmas;
     using QuabeLor.Business.Utilizadores;
     using QuabeLor.Business.Utilizadores.Grupos;
@@ -10,11 +9,9 @@ namespace QuabeLor.Partners.Generico
     using QuabeLor.Forms.Data;
     using QuabeLor.Forms.SIGE3;
     using QuabeLor.Forms.Wizard;
-    using QuabeLor.Forms.Variables;
-    using QuabeLor.Resources;
+        using QuabeLor.Resources;
     using QuabeLor.Sige3.Business;
-    using QuabeLor.Sige3.Data;
-    using QuabeLor.Strings;
+        using QuabeLor.Strings;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -445,7 +442,7 @@ namespace QuabeLor.Partners.Generico
             this.mioWzdExportHeader = new MioWizardHeader();
             this.mioWzdExport.SuspendLayout();
             this.mioWzdExportPage3.SuspendLayout();
-            this.mioDgvPropriedades.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mioDgvPropriedades)).BeginInit();
             this.mioWzdExportPage2.SuspendLayout();
             this.mioWzdExportPage4.SuspendLayout();
             base.SuspendLayout();
@@ -545,7 +542,7 @@ namespace QuabeLor.Partners.Generico
             base.Name = "frmExportGenerico";
             this.mioWzdExport.ResumeLayout(false);
             this.mioWzdExportPage3.ResumeLayout(false);
-            this.mioDgvPropriedades.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mioDgvPropriedades)).EndInit();
             this.mioWzdExportPage2.ResumeLayout(false);
             this.mioWzdExportPage4.ResumeLayout(false);
             this.mioWzdExportPage4.PerformLayout();

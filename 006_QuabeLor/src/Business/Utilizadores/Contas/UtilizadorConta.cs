@@ -64,6 +64,11 @@ namespace QuabeLor.Business.Utilizadores.Contas
             get { Plano p = Plano; return p == null ? 0 : p.Saldo; }
         }
 
+        public string SaldoAsStr
+        {
+            get { return MioConv.MoneyToStr(Saldo); }
+        }
+
         public string TipoAsStr
         {
             get { return Tipo.ToString(); }
