@@ -125,7 +125,7 @@ namespace QuabeLor.Business.Cartoes
         /// <summary>
         /// Atribui o cartão ao utilizador (o cartão substituído, se houver, já foi bloqueado por quem chama).
         /// </summary>
-        public bool Atribuir(Utilizador u, Cartao substituido)
+        public bool Atribuir(Utilizador u, Cartao substituido = null)
         {
             if (u == null) return false;
             refUtilizador = u.ID;

@@ -34,8 +34,16 @@ namespace QuabeLor.Business.Utilizadores
         public static UtilizadorClasse SelectByName(Sige3Database database, string nome)
         {
             UtilizadorClasseList l = new UtilizadorClasseList(database);
-            l.LoadFromSP("tblUtilizadorClasse_SelectRowByNome", nome);
+            l.GetByName(nome);
             return l.Count > 0 ? l[0] : null;
+        }
+
+        /// <summary>
+        /// Carrega as classes com o nome dado.
+        /// </summary>
+        public void GetByName(string nome)
+        {
+            LoadFromSP("tblUtilizadorClasse_SelectRowByNome", nome);
         }
     }
 }
