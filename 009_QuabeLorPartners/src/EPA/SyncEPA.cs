@@ -1,12 +1,10 @@
 using System;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Business.Users.ViewModel;
 using BusinessLayer.ViewModels;
 using QuabeLor.Applications;
 using QuabeLor.Data.Access;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Business.Users.Patterns;
 using IR.Bases.Data;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Turmas;
