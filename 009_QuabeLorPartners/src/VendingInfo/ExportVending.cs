@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using QuabeLor.Business;
-using QuabeLor.Business.UserControls;
 using QuabeLor.Business;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Strings;
