@@ -17,8 +17,11 @@ namespace QuabeLor.Forms
             none = None,
             Editing = Normal,
             Update = Normal,
+            loaded = Normal,
             Default = Normal,
-            Dynamic = Normal
+            Dynamic = Normal,
+            alter = Normal,
+            insert = Insert
         }
 
         public UpdateTypes UpdateType { get; set; }

@@ -15,7 +15,7 @@ namespace QuabeLor.Forms.NewForms
     /// Editar e Apagar, que abrem o ItemViewer (SetViewerType) e gravam ou apagam pela própria entidade.
     /// A permissão (Action) esconde os comandos que o operador não pode usar.
     /// </summary>
-    public class ListViewer : Viewer
+    public class ListViewer : Viewer, IListViewer
     {
         private Func<IEnumerable> _ListMethod;
         private readonly Command<IDBEntityBase> cmdNovo;
@@ -189,17 +189,34 @@ namespace QuabeLor.Forms.NewForms
         }
 
         /// <summary>Depois de cada leitura da lista.</summary>
-        public event EventHandler ListChanged;
+        public EventHandler ListChanged;
 
         public void SetListMethod(Func<IEnumerable> method)
         {
             _ListMethod = method;
         }
 
+        /// <summary>O filtro que o nó da árvore deu à lista (para os registos novos).</summary>
+        public object Filtro { get; private set; }
+
+        public void SetFiltroNew(object filtro)
+        {
+            Filtro = filtro;
+        }
+
         public void SetList(IList list)
         {
             _ListMethod = () => list;
             Refresh();
+        }
+
+        /// <summary>O primeiro registo seleccionado que é um T (null sem nenhum).</summary>
+        public T Firts<T>() where T : class
+        {
+            foreach (DataGridViewRow r in Grid.SelectedRows)
+                if (r.DataBoundItem is T)
+                    return (T)r.DataBoundItem;
+            return Obj as T;
         }
 
         public TList SelectedList<TList>() where TList : IList, new()
@@ -260,6 +277,35 @@ namespace QuabeLor.Forms.NewForms
                 }
             };
             return c;
+        }
+
+        /// <summary>A linha seleccionada antes de um registo novo (-1: nenhuma).</summary>
+        protected int SelectedIndex { get; set; }
+
+        /// <summary>Abre uma transacção na base de dados da aplicação, se não houver uma; true se foi esta a abri-la.</summary>
+        protected bool DoStartTransaction()
+        {
+            var db = QuabeLor.Sige3.Business.Sige3AppBase.Database;
+            if (db.IsInTransaction)
+                return false;
+            db.StartTransaction();
+            return true;
+        }
+
+        protected void DoCommitTransaction()
+        {
+            QuabeLor.Sige3.Business.Sige3AppBase.Database.Commit();
+        }
+
+        protected void DoRollbackTransaction()
+        {
+            QuabeLor.Sige3.Business.Sige3AppBase.Database.Rollback();
+        }
+
+        /// <summary>Coluna com o visto (icon_ok) nas linhas em que a propriedade bool é verdadeira.</summary>
+        public DataGridViewColumn AddBoolImage(string prop, string title, int width)
+        {
+            return AddImageColumn<bool>(prop, title, width, v => v ? BitmapCache.GetBitmap(Properties.Resources.icon_ok, 16) : null);
         }
 
         /// <summary>Lê a lista e mostra-a.</summary>
@@ -406,6 +452,31 @@ namespace QuabeLor.Forms.NewForms
         public static DialogResult Show<Lv, P>(Func<IList, P> getter, P p, IDBEntityBase parent, string title = "") where Lv : ListViewer, new()
         {
             return Show<Lv>(() => getter(p), parent, title);
+        }
+
+        /// <summary>Mostra a lista de list(parent) (parent: o ParentObject, aqui nenhum).</summary>
+        public static DialogResult Show<Lv, XList>(Func<XList, IDBEntityBase> list) where Lv : ListViewer, new() where XList : IList
+        {
+            return Show<Lv>(() => list(null), null);
+        }
+
+        /// <summary>
+        /// Mostra a lista para escolher vários registos; devolve a mesma lista só com os escolhidos, ou null se o
+        /// operador cancelar.
+        /// </summary>
+        public static XList ShowSelectList<Lv, XList>(XList list, bool soLeitura = false) where Lv : ListViewer, new() where XList : class, IList
+        {
+            var lv = new Lv();
+            if (soLeitura)
+                lv.CanNew = lv.CanEdit = lv.CanDelete = false;
+            lv.SetListMethod(() => list);
+            if (Dialog.ShowControl(lv) != DialogResult.OK)
+                return null;
+            var escolhidos = lv.Grid.Selecteds;
+            for (int i = list.Count - 1; i >= 0; i--)
+                if (!escolhidos.Contains(list[i]))
+                    list.RemoveAt(i);
+            return list;
         }
 
         /// <summary>

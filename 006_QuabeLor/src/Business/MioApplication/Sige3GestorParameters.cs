@@ -21,6 +21,8 @@ namespace QuabeLor.Business
         private int _HorarioFim = 20;
         private QuabeLor.Types.Enums.CartaoTipoTecnologia _CartaoPedidoTipo;
         private long _EscalaoDefaultID;
+        private QuabeLor.Types.Enums.GridUtilizadorTipos _GridUtilizadorTipo;
+        private long _PerfilFeriasDefaultID;
 
         [ParameterDescription("Talões - Imprimir pelo controlador da impressora (POS)")]
         public bool UtilizaDriverPOS { get { return _UtilizaDriverPOS; } set { _UtilizaDriverPOS = value; } }
@@ -58,12 +60,31 @@ namespace QuabeLor.Business
         [ParameterDescription("Importações - Escalão por defeito dos utilizadores novos")]
         public long EscalaoDefaultID { get { return _EscalaoDefaultID; } set { _EscalaoDefaultID = value; } }
 
+        [ParameterDescription("Utilizadores - Colunas da lista")]
+        public QuabeLor.Types.Enums.GridUtilizadorTipos GridUtilizadorTipo { get { return _GridUtilizadorTipo; } set { _GridUtilizadorTipo = value; } }
+
         /// <summary>
         /// O escalão de EscalaoDefaultID (null se não houver); só de leitura, não é guardado.
         /// </summary>
         public QuabeLor.Business.Escaloes.dbEscalao EscalaoDefault
         {
             get { return _EscalaoDefaultID == 0 ? null : QuabeLor.Business.Escaloes.dbEscalao.GetByID(_EscalaoDefaultID); }
+        }
+
+        [ParameterDescription("Importações - Perfil de férias por defeito dos utilizadores novos")]
+        public long PerfilFeriasDefaultID { get { return _PerfilFeriasDefaultID; } set { _PerfilFeriasDefaultID = value; } }
+
+        /// <summary>
+        /// O perfil de férias de PerfilFeriasDefaultID (null se não houver); só de leitura, não é guardado.
+        /// </summary>
+        public QuabeLor.Business.Ferias.FeriasPerfil PerfilFeriasDefault
+        {
+            get
+            {
+                if (_PerfilFeriasDefaultID == 0) return null;
+                QuabeLor.Business.Ferias.FeriasPerfil f = new QuabeLor.Business.Ferias.FeriasPerfil();
+                return f.Select(_PerfilFeriasDefaultID) ? f : null;
+            }
         }
     }
 }

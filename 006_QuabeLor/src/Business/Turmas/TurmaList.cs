@@ -19,11 +19,79 @@ namespace QuabeLor.Business.Turmas
         {
         }
 
+        /// <summary>
+        /// O utilizador dono da lista (Utilizador.Turmas): AddTurma e RemoveTurma gravam logo a ligação dele à turma.
+        /// </summary>
+        public QuabeLor.Business.Utilizadores.Utilizador Utilizador { get; internal set; }
+
+        /// <summary>
+        /// Junta a turma à lista, se ainda não estiver nela; o utilizador dono, se já gravado, fica inscrito nela.
+        /// </summary>
+        public void AddTurma(Turma turma)
+        {
+            if (turma == null || IndexOfID(turma.ID) >= 0)
+                return;
+            Add(turma);
+            if (Utilizador != null && Utilizador.ID != 0 && turma.ID != 0 && TurmaUtilizadorList.GetByTurmaUtilizador(turma.ID, Utilizador.ID).Count == 0)
+                new TurmaUtilizador(Database) { refTurma = turma.ID, refUtilizador = Utilizador.ID }.Insert();
+        }
+
+        public int IndexOfTurma(Turma turma)
+        {
+            return turma == null ? -1 : IndexOfID(turma.ID);
+        }
+
+        /// <summary>
+        /// Tira todas as turmas da lista; o utilizador dono deixa de estar inscrito nas turmas do ano lectivo activo,
+        /// ou nas de todos os anos lectivos com todosAnosLectivos.
+        /// </summary>
+        public void RemoveTurmas(bool todosAnosLectivos)
+        {
+            Clear();
+            if (Utilizador == null || Utilizador.ID == 0)
+                return;
+            TurmaList inscrito = new TurmaList(Database);
+            if (todosAnosLectivos)
+                inscrito.SelectRowByUtilizador(Utilizador.ID);
+            else
+                inscrito.SelectRowByUtilizador(Utilizador.ID, Sige3AppBase.AnoLectivoID);
+            foreach (Turma t in inscrito)
+                foreach (TurmaUtilizador tu in TurmaUtilizadorList.GetByTurmaUtilizador(t.ID, Utilizador.ID))
+                    tu.Delete();
+        }
+
+        /// <summary>
+        /// Tira a turma da lista; o utilizador dono deixa de estar inscrito nela.
+        /// </summary>
+        public void RemoveTurma(Turma turma)
+        {
+            if (turma == null)
+                return;
+            int i = IndexOfID(turma.ID);
+            if (i >= 0)
+                RemoveAt(i);
+            if (Utilizador != null && Utilizador.ID != 0)
+                foreach (TurmaUtilizador tu in TurmaUtilizadorList.GetByTurmaUtilizador(turma.ID, Utilizador.ID))
+                    tu.Delete();
+        }
+
         public static TurmaList SelectAll(Sige3Database database)
         {
             TurmaList list = new TurmaList(database);
             list.SelectAll();
             return list;
+        }
+
+        /// <summary>
+        /// Ordena as turmas pelo ano e, no mesmo ano, pelo nome.
+        /// </summary>
+        public void SortByAno()
+        {
+            Sort((a, b) =>
+            {
+                int r = string.Compare(a.Ano == null ? "" : a.Ano.Nome, b.Ano == null ? "" : b.Ano.Nome, StringComparison.CurrentCulture);
+                return r != 0 ? r : string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture);
+            });
         }
 
         public static TurmaList GetAll()
@@ -58,6 +126,16 @@ namespace QuabeLor.Business.Turmas
         public void SelectByAno(TurmaAno ano)
         {
             SelectByAnoAnoLectivo(ano.ID, Sige3AppBase.AnoLectivoID);
+        }
+
+        /// <summary>
+        /// As turmas do estabelecimento, ciclo e regime no ano lectivo corrente.
+        /// </summary>
+        public static TurmaList GetByCicloRegime(QuabeLor.Business.Entidades.Establecimento establecimento, QuabeLor.Business.Turmas.Ciclos.TurmaCiclo ciclo, QuabeLor.Business.RegimeEnsinos.RegimeEnsino regime)
+        {
+            TurmaList list = new TurmaList(Sige3AppBase.Database);
+            list.LoadFromSP("tblTurma_SelectRowByCicloRegime", establecimento.ID, ciclo.ID, regime.ID, Sige3AppBase.AnoLectivoID);
+            return list;
         }
     }
 }
