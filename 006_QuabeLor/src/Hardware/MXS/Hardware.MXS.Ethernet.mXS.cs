@@ -1110,6 +1110,18 @@ namespace QuabeLor.Hardware.MXS
         }
 
         #region Eventos
+        /// <summary>
+        /// Erros da ligação à placa (como os da placa de vending).
+        /// </summary>
+        public enum Errors
+        {
+            Resposta_Inesperada,
+            Frame_Invalida,
+            HardwareFailure,
+            PingFail,
+            TCPError
+        }
+
         public delegate void EventError(MXSError error);
         public EventError OnError;
         private void EventAccess(MsgAccess msg)
