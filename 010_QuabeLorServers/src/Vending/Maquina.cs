@@ -55,7 +55,7 @@ namespace QuabeLor.Servers.Vending
 
         void tcp_OnError(mXSRabbitVending.Errors erro, string msg)
         {
-            if (Params.LogVendingMaquina)
+            if (SIGE.POS.Params.LogVendingMaquina)
                 LogVending.Add(maq, "ERRO: TCPVending: " + erro.ToString() + " " + msg);
 
             DoClose();
@@ -236,7 +236,7 @@ namespace QuabeLor.Servers.Vending
         private void Log(string msg)
         {
             Debug.WriteLine(msg);
-            if (Params.LogVendingMaquina)
+            if (SIGE.POS.Params.LogVendingMaquina)
                 LogVending.Add(maq, msg);
         }
     }
