@@ -316,7 +316,7 @@ namespace QuabeLor.SIGE3.Gestor
             // 
             // tbFim
             // 
-            tbFim.DataType = MioTextBox.DataTypes.Hour;
+            tbFim.DataType = MioTextBox.DataTypes.Hora;
             tbFim.DecimalPlaces = 2;
             tbFim.HasSearchDelay = false;
             tbFim.HourFormat = "HH:MM";
@@ -328,7 +328,7 @@ namespace QuabeLor.SIGE3.Gestor
             // 
             // tbInicio
             // 
-            tbInicio.DataType = MioTextBox.DataTypes.Hour;
+            tbInicio.DataType = MioTextBox.DataTypes.Hora;
             tbInicio.DecimalPlaces = 2;
             tbInicio.HasSearchDelay = false;
             tbInicio.HourFormat = "HH:MM";
