@@ -29,6 +29,8 @@ namespace QuabeLor.Types.Enums2
         SaidaAlmoco = 4,
         EntradaAlmoco = 8,
         // nomes com que as outras partes os escrevem
-        In = Entrada, Out = Saida, Entry = Entrada, Output = Saida, Invalido2 = SaidaAlmoco, Desconhecido = EntradaAlmoco
+        In = Entrada, Out = Saida, Entry = Entrada, Output = Saida, Invalido2 = SaidaAlmoco, Desconhecido = EntradaAlmoco,
+        // as faltas do relógio de ponto: saída no início da falta, regresso no fim
+        Exit = Saida, Info = Entrada
     }
 }
