@@ -23,4 +23,5 @@ CREATE PROCEDURE tblAcessoPonto_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID 
 CREATE PROCEDURE tblAcessoPonto_Purge(IN p_ID BIGINT) DELETE FROM tblAcessoPonto WHERE `AcessoPontoID` = p_ID //
 CREATE PROCEDURE tblAcessoPonto_SelectRowByAcessoLocal(IN p_ID BIGINT) SELECT * FROM tblAcessoPonto WHERE `refAcessoLocal` = p_ID AND deleted = 0 //
 CREATE PROCEDURE tblAcessoPonto_SelectRowByRedeEthernet(IN p_ID BIGINT) SELECT * FROM tblAcessoPonto WHERE deleted = 0 AND `AcessoPontoID` IN (SELECT `refAcessoPonto` FROM tblAcessoTerminal WHERE `refRedeEthernet` = p_ID AND deleted = 0) //
+CREATE PROCEDURE tblAcessoPonto_SelectPontosByGrupoRegistoUtilizador(IN p_refUtilizador BIGINT) SELECT p.* FROM tblAcessoPonto p WHERE p.deleted = 0 AND p.`AcessoPontoID` IN (SELECT a.refPontoAcesso FROM tblUtilizadorGrupoAcessos a JOIN tblHorarioUtilizadoresGrupo h ON h.HorarioUtilizadoresGrupoID = a.refHorarioUtilizadoresGrupo AND h.deleted = 0 JOIN tblUtilizadorGrupos g ON g.refUtilizadorGrupo = h.refUtilizadorGrupo AND g.deleted = 0 WHERE g.refUtilizador = p_refUtilizador AND a.deleted = 0) ORDER BY p.Nome //
 DELIMITER ;

@@ -17,6 +17,8 @@ CREATE TABLE tblRelogioRegisto (
   `USR` BIGINT NOT NULL DEFAULT 0,
   `deleted` INT NOT NULL DEFAULT 0
 );
+CREATE TABLE tblRelogioRegistoHistorico AS SELECT * FROM tblRelogioRegisto WHERE 1 = 0;
+ALTER TABLE tblRelogioRegistoHistorico MODIFY `RelogioRegistoID` BIGINT NOT NULL, ADD `HistoricoData` DATETIME(3) NOT NULL DEFAULT CURRENT_TIMESTAMP(3);
 DELIMITER //
 CREATE PROCEDURE tblRelogioRegisto_Select(IN p_ID BIGINT) SELECT * FROM tblRelogioRegisto WHERE `RelogioRegistoID` = p_ID AND deleted = 0 //
 CREATE PROCEDURE tblRelogioRegisto_SelectIncludingDeleteds(IN p_ID BIGINT) SELECT * FROM tblRelogioRegisto WHERE `RelogioRegistoID` = p_ID //
@@ -29,4 +31,6 @@ CREATE PROCEDURE tblRelogioRegisto_Update(IN p_ID BIGINT, IN p_refUtilizador BIG
 CREATE PROCEDURE tblRelogioRegisto_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblRelogioRegisto SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `RelogioRegistoID` = p_ID //
 CREATE PROCEDURE tblRelogioRegisto_Purge(IN p_ID BIGINT) DELETE FROM tblRelogioRegisto WHERE `RelogioRegistoID` = p_ID //
 CREATE PROCEDURE tblRelogioRegisto_SelectByUtilizadorPeriodo(IN p_refUtilizador BIGINT, IN p_inicio DATETIME(3), IN p_fim DATETIME(3)) SELECT * FROM tblRelogioRegisto WHERE `refUtilizador` = p_refUtilizador AND `Data` >= DATE(p_inicio) AND `Data` < DATE(p_fim) + INTERVAL 1 DAY AND deleted = 0 ORDER BY `Data` //
+CREATE PROCEDURE GetDataMin() SELECT COALESCE(MIN(`Data`), NOW(3)) FROM tblRelogioRegisto WHERE deleted = 0 //
+CREATE PROCEDURE tblRelogioRegisto_Historico(IN p_ID BIGINT) BEGIN INSERT INTO tblRelogioRegistoHistorico SELECT r.*, NOW(3) FROM tblRelogioRegisto r WHERE r.`RelogioRegistoID` = p_ID; SELECT ROW_COUNT(); END //
 DELIMITER ;

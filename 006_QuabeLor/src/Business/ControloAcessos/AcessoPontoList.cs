@@ -33,5 +33,13 @@ namespace QuabeLor.Business.ControloAcessos
         {
             return SelectPontosByLocal(Sige3AppBase.Database, local);
         }
+
+        /// <summary>
+        /// Os pontos de acesso dos horários dos grupos do utilizador (onde ele pode registar a assiduidade).
+        /// </summary>
+        public void SelectPontosByGrupoRegistoUtilizador(long refUtilizador)
+        {
+            LoadFromSP("tblAcessoPonto_SelectPontosByGrupoRegistoUtilizador", refUtilizador);
+        }
     }
 }

@@ -36,5 +36,12 @@ namespace QuabeLor.Business.TempoIO
             l.SelectByUtilizadorGrupo(grupo.ID);
             return l;
         }
+
+        public static RelogioHorarioList GetByPerfil(RelogioPerfilHorario perfil)
+        {
+            var l = new RelogioHorarioList();
+            l.SelectByRelogioPerfilHorario(perfil.ID);
+            return l;
+        }
     }
 }

@@ -21,6 +21,7 @@ namespace QuabeLor.Data.Sige3
         public long RelogioHorarioID { get; set; }
         public long refUtilizador { get; set; }
         public long refUtilizadorGrupo { get; set; }
+        public long refRelogioPerfilHorario { get; set; }
         public DateTime HoraIni { get; set; }
         public DateTime HoraFim { get; set; }
         public bool Seg { get; set; }
@@ -46,6 +47,7 @@ namespace QuabeLor.Data.Sige3
             RelogioHorarioID = dr.GetInt64(dr.GetOrdinal("RelogioHorarioID"));
             refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
             refUtilizadorGrupo = dr.GetInt64(dr.GetOrdinal("refUtilizadorGrupo"));
+            refRelogioPerfilHorario = dr.GetInt64(dr.GetOrdinal("refRelogioPerfilHorario"));
             HoraIni = dr.GetDateTime(dr.GetOrdinal("HoraIni"));
             HoraFim = dr.GetDateTime(dr.GetOrdinal("HoraFim"));
             Seg = dr.GetBoolean(dr.GetOrdinal("Seg"));
@@ -68,6 +70,7 @@ namespace QuabeLor.Data.Sige3
             USR = Database.GetUSR();
             Parameters.Add(refUtilizador);
             Parameters.Add(refUtilizadorGrupo);
+            Parameters.Add(refRelogioPerfilHorario);
             Parameters.Add(HoraIni);
             Parameters.Add(HoraFim);
             Parameters.Add(Seg);
@@ -90,12 +93,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refUtilizador", "refUtilizadorGrupo", "HoraIni", "HoraFim", "Seg", "Ter", "Qua", "Qui", "Sex", "Sab", "Dom", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refUtilizador", "refUtilizadorGrupo", "refRelogioPerfilHorario", "HoraIni", "HoraFim", "Seg", "Ter", "Qua", "Qui", "Sex", "Sab", "Dom", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(DateTime), typeof(DateTime), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(DateTime), typeof(DateTime), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

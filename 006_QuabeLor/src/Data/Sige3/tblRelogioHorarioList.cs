@@ -30,5 +30,10 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("tblRelogioHorario_SelectByUtilizadorGrupo", refUtilizadorGrupo);
         }
+
+        public void SelectByRelogioPerfilHorario(long refRelogioPerfilHorario)
+        {
+            LoadFromSP("tblRelogioHorario_SelectByRelogioPerfilHorario", refRelogioPerfilHorario);
+        }
     }
 }

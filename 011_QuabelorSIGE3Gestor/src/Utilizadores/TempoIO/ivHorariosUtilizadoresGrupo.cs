@@ -93,7 +93,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
 
         private void bRelogioMotivo_Click(object sender, EventArgs e)
         {
-            this.lvRelogioMotivo.ShowAll();
+            lvRelogioMotivo.ShowAll();
         }
     }
 }

@@ -37,7 +37,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
         public ivRegistoAcessoUtilizador()
         {
             InitializeComponent();
-            this.Icon = Resources.Horario;
+            this.Icon = QuabeLor.Resources.Properties.Resources.Horario;
             this.Title = MioResources.EntradaManual;
             this.rbtnEntrada.Text = MioResources.Entrada;
             this.rbtnSaida.Text = MioResources.Saida;

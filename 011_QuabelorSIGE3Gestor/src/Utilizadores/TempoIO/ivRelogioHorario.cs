@@ -34,7 +34,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
         public ivRelogioHorario()
         {
             InitializeComponent();
-            this.Icon = Resources.Horario;
+            this.Icon = QuabeLor.Resources.Properties.Resources.Horario;
             this.Title = MioResources.Relogio + " " + MioResources.Horario;
             this.cLabel5.Text = MioResources.HoraInicio;
             this.cLabel4.Text = MioResources.HoraFim;

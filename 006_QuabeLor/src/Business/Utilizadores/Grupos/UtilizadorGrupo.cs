@@ -63,6 +63,26 @@ namespace QuabeLor.Business.Utilizadores.Grupos
             return grupo.Select(id) ? grupo : null;
         }
 
+        public static UtilizadorGrupo GetByID(Sige3Database database, long id)
+        {
+            UtilizadorGrupo grupo = new UtilizadorGrupo(database);
+            return grupo.Select(id) ? grupo : null;
+        }
+
+        /// <summary>
+        /// O horário do relógio de ponto do grupo; um novo, ligado ao grupo, se ainda não tem.
+        /// </summary>
+        public QuabeLor.Business.TempoIO.HorarioUtilizadoresGrupo HorarioUtilizadoresGrupo
+        {
+            get
+            {
+                var l = new QuabeLor.Business.TempoIO.HorarioUtilizadoresGrupoList(Database);
+                l.SelectByUtilizadorGrupo(ID);
+                if (l.Count > 0) return l[0];
+                return new QuabeLor.Business.TempoIO.HorarioUtilizadoresGrupo(Database) { refUtilizadorGrupo = ID };
+            }
+        }
+
         public static UtilizadorGrupo GetByExternalID(string externalID)
         {
             UtilizadorGrupoList list = new UtilizadorGrupoList(Sige3AppBase.Database);

@@ -1,0 +1,21 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.TempoIO
+{
+    /// <summary>
+    /// Lista de RelogioPerfilHorario.
+    /// </summary>
+    [Serializable]
+    public class RelogioPerfilHorarioList : tblRelogioPerfilHorarioList<RelogioPerfilHorario>
+    {
+        public RelogioPerfilHorarioList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public RelogioPerfilHorarioList(Sige3Database database) : base(database)
+        {
+        }
+    }
+}
