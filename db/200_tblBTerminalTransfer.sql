@@ -29,4 +29,5 @@ CREATE PROCEDURE tblBTerminalTransfer_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN
 CREATE PROCEDURE tblBTerminalTransfer_Purge(IN p_ID BIGINT) DELETE FROM tblBTerminalTransfer WHERE `BTerminalTransferID` = p_ID //
 CREATE PROCEDURE tblBTerminalTransfer_SelectRowByTerminal(IN p_Terminal BIGINT) SELECT * FROM tblBTerminalTransfer WHERE `refTerminal` = p_Terminal AND `Transferido` = 0 AND deleted = 0 ORDER BY `BTerminalTransferID` //
 CREATE PROCEDURE tblBTerminalTransfer_SelectRowByPrioritario() SELECT * FROM tblBTerminalTransfer WHERE `Prioritario` = 1 AND `Transferido` = 0 AND deleted = 0 ORDER BY `BTerminalTransferID` //
+CREATE PROCEDURE tblBTerminalTransfer_SelectByUtilizador(IN p_refutilizador BIGINT) SELECT * FROM tblBTerminalTransfer WHERE `refutilizador` = p_refutilizador AND deleted = 0 ORDER BY `refTerminal`, `data` DESC //
 DELIMITER ;

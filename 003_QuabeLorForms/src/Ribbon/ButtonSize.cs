@@ -9,6 +9,7 @@ namespace QuabeLor.Forms.Ribbon
         Small,
         Medium,
         Big,
-        Normal = Default
+        Normal = Default,
+        Large = Big
     }
 }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using QuabeLor.Copyright.SIGE3.Gestor.Properties;
 
 using QuabeLor.Business;
 using QuabeLor.Business.Ocorrencias;
@@ -16,7 +15,6 @@ using QuabeLor.SIGE3.Gestor.Config.Operadores;
 using QuabeLor.Sige3.Business;
 using SecurityNS;
 using QuabeLor.Security;
-using QuabeLor.Security.ActionHelpers;
 using QuabeLor.Strings;
 using QuabeLor.Types.Enums2;
 

@@ -14,7 +14,6 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Forms.QueryBuilder;
 using SecurityNS;
 using QuabeLor.Types.Enums;
 using QuabeLor.Business;

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using QuabeLor.Business.Datas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;

@@ -259,7 +259,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                 // Reports from the same group must come one after another, or the group is split
                 // across several drop-downs.
                 if (relatorioContexto.Grupo != grupoanterior) 
-                    tb = tabRelatorios.AddDropDownButton(relatorioContexto.Grupo, Resources.relatorio, Ribbon.ButtonSize.Medium);
+                    tb = tabRelatorios.AddDropDownButton(relatorioContexto.Grupo, Resources.relatorio, QuabeLor.Forms.Ribbon.ButtonSize.Medium);
                 
                 grupoanterior = relatorioContexto.Grupo;
                 
@@ -271,7 +271,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                 {
                     ReportsBusiness.ShowRelatorio(clos, cloItem);
                     return true;
-                }, "Relatorio_" + relatorioContexto.Numero, Ribbon.ButtonSize.Large, tb).ItemCommand = (false);
+                }, "Relatorio_" + relatorioContexto.Numero, QuabeLor.Forms.Ribbon.ButtonSize.Large, tb).ItemCommand = (false);
             }            
         }
 

@@ -12,7 +12,6 @@ using QuabeLor.Strings;
 using QuabeLor.Types.Enums;
 using QuabeLor.Business;
 
-using ARG = SIGE.Business.Arguments;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Resources;

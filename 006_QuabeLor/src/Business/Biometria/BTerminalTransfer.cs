@@ -32,6 +32,11 @@ namespace QuabeLor.Business.Biometria
             get { return refTerminal == 0 ? null : BTerminal.GetByID(Database, refTerminal); }
         }
 
+        public string TerminalNome
+        {
+            get { var t = Terminal; return t == null ? "" : t.Nome; }
+        }
+
         public Utilizador Utilizador
         {
             get { return refutilizador == 0 ? null : Utilizador.GetByID(refutilizador); }

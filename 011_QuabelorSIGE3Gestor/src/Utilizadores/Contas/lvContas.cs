@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.NewForms.Runs;
 using QuabeLor.SIGE3.Gestor.Carregamentos;
 using QuabeLor.Print;
 using QuabeLor.Security;
@@ -18,7 +17,6 @@ using QuabeLor.Business.Planos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Partners;
 using QuabeLor.Sige3.Business;
-using QuabeLor.SIGE3.Gestor.Utilizadores.UI;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Contas
 {

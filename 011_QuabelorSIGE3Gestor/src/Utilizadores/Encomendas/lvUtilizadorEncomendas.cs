@@ -8,6 +8,7 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Security;
 using QuabeLor.Strings;
 using QuabeLor.Resources;
+using QuabeLor.Sige3.Books;
 using SecurityNS;
 using QuabeLor.Data.Sige3;
 

@@ -7,7 +7,6 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Avencas;
 using QuabeLor.Business.Utilizadores.Avencas.Periodicidade;
 using QuabeLor.Forms;
-using QuabeLor.Forms.AppCode;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Forms.NewForms.CommonControls;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Business.Utilizadores.MB;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.Common;
 

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.MB;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Multibancos
 {

@@ -3,6 +3,7 @@ using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Entidades;
+using QuabeLor.Business.Pendentes.Vendas;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Data;
 using QuabeLor.Forms;

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using QuabeLor.Business.Pendentes.Vendas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
 using QuabeLor.Forms.NewForms;

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Business;
 using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Data;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
