@@ -2,7 +2,6 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Security;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Sige3.Gestor.Properties;
 using QuabeLor.Business.Entidades;
 using System;
 using System.ComponentModel;
@@ -10,7 +9,6 @@ using System.Windows.Forms;
 using QuabeLor.Business;
 using QuabeLor.Business.SectorEquitracs;
 using QuabeLor.Strings;
-using QuabeLor.Security.SecurityNS;
 
 namespace QuabeLor.SIGE3.Gestor.Entidades
 {

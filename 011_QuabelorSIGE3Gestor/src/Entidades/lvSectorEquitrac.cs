@@ -1,7 +1,6 @@
 using QuabeLor.Business;
 using QuabeLor.Business.SectorEquitracs;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Sige3.Gestor.Properties;
 using QuabeLor.Security;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -3,11 +3,13 @@ using System.Linq;
 using QuabeLor.Business.Armazems;
 using QuabeLor.Business.Feriados;
 using QuabeLor.Business.Relatorios;
+using QuabeLor.Business.SectorEquitracs;
 using QuabeLor.Emails;
 using QuabeLor.SIGE3.Gestor.Config;
 using QuabeLor.SIGE3.Gestor.Config.Dominios;
 using QuabeLor.SIGE3.Gestor.Config.Feriados;
 using QuabeLor.SIGE3.Gestor.Emails;
+using QuabeLor.SIGE3.Gestor.Entidades;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
 using Xunit;
@@ -107,6 +109,23 @@ namespace QuabeLor.Tests.Config
                 EmailSend.Servidor = null; EmailSend.Porta = 25; EmailSend.De = null;
                 s.Purge();
             }
+        }
+
+        [Fact]
+        public void SectorEquitracGuardaABaseDeDados()
+        {
+            TestApp.Start();
+            var s = new SectorEquitrac { Nome = "Sector " + Guid.NewGuid().ToString("N").Substring(0, 6), refEntidade = 3, Server = "127.0.0.1", DatabaseName = "eqcas", Username = "eq", Password = "pw" };
+            Assert.True(s.Insert() > 0);
+
+            var lv = new lvSectorEquitrac();
+            lv.SetListMethod(() => { var l = new SectorEquitracList(); l.SelectAll(); return l; });
+            lv.Refresh();
+            var lido = lv.List.Cast<SectorEquitrac>().Single(x => x.ID == s.ID);
+            Assert.Equal("eqcas", lido.DatabaseName);
+            Assert.Equal(3, lido.refEntidade);
+
+            s.Purge();
         }
     }
 }
