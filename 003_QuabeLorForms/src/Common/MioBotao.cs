@@ -44,6 +44,7 @@ namespace QuabeLor.Forms.Common
 			Icone = Standard,
 			Text = Standard,
 			Todos = Standard,
+			ImagemTexto = Standard,
 			Completo = Standard,
 		}
 		/// <summary>
@@ -123,6 +124,8 @@ namespace QuabeLor.Forms.Common
 			Alterar = Edit,
 			Positivo = Ok,
 			Negativo = Cancel,
+			Primario = Ok,
+			Secundario = Cancel,
 			Basico = none,
 			Acrescentar = Insert,
 			Apagar = Delete,
