@@ -1,3 +1,4 @@
+using QuabeLor.Business.Relatorios.Desenhos;
 using System;
 using QuabeLor.Business.Relatorios.Assinaturas;
 using QuabeLor.Business.Relatorios.Enums;
@@ -15,7 +16,7 @@ namespace QuabeLor.Business.Relatorios
     /// os seus grupos (níveis) e os sub-relatórios (refRelatorioPai).
     /// </summary>
     [Serializable]
-    public class Relatorio : tblRelatorio
+    public class Relatorio : tblRelatorio, IRelatorio
     {
         public Relatorio() : base(Sige3AppBase.Database)
         {
@@ -186,5 +187,75 @@ namespace QuabeLor.Business.Relatorios
         {
             return (Relatorio)MemberwiseClone();
         }
-    }
+            public RelatorioBusinessBase GetBusiness()
+        {
+            return new RelatorioBusiness(this);
+        }
+
+        private bool _noError = true;
+
+        /// <summary>
+        /// Lê de novo o relatório da base de dados; NoError diz se a leitura correu bem.
+        /// </summary>
+        public void Refresh()
+        {
+            _noError = Select(ID);
+        }
+
+        public override bool NoError
+        {
+            get { return _noError; }
+        }
+
+        public AssinaturaRelatorioList AssinaturaList
+        {
+            get { return GetAssinaturas(); }
+        }
+
+        IAssinaturaRelatorioList IRelatorio.AssinaturaList
+        {
+            get { return AssinaturaList; }
+        }
+
+        /// <summary>
+        /// Os desenhos (linhas, espaçamentos, imagens, caixas de dados, sub-relatórios) do relatório.
+        /// </summary>
+        public DesenhoList Desenhos
+        {
+            get
+            {
+                var list = new DesenhoList(Database);
+                list.SelectbyRelatorio(ID);
+                return list;
+            }
+        }
+
+        IDesenhoList IRelatorio.Desenhos
+        {
+            get { return Desenhos; }
+        }
+
+        IGrupoList IRelatorio.Grupos
+        {
+            get { return Grupos; }
+        }
+
+        IRelatorioList IRelatorio.SubRelatorios
+        {
+            get { return SubRelatorios; }
+        }
+
+        /// <summary>
+        /// As consultas extra do relatório (valores que os campos acumulados juntam às linhas).
+        /// </summary>
+        public IRelatorioExtraList RelatorioExtra
+        {
+            get
+            {
+                var list = new RelatorioExtraList(Database);
+                list.SelectByRelatorio(this);
+                return list;
+            }
+        }
+}
 }

@@ -1,3 +1,4 @@
+using QuabeLor.Data.Reports;
 using System;
 using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.Data;
@@ -10,7 +11,7 @@ namespace QuabeLor.Business.Relatorios
     /// Consulta extra de um relatório (os seus dados juntam-se aos da consulta principal).
     /// </summary>
     [Serializable]
-    public class RelatorioExtra : tblRelatorioExtra
+    public class RelatorioExtra : tblRelatorioExtra, IRelatorioExtra
     {
         public RelatorioExtra() : base(Sige3AppBase.Database)
         {
@@ -39,5 +40,16 @@ namespace QuabeLor.Business.Relatorios
         {
             return refRelatorio != 0 && refQuery != 0;
         }
-    }
+            /// <summary>
+        /// As linhas que a consulta extra devolveu (preenchidas pelo motor de impressão).
+        /// </summary>
+        [NonSerialized]
+        private ReportList _repostList;
+
+        public ReportList RepostList
+        {
+            get { return _repostList; }
+            set { _repostList = value; }
+        }
+}
 }

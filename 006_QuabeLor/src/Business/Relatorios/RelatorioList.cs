@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Relatorios
     /// Lista de definições de relatórios.
     /// </summary>
     [Serializable]
-    public class RelatorioList : tblRelatorioList<Relatorio>
+    public class RelatorioList : tblRelatorioList<Relatorio>, IRelatorioList
     {
         public RelatorioList() : base(Sige3AppBase.Database)
         {
@@ -68,5 +68,39 @@ namespace QuabeLor.Business.Relatorios
             list.SelectByRelatorioPai(pai.ID);
             return list;
         }
-    }
+            public RelatorioListBusinessBase GetBusiness()
+        {
+            return new RelatorioListBusiness(this);
+        }
+
+        void IRelatorioList.SelectByDesenhoList(IDesenhoList dl)
+        {
+            SelectByDesenhoList((DesenhoList)dl);
+        }
+
+        void IRelatorioList.SelectByGrupoRelatorio(IGrupoRelatorio gr)
+        {
+            SelectByGrupoRelatorioID(gr.ID);
+        }
+
+        public void SelectByGrupoRelatorioID(int ID)
+        {
+            SelectByGrupoRelatorioID((long)ID);
+        }
+
+        void IRelatorioList.SelectByRelatorioPai(IRelatorio r)
+        {
+            SelectByRelatorioPai(r.ID);
+        }
+
+        public void SelectRowByGrupoRelatorioNotSub(int ID, int tipo)
+        {
+            SelectRowByGrupoRelatorioNotSub((long)ID, tipo);
+        }
+
+        IRelatorio IRelatorioList.GetByID(long repID)
+        {
+            return GetByID(repID);
+        }
+}
 }

@@ -8,7 +8,7 @@ namespace QuabeLor.Business.Relatorios.Assinaturas
     /// Os blocos de assinatura dos relatórios (por posição).
     /// </summary>
     [Serializable]
-    public class AssinaturaRelatorioList : tblAssinaturaRelatorioList<AssinaturaRelatorio>
+    public class AssinaturaRelatorioList : tblAssinaturaRelatorioList<AssinaturaRelatorio>, IAssinaturaRelatorioList
     {
         public AssinaturaRelatorioList() : base(Sige3AppBase.Database)
         {
@@ -17,5 +17,9 @@ namespace QuabeLor.Business.Relatorios.Assinaturas
         public AssinaturaRelatorioList(Sige3Database database) : base(database)
         {
         }
-    }
+            void IAssinaturaRelatorioList.SelectbyRelatorio(IRelatorio r)
+        {
+            SelectbyRelatorio(r.ID);
+        }
+}
 }

@@ -12,7 +12,7 @@ namespace QuabeLor.Business.Relatorios.Campos
     /// linha de lista (esta com a sua fonte de linha, refFontLinha), na posição Ordem.
     /// </summary>
     [Serializable]
-    public class Campo : tblCampo
+    public class Campo : tblCampo, ICampo
     {
         public Campo() : base(Sige3AppBase.Database)
         {
@@ -93,5 +93,19 @@ namespace QuabeLor.Business.Relatorios.Campos
         {
             return (Campo)MemberwiseClone();
         }
-    }
+            public CampoBusinessBase GetBusiness()
+        {
+            return new CampoBusiness(this);
+        }
+
+        IFonte ICampo.IFonteCampo
+        {
+            get { return FonteCampo; }
+        }
+
+        IFonte ICampo.IFonteLinha
+        {
+            get { return FonteLinha; }
+        }
+}
 }

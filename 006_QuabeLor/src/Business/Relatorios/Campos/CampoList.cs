@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -8,7 +9,7 @@ namespace QuabeLor.Business.Relatorios.Campos
     /// Lista dos campos dos grupos dos relatórios.
     /// </summary>
     [Serializable]
-    public class CampoList : tblCampoList<Campo>
+    public class CampoList : tblCampoList<Campo>, ICampoList
     {
         public CampoList() : base(Sige3AppBase.Database)
         {
@@ -34,5 +35,45 @@ namespace QuabeLor.Business.Relatorios.Campos
             list.SelectListaByRelatorioID(refRelatorio);
             return list;
         }
-    }
+            public CampoListBusinessBase GetBusiness()
+        {
+            return new CampoListBusiness(this);
+        }
+
+        /// <summary>
+        /// As colunas da consulta dos campos chave.
+        /// </summary>
+        public List<int> GetIndexChave()
+        {
+            return FindAll(c => c.Chave).ConvertAll(c => c.IndexQuery);
+        }
+
+        /// <summary>
+        /// Meia letra da maior fonte dos campos, ou 0.
+        /// </summary>
+        public int GetMaxHeight()
+        {
+            int max = 0;
+            foreach (Campo c in this)
+                if (c.FonteCampo != null && c.FonteCampo.TamanhoLetra / 2 > max) max = c.FonteCampo.TamanhoLetra / 2;
+            return max;
+        }
+
+        /// <summary>
+        /// A posição do campo que mostra a coluna index da consulta, ou -1.
+        /// </summary>
+        public int IndexOfCampo(int index)
+        {
+            return FindIndex(c => c.IndexQuery == index);
+        }
+
+        /// <summary>
+        /// Os campos visíveis do grupo.
+        /// </summary>
+        public void SelectCamposByrefGrupo(long id)
+        {
+            SelectByrefGrupo(id);
+            RemoveAll(c => !c.Visivel);
+        }
+}
 }

@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Relatorios.Desenhos
     /// Caixa de dados de um relatório: texto ou campo com designação, posição, tamanho e fonte.
     /// </summary>
     [Serializable]
-    public class CaixaDado : tblCaixaDado
+    public class CaixaDado : tblCaixaDado, ICaixaDado
     {
         public CaixaDado() : base(Sige3AppBase.Database)
         {
@@ -46,5 +46,14 @@ namespace QuabeLor.Business.Relatorios.Desenhos
         {
             return (CaixaDado)MemberwiseClone();
         }
-    }
+            public CaixaDadoBusinessBase GetBusiness()
+        {
+            return new CaixaDadoBusiness(this);
+        }
+
+        IFonte ICaixaDado.Fonte
+        {
+            get { return Fonte; }
+        }
+}
 }

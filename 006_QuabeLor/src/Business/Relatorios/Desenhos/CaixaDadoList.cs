@@ -9,7 +9,7 @@ namespace QuabeLor.Business.Relatorios.Desenhos
     /// Lista de caixas de dados.
     /// </summary>
     [Serializable]
-    public class CaixaDadoList : tblCaixaDadoList<CaixaDado>
+    public class CaixaDadoList : tblCaixaDadoList<CaixaDado>, ICaixaDadoList
     {
         public CaixaDadoList() : base(Sige3AppBase.Database)
         {
@@ -32,5 +32,14 @@ namespace QuabeLor.Business.Relatorios.Desenhos
                 if (e != null) Add(e);
             }
         }
-    }
+            public CaixaDadoListBusinessBase GetBusiness()
+        {
+            return new CaixaDadoListBusiness(this);
+        }
+
+        void ICaixaDadoList.SelectByDesenhoList(IDesenhoList dl)
+        {
+            SelectByDesenhoList((DesenhoList)dl);
+        }
+}
 }

@@ -12,7 +12,7 @@ namespace QuabeLor.Business.Relatorios.Desenhos
     /// do elemento (refID), o local (cabeçalho, detalhe, rodapé...) e os grupos em que aparece (DesenhoGrupos).
     /// </summary>
     [Serializable]
-    public class Desenho : tblDesenho
+    public class Desenho : tblDesenho, IDesenho
     {
         private GrupoList _Grupos;
         private DesenhoGrupoList _DesenhoGrupos;
@@ -84,5 +84,39 @@ namespace QuabeLor.Business.Relatorios.Desenhos
                 if (g.Nivel > nivel) nivel = g.Nivel;
             return nivel;
         }
-    }
+            public DesenhoBusinessBase GetBusiness()
+        {
+            return new DesenhoBusiness(this);
+        }
+
+        IGrupoList IDesenho.IGrupos
+        {
+            get { return Grupos; }
+        }
+
+        /// <summary>
+        /// A altura que o desenho ocupa no relatório (a espessura da linha, a caixa de dados, a imagem
+        /// reduzida como o motor a desenha, o incremento do espaçamento), abaixo da sua posição.
+        /// </summary>
+        public int GetAltura()
+        {
+            switch (Tipo)
+            {
+                case DesenhoTipos.Linha:
+                    DesignLinha l = DesignLinha.GetByID(refID);
+                    return l == null ? 0 : l.PosicaoY + l.Grossura;
+                case DesenhoTipos.Espacamento:
+                    Espacamento e = Espacamento.GetByID(refID);
+                    return e == null ? 0 : e.IncrementoPosicao;
+                case DesenhoTipos.Imagem:
+                    DesignImagem i = DesignImagem.GetByID(refID);
+                    return i == null || i.Image == null ? 0 : i.PosicaoY + (int)(i.Image.Height / 3.9);
+                case DesenhoTipos.CaixaDados:
+                    CaixaDado c = CaixaDado.GetByID(refID);
+                    if (c == null) return 0;
+                    return c.PosicaoY + (c.Altura != 0 || c.Fonte == null ? c.Altura : c.Fonte.TamanhoLetra / 2);
+            }
+            return 0;
+        }
+}
 }

@@ -9,7 +9,7 @@ namespace QuabeLor.Business.Relatorios.Desenhos
     /// Ligação de um elemento desenhado a um grupo do relatório.
     /// </summary>
     [Serializable]
-    public class DesenhoGrupo : tblDesenhoGrupo
+    public class DesenhoGrupo : tblDesenhoGrupo, IDesenhoGrupo
     {
         public DesenhoGrupo() : base(Sige3AppBase.Database)
         {
@@ -23,5 +23,9 @@ namespace QuabeLor.Business.Relatorios.Desenhos
         {
             return new DesenhoGrupoList(Database);
         }
-    }
+            public DesenhoGrupoBusinessBase GetBusiness()
+        {
+            return new DesenhoGrupoBusiness(this);
+        }
+}
 }

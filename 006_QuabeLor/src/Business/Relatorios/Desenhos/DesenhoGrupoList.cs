@@ -8,7 +8,7 @@ namespace QuabeLor.Business.Relatorios.Desenhos
     /// Lista das ligações dos elementos desenhados aos grupos.
     /// </summary>
     [Serializable]
-    public class DesenhoGrupoList : tblDesenhoGrupoList<DesenhoGrupo>
+    public class DesenhoGrupoList : tblDesenhoGrupoList<DesenhoGrupo>, IDesenhoGrupoList
     {
         public DesenhoGrupoList() : base(Sige3AppBase.Database)
         {
@@ -25,5 +25,9 @@ namespace QuabeLor.Business.Relatorios.Desenhos
         {
             return FindIndex(dg => dg.refGrupoID == refGrupo);
         }
-    }
+            public DesenhoGrupoListBusinessBase GetBusiness()
+        {
+            return new DesenhoGrupoListBusiness(this);
+        }
+}
 }

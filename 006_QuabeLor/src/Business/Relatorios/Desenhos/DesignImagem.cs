@@ -1,3 +1,4 @@
+using QuabeLor.Business.Relatorios.Base;
 using System;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Data;
@@ -12,7 +13,7 @@ namespace QuabeLor.Business.Relatorios.Desenhos
     /// Imagem desenhada num relatório (guardada, ou pedida ao imprimir).
     /// </summary>
     [Serializable]
-    public class DesignImagem : tblDesignImagem
+    public class DesignImagem : tblDesignImagem, IDesignImagem
     {
         public DesignImagem() : base(Sige3AppBase.Database)
         {
@@ -68,5 +69,9 @@ namespace QuabeLor.Business.Relatorios.Desenhos
         {
             return (DesignImagem)MemberwiseClone();
         }
-    }
+            public DesignImagemBusinessBase GetBusiness()
+        {
+            return new DesignImagemBusiness(this);
+        }
+}
 }

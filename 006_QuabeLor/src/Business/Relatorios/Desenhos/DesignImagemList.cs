@@ -1,3 +1,4 @@
+using QuabeLor.Business.Relatorios.Base;
 using System;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Data.Sige3;
@@ -9,7 +10,7 @@ namespace QuabeLor.Business.Relatorios.Desenhos
     /// Lista de imagens.
     /// </summary>
     [Serializable]
-    public class DesignImagemList : tblDesignImagemList<DesignImagem>
+    public class DesignImagemList : tblDesignImagemList<DesignImagem>, IDesignImagemList
     {
         public DesignImagemList() : base(Sige3AppBase.Database)
         {
@@ -32,5 +33,14 @@ namespace QuabeLor.Business.Relatorios.Desenhos
                 if (e != null) Add(e);
             }
         }
-    }
+            public DesignImagemListBusinessBase GetBusiness()
+        {
+            return new DesignImagemListBusiness(this);
+        }
+
+        void IDesignImagemList.SelectByDesenhoList(IDesenhoList dl)
+        {
+            SelectByDesenhoList((DesenhoList)dl);
+        }
+}
 }

@@ -10,7 +10,7 @@ namespace QuabeLor.Business.Relatorios.Desenhos
     /// Linha desenhada num relatório: posição, comprimento e grossura.
     /// </summary>
     [Serializable]
-    public class DesignLinha : tblDesignLinha
+    public class DesignLinha : tblDesignLinha, IDesignLinha
     {
         public DesignLinha() : base(Sige3AppBase.Database)
         {
@@ -40,5 +40,9 @@ namespace QuabeLor.Business.Relatorios.Desenhos
         {
             return (DesignLinha)MemberwiseClone();
         }
-    }
+            public DesignLinhaBusinessBase GetBusiness()
+        {
+            return new DesignLinhaBusiness(this);
+        }
+}
 }

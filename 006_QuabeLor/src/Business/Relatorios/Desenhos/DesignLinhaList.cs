@@ -9,7 +9,7 @@ namespace QuabeLor.Business.Relatorios.Desenhos
     /// Lista de linhas.
     /// </summary>
     [Serializable]
-    public class DesignLinhaList : tblDesignLinhaList<DesignLinha>
+    public class DesignLinhaList : tblDesignLinhaList<DesignLinha>, IDesignLinhaList
     {
         public DesignLinhaList() : base(Sige3AppBase.Database)
         {
@@ -32,5 +32,14 @@ namespace QuabeLor.Business.Relatorios.Desenhos
                 if (e != null) Add(e);
             }
         }
-    }
+            public DesignLinhaListBusinessBase GetBusiness()
+        {
+            return new DesignLinhaListBusiness(this);
+        }
+
+        void IDesignLinhaList.SelectByDesenhoList(IDesenhoList dl)
+        {
+            SelectByDesenhoList((DesenhoList)dl);
+        }
+}
 }

@@ -10,7 +10,7 @@ namespace QuabeLor.Business.Relatorios.Desenhos
     /// Espaçamento vertical de um relatório num local (cabeçalho, detalhe, rodapé...).
     /// </summary>
     [Serializable]
-    public class Espacamento : tblEspacamento
+    public class Espacamento : tblEspacamento, IEspacamento
     {
         public Espacamento() : base(Sige3AppBase.Database)
         {
@@ -40,5 +40,14 @@ namespace QuabeLor.Business.Relatorios.Desenhos
         {
             return (Espacamento)MemberwiseClone();
         }
-    }
+            public EspacamentoBusinessBase GetBusiness()
+        {
+            return new EspacamentoBusiness(this);
+        }
+
+        IEspacamento IEspacamento.GetByID(long ID)
+        {
+            return GetByID(ID);
+        }
+}
 }

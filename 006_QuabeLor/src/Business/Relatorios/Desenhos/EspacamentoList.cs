@@ -9,7 +9,7 @@ namespace QuabeLor.Business.Relatorios.Desenhos
     /// Lista de espaçamentos.
     /// </summary>
     [Serializable]
-    public class EspacamentoList : tblEspacamentoList<Espacamento>
+    public class EspacamentoList : tblEspacamentoList<Espacamento>, IEspacamentoList
     {
         public EspacamentoList() : base(Sige3AppBase.Database)
         {
@@ -32,5 +32,14 @@ namespace QuabeLor.Business.Relatorios.Desenhos
                 if (e != null) Add(e);
             }
         }
-    }
+            public EspacamentoListBusinessBase GetBusiness()
+        {
+            return new EspacamentoListBusiness(this);
+        }
+
+        void IEspacamentoList.SelectByDesenhoList(IDesenhoList dl)
+        {
+            SelectByDesenhoList((DesenhoList)dl);
+        }
+}
 }

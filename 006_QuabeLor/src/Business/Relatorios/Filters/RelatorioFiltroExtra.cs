@@ -10,7 +10,7 @@ namespace QuabeLor.Business.Relatorios.Filters
     /// Filtro extra de um relatório: uma consulta (refQueryExtra) aplicada aos seus dados.
     /// </summary>
     [Serializable]
-    public class RelatorioFiltroExtra : tblRelatorioFiltroExtra
+    public class RelatorioFiltroExtra : tblRelatorioFiltroExtra, IRelatorioFiltroExtra
     {
         public RelatorioFiltroExtra() : base(Sige3AppBase.Database)
         {
@@ -57,5 +57,14 @@ namespace QuabeLor.Business.Relatorios.Filters
         {
             return (RelatorioFiltroExtra)MemberwiseClone();
         }
-    }
+            public RelatorioFiltroExtraBusinessBase GetBusiness()
+        {
+            return new RelatorioFiltroExtraBusiness(this);
+        }
+
+        public IQueryFiltroExtra IQueryFiltroExtra
+        {
+            get { return refQueryExtra == 0 ? null : new QueryFiltroExtraList(Database).GetByID(refQueryExtra); }
+        }
+}
 }

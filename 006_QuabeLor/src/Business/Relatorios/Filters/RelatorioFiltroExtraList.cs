@@ -8,7 +8,7 @@ namespace QuabeLor.Business.Relatorios.Filters
     /// Lista dos filtros extra dos relatórios.
     /// </summary>
     [Serializable]
-    public class RelatorioFiltroExtraList : tblRelatorioFiltroExtraList<RelatorioFiltroExtra>
+    public class RelatorioFiltroExtraList : tblRelatorioFiltroExtraList<RelatorioFiltroExtra>, IRelatorioFiltroExtraList
     {
         public RelatorioFiltroExtraList() : base(Sige3AppBase.Database)
         {
@@ -22,5 +22,14 @@ namespace QuabeLor.Business.Relatorios.Filters
         {
             SelectByrefRelatorio(r.ID);
         }
-    }
+            public RelatorioFiltroExtraListBusinessBase GetBusiness()
+        {
+            return new RelatorioFiltroExtraListBusiness(this);
+        }
+
+        void IRelatorioFiltroExtraList.SelectByRelatorio(IRelatorio r)
+        {
+            SelectByrefRelatorio(r.ID);
+        }
+}
 }

@@ -10,7 +10,7 @@ namespace QuabeLor.Business.Relatorios.Fontes
     /// Fonte de um campo ou total de relatório: tamanho, negrito, itálico, sublinhado e alinhamento.
     /// </summary>
     [Serializable]
-    public class Fonte : tblFonte
+    public class Fonte : tblFonte, IFonte
     {
         public Fonte() : base(Sige3AppBase.Database)
         {
@@ -40,5 +40,9 @@ namespace QuabeLor.Business.Relatorios.Fontes
         {
             return (Fonte)MemberwiseClone();
         }
-    }
+            public FonteBusinessBase GetBusiness()
+        {
+            return new FonteBusiness(this);
+        }
+}
 }

@@ -8,7 +8,7 @@ namespace QuabeLor.Business.Relatorios.Fontes
     /// Lista das fontes dos relatórios.
     /// </summary>
     [Serializable]
-    public class FonteList : tblFonteList<Fonte>
+    public class FonteList : tblFonteList<Fonte>, IFonteList
     {
         public FonteList() : base(Sige3AppBase.Database)
         {
@@ -17,5 +17,14 @@ namespace QuabeLor.Business.Relatorios.Fontes
         public FonteList(Sige3Database database) : base(database)
         {
         }
-    }
+            public FonteListBusinessBase GetBusiness()
+        {
+            return new FonteListBusiness(this);
+        }
+
+        public int IndexOf(IFonte item)
+        {
+            return item == null ? -1 : FindIndex(f => f.ID == item.ID);
+        }
+}
 }

@@ -1,3 +1,4 @@
+using QuabeLor.Business.Relatorios.Totais;
 using System;
 using QuabeLor.Business.Relatorios.Campos;
 using QuabeLor.Business.Relatorios.Enums;
@@ -11,7 +12,7 @@ namespace QuabeLor.Business.Relatorios.Grupos
     /// Grupo (nível) de um relatório: a tabela dinâmica com as suas chaves, campos e linhas de lista.
     /// </summary>
     [Serializable]
-    public class Grupo : tblGrupo
+    public class Grupo : tblGrupo, IGrupo
     {
         public Grupo() : base(Sige3AppBase.Database)
         {
@@ -110,5 +111,50 @@ namespace QuabeLor.Business.Relatorios.Grupos
         {
             return (Grupo)MemberwiseClone();
         }
-    }
+            public GrupoBusinessBase GetBusiness()
+        {
+            return new GrupoBusiness(this);
+        }
+
+        IRelatorio IGrupo.Relatorio
+        {
+            get { return Relatorio; }
+        }
+
+        ICampoList IGrupo.ListaCampos
+        {
+            get { return ListaCampos; }
+        }
+
+        ICampoList IGrupo.GetListaCampos()
+        {
+            return GetListaCampos();
+        }
+
+        ICampoList IGrupo.ListaTotal
+        {
+            get { return ListaTotal; }
+        }
+
+        /// <summary>
+        /// Os totais do grupo.
+        /// </summary>
+        public ITotalList ITotais
+        {
+            get
+            {
+                var list = new TotalList(Database);
+                list.SelectByrefGrupo(ID);
+                return list;
+            }
+        }
+
+        /// <summary>
+        /// A posição do campo do grupo com esta ordem, ou -1.
+        /// </summary>
+        public int VerificaIndexCampo(int ordem)
+        {
+            return ListaCampos.FindIndex(c => c.Ordem == ordem);
+        }
+}
 }

@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Relatorios.Grupos
     /// Ordenação de um grupo de relatório por um campo, ascendente ou descendente, na posição Ordem.
     /// </summary>
     [Serializable]
-    public class GrupoOrdenacao : tblGrupoOrdenacao
+    public class GrupoOrdenacao : tblGrupoOrdenacao, IGrupoOrdenacao
     {
         public GrupoOrdenacao() : base(Sige3AppBase.Database)
         {
@@ -85,5 +85,14 @@ namespace QuabeLor.Business.Relatorios.Grupos
         {
             return (GrupoOrdenacao)MemberwiseClone();
         }
-    }
+            public GrupoOrdenacaoBusinessBase GetBusiness()
+        {
+            return new GrupoOrdenacaoBusiness(this);
+        }
+
+        ICampo IGrupoOrdenacao.ICampo
+        {
+            get { return Campo; }
+        }
+}
 }

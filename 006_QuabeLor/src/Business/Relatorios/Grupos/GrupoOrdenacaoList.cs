@@ -8,7 +8,7 @@ namespace QuabeLor.Business.Relatorios.Grupos
     /// Lista das ordenações dos grupos dos relatórios.
     /// </summary>
     [Serializable]
-    public class GrupoOrdenacaoList : tblGrupoOrdenacaoList<GrupoOrdenacao>
+    public class GrupoOrdenacaoList : tblGrupoOrdenacaoList<GrupoOrdenacao>, IGrupoOrdenacaoList
     {
         public GrupoOrdenacaoList() : base(Sige3AppBase.Database)
         {
@@ -22,5 +22,33 @@ namespace QuabeLor.Business.Relatorios.Grupos
         {
             SelectByrefGrupo(grupo.ID);
         }
-    }
+            public GrupoOrdenacaoListBusinessBase GetBusiness()
+        {
+            return new GrupoOrdenacaoListBusiness(this);
+        }
+
+        void IGrupoOrdenacaoList.SelectByGrupo(IGrupo g)
+        {
+            SelectByrefGrupo(g.ID);
+        }
+
+        public void SelectByGrupoID(long id)
+        {
+            SelectByrefGrupo(id);
+        }
+
+        /// <summary>
+        /// As ordenações de todos os grupos do relatório.
+        /// </summary>
+        public void SelectByRelatorio(IRelatorio r)
+        {
+            Clear();
+            foreach (IGrupo g in r.Grupos)
+            {
+                var list = new GrupoOrdenacaoList(Database);
+                list.SelectByrefGrupo(g.ID);
+                AddRange(list);
+            }
+        }
+}
 }

@@ -10,7 +10,7 @@ namespace QuabeLor.Business.Relatorios.Querys
     /// Consulta SQL que alimenta um relatório, um sub-relatório ou um filtro (Tipo), com a sua versão.
     /// </summary>
     [Serializable]
-    public class Query : tblQuery
+    public class Query : tblQuery, IQuery
     {
         public Query() : base(Sige3AppBase.Database)
         {
@@ -64,5 +64,9 @@ namespace QuabeLor.Business.Relatorios.Querys
             if (string.IsNullOrEmpty(Nome)) return QuabeLor.Strings.MioResources.Nome;
             return string.IsNullOrEmpty(QuerySQL) ? "SQL" : "";
         }
-    }
+            public QueryBusinessBase GetBusiness()
+        {
+            return new QueryBusiness(this);
+        }
+}
 }

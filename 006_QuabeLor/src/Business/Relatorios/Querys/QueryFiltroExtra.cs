@@ -10,7 +10,7 @@ namespace QuabeLor.Business.Relatorios.Querys
     /// Filtro extra de uma consulta (Nome é o que os relatórios dela mostram para o escolher).
     /// </summary>
     [Serializable]
-    public class QueryFiltroExtra : tblQueryFiltroExtra
+    public class QueryFiltroExtra : tblQueryFiltroExtra, IQueryFiltroExtra
     {
         public QueryFiltroExtra() : base(Sige3AppBase.Database)
         {
@@ -38,5 +38,14 @@ namespace QuabeLor.Business.Relatorios.Querys
                 return f == null ? "" : f.Titulo;
             }
         }
-    }
+            public QueryFiltroExtraBusinessBase GetBusiness()
+        {
+            return new QueryFiltroExtraBusiness(this);
+        }
+
+        IFiltro IQueryFiltroExtra.IFiltro
+        {
+            get { return Filtro; }
+        }
+}
 }

@@ -9,7 +9,7 @@ namespace QuabeLor.Business.Relatorios.Querys
     /// Lista das consultas dos relatórios.
     /// </summary>
     [Serializable]
-    public class QueryList : tblQueryList<Query>
+    public class QueryList : tblQueryList<Query>, IQueryList
     {
         public QueryList() : base(Sige3AppBase.Database)
         {
@@ -30,5 +30,9 @@ namespace QuabeLor.Business.Relatorios.Querys
             list.SelectByTipo(tipo);
             return list;
         }
-    }
+            public QueryListBusinessBase GetBusiness()
+        {
+            return new QueryListBusiness(this);
+        }
+}
 }

@@ -12,7 +12,7 @@ namespace QuabeLor.Business.Relatorios.Totais
     /// Total de um grupo de relatório sobre um campo (IndexCampo): tipo (soma, contagem...), formato, posição e fonte.
     /// </summary>
     [Serializable]
-    public class Total : tblTotal
+    public class Total : tblTotal, ITotal
     {
         public Total() : base(Sige3AppBase.Database)
         {
@@ -61,5 +61,14 @@ namespace QuabeLor.Business.Relatorios.Totais
         {
             return refGrupo != 0;
         }
-    }
+            public TotalBusinessBase GetBusiness()
+        {
+            return new TotalBusiness(this);
+        }
+
+        IFonte ITotal.IFonte
+        {
+            get { return Fonte; }
+        }
+}
 }
