@@ -92,6 +92,29 @@ namespace QuabeLor.Business.Cartoes
                 return u == null ? "" : u.NomeCompleto;
             }
         }
+
+        public string UtilizadorProcessoStr
+        {
+            get
+            {
+                Utilizador u = GetUtilizador();
+                return u == null ? "" : u.Processo.ToString();
+            }
+        }
+
+        public string UtilizadorGrupoNome
+        {
+            get
+            {
+                Utilizador u = GetUtilizador();
+                return u == null ? "" : u.GrupoNome;
+            }
+        }
+
+        public string DataEmissaoAsStr
+        {
+            get { return DataEmissao <= new DateTime(1900, 1, 1) ? "" : DataEmissao.ToString("dd-MM-yyyy"); }
+        }
         #endregion
 
         #region Acções
@@ -123,9 +146,19 @@ namespace QuabeLor.Business.Cartoes
         }
 
         /// <summary>
+        /// Retira o cartão ao utilizador (fica livre).
+        /// </summary>
+        public bool Libertar()
+        {
+            refUtilizador = 0;
+            Estado = CartaoEstados.Normal;
+            return Update();
+        }
+
+        /// <summary>
         /// Atribui o cartão ao utilizador (o cartão substituído, se houver, já foi bloqueado por quem chama).
         /// </summary>
-        public bool Atribuir(Utilizador u, Cartao substituido)
+        public bool Atribuir(Utilizador u, Cartao substituido = null)
         {
             if (u == null) return false;
             refUtilizador = u.ID;
