@@ -18,4 +18,6 @@ CREATE PROCEDURE tblGrupoRelatorio_InsertTable(IN p_Nome TEXT, IN p_PC BIGINT, I
 CREATE PROCEDURE tblGrupoRelatorio_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblGrupoRelatorio SET `Nome` = p_Nome, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted WHERE `GrupoRelatorioID` = p_ID //
 CREATE PROCEDURE tblGrupoRelatorio_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblGrupoRelatorio SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `GrupoRelatorioID` = p_ID //
 CREATE PROCEDURE tblGrupoRelatorio_Purge(IN p_ID BIGINT) DELETE FROM tblGrupoRelatorio WHERE `GrupoRelatorioID` = p_ID //
+-- grupos com algum relatório principal que não está escondido (tblEscondeRelatorios)
+CREATE PROCEDURE tblGrupoRelatorio_SelectRowByVisiveis() SELECT g.* FROM tblGrupoRelatorio g WHERE g.deleted = 0 AND EXISTS (SELECT 1 FROM tblRelatorio r WHERE r.`refGrupoRelatorio` = g.`GrupoRelatorioID` AND r.`refRelatorioPai` = 0 AND r.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblEscondeRelatorios e WHERE e.`refRelatorio` = r.`RelatorioID` AND e.deleted = 0)) ORDER BY g.`Nome` //
 DELIMITER ;

@@ -165,7 +165,7 @@ namespace QuabeLor.SIGE3.Reports
         {
             foreach (RelatorioFiltroListBase filter in this._ReportFilters.Lista)
             {
-                if (((rptFiltro)filter.Filtro).Obrigatorio && filter.ReportList.Count == 0)
+                if (((QuabeLor.Business.Relatorios.Filters.Filtro)filter.Filtro).Obrigatorio && filter.ReportList.Count == 0)
                 {
                     MsgBox.Go(MsgTipo.Erro, MioResources.Falta_preencher_campo_obrigatorio_ + "\r\n " + filter.Title.ToString().ToUpper(), MsgBots.Ok, true);
                     return false;

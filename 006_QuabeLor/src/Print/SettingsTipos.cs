@@ -14,6 +14,10 @@ namespace QuabeLor.Print
 		/// <summary>
 		/// Pré-visualização de um documento gravado
 		/// </summary>
-		PreviewReport
+		PreviewReport,
+		/// <summary>
+		/// Relatório do ecrã de relatórios
+		/// </summary>
+		Relatorio
 	}
 }

@@ -46,7 +46,7 @@ namespace QuabeLor.Tests.Relatorios
             Assert.Equal(3, GrupoList.GetNextLevel(lido));
             Assert.Equal(new[] { sub.ID }, lido.SubRelatorios.Select(r => r.ID).ToArray());
             var porPasta = new RelatorioList(database);
-            porPasta.SelectRowByGrupoRelatorioNotSub(pasta.ID, (int)RelatorioTipos.Quadros);
+            porPasta.SelectRowByGrupoRelatorioNotSub(pasta.ID, (int)FinalRelatorioTipos.Ok);
             Assert.Equal(new[] { rel.ID }, porPasta.Select(r => r.ID).ToArray());
 
             Grupo primeiro = lido.Grupos.getGroupByNivel(1);

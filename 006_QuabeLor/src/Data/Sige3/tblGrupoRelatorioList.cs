@@ -19,5 +19,9 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
-    }
+            public void SelectRowByVisiveis()
+        {
+            LoadFromSP("tblGrupoRelatorio_SelectRowByVisiveis");
+        }
+}
 }

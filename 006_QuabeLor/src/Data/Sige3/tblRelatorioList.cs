@@ -35,9 +35,9 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblRelatorio_SelectByTipo", TipoAsInt);
         }
 
-        public void SelectRowByGrupoRelatorioNotSub(long refGrupoRelatorio, int TipoAsInt)
+        public void SelectRowByGrupoRelatorioNotSub(long refGrupoRelatorio, int TipoRelatorioAsInt)
         {
-            LoadFromSP("tblRelatorio_SelectRowByGrupoRelatorioNotSub", refGrupoRelatorio, TipoAsInt);
+            LoadFromSP("tblRelatorio_SelectRowByGrupoRelatorioNotSub", refGrupoRelatorio, TipoRelatorioAsInt);
         }
     }
 }

@@ -108,7 +108,14 @@ namespace QuabeLor.Business.Relatorios.Enums
         DataHora = 3,
         AnoMês = 4,
         EntreMesesAnoFixo = 5,
-        DataIntervaloSemHora = 6
+        DataIntervaloSemHora = 6,
+        /// <summary>
+        /// Filtro de datas sem opção escolhida.
+        /// </summary>
+        Desactivado = 7,
+        // nomes com que os filtros de datas dos relatórios os escrevem
+        PorData = Data, PorHora = DataHora, PorDatas = DataIntervaloSemHora, PorDatasHoras = DataIntervalo,
+        Semanal = DataIntervaloSemana, PorAnoMes = AnoMês, MesAnoFixo = EntreMesesAnoFixo
     }
 
     public enum FinalRelatorioTipos
@@ -117,7 +124,9 @@ namespace QuabeLor.Business.Relatorios.Enums
         Sige = 1,
         Unicard = 2,
         Hidden = 3,
-        Bilhetica = 4
+        Bilhetica = 4,
+        // os relatórios que uma instalação SIGE lista
+        Ok = Sige
     }
 
     public enum GraficosTipos
@@ -156,7 +165,15 @@ namespace QuabeLor.Business.Relatorios.Enums
         DataHora = 6,
         AnoMês = 7,
         EntreMesesAnoFixo = 8,
-        Campo = 9
+        Campo = 9,
+        // tipos de data que só o ecrã de relatórios cria (a verificação do ano lectivo olha para eles)
+        FiltroData = 10,
+        DataMesAno = 11,
+        DataMes = 12,
+        GPS = 13,
+        // nomes com que as outras partes escrevem as listas de valores e os números
+        ListaFiltroQuery = Lista, Listas = Lista, Normal = Lista, IDs = Lista, Integer = Lista,
+        Numero = Dados, Numeros = Dados
     }
 
     /// <summary>

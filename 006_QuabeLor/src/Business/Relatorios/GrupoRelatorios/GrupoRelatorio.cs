@@ -51,5 +51,12 @@ namespace QuabeLor.Business.Relatorios.GrupoRelatorios
         {
             return string.IsNullOrEmpty(Nome) ? QuabeLor.Strings.MioResources.Nome : "";
         }
-    }
+            /// <summary>
+        /// O nome do grupo, como o ecrã de relatórios o mostra.
+        /// </summary>
+        public string Designacao
+        {
+            get { return Nome; }
+        }
+}
 }

@@ -1,0 +1,54 @@
+using System;
+using System.Text;
+using QuabeLor.Business.Relatorios;
+using QuabeLor.Business.Relatorios.Campos;
+using QuabeLor.Business.Relatorios.Desenhos;
+using QuabeLor.Business.Relatorios.Enums;
+using QuabeLor.Business.Relatorios.Fontes;
+using QuabeLor.Business.Relatorios.Grupos;
+using QuabeLor.Business.Relatorios.Querys;
+using QuabeLor.Print;
+using QuabeLor.Relatorios.FilterForm;
+using QuabeLor.SIGE3.Reports.Desenhos.Base;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.Relatorios
+{
+    /// <summary>
+    /// J012: a stored report (report, query, group, fields, a drawn line) printed to PDF by RelatorioPrintBase
+    /// through the print engine and ReportsInicializer.
+    /// </summary>
+    public class RelatorioPrintTests
+    {
+        [Fact]
+        public void StoredReportPrintsToPdf()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+            var query = new Query(db) { Nome = nome, QuerySQL = "SELECT 1 AS ID, 'Alfa' AS Nome UNION SELECT 2, 'Beta'" };
+            var fonte = new Fonte(db) { Nome = "Arial", TamanhoLetra = 10 };
+            Assert.True(query.Insert() > 0 && fonte.Insert() > 0);
+            var rel = new Relatorio(db) { Nome = nome, NumeroRelatorio = 9, refRelatorioQuery = query.ID };
+            Assert.True(rel.Insert() > 0);
+            var grupo = new Grupo(db) { refRelatorio = rel.ID, Nivel = 0, TipoGrupo = GrupoTipos.Sem_Agrupamento };
+            Assert.True(grupo.Insert() > 0);
+            for (int i = 0; i < 2; i++)
+                Assert.True(new Campo(db) { refGrupo = grupo.ID, Designacao = i == 0 ? "ID" : "Nome", IndexQuery = i, Ordem = i, PosicaoX = 40 * i, Tamanho = 40, refFont = fonte.ID, refFontLinha = fonte.ID, Visivel = true }.Insert() > 0);
+            var linha = new DesignLinha(db) { refRelatorio = rel.ID, Grossura = 1, Tamanho = 100, PosicaoY = 2 };
+            Assert.True(linha.Insert() > 0);
+            var desenho = new Desenho(db) { refRelatorio = rel.ID, Tipo = DesenhoTipos.Linha, TipoLocal = TipoLocais.Relatorio_Cabeçalho, refID = linha.ID, PosicaoAntes = true };
+            Assert.True(desenho.Insert() > 0);
+
+            Relatorio lido = Relatorio.GetByID(db, rel.ID);
+            Assert.Equal(3, ((IRelatorio)lido).Desenhos.getByTipoLocal(TipoLocais.Relatorio_Cabeçalho).getheight(1));
+            byte[] pdf = new RelatorioPrintBase(new ReportSettings(null, false, SettingsTipos.Relatorio), lido)
+                .PrintPDFToByteArray(new FiltrosParametrosList(), null);
+
+            Assert.StartsWith("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
+        }
+    }
+}
