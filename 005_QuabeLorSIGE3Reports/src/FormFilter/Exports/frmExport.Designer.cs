@@ -78,7 +78,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.Exports
             this.botCancel.DefaultButton = false;
             this.botCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.botCancel.Enabled2 = true;
-            this.botCancel.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.Botao;
+            this.botCancel.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.Standard;
             this.botCancel.Icone = ((System.Drawing.Icon)(resources.GetObject("botCancel.Icone")));
             this.botCancel.IconKey = null;
             this.botCancel.Image = ((System.Drawing.Image)(resources.GetObject("botCancel.Image")));
@@ -91,7 +91,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.Exports
             this.botCancel.TabIndex = 2;
             this.botCancel.Text = "Cancelar";
             this.botCancel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.botCancel.Tipo = QuabeLor.Forms.Common.MioBotao.Tipos.cancelar;
+            this.botCancel.Tipo = QuabeLor.Forms.Common.MioBotao.Tipos.Cancelar;
             this.botCancel.UseVisualStyleBackColor = true;
             // 
             // botOk
@@ -100,7 +100,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.Exports
             this.botOk.DefaultButton = true;
             this.botOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.botOk.Enabled2 = true;
-            this.botOk.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.Botao;
+            this.botOk.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.Standard;
             this.botOk.Icone = ((System.Drawing.Icon)(resources.GetObject("botOk.Icone")));
             this.botOk.IconKey = null;
             this.botOk.Image = ((System.Drawing.Image)(resources.GetObject("botOk.Image")));
@@ -113,7 +113,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.Exports
             this.botOk.TabIndex = 0;
             this.botOk.Text = "Confirmar";
             this.botOk.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.botOk.Tipo = QuabeLor.Forms.Common.MioBotao.Tipos.confirmar;
+            this.botOk.Tipo = QuabeLor.Forms.Common.MioBotao.Tipos.Confirmar;
             this.botOk.UseVisualStyleBackColor = true;
             // 
             // frmExport
