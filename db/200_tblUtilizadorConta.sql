@@ -24,4 +24,5 @@ CREATE PROCEDURE tblUtilizadorConta_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p
 CREATE PROCEDURE tblUtilizadorConta_Purge(IN p_ID BIGINT) DELETE FROM tblUtilizadorConta WHERE `ContaUtilizadorID` = p_ID //
 CREATE PROCEDURE tblUtilizadorConta_SelectRowByUtilizador(IN p_refUtilizador BIGINT) SELECT * FROM tblUtilizadorConta WHERE `refUtilizador` = p_refUtilizador AND deleted = 0 //
 CREATE PROCEDURE tblUtilizadorConta_SelectRowByPlano(IN p_refPlano BIGINT) SELECT * FROM tblUtilizadorConta WHERE `refPlano` = p_refPlano AND deleted = 0 //
+CREATE PROCEDURE tblUtilizadorConta_GetConsumoDoDia(IN p_ID BIGINT, IN p_Dia DATETIME(3)) SELECT COALESCE(SUM(ROUND(IF(l.IvaIncluido, 1, 1 + l.IvaTaxa) * l.PrecoUnitario * l.Quant * (1 - l.DescontoTaxa), 2)), 0) FROM tblDocumentoLinha l JOIN tblDocumento d ON d.DocumentoID = l.refDocumento WHERE d.refUtilizadorConta = p_ID AND DATE(d.`Data`) = DATE(p_Dia) AND d.Status IN (30, 60) AND d.Extorno = 0 AND d.deleted = 0 AND l.Tipo = 0 AND l.deleted = 0 //
 DELIMITER ;

@@ -215,6 +215,21 @@ namespace QuabeLor.Business.Documentos
 
         #region Gravar
         /// <summary>
+        /// Preenche o documento de uma venda ao utilizador, na conta dada, feita na máquina de vending dada.
+        /// </summary>
+        public void FillUtilizador(TipoDocumentoSerie serie, DateTime data, Utilizador ut, UtilizadorConta conta,
+            QuabeLor.Business.Config.RedeSIGE.Vendings.Vending vending)
+        {
+            refTipoDocumentoSerie = serie == null ? 0 : serie.ID;
+            Data = data;
+            refUtilizador = ut == null ? 0 : ut.ID;
+            Nome = ut == null ? "" : ut.Nome;
+            refUtilizadorConta = conta == null ? 0 : conta.ID;
+            refVending = vending == null ? 0 : vending.ID;
+            Status = DocumentoStatus.Aberto;
+        }
+
+        /// <summary>
         /// Adiciona uma linha ao documento (gravada com ele).
         /// </summary>
         public DocumentoLinha AddLinha(long refProduto, string descricao, double quant, decimal precoUnitario, double ivaTaxa, bool ivaIncluido)

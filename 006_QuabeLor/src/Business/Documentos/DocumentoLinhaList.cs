@@ -16,6 +16,27 @@ namespace QuabeLor.Business.Documentos
         {
         }
 
+        /// <summary>
+        /// Adiciona uma linha normal do produto, ao preço dado (com IVA, à taxa do produto).
+        /// </summary>
+        public DocumentoLinha AddNormal(QuabeLor.Business.Produtos.Produto produto, string descricao, double quant,
+            QuabeLor.Business.Produtos.PrecoProduto preco)
+        {
+            DocumentoLinha l = new DocumentoLinha(Database);
+            l.refProduto = produto == null ? 0 : produto.ID;
+            l.Descricao = descricao;
+            l.Unidade = produto == null ? null : produto.Unidade;
+            l.Quant = quant;
+            l.PrecoUnitario = preco.ValorComIva;
+            l.PrecoUnitario2 = preco.Valor2ComIva;
+            l.IvaTaxa = produto == null ? 0 : produto.IvaTaxa;
+            l.IvaIncluido = true;
+            l.Tipo = (int)DocumentoLinhaTipos.Normal;
+            l.Ordem = Count + 1;
+            Add(l);
+            return l;
+        }
+
         public decimal TotalComIva
         {
             get { return this.Sum(l => l.TotalComIva); }

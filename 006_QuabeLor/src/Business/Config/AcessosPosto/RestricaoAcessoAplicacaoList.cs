@@ -17,5 +17,15 @@ namespace QuabeLor.Business.Config.AcessosPosto
         public RestricaoAcessoAplicacaoList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// A restrição de consumo da máquina de vending (null sem restrição).
+        /// </summary>
+        public static RestricaoAcessoAplicacao GetByVending(long vendingID)
+        {
+            var l = new RestricaoAcessoAplicacaoList();
+            l.LoadFromSP("tblRestricaoAcessoAplicacao_SelectRowByVending", vendingID);
+            return l.Count == 0 ? null : l[0];
+        }
     }
 }

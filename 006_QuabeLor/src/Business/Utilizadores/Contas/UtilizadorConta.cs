@@ -73,5 +73,14 @@ namespace QuabeLor.Business.Utilizadores.Contas
         {
             get { return Tipo.ToString(); }
         }
+
+        /// <summary>
+        /// O consumo de hoje nesta conta: o total com IVA das linhas de venda dos seus documentos integrados do dia.
+        /// </summary>
+        public decimal GetConsumoDoDia()
+        {
+            object ret = db.ExecuteScalar("tblUtilizadorConta_GetConsumoDoDia", new object[] { ID, Sige3AppBase.Now });
+            return ret == null || ret is DBNull ? 0 : Convert.ToDecimal(ret);
+        }
     }
 }

@@ -59,7 +59,12 @@ namespace QuabeLor.Business.Utilizadores.Grupos
 
         public static UtilizadorGrupo GetByID(long id)
         {
-            UtilizadorGrupo grupo = new UtilizadorGrupo(Sige3AppBase.Database);
+            return GetByID(Sige3AppBase.Database, id);
+        }
+
+        public static UtilizadorGrupo GetByID(Sige3Database database, long id)
+        {
+            UtilizadorGrupo grupo = new UtilizadorGrupo(database);
             return grupo.Select(id) ? grupo : null;
         }
 
