@@ -68,12 +68,6 @@ namespace QuabeLor.Business.Utilizadores.Grupos
             return grupo.Select(id) ? grupo : null;
         }
 
-        public static UtilizadorGrupo GetByID(Sige3Database database, long id)
-        {
-            UtilizadorGrupo grupo = new UtilizadorGrupo(database);
-            return grupo.Select(id) ? grupo : null;
-        }
-
         /// <summary>
         /// O horário do relógio de ponto do grupo; um novo, ligado ao grupo, se ainda não tem.
         /// </summary>
