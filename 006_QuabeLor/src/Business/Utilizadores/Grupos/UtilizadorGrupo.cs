@@ -59,8 +59,7 @@ namespace QuabeLor.Business.Utilizadores.Grupos
 
         public static UtilizadorGrupo GetByID(long id)
         {
-            UtilizadorGrupo grupo = new UtilizadorGrupo(Sige3AppBase.Database);
-            return grupo.Select(id) ? grupo : null;
+            return GetByID(Sige3AppBase.Database, id);
         }
 
         public static UtilizadorGrupo GetByID(Sige3Database database, long id)
