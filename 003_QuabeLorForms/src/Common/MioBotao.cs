@@ -46,6 +46,7 @@ namespace QuabeLor.Forms.Common
 			Todos = Standard,
 			ImagemTexto = Standard,
 			Completo = Standard,
+			Imagem_Texto = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -118,6 +119,7 @@ namespace QuabeLor.Forms.Common
 			Side = none,
 			Verde = Ok,
 			Vermelho = Cancel,
+			Botao = none,
 			botao = none,
 			botaoOk = Ok,
 			Voltar = Cancel,
