@@ -7,7 +7,6 @@ using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Forms.NewForms.MioDataGridView;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types.Enums;
 using System;

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using QuabeLor.Business.Utilizadores.Avencas.Periodicidade;
-using QuabeLor.Business.Utilizadores.Avencas.Periodicidade.Periodos;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 using SecurityNS;
