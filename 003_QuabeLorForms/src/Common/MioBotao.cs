@@ -47,6 +47,7 @@ namespace QuabeLor.Forms.Common
 			ImagemTexto = Standard,
 			Completo = Standard,
 			Imagem_Texto = Standard,
+			PalavraEImagem = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -120,6 +121,7 @@ namespace QuabeLor.Forms.Common
 			Verde = Ok,
 			Vermelho = Cancel,
 			Botao = none,
+			Guardar = Save,
 			botao = none,
 			botaoOk = Ok,
 			Voltar = Cancel,

@@ -172,6 +172,11 @@ namespace QuabeLor.Forms.NewForms
             return Tools.AddDialogCommand(name, icon, method, tester, key, toolTip);
         }
 
+        public Command<T> AddDialogCommand<T>(ToolStripDropDown parent, string name, Icon icon, Func<DialogResult, T> method, string key = "") where T : class
+        {
+            return Tools.AddDialogCommand(parent, name, icon, method, key);
+        }
+
         /// <summary>Comando num menu da barra; com refreshLista a lista é lida de novo depois de o correr.</summary>
         public Command<T> AddCommand<T>(ToolStripDropDown parent, string name, Icon icon, Func<bool, T> method, bool itemCommand, string key = "", bool refreshLista = false) where T : class
         {

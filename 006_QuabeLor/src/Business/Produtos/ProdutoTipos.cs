@@ -27,6 +27,8 @@ namespace QuabeLor.Business.Produtos
         Passe = Bus_Passe,
         PreBar = Parque_PrePago,
         PosBar = Parque_PosPago,
+        PrePago = Parque_PrePago,
+        PosPago = Parque_PosPago,
         EmentaRefeicao = Parque_PrePago,
         MenuRefeicao = Parque_PosPago,
         ProdutoMenu = Prolongamento,

@@ -7,6 +7,8 @@ namespace QuabeLor.Types.Enums
     {
         Normal,
         PosPago,
-        PréPago
+        PréPago,
+        // nomes com que as regras de acesso os escrevem (a recarga é o pré-pago)
+        NaoDefinido = Normal, Pospago = PosPago, Recarga = PréPago
     }
 }
