@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Business;
 using QuabeLor.Data.Sige3;
+using Config = QuabeLor.Business.Config;
 using QuabeLor.Print.Reports;
 using QuabeLor.Print;
 using System.Drawing;

@@ -39,7 +39,7 @@ namespace QuabeLor.Business.Relatorios
 
         public override IInfoEmpresa GetNewInfoEmpresa()
         {
-            return new InfoEmpresa();
+            return Config.Escola.Get() ?? new Config.Escola(Sige3AppBase.Database);
         }
 
         public override IDesenhoList GetNewInfoDesenhoList()
