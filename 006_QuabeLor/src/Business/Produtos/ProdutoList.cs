@@ -103,5 +103,13 @@ namespace QuabeLor.Business.Produtos
             }
             return l;
         }
-    }
+            /// <summary>
+        /// Os produtos com preços por escalão (subsidiados).
+        /// </summary>
+        public void SelectEscaloes()
+        {
+            SelectAll();
+            RemoveAll(p => p.Precos.Count == 0);
+        }
+}
 }

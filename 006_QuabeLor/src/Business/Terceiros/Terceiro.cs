@@ -132,5 +132,17 @@ namespace QuabeLor.Business.Terceiros
             }
             return t;
         }
-    }
+            /// <summary>
+        /// Os dependentes do terceiro que são alunos.
+        /// </summary>
+        public UtilizadorList DependentesAlunos
+        {
+            get
+            {
+                var list = new UtilizadorList(Database);
+                list.AddRange(Dependentes.FindAll(u => u.IsTipo(UtilizadorTipos.Aluno)));
+                return list;
+            }
+        }
+}
 }
