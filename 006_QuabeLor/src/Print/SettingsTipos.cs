@@ -18,6 +18,7 @@ namespace QuabeLor.Print
 		/// <summary>
 		/// Relatório do ecrã de relatórios
 		/// </summary>
-		Relatorio
+		Relatorio,
+		Relatorios = Relatorio
 	}
 }
