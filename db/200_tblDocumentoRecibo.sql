@@ -20,4 +20,6 @@ CREATE PROCEDURE tblDocumentoRecibo_InsertTable(IN p_PC BIGINT, IN p_refDocument
 CREATE PROCEDURE tblDocumentoRecibo_Update(IN p_ID BIGINT, IN p_PC BIGINT, IN p_refDocumento BIGINT, IN p_refRecibo BIGINT, IN p_USR BIGINT, IN p_Valor DECIMAL(19,4), IN p_deleted INT) UPDATE tblDocumentoRecibo SET `PC` = p_PC, `refDocumento` = p_refDocumento, `refRecibo` = p_refRecibo, `USR` = p_USR, `Valor` = p_Valor, `deleted` = p_deleted WHERE `DocumentoReciboID` = p_ID //
 CREATE PROCEDURE tblDocumentoRecibo_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblDocumentoRecibo SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `DocumentoReciboID` = p_ID //
 CREATE PROCEDURE tblDocumentoRecibo_Purge(IN p_ID BIGINT) DELETE FROM tblDocumentoRecibo WHERE `DocumentoReciboID` = p_ID //
+CREATE PROCEDURE tblDocumentoRecibo_SelectRowByDocumento(IN p_ID BIGINT) SELECT * FROM tblDocumentoRecibo WHERE `refDocumento` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblDocumentoRecibo_SelectRowByRecibo(IN p_ID BIGINT) SELECT * FROM tblDocumentoRecibo WHERE `refRecibo` = p_ID AND deleted = 0 //
 DELIMITER ;

@@ -76,6 +76,50 @@ namespace QuabeLor.Business.Documentos
             }
         }
 
+        /// <summary>
+        /// Os recibos que pagam este documento.
+        /// </summary>
+        public QuabeLor.Business.Documentos.Recibos.DocumentoReciboList Recibos
+        {
+            get
+            {
+                var l = new QuabeLor.Business.Documentos.Recibos.DocumentoReciboList(Database);
+                if (DocumentoID != 0) l.SelectRowByDocumento(DocumentoID);
+                return l;
+            }
+        }
+
+        /// <summary>
+        /// Sendo este documento um recibo, os documentos que ele paga.
+        /// </summary>
+        public QuabeLor.Business.Documentos.Recibos.DocumentoReciboList ReciboDocumentos
+        {
+            get
+            {
+                var l = new QuabeLor.Business.Documentos.Recibos.DocumentoReciboList(Database);
+                if (DocumentoID != 0) l.SelectRowByRecibo(DocumentoID);
+                return l;
+            }
+        }
+
+        /// <summary>
+        /// Os estornos deste documento (os documentos que o indicam em refDocumentoExtorno).
+        /// </summary>
+        public DocumentoList Estornos
+        {
+            get
+            {
+                DocumentoList l = new DocumentoList(Database);
+                if (DocumentoID != 0) l.SelectRowByDocumentoExtorno(DocumentoID);
+                return l;
+            }
+        }
+
+        public bool IsExtorno
+        {
+            get { return Extorno; }
+        }
+
         public TipoDocumentoSerie Serie
         {
             get

@@ -101,6 +101,14 @@ namespace QuabeLor.Business.Planos
             return l.Count > 0 && l[l.Count - 1].Tipo == FechoCaixaTipos.Abertura;
         }
 
+        /// <summary>
+        /// Cópia da conta (os campos, não as relações carregadas).
+        /// </summary>
+        public Plano Clone()
+        {
+            return (Plano)MemberwiseClone();
+        }
+
         public override string ToString()
         {
             return CodigoNome;

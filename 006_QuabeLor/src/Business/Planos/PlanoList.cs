@@ -33,6 +33,14 @@ namespace QuabeLor.Business.Planos
             return l;
         }
 
+        /// <summary>
+        /// Deixa na lista só as contas cuja caixa está fechada.
+        /// </summary>
+        public void FilterByFechadas()
+        {
+            RemoveAll(p => p.IsInCaixaAberta());
+        }
+
         public static PlanoList GetAll()
         {
             PlanoList l = new PlanoList(Sige3AppBase.Database);

@@ -25,6 +25,11 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblDocumento_SelectRowByCondicaoPagamento", ID);
         }
 
+        public void SelectRowByDocumentoExtorno(long ID)
+        {
+            LoadFromSP("tblDocumento_SelectRowByDocumentoExtorno", ID);
+        }
+
         public void SelectRowByFechoCaixa(long ID)
         {
             LoadFromSP("tblDocumento_SelectRowByFechoCaixa", ID);

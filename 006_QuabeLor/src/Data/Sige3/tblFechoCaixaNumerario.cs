@@ -22,7 +22,7 @@ namespace QuabeLor.Data.Sige3
         public long refFechoCaixa { get; set; }
         public decimal Valor { get; set; }
         public int Quantidade { get; set; }
-        public int Tipo { get; set; }
+        public global::QuabeLor.Business.Documentos.FechosCaixa.FechoCaixaNumerarioTipos Tipo { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -40,7 +40,7 @@ namespace QuabeLor.Data.Sige3
             refFechoCaixa = dr.GetInt64(dr.GetOrdinal("refFechoCaixa"));
             Valor = dr.GetDecimal(dr.GetOrdinal("Valor"));
             Quantidade = dr.GetInt32(dr.GetOrdinal("Quantidade"));
-            Tipo = dr.GetInt32(dr.GetOrdinal("Tipo"));
+            Tipo = (global::QuabeLor.Business.Documentos.FechosCaixa.FechoCaixaNumerarioTipos)dr.GetInt32(dr.GetOrdinal("Tipo"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -55,7 +55,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refFechoCaixa);
             Parameters.Add(Valor);
             Parameters.Add(Quantidade);
-            Parameters.Add(Tipo);
+            Parameters.Add((int)Tipo);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);

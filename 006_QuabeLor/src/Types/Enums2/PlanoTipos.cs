@@ -20,6 +20,7 @@ namespace QuabeLor.Types.Enums2
         Outra = 0,
         Retenções = 242,
         PlanoVendaIva = Imposto,
-        Banco = Bancario, ContaBancaria = Bancario, Subsidiado = VendaSubsidiada
+        Banco = Bancario, ContaBancaria = Bancario, Subsidiado = VendaSubsidiada,
+        Caixas = Caixa
     }
 }

@@ -99,5 +99,17 @@ namespace QuabeLor.Types.Enums2
         TalaoVendaSuspensa = 37,
         InventarioInicial = Stock_inicial,
 
+        // Outras grafias dos mesmos tipos.
+        Fatura = Factura_a_Cliente,
+        Factura = Factura_a_Cliente,
+        FaturaSimplificada = FacturaSimplificada,
+        NotaCredito = Nota_de_Credito,
+        NotaDeCredito = Nota_de_Credito,
+        NotaDebito = Nota_de_Debito,
+        NotaDeDebito = Nota_de_Debito,
+        ReciboAnuloRecibo = Recibo_Estorno,
+        NotaDeCarregamento = Carregamento,
+        VendaConsumidorFinal = Venda_a_Dinheiro,
+
     }
 }

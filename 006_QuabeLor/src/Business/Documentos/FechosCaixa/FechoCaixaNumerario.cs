@@ -24,6 +24,14 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
             return new FechoCaixaNumerarioList(Database);
         }
 
+        /// <summary>
+        /// Valor facial contado (em MB, cheques e senhas, o total, com quantidade 1).
+        /// </summary>
+        public decimal Moeda
+        {
+            get { return Valor; }
+        }
+
         public decimal Total
         {
             get { return Valor * Quantidade; }
@@ -39,7 +47,7 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
         /// </summary>
         public static FechoCaixaNumerario InsertMoney(decimal valor, int quantidade, FechoCaixaNumerarioTipos tipo)
         {
-            return new FechoCaixaNumerario(Sige3AppBase.Database) { Valor = valor, Quantidade = quantidade, Tipo = (int)tipo };
+            return new FechoCaixaNumerario(Sige3AppBase.Database) { Valor = valor, Quantidade = quantidade, Tipo = tipo };
         }
     }
 }

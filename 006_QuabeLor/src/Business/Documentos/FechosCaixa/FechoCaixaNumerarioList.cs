@@ -26,7 +26,7 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
         /// </summary>
         public decimal GetValor()
         {
-            return this.Where(n => n.Tipo == (int)FechoCaixaNumerarioTipos.Numerario).Sum(n => n.Total);
+            return this.Where(n => n.Tipo == FechoCaixaNumerarioTipos.Numerario).Sum(n => n.Total);
         }
 
         public static FechoCaixaNumerarioList GetByFechoCaixa(FechoCaixa fc)
