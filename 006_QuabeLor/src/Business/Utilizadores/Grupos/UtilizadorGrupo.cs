@@ -59,8 +59,27 @@ namespace QuabeLor.Business.Utilizadores.Grupos
 
         public static UtilizadorGrupo GetByID(long id)
         {
-            UtilizadorGrupo grupo = new UtilizadorGrupo(Sige3AppBase.Database);
+            return GetByID(Sige3AppBase.Database, id);
+        }
+
+        public static UtilizadorGrupo GetByID(Sige3Database database, long id)
+        {
+            UtilizadorGrupo grupo = new UtilizadorGrupo(database);
             return grupo.Select(id) ? grupo : null;
+        }
+
+        /// <summary>
+        /// O horário do relógio de ponto do grupo; um novo, ligado ao grupo, se ainda não tem.
+        /// </summary>
+        public QuabeLor.Business.TempoIO.HorarioUtilizadoresGrupo HorarioUtilizadoresGrupo
+        {
+            get
+            {
+                var l = new QuabeLor.Business.TempoIO.HorarioUtilizadoresGrupoList(Database);
+                l.SelectByUtilizadorGrupo(ID);
+                if (l.Count > 0) return l[0];
+                return new QuabeLor.Business.TempoIO.HorarioUtilizadoresGrupo(Database) { refUtilizadorGrupo = ID };
+            }
         }
 
         public static UtilizadorGrupo GetByExternalID(string externalID)
