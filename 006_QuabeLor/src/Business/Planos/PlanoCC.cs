@@ -39,5 +39,15 @@ namespace QuabeLor.Business.Planos
                 return _Plano;
             }
         }
+
+        public string PlanoCodigo
+        {
+            get { return Plano == null ? "" : Plano.Codigo; }
+        }
+
+        public string PlanoNome
+        {
+            get { return Plano == null ? "" : Plano.Nome; }
+        }
     }
 }

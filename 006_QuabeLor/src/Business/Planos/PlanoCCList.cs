@@ -14,5 +14,13 @@ namespace QuabeLor.Business.Planos
         public PlanoCCList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// Os movimentos de conta lançados pelo documento.
+        /// </summary>
+        public void SelectByDocumento(QuabeLor.Business.Documentos.Documento documento)
+        {
+            SelectRowByDocumento(documento.ID);
+        }
     }
 }

@@ -153,6 +153,10 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
             StandartParameterClass.OnCreateInstance = CreateObject;
         }
 
+        private bool _ModosPagamentoActivos;
+        [ParameterDescription("Modos de pagamento activos")]
+        public bool ModosPagamentoActivos { get { return _ModosPagamentoActivos; } set { _ModosPagamentoActivos = value; } }
+
         /// <summary>
         /// Derived classes decide the storage and entity type. The abstract properties carry only
         /// the label.
