@@ -21,4 +21,5 @@ CREATE PROCEDURE tblVendingProduto_InsertTable(IN p_Codigo TEXT, IN p_Nome TEXT,
 CREATE PROCEDURE tblVendingProduto_Update(IN p_ID BIGINT, IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_refProduto BIGINT, IN p_refVending BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblVendingProduto SET `Codigo` = p_Codigo, `Nome` = p_Nome, `PC` = p_PC, `refProduto` = p_refProduto, `refVending` = p_refVending, `USR` = p_USR, `deleted` = p_deleted WHERE `VendingProdutoID` = p_ID //
 CREATE PROCEDURE tblVendingProduto_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblVendingProduto SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `VendingProdutoID` = p_ID //
 CREATE PROCEDURE tblVendingProduto_Purge(IN p_ID BIGINT) DELETE FROM tblVendingProduto WHERE `VendingProdutoID` = p_ID //
+CREATE PROCEDURE tblVendingProduto_SelectRowByVending(IN p_ID BIGINT) SELECT * FROM tblVendingProduto WHERE `refVending` = p_ID AND deleted = 0 //
 DELIMITER ;

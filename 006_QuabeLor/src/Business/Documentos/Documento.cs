@@ -55,6 +55,7 @@ namespace QuabeLor.Business.Documentos
                     _Linhas = new DocumentoLinhaList(Database);
                     if (DocumentoID != 0) _Linhas.SelectRowByDocumento(DocumentoID);
                     foreach (DocumentoLinha l in _Linhas) l.Documento = this;
+                    _Linhas.Documento = this;
                 }
                 return _Linhas;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 
@@ -17,7 +18,13 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
-        /// Adiciona uma linha normal do produto, ao preço dado (com IVA, à taxa do produto).
+        /// O documento das linhas (dado por Documento.Linhas).
+        /// </summary>
+        internal Documento Documento { get; set; }
+
+        /// <summary>
+        /// Adiciona uma linha normal do produto, ao preço dado (com IVA, à taxa do produto). Num documento com a conta
+        /// de um utilizador, a linha debita essa conta ao integrar.
         /// </summary>
         public DocumentoLinha AddNormal(QuabeLor.Business.Produtos.Produto produto, string descricao, double quant,
             QuabeLor.Business.Produtos.PrecoProduto preco)
@@ -33,6 +40,13 @@ namespace QuabeLor.Business.Documentos
             l.IvaIncluido = true;
             l.Tipo = (int)DocumentoLinhaTipos.Normal;
             l.Ordem = Count + 1;
+            if (Documento != null)
+            {
+                l.Documento = Documento;
+                l.refUtilizador = Documento.refUtilizador;
+                UtilizadorConta conta = Documento.Conta;
+                if (conta != null) l.refPlano = conta.refPlano;
+            }
             Add(l);
             return l;
         }

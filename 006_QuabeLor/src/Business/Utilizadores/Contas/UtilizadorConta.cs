@@ -57,11 +57,12 @@ namespace QuabeLor.Business.Utilizadores.Contas
         }
 
         /// <summary>
-        /// O saldo do plano da conta (0 sem plano).
+        /// O saldo da conta como os chamadores o lêem: negativo quando a conta tem crédito (o talão e as máquinas de
+        /// vending mostram -Saldo), o simétrico do saldo do plano (onde um carregamento credita); 0 sem plano.
         /// </summary>
         public decimal Saldo
         {
-            get { Plano p = Plano; return p == null ? 0 : p.Saldo; }
+            get { Plano p = Plano; return p == null ? 0 : -p.Saldo; }
         }
 
         public string SaldoAsStr
