@@ -115,6 +115,15 @@ namespace QuabeLor.Net.Frames
         {
         }
 
+        /// <summary>
+        /// O pedido de uma aplicação (o seu posto e tipo) ao servidor SIGE.
+        /// </summary>
+        public FrameAppConnection(string hostName, int appTipo)
+        {
+            _hostName = hostName;
+            _appTipo = appTipo;
+        }
+
         public string Name { get { return "AppConnection"; } }
         public string Version { get { return "2"; } }
         public FrameDBConnection DBConnection
