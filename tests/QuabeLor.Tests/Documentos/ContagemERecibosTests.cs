@@ -1,10 +1,12 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.FechosCaixa;
 using QuabeLor.Business.Documentos.Recibos;
 using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Planos;
 using QuabeLor.SIGE3.Gestor.Fecho_Caixa;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
@@ -69,6 +71,43 @@ namespace QuabeLor.Tests.Documentos
             Assert.Equal(new[] { estorno.ID }, fatura.Estornos.Select(d => d.ID).ToArray());
             Assert.True(Documento.GetByID(estorno.ID).IsExtorno);
             Assert.Empty(outra.Estornos);
+        }
+
+        [Fact]
+        public void TransferenciaEntreCaixasPassaOValorDeUmaParaOutra()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            var contabilidade = MioApplication.SIGE.Params.Contabilidade;
+            var seriesAntes = contabilidade.Series;
+            var series = contabilidade.Series = seriesAntes ?? new QuabeLor.Applications.Configs.StandartParametersClass.MioSerieParameters();
+            var antes = series.OperacoesDiversas;
+            var td = new TipoDocumento(database) { Codigo = "OD", Nome = "Operações diversas", Tipo = TiposDocumento.Operacoes_Diversas };
+            td.Insert();
+            var serie = new TipoDocumentoSerie(database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "OD", refTipoDocumento = td.ID };
+            serie.Insert();
+            var origem = new Plano(database) { Codigo = "11" + Guid.NewGuid().ToString("N").Substring(0, 4), Nome = "Caixa 1", Tipo = PlanoTipos.Caixa };
+            var destino = new Plano(database) { Codigo = "11" + Guid.NewGuid().ToString("N").Substring(0, 4), Nome = "Caixa 2", Tipo = PlanoTipos.Caixa };
+            origem.Insert(); destino.Insert();
+            origem.Movimentar(30m, "Fundo", 0);
+            try
+            {
+                series.OperacoesDiversas = null;
+                Assert.Null(Documento.Transferencia(true, origem, destino, 10m));
+                series.OperacoesDiversas = serie;
+                Assert.Null(Documento.Transferencia(true, origem, destino, 0m));
+
+                Documento doc = Documento.Transferencia(true, origem, destino, 10m);
+                Assert.NotNull(doc);
+                Assert.Equal(DocumentoStatus.Integrado, Documento.GetByID(doc.ID).Status);
+                Assert.Equal(20m, Plano.GetByID(origem.ID).Saldo);
+                Assert.Equal(10m, Plano.GetByID(destino.ID).Saldo);
+            }
+            finally
+            {
+                series.OperacoesDiversas = antes;
+                contabilidade.Series = seriesAntes;
+            }
         }
     }
 }

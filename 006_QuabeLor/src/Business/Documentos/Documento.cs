@@ -400,6 +400,23 @@ namespace QuabeLor.Business.Documentos
             return IntegracaoResult.Ok();
         }
 
+        /// <summary>
+        /// Transfere valor da conta de origem para a de destino num documento da série de operações diversas
+        /// (integrado: a linha debita a origem, o pagamento entra no destino). Null sem série configurada,
+        /// sem contas ou se não gravou.
+        /// </summary>
+        public static Documento Transferencia(bool TransStart, Plano origem, Plano destino, decimal valor)
+        {
+            var series = MioApplication.SIGE.Params.Contabilidade.Series;
+            TipoDocumentoSerie serie = series == null ? null : series.OperacoesDiversas as TipoDocumentoSerie;
+            if (serie == null || origem == null || destino == null || valor <= 0) return null;
+            Documento doc = new Documento(Sige3AppBase.Database) { refTipoDocumentoSerie = serie.ID, Data = Sige3AppBase.Now, DataVencimento = Sige3AppBase.Now };
+            DocumentoLinha l = doc.AddLinha(0, origem.CodigoNome + " -> " + destino.CodigoNome, 1, valor, 0, true);
+            l.refPlano = origem.ID;
+            doc.Pagamentos.Add(new DocumentoPagamento(Sige3AppBase.Database) { refPlano = destino.ID, Valor = valor, ValorEntregue = valor, DataPagamento = Sige3AppBase.Now });
+            return doc.InsertAndIntegrate(TransStart).IsOk() ? doc : null;
+        }
+
         public InsertAndIntegrateResult InsertAndIntegrate(bool TransStart)
         {
             Database.StartTransactionIfStartedByMe(TransStart);

@@ -25,6 +25,16 @@ namespace QuabeLor.Business.Documentos
             }
         }
 
+        /// <summary>
+        /// Os estornos do documento.
+        /// </summary>
+        public static DocumentoList GetEstornosByDocumento(long DocumentoID)
+        {
+            DocumentoList l = new DocumentoList(Sige3AppBase.Database);
+            l.SelectRowByDocumentoExtorno(DocumentoID);
+            return l;
+        }
+
         public static DocumentoList GetByUtilizador(long UtilizadorID)
         {
             DocumentoList l = new DocumentoList(Sige3AppBase.Database);

@@ -40,6 +40,14 @@ namespace QuabeLor.Business.Planos
             }
         }
 
+        /// <summary>
+        /// O documento que lançou o movimento (null sem documento).
+        /// </summary>
+        public QuabeLor.Business.Documentos.Documento Documento
+        {
+            get { return refDocumento == 0 ? null : QuabeLor.Business.Documentos.Documento.GetByID(refDocumento); }
+        }
+
         public string PlanoCodigo
         {
             get { return Plano == null ? "" : Plano.Codigo; }

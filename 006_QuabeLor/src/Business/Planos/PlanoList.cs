@@ -41,6 +41,38 @@ namespace QuabeLor.Business.Planos
             RemoveAll(p => p.IsInCaixaAberta());
         }
 
+        /// <summary>
+        /// As contas dinâmicas.
+        /// </summary>
+        public static PlanoList GetDinamicas()
+        {
+            PlanoList l = new PlanoList(Sige3AppBase.Database);
+            l.SelectRowByDinamica();
+            return l;
+        }
+
+        public static PlanoList GetAllOrderByCodigo()
+        {
+            PlanoList l = new PlanoList(Sige3AppBase.Database);
+            l.SelectRowAllOrderByCodigo();
+            return l;
+        }
+
+        public void SelectByTipo(QuabeLor.Types.Enums2.PlanoTipos tipo)
+        {
+            SelectRowByTipo((int)tipo);
+        }
+
+        /// <summary>
+        /// As contas de qualquer dos tipos.
+        /// </summary>
+        public void SelectByTipo(System.Collections.Generic.List<QuabeLor.Types.Enums2.PlanoTipos> tipos)
+        {
+            Clear();
+            foreach (var tipo in tipos)
+                AddRange(GetByTipo(tipo));
+        }
+
         public static PlanoList GetAll()
         {
             PlanoList l = new PlanoList(Sige3AppBase.Database);

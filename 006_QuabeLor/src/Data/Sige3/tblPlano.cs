@@ -23,6 +23,7 @@ namespace QuabeLor.Data.Sige3
         public long PC { get; set; }
         public long PlanoID { get; set; }
         public int Tipo { get; set; }
+        public bool Dinamica { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
@@ -40,6 +41,7 @@ namespace QuabeLor.Data.Sige3
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             PlanoID = dr.GetInt64(dr.GetOrdinal("PlanoID"));
             Tipo = dr.GetInt32(dr.GetOrdinal("Tipo"));
+            Dinamica = dr.GetBoolean(dr.GetOrdinal("Dinamica"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
@@ -54,6 +56,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Nome);
             Parameters.Add(PC);
             Parameters.Add(Tipo);
+            Parameters.Add(Dinamica);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
         }
@@ -66,12 +69,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Codigo", "Nome", "PC", "Tipo", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Codigo", "Nome", "PC", "Tipo", "Dinamica", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(int), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(int), typeof(bool), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

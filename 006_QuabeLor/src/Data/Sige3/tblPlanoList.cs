@@ -25,6 +25,11 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblPlano_SelectRowAllOrderByCodigo");
         }
 
+        public void SelectRowByDinamica()
+        {
+            LoadFromSP("tblPlano_SelectRowByDinamica");
+        }
+
         public void SelectRowByCodigo(string Codigo)
         {
             LoadFromSP("tblPlano_SelectRowByCodigo", Codigo);

@@ -21,6 +21,7 @@ namespace QuabeLor.Types.Enums2
         Retenções = 242,
         PlanoVendaIva = Imposto,
         Banco = Bancario, ContaBancaria = Bancario, Subsidiado = VendaSubsidiada,
-        Caixas = Caixa
+        Caixas = Caixa,
+        CONTA_CAIXA_ONLY = Caixa
     }
 }
