@@ -63,7 +63,7 @@ namespace QuabeLor.Tests.Documentos
 
             var doc = new Documento(database) { refTipoDocumentoSerie = serie.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
             DocumentoLinha linha = doc.AddLinha(0, "Carregamento", 1, 20m, 0, true);
-            linha.Tipo = (int)DocumentoLinhaTipos.Carregamento;
+            linha.Tipo = DocumentoLinhaTipos.Carregamento;
             linha.refPlano = conta.ID;
             InsertAndIntegrateResult res = doc.InsertAndIntegrate(true);
 
@@ -86,7 +86,7 @@ namespace QuabeLor.Tests.Documentos
             UtilizadorConta conta = Utilizador.GetByID(aluno.ID).Conta;
 
             var doc = new Documento(database) { refTipoDocumentoSerie = serie.ID, refUtilizador = aluno.ID, refUtilizadorConta = conta.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
-            doc.AddLinha(0, "Carregamento", 1, 15m, 0, true).Tipo = (int)DocumentoLinhaTipos.Carregamento;
+            doc.AddLinha(0, "Carregamento", 1, 15m, 0, true).Tipo = DocumentoLinhaTipos.Carregamento;
 
             Assert.True(doc.InsertAndIntegrate(true).IsOk());
             Assert.Equal(15m, Plano.GetByID(conta.refPlano).Saldo);
@@ -100,7 +100,7 @@ namespace QuabeLor.Tests.Documentos
             TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.Carregamento);
             var doc = new Documento(database) { refTipoDocumentoSerie = serie.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
             DocumentoLinha linha = doc.AddLinha(0, "Carregamento", 1, 20m, 0, true);
-            linha.Tipo = (int)DocumentoLinhaTipos.Carregamento;
+            linha.Tipo = DocumentoLinhaTipos.Carregamento;
             linha.refPlano = long.MaxValue;
 
             InsertAndIntegrateResult res = doc.InsertAndIntegrate(true);

@@ -287,7 +287,7 @@ namespace QuabeLor.Business.Documentos
             l.IvaTaxa = ivaTaxa;
             l.IvaIncluido = ivaIncluido;
             l.refUtilizador = refUtilizador;
-            l.Tipo = (int)DocumentoLinhaTipos.Normal;
+            l.Tipo = DocumentoLinhaTipos.Normal;
             l.Ordem = Linhas.Count + 1;
             l.Documento = this;
             Linhas.Add(l);
@@ -351,7 +351,7 @@ namespace QuabeLor.Business.Documentos
             if (TipoDocumento == null) return IntegracaoResult.TipoDocumentoNull();
             bool soTexto = true;
             foreach (DocumentoLinha l in Linhas)
-                if (l.Tipo != (int)DocumentoLinhaTipos.Texto) soTexto = false;
+                if (l.Tipo != DocumentoLinhaTipos.Texto) soTexto = false;
             if (soTexto) return IntegracaoResult.SoLinhasTexto();
             Status = DocumentoStatus.Integrado;
             Database.StartTransactionIfStartedByMe(TransStart);
@@ -361,10 +361,10 @@ namespace QuabeLor.Business.Documentos
                 // As linhas com conta lançam-na: um carregamento credita a conta, o resto debita-a.
                 foreach (DocumentoLinha l in Linhas)
                 {
-                    if (l.Tipo == (int)DocumentoLinhaTipos.Texto) continue;
+                    if (l.Tipo == DocumentoLinhaTipos.Texto) continue;
                     long refPlano = l.refPlano;
                     // Um carregamento sem conta indicada vai para a conta do utilizador do documento.
-                    if (refPlano == 0 && l.Tipo == (int)DocumentoLinhaTipos.Carregamento && Conta != null) refPlano = Conta.refPlano;
+                    if (refPlano == 0 && l.Tipo == DocumentoLinhaTipos.Carregamento && Conta != null) refPlano = Conta.refPlano;
                     if (refPlano == 0) continue;
                     Plano plano = new Plano(Database);
                     if (!plano.Select(refPlano))
@@ -373,7 +373,7 @@ namespace QuabeLor.Business.Documentos
                         Status = DocumentoStatus.Aberto;
                         return IntegracaoResult.Linha_PlanoNull();
                     }
-                    decimal valor = l.Tipo == (int)DocumentoLinhaTipos.Carregamento ? l.TotalComIva : -l.TotalComIva;
+                    decimal valor = l.Tipo == DocumentoLinhaTipos.Carregamento ? l.TotalComIva : -l.TotalComIva;
                     plano.Movimentar(valor, l.Descricao ?? InvoiceNo, DocumentoID);
                 }
                 // Cada pagamento entra na conta do seu modo de pagamento (a caixa, para numerário).

@@ -16,6 +16,15 @@ namespace QuabeLor.Business.Documentos
         private Produto _Produto;
         private Documento _Documento;
 
+        /// <summary>
+        /// O tipo da linha (gravado como int).
+        /// </summary>
+        public new DocumentoLinhaTipos Tipo
+        {
+            get { return (DocumentoLinhaTipos)base.Tipo; }
+            set { base.Tipo = (int)value; }
+        }
+
         public DocumentoLinha() : base(Sige3AppBase.Database)
         {
         }

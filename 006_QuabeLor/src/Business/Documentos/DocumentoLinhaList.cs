@@ -38,7 +38,7 @@ namespace QuabeLor.Business.Documentos
             l.PrecoUnitario2 = preco.Valor2ComIva;
             l.IvaTaxa = produto == null ? 0 : produto.IvaTaxa;
             l.IvaIncluido = true;
-            l.Tipo = (int)DocumentoLinhaTipos.Normal;
+            l.Tipo = DocumentoLinhaTipos.Normal;
             l.Ordem = Count + 1;
             if (Documento != null)
             {

@@ -14,6 +14,12 @@ namespace QuabeLor.Business.Documentos
         DescontoFinanceiro,
         Adiantamento,
         Retencao,
-        Carregamento
+        Carregamento,
+        ValorZero,
+        ProdutoEmFalta,
+        Desconto,
+        // Outras grafias dos mesmos tipos.
+        Produto = Normal,
+        Comentario = Texto
     }
 }

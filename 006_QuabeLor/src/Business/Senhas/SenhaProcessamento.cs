@@ -139,7 +139,7 @@ namespace QuabeLor.Business.Senhas
             doc.NIF = ClienteNIF;
             doc.Morada = ClienteMorada;
             DocumentoLinha linha = doc.AddLinha(0, Nome, 1, valor, 0, true);
-            linha.Tipo = (int)DocumentoLinhaTipos.Carregamento;
+            linha.Tipo = DocumentoLinhaTipos.Carregamento;
             linha.refPlano = refPlano;
             if (pagamentos != null) doc.Pagamentos.AddRange(pagamentos);
             InsertAndIntegrateResult res = doc.InsertAndIntegrate(TransStart);
