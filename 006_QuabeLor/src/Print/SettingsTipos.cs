@@ -19,6 +19,10 @@ namespace QuabeLor.Print
 		/// Relatório do ecrã de relatórios
 		/// </summary>
 		Relatorio,
+		/// <summary>
+		/// Pede a impressora ao utilizador antes de imprimir
+		/// </summary>
+		PrintDialog,
 		Relatorios = Relatorio
 	}
 }

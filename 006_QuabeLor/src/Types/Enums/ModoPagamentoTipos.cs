@@ -18,7 +18,10 @@ namespace QuabeLor.Types.Enums
         Senha,
         MBWay,
         Cashlogy,
+        Multibanco,
+        Paypal,
+        Mapp,
         Dinheiro = Numerario,
-        Multibanco = MB
+        Transferencia = TransferenciaBancaria
     }
 }

@@ -19,6 +19,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
 		VisitasEstudo = 8,
 		SIGA = 9,
         ParaFaturacao = 20,
+        RepresentanteSubsidiada = 21, SuplementoOuOutra = Suplementos,
         ArtigosApoio = Artigos_de_apoio, Apoio = Artigos_de_apoio, Manuais = Livros, Subsidios = Subsidiada, VisitaEstudo = VisitasEstudo, VisitasEstudos = VisitasEstudo, Visitas = VisitasEstudo,
         Cliente = Normal, Subsidio = Subsidiada, ExterioresSuplementos = Suplementos,
         ProfileAlunosNum = Normal, ProfileSubsidiadosNum = Subsidiada, ProfileArtigosNum = Artigos_de_apoio, ProfileManuaisNum = Livros, ProfileSuplementosNum = Suplementos, ProfileVisitasEstudoNum = VisitasEstudo, SaldoSubs = Subsidiada, ContaCorrente = Normal, Credito = Normal

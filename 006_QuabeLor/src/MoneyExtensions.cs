@@ -1,0 +1,18 @@
+namespace QuabeLor
+{
+    /// <summary>
+    /// MoneyToStr/StrToMoney de MioConv chamados como métodos de extensão.
+    /// </summary>
+    public static class MoneyExtensions
+    {
+        public static string MoneyToStr(this decimal value)
+        {
+            return MioConv.MoneyToStr(value);
+        }
+
+        public static decimal StrToMoney(this string money)
+        {
+            return MioConv.StrToMoney(money);
+        }
+    }
+}
