@@ -29,6 +29,14 @@ namespace QuabeLor.Business.ControloAcessos
         }
 
         /// <summary>
+        /// Cópia para edição (o ecrã edita a cópia e só a grava no fim).
+        /// </summary>
+        public AcessoRegraUtilizador Clone()
+        {
+            return (AcessoRegraUtilizador)MemberwiseClone();
+        }
+
+        /// <summary>
         /// Sem validade vale sempre; com validade, a partir de ValidadeInicio e, se ValidadeFimActiva, até ValidadeFim.
         /// </summary>
         public bool IsValido(DateTime dt)

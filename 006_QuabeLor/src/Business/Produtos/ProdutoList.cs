@@ -41,6 +41,11 @@ namespace QuabeLor.Business.Produtos
             LoadFromSP("tblProduto_SelectRowByGrupo", ProdutoGrupoID);
         }
 
+        public void SelectRowActivos()
+        {
+            LoadFromSP("tblProduto_SelectRowByActivo", true);
+        }
+
         public static ProdutoList SelectAll(Sige3Database database)
         {
             ProdutoList l = new ProdutoList(database);

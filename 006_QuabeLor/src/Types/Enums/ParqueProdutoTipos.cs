@@ -9,6 +9,6 @@ namespace QuabeLor.Types.Enums
         PosPago,
         PréPago,
         // nomes com que as regras de acesso os escrevem (a recarga é o pré-pago)
-        NaoDefinido = Normal, Pospago = PosPago, Recarga = PréPago
+        NaoDefinido = Normal, Null = Normal, Pospago = PosPago, Recarga = PréPago
     }
 }

@@ -2,6 +2,7 @@ using System;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Business.Produtos;
 
 namespace QuabeLor.Business.Utilizadores.Avencas
 {
@@ -12,6 +13,7 @@ namespace QuabeLor.Business.Utilizadores.Avencas
     public class UtilizadorAvenca : tblUtilizadorAvenca
     {
         Utilizador _utilizador;
+        Produto _produto;
 
         public UtilizadorAvenca() : base(Sige3AppBase.Database)
         {
@@ -44,6 +46,34 @@ namespace QuabeLor.Business.Utilizadores.Avencas
         public string UtilizadorNome
         {
             get { return Utilizador == null ? "" : Utilizador.Nome; }
+        }
+
+        public Produto Produto
+        {
+            get
+            {
+                if (_produto == null || _produto.ID != refProduto)
+                    _produto = refProduto == 0 ? null : Produto.GetByID(refProduto);
+                return _produto;
+            }
+            set
+            {
+                _produto = value;
+                refProduto = value == null ? 0 : value.ID;
+            }
+        }
+
+        public string ProdutoNome
+        {
+            get { return Produto == null ? "" : Produto.Descricao; }
+        }
+
+        /// <summary>
+        /// O preço próprio da avença quando o usa, senão o preço do produto.
+        /// </summary>
+        public decimal Preco
+        {
+            get { return UsaPrecoProprio ? PrecoProprio : (Produto == null ? 0 : Produto.PrecoComIva); }
         }
 
         public UtilizadorAvenca Clone()
