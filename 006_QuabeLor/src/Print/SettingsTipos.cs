@@ -20,7 +20,7 @@ namespace QuabeLor.Print
 		/// </summary>
 		Relatorio,
 		/// <summary>
-		/// Pede a impressora ao utilizador antes de imprimir
+		/// Impressora já escolhida pelo utilizador num PrintDialog
 		/// </summary>
 		PrintDialog,
 		Relatorios = Relatorio
