@@ -19,6 +19,10 @@ namespace QuabeLor.Print
 		/// Relatório do ecrã de relatórios
 		/// </summary>
 		Relatorio,
+		/// <summary>
+		/// Impressora já escolhida pelo utilizador num PrintDialog
+		/// </summary>
+		PrintDialog,
 		Relatorios = Relatorio
 	}
 }
