@@ -20,4 +20,5 @@ CREATE PROCEDURE tblRelogioPerfilHorario_InsertTable(IN p_refRelogioTurno BIGINT
 CREATE PROCEDURE tblRelogioPerfilHorario_Update(IN p_ID BIGINT, IN p_refRelogioTurno BIGINT, IN p_Semana INT, IN p_Ano INT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblRelogioPerfilHorario SET `refRelogioTurno` = p_refRelogioTurno, `Semana` = p_Semana, `Ano` = p_Ano, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted WHERE `RelogioPerfilHorarioID` = p_ID //
 CREATE PROCEDURE tblRelogioPerfilHorario_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblRelogioPerfilHorario SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `RelogioPerfilHorarioID` = p_ID //
 CREATE PROCEDURE tblRelogioPerfilHorario_Purge(IN p_ID BIGINT) DELETE FROM tblRelogioPerfilHorario WHERE `RelogioPerfilHorarioID` = p_ID //
+CREATE PROCEDURE tblRelogioPerfilHorario_SelectRowByTurno(IN p_RelogioTurnoID BIGINT) SELECT * FROM tblRelogioPerfilHorario WHERE `refRelogioTurno` = p_RelogioTurnoID AND deleted = 0 ORDER BY `Ano`, `Semana` //
 DELIMITER ;

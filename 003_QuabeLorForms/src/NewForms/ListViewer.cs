@@ -80,7 +80,7 @@ namespace QuabeLor.Forms.NewForms
             b.Text = texto;
             b.Dock = DockStyle.Right;
             b.Width = 90;
-            b.Click += click;
+            b.Click += (s, e) => { if (b.Tag is ICommand) Executar((ICommand)b.Tag); else click(s, e); };
             groupBox1.Controls.Add(b);
             return b;
         }
@@ -496,6 +496,15 @@ namespace QuabeLor.Forms.NewForms
                 return default(T);
             var o = lv.Obj;
             return o is T ? (T)o : default(T);
+        }
+
+        /// <summary>Dá ao botão de baixo o comando dado: o botão passa a correr este comando em vez do seu.</summary>
+        public Command<T> SetButtonCommand<T>(Button button, string name, Icon icon, Func<bool, T> method, string key = "") where T : class
+        {
+            var c = new Command<T>() { Name = name, Icon = icon, Method = method, KEY = key };
+            button.Text = name;
+            button.Tag = c;
+            return c;
         }
     }
 }

@@ -12,7 +12,6 @@ using QuabeLor.Forms.Wizard;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business;
-using QuabeLor.Business.SIGE3.Gestor;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Logs;
 using QuabeLor.Forms;

@@ -5,6 +5,7 @@ using QuabeLor.Business;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Hardware;
+using QuabeLor.Applications.Hard;
 using QuabeLor.Strings;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Containers;
@@ -146,7 +147,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
         private bool VerificaSerial(string serial)
         {
             CartaoList cartoesBD = new CartaoList(MioApplication.Database);
-            cartoesBD.SelectBySerial(serial);
+            cartoesBD.SelectRowBySerial(serial);
             if (cartoesBD.Count == 0) return true;
             DialogResult yes = MsgBox.Go(MsgTipo.Question, MioResources.JaExisteCartaoBDConfirmarAssociacao_, MsgBots.Yes | MsgBots.No);
             if (yes != DialogResult.Yes) return false;

@@ -395,7 +395,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
     }
 
      /// <summary>
-     /// Sets the holder's other cards to Inativo when they share this card's refTipoTecnologia.
+     /// Sets the holder's other cards to Inativo when they share this card's TipoTecnologia.
      /// Cards of other types keep their state. Update results here are not recorded.
      /// </summary>
      private void EliminarCartoes(Cartao card)
@@ -406,7 +406,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
         {
           foreach (Cartao cr in card.Utilizador.Cartoes)
           {
-            if (cr.CartaoID != card.CartaoID && cr.refTipoTecnologia == card.refTipoTecnologia) 
+            if (cr.CartaoID != card.CartaoID && cr.TipoTecnologia == card.TipoTecnologia) 
             {
               cr.Estado =CartaoEstados.Inativo;
               cr.Update();   

@@ -147,7 +147,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
             {
                 this.gbEntidade.Visible = false;
                 if (Item.refEstablecimento == 0)
-                    Item.refEstablecimento = Establecimento.GetDefaultEntidade();				
+                    Item.refEstablecimento = Establecimento.GetDefaultEntidade().ID;				
             }
 
             cmbTipoTecnologia.Bind<CartaoTipoTecnologia>(Item, "TipoTecnologia", EnumT.ToString);

@@ -96,9 +96,9 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
             this.AddDialogCommand(
                                 MioResources.AtribuirUtilizador,
                                 Resources.icon_user1,
-                                delegate(DialogResult r, Cartao p)
+                                delegate(Cartao p)
                                 {
-                                    return frmAtribuirUtilizadorCartao.Update(r, p);
+                                    return frmAtribuirUtilizadorCartao.Update(p);
                                 }, this.CartaoTester,
                                                     Securities.Utilizadores.Cartoes.AtribuirUtilizador.ActionName,
                                 "");
@@ -371,7 +371,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
         {
             get
             {
-                Posto p = Sige3AppBase.Info.Computer;
+                Posto p = Sige3AppBase.Info.Computer as Posto;
 
                 if (p == null) return false;
 

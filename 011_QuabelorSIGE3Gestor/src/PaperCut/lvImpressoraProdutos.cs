@@ -6,14 +6,9 @@ using QuabeLor.Data;
 using QuabeLor.Business;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.NewForms.Controls;
 using QuabeLor.Resources;
-using QuabeLor.Reports.Sige3;
-using QuabeLor.Utilities;
-using QuabeLor.SIGE3.Data;
 using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Forms;
-using QuabeLor.SIGE3.Forms.NewForms;
 
 namespace QuabeLor.SIGE3.Gestor.PaperCut
 {

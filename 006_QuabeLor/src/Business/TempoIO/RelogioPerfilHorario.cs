@@ -23,5 +23,17 @@ namespace QuabeLor.Business.TempoIO
         {
             return new RelogioPerfilHorarioList(Database);
         }
+
+        /// <summary>
+        /// O nome do turno do período.
+        /// </summary>
+        public string TurnoNome
+        {
+            get
+            {
+                RelogioTurno t = refRelogioTurno == 0 ? null : RelogioTurno.GetByID(refRelogioTurno);
+                return t == null ? "" : t.Nome;
+            }
+        }
     }
 }

@@ -17,5 +17,16 @@ namespace QuabeLor.Business.TempoIO
         public RelogioPerfilHorarioList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// Os períodos do turno dado.
+        /// </summary>
+        public static RelogioPerfilHorarioList GetByTurno(RelogioTurno turno)
+        {
+            RelogioPerfilHorarioList l = new RelogioPerfilHorarioList(Sige3AppBase.Database);
+            if (turno != null)
+                l.LoadFromSP("tblRelogioPerfilHorario_SelectRowByTurno", turno.ID);
+            return l;
+        }
     }
 }

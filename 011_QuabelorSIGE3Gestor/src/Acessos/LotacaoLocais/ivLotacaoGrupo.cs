@@ -9,7 +9,6 @@ using QuabeLor.Resources.Properties;
 using QuabeLor.Strings;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms;
-using QuabeLor.Forms.InputValidation;
 using QuabeLor.Security;
 
 namespace QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais

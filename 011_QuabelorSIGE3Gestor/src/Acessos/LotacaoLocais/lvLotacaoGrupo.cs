@@ -7,8 +7,6 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Resources.Properties;
 using QuabeLor.Security;
-using QuabeLor.Server.Client;
-using QuabeLor.Server.Net;
 using QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais.Locais;
 using QuabeLor.Strings;
 using System;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Acessos;
-using QuabeLor.Business.Eventos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Strings;
-using QuabeLor.SIGE3.Gestor.TerceirosNS;
 using QuabeLor.Resources.Properties;
 using QuabeLor.Data;
 using SecurityNS;

@@ -1,6 +1,5 @@
 using QuabeLor.Applications;
 using QuabeLor.Applications.Hard;
-using QuabeLor.Applications.Hard.CardReaders;
 using QuabeLor.Business;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data.Sige3;

@@ -2,7 +2,6 @@ using QuabeLor.Applications;
 using QuabeLor.Business;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Cartoes.Pedidos;
-using QuabeLor.Editors.Tools;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.NewForms.CommonControls;

@@ -5,7 +5,6 @@ using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Data;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
-using QuabeLor.Forms.Dialogs;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;

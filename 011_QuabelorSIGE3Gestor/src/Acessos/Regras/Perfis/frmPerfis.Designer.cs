@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Sige3.Resources.Properties;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Forms.Common;
 

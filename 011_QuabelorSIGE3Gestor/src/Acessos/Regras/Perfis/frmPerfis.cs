@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using QuabeLor.Forms;
-using Sige3.Resources.Properties;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.ControloAcessos;

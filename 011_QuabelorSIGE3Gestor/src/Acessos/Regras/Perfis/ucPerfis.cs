@@ -11,12 +11,8 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Gestor.Acessos.Regras.Perfis.AcessoElevador;
 using QuabeLor.Business.Acessos;
 using System.Linq;
-using QuabeLor.Business.HorariosTrabalho;
 using QuabeLor.Business.Salas;
-using QuabeLor.Business.Empregados;
 using QuabeLor.SIGE3.Gestor.Acessos.Times;
-using QuabeLor.SIGE3.Gestor.RegistoPonto.Empregados.HorariosTrabalho;
-using QuabeLor.Business.Outlook;
 
 namespace QuabeLor.SIGE3.Gestor.Acessos.Regras.Perfis
 {

@@ -401,7 +401,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes.Historico
         {
             get
             {
-                Posto p = Sige3AppBase.Info.Computer;
+                Posto p = Sige3AppBase.Info.Computer as Posto;
                 if (p == null) return false;
                 if(p.Hardware != null)
                 {

@@ -60,5 +60,13 @@ namespace QuabeLor.Business.Config.RedeSIGE.Postos
         {
             get { return refEstablecimento == 0 ? null : Establecimento.GetByID(refEstablecimento); }
         }
+
+        /// <summary>
+        /// Os periféricos configurados neste posto.
+        /// </summary>
+        public PostoHardwareList Hardware
+        {
+            get { return PostoHardwareList.GetByPosto(this); }
+        }
     }
 }

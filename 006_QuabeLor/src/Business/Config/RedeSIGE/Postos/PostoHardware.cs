@@ -35,5 +35,11 @@ namespace QuabeLor.Business.Config.RedeSIGE.Postos
         {
             get { return refAcessoPonto == 0 ? null : AcessoPonto.Select(Database, refAcessoPonto); }
         }
+
+        public int TipoAsInt
+        {
+            get { return Tipo; }
+            set { Tipo = value; }
+        }
     }
 }
