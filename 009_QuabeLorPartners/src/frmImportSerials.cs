@@ -109,6 +109,7 @@ namespace QuabeLor.Partners
                         string.IsNullOrEmpty(cartao.Serial))
                     {
                         cartao.Serial = strArray[1];
+                        cartao.Update();
                     }
                 }
             }
@@ -202,7 +203,7 @@ namespace QuabeLor.Partners
             this.mioBotao2.TabIndex = 1;
             this.mioBotao2.Text = "Cancelar";
             this.mioBotao2.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.mioBotao2.Tipo = MioBotao.Tipos.Cancela;
+            this.mioBotao2.Tipo = MioBotao.Tipos.Cancel;
             this.mioBotao2.UseVisualStyleBackColor = true;
             // 
             // Log
