@@ -86,6 +86,10 @@ namespace QuabeLor.Resources.Properties
         /// </summary>
         public class ResourceNames
         {
+            public const string BioTerminais = "BioTerminais";
+            public const string icon_horario1 = "icon_horario1";
+            public const string icon_calendar1 = "icon_calendar1";
+            public const string edificio = "edificio";
             public const string _1downarrow1 = "_1downarrow1";
             public const string AboutFact = "AboutFact";
             public const string AddDesenhos = "AddDesenhos";
@@ -2995,6 +2999,46 @@ namespace QuabeLor.Resources.Properties
         public static global::System.Drawing.Icon POSICON {
             get {
                 object obj = ResourceManager.GetObject("POSICON", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon BioTerminais {
+            get {
+                object obj = ResourceManager.GetObject("BioTerminais", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon icon_horario1 {
+            get {
+                object obj = ResourceManager.GetObject("icon_horario1", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon icon_calendar1 {
+            get {
+                object obj = ResourceManager.GetObject("icon_calendar1", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon edificio {
+            get {
+                object obj = ResourceManager.GetObject("edificio", _resourceCulture);
                 return ((global::System.Drawing.Icon)(obj));
             }
         }

@@ -506,5 +506,13 @@ namespace QuabeLor.Forms.NewForms
             button.Tag = c;
             return c;
         }
+
+        /// <summary>Todos os registos da lista dada (o método de lista por omissão de ShowAll).</summary>
+        public static IEnumerable GetAll<XList>() where XList : IDBEntityListBase, new()
+        {
+            var l = new XList();
+            l.SelectAll();
+            return l;
+        }
     }
 }

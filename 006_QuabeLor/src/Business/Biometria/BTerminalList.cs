@@ -20,5 +20,13 @@ namespace QuabeLor.Business.Biometria
             list.SelectAll();
             return list;
         }
+
+        /// <summary>
+        /// Os terminais que mostram mensagens (todos os terminais).
+        /// </summary>
+        public static BTerminalList SelectTerminaisMensagens(Sige3Database database)
+        {
+            return SelectAll(database);
+        }
     }
 }

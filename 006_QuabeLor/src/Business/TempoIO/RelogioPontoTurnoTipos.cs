@@ -1,11 +1,11 @@
 namespace QuabeLor.Business.TempoIO
 {
     /// <summary>
-    /// Tipo de turno do relógio de ponto: o mesmo horário todas as semanas, ou um horário por semana.
+    /// Tipo de turno do relógio de ponto: com horário por semana (os seus períodos), ou outro (sem períodos).
     /// </summary>
     public enum RelogioPontoTurnoTipos
     {
-        Fixo = 0,
-        Semanal = 1
+        Semanal = 0,
+        Outros = 1
     }
 }

@@ -24,10 +24,16 @@ namespace QuabeLor.Business.TempoIO
             return new RelogioTurnoList(Database);
         }
 
+        public new RelogioPontoTurnoTipos Tipo
+        {
+            get { return (RelogioPontoTurnoTipos)base.Tipo; }
+            set { base.Tipo = (int)value; }
+        }
+
         public int TipoAsInt
         {
-            get { return Tipo; }
-            set { Tipo = value; }
+            get { return base.Tipo; }
+            set { base.Tipo = value; }
         }
 
         public static RelogioTurno GetByID(long id)

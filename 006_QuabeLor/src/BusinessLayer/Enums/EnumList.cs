@@ -75,5 +75,7 @@ namespace QuabeLor.BusinessLayer.Enums
         public static List<object> ProdutoSubsidioTipos { get { return Lista<Business.Produtos.ProdutoSubsidioTipos>(); } }
         public static List<object> ProdutoRestricaoTipos { get { return Lista<RestricaoTipos>(); } }
         public static List<object> IvaTipoCodigos { get { return Lista<Business.Taxes.IVA.IvaTipoCodigoTipos>(); } }
+
+        public static List<object> UserLevel { get { return Lista<Business.Biometria.UserLevel>(); } }
     }
 }

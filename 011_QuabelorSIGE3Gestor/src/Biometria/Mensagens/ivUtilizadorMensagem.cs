@@ -9,6 +9,7 @@ using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Resources.Properties;
 
 namespace QuabeLor.SIGE3.Gestor.Biometria.Mensagens {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public partial class ivUtilizadorMensagem : ItemViewer {
         public ivUtilizadorMensagem() {
             InitializeComponent();

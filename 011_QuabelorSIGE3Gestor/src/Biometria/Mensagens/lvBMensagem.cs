@@ -9,6 +9,7 @@ using QuabeLor.Strings;
 using QuabeLor.Resources.Properties;
 
 namespace QuabeLor.SIGE3.Gestor.Biometria.Mensagens {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public partial class lvBMensagem : ListViewer {
         public lvBMensagem() {
             InitializeComponent();

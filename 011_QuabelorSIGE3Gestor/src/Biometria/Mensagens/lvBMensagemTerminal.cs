@@ -9,6 +9,7 @@ using QuabeLor.Resources.Properties;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Biometria.Mensagens {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public partial class lvBMensagemTerminal : ListViewer {
         public lvBMensagemTerminal() {
             InitializeComponent();

@@ -11,6 +11,7 @@ using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Biometria.PerfilHorarios
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     /// <summary>
     /// Edit form for one weekly time profile: a name, a holiday profile and one time-code group for
     /// each day from Monday to Sunday.

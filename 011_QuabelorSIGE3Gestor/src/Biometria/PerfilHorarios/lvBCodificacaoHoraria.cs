@@ -11,6 +11,7 @@ using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Biometria.PerfilHorarios
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     /// <summary>
     /// List of time-code groups, each edited in ivBCodificacaoHoraria.
     /// </summary>

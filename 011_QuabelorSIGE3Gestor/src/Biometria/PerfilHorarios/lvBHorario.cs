@@ -11,6 +11,7 @@ using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Biometria.PerfilHorarios
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public class lvBHorario : ListViewer
     {
         private System.ComponentModel.IContainer components = null;
@@ -41,7 +42,7 @@ namespace QuabeLor.SIGE3.Gestor.Biometria.PerfilHorarios
             // Without a parent, as when opened through ShowAll, the link is left unset.
             var e = base.CreateItem();
             if (ParentObject != null)
-                ((BioHorario)(e as BHorario)).refCodificacaoHoraria = base.ParentObject.ID;
+                (e as BHorario).refCodificacaoHoraria = base.ParentObject.ID;
             return e;
         }
 

@@ -1,0 +1,28 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.Biometria
+{
+    /// <summary>
+    /// Lista de BUtilizadorAcessoTerminal.
+    /// </summary>
+    [Serializable]
+    public class BUtilizadorAcessoTerminalList : tblBUtilizadorAcessoTerminalList<BUtilizadorAcessoTerminal>
+    {
+        public BUtilizadorAcessoTerminalList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public BUtilizadorAcessoTerminalList(Sige3Database database) : base(database)
+        {
+        }
+
+        public static BUtilizadorAcessoTerminalList GetByUtilizador(long id)
+        {
+            BUtilizadorAcessoTerminalList l = new BUtilizadorAcessoTerminalList(Sige3AppBase.Database);
+            l.SelectRowByUtilizadorID(id);
+            return l;
+        }
+    }
+}

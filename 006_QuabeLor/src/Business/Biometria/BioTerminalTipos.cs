@@ -1,0 +1,63 @@
+namespace QuabeLor.Business.Biometria
+{
+    /// <summary>
+    /// Modelo de um terminal biométrico (ou de controlo de acessos). Grafias diferentes do mesmo modelo são
+    /// membros diferentes: os serviços tratam-nas em casos separados.
+    /// </summary>
+    public enum BioTerminalTipos
+    {
+        BioEntry = 0,
+        BioEntryPlus = 1,
+        XPass2 = 2,
+        XPass2Slim = 3,
+        BEConftroller = 4,
+        BioStation = 5,
+        BioLite = 6,
+        BioStationA2 = 7,
+        Xpass_s2 = 8,
+        Xpass_d2 = 9,
+        FaceStationF2 = 10,
+        FaceLiteStationFL2 = 11,
+        XpassS2 = 12,
+        XpassD2 = 13,
+        Xstation2 = 14,
+        SupremaRFIDV2 = 15,
+        Bioentry = 16,
+        Bioentry2 = 17,
+        Bioentry_Plus = 18,
+        BioentryFace = 19,
+        Xpass = 20,
+        BioPass_K80 = 21,
+        BioLite_N = 22,
+        BioStation_T2 = 23,
+        Xpass_S2 = 24,
+        BioStation_A2 = 25,
+        BioStation_L2 = 26,
+        SecuProx = 27,
+        BioPass_Face_M50W = 28,
+        BioPass_Face_M50 = 29,
+        BioStation_L2_Face = 30,
+        Firex200 = 31,
+        Firex260 = 32,
+        Firex270 = 33,
+        Firex370 = 34,
+        Firex275 = 35,
+        ZKSO1000 = 36,
+        ZKSO1000V2 = 37,
+        ZKSoseries = 38,
+        ZKSOV3 = 39,
+        PePasS20 = 40,
+        InBioBars1 = 41,
+        IVC103AC = 42,
+        TMC200 = 43,
+        InBioC106 = 44,
+        InBioC104 = 45,
+        Firex370p = 46,
+        uSFireX = 47,
+        LintekIDSPro = 48,
+        SecuGen = 49,
+        Netulb = 50,
+        ManoFogo = 51,
+        HIKVISION = 52
+    }
+}

@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblBCodigoTna (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblBCodigoTna : DBEntityBase<Sige3Database>
+    {
+        protected tblBCodigoTna()
+        {
+        }
+
+        protected tblBCodigoTna(Sige3Database database) : base(database)
+        {
+        }
+
+        public long BCodigoTnaID { get; set; }
+        public string Nome { get; set; }
+        public int Codigo { get; set; }
+        public int TipoAcesso { get; set; }
+        public long PC { get; set; }
+        public long USR { get; set; }
+        public DateTime UPD { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return BCodigoTnaID; }
+            set { BCodigoTnaID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            BCodigoTnaID = dr.GetInt64(dr.GetOrdinal("BCodigoTnaID"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            Codigo = dr.GetInt32(dr.GetOrdinal("Codigo"));
+            TipoAcesso = dr.GetInt32(dr.GetOrdinal("TipoAcesso"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(Nome);
+            Parameters.Add(Codigo);
+            Parameters.Add(TipoAcesso);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(BCodigoTnaID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "Nome", "Codigo", "TipoAcesso", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(string), typeof(int), typeof(int), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblBMensagemTerminal (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblBMensagemTerminal : DBEntityBase<Sige3Database>
+    {
+        protected tblBMensagemTerminal()
+        {
+        }
+
+        protected tblBMensagemTerminal(Sige3Database database) : base(database)
+        {
+        }
+
+        public long BMensagemTerminalID { get; set; }
+        public long refMensagem { get; set; }
+        public long refTerminal { get; set; }
+        public long PC { get; set; }
+        public long USR { get; set; }
+        public DateTime UPD { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return BMensagemTerminalID; }
+            set { BMensagemTerminalID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            BMensagemTerminalID = dr.GetInt64(dr.GetOrdinal("BMensagemTerminalID"));
+            refMensagem = dr.GetInt64(dr.GetOrdinal("refMensagem"));
+            refTerminal = dr.GetInt64(dr.GetOrdinal("refTerminal"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(refMensagem);
+            Parameters.Add(refTerminal);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(BMensagemTerminalID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "refMensagem", "refTerminal", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return ID.ToString(); }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}
