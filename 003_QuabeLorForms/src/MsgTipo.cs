@@ -11,6 +11,7 @@ namespace QuabeLor.Forms
         Question,
         Sucesso,
         Critica = Erro,
+        Critico = Erro,
         error = Erro,
         MsgBoxError = Erro,
         Error = Erro,

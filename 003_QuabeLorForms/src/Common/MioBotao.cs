@@ -132,6 +132,7 @@ namespace QuabeLor.Forms.Common
 			Secundario = Cancel,
 			Basico = none,
 			Acrescentar = Insert,
+			Inserir = Insert,
 			Apagar = Delete,
 			Accept = Ok,
 		}

@@ -12,6 +12,8 @@ using QuabeLor.Business.Disciplinas;
 using BusinessLayer.ViewModels;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Sige3.Business;
+using DcsProfessor = QuabeLor.Partners.THOR.THORProfessor;
+using DcsSala = QuabeLor.Partners.THOR.THORSala;
 
 namespace QuabeLor.Partners.DCS
 {

@@ -1,5 +1,7 @@
 using System;
 using QuabeLor.Strings;
+using DcsProfessor = QuabeLor.Partners.THOR.THORProfessor;
+using DcsSala = QuabeLor.Partners.THOR.THORSala;
 namespace QuabeLor.Partners.DCS
 {
     public class DCSHorarioV3

@@ -7,7 +7,6 @@ using QuabeLor.DTS;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Data;
-using QuabeLor.Forms.Schedule;
 using QuabeLor.Forms.Wizard;
 using System.IO;
 using System.ComponentModel;

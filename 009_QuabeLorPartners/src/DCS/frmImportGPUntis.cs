@@ -410,13 +410,13 @@ namespace QuabeLor.Partners.DCS
 
             // Drops pairs with no SIGE class or with a class outside the last active school year.
             // This also applies to pairs that came from Gpu.Load.
-            Gpu.GPUToSigeTurmasMap.RemoveAll(p => (p.TurmaSige == null || p.TurmaSige.refAnoLectivo != NotasFaltas.AnoLectivo.GetLastActivo().ID));
+            Gpu.GPUToSigeTurmasMap.RemoveAll(p => (p.TurmaSige == null || p.TurmaSige.refAnoLectivo != Business.NotasFaltas.AnoLectivo.GetLastActivo().ID));
 
             // Classes already paired are hidden from the combos, matched by TurmaID rather than by
             // reference. This way an object loaded separately is still filtered.
             ListaGpu.RemoveAll(p => Gpu.GPUToSigeTurmasMap.Exists(j => j.TurmaGPU.TurmaID == p.TurmaID));
             // The SIGE combo only offers classes of the last active school year.
-            ListaSige.RemoveAll(p => Gpu.GPUToSigeTurmasMap.Exists(j => j.TurmaSige != null && j.TurmaSige.TurmaID == p.TurmaID) || p.refAnoLectivo != NotasFaltas.AnoLectivo.GetLastActivo().ID);
+            ListaSige.RemoveAll(p => Gpu.GPUToSigeTurmasMap.Exists(j => j.TurmaSige != null && j.TurmaSige.TurmaID == p.TurmaID) || p.refAnoLectivo != Business.NotasFaltas.AnoLectivo.GetLastActivo().ID);
 
             // BindingList wraps the map list rather than copying it, so the grid and
             // Gpu.GPUToSigeTurmasMap share one list.
@@ -645,7 +645,7 @@ namespace QuabeLor.Partners.DCS
             this.mioWizardHeader1.CausesValidation = false;
             this.mioWizardHeader1.Description = "Escolha os Ficheiros a Importar:";
             this.mioWizardHeader1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.mioWizardHeader1.Image = Resources.mioWizardHeader_Image;
+            this.mioWizardHeader1.Image = Properties.Resources.mioWizardHeader_Image;
             this.mioWizardHeader1.Location = new System.Drawing.Point(0, 0);
             this.mioWizardHeader1.Name = "mioWizardHeader1";
             this.mioWizardHeader1.Size = new System.Drawing.Size(563, 64);

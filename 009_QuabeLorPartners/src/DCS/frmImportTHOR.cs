@@ -161,7 +161,7 @@ namespace QuabeLor.Partners.DCS
             // versao is overwritten on every text change. Next can only be enabled through this
             // handler, so the FMM default never reaches the DCS constructor.
             versao = DCS.CheckForFiles(txtFolder.Text);
-            mioWizard1.NextEnabled = (Directory.Exists(txtFolder.Text)) && versao != DCS.EnumVersao.None;            
+            mioWizard1.NextEnabled = (Directory.Exists(txtFolder.Text)) && versao != DCS.EnumVersao.Undefined;            
         }
         private void btnPasta_Click(object sender, EventArgs e)
         {

@@ -9,6 +9,7 @@ using QuabeLor.Partners.DCS;
 using QuabeLor.Partners.JPUntis;
 using QuabeLor.Partners.JPUntis.DataClasses;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
 
 namespace QuabeLor.Partners.GPUntis
 {
@@ -43,6 +44,16 @@ namespace QuabeLor.Partners.GPUntis
             _Path = Path;
             _Versao = versao;
             PreservarTurmas = preservarTurmas;
+        }
+
+        /// <summary>
+        /// The folder holds the files the import reads (the class, teacher and lesson files in either version's layout).
+        /// </summary>
+        public static bool CheckForFiles(string Folder)
+        {
+            return CsvDataBase.FileExists(Folder, typeof(GPUHorario), "TXT") && CsvDataBase.FileExists(Folder, typeof(GPUTurma), "TXT")
+                && CsvDataBase.FileExists(Folder, typeof(GPUProfessor), "TXT") && CsvDataBase.FileExists(Folder, typeof(GPUAula), "TXT")
+                && CsvDataBase.FileExists(Folder, typeof(GPUSala), "TXT") && CsvDataBase.FileExists(Folder, typeof(GPUDisciplina), "TXT");
         }
 
         public void Load()

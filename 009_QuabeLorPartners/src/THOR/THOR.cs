@@ -8,6 +8,9 @@ using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Utilizadores.Horarios;
 using QuabeLor.DTS;
 using QuabeLor.Strings;
+using THORDisciplina = QuabeLor.Partners.DCS.DcsDisciplina;
+using THORTempo = QuabeLor.Partners.DCS.DcsTempo;
+using THORTurma = QuabeLor.Partners.DCS.DcsTurma;
 
 namespace QuabeLor.Partners.THOR
 {

@@ -53,6 +53,22 @@ namespace QuabeLor.Business.Utilizadores.Horarios
             LoadFromSP("tblHorarioEscolar_SelectDistinctTurmasUtilizadores");
         }
 
+        /// <summary>
+        /// O tempo que uma importação de horários trouxe com este código.
+        /// </summary>
+        public void SelectByExternalID(string externalID)
+        {
+            LoadFromSP("tblHorarioEscolar_SelectRowByExternalID", externalID);
+        }
+
+        /// <summary>
+        /// Apaga todos os tempos do horário escolar (antes de uma importação que o substitui por inteiro).
+        /// </summary>
+        public static void DeleteAll()
+        {
+            Sige3AppBase.Database.PropertiesProvider.Horario_DeleteAll();
+        }
+
         public void SelectByrefDisciplina(long refDisciplina)
         {
             LoadFromSP("tblHorarioEscolar_SelectRowByDisciplina", refDisciplina);

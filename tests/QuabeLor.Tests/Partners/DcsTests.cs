@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Linq;
+using QuabeLor.Business.Turmas;
+using QuabeLor.Business.Utilizadores.Horarios;
+using QuabeLor.Partners.DCS;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.Partners
+{
+    /// <summary>
+    /// DCS timetable import (J074): the export's files give subjects, rooms, classes, teachers, periods and slots;
+    /// the slots of a class paired with a SIGE class become its timetable.
+    /// </summary>
+    public class DcsTests
+    {
+        [Fact]
+        public void SlotOfMappedClassBecomesTimetableWithItsPeriodAndRoom()
+        {
+            TestApp.Start();
+            string k = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string pasta = Path.Combine(Path.GetTempPath(), "dcs_" + k);
+            Directory.CreateDirectory(pasta);
+            Action<string, string> ficheiro = (nome, linha) => File.WriteAllText(Path.Combine(pasta, nome + ".v12"), linha + "\r\n");
+            ficheiro("quabelor_disciplinas", "M" + k + "|MAT|Matemática|-65536|3|0");
+            ficheiro("quabelor_salas", "S" + k + "|S1|Sala " + k + "|30|Normal|Bloco " + k);
+            ficheiro("quabelor_turmas", "T" + k + "|7A|Turma " + k + "|7");
+            ficheiro("quabelor_profs", "P" + k + "|Professor " + k + "|Prof|PR|||||" + "|" + (700000 + DateTime.Now.Ticks % 99999) + "||");
+            ficheiro("quabelor_tempos", "3|2|08:30|09:20");
+            ficheiro("quabelor_horarios", "H" + k + "|T" + k + "|P" + k + "|M" + k + "|S" + k + "|3");
+            try
+            {
+                Assert.Equal(DCS.EnumVersao.v12, DCS.CheckForFiles(pasta));
+                var turma = new Turma(Sige3AppBase.Database) { Nome = "Turma SIGE " + k };
+                turma.Insert();
+                var dcs = new DCS(pasta, DCS.EnumVersao.v12, false, false, VersaoTipo.V2);
+                dcs.Load();
+                dcs.DcsToSigeTurmasMap.Add(new TurmasSIGEToDcs(turma, dcs.Turmas.Single()));
+                dcs.Import();
+
+                Horario h = HorarioList.GetByTurma(turma).Single();
+                Assert.Equal("H" + k, h.ExternalID);
+                Assert.Equal(2, h.DiaDaSemanaAsInt);
+                Assert.Equal("08:30-09:20", h.Inicio.ToString("HH:mm") + "-" + h.Fim.ToString("HH:mm"));
+                Assert.Equal("Matemática", h.Disciplina.Nome);
+                var salas = new QuabeLor.Business.Salas.SalaList(Sige3AppBase.Database);
+                salas.SelectByExternalID("S" + k);
+                Assert.Equal("Sala " + k, salas.Single().Nome);
+                Assert.Single(HorarioList.GetBySala(salas.Single().ID));
+            }
+            finally
+            {
+                Directory.Delete(pasta, true);
+            }
+        }
+    }
+}
