@@ -10,17 +10,11 @@ using QuabeLor.Business;
 using QuabeLor.Business.ActividadeNivels;
 using QuabeLor.Business.Actividades;
 using QuabeLor.Business.NotasFaltas;
-using QuabeLor.Business.Formandos;
 using v = QuabeLor.Business.Formandos.Documentos.TipoDocumentoAvaliacao;
 using st = QuabeLor.Business.Formandos.Documentos.TipoDocumentoAvaliacaoTurma;
-using QuabeLor.Printing;
-using QuabeLor.Forms.NewForms.ListViewer;
-using QuabeLor.Cultures;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.SIGE3.Gestor;
-using QuabeLor.Forms.SIGE3.Windows;
-using QuabeLor.Strings.Controls;
 using tblUtilizadorInscricaoActividade = QuabeLor.Data.Sige3.tblUtilizadorInscricaoActividade ;
 
 namespace QuabeLor.SIGE3.Gestor.Actividades

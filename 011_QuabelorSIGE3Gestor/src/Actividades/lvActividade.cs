@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using QuabeLor.Forms.NewForms.ListViewer;
-using QuabeLor.Forms.Viewers;
 using QuabeLor.Business.Actividades;
 using QuabeLor.Strings;
-using QuabeLor.Printing;
 
 using QuabeLor.Forms;
 using QuabeLor.Forms.SIGE3;

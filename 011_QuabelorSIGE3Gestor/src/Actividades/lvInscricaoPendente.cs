@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeLor.Business.InscricaoPendentes;
-using QuabeLor.Forms.Actividades;
 using QuabeLor.SIGE3.Gestor.Terceiros;
 using QuabeLor.SIGE3.Gestor.Utilizadores;
 using QuabeLor.Strings;

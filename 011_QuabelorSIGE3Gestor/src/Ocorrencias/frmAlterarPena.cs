@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using QuabeLor.SIGE3.Reports;
-using Sige3.Resources;
-using QuabeLor.Forms.Printing;
 
 using QuabeLor.Business.Ocorrencias;
 

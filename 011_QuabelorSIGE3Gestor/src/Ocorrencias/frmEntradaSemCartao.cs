@@ -6,11 +6,9 @@ using QuabeLor.Forms;
 using QuabeLor.SIGE3.Gestor;
 using QuabeLor.Business.Ocorrencias;
 
-using Sige3.Resources;
 using QuabeLor.Strings;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.WinControls;
 using QuabeLor.Business;
 
 using QuabeLor.Copyright;

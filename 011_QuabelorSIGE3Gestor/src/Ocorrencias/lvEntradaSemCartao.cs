@@ -4,24 +4,20 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-using QuabeLor.Copyright.SIGE3.Gestor.Properties;
 
 using QuabeLor.Business;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Ocorrencias;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Cod128Implement;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
-using QuabeLor.Forms.MioReport;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Print;
 using QuabeLor.Sige3.Business;
 using SecurityNS;
 using QuabeLor.Security;
-using QuabeLor.Security.ActionHelpers;
 using QuabeLor.Strings;
 using QuabeLor.Types.Enums2;
 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business;
 using QuabeLor.Business.RegimeEnsinos;
-using QuabeLor.Business.Escolaridade;
 using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Strings;
 using QuabeLor.Forms;

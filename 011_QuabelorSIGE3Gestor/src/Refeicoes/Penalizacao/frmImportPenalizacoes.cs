@@ -5,13 +5,11 @@ using System.IO;
 using QuabeLor.Business.RefeicaoPenalizacaos;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.Reports;
 using QuabeLor.DTS.CSV;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Wizard;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Produtos.Refeicoes;
-using QuabeLor.Forms.Servidores;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Strings;
 

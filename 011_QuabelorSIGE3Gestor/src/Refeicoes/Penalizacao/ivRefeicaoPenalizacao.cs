@@ -5,7 +5,6 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Data.Sige3.Views;
 using QuabeLor.Business;
 using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Business.Acessos;

@@ -1,10 +1,7 @@
 #region
 
 using QuabeLor.Business.RefeicaoPenalizacoes;
-using QuabeLor.Forms.MicroGrid;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.SIGE3.Servidores.Protocols;
-using QuabeLor.Forms.SIGE3.Utilizadores;
 
 #endregion
 

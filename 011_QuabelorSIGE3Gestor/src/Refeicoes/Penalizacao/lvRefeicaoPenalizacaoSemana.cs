@@ -3,10 +3,7 @@
 using QuabeLor.Business.RefeicaoPenalizacoes;
 using QuabeLor.Data;
 using QuabeLor.Forms;
-using QuabeLor.Forms.MicroGrid;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.NewForms.WinForms;
-using QuabeLor.Forms.SIGE3.Servidores.Protocols;
 using QuabeLor.Strings;
 using System;
 using System.Collections.Generic;

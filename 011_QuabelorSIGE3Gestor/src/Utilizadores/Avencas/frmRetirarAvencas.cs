@@ -10,21 +10,13 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Avencas;
 using QuabeLor.Business.Utilizadores.Avencas.Periodicidade;
 using QuabeLor.Business.Produtos;
-using QuabeLor.Business.Produtos.Preco;
-using QuabeLor.Business.Produtos.Preco.Conversao;
 using QuabeLor.BusinessLayer.Enums;
-using QuabeLor.BusinessLayer.Objects;
 
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Data;
-using QuabeLor.Forms.Edicao;
-using QuabeLor.Forms.Interface;
-using QuabeLor.Forms.Lists;
 using QuabeLor.Forms.Wizard;
-using QuabeLor.Forms.Mapa;
 using QuabeLor.Forms.SIGE3;
-using QuabeLor.Forms.SIGE3.PesquisaForms;
 
 using QuabeLor.Strings;
 

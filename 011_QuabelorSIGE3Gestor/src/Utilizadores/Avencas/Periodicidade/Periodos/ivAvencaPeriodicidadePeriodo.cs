@@ -3,14 +3,12 @@ using System.Windows.Forms;
 using QuabeLor.Data;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Business.Shared;
 using QuabeLor.Business.Utilizadores.Avencas.Periodicidade;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Strings;
 using SecurityNS;
 using KeyPair = System.Collections.Generic.KeyValuePair<string, QuabeLor.Copyright.ApplicationsEnum>;
 
-using CommonTran;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.Periodicidade.Periodos
 {

@@ -2,12 +2,8 @@ using System.Windows.Forms;
 using QuabeLor.Data;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Business.Taxas;
 using QuabeLor.Strings;
-using Sige3.Gestor.Financeiro;
-using Sige3.Gestor.Financeiro.Properties;
 
-using CommonTran;
 using QuabeLor.Business.Utilizadores.Avencas.Periodicidade;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.Periodicidade.Periodos

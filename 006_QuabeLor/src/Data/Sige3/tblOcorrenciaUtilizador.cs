@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblOcorrenciaUtilizador (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblOcorrenciaUtilizador : DBEntityBase<Sige3Database>
+    {
+        protected tblOcorrenciaUtilizador()
+        {
+        }
+
+        protected tblOcorrenciaUtilizador(Sige3Database database) : base(database)
+        {
+        }
+
+        public long OcorrenciaUtilizadorID { get; set; }
+        public long refOcorrencia { get; set; }
+        public long refUtilizador { get; set; }
+        public long refTipoPena { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return OcorrenciaUtilizadorID; }
+            set { OcorrenciaUtilizadorID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            OcorrenciaUtilizadorID = dr.GetInt64(dr.GetOrdinal("OcorrenciaUtilizadorID"));
+            refOcorrencia = dr.GetInt64(dr.GetOrdinal("refOcorrencia"));
+            refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
+            refTipoPena = dr.GetInt64(dr.GetOrdinal("refTipoPena"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(refOcorrencia);
+            Parameters.Add(refUtilizador);
+            Parameters.Add(refTipoPena);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(OcorrenciaUtilizadorID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "refOcorrencia", "refUtilizador", "refTipoPena", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return ID.ToString(); }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}
