@@ -9,9 +9,7 @@ using QuabeLor.Business;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Data.Sige3.Queries;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.Utilizadores.ProfileTemplates;
 using QuabeLor.Business.Utilizadores.Grupos;
 
 using QuabeLor.SIGE3.Gestor.Turmas;

@@ -7,12 +7,8 @@ using QuabeLor.Business.Cartoes.Pedidos;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Business.Utilizadores.Menus;
 using QuabeLor.Forms.Common;
-using QuabeLor.Debug;
-using QuabeLor.Business.Tesouraria.Planos;
 using QuabeLor.Forms.Wizard;
-using QuabeLor.Business.Lingua;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor

@@ -5,14 +5,11 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using QuabeLor.Data;
-using QuabeLor.Data.FilterAndSort;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Strings;
 using QuabeLor.Forms;
 using QuabeLor.Forms.GridCilumns;
 using QuabeLor.Business;
-using QuabeLor.Business.Campanhas;
-using QuabeLor.SIGE3.Accessors;
 using QuabeLor.Types;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.SIGE3;
@@ -29,17 +26,12 @@ using QuabeLor.Business.Turmas;
 using QuabeLor.Forms.Data;
 
 using QuabeLor.Forms.NewForms;
-using QuabeLor.SIGE3.Security;
 using SecurityNS;
 using Event = QuabeLor.Forms.Event;
 using QuabeLor.Business.Salas;
-using QuabeLor.Business.SIGE3.Escolas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Business.SIGE3.Gestor;
 using System.Data.SqlClient;
-using QuabeLor.Business.Presencas;
-using QuabeLor.SIGE3.Accessors.SIGE3;
 using QuabeLor.SIGE3.Gestor.Turmas;
 
 namespace QuabeLor.SIGE3.Gestor

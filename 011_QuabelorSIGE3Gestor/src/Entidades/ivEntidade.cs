@@ -5,12 +5,10 @@ using Database = QuabeLor.Business.Database;
 using QuabeLor.Types;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Business.Sige3;
 
 using Controls = QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Sige3.Business;
-using SecurityNS.Securities.Sistema;
 using QuabeLor.Business;
 using QuabeLor.Business.Planos;
 

@@ -9,7 +9,6 @@ using QuabeLor.Strings;
 using QuabeLor.SIGE3.Gestor;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Parentescos;
-using QuabeLor.Forms.NewForms.CommonForms;
 using QuabeLor.Business.PreInscricoes;
 using System.Windows.Forms;
 using QuabeLor.Forms;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Forms.NewForms.CommonForms;
-using QuabeLor.Forms.NewForms.Grids;
 
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Data.Sige3;
@@ -18,13 +16,11 @@ using QuabeLor.Business.PreInscricoes;
 using QuabeLor.Business.Terceiros.CondicoesPagamentos;
 using QuabeLor.Sige3.Business;
 using ICSharpCode.SharpZipLib;
-using QuabeLor.Net.LightSpeed;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Data;
 using BusinessLayer.ViewModels;
 using QuabeLor.SIGE3.Gestor.Utilizadores;
 using QuabeLor.Business.PIHistoricos;
-using QuabeLor.Forms.NewForms.Menus;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Forms.Common;
 

@@ -9,13 +9,9 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Disciplinas;
 using QuabeLor.Business.Escaloes;
-using QuabeLor.Business.Layouts;
 using QuabeLor.Business.NotasFaltas;
-using QuabeLor.Business.Reports;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.Utilizadores.Alunos;
 using QuabeLor.Business.Utilizadores.Grupos;
-using QuabeLor.Business.Utilizadores.Encarregados;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Utilizadores.Acessos;
 

@@ -12,8 +12,6 @@ using System.Windows.Forms;
 using ReportSettings = QuabeLor.Print.ReportSettings;
 using PrinterSettings = System.Drawing.Printing.PrinterSettings;
 using QuabeLor.Types.Enums;
-using QuabeLor.SIGE3.Gestor.Business;
-using QuabeLor.SIGE3.Gestor.Sige3;
 namespace QuabeLor.SIGE3.Gestor.PreInscricoes.Cartas
 {
     public partial class frmImprimirCarta : FormBase

@@ -8,17 +8,12 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Forms.Common;
-using QuabeLor.Forms.Resources.Classes;
-using QuabeLor.Forms.Resources.Classes.GestorResources;
 using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Security;
-using QuabeLor.Forms.Sige3;
 using SecurityNS;
 
-using QuabeLor.Exceptions.PreInscricoes;
 using QuabeLor.Business.PreInscricoes;
 
-using QuabeLor.Forms.NewForms.GestorForms.Estruturas.Calendario;
 using QuabeLor.Types.Enums;
 using QuabeLor.Strings;
 

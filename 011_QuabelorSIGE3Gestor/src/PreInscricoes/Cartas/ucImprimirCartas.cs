@@ -5,13 +5,11 @@ using System.ComponentModel;
 
 using QuabeLor.Business;
 using QuabeLor.Business.PreInscricoes;
-using QuabeLor.Business.Personalizacao;
 using QuabeLor.Data;
 
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.Common;
-using QuabeLor.Forms.Resources.Common.Mensagens;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types.Enums;
 using QuabeLor.Strings;

@@ -11,7 +11,6 @@ using QuabeLor.Resources;
 using QuabeLor.Strings;
 using QuabeLor.Data.Sige3;
 using System.Windows.Forms;
-using QuabeLor.SIGE3.Gestor.Sige3;
 
 namespace QuabeLor.SIGE3.Gestor.PreInscricoes.Configuracoes
 {

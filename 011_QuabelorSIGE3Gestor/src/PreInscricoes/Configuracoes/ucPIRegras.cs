@@ -15,10 +15,7 @@ using QuabeLor.Strings;
 using System.Windows.Forms;
 using System.Linq;
 using QuabeLor.Forms.Data;
-using QuabeLor.CommomEventArgs;
-using QuabeLor.SIGE3.Gestor.Business;
 using QuabeLor.Types.Enums2;
-using QuabeLor.SIGE3.Gestor.Sige3;
 
 namespace QuabeLor.SIGE3.Gestor.PreInscricoes.Configuracoes
 {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using QuabeLor;
-using QuabeLor.Data.Sige3.Filters;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Forms;
 using QuabeLor.Data;

@@ -5,7 +5,6 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Resources;
 using QuabeLor.Strings;
-using QuabeLor.Visual.Gestor;
 using QuabeLor.Business.PreInscricoes;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Data.Sige3;

@@ -9,8 +9,6 @@ using QuabeLor.Forms.Data;
 using QuabeLor.Resources;
 using QuabeLor.Strings;
 using QuabeLor.Types;
-using QuabeLor.Visual.Gestor;
-using QuabeLor.Business.CategoriasBase;
 using QuabeLor.Business;
 using QuabeLor.Business.PreInscricoes;
 using QuabeLor.Sige3.Business;

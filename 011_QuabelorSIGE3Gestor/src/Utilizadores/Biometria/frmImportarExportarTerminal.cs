@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Business.Biometria;
-using QuabeLor.Data.Base;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Sige3.Business;

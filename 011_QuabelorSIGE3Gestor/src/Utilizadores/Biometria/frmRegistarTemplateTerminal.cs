@@ -6,13 +6,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using QuabeLor.Business;
-using QuabeLor.Business.Storage;
 using System.Threading;
 using QuabeLor.Resources;
 using QuabeLor.SIGE3.Gestor.Biometria;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Applications;
-using QuabeLor.Business.Biometria.Terminais;
 using QuabeLor.Business.Biometria.enums;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Biometria

@@ -1,5 +1,4 @@
 using System;
-using QuabeLor.SIGE3.Gestor.Plugins;
 using SecurityNS;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Data;

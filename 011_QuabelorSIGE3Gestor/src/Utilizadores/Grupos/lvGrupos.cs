@@ -4,13 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Plataforms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Security;
 using QuabeLor.Business.ControloAcessos;
-using static QuabeLor.Business.MioApplication.SIGE;
-using QuabeLor.Business.Assiduidade;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos;
 using QuabeLor.Types.Enums;
 using SecurityNS;

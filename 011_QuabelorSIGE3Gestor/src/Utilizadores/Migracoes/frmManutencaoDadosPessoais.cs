@@ -2,7 +2,6 @@ using QuabeLor.Business;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Sige3.Session;
 using QuabeLor.Strings;
 using System;
 

@@ -8,7 +8,6 @@ using QuabeLor.Forms;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Strings;
-using QuabeLor.Forms.Preferences;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 

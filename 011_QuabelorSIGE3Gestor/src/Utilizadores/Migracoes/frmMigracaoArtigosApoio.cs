@@ -8,7 +8,6 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Data;
-using QuabeLor.Sige3.ArtigosApoio;
 using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes

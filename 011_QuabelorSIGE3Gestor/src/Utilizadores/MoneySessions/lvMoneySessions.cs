@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeLor.Forms.NewForms;
 using SecurityNS;
-using QuabeLor.Business.Hardware.Money;
 using QuabeLor.Business;
 using QuabeLor.Security;
 using QuabeLor.Business.Utilizadores;

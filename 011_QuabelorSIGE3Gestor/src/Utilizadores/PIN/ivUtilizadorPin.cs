@@ -13,7 +13,6 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
     using QuabeLor.Strings;
     using QuabeLor.Utils;
     using SecurityNS;
-    using SecurityNS.Securities;
 
     /// <summary>
     /// Item viewer for entering a new PIN for one Utilizador. Saving goes through the base

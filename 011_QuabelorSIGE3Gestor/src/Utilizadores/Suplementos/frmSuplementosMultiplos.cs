@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Applications;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.Utilizadores.Suplementos;
 using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;

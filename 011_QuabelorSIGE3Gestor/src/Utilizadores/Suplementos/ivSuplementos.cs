@@ -6,21 +6,12 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business;
-using QuabeLor.Business.Sistema;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Security;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Forms.Common;
-using QuabeLor.Business.Vendas.Documentos;
 using SecurityNS;
-using QuabeLor.Business.Comuns;
 using QuabeLor.Forms.SIGE3;
-using QuabeLor.Business.Logistica.Stock;
-using QuabeLor.Business.Comuns.Acessos;
-using QuabeLor.Graph;
-using QuabeLor.DebugExceptions;
-using QuabeLor.Business.Comuns.Entidades;
-using Business.Comuns.Documentos;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Suplementos

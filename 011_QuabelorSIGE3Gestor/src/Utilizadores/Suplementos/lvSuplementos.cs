@@ -7,11 +7,8 @@ using QuabeLor.Business;
 using QuabeLor.Data; 
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
-using QuabeLor.Business.Sistema;
-using QuabeLor.Forms.Dialogs;
 using QuabeLor.Strings;
 using SecurityNS;
-using ServerTypes;
 using QuabeLor.Business.Utilizadores;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Suplementos

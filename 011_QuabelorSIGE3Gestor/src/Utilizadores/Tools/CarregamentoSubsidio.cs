@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using QuabeLor.Data;
-using QuabeLor.Business.Alunos;
 using QuabeLor.Business.Turmas.Ciclos;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Data.Sige3;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using QuabeLor.Data;
-using QuabeLor.Business.Alunos;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types;

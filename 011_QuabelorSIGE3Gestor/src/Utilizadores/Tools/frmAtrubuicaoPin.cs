@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.Data;
-using QuabeLor.Forms.SIGE3.CommonItens;
 using QuabeLor.Forms.Wizard;
 using QuabeLor.Applications;
 using QuabeLor.Data.Sige3;

@@ -7,7 +7,6 @@ using QuabeLor.Applications;
 using QuabeLor.Business.Acessos.Acompanhados;
 using QuabeLor.Business.Parentescos;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.Utilizadores.Visitantes;
 using QuabeLor.Forms;
 using QuabeLor.Sige3.Business;
 

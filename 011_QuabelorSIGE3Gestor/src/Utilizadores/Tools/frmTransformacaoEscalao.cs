@@ -5,7 +5,6 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 using QuabeLor.Business.Escaloes;
-using QuabeLor.Bases;
 using QuabeLor.Business;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Sige3.Business;

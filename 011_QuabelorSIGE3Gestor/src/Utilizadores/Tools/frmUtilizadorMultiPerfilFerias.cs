@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Forms.Mio;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 

@@ -1,4 +1,3 @@
-using QuabeLor.Business.Analises;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms;
 using QuabeLor.Strings;

@@ -5,7 +5,6 @@ using QuabeLor.Business.PreInscricoes;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Forms.Resources.Common.Mensagens;
 using QuabeLor.Types.Enums;
 using QuabeLor.Business.NotasFaltas;
 using SecurityNS;

@@ -3,7 +3,6 @@ using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.MioObject;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos
 {

@@ -2,7 +2,6 @@ using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
-using QuabeLor.Forms.ListBase;
 using QuabeLor.Forms.Wizard;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
