@@ -51,7 +51,7 @@ namespace QuabeLor.SIGE3.Gestor {
 
 		public static void ShowReadOnly(Utilizador ut) {
 
-			if(QuabeLor.Forms.MioEnv.InDesignMode) return;
+			if(QuabeLor.MioEnv.InDesignMode) return;
 			if(ut == null) return;
 
 			frmUtilizadorGrupos form = new frmUtilizadorGrupos();

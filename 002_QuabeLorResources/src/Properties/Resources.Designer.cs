@@ -1981,6 +1981,16 @@ namespace QuabeLor.Resources.Properties
         /// <summary>
         ///   Procura um recurso Icon localizado, similar a (Icon).
         /// </summary>
+        public static global::System.Drawing.Icon armazem {
+            get {
+                object obj = ResourceManager.GetObject("armazem", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
         public static global::System.Drawing.Icon icon_acesso {
             get {
                 object obj = ResourceManager.GetObject("icon_acesso", _resourceCulture);

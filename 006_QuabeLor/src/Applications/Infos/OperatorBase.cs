@@ -33,5 +33,10 @@ namespace QuabeLor.Applications.Infos
         {
             get { return string.Equals(_nome, "quabelor", System.StringComparison.OrdinalIgnoreCase); }
         }
+
+        public bool IsAdmin
+        {
+            get { return string.Equals(_nome, "admin", System.StringComparison.OrdinalIgnoreCase); }
+        }
     }
 }

@@ -17,5 +17,15 @@ namespace QuabeLor.Business.Autocarros
         public BusAutocarroList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// Todos os autocarros não apagados.
+        /// </summary>
+        public static BusAutocarroList GetAll()
+        {
+            BusAutocarroList l = new BusAutocarroList(Sige3AppBase.Database);
+            l.SelectAll();
+            return l;
+        }
     }
 }

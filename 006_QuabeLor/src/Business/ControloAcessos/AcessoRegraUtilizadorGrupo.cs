@@ -38,6 +38,16 @@ namespace QuabeLor.Business.ControloAcessos
             return ut != null && ut.Grupos.Contains(refUtilizadorGrupo);
         }
 
+        public string NomeGrupo
+        {
+            get { var g = QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo.GetByID(Database, refUtilizadorGrupo); return g == null ? "" : g.Nome; }
+        }
+
+        public string NomeRegra
+        {
+            get { AcessoRegra r = Regra; return r == null ? "" : r.DisplayName; }
+        }
+
         public bool IsValido(DateTime dt)
         {
             return AcessoRegraUtilizador.IsValido(UtilizaValidade, ValidadeInicio, ValidadeFimActiva, ValidadeFim, dt);

@@ -13,5 +13,15 @@ namespace QuabeLor.Business.ControloAcessos
         public AcessoRegraUtilizadorGrupoList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// As regras de acesso do grupo.
+        /// </summary>
+        public static AcessoRegraUtilizadorGrupoList GetByGrupo(QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo grupo)
+        {
+            AcessoRegraUtilizadorGrupoList l = new AcessoRegraUtilizadorGrupoList(grupo.Database);
+            l.LoadFromSP("tblAcessoRegraUtilizadorGrupo_SelectByUtilizadorGrupo", grupo.ID);
+            return l;
+        }
     }
 }

@@ -28,6 +28,7 @@ namespace QuabeLor.Data.Sige3
         public DateTime ValidadeFim { get; set; }
         public bool ValidadeFimActiva { get; set; }
         public DateTime ValidadeInicio { get; set; }
+        public int Ordem { get; set; }
         public override Deleteds deleted { get; set; }
         public long refProduto { get; set; }
         public global::QuabeLor.Types.Enums.ParqueProdutoTipos tipoproduto { get; set; }
@@ -58,6 +59,7 @@ namespace QuabeLor.Data.Sige3
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             refProduto = dr.GetInt64(dr.GetOrdinal("refProduto"));
             tipoproduto = (global::QuabeLor.Types.Enums.ParqueProdutoTipos)dr.GetInt32(dr.GetOrdinal("tipoproduto"));
+            Ordem = dr.GetInt32(dr.GetOrdinal("Ordem"));
             return true;
         }
 
@@ -76,6 +78,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add((int)deleted);
             Parameters.Add(refProduto);
             Parameters.Add((int)tipoproduto);
+            Parameters.Add(Ordem);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -86,12 +89,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "PC", "refAcessoRegra", "refUtilizador", "USR", "UtilizaValidade", "ValidadeFim", "ValidadeFimActiva", "ValidadeInicio", "deleted", "refProduto", "tipoproduto" });
+            propriedades.AddRange(new[] { "PC", "refAcessoRegra", "refUtilizador", "USR", "UtilizaValidade", "ValidadeFim", "ValidadeFimActiva", "ValidadeInicio", "deleted", "refProduto", "tipoproduto", "Ordem" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(bool), typeof(DateTime), typeof(bool), typeof(DateTime), typeof(int), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(bool), typeof(DateTime), typeof(bool), typeof(DateTime), typeof(int), typeof(long), typeof(int), typeof(int) });
         }
 
         public override string DisplayName

@@ -28,6 +28,8 @@ namespace QuabeLor.Data.Sige3
         public DateTime ValidadeFim { get; set; }
         public bool ValidadeFimActiva { get; set; }
         public DateTime ValidadeInicio { get; set; }
+        public long refProduto { get; set; }
+        public global::QuabeLor.Types.Enums.ParqueProdutoTipos tipoproduto { get; set; }
         public override Deleteds deleted { get; set; }
         int global::QuabeLor.Business.ItblAcessoRegraUtilizadorGrupo.deleted
         {
@@ -54,6 +56,8 @@ namespace QuabeLor.Data.Sige3
             ValidadeFimActiva = dr.GetBoolean(dr.GetOrdinal("ValidadeFimActiva"));
             ValidadeInicio = dr.GetDateTime(dr.GetOrdinal("ValidadeInicio"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            refProduto = dr.GetInt64(dr.GetOrdinal("refProduto"));
+            tipoproduto = (global::QuabeLor.Types.Enums.ParqueProdutoTipos)dr.GetInt32(dr.GetOrdinal("tipoproduto"));
             return true;
         }
 
@@ -70,6 +74,8 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(ValidadeFimActiva);
             Parameters.Add(ValidadeInicio);
             Parameters.Add((int)deleted);
+            Parameters.Add(refProduto);
+            Parameters.Add((int)tipoproduto);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -80,12 +86,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "PC", "refAcessoRegra", "refUtilizadorGrupo", "USR", "UtilizaValidade", "ValidadeFim", "ValidadeFimActiva", "ValidadeInicio", "deleted" });
+            propriedades.AddRange(new[] { "PC", "refAcessoRegra", "refUtilizadorGrupo", "USR", "UtilizaValidade", "ValidadeFim", "ValidadeFimActiva", "ValidadeInicio", "deleted", "refProduto", "tipoproduto" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(bool), typeof(DateTime), typeof(bool), typeof(DateTime), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(bool), typeof(DateTime), typeof(bool), typeof(DateTime), typeof(int), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -24,8 +24,11 @@ namespace QuabeLor.Data.Sige3
         public string ExternalID { get; set; }
         public int Ano { get; set; }
         public long refEscalao { get; set; }
-        public DateTime ValidadeEntrega { get; set; }
+        public bool ValidadeEntrega { get; set; }
         public int IconAsInt { get; set; }
+        public int DiasValidadeEntrega { get; set; }
+        public bool SaidaAutomatica { get; set; }
+        public bool BloqueiaPOS { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -45,8 +48,11 @@ namespace QuabeLor.Data.Sige3
             ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
             Ano = dr.GetInt32(dr.GetOrdinal("Ano"));
             refEscalao = dr.GetInt64(dr.GetOrdinal("refEscalao"));
-            ValidadeEntrega = dr.GetDateTime(dr.GetOrdinal("ValidadeEntrega"));
+            ValidadeEntrega = dr.GetBoolean(dr.GetOrdinal("ValidadeEntrega"));
             IconAsInt = dr.GetInt32(dr.GetOrdinal("Icon"));
+            DiasValidadeEntrega = dr.GetInt32(dr.GetOrdinal("DiasValidadeEntrega"));
+            SaidaAutomatica = dr.GetBoolean(dr.GetOrdinal("SaidaAutomatica"));
+            BloqueiaPOS = dr.GetBoolean(dr.GetOrdinal("BloqueiaPOS"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -68,6 +74,9 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
             Parameters.Add(IconAsInt);
+            Parameters.Add(DiasValidadeEntrega);
+            Parameters.Add(SaidaAutomatica);
+            Parameters.Add(BloqueiaPOS);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -78,12 +87,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "Tipo", "ExternalID", "Ano", "refEscalao", "ValidadeEntrega", "PC", "USR", "deleted", "IconAsInt" });
+            propriedades.AddRange(new[] { "Nome", "Tipo", "ExternalID", "Ano", "refEscalao", "ValidadeEntrega", "PC", "USR", "deleted", "IconAsInt", "DiasValidadeEntrega", "SaidaAutomatica", "BloqueiaPOS" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(int), typeof(string), typeof(int), typeof(long), typeof(DateTime), typeof(long), typeof(long), typeof(int), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(int), typeof(string), typeof(int), typeof(long), typeof(bool), typeof(long), typeof(long), typeof(int), typeof(int), typeof(int), typeof(bool), typeof(bool) });
         }
 
         public override string DisplayName

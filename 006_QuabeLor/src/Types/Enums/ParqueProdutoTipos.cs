@@ -9,6 +9,8 @@ namespace QuabeLor.Types.Enums
         PosPago,
         PréPago,
         // nomes com que as regras de acesso os escrevem (a recarga é o pré-pago)
-        NaoDefinido = Normal, Null = Normal, Pospago = PosPago, Recarga = PréPago
+        NaoDefinido = Normal, Null = Normal, Pospago = PosPago, Recarga = PréPago, None = Normal,
+        // regra de acesso de um grupo limitada aos produtos de refeição (valor escolhido aqui)
+        Refeicoes = 3
     }
 }

@@ -44,10 +44,10 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos
             foreach (var utilizador in this._ug.Utilizadores)
             {
                 var d = new Documento(Sige3AppBase.Database);
-                TipoDocumentoSerie serie = MioApplication.SIGE.Params.Serie.GetSerie(Sige3AppBase.Now, QuabeLor.Types.Enums.TipoConfiguracaoSerie.Passe, null);
-                d.FillUtilizador(serie, Sige3AppBase.Now, utilizador);
+                TipoDocumentoSerie serie = MioApplication.SIGE.Params.Serie.GetSerie(Sige3AppBase.Now, QuabeLor.Types.Enums.TipoConfiguracaoSerie.GeracaoPassesGestor, null);
+                d.FillUtilizador(serie, Sige3AppBase.Now, utilizador, null, null);
 
-                d.Linhas.AddNormal(MioApplication.SIGE.Autocarro.Params.ProdutoPasse, 1, new PrecoProduto(0m, 0m)); //adicionar produto passe
+                d.Linhas.AddNormal(MioApplication.SIGE.Autocarro.Params.ProdutoPasse, MioApplication.SIGE.Autocarro.Params.ProdutoPasse.Descricao, 1, new PrecoProduto(0m, 0m)); //adicionar produto passe
                 // The pending entry below reads the ID of the first line, the pass line, so the
                 // document is inserted first.
                 d.InsertAndIntegrate();

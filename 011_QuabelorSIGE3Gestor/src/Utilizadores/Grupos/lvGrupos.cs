@@ -69,7 +69,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos
             // The two time-clock commands are added only when attendance is enabled in the system
             // parameters or licensed, and the operator also passes the time-clock security check.
             // Otherwise they never appear in the drop-down.
-            if ((Sistema.Params.ControlaAssiduidade || Business.Licences.Licenca.CheckModuloAssiduidade()) && Securities.CheckSecurity(ActionType.RelogioPonto, Securities.Acessos.RelogioDePonto.ActionName).Ok)
+            if ((Business.MioApplication.SIGE.Sistema.Params.ControlaAssiduidade || Business.Licences.Licenca.CheckModuloAssiduidade()) && Securities.CheckSecurity(ActionType.RelogioPonto, Securities.Acessos.RelogioDePonto.ActionName).Ok)
             {
                 AddDialogCommand<UtilizadorGrupo>(
                         dropAcessos,

@@ -15,7 +15,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos
         {
             InitializeComponent();
             SetViewerType<ivUtilizadorGrupoArmazem>();
-            base.Icon = Resources.armazem;
+            base.Icon = Resources.Properties.Resources.armazem;
             base.Title = MioResources.GrupoArmazem;
         }
         

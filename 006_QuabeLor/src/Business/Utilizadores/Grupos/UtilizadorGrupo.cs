@@ -124,5 +124,15 @@ namespace QuabeLor.Business.Utilizadores.Grupos
         {
             return AddDefaultUserGroup((UtilizadorGrupoTipos)(int)tipo, nome);
         }
+
+        /// <summary>
+        /// Os armazéns associados ao grupo.
+        /// </summary>
+        public UtilizadorGrupoArmazemList GetArmazens()
+        {
+            UtilizadorGrupoArmazemList l = new UtilizadorGrupoArmazemList(Database);
+            l.SelectByUtilizadorGrupo(ID);
+            return l;
+        }
     }
 }

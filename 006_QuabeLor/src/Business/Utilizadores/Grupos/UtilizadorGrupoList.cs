@@ -69,6 +69,21 @@ namespace QuabeLor.Business.Utilizadores.Grupos
             return grupo != null && _origens.TryGetValue(grupo.ID, out o) ? o : null;
         }
 
+        /// <summary>
+        /// Tira o grupo da lista; a ligação de um utilizador já gravado apaga-se logo.
+        /// </summary>
+        public void RemoveGrupo(UtilizadorGrupo grupo)
+        {
+            if (grupo == null || !Remove(grupo))
+                return;
+            if (Utilizador != null && Utilizador.ID != 0)
+            {
+                UtilizadorGrupos ligacao = UtilizadorGruposList.GetByUtilizadorGrupo(Utilizador.ID, grupo);
+                if (ligacao != null)
+                    ligacao.Delete();
+            }
+        }
+
         public UtilizadorGrupoListBusinessBase GetBusiness()
         {
             return new UtilizadorGrupoListBusinessBase(this);
