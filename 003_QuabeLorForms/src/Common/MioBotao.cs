@@ -48,6 +48,8 @@ namespace QuabeLor.Forms.Common
 			Completo = Standard,
 			Imagem_Texto = Standard,
 			PalavraEImagem = Standard,
+			Imagem = Standard,
+			TEXTO = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -135,6 +137,7 @@ namespace QuabeLor.Forms.Common
 			Inserir = Insert,
 			Apagar = Delete,
 			Accept = Ok,
+			Generico = none,
 		}
 		#region SECURITY
 
