@@ -20,4 +20,5 @@ CREATE PROCEDURE tblArmazem_InsertTable(IN p_Codigo TEXT, IN p_Nome TEXT, IN p_r
 CREATE PROCEDURE tblArmazem_Update(IN p_ID BIGINT, IN p_Codigo TEXT, IN p_Nome TEXT, IN p_refEstablecimento BIGINT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblArmazem SET `Codigo` = p_Codigo, `Nome` = p_Nome, `refEstablecimento` = p_refEstablecimento, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted WHERE `ArmazemID` = p_ID //
 CREATE PROCEDURE tblArmazem_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblArmazem SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ArmazemID` = p_ID //
 CREATE PROCEDURE tblArmazem_Purge(IN p_ID BIGINT) DELETE FROM tblArmazem WHERE `ArmazemID` = p_ID //
+CREATE PROCEDURE tblArmazem_SelectByrefEstablecimento(IN p_refEstablecimento BIGINT) SELECT * FROM tblArmazem WHERE `refEstablecimento` = p_refEstablecimento AND deleted = 0 //
 DELIMITER ;

@@ -12,6 +12,16 @@ namespace QuabeLor.Forms.Common
             ItemWidthPercent = itemWidthPercent;
         }
 
+        /// <summary>
+        /// Título primeiro, depois a propriedade, a largura relativa e o alinhamento das células.
+        /// </summary>
+        public GridColumns(string headerText, string dataPropertyName, float itemWidthPercent, System.Windows.Forms.DataGridViewContentAlignment alignment)
+            : this(dataPropertyName, headerText, (int)itemWidthPercent)
+        {
+            Alignment = alignment;
+        }
+
+        public System.Windows.Forms.DataGridViewContentAlignment Alignment { get; private set; }
         public string DataPropertyName { get; private set; }
         public string HeaderText { get; private set; }
         public int ItemWidthPercent { get; private set; }

@@ -130,7 +130,11 @@ namespace QuabeLor.Hardware
         BarCodeReader_Teclado = 8002,
         BarCodeReader_Magelan = 8003,
         Cashlogy = 9001,
-        CashDro = 9002
+        CashDro = 9002,
+        // família 10: terminais de venda externos (valores escolhidos; o código só os compara)
+        TF_STARTER_KIT = 10001,
+        TF_VIRTUAL_IP = 10002,
+        TF_WINCASH4DNETSERVER_CK = 10003
     }
 
     /// <summary>

@@ -86,7 +86,7 @@ namespace QuabeLor.SIGE3.Gestor.Postos
         #endregion
 
         private System.Windows.Forms.Label label1;
-        private CommonControls.CTextBox tbDescricao;
-        private CommonControls.CCheckBox cbDisponivelPortal;
+        private QuabeLor.Forms.NewForms.CommonControls.CTextBox tbDescricao;
+        private QuabeLor.Forms.NewForms.CommonControls.CCheckBox cbDisponivelPortal;
     }
 }

@@ -85,7 +85,7 @@ namespace QuabeLor.SIGE3.Gestor.Postos
 
         #endregion
 
-        private CommonControls.CComboBox cmbEntidade;
-        private CommonControls.CLabel lblEntidade;
+        private QuabeLor.Forms.NewForms.CommonControls.CComboBox cmbEntidade;
+        private QuabeLor.Forms.NewForms.CommonControls.CLabel lblEntidade;
     }
 }

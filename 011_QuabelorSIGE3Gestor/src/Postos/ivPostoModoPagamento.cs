@@ -4,6 +4,7 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Data;
 using QuabeLor.Strings;
+using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
 using SecurityNS;
 

@@ -6,18 +6,15 @@ namespace QuabeLor.SIGE3.Gestor.Postos
     using QuabeLor.Business.ControloAcessos;
     using QuabeLor.Business.Entidades;
     using QuabeLor.Business;
-    using QuabeLor.Business.ORM.Reports;
     using QuabeLor.Data.Sige3;
     using QuabeLor.Forms;
     using QuabeLor.Forms.Common;
-    using QuabeLor.Forms.Grids;
     using QuabeLor.Forms.NewForms.CommonControls;
     using System;
     using System.Drawing.Printing;
     using System.Drawing;
     using System.Windows.Forms;
     using QuabeLor;
-    using QuabeLor.DebugTools;
 using QuabeLor.Properties;
 
     /// <summary>
@@ -413,7 +410,7 @@ using QuabeLor.Properties;
 			txtDescricao.Bind(Item, "Descricao");
             // With more than one establishment, the combo lists every establishment by name.
             // Otherwise it is hidden.
-            if(MioApplication.Params.ModoFuncionamentoSistema != ModoFuncionamentoSistema.UmaEntidade)
+            if(MioApplication.Params.ModoFuncionamentoSistema != QuabeLor.Types.Enums.FuncionamentoSistemaTipos.Privado)
             {
                 EstablecimentoList arm = new EstablecimentoList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
                 arm.SelectAll();
@@ -428,7 +425,7 @@ using QuabeLor.Properties;
                 // In single-establishment mode the item takes the default establishment here,
                 // before the warehouse and access location lists below are loaded, because both
                 // lists are filtered by Item.refEstablecimento.
-                this.Item.refEstablecimento = Establecimento.GetDefaultEntidade();
+                this.Item.refEstablecimento = Establecimento.GetDefaultEntidade()?.ID ?? 0;
             }
 		    
             ArmazemList al = GetArmazemList();

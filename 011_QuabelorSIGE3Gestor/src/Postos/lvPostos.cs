@@ -6,6 +6,8 @@ using QuabeLor.Resources.Properties;
 
 namespace QuabeLor.SIGE3.Gestor.Postos
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
+
     /// <summary>
     /// Descrição resumida de lvPostos.
     /// </summary>
@@ -50,7 +52,7 @@ namespace QuabeLor.SIGE3.Gestor.Postos
 
             // The establishment filter is added only when the system is not in single-store mode.
             // In MonoLoja mode the list opens unfiltered.
-            if (QuabeLor.Business.MioApplication.Params.ModoFuncionamentoSistema != QuabeLor.Business.ModoFuncionamentoSIGE.MonoLoja) {
+            if (QuabeLor.Business.MioApplication.Params.ModoFuncionamentoSistema != QuabeLor.Types.Enums.FuncionamentoSistemaTipos.Privado) {
                 this.Filter.AddParameter<QuabeLor.Business.Entidades.EstablecimentoList>(QuabeLor.Strings.MioResources.EstabelecimentoSingular, null);
                 this.Filter.Method = FilterEstablecimento;
             }

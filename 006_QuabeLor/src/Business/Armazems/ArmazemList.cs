@@ -31,5 +31,15 @@ namespace QuabeLor.Business.Armazems
             l.Insert(0, new Armazem(Sige3AppBase.Database) { Nome = QuabeLor.Strings.MioResources.Todos });
             return l;
         }
+
+        public void SelectByrefEstablecimento(long refEstablecimento)
+        {
+            LoadFromSP("tblArmazem_SelectByrefEstablecimento", refEstablecimento);
+        }
+
+        public void OrderByNome()
+        {
+            Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture));
+        }
     }
 }

@@ -25,5 +25,15 @@ namespace QuabeLor.Business.ControloAcessos
         {
             return SelectAll(QuabeLor.Sige3.Business.Sige3AppBase.Database);
         }
+
+        public void SelectRowbyEstablecimento(long refEstablecimento)
+        {
+            LoadFromSP("tblAcessoLocal_SelectRowbyEstablecimento", refEstablecimento);
+        }
+
+        public void OrderByNome()
+        {
+            Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture));
+        }
     }
 }

@@ -41,5 +41,13 @@ namespace QuabeLor.Business.ControloAcessos
         {
             LoadFromSP("tblAcessoPonto_SelectPontosByGrupoRegistoUtilizador", refUtilizador);
         }
+
+        /// <summary>
+        /// Os pontos de acesso do local do posto.
+        /// </summary>
+        public void SelectRowByPostoID(long refPosto)
+        {
+            LoadFromSP("tblAcessoPonto_SelectRowByPostoID", refPosto);
+        }
     }
 }

@@ -27,6 +27,7 @@ namespace QuabeLor.Data.Sige3
         public long USR { get; set; }
         public long refArmazem { get; set; }
         public long refEstablecimento { get; set; }
+        public long refLocal { get; set; }
         public override Deleteds deleted { get; set; }
         int global::QuabeLor.Business.IcorPosto.deleted
         {
@@ -51,6 +52,7 @@ namespace QuabeLor.Data.Sige3
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             refArmazem = dr.GetInt64(dr.GetOrdinal("refArmazem"));
             refEstablecimento = dr.GetInt64(dr.GetOrdinal("refEstablecimento"));
+            refLocal = dr.GetInt64(dr.GetOrdinal("refLocal"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -66,6 +68,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(USR);
             Parameters.Add(refArmazem);
             Parameters.Add(refEstablecimento);
+            Parameters.Add(refLocal);
             Parameters.Add((int)deleted);
         }
 
@@ -77,12 +80,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Descricao", "IP", "Nome", "PC", "USR", "refArmazem", "refEstablecimento", "deleted" });
+            propriedades.AddRange(new[] { "Descricao", "IP", "Nome", "PC", "USR", "refArmazem", "refEstablecimento", "refLocal", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

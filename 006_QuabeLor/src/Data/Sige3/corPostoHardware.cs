@@ -29,6 +29,7 @@ namespace QuabeLor.Data.Sige3
         public int Tipo { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
+        public string CodigoAtivacao { get; set; }
         public override Deleteds deleted { get; set; }
         int global::QuabeLor.Business.IcorPostoHardware.deleted
         {
@@ -55,6 +56,7 @@ namespace QuabeLor.Data.Sige3
             Tipo = dr.GetInt32(dr.GetOrdinal("Tipo"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            CodigoAtivacao = dr.IsDBNull(dr.GetOrdinal("CodigoAtivacao")) ? null : dr.GetString(dr.GetOrdinal("CodigoAtivacao"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -72,6 +74,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refPosto);
             Parameters.Add(Tipo);
             Parameters.Add(USR);
+            Parameters.Add(CodigoAtivacao);
             Parameters.Add((int)deleted);
         }
 
@@ -83,12 +86,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "InOut", "IsTerminal", "NotLocal", "PC", "Porta", "refAcessoPonto", "refPosto", "Tipo", "USR", "deleted" });
+            propriedades.AddRange(new[] { "InOut", "IsTerminal", "NotLocal", "PC", "Porta", "refAcessoPonto", "refPosto", "Tipo", "USR", "CodigoAtivacao", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(int), typeof(bool), typeof(bool), typeof(long), typeof(string), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(int), typeof(bool), typeof(bool), typeof(long), typeof(string), typeof(long), typeof(long), typeof(int), typeof(long), typeof(string), typeof(int) });
         }
 
         public override string DisplayName

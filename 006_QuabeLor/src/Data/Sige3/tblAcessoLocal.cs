@@ -29,6 +29,7 @@ namespace QuabeLor.Data.Sige3
         public int Tipo { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
+        public long refEstablecimento { get; set; }
         public override Deleteds deleted { get; set; }
 
         protected internal override bool InitFromReader(IMioDataReader dr)
@@ -44,6 +45,7 @@ namespace QuabeLor.Data.Sige3
             Tipo = dr.GetInt32(dr.GetOrdinal("Tipo"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            refEstablecimento = dr.GetInt64(dr.GetOrdinal("refEstablecimento"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -61,6 +63,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refParentLocalID);
             Parameters.Add(Tipo);
             Parameters.Add(USR);
+            Parameters.Add(refEstablecimento);
             Parameters.Add((int)deleted);
         }
 
@@ -72,12 +75,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "AntiPassBack", "ControlaLotacao", "Lotacao", "Nome", "PC", "refAcessoZona", "refParentLocalID", "Tipo", "USR", "deleted" });
+            propriedades.AddRange(new[] { "AntiPassBack", "ControlaLotacao", "Lotacao", "Nome", "PC", "refAcessoZona", "refParentLocalID", "Tipo", "USR", "refEstablecimento", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(bool), typeof(bool), typeof(int), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(bool), typeof(bool), typeof(int), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -86,8 +86,8 @@ namespace QuabeLor.SIGE3.Gestor.Postos.Hardware
             this.cmbPontoAcesso.Enabled = this.chkPontoAcesso.Checked;
             this.tbCodigoAtivacao.Bind(Item, "CodigoAtivacao");
             // The activation code applies only to TF_STARTER_KIT.
-            lCodigoAtivacao.Visible = (Item.Tipo == QuabeLor.Hardware.HardwareTipos.TF_STARTER_KIT);
-            tbCodigoAtivacao.Visible = (Item.Tipo == QuabeLor.Hardware.HardwareTipos.TF_STARTER_KIT);
+            lCodigoAtivacao.Visible = ((QuabeLor.Hardware.HardwareTipos)Item.Tipo == QuabeLor.Hardware.HardwareTipos.TF_STARTER_KIT);
+            tbCodigoAtivacao.Visible = ((QuabeLor.Hardware.HardwareTipos)Item.Tipo == QuabeLor.Hardware.HardwareTipos.TF_STARTER_KIT);
 
             // These fields are bound to Item.PostoHardwareExtra, not to Item, so they are saved
             // with that object.
@@ -125,12 +125,12 @@ namespace QuabeLor.SIGE3.Gestor.Postos.Hardware
                 this.cLabel2.Text = MioResources.Porta;
             }
             // Visibility is read from Item.Tipo, not from the selected combo entry.
-            lCodigoAtivacao.Visible = (Item.Tipo == QuabeLor.Hardware.HardwareTipos.TF_STARTER_KIT);
-            tbCodigoAtivacao.Visible = (Item.Tipo == QuabeLor.Hardware.HardwareTipos.TF_STARTER_KIT);
+            lCodigoAtivacao.Visible = ((QuabeLor.Hardware.HardwareTipos)Item.Tipo == QuabeLor.Hardware.HardwareTipos.TF_STARTER_KIT);
+            tbCodigoAtivacao.Visible = ((QuabeLor.Hardware.HardwareTipos)Item.Tipo == QuabeLor.Hardware.HardwareTipos.TF_STARTER_KIT);
 
             // The sales address and login group belongs to TF_WINCASH4DNETSERVER_CK only.
             gbExtra.Visible =
-                    Item.Tipo == QuabeLor.Hardware.HardwareTipos.TF_WINCASH4DNETSERVER_CK;
+                    (QuabeLor.Hardware.HardwareTipos)Item.Tipo == QuabeLor.Hardware.HardwareTipos.TF_WINCASH4DNETSERVER_CK;
         }
 
         #endregion

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.SIGE3.NewForms;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Strings;
 using QuabeLor;

@@ -60,5 +60,37 @@ namespace QuabeLor.Business.Config.RedeSIGE.Postos
         {
             get { return refEstablecimento == 0 ? null : Establecimento.GetByID(refEstablecimento); }
         }
+
+        [NonSerialized]
+        private PostoDadosExtra _PostoDadosExtra;
+
+        /// <summary>
+        /// Os dados extra do posto (ponto de entrega), gravados quando o posto é gravado.
+        /// </summary>
+        public PostoDadosExtra PostoDadosExtra
+        {
+            get { return _PostoDadosExtra ?? (_PostoDadosExtra = PostoDadosExtra.GetByPosto(this)); }
+        }
+
+        public override long Insert()
+        {
+            long id = base.Insert();
+            GravarDadosExtra();
+            return id;
+        }
+
+        public override bool Update()
+        {
+            bool ok = base.Update();
+            if (ok) GravarDadosExtra();
+            return ok;
+        }
+
+        private void GravarDadosExtra()
+        {
+            if (_PostoDadosExtra == null || ID == 0) return;
+            _PostoDadosExtra.refPosto = ID;
+            _PostoDadosExtra.UpdateOrInsert();
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 
@@ -20,6 +21,17 @@ namespace QuabeLor.Business.SIGE3.POS.Paginas
             POSPaginaList l = new POSPaginaList(database);
             l.SelectAll();
             return l;
+        }
+
+        /// <summary>
+        /// Uma lista de páginas com os objectos escolhidos (os que não são páginas ficam de fora).
+        /// </summary>
+        public static POSPaginaList FromGeneric(Sige3Database database, IEnumerable<object> items)
+        {
+            POSPaginaList list = new POSPaginaList(database);
+            foreach (object o in items)
+                if (o is POSPagina) list.Add((POSPagina)o);
+            return list;
         }
     }
 }
