@@ -29,6 +29,7 @@ namespace QuabeLor.Forms
         Interrogacao = Question,
         Confirmacao = Question,
         Questao = Question,
-        Ok = Sucesso
+        Ok = Sucesso,
+        Mensagem = Informacao
     }
 }

@@ -50,6 +50,7 @@ namespace QuabeLor.Forms.Common
 			PalavraEImagem = Standard,
 			Imagem = Standard,
 			TEXTO = Standard,
+			Rotina = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -138,6 +139,7 @@ namespace QuabeLor.Forms.Common
 			Apagar = Delete,
 			Accept = Ok,
 			Generico = none,
+			Livre = none,
 		}
 		#region SECURITY
 
