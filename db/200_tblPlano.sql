@@ -8,7 +8,8 @@ CREATE TABLE tblPlano (
   `Dinamica` TINYINT(1) NOT NULL DEFAULT 0,
   `UPD` DATETIME(3) NOT NULL DEFAULT CURRENT_TIMESTAMP(3) ON UPDATE CURRENT_TIMESTAMP(3),
   `USR` BIGINT NOT NULL DEFAULT 0,
-  `deleted` INT NOT NULL DEFAULT 0
+  `deleted` INT NOT NULL DEFAULT 0,
+  `TipoConta` INT NOT NULL DEFAULT 0
 );
 DELIMITER //
 CREATE PROCEDURE tblPlano_Select(IN p_ID BIGINT) SELECT * FROM tblPlano WHERE `PlanoID` = p_ID AND deleted = 0 //
@@ -16,9 +17,9 @@ CREATE PROCEDURE tblPlano_SelectIncludingDeleteds(IN p_ID BIGINT) SELECT * FROM 
 CREATE PROCEDURE tblPlano_SelectAll() SELECT * FROM tblPlano WHERE deleted = 0 //
 CREATE PROCEDURE tblPlano_SelectAllIncludingDeleteds() SELECT * FROM tblPlano //
 CREATE PROCEDURE tblPlano_GetUpdates(IN p_UPD DATETIME(3)) SELECT * FROM tblPlano WHERE UPD > p_UPD //
-CREATE PROCEDURE tblPlano_Insert(IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_Tipo INT, IN p_Dinamica TINYINT(1), IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblPlano (`Codigo`, `Nome`, `PC`, `Tipo`, `Dinamica`, `USR`, `deleted`) VALUES (p_Codigo, p_Nome, p_PC, p_Tipo, p_Dinamica, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
-CREATE PROCEDURE tblPlano_InsertTable(IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_Tipo INT, IN p_Dinamica TINYINT(1), IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblPlano (`Codigo`, `Nome`, `PC`, `Tipo`, `Dinamica`, `USR`, `deleted`) VALUES (p_Codigo, p_Nome, p_PC, p_Tipo, p_Dinamica, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
-CREATE PROCEDURE tblPlano_Update(IN p_ID BIGINT, IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_Tipo INT, IN p_Dinamica TINYINT(1), IN p_USR BIGINT, IN p_deleted INT) UPDATE tblPlano SET `Codigo` = p_Codigo, `Nome` = p_Nome, `PC` = p_PC, `Tipo` = p_Tipo, `Dinamica` = p_Dinamica, `USR` = p_USR, `deleted` = p_deleted WHERE `PlanoID` = p_ID //
+CREATE PROCEDURE tblPlano_Insert(IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_Tipo INT, IN p_Dinamica TINYINT(1), IN p_USR BIGINT, IN p_deleted INT, IN p_TipoConta INT) BEGIN INSERT INTO tblPlano (`Codigo`, `Nome`, `PC`, `Tipo`, `Dinamica`, `USR`, `deleted`, `TipoConta`) VALUES (p_Codigo, p_Nome, p_PC, p_Tipo, p_Dinamica, p_USR, p_deleted, p_TipoConta); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblPlano_InsertTable(IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_Tipo INT, IN p_Dinamica TINYINT(1), IN p_USR BIGINT, IN p_deleted INT, IN p_TipoConta INT) BEGIN INSERT INTO tblPlano (`Codigo`, `Nome`, `PC`, `Tipo`, `Dinamica`, `USR`, `deleted`, `TipoConta`) VALUES (p_Codigo, p_Nome, p_PC, p_Tipo, p_Dinamica, p_USR, p_deleted, p_TipoConta); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblPlano_Update(IN p_ID BIGINT, IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_Tipo INT, IN p_Dinamica TINYINT(1), IN p_USR BIGINT, IN p_deleted INT, IN p_TipoConta INT) UPDATE tblPlano SET `Codigo` = p_Codigo, `Nome` = p_Nome, `PC` = p_PC, `Tipo` = p_Tipo, `Dinamica` = p_Dinamica, `USR` = p_USR, `deleted` = p_deleted, `TipoConta` = p_TipoConta WHERE `PlanoID` = p_ID //
 CREATE PROCEDURE tblPlano_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblPlano SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `PlanoID` = p_ID //
 CREATE PROCEDURE tblPlano_Purge(IN p_ID BIGINT) DELETE FROM tblPlano WHERE `PlanoID` = p_ID //
 CREATE PROCEDURE tblPlano_SelectRowByCodigo(IN p_Codigo TEXT) SELECT * FROM tblPlano WHERE `Codigo` = p_Codigo AND deleted = 0 //

@@ -134,6 +134,7 @@ namespace QuabeLor.Forms.Common
 			Acrescentar = Insert,
 			Apagar = Delete,
 			Accept = Ok,
+			AcceptButton = Ok, CancelButton = Cancel,
 		}
 		#region SECURITY
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using QuabeLor.Forms;
-using QuabeLor.Ferramentas.Empresas;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.NewForms.CommonControls;
 

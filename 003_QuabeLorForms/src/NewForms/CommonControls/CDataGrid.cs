@@ -84,5 +84,12 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             if (SearchDisplay != null)
                 SearchDisplay.lblTotalRegistos.Text = Rows.Count.ToString();
         }
+
+        /// <summary>O objecto da primeira linha escolhida, se for um T (senão null).</summary>
+        public T First<T>() where T : class
+        {
+            IList s = Selecteds;
+            return s.Count == 0 ? null : s[0] as T;
+        }
     }
 }

@@ -7,20 +7,6 @@ namespace QuabeLor.Forms.NewForms.CommonControls
 {
     public class CTreeView : TreeView
     {
-        /// <summary>
-        /// O que um nó abre: a sua lista (ou, com filtro, a lista do nó acima filtrada) num visualizador novo.
-        /// </summary>
-        private class NodeInfo
-        {
-            public System.Func<object> CreateViewer;
-            public QuabeLor.Func<IList> Method;
-            public System.Func<object, bool> Predicate;
-            public object Filtro;
-            public string TabName;
-            public object ParentObject;
-            public Form Form;
-        }
-
         private CTabControl _tabs;
 
         public CTreeView()
@@ -47,7 +33,7 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         public TreeNode Add<T>(TreeNode parent, string name, Icon icon, QuabeLor.Func<IList> Method, string actionName, object NodeParentObject)
             where T : IListViewer, new()
         {
-            return AddNode(parent, name, icon, new NodeInfo { CreateViewer = () => new T(), Method = Method, ParentObject = NodeParentObject });
+            return AddNode(parent, name, icon, new NodeInfo { CreateViewer = () => new T(), Method = Method, Value = NodeParentObject });
         }
 
         public TreeNode Add<T, ItemT>(TreeNode parent, string name, Icon icon, Predicate<ItemT> Method, string actionName, object NodeParentObject)
@@ -69,7 +55,7 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             where T : IListViewer, new()
         {
             return AddNode(parent, name, icon, new NodeInfo { CreateViewer = () => new T(), Predicate = o => o is ItemT && Method((ItemT)o),
-                TabName = tabname, Filtro = Filtro, ParentObject = NodeParentObject });
+                TabName = tabname, Filtro = Filtro, Value = NodeParentObject });
         }
 
         /// <summary>
@@ -127,8 +113,8 @@ namespace QuabeLor.Forms.NewForms.CommonControls
                 return;
             }
             IListViewer viewer = (IListViewer)info.CreateViewer();
-            if (info.ParentObject is QuabeLor.Data.IDBEntityBase && viewer is ListViewer)
-                ((ListViewer)viewer).ParentObject = (QuabeLor.Data.IDBEntityBase)info.ParentObject;
+            if (info.Value is QuabeLor.Data.IDBEntityBase && viewer is ListViewer)
+                ((ListViewer)viewer).ParentObject = (QuabeLor.Data.IDBEntityBase)info.Value;
             if (info.Filtro != null)
                 viewer.SetFiltroNew(info.Filtro);
             viewer.SetList(LoadList(e.Node));

@@ -44,6 +44,33 @@ namespace QuabeLor.Business.Planos
             set { base.Tipo = (int)value; }
         }
 
+        public int TipoAsInt
+        {
+            get { return base.Tipo; }
+            set { base.Tipo = value; }
+        }
+
+        public int TipoContaAsInt
+        {
+            get { return TipoConta; }
+            set { TipoConta = value; }
+        }
+
+        /// <summary>O saldo calculado dos movimentos (coluna da lista de contas).</summary>
+        public decimal GetSaldoCalculado
+        {
+            get { return Saldo; }
+        }
+
+        public enum Errors
+        {
+            None,
+            /// <summary>A conta é usada por uma conta de utilizador.</summary>
+            PlanoTemInstalacao
+        }
+
+        public Errors Error { get; set; }
+
         public string CodigoNome
         {
             get { return Codigo + " - " + Nome; }

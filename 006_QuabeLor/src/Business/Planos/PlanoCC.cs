@@ -57,5 +57,25 @@ namespace QuabeLor.Business.Planos
         {
             get { return Plano == null ? "" : Plano.Nome; }
         }
+
+        /// <summary>O valor debitado (movimento negativo), senão 0.</summary>
+        public decimal Debito
+        {
+            get { return Valor < 0 ? -Valor : 0; }
+        }
+
+        /// <summary>O valor creditado (movimento positivo), senão 0.</summary>
+        public decimal Credito
+        {
+            get { return Valor > 0 ? Valor : 0; }
+        }
+
+        /// <summary>O saldo da conta depois deste movimento (dado pela lista que o carregou por período).</summary>
+        public decimal Saldo { get; set; }
+
+        public string SaldoAsStr
+        {
+            get { return MioConv.MoneyToStr(Saldo); }
+        }
     }
 }

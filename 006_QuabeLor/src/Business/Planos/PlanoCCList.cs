@@ -22,5 +22,30 @@ namespace QuabeLor.Business.Planos
         {
             SelectRowByDocumento(documento.ID);
         }
+
+        /// <summary>
+        /// Os movimentos da conta entre inicio e fim (inclusive), cada um com o saldo da conta depois dele.
+        /// </summary>
+        public void SelectByPlanoPeriodo(Plano plano, DateTime inicio, DateTime fim)
+        {
+            Clear();
+            if (plano == null) return;
+            SelectRowByPlano(plano.ID);
+            decimal saldo = 0;
+            foreach (PlanoCC cc in this)
+            {
+                saldo += cc.Valor;
+                cc.Saldo = saldo;
+            }
+            RemoveAll(cc => cc.Data < inicio || cc.Data > fim);
+        }
+
+        /// <summary>
+        /// Os movimentos da conta de utilizador no período: os da conta do plano (plano, ou o da conta).
+        /// </summary>
+        public void SelectByContaPlanoPeriodo(QuabeLor.Business.Utilizadores.Contas.UtilizadorConta conta, Plano plano, DateTime inicio, DateTime fim)
+        {
+            SelectByPlanoPeriodo(plano ?? conta.Plano, inicio, fim);
+        }
     }
 }

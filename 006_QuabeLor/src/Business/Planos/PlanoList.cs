@@ -73,6 +73,12 @@ namespace QuabeLor.Business.Planos
                 AddRange(GetByTipo(tipo));
         }
 
+        /// <summary>As contas do plano das contas do utilizador.</summary>
+        public void SelectByUtilizador(QuabeLor.Business.Utilizadores.Utilizador utilizador)
+        {
+            SelectRowByUtilizador(utilizador.ID);
+        }
+
         public static PlanoList GetAll()
         {
             PlanoList l = new PlanoList(Sige3AppBase.Database);

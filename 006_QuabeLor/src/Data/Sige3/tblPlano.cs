@@ -24,6 +24,8 @@ namespace QuabeLor.Data.Sige3
         public long PlanoID { get; set; }
         public int Tipo { get; set; }
         public bool Dinamica { get; set; }
+        /// <summary>Grupo da conta (PlanoContaTipos: razão, intermédia, lançadora).</summary>
+        public int TipoConta { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
@@ -45,6 +47,7 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            TipoConta = dr.GetInt32(dr.GetOrdinal("TipoConta"));
             return true;
         }
 
@@ -59,6 +62,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Dinamica);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
+            Parameters.Add(TipoConta);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -69,12 +73,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Codigo", "Nome", "PC", "Tipo", "Dinamica", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Codigo", "Nome", "PC", "Tipo", "Dinamica", "USR", "deleted", "TipoConta" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(int), typeof(bool), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(int), typeof(bool), typeof(long), typeof(int), typeof(int) });
         }
 
         public override string DisplayName

@@ -7,6 +7,7 @@ namespace QuabeLor.Types.Enums
     {
         Posto,
         Estabelecimento,
-        ClasseUtilizador
+        ClasseUtilizador,
+        UtilizadorClasse = ClasseUtilizador
     }
 }

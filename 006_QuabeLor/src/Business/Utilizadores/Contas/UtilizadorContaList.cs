@@ -20,5 +20,11 @@ namespace QuabeLor.Business.Utilizadores.Contas
         {
             return FindIndex(c => c.Tipo == tipo);
         }
+
+        /// <summary>As contas de utilizadores que usam a conta do plano.</summary>
+        public void SelectByrefPlano(long refPlano)
+        {
+            SelectRowByPlano(refPlano);
+        }
     }
 }
