@@ -140,6 +140,7 @@ namespace QuabeLor.Forms.Common
 			Accept = Ok,
 			Generico = none,
 			Livre = none,
+			AcceptButton = Ok, CancelButton = Cancel,
 		}
 		#region SECURITY
 
