@@ -92,5 +92,13 @@ namespace QuabeLor.Business.Config.RedeSIGE.Postos
             _PostoDadosExtra.refPosto = ID;
             _PostoDadosExtra.UpdateOrInsert();
         }
+
+        /// <summary>
+        /// Os periféricos configurados neste posto.
+        /// </summary>
+        public PostoHardwareList Hardware
+        {
+            get { return PostoHardwareList.GetByPosto(this); }
+        }
     }
 }

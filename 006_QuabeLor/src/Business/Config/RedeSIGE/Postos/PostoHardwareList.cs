@@ -20,9 +20,19 @@ namespace QuabeLor.Business.Config.RedeSIGE.Postos
 
         public static PostoHardwareList GetByPosto(Posto posto)
         {
-            PostoHardwareList list = new PostoHardwareList(posto.Database);
+            var list = new PostoHardwareList(posto.Database);
             list.SelectRowByPosto(posto.ID);
             return list;
+        }
+
+        /// <summary>
+        /// Verdadeiro quando o posto em curso tem um leitor de cartões (tipos 1001 a 1999).
+        /// </summary>
+        public static bool TemRF()
+        {
+            Posto p = Sige3AppBase.Info == null ? null : Sige3AppBase.Info.Computer as Posto;
+            if (p == null) return false;
+            return p.Hardware.Exists(h => h.TipoAsInt >= 1001 && h.TipoAsInt < 2000);
         }
     }
 }
