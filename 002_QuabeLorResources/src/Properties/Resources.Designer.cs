@@ -2672,6 +2672,16 @@ namespace QuabeLor.Resources.Properties
         /// <summary>
         ///   Procura um recurso Icon localizado, similar a (Icon).
         /// </summary>
+        public static global::System.Drawing.Icon LockClose {
+            get {
+                object obj = ResourceManager.GetObject("LockClose", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
         public static global::System.Drawing.Icon LockOpen {
             get {
                 object obj = ResourceManager.GetObject("LockOpen", _resourceCulture);

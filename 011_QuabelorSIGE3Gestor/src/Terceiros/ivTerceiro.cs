@@ -11,6 +11,7 @@ using QuabeLor.Data;
 using QuabeLor.Business.Terceiros.CondicoesPagamentos;
 using QuabeLor.Strings;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Licences;
 using System.Xml.Linq;
@@ -258,7 +259,7 @@ namespace QuabeLor.SIGE3.Gestor.Terceiros
             btPedirReferencia.Enabled = false;
             try
             {
-                QuabeLor.MB.WSReferenciaResult res = GlobalMB.WebServer.webservice.InsertOrUpdateUtilizadorReferencias(Item.Codigo, Item.Nome, Item.TerceiroID, Item.NIF, Licenca.SYSID);
+                QuabeLor.Multibanco.Interface.p.WSReferenciaResult res = GlobalMB.WebServer.webservice.InsertOrUpdateUtilizadorReferencias(Item.Codigo, Item.Nome, Item.TerceiroID, Item.NIF, Licenca.SYSID);
                 if (!string.IsNullOrEmpty(res.Referencia)) {
                     txtRefMB.Text = res.Referencia;
                     Item.ReferenciaMB = res.Referencia;

@@ -14,5 +14,12 @@ namespace QuabeLor.Business.Documentos
         public ModoPagamentoList(Sige3Database database) : base(database)
         {
         }
+
+        public static ModoPagamentoList GetAll()
+        {
+            ModoPagamentoList l = new ModoPagamentoList();
+            l.SelectAll();
+            return l;
+        }
     }
 }

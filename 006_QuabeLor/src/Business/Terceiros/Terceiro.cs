@@ -5,6 +5,7 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 
 namespace QuabeLor.Business.Terceiros
@@ -144,5 +145,114 @@ namespace QuabeLor.Business.Terceiros
                 return list;
             }
         }
-}
+
+        public new TerceiroEstados Estado
+        {
+            get { return (TerceiroEstados)base.Estado; }
+            set { base.Estado = (int)value; }
+        }
+
+        public int ContratoTipoAsInt
+        {
+            get { return ContratoTipo; }
+            set { ContratoTipo = value; }
+        }
+
+        public IbanEntidade IbanEntidade
+        {
+            get
+            {
+                IbanEntidade i = new IbanEntidade(Database);
+                return refIBANEntidade != 0 && i.Select(refIBANEntidade) ? i : null;
+            }
+        }
+
+        TerceiroDebitoDireto _dd;
+
+        /// <summary>
+        /// Os dados do débito direto do terceiro; gravados com ele (Insert/Update).
+        /// </summary>
+        public TerceiroDebitoDireto DDUtilizador
+        {
+            get
+            {
+                if (_dd == null)
+                {
+                    TerceiroDebitoDiretoList l = new TerceiroDebitoDiretoList(Database);
+                    if (ID != 0)
+                        l.SelectRowByTerceiro(ID);
+                    _dd = l.Count > 0 ? l[0] : new TerceiroDebitoDireto(Database) { refTerceiro = ID };
+                }
+                return _dd;
+            }
+        }
+
+        public override long Insert()
+        {
+            long id = base.Insert();
+            if (id != 0)
+                GravarDebitoDireto(id);
+            return id;
+        }
+
+        public override bool Update()
+        {
+            bool ok = base.Update();
+            if (ok)
+                GravarDebitoDireto(ID);
+            return ok;
+        }
+
+        void GravarDebitoDireto(long id)
+        {
+            if (_dd == null)
+                return;
+            _dd.refTerceiro = id;
+            if (_dd.ID == 0)
+                _dd.ID = _dd.Insert();
+            else
+                _dd.Update();
+        }
+
+        /// <summary>
+        /// Cria e grava a conta corrente (plano de cliente) do terceiro, com o seu código e nome.
+        /// </summary>
+        public Plano CreateNewPlano()
+        {
+            Plano plano = new Plano(Database) { Codigo = Codigo, Nome = Nome, Tipo = PlanoTipos.Cliente };
+            return plano.Insert() != 0 ? plano : null;
+        }
+
+        /// <summary>
+        /// A morada do primeiro dependente que a tem.
+        /// </summary>
+        public string GetMoradaFromDependentes()
+        {
+            Utilizador u = Dependentes.Find(d => !string.IsNullOrEmpty(d.Morada));
+            return u == null ? "" : u.Morada;
+        }
+
+        public string GetOnlyCPFromDependentes()
+        {
+            Utilizador u = Dependentes.Find(d => !string.IsNullOrEmpty(d.CodigoPostal));
+            return u == null ? "" : u.CodigoPostal;
+        }
+
+        public string GetOnlyLocalidadeFromDependentes()
+        {
+            Utilizador u = Dependentes.Find(d => !string.IsNullOrEmpty(d.Localidade));
+            return u == null ? "" : u.Localidade;
+        }
+
+        /// <summary>
+        /// Apaga os dados pessoais do terceiro (nome passa a ser o código) e grava.
+        /// </summary>
+        public bool OFuscar()
+        {
+            Nome = Codigo;
+            Morada = CodigoPostal = Localidade = Pais = NIF = Telefone = email = Observacoes = null;
+            DDUtilizador.NIB = DDUtilizador.ADC = DDUtilizador.BIC = null;
+            return Update();
+        }
+    }
 }

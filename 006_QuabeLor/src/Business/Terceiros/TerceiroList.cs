@@ -42,7 +42,7 @@ namespace QuabeLor.Business.Terceiros
         public static TerceiroList GetClientesInactivos()
         {
             TerceiroList list = GetClientes();
-            list.RemoveAll(t => t.Estado != (int)QuabeLor.Types.Enums.TerceiroEstados.Inactivo);
+            list.RemoveAll(t => t.Estado != QuabeLor.Types.Enums.TerceiroEstados.Inactivo);
             return list;
         }
 

@@ -43,6 +43,11 @@ namespace QuabeLor.Data.Sige3
         public long refModoPagamentoPorDefeito { get; set; }
         public long refPlano { get; set; }
         public long refEstablecimento { get; set; }
+        public long refRetencaoFonte { get; set; }
+        public long refIBANEntidade { get; set; }
+        public int ContratoTipo { get; set; }
+        public string PlanoPagamentos { get; set; }
+        public string Observacoes { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -81,6 +86,11 @@ namespace QuabeLor.Data.Sige3
             refModoPagamentoPorDefeito = dr.GetInt64(dr.GetOrdinal("refModoPagamentoPorDefeito"));
             refPlano = dr.GetInt64(dr.GetOrdinal("refPlano"));
             refEstablecimento = dr.GetInt64(dr.GetOrdinal("refEstablecimento"));
+            refRetencaoFonte = dr.GetInt64(dr.GetOrdinal("refRetencaoFonte"));
+            refIBANEntidade = dr.GetInt64(dr.GetOrdinal("refIBANEntidade"));
+            ContratoTipo = dr.GetInt32(dr.GetOrdinal("ContratoTipo"));
+            PlanoPagamentos = dr.IsDBNull(dr.GetOrdinal("PlanoPagamentos")) ? null : dr.GetString(dr.GetOrdinal("PlanoPagamentos"));
+            Observacoes = dr.IsDBNull(dr.GetOrdinal("Observacoes")) ? null : dr.GetString(dr.GetOrdinal("Observacoes"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -116,6 +126,11 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refModoPagamentoPorDefeito);
             Parameters.Add(refPlano);
             Parameters.Add(refEstablecimento);
+            Parameters.Add(refRetencaoFonte);
+            Parameters.Add(refIBANEntidade);
+            Parameters.Add(ContratoTipo);
+            Parameters.Add(PlanoPagamentos);
+            Parameters.Add(Observacoes);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -129,12 +144,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Codigo", "Nome", "Morada", "CodigoPostal", "Localidade", "Pais", "NIF", "Telefone", "email", "Salt", "Pin", "AcesoWeb", "DataAlteracaoPin", "DataAlteracaoPinEncarregado", "ReferenciaMB", "ExternalID", "Tipo", "Estado", "ReceberFacturasEmail", "DebitoDirectoActivo", "refCondicaoPagamento", "refModoPagamentoPorDefeito", "refPlano", "refEstablecimento", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Codigo", "Nome", "Morada", "CodigoPostal", "Localidade", "Pais", "NIF", "Telefone", "email", "Salt", "Pin", "AcesoWeb", "DataAlteracaoPin", "DataAlteracaoPinEncarregado", "ReferenciaMB", "ExternalID", "Tipo", "Estado", "ReceberFacturasEmail", "DebitoDirectoActivo", "refCondicaoPagamento", "refModoPagamentoPorDefeito", "refPlano", "refEstablecimento", "refRetencaoFonte", "refIBANEntidade", "ContratoTipo", "PlanoPagamentos", "Observacoes", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(string), typeof(string), typeof(int), typeof(int), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(string), typeof(string), typeof(int), typeof(int), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

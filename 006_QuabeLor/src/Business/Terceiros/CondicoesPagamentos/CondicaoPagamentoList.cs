@@ -9,6 +9,10 @@ namespace QuabeLor.Business.Terceiros.CondicoesPagamentos
     [Serializable]
     public class CondicaoPagamentoList : tblCondicaoPagamentoList<CondicaoPagamento>
     {
+        public CondicaoPagamentoList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public CondicaoPagamentoList(Sige3Database database) : base(database)
         {
         }
