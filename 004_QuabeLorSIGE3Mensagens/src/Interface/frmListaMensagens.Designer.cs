@@ -23,7 +23,7 @@ namespace QuabeLor.SIGE3.Mensagens.Interface
         
         private void InitializeComponent()
         {
-            this.ucListaMensagens1 = new QuabeLor.SIGE3.Mensagens.ucListaMensagens();
+            this.ucListaMensagens1 = new QuabeLor.SIGE3.Mensagens.Interface.ucListaMensagens();
             this.SuspendLayout();
             // 
             // ucListaMensagens1
@@ -50,6 +50,6 @@ namespace QuabeLor.SIGE3.Mensagens.Interface
 
         #endregion
 
-        private QuabeLor.SIGE3.Mensagens.ucListaMensagens ucListaMensagens1;
+        private QuabeLor.SIGE3.Mensagens.Interface.ucListaMensagens ucListaMensagens1;
     }
 }

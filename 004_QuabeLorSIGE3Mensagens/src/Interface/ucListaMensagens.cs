@@ -217,7 +217,7 @@ namespace QuabeLor.SIGE3.Mensagens.Interface
             MensagemDestino md = (MensagemDestino)grid.SelectedRows[0].DataBoundItem;
             // The delete only flags the recipient's copy and saves it. The message and other
             // recipients' copies are untouched.
-            md.deleted = Deleteds.Yes;
+            md.deleted = Deleteds.Deleted;
             md.Update();
 
             // The reload comes before the clear. The panel therefore ends empty with actions

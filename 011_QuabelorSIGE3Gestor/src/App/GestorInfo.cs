@@ -10,7 +10,7 @@ namespace QuabeLor.SIGE3.Gestor
     /// "aplicação sem licença") e o posto registado com o nome deste computador (corPosto; sem ele, "terminal sem
     /// acesso"). A permissão de ligação é o Gestor estar registado nesse posto (corPostoAplicacao).
     /// </summary>
-    public class GestorInfo : MioAplicationInfo
+    public class GestorInfo : Sige3AplicationInfo
     {
         public GestorInfo(MioApplicationBase app) : base(app)
         {

@@ -28,9 +28,18 @@ namespace QuabeLor.Business.Mensagens2
                 if (_origem == null || _origem.ID != refMensagemOrigem)
                 {
                     var o = new MensagemOrigem(Database);
-                    _origem = o.Select(refMensagemOrigem) ? o : null;
+                    _origem = o.SelectIncludingDeleteds(refMensagemOrigem) ? o : null;
                 }
                 return _origem;
+            }
+        }
+
+        public QuabeLor.Business.Utilizadores.Utilizador Destinatario
+        {
+            get
+            {
+                var u = new QuabeLor.Business.Utilizadores.Utilizador(Database);
+                return u.Select(refDestinatario) ? u : null;
             }
         }
 

@@ -31,6 +31,15 @@ namespace QuabeLor.Business.Mensagens2
         }
 
         /// <summary>
+        /// O registo da mensagem na lista de enviadas do remetente: a propria mensagem (apaga-la tira-a dessa lista;
+        /// os destinatarios continuam a le-la, ver MensagemDestino.Origem).
+        /// </summary>
+        public MensagemOrigem MensagemEnviada
+        {
+            get { return this; }
+        }
+
+        /// <summary>
         /// Os nomes dos destinatarios, separados por "; ".
         /// </summary>
         public string DestinatariosNome

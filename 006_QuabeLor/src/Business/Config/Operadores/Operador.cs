@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Config.Operadores
     /// do utilizador (Utilizador.Password, ver Utilizador.CheckPassword).
     /// </summary>
     [Serializable]
-    public class Operador : corOperador
+    public class Operador : corOperador, QuabeLor.Applications.Infos.IOperatorBase
     {
         Utilizador _utilizador;
 
@@ -142,6 +142,31 @@ namespace QuabeLor.Business.Config.Operadores
             OperadorList list = new OperadorList(database);
             list.SelectRowByUtilizador(utilizadorID);
             return list.FirstOrDefault();
+        }
+
+        /// <summary>A entrada interna do administrador (usern "admin").</summary>
+        public bool IsAdmin
+        {
+            get { return string.Equals(usern, "admin", StringComparison.OrdinalIgnoreCase); }
+        }
+
+        /// <summary>A entrada de assistência do fornecedor (usern "quabelor").</summary>
+        public bool IsQuabeLor
+        {
+            get { return string.Equals(usern, "quabelor", StringComparison.OrdinalIgnoreCase); }
+        }
+
+        /// <summary>
+        /// O idioma do operador (refLanguage); um idioma vazio, com as definições regionais por omissão, quando não o tem.
+        /// </summary>
+        public QuabeLor.Business.MultiLanguage.Language Lingua
+        {
+            get
+            {
+                var lingua = new QuabeLor.Business.MultiLanguage.Language(Database);
+                lingua.Select(refLanguage);
+                return lingua;
+            }
         }
     }
 }

@@ -1,0 +1,32 @@
+using QuabeLor.Applications;
+using QuabeLor.Applications.Infos;
+using QuabeLor.Business.Config.Operadores;
+
+namespace QuabeLor.Sige3.Business
+{
+    /// <summary>
+    /// Os dados da aplicação SIGE3 em curso; o operador é o Operador em sessão (o que o login pôs em
+    /// MioApplicationBase.Info.Operator, lido pelo seu ID), ou null antes de alguém entrar.
+    /// </summary>
+    public class Sige3AplicationInfo : MioAplicationInfo
+    {
+        private Operador _operador;
+
+        public Sige3AplicationInfo(MioApplicationBase app) : base(app)
+        {
+        }
+
+        public new Operador Operator
+        {
+            get
+            {
+                IOperatorBase op = base.Operator;
+                if (op == null || op.ID == 0)
+                    return null;
+                if (_operador == null || _operador.ID != op.ID)
+                    _operador = op as Operador ?? Operador.GetByID(op.ID);
+                return _operador;
+            }
+        }
+    }
+}
