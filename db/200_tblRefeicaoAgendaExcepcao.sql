@@ -21,4 +21,5 @@ CREATE PROCEDURE tblRefeicaoAgendaExcepcao_InsertTable(IN p_Activo TINYINT(1), I
 CREATE PROCEDURE tblRefeicaoAgendaExcepcao_Update(IN p_ID BIGINT, IN p_Activo TINYINT(1), IN p_PC BIGINT, IN p_refEscalao BIGINT, IN p_refRefeicaoAgenda BIGINT, IN p_refRefeicaoRegra BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblRefeicaoAgendaExcepcao SET `Activo` = p_Activo, `PC` = p_PC, `refEscalao` = p_refEscalao, `refRefeicaoAgenda` = p_refRefeicaoAgenda, `refRefeicaoRegra` = p_refRefeicaoRegra, `USR` = p_USR, `deleted` = p_deleted WHERE `ID` = p_ID //
 CREATE PROCEDURE tblRefeicaoAgendaExcepcao_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblRefeicaoAgendaExcepcao SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ID` = p_ID //
 CREATE PROCEDURE tblRefeicaoAgendaExcepcao_Purge(IN p_ID BIGINT) DELETE FROM tblRefeicaoAgendaExcepcao WHERE `ID` = p_ID //
+CREATE PROCEDURE tblRefeicaoAgendaExcepcao_SelectByRefeicaoAgenda(IN p_refRefeicaoAgenda BIGINT) SELECT * FROM tblRefeicaoAgendaExcepcao WHERE deleted = 0 AND refRefeicaoAgenda = p_refRefeicaoAgenda //
 DELIMITER ;

@@ -16,4 +16,5 @@ CREATE PROCEDURE tblRefeicaoAgendaRefeitorio_InsertTable(IN p_refRefeicaoAgenda 
 CREATE PROCEDURE tblRefeicaoAgendaRefeitorio_Update(IN p_ID BIGINT, IN p_refRefeicaoAgenda BIGINT, IN p_refRefeitorio BIGINT, IN p_deleted INT) UPDATE tblRefeicaoAgendaRefeitorio SET `refRefeicaoAgenda` = p_refRefeicaoAgenda, `refRefeitorio` = p_refRefeitorio, `deleted` = p_deleted WHERE `ID` = p_ID //
 CREATE PROCEDURE tblRefeicaoAgendaRefeitorio_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblRefeicaoAgendaRefeitorio SET deleted = 1 WHERE `ID` = p_ID //
 CREATE PROCEDURE tblRefeicaoAgendaRefeitorio_Purge(IN p_ID BIGINT) DELETE FROM tblRefeicaoAgendaRefeitorio WHERE `ID` = p_ID //
+CREATE PROCEDURE tblRefeicaoAgendaRefeitorio_SelectByRefeicaoAgenda(IN p_refRefeicaoAgenda BIGINT) SELECT * FROM tblRefeicaoAgendaRefeitorio WHERE deleted = 0 AND refRefeicaoAgenda = p_refRefeicaoAgenda //
 DELIMITER ;

@@ -19,5 +19,13 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        /// <summary>
+        /// As linhas da ementa (RefeicaoAgenda).
+        /// </summary>
+        public void SelectByRefeicaoAgenda(long refRefeicaoAgenda)
+        {
+            LoadFromSP("tblRefeicaoAgendaRefeitorio_SelectByRefeicaoAgenda", refRefeicaoAgenda);
+        }
     }
 }

@@ -23,5 +23,13 @@ namespace QuabeLor.Sige3.Refeicoes
         {
             return new RefeicaoAgendaList(Database);
         }
+
+        /// <summary>
+        /// O refeitório da ementa (refCantina).
+        /// </summary>
+        public QuabeLor.Business.Config.RedeSIGE.Refeitorios.Refeitorio Refeitorio
+        {
+            get { return refCantina == 0 ? null : QuabeLor.Business.Config.RedeSIGE.Refeitorios.Refeitorio.Select(Database, refCantina); }
+        }
     }
 }

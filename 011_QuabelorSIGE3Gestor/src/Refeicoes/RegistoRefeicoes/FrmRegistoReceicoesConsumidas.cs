@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using QuabeLor.Business.Combos;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Escaloes;

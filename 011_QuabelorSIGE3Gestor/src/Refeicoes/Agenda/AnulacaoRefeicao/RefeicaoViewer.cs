@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using QuabeLor.Forms.SIGE3.Modules.Reports;
 using QuabeLor.Business.Produtos.Refeicoes;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Produtos;
