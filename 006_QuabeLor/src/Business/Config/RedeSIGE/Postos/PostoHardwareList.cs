@@ -5,7 +5,7 @@ using QuabeLor.Sige3.Business;
 namespace QuabeLor.Business.Config.RedeSIGE.Postos
 {
     /// <summary>
-    /// Lista dos periféricos dos postos.
+    /// Lista do hardware (periféricos) dos postos.
     /// </summary>
     [Serializable]
     public class PostoHardwareList : corPostoHardwareList<PostoHardware>
