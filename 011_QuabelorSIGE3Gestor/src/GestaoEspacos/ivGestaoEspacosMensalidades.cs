@@ -4,8 +4,6 @@ using QuabeLor.Business;
 using QuabeLor.Business.GestaoEspacos;
 using QuabeLor.Data;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.NewForms.Constants.Colors;
-using QuabeLor.Localizacao;
 using System;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Produtos.Grupos;

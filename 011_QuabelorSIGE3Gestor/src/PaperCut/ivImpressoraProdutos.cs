@@ -8,7 +8,6 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Resources;
 using QuabeLor.Sige3.Business;
-using QuabeLor.SIGE3.Forms;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Forms.NewForms.CommonControls;
 

@@ -8,7 +8,6 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Resources;
 using QuabeLor.Sige3.Business;
-using QuabeLor.SIGE3.Forms;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Hardware.Printers;

@@ -8,7 +8,6 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Resources;
 using QuabeLor.Sige3.Business;
-using QuabeLor.SIGE3.Forms;
 
 namespace QuabeLor.SIGE3.Gestor.PaperCut
 {

@@ -329,6 +329,15 @@ namespace QuabeLor.Applications.Hard
             }
         }
 
+        /// <summary>
+        /// Leitores cujas leituras não trazem o serial do chip (o número chega como teclado ou Wiegand).
+        /// </summary>
+        public static class TipoPeriferico
+        {
+            public const HardwareTipos CardReader_RF = HardwareTipos.CardReader_RFW26;
+            public const HardwareTipos CardReader_USB = HardwareTipos.CardReader_Teclado;
+            public const HardwareTipos CardReader_Serial = HardwareTipos.SerialReader_Teclado;
+        }
     }
 
     public class CardReader_Telecomando : CardReader
@@ -394,16 +403,6 @@ namespace QuabeLor.Applications.Hard
 
         internal override void Stop()
         {
-        }
-
-        /// <summary>
-        /// Leitores cujas leituras não trazem o serial do chip (o número chega como teclado ou Wiegand).
-        /// </summary>
-        public static class TipoPeriferico
-        {
-            public const HardwareTipos CardReader_RF = HardwareTipos.CardReader_RFW26;
-            public const HardwareTipos CardReader_USB = HardwareTipos.CardReader_Teclado;
-            public const HardwareTipos CardReader_Serial = HardwareTipos.SerialReader_Teclado;
         }
     }
 

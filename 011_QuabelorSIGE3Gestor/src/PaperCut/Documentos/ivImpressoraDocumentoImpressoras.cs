@@ -5,7 +5,6 @@ using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Resources;
 using QuabeLor.Sige3.Business;
-using QuabeLor.SIGE3.Forms;
 using QuabeLor.Forms.NewForms.CommonControls;
 
 namespace QuabeLor.SIGE3.Gestor.PaperCut.Documentos

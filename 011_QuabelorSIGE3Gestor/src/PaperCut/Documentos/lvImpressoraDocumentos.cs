@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
-using QuabeLor.Businesses;
 using QuabeLor.Business.Impressao;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;

@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblImpressora (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblImpressora : DBEntityBase<Sige3Database>
+    {
+        protected tblImpressora()
+        {
+        }
+
+        protected tblImpressora(Sige3Database database) : base(database)
+        {
+        }
+
+        public long ImpressoraID { get; set; }
+        public string Nome { get; set; }
+        public bool PararImpressao { get; set; }
+        public long PC { get; set; }
+        public long USR { get; set; }
+        public DateTime UPD { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return ImpressoraID; }
+            set { ImpressoraID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            ImpressoraID = dr.GetInt64(dr.GetOrdinal("ImpressoraID"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            PararImpressao = dr.GetBoolean(dr.GetOrdinal("PararImpressao"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(Nome);
+            Parameters.Add(PararImpressao);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(ImpressoraID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "Nome", "PararImpressao", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(string), typeof(bool), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblImpressoraDocumento (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblImpressoraDocumento : DBEntityBase<Sige3Database>
+    {
+        protected tblImpressoraDocumento()
+        {
+        }
+
+        protected tblImpressoraDocumento(Sige3Database database) : base(database)
+        {
+        }
+
+        public long ImpressoraDocumentoID { get; set; }
+        public string Designacao { get; set; }
+        public string Descricao { get; set; }
+        public long PC { get; set; }
+        public long USR { get; set; }
+        public DateTime UPD { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return ImpressoraDocumentoID; }
+            set { ImpressoraDocumentoID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            ImpressoraDocumentoID = dr.GetInt64(dr.GetOrdinal("ImpressoraDocumentoID"));
+            Designacao = dr.IsDBNull(dr.GetOrdinal("Designacao")) ? null : dr.GetString(dr.GetOrdinal("Designacao"));
+            Descricao = dr.IsDBNull(dr.GetOrdinal("Descricao")) ? null : dr.GetString(dr.GetOrdinal("Descricao"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(Designacao);
+            Parameters.Add(Descricao);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(ImpressoraDocumentoID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "Designacao", "Descricao", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return Descricao; }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}
