@@ -22,5 +22,27 @@ namespace QuabeLor.Business.ControloAcessos
         {
             return new AcessoLocalLotacaoList(Database);
         }
+
+        /// <summary>
+        /// A lotação de grupo a que o local pertence (dá refAcessoLotacao).
+        /// </summary>
+        public AcessoLotacaoGrupoUtilizador AcessoLotacao
+        {
+            get
+            {
+                if (refAcessoLotacao == 0) return null;
+                var a = new AcessoLotacaoGrupoUtilizador(Database);
+                return a.Select(refAcessoLotacao) ? a : null;
+            }
+            set { refAcessoLotacao = value == null ? 0 : value.ID; }
+        }
+
+        /// <summary>
+        /// Uma cópia (mesmas colunas e ID), para editar sem mexer no original.
+        /// </summary>
+        public AcessoLocalLotacao Clone()
+        {
+            return (AcessoLocalLotacao)MemberwiseClone();
+        }
     }
 }

@@ -13,5 +13,24 @@ namespace QuabeLor.Business.ControloAcessos
         public AcessoLocalLotacaoList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// Os locais da lotação de grupo dada.
+        /// </summary>
+        public void SelectByrefAcessoLotacao(long refAcessoLotacao)
+        {
+            SelectRowByAcessoLotacao(refAcessoLotacao);
+        }
+
+        /// <summary>
+        /// Uma lista com cópias de cada local.
+        /// </summary>
+        public AcessoLocalLotacaoList Clone()
+        {
+            var l = new AcessoLocalLotacaoList(Database);
+            foreach (AcessoLocalLotacao a in this)
+                l.Add(a.Clone());
+            return l;
+        }
     }
 }

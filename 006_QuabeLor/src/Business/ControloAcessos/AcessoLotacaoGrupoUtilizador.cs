@@ -22,5 +22,13 @@ namespace QuabeLor.Business.ControloAcessos
         {
             return new AcessoLotacaoGrupoUtilizadorList(Database);
         }
+
+        /// <summary>
+        /// O grupo de utilizadores desta lotação, ou null.
+        /// </summary>
+        public QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo GrupoUtilizador
+        {
+            get { return refGrupoUtilizador == 0 ? null : QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo.GetByID(Database, refGrupoUtilizador); }
+        }
     }
 }

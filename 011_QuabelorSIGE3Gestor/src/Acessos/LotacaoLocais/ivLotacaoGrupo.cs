@@ -13,6 +13,7 @@ using QuabeLor.Security;
 
 namespace QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public partial class ivLotacaoGrupo : ItemViewer
     {
         AcessoLocalLotacaoList _Locais;
@@ -49,7 +50,7 @@ namespace QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais
             get
             {
                 // There is no database in the designer, so the list is not loaded there.
-                if (QuabeLor.Forms.MioEnv.InDesignMode) return null;
+                if (MioEnv.InDesignMode) return null;
 
                 // Loaded only on the first read, with the locations for this capacity's ID. Later
                 // reads return the same list until the setter replaces it.

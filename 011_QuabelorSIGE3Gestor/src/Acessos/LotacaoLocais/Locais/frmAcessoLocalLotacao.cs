@@ -79,7 +79,7 @@ namespace QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais.Locais
         public static void ShowReadOnly(AcessoLocalLotacao AcessoLocalLotacao)
         {
             // Nothing is shown in the designer or for a null record.
-            if (QuabeLor.Forms.MioEnv.InDesignMode) return;
+            if (MioEnv.InDesignMode) return;
 
             if (AcessoLocalLotacao == null) return;
             form = new frmAcessoLocalLotacao();
