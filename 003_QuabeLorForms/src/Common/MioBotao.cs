@@ -51,6 +51,7 @@ namespace QuabeLor.Forms.Common
 			Imagem = Standard,
 			TEXTO = Standard,
 			Rotina = Standard,
+			padrão = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -141,6 +142,8 @@ namespace QuabeLor.Forms.Common
 			Generico = none,
 			Livre = none,
 			AcceptButton = Ok, CancelButton = Cancel,
+			normal = none,
+			Standard = none,
 		}
 		#region SECURITY
 

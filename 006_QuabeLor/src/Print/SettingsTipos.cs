@@ -23,6 +23,7 @@ namespace QuabeLor.Print
 		/// Impressora já escolhida pelo utilizador num PrintDialog
 		/// </summary>
 		PrintDialog,
-		Relatorios = Relatorio
+		Relatorios = Relatorio,
+		General = Nenhum
 	}
 }

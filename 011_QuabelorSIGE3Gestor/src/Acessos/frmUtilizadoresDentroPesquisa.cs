@@ -12,6 +12,7 @@ using QuabeLor.Forms.Wizard;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business;
+using QuabeLor.Types.Enums;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Logs;
 using QuabeLor.Forms;

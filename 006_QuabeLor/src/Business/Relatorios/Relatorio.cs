@@ -257,5 +257,15 @@ namespace QuabeLor.Business.Relatorios
                 return list;
             }
         }
+
+        /// <summary>
+        /// O relatório com este número (NumeroRelatorio), ou null.
+        /// </summary>
+        public static Relatorio GetByCodigo(Sige3Database database, int codigo)
+        {
+            var l = new RelatorioList(database);
+            l.SelectAll();
+            return l.Find(r => r.NumeroRelatorio == codigo);
+        }
 }
 }

@@ -138,5 +138,18 @@ namespace QuabeLor.Business.Utilizadores
         {
             Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCultureIgnoreCase));
         }
+
+        /// <summary>
+        /// Os utilizadores cujo nome (ou nome completo) tem todas as palavras dadas, sem olhar a maiúsculas.
+        /// </summary>
+        public static UtilizadorList SelectByNomes(string nomes)
+        {
+            string[] palavras = (nomes ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            UtilizadorList l = GetAll();
+            l.RemoveAll(u => !Array.TrueForAll(palavras, p =>
+                (u.NomeCompleto ?? "").IndexOf(p, StringComparison.CurrentCultureIgnoreCase) >= 0
+                || (u.Nome ?? "").IndexOf(p, StringComparison.CurrentCultureIgnoreCase) >= 0));
+            return l;
+        }
     }
 }

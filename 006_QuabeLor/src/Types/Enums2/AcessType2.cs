@@ -31,6 +31,7 @@ namespace QuabeLor.Types.Enums2
         // nomes com que as outras partes os escrevem
         In = Entrada, Out = Saida, Entry = Entrada, Output = Saida, Invalido2 = SaidaAlmoco, Desconhecido = EntradaAlmoco,
         // as faltas do relógio de ponto: saída no início da falta, regresso no fim
-        Exit = Saida, Info = Entrada
+        Exit = Saida, Info = Entrada,
+        Entrada_Normal = Entrada, Saida_Normal = Saida
     }
 }

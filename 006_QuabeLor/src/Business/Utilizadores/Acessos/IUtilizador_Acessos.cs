@@ -6,5 +6,10 @@ namespace QuabeLor.Business.Utilizadores.Acessos
 	public interface IUtilizador_Acessos
 	{
 		bool IsIn();
+
+		/// <summary>
+		/// Grava um acesso do utilizador no ponto dado (entrada ou saída, válido ou não) e devolve o registo.
+		/// </summary>
+		UtilizadorAcesso RegisterAccess(QuabeLor.Types.Enums2.AccessTypes io, System.DateTime data, System.DateTime hora, QuabeLor.Business.ControloAcessos.AcessoPonto ponto, string motivo, string obs, bool manual, QuabeLor.Types.Enums2.AccessValidation validacao);
 	}
 }

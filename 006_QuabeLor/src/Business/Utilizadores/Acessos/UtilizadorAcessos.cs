@@ -23,5 +23,31 @@ namespace QuabeLor.Business.Utilizadores.Acessos
             l.SelectRowLastByUtlilizador(_utilizador.ID);
             return l.Count > 0 && l[0].InOut == AccessTypes.Entrada;
         }
+
+        /// <summary>
+        /// Grava um acesso do utilizador (com o seu cartão) no ponto e local dados; nos manuais fica o operador em curso.
+        /// </summary>
+        public UtilizadorAcesso RegisterAccess(AccessTypes io, System.DateTime data, System.DateTime hora, QuabeLor.Business.ControloAcessos.AcessoPonto ponto,
+            string motivo, string obs, bool manual, AccessValidation validacao)
+        {
+            var cartao = _utilizador.Cartao;
+            UtilizadorAcesso a = new UtilizadorAcesso(_utilizador.Database)
+            {
+                refUtilizador = _utilizador.ID,
+                refCartao = cartao == null ? 0 : cartao.ID,
+                InOut = io,
+                Data = data,
+                Hora = hora,
+                refLocal = ponto == null || ponto.Local == null ? 0 : ponto.Local.ID,
+                refPontoAcesso = ponto == null ? 0 : ponto.ID,
+                Manual = manual,
+                TipoAcesso = validacao,
+                Motivo = motivo,
+                Obs = obs,
+                Operador = manual && MioApplication.Operador != null ? MioApplication.OperadorNome : ""
+            };
+            a.ID = a.Insert();
+            return a;
+        }
     }
 }
