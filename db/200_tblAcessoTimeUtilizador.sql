@@ -28,4 +28,5 @@ CREATE PROCEDURE tblAcessoTimeUtilizador_Update(IN p_ID BIGINT, IN p_refutilizad
 CREATE PROCEDURE tblAcessoTimeUtilizador_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblAcessoTimeUtilizador SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `AcessoTimeUtilizadorID` = p_ID //
 CREATE PROCEDURE tblAcessoTimeUtilizador_Purge(IN p_ID BIGINT) DELETE FROM tblAcessoTimeUtilizador WHERE `AcessoTimeUtilizadorID` = p_ID //
 CREATE PROCEDURE tblAcessoTimeUtilizador_SelectByUtilizador(IN p_refutilizador BIGINT) SELECT * FROM tblAcessoTimeUtilizador WHERE `refutilizador` = p_refutilizador AND deleted = 0 ORDER BY `Ordem` //
+CREATE PROCEDURE tblAcessoTimeUtilizador_SelectRowByAcessoRegra(IN p_AcessoRegraID BIGINT) SELECT * FROM tblAcessoTimeUtilizador WHERE `refAcessoRegra` = p_AcessoRegraID AND deleted = 0 //
 DELIMITER ;

@@ -22,4 +22,6 @@ CREATE PROCEDURE tblSala_Update(IN p_ID BIGINT, IN p_ExternalID TEXT, IN p_Sala 
 CREATE PROCEDURE tblSala_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblSala SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `SalaID` = p_ID //
 CREATE PROCEDURE tblSala_Purge(IN p_ID BIGINT) DELETE FROM tblSala WHERE `SalaID` = p_ID //
 CREATE PROCEDURE tblSala_SelectRowByExternalID(IN p_ExternalID TEXT) SELECT * FROM tblSala WHERE `ExternalID` = p_ExternalID AND deleted = 0 //
+CREATE PROCEDURE tblSala_SelectRowByBloco(IN p_SalaBlocoID BIGINT) SELECT * FROM tblSala WHERE `refSalaBloco` = p_SalaBlocoID AND deleted = 0 //
+CREATE PROCEDURE tblSala_SelectRowByNotBloco() SELECT * FROM tblSala WHERE `refSalaBloco` = 0 AND deleted = 0 //
 DELIMITER ;

@@ -150,5 +150,11 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             _tabs.SelectedTab = page;
             c.Show();
         }
+
+        /// <summary>Dá as páginas de separadores a que a árvore pertence (o designer deixa-o a null).</summary>
+        public System.Func<TabControl.TabPageCollection> GetTabPages { get; set; }
+
+        /// <summary>Mostra a página dada (o designer deixa-o a null).</summary>
+        public Action<TabPage> SetActiveTabPage { get; set; }
     }
 }

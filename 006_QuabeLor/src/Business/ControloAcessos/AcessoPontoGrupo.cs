@@ -22,5 +22,13 @@ namespace QuabeLor.Business.ControloAcessos
         {
             return new AcessoPontoGrupoList(Database);
         }
+
+        /// <summary>
+        /// Os pontos de acesso do grupo.
+        /// </summary>
+        public AcessoPontoList AcessoPontos
+        {
+            get { var l = new AcessoPontoList(Database); l.SelectRowByGrupo(ID); return l; }
+        }
     }
 }

@@ -13,5 +13,13 @@ namespace QuabeLor.Business.ControloAcessos
         public AcessoPontoGrupoList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// Tira da lista os grupos que já estão nos perfis dados.
+        /// </summary>
+        public void FilterByRegraProfiles(AcessoRegraProfilesList perfis)
+        {
+            RemoveAll(g => perfis.Exists(p => p.refAcessoPontoGrupo == g.ID));
+        }
     }
 }

@@ -49,5 +49,13 @@ namespace QuabeLor.Business.ControloAcessos
         {
             LoadFromSP("tblAcessoPonto_SelectRowByPostoID", refPosto);
         }
+
+        /// <summary>
+        /// Tira da lista os pontos que já estão nos perfis dados.
+        /// </summary>
+        public void FilterByRegraProfiles(AcessoRegraProfilesList perfis)
+        {
+            RemoveAll(x => perfis.Exists(p => p.refAcessoPonto == x.ID));
+        }
     }
 }

@@ -72,5 +72,34 @@ namespace QuabeLor.Business.ControloAcessos
             AcessoRegra r = new AcessoRegra(database);
             return r.Select(id) ? r : null;
         }
+
+        /// <summary>
+        /// Os utilizadores a quem a regra está atribuída.
+        /// </summary>
+        public AcessoRegraUtilizadorList Utilizadores
+        {
+            get { var l = new AcessoRegraUtilizadorList(Database); l.SelectRowByAcessoRegra(ID); return l; }
+        }
+
+        /// <summary>
+        /// Os grupos de utilizadores a que a regra está atribuída.
+        /// </summary>
+        public AcessoRegraUtilizadorGrupoList UtilizadorGrupos
+        {
+            get { var l = new AcessoRegraUtilizadorGrupoList(Database); l.SelectRowByAcessoRegra(ID); return l; }
+        }
+
+        /// <summary>
+        /// Os acessos temporários de utilizadores com esta regra.
+        /// </summary>
+        public AcessoTimeUtilizadorList AcessoUtilizadores
+        {
+            get { var l = new AcessoTimeUtilizadorList(Database); l.SelectRowByAcessoRegra(ID); return l; }
+        }
+
+        public AcessoRegra Clone()
+        {
+            return (AcessoRegra)MemberwiseClone();
+        }
     }
 }

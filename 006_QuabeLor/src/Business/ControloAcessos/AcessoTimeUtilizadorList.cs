@@ -28,5 +28,10 @@ namespace QuabeLor.Business.ControloAcessos
             l.SelectByUtilizador(user.ID);
             return l;
         }
+
+        public void SelectRowByAcessoRegra(long AcessoRegraID)
+        {
+            LoadFromSP("tblAcessoTimeUtilizador_SelectRowByAcessoRegra", AcessoRegraID);
+        }
     }
 }

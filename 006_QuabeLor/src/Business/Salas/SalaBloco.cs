@@ -27,5 +27,13 @@ namespace QuabeLor.Business.Salas
         {
             get { return Nome; }
         }
+
+        /// <summary>
+        /// As salas do bloco.
+        /// </summary>
+        public SalaList Salas
+        {
+            get { var l = new SalaList(Database); l.SelectRowByBloco(ID); return l; }
+        }
     }
 }

@@ -25,5 +25,13 @@ namespace QuabeLor.Business.Salas
             list.SelectAll();
             return list;
         }
+
+        /// <summary>
+        /// Tira da lista os blocos que já estão nos perfis dados.
+        /// </summary>
+        public void FilterByRegraProfiles(QuabeLor.Business.ControloAcessos.AcessoRegraProfilesList perfis)
+        {
+            RemoveAll(b => perfis.Exists(p => p.refSalaBloco == b.ID));
+        }
     }
 }

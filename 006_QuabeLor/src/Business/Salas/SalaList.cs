@@ -47,5 +47,23 @@ namespace QuabeLor.Business.Salas
             list.SelectAll();
             return list;
         }
+
+        public void SelectRowByBloco(long SalaBlocoID)
+        {
+            LoadFromSP("tblSala_SelectRowByBloco", SalaBlocoID);
+        }
+
+        public void SelectRowByNotBloco()
+        {
+            LoadFromSP("tblSala_SelectRowByNotBloco");
+        }
+
+        /// <summary>
+        /// Tira da lista as salas que já estão nos perfis dados.
+        /// </summary>
+        public void FilterByRegraProfiles(QuabeLor.Business.ControloAcessos.AcessoRegraProfilesList perfis)
+        {
+            RemoveAll(s => perfis.Exists(p => p.refSala == s.ID));
+        }
     }
 }

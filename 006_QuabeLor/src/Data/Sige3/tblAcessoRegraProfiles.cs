@@ -24,6 +24,8 @@ namespace QuabeLor.Data.Sige3
         public long refAcessoPontoGrupo { get; set; }
         public long refAcessoRegra { get; set; }
         public long refAcessoRegraTimeProfile { get; set; }
+        public long refSala { get; set; }
+        public long refSalaBloco { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
@@ -47,6 +49,8 @@ namespace QuabeLor.Data.Sige3
             refAcessoPontoGrupo = dr.GetInt64(dr.GetOrdinal("refAcessoPontoGrupo"));
             refAcessoRegra = dr.GetInt64(dr.GetOrdinal("refAcessoRegra"));
             refAcessoRegraTimeProfile = dr.GetInt64(dr.GetOrdinal("refAcessoRegraTimeProfile"));
+            refSala = dr.GetInt64(dr.GetOrdinal("refSala"));
+            refSalaBloco = dr.GetInt64(dr.GetOrdinal("refSalaBloco"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
@@ -63,6 +67,8 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refAcessoRegra);
             Parameters.Add(refAcessoRegraTimeProfile);
             Parameters.Add(USR);
+            Parameters.Add(refSala);
+            Parameters.Add(refSalaBloco);
             Parameters.Add((int)deleted);
         }
 
@@ -74,12 +80,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "PC", "refAcessoPonto", "refAcessoPontoGrupo", "refAcessoRegra", "refAcessoRegraTimeProfile", "USR", "deleted" });
+            propriedades.AddRange(new[] { "PC", "refAcessoPonto", "refAcessoPontoGrupo", "refAcessoRegra", "refAcessoRegraTimeProfile", "USR", "refSala", "refSalaBloco", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

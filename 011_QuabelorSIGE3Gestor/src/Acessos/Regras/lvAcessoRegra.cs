@@ -44,7 +44,7 @@ namespace QuabeLor.SIGE3.Gestor.Acessos.Regras {
         public override bool Apagar(IDBEntityBase item) {
             AcessoRegra ar = item as AcessoRegra;
             if (RegraAtribuida(ar)) {
-                DialogResult dr = MsgBox.Go(MsgTipo.Pergunta, MioResources.RegraAssociadaUtilizadoresGrupos + MioResources.DesejaApagarTudo_, MsgBots.Yes + MsgBots.No);
+                DialogResult dr = MsgBox.Go(MsgTipo.Pergunta, MioResources.RegraAssociadaUtilizadoresGrupos + MioResources.DesejaApagarTudo_, MsgBots.Yes | MsgBots.No);
                 if (dr == DialogResult.Yes) {
                     return base.Apagar(item);
                 }
