@@ -1,7 +1,15 @@
 using System;
 using System.Linq;
+using QuabeLor.Business.Acessos;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Business.Cartoes;
+using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Business.GestaoEspacos;
+using QuabeLor.Business.Impressao;
+using QuabeLor.Business.Salas;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Contas;
+using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Business.Horarios;
 using QuabeLor.Business.TempoIO;
 using QuabeLor.SIGE3.Gestor.Cartoes;
@@ -123,6 +131,132 @@ namespace QuabeLor.Tests.Access
                 a.Purge();
                 b.Purge();
             }
+        }
+        [Fact]
+        public void AManualEntryPutsTheUserInsideTheLocalAndTheExitTakesHimOut()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var local = new AcessoLocal(db) { Nome = Novo("Local ") };
+            local.Insert();
+            var ponto = new AcessoPonto(db) { Nome = Novo("Porta "), refAcessoLocal = local.ID };
+            ponto.Insert();
+            var ut = new Utilizador(db) { Nome = Novo("Ana "), NomeCompleto = Novo("Ana Maria ") };
+            ut.Insert();
+            Func<int> dentro = () => UtilizadoresDentroList.GetAll().Single(x => x.ID == local.ID).UtilizadoresDentro;
+            try
+            {
+                Assert.Equal(0, dentro());
+                ut.Acessos.RegisterAccess(AccessTypes.Entrada_Normal, DateTime.Today, DateTime.Now, ponto, "Manual", "", true, AccessValidation.Valido);
+                Assert.Equal(1, dentro());
+                Assert.True(ut.Acessos.IsIn());
+                ut.Acessos.RegisterAccess(AccessTypes.Saida_Normal, DateTime.Today, DateTime.Now.AddMinutes(1), ponto, "Manual", "", true, AccessValidation.Valido);
+                Assert.Equal(0, dentro());
+                Assert.Contains(UtilizadorList.SelectByNomes(ut.NomeCompleto.Substring(4).ToUpper() + " ana"), u => u.ID == ut.ID);
+            }
+            finally
+            {
+                ut.Purge();
+            }
+        }
+
+        [Fact]
+        public void ARulesProfilesFindTheirTargetsAndSchedulesAndAreSaved()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var regra = new AcessoRegra(db) { Nome = Novo("Regra ") };
+            regra.Insert();
+            var sala = new Sala(db) { Nome = Novo("Sala ") };
+            sala.Insert();
+            var horario = new AcessoRegraTimeProfile(db);
+            horario.Insert();
+            var perfis = new AcessoRegraProfilesList(db)
+            {
+                new AcessoRegraProfiles(db) { refAcessoRegra = regra.ID, refSala = sala.ID },
+                new AcessoRegraProfiles(db) { refAcessoRegra = regra.ID, refSala = sala.ID, refAcessoRegraTimeProfile = horario.ID }
+            };
+            Assert.Equal(2, perfis.GetSalaCount(sala));
+            Assert.Equal(0, perfis.GetBySala(sala));
+            Assert.Equal(1, perfis.IndexOfTime(horario, sala));
+            Assert.Equal(-1, perfis.IndexOfTime(horario, new Sala(db)));
+
+            var copia = perfis.Clone();
+            copia[0].refSala = 0;
+            Assert.Equal(sala.ID, perfis[0].refSala);
+
+            perfis.Actualizar();
+            var lidos = regra.Profiles;
+            Assert.Equal(2, lidos.Count);
+            Assert.Equal(sala.Nome, lidos[0].Sala.Nome);
+            var salas = new SalaList(db);
+            salas.SelectRowByNotBloco();
+            Assert.Contains(salas, s => s.ID == sala.ID);
+            salas.FilterByRegraProfiles(lidos);
+            Assert.DoesNotContain(salas, s => s.ID == sala.ID);
+
+            lidos.Eliminar();
+            Assert.Empty(regra.Profiles);
+        }
+
+        [Fact]
+        public void AnOccupancyGroupListsItsLocals()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var grupo = new UtilizadorGrupo(db) { Nome = Novo("Grupo ") };
+            grupo.Insert();
+            var lotacao = new AcessoLotacaoGrupoUtilizador(db) { refGrupoUtilizador = grupo.ID, Lotacao = 10 };
+            lotacao.Insert();
+            var local = new AcessoLocalLotacao(db) { refAcessoLocal = 1, AcessoLotacao = lotacao };
+            local.Insert();
+
+            var locais = new AcessoLocalLotacaoList(db);
+            locais.SelectByrefAcessoLotacao(lotacao.ID);
+            Assert.Single(locais);
+            Assert.Equal(grupo.Nome, locais[0].AcessoLotacao.GrupoUtilizador.Nome);
+            var copia = locais.Clone();
+            copia[0].refAcessoLocal = 2;
+            Assert.Equal(1, locais[0].refAcessoLocal);
+        }
+
+        [Fact]
+        public void PrintersListTheirProductsAndDocumentTypesTheirPrinters()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var impressora = new Impressora(db) { Nome = Novo("Imp ") };
+            impressora.Insert();
+            var outra = new Impressora(db) { Nome = Novo("Imp ") };
+            outra.Insert();
+            new ImpressoraProduto(db) { refImpressora = impressora.ID, TipoImpressao = TiposCopia.Cores, TamanhoImpressao = TamanhosCopia.A3 }.Insert();
+            new ImpressoraProduto(db) { refImpressora = outra.ID }.Insert();
+            var produtos = ImpressoraProdutoList.GetByImpressora(impressora);
+            Assert.Single(produtos);
+            Assert.Equal(impressora.Nome, produtos[0].NomeImpressora);
+            Assert.Equal(TiposCopia.Cores, produtos[0].TipoImpressao);
+            Assert.Equal((int)TamanhosCopia.A3, produtos[0].TamanhoImpressaoAsInt);
+
+            var doc = new ImpressoraDocumento(db) { Designacao = Novo("Doc ") };
+            doc.Insert();
+            new ImpressoraDocumentoImpressora(db) { refImpressaoDocumento = doc.ID, refImpressora = outra.ID }.Insert();
+            Assert.Equal(outra.Nome, ImpressoraDocumentoImpressoraList.GetByDoc(doc).Single().ImpressoraNome);
+        }
+
+        [Fact]
+        public void ASpaceManagementPageShowsItsLocalAndStation()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var local = new AcessoLocal(db) { Nome = Novo("Pavilhao ") };
+            local.Insert();
+            var pagina = new GestaoEspaco(db) { refAcessoLocal = local.ID };
+            pagina.Insert();
+            var lida = new GestaoEspacoList();
+            lida.SelectAll();
+            var p = lida.Single(x => x.ID == pagina.ID);
+            Assert.Equal(local.Nome, p.TextoBotao);
+            Assert.Equal("", p.PostoNome);
         }
     }
 }
