@@ -31,6 +31,7 @@ namespace QuabeLor.Forms
         Questao = Question,
         Ok = Sucesso,
         Mensagem = Informacao,
-        Critical = Erro
+        Critical = Erro,
+        Informer = Informacao
     }
 }

@@ -19,7 +19,14 @@ namespace QuabeLor.Hardware
         /// <summary>
         /// Controlo de salas que só deixa entrar os alunos das turmas com aula na sala.
         /// </summary>
-        ControloSalasLista = 9
+        ControloSalasLista = 9,
+        // modos dos terminais biométricos
+        Off = -1,
+        Canteen = Refeitorio,
+        SubmitTransaction = 10,
+        Hotel = 11,
+        FacialRecognition = 12,
+        LearningResources = 13
     }
 
     /// <summary>

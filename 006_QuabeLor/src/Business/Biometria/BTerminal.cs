@@ -42,10 +42,16 @@ namespace QuabeLor.Business.Biometria
             }
         }
 
+        public new BioTerminalTipos Tipo
+        {
+            get { return (BioTerminalTipos)base.Tipo; }
+            set { base.Tipo = (int)value; }
+        }
+
         public int TipoAsInt
         {
-            get { return Tipo; }
-            set { Tipo = value; }
+            get { return base.Tipo; }
+            set { base.Tipo = value; }
         }
 
         public int ModoAsInt

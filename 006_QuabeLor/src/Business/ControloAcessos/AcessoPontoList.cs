@@ -57,5 +57,17 @@ namespace QuabeLor.Business.ControloAcessos
         {
             RemoveAll(x => perfis.Exists(p => p.refAcessoPonto == x.ID));
         }
+
+        /// <summary>
+        /// Os pontos de acesso que nenhum outro terminal biométrico usa (o do terminal dado fica).
+        /// </summary>
+        public static AcessoPontoList GetByTerminalLivre(QuabeLor.Business.Biometria.BTerminal terminal)
+        {
+            var pontos = new AcessoPontoList(Sige3AppBase.Database);
+            pontos.SelectAll();
+            var terminais = QuabeLor.Business.Biometria.BTerminalList.SelectAll(Sige3AppBase.Database);
+            pontos.RemoveAll(p => terminais.Exists(t => t.refAcessoPonto == p.ID && (terminal == null || t.ID != terminal.ID)));
+            return pontos;
+        }
     }
 }

@@ -22,5 +22,13 @@ namespace QuabeLor.Business.ControloAcessos
             if (u != null) list.SelectRowByUtilizador(u.ID);
             return list;
         }
+
+        /// <summary>
+        /// As regras do utilizador dado (nenhuma sem utilizador).
+        /// </summary>
+        public void SelectByUtilizador(Utilizador u)
+        {
+            if (u != null) SelectRowByUtilizador(u.ID);
+        }
     }
 }

@@ -124,7 +124,7 @@ namespace QuabeLor.SIGE3.Gestor.Biometria.Terminais
         {
             base.DataBind();
 
-            ((BioTerminal)this.Item).TrabalhaOnline = false;
+            this.Item.TrabalhaOnline = false;
 
             this.tbNome.Bind(this.Item, "Nome");
             this.tbIP.Bind(this.Item, "IP");
@@ -217,7 +217,7 @@ namespace QuabeLor.SIGE3.Gestor.Biometria.Terminais
             // with no default (-1) never touches the port.
             if (newPorto != -1 && (String.IsNullOrEmpty(tbPorto.Text) || tbPorto.Text == oldPorto.ToString() || tbPorto.Text == "0"))
             {
-                ((BioTerminal)Item).Porto = newPorto;
+                Item.Porto = newPorto;
                 tbPorto.Text = newPorto.ToString();
                 // oldTipo only advances when the port is rewritten, so later checks compare
                 // against the last type whose default was actually applied.
