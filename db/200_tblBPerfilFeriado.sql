@@ -1,6 +1,6 @@
 -- tblBPerfilFeriado: table and procedures (see 006_QuabeLor/src/Data/Sige3/tblIva.cs for the pattern)
 CREATE TABLE tblBPerfilFeriado (
-  `BPerfilFeriadoID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `PerfilFeriadoID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   `Nome` TEXT NULL,
   `refCodificacaoHoraria` BIGINT NOT NULL DEFAULT 0,
   `PC` BIGINT NOT NULL DEFAULT 0,
@@ -9,14 +9,14 @@ CREATE TABLE tblBPerfilFeriado (
   `deleted` INT NOT NULL DEFAULT 0
 );
 DELIMITER //
-CREATE PROCEDURE tblBPerfilFeriado_Select(IN p_ID BIGINT) SELECT * FROM tblBPerfilFeriado WHERE `BPerfilFeriadoID` = p_ID AND deleted = 0 //
-CREATE PROCEDURE tblBPerfilFeriado_SelectIncludingDeleteds(IN p_ID BIGINT) SELECT * FROM tblBPerfilFeriado WHERE `BPerfilFeriadoID` = p_ID //
+CREATE PROCEDURE tblBPerfilFeriado_Select(IN p_ID BIGINT) SELECT * FROM tblBPerfilFeriado WHERE `PerfilFeriadoID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblBPerfilFeriado_SelectIncludingDeleteds(IN p_ID BIGINT) SELECT * FROM tblBPerfilFeriado WHERE `PerfilFeriadoID` = p_ID //
 CREATE PROCEDURE tblBPerfilFeriado_SelectAll() SELECT * FROM tblBPerfilFeriado WHERE deleted = 0 //
 CREATE PROCEDURE tblBPerfilFeriado_SelectAllIncludingDeleteds() SELECT * FROM tblBPerfilFeriado //
 CREATE PROCEDURE tblBPerfilFeriado_GetUpdates(IN p_UPD DATETIME(3)) SELECT * FROM tblBPerfilFeriado WHERE UPD > p_UPD //
 CREATE PROCEDURE tblBPerfilFeriado_Insert(IN p_Nome TEXT, IN p_refCodificacaoHoraria BIGINT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblBPerfilFeriado (`Nome`, `refCodificacaoHoraria`, `PC`, `USR`, `deleted`) VALUES (p_Nome, p_refCodificacaoHoraria, p_PC, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
 CREATE PROCEDURE tblBPerfilFeriado_InsertTable(IN p_Nome TEXT, IN p_refCodificacaoHoraria BIGINT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblBPerfilFeriado (`Nome`, `refCodificacaoHoraria`, `PC`, `USR`, `deleted`) VALUES (p_Nome, p_refCodificacaoHoraria, p_PC, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
-CREATE PROCEDURE tblBPerfilFeriado_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_refCodificacaoHoraria BIGINT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblBPerfilFeriado SET `Nome` = p_Nome, `refCodificacaoHoraria` = p_refCodificacaoHoraria, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted WHERE `BPerfilFeriadoID` = p_ID //
-CREATE PROCEDURE tblBPerfilFeriado_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblBPerfilFeriado SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `BPerfilFeriadoID` = p_ID //
-CREATE PROCEDURE tblBPerfilFeriado_Purge(IN p_ID BIGINT) DELETE FROM tblBPerfilFeriado WHERE `BPerfilFeriadoID` = p_ID //
+CREATE PROCEDURE tblBPerfilFeriado_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_refCodificacaoHoraria BIGINT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblBPerfilFeriado SET `Nome` = p_Nome, `refCodificacaoHoraria` = p_refCodificacaoHoraria, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted WHERE `PerfilFeriadoID` = p_ID //
+CREATE PROCEDURE tblBPerfilFeriado_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblBPerfilFeriado SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `PerfilFeriadoID` = p_ID //
+CREATE PROCEDURE tblBPerfilFeriado_Purge(IN p_ID BIGINT) DELETE FROM tblBPerfilFeriado WHERE `PerfilFeriadoID` = p_ID //
 DELIMITER ;

@@ -3,6 +3,7 @@ using System.Linq;
 using QuabeLor.Business.Acessos;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Business.Cartoes;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.GestaoEspacos;
 using QuabeLor.Business.Impressao;
@@ -257,6 +258,47 @@ namespace QuabeLor.Tests.Access
             var p = lida.Single(x => x.ID == pagina.ID);
             Assert.Equal(local.Nome, p.TextoBotao);
             Assert.Equal("", p.PostoNome);
+        }
+        [Fact]
+        public void TheRfCardCommandNeedsACardReaderOnTheCurrentStation()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var posto = new Posto(db) { Nome = Novo("PC") };
+            posto.Insert();
+            var antes = Sige3AppBase.Info.Computer;
+            try
+            {
+                Sige3AppBase.MudarPosto(posto);
+                new PostoHardware(db) { refPosto = posto.ID, Tipo = 2002 }.Insert();
+                Assert.False(PostoHardwareList.TemRF());
+                new PostoHardware(db) { refPosto = posto.ID, Tipo = 1002 }.Insert();
+                Assert.True(PostoHardwareList.TemRF());
+            }
+            finally
+            {
+                Sige3AppBase.Info.Computer = antes;
+            }
+        }
+
+        [Fact]
+        public void ABiometricTerminalOffersOnlyPointsNoOtherTerminalUses()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var livre = new AcessoPonto(db) { Nome = Novo("P ") };
+            var usado = new AcessoPonto(db) { Nome = Novo("P ") };
+            livre.Insert();
+            usado.Insert();
+            var outro = new BTerminal(db) { Nome = Novo("T "), refAcessoPonto = usado.ID, Tipo = BioTerminalTipos.BioStation };
+            outro.Insert();
+            var este = new BTerminal(db) { Nome = Novo("T ") };
+
+            var pontos = AcessoPontoList.GetByTerminalLivre(este);
+            Assert.Contains(pontos, p => p.ID == livre.ID);
+            Assert.DoesNotContain(pontos, p => p.ID == usado.ID);
+            Assert.Contains(AcessoPontoList.GetByTerminalLivre(outro), p => p.ID == usado.ID);
+            Assert.Equal(BioTerminalTipos.BioStation, BTerminal.GetByID(db, outro.ID).Tipo);
         }
     }
 }

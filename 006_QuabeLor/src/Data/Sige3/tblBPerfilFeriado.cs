@@ -18,7 +18,7 @@ namespace QuabeLor.Data.Sige3
         {
         }
 
-        public long BPerfilFeriadoID { get; set; }
+        public long PerfilFeriadoID { get; set; }
         public string Nome { get; set; }
         public long refCodificacaoHoraria { get; set; }
         public long PC { get; set; }
@@ -28,13 +28,13 @@ namespace QuabeLor.Data.Sige3
 
         public override long ID
         {
-            get { return BPerfilFeriadoID; }
-            set { BPerfilFeriadoID = value; }
+            get { return PerfilFeriadoID; }
+            set { PerfilFeriadoID = value; }
         }
 
         protected internal override bool InitFromReader(IMioDataReader dr)
         {
-            BPerfilFeriadoID = dr.GetInt64(dr.GetOrdinal("BPerfilFeriadoID"));
+            PerfilFeriadoID = dr.GetInt64(dr.GetOrdinal("PerfilFeriadoID"));
             Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
             refCodificacaoHoraria = dr.GetInt64(dr.GetOrdinal("refCodificacaoHoraria"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
@@ -57,7 +57,7 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
         {
-            Parameters.Add(BPerfilFeriadoID);
+            Parameters.Add(PerfilFeriadoID);
             FillParametersInsert(Parameters);
         }
 
