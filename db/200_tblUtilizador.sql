@@ -80,6 +80,7 @@ CREATE PROCEDURE tblUtilizador_SelectRowByE360ID(IN p_E360ID TEXT) SELECT * FROM
 CREATE PROCEDURE tblUtilizador_SelectRowByBI(IN p_BI TEXT) SELECT * FROM tblUtilizador WHERE `BI` = p_BI AND deleted = 0 //
 CREATE PROCEDURE tblUtilizador_SelectRowByNContribuinte(IN p_NContribuinte TEXT) SELECT * FROM tblUtilizador WHERE `NContribuinte` = p_NContribuinte AND deleted = 0 //
 CREATE PROCEDURE tblUtilizador_SelectRowByTipo(IN p_Tipo INT) SELECT * FROM tblUtilizador WHERE `Tipo` = p_Tipo AND deleted = 0 //
+CREATE PROCEDURE tblUtilizador_SelectRowByNotTipo(IN p_Tipo INT) SELECT * FROM tblUtilizador WHERE `Tipo` <> p_Tipo AND deleted = 0 //
 CREATE PROCEDURE tblUtilizador_SelectRowByTerceiro(IN p_refTerceiro BIGINT) SELECT * FROM tblUtilizador WHERE `refTerceiro` = p_refTerceiro AND deleted = 0 //
 DELIMITER ;
 -- finders written by hand (Tipo 0 = any type; a group's users through tblUtilizadorGrupos)

@@ -28,6 +28,7 @@ namespace QuabeLor.Forms
         Interrogacao = Question,
         Confirmacao = Question,
         Questao = Question,
-        Ok = Sucesso
+        Ok = Sucesso,
+        Informa = Informacao
     }
 }

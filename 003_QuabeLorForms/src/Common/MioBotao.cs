@@ -48,6 +48,7 @@ namespace QuabeLor.Forms.Common
 			Completo = Standard,
 			Imagem_Texto = Standard,
 			PalavraEImagem = Standard,
+			ProMenu = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -134,6 +135,8 @@ namespace QuabeLor.Forms.Common
 			Acrescentar = Insert,
 			Apagar = Delete,
 			Accept = Ok,
+			Adicionar = Insert,
+			Eliminar = Delete,
 		}
 		#region SECURITY
 

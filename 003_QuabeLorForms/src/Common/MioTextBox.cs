@@ -920,7 +920,8 @@ namespace QuabeLor.Forms.Common
             Double = _double,
             Normal = _string,
             Inteiro = _int,
-            Hora = _dateTime
+            Hora = _dateTime,
+            None = _string
         }
     }
 }

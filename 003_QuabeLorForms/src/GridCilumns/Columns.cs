@@ -17,7 +17,9 @@ namespace QuabeLor.Forms.GridCilumns
             Text,
             Image,
             BD_Image,
-            Flag
+            Flag,
+            ImageFix,
+            Checkbox = CheckBox
         }
 
         #region Variáveis Privadas

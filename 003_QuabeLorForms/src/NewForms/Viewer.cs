@@ -218,5 +218,15 @@ namespace QuabeLor.Forms.NewForms
             control.Item = item;
             return control;
         }
+
+        /// <summary>
+        /// Cria o ecrã de lista do tipo dado a mostrar a lista dada.
+        /// </summary>
+        public static Viewer CreateControl(Type controlType, System.Collections.IList list)
+        {
+            ListViewer lv = (ListViewer)Activator.CreateInstance(controlType);
+            lv.SetListMethod(() => list);
+            return lv;
+        }
     }
 }

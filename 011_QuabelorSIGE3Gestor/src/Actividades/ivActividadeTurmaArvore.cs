@@ -25,9 +25,9 @@ namespace QuabeLor.SIGE3.Gestor.Actividades
 
             // These three commands open the enrolled list, schedule and waiting list for the
             // current class.
-            this.AddDialogCommand<ActividadeTurma>(QuabeLor.Strings.MioResources.Inscritos, QuabeLor.SIGE3.Gestor.Properties.Resources.actividade, this.lvUtilizadorInscricaoActividade.ShowInscritosByActividadeTurma);
-            this.AddDialogCommand<ActividadeTurma>(Strings.MioResources.Horario, QuabeLor.Resources.Properties.Resources.Horario, this.lvActividadeTurmaHorario.ShowByTurma);
-            this.AddDialogCommand<ActividadeTurma>(Strings.MioResources.ListaEspera, QuabeLor.Resources.Properties.Resources.icon_history, this.lvUtilizadorInscricaoActividade.ShowPendentesByActividadeTurma);
+            this.AddDialogCommand<ActividadeTurma>(QuabeLor.Strings.MioResources.Inscritos, QuabeLor.SIGE3.Gestor.Properties.Resources.actividade, lvUtilizadorInscricaoActividade.ShowInscritosByActividadeTurma);
+            this.AddDialogCommand<ActividadeTurma>(Strings.MioResources.Horario, QuabeLor.Resources.Properties.Resources.Horario, lvActividadeTurmaHorario.ShowByTurma);
+            this.AddDialogCommand<ActividadeTurma>(Strings.MioResources.ListaEspera, QuabeLor.Resources.Properties.Resources.icon_history, lvUtilizadorInscricaoActividade.ShowPendentesByActividadeTurma);
 
             this.Title = Strings.MioResources.Atividade + " - " + Strings.MioResources.Turma;
 

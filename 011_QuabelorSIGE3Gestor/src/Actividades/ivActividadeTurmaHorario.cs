@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using QuabeLor.SIGE3;
 using QuabeLor.Business;
 using QuabeLor.Business.ActividadeTurmaHorarios;
-using SecurityNS = QuabeLor.Business.SecurityNS;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;

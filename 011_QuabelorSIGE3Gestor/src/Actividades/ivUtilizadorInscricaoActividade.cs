@@ -10,8 +10,6 @@ using QuabeLor.Business;
 using QuabeLor.Business.ActividadeNivels;
 using QuabeLor.Business.Actividades;
 using QuabeLor.Business.NotasFaltas;
-using v = QuabeLor.Business.Formandos.Documentos.TipoDocumentoAvaliacao;
-using st = QuabeLor.Business.Formandos.Documentos.TipoDocumentoAvaliacaoTurma;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.SIGE3.Gestor;

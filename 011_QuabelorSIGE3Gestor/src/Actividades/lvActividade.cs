@@ -18,13 +18,13 @@ namespace QuabeLor.SIGE3.Gestor.Actividades
             InitializeComponent();
             // Opening an item uses ivActividade as the editor.
             SetViewerType<ivActividade>();
-            Icon = Resources.actividade;
+            Icon = Properties.Resources.actividade;
             Title = MioResources.Atividade;
 
             Action = SecurityNS.Securities.Utilizadores.Actividades.Actividade;
             // The Levels command opens the level list for the selected activity and is available
             // only when an activity is selected.
-            AddDialogCommand<Actividade>( MioResources.Niveis,  Resources.nivel, lvActividadeNivel.ShowByActividade, p => p != null,
+            AddDialogCommand<Actividade>( MioResources.Niveis,  Properties.Resources.nivel, lvActividadeNivel.ShowByActividade, p => p != null,
                 SecurityNS.Securities.Utilizadores.Actividades.ActividadesNivel.ActionName, "");
         }
        

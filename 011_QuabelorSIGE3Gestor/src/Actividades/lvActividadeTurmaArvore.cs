@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeLor.Business.ActividadeTurmas;
+using QuabeLor.Business.UtilizadorIncricaoActividades;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Strings;
 using SecurityNS;

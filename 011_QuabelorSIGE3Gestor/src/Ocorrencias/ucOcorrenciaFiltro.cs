@@ -142,7 +142,7 @@ namespace QuabeLor.SIGE3.Gestor.Ocorrencias {
             if ( !long.TryParse( txtBoxPesquisa.Text, out processo ) )
                 return null;
 
-            Utilizador u = Utilizador.GetByProcessoTipo( processo, TiposUtilizador.Aluno);
+            Utilizador u = Utilizador.GetByProcessoTipo( processo, (int)UtilizadorTipos.Aluno);
             if ( u != null )
                 return GetListaDiretorTurma( OcorrenciaList.GetByUtilizador(u));
 

@@ -39,6 +39,8 @@ namespace QuabeLor.Applications.Infos
         string Nome { get; }
         /// <summary>A entrada de assistência do fornecedor (operador "quabelor").</summary>
         bool IsQuabeLor { get; }
+        /// <summary>O utilizador do operador.</summary>
+        long refUtilizador { get; }
     }
 
     /// <summary>

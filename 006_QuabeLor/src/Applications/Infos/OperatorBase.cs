@@ -33,5 +33,7 @@ namespace QuabeLor.Applications.Infos
         {
             get { return string.Equals(_nome, "quabelor", System.StringComparison.OrdinalIgnoreCase); }
         }
+
+        public long refUtilizador { get; set; }
     }
 }

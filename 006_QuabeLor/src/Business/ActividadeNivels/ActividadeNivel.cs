@@ -36,5 +36,17 @@ namespace QuabeLor.Business.ActividadeNivels
         {
             return ActividadeTurmas.ActividadeTurmaList.SelecByNivel(this);
         }
+
+        /// <summary>
+        /// A actividade do nível (null sem actividade).
+        /// </summary>
+        public Actividades.Actividade Actividade
+        {
+            get
+            {
+                Actividades.Actividade a = new Actividades.Actividade(Database);
+                return refActividade != 0 && a.Select(refActividade) ? a : null;
+            }
+        }
     }
 }

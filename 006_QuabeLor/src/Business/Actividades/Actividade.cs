@@ -36,5 +36,56 @@ namespace QuabeLor.Business.Actividades
         {
             return ActividadeNivels.ActividadeNivelList.SelecByActividade(this);
         }
+
+        public ActividadeNivels.ActividadeNivelList Niveis
+        {
+            get { return GetNiveis(); }
+        }
+
+        #region Inscrições
+        ActividadeTurmas.ActividadeTurmaList _turmas;
+
+        /// <summary>
+        /// As turmas de todos os níveis da actividade (lidas uma vez até RefreshInscricoes).
+        /// </summary>
+        ActividadeTurmas.ActividadeTurmaList Turmas
+        {
+            get
+            {
+                if (_turmas == null)
+                {
+                    _turmas = new ActividadeTurmas.ActividadeTurmaList(Database);
+                    foreach (ActividadeNivels.ActividadeNivel n in GetNiveis())
+                        _turmas.AddRange(ActividadeTurmas.ActividadeTurmaList.SelecByNivel(n));
+                }
+                return _turmas;
+            }
+        }
+
+        public void RefreshInscricoes()
+        {
+            _turmas = null;
+        }
+
+        /// <summary>
+        /// Alguma turma da actividade tem lista de espera.
+        /// </summary>
+        public bool HavePendentes
+        {
+            get { return Turmas.Exists(t => t.HavePendentes); }
+        }
+
+        /// <summary>
+        /// Todas as turmas da actividade estão cheias no ano lectivo activo.
+        /// </summary>
+        public bool EstaCheia
+        {
+            get
+            {
+                NotasFaltas.AnoLectivo ano = NotasFaltas.AnoLectivo.GetActivo();
+                return Turmas.TrueForAll(t => t.EstaCheia(ano));
+            }
+        }
+        #endregion
     }
 }

@@ -64,5 +64,17 @@ namespace QuabeLor.Business.NotasFaltas
             list.SelectRowLastActivo();
             return list.Count > 0 ? list[0] : null;
         }
+
+        /// <summary>
+        /// O ano lectivo seguinte (o de início mais cedo depois do início deste), ou null.
+        /// </summary>
+        public AnoLectivo GetNextAnoLectivo()
+        {
+            AnoLectivoList list = new AnoLectivoList(Database);
+            list.SelectAll();
+            list.RemoveAll(a => a.Inicio <= Inicio);
+            list.Sort((a, b) => a.Inicio.CompareTo(b.Inicio));
+            return list.Count > 0 ? list[0] : null;
+        }
     }
 }

@@ -116,5 +116,20 @@ namespace QuabeLor.Business.Produtos
             SelectAll();
             RemoveAll(p => p.Precos.Count == 0);
         }
+
+        public void SelectByGrupo(ProdutoGrupo grupo)
+        {
+            SelectRowByGrupo(grupo.ID);
+        }
+
+        public void SortByDescricao()
+        {
+            OrderByNome(this);
+        }
+
+        public void OrderByNome()
+        {
+            OrderByNome(this);
+        }
 }
 }

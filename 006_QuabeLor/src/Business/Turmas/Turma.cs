@@ -179,5 +179,13 @@ namespace QuabeLor.Business.Turmas
             turma.ExternalID = externalID;
             return turma;
         }
+
+        /// <summary>
+        /// O director de turma (null sem director).
+        /// </summary>
+        public Utilizador Director
+        {
+            get { return refDirectorTurma == 0 ? null : Utilizador.GetByID(refDirectorTurma); }
+        }
     }
 }

@@ -97,6 +97,17 @@ namespace QuabeLor.Data.Sige3
             get { return true; }
         }
 
+        /// <summary>
+        /// Nomes das colunas das listas (as de ActividadeTurma incluídas).
+        /// </summary>
+        public static class Columns
+        {
+            public const string Nome = "Nome";
+            public const string NumeroVagas = "NumeroVagas";
+            public const string NivelNome = "NivelNome";
+            public const string ActividadeNome = "ActividadeNome";
+        }
+
         public override string ErrorMsg()
         {
             return "";

@@ -50,6 +50,11 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblUtilizador_SelectRowByTipo", Tipo);
         }
 
+        public void SelectRowByNotTipo(int Tipo)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByNotTipo", Tipo);
+        }
+
         public void SelectRowByTerceiro(long refTerceiro)
         {
             LoadFromSP("tblUtilizador_SelectRowByTerceiro", refTerceiro);

@@ -143,5 +143,18 @@ namespace QuabeLor.Business.Config.Operadores
             list.SelectRowByUtilizador(utilizadorID);
             return list.FirstOrDefault();
         }
+
+        /// <summary>
+        /// As entradas internas: o administrador do sistema (admin) e a assistência do fornecedor (quabelor).
+        /// </summary>
+        public bool IsAdmin
+        {
+            get { return string.Equals(usern, "admin", StringComparison.OrdinalIgnoreCase); }
+        }
+
+        public bool IsQuabeLor
+        {
+            get { return string.Equals(usern, "quabelor", StringComparison.OrdinalIgnoreCase); }
+        }
     }
 }

@@ -84,7 +84,7 @@ namespace QuabeLor.Business.Utilizadores.Avencas
         /// <summary>
         /// Termina na data dada as avenças do utilizador sobre o produto (as que ainda não acabavam antes dela).
         /// </summary>
-        public static void ActualizarDataFim(DateTime data, long refUtilizador, ItblProduto produto)
+        public static void ActualizarDataFim(DateTime data, long refUtilizador, Produto produto)
         {
             foreach (UtilizadorAvenca avenca in UtilizadorAvencaList.GetByUser(refUtilizador))
             {
