@@ -11,6 +11,7 @@ namespace QuabeLor.Forms
         Question,
         Sucesso,
         Critica = Erro,
+        Critico = Erro,
         error = Erro,
         MsgBoxError = Erro,
         Error = Erro,
@@ -29,6 +30,8 @@ namespace QuabeLor.Forms
         Confirmacao = Question,
         Questao = Question,
         Ok = Sucesso,
-        Informa = Informacao
+        Informa = Informacao,
+        Mensagem = Informacao,
+        Critical = Erro
     }
 }

@@ -49,6 +49,9 @@ namespace QuabeLor.Forms.Common
 			Imagem_Texto = Standard,
 			PalavraEImagem = Standard,
 			ProMenu = Standard,
+			Imagem = Standard,
+			TEXTO = Standard,
+			Rotina = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -133,10 +136,14 @@ namespace QuabeLor.Forms.Common
 			Secundario = Cancel,
 			Basico = none,
 			Acrescentar = Insert,
+			Inserir = Insert,
 			Apagar = Delete,
 			Accept = Ok,
 			Adicionar = Insert,
 			Eliminar = Delete,
+			Generico = none,
+			Livre = none,
+			AcceptButton = Ok, CancelButton = Cancel,
 		}
 		#region SECURITY
 

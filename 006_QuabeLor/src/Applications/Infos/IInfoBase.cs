@@ -41,6 +41,8 @@ namespace QuabeLor.Applications.Infos
         bool IsQuabeLor { get; }
         /// <summary>O utilizador do operador.</summary>
         long refUtilizador { get; }
+        /// <summary>A entrada do administrador (operador "admin").</summary>
+        bool IsAdmin { get; }
     }
 
     /// <summary>

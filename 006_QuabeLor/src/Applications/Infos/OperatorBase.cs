@@ -35,5 +35,10 @@ namespace QuabeLor.Applications.Infos
         }
 
         public long refUtilizador { get; set; }
+
+        public bool IsAdmin
+        {
+            get { return string.Equals(_nome, "admin", System.StringComparison.OrdinalIgnoreCase); }
+        }
     }
 }
