@@ -30,6 +30,7 @@ namespace QuabeLor.Forms
         Confirmacao = Question,
         Questao = Question,
         Ok = Sucesso,
+        Informa = Informacao,
         Mensagem = Informacao,
         Critical = Erro
     }

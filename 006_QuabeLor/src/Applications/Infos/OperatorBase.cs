@@ -34,6 +34,8 @@ namespace QuabeLor.Applications.Infos
             get { return string.Equals(_nome, "quabelor", System.StringComparison.OrdinalIgnoreCase); }
         }
 
+        public long refUtilizador { get; set; }
+
         public bool IsAdmin
         {
             get { return string.Equals(_nome, "admin", System.StringComparison.OrdinalIgnoreCase); }
