@@ -46,5 +46,14 @@ namespace QuabeLor.Forms
             _Shortcuts.FormKeyUp(ref e);
             base.OnKeyUp(e);
         }
+
+        /// <summary>Corre a acção no fio do controlo.</summary>
+        public static void SafeInvoke(Control control, System.Action action)
+        {
+            if (control.InvokeRequired)
+                control.Invoke(action);
+            else
+                action();
+        }
     }
 }

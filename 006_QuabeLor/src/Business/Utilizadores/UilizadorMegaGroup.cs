@@ -35,5 +35,32 @@ namespace QuabeLor.Business.Utilizadores
         {
             get { return Anos.Count == 0 && Ciclos.Count == 0 && Turmas.Count == 0 && Grupos.Count == 0 && Utilizadores.Count == 0; }
         }
+
+        /// <summary>
+        /// Os utilizadores da selecção, cada um uma vez: os das turmas escolhidas, os das turmas do ano lectivo
+        /// corrente dos anos e ciclos escolhidos, os dos grupos e os soltos.
+        /// </summary>
+        public UtilizadorList GetAllUsers()
+        {
+            UtilizadorList result = new UtilizadorList(Sige3AppBase.Database);
+            Action<System.Collections.Generic.IEnumerable<Utilizador>> juntar = l =>
+            {
+                foreach (Utilizador u in l)
+                    if (result.IndexOfID(u.ID) < 0) result.Add(u);
+            };
+            TurmaList turmas = new TurmaList(Sige3AppBase.Database);
+            turmas.AddRange(Turmas);
+            if (Anos.Count > 0 || Ciclos.Count > 0)
+                foreach (Turma t in TurmaList.GetAll())
+                    if (t.refAnoLectivo == Sige3AppBase.AnoLectivoID && turmas.IndexOfID(t.ID) < 0
+                        && (Anos.IndexOfID(t.refAno) >= 0 || Ciclos.IndexOfID(t.refCiclo) >= 0))
+                        turmas.Add(t);
+            foreach (Turma t in turmas)
+                juntar(UtilizadorList.SelectByTurma(Sige3AppBase.Database, t));
+            foreach (UtilizadorGrupo g in Grupos)
+                juntar(UtilizadorList.SelectByGrupo(Sige3AppBase.Database, g));
+            juntar(Utilizadores);
+            return result;
+        }
     }
 }

@@ -27,5 +27,14 @@ namespace QuabeLor.Business.Utilizadores
             list.SelectRowByUtilizadorAnoLectivo(utilizadorID, anoLectivoID);
             return list.Count > 0 ? list[0] : null;
         }
+
+        /// <summary>
+        /// Os dados do utilizador no ano lectivo dado; se não estiver inscrito, uns novos (ainda por gravar) nesse ano.
+        /// </summary>
+        public static UtilizadorAnoLectivo GetByForcedUserAno(long utilizadorID, long anoLectivoID)
+        {
+            UtilizadorAnoLectivo u = SelectByUtilizadorAnoLectivo(QuabeLor.Sige3.Business.Sige3AppBase.Database, utilizadorID, anoLectivoID);
+            return u ?? new UtilizadorAnoLectivo(QuabeLor.Sige3.Business.Sige3AppBase.Database) { refUtilizador = utilizadorID, refAnoLectivo = anoLectivoID };
+        }
     }
 }

@@ -116,6 +116,14 @@ namespace QuabeLor.Business.Utilizadores
             SelectRowByExternalID(externalID);
         }
 
+        /// <summary>
+        /// Os utilizadores do escalão dado inscritos no ano lectivo dado.
+        /// </summary>
+        public void SelectByEscalao(QuabeLor.Business.Escaloes.dbEscalao escalao, long anoLectivoID)
+        {
+            LoadFromSP("tblUtilizador_SelectByEscalao", escalao == null ? 0 : escalao.ID, anoLectivoID);
+        }
+
         public void SelectByGrupo(long grupoID)
         {
             SelectRowByGrupo(grupoID);

@@ -19,5 +19,10 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        public void SelectByUtilizador(long refUtilizador)
+        {
+            LoadFromSP("tblUtilizadorArtigosApoio_SelectByUtilizador", refUtilizador);
+        }
     }
 }

@@ -7,6 +7,7 @@ using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;
+using QuabeLor.Sige3.ArtigosApoio;
 using QuabeLor.Resources;
 using QuabeLor.Strings;
 

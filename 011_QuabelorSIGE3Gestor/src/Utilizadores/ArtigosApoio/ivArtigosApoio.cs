@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Forms.NewForms;
+using QuabeLor.Sige3.ArtigosApoio;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.ArtigosApoio

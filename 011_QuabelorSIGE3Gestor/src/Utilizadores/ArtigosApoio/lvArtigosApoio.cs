@@ -3,6 +3,7 @@ using QuabeLor;
 using QuabeLor.Data;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.NewForms;
+using QuabeLor.Sige3.ArtigosApoio;
 using QuabeLor.SIGE3.Gestor.Utilizadores;
 using QuabeLor.Strings;
 

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
+using QuabeLor.Sige3.ArtigosApoio;
 using QuabeLor.SIGE3.Gestor.Produtos;
 using QuabeLor.Strings;
 using QuabeLor.Forms;

@@ -8,6 +8,7 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Data;
+using QuabeLor.Sige3.ArtigosApoio;
 using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes

@@ -7,6 +7,7 @@ using QuabeLor.Applications;
 using QuabeLor.Business.Acessos.Acompanhados;
 using QuabeLor.Business.Parentescos;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Visitantes;
 using QuabeLor.Forms;
 using QuabeLor.Sige3.Business;
 
@@ -127,7 +128,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools {
                                 // Inserir o pai
                                 if(assP.Insert() == 0) {
                                     MsgBox.Go(MsgTipo.Alerta,
-                                        assP.ErrorMsg(), 1);
+                                        assP.ErrorMsg(), MsgBots.Ok);
                                 }
                                 // Nesta altura o pai já estã adicionado a lsita de acompanhantes não resta mais nada senão repetir para a mãe
                             }
@@ -162,7 +163,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools {
                                 // Inserir a Mãe
                                 if(assM.Insert() == 0) {
                                     MsgBox.Go(MsgTipo.Alerta,
-                                        assM.ErrorMsg(), 1);
+                                        assM.ErrorMsg(), MsgBots.Ok);
                                 }
                                 // Nesta altura a mãe já estã adicionado a lista de acompanhantes
                             }
@@ -217,7 +218,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools {
                                     // Inserir o Encarregado de Educação
                                     if(assEE.Insert() == 0) {
                                         MsgBox.Go(MsgTipo.Alerta,
-                                            assEE.ErrorMsg(), 1);
+                                            assEE.ErrorMsg(), MsgBots.Ok);
                                     }
                                 }
                                 // Chegado a este ponto já estão adicionados o encarregado de educaçao ao utilizador de forma apropriada
