@@ -50,6 +50,7 @@ namespace QuabeLor.Forms.Common
 			PalavraEImagem = Standard,
 			Imagem = Standard,
 			TEXTO = Standard,
+			OnlyictoText = Standard,
 			Rotina = Standard,
 		}
 		/// <summary>
@@ -139,6 +140,7 @@ namespace QuabeLor.Forms.Common
 			Apagar = Delete,
 			Accept = Ok,
 			Generico = none,
+			Action = none,
 			Livre = none,
 			AcceptButton = Ok, CancelButton = Cancel,
 		}

@@ -921,7 +921,9 @@ namespace QuabeLor.Forms.Common
             Normal = _string,
             Inteiro = _int,
             Hora = _dateTime,
-            None = _string
+            None = _string,
+            Default = _string, longText = _string, AlphaNumeric = _string,
+            Int = _int, Integer = _int, Numeric = _double, Moeda = _decimal
         }
     }
 }
