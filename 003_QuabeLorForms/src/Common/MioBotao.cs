@@ -51,6 +51,7 @@ namespace QuabeLor.Forms.Common
 			ProMenu = Standard,
 			Imagem = Standard,
 			TEXTO = Standard,
+			OnlyictoText = Standard,
 			Rotina = Standard,
 		}
 		/// <summary>
@@ -142,6 +143,7 @@ namespace QuabeLor.Forms.Common
 			Adicionar = Insert,
 			Eliminar = Delete,
 			Generico = none,
+			Action = none,
 			Livre = none,
 			AcceptButton = Ok, CancelButton = Cancel,
 		}
