@@ -53,7 +53,7 @@ namespace QuabeLor.SIGE3.Gestor.Postos
             // The establishment filter is added only when the system is not in single-store mode.
             // In MonoLoja mode the list opens unfiltered.
             if (QuabeLor.Business.MioApplication.Params.ModoFuncionamentoSistema != QuabeLor.Types.Enums.FuncionamentoSistemaTipos.Privado) {
-                this.Filter.AddParameter<QuabeLor.Business.Entidades.EstablecimentoList>(QuabeLor.Strings.MioResources.EstabelecimentoSingular, null);
+                this.Filter.AddParameter<QuabeLor.Business.Entidades.EstablecimentoList>(QuabeLor.Strings.MioResources.EstabelecimentoSingular, (object)null);
                 this.Filter.Method = FilterEstablecimento;
             }
             // The button is added after its drop-down is filled, and it comes after the direct

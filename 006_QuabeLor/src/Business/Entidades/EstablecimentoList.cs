@@ -10,6 +10,10 @@ namespace QuabeLor.Business.Entidades
     [Serializable]
     public class EstablecimentoList : tblEstablecimentoList<Establecimento>
     {
+        public EstablecimentoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public EstablecimentoList(Sige3Database database) : base(database)
         {
         }
