@@ -3408,6 +3408,16 @@ namespace QuabeLor.Resources.Properties
                 return ((global::System.Drawing.Icon)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon edificio {
+            get {
+                object obj = ResourceManager.GetObject("edificio", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
         #endregion
     }
 }

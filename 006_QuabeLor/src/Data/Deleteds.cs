@@ -58,6 +58,8 @@ namespace QuabeLor.Data
         /// <summary>
         /// Os nomes sim/não (apagado) com que algumas exportações os escrevem
         /// </summary>
-        YES = Deleted, NO = Ok, yes = Deleted
+        YES = Deleted, NO = Ok, yes = Deleted,
+
+        Enabled = Ok, NonDeleted = Ok
 	}
 }

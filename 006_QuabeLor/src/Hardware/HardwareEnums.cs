@@ -19,7 +19,11 @@ namespace QuabeLor.Hardware
         /// <summary>
         /// Controlo de salas que só deixa entrar os alunos das turmas com aula na sala.
         /// </summary>
-        ControloSalasLista = 9
+        ControloSalasLista = 9,
+        // nomes com que o ecrã das placas Ethernet os escreve: ponto de acesso, refeitório, sala
+        Unique = Acessos, ControloAcessos = AcessosCiclo,
+        Maintenance = Refeitorio, Concurrentes = Refeitorio_Acessos,
+        PontoAcessoESala = AcessosSalas, PontoAcessoUnico = ControloSalasLista
     }
 
     /// <summary>

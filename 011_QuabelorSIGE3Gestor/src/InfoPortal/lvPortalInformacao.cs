@@ -6,7 +6,6 @@ using System.Collections;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using QuabeLor.Types;
-using QuabeLor.Batman;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 

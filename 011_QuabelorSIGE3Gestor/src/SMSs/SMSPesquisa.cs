@@ -2,7 +2,6 @@ using System;
 using QuabeLor.Forms.NewForms;
 using System.Windows.Forms;
 using QuabeLor.Strings;
-using QuabeLor.Tools.Collections.Generic;
 using QuabeLor.Business.UtilizadoresConjuntos;
 using QuabeLor.Business.SMSs;
 using QuabeLor.Business.Config.Operadores;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 
-using QuabeLor.Forms.IO;
 
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Sige3.Business;
@@ -15,7 +14,6 @@ using QuabeLor.Business.SMS;
 using QuabeLor.Business.SMSMensagemTipos;
 using QuabeLor.Business.UtilizadoresConjuntos;
 using QuabeLor.Forms;
-using Sige3.Resources;
 using QuabeLor.Business.SMSs;
 using QuabeLor.Strings;
 using QuabeLor.Business.SMSProcessamentos;

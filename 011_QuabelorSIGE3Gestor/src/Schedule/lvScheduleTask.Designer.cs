@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using QuabeLor.SIGE3.Gestor.Caixas.Financeiras;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.Salas;
 using System.Reflection;

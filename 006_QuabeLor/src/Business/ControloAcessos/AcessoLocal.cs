@@ -54,5 +54,45 @@ namespace QuabeLor.Business.ControloAcessos
                 return _acessoPontos;
             }
         }
+
+        /// <summary>
+        /// Os sub-locais do local na gestão de espaços.
+        /// </summary>
+        public QuabeLor.Business.GestaoEspacos.GestaoEspacoSubLocalList GetGestaoEspacoSubLocal()
+        {
+            var l = new QuabeLor.Business.GestaoEspacos.GestaoEspacoSubLocalList(Database);
+            l.SelectRowByLocal(ID);
+            return l;
+        }
+
+        /// <summary>
+        /// Os grupos de produtos vendidos no local na gestão de espaços.
+        /// </summary>
+        public QuabeLor.Business.GestaoEspacos.GestaoEspacosProdutoLocalList GetGrupoProdutosEspacos()
+        {
+            var l = new QuabeLor.Business.GestaoEspacos.GestaoEspacosProdutoLocalList(Database);
+            l.SelectRowByAcessoLocal(ID);
+            return l;
+        }
+
+        /// <summary>
+        /// O ponto de acesso por onde se registam as saídas automáticas do local, ou null.
+        /// </summary>
+        public AcessoPonto PontoSaidaAutomatica
+        {
+            get { return refPontoAcessoSaidaAutomatica == 0 ? null : AcessoPonto.Select(Database, refPontoAcessoSaidaAutomatica); }
+        }
+
+        /// <summary>
+        /// O local dentro do qual este está, ou null.
+        /// </summary>
+        public AcessoLocal LocalPai
+        {
+            get
+            {
+                AcessoLocal l = new AcessoLocal(Database);
+                return refParentLocalID != 0 && l.Select(refParentLocalID) ? l : null;
+            }
+        }
     }
 }

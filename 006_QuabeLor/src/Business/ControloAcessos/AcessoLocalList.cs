@@ -35,5 +35,13 @@ namespace QuabeLor.Business.ControloAcessos
         {
             Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture));
         }
+
+        /// <summary>
+        /// O local do ponto de acesso.
+        /// </summary>
+        public void SelectRowbyAcessoPonto(long refAcessoPonto)
+        {
+            LoadFromSP("tblAcessoLocal_SelectRowbyAcessoPonto", refAcessoPonto);
+        }
     }
 }

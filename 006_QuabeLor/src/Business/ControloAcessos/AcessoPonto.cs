@@ -69,5 +69,16 @@ namespace QuabeLor.Business.ControloAcessos
             AcessoPonto p = new AcessoPonto(database);
             return p.Select(id) ? p : null;
         }
+
+        public int TipoAsInt
+        {
+            get { return Tipo; }
+            set { Tipo = value; }
+        }
+
+        public string LocalNome
+        {
+            get { return Local == null ? "" : Local.Nome; }
+        }
     }
 }

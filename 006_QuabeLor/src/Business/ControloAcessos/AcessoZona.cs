@@ -22,5 +22,13 @@ namespace QuabeLor.Business.ControloAcessos
         {
             return new AcessoZonaList(Database);
         }
+
+        /// <summary>
+        /// Cópia para edição (o ecrã edita a cópia e só a devolve no fim).
+        /// </summary>
+        public AcessoZona Clone()
+        {
+            return (AcessoZona)MemberwiseClone();
+        }
     }
 }

@@ -30,6 +30,10 @@ namespace QuabeLor.Data.Sige3
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public long refEstablecimento { get; set; }
+        public int TempoAcessoRepetido { get; set; }
+        public bool PermiteSaidaLotado { get; set; }
+        public bool SaidaAutomatica { get; set; }
+        public long refPontoAcessoSaidaAutomatica { get; set; }
         public override Deleteds deleted { get; set; }
 
         protected internal override bool InitFromReader(IMioDataReader dr)
@@ -46,6 +50,10 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             refEstablecimento = dr.GetInt64(dr.GetOrdinal("refEstablecimento"));
+            TempoAcessoRepetido = dr.GetInt32(dr.GetOrdinal("TempoAcessoRepetido"));
+            PermiteSaidaLotado = dr.GetBoolean(dr.GetOrdinal("PermiteSaidaLotado"));
+            SaidaAutomatica = dr.GetBoolean(dr.GetOrdinal("SaidaAutomatica"));
+            refPontoAcessoSaidaAutomatica = dr.GetInt64(dr.GetOrdinal("refPontoAcessoSaidaAutomatica"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -64,6 +72,10 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Tipo);
             Parameters.Add(USR);
             Parameters.Add(refEstablecimento);
+            Parameters.Add(TempoAcessoRepetido);
+            Parameters.Add(PermiteSaidaLotado);
+            Parameters.Add(SaidaAutomatica);
+            Parameters.Add(refPontoAcessoSaidaAutomatica);
             Parameters.Add((int)deleted);
         }
 
@@ -75,12 +87,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "AntiPassBack", "ControlaLotacao", "Lotacao", "Nome", "PC", "refAcessoZona", "refParentLocalID", "Tipo", "USR", "refEstablecimento", "deleted" });
+            propriedades.AddRange(new[] { "AntiPassBack", "ControlaLotacao", "Lotacao", "Nome", "PC", "refAcessoZona", "refParentLocalID", "Tipo", "USR", "refEstablecimento", "TempoAcessoRepetido", "PermiteSaidaLotado", "SaidaAutomatica", "refPontoAcessoSaidaAutomatica", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(bool), typeof(bool), typeof(int), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(bool), typeof(bool), typeof(int), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(long), typeof(int), typeof(bool), typeof(bool), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -1,11 +1,8 @@
 using QuabeLor.Business;
 using QuabeLor.Business.Agenda;
-using static QuabeLor.Business.MioApplication;
-using static QuabeLor.Business.MioApplication.SIGE.POS;
 using QuabeLor.Data;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Security;
-using QuabeLor.Business.Menus;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using System.Windows.Forms;

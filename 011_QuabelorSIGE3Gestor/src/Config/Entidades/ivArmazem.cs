@@ -10,7 +10,6 @@ using QuabeLor.Strings;
 using QuabeLor.Business;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Handlers;
 using QuabeLor.Types.Enums;
 using QuabeLor.Exceptions;
 using System.Windows.Forms;

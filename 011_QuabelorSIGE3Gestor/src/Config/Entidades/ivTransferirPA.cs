@@ -4,8 +4,6 @@ using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Entidades;
-using QuabeLor.Business.Messages;
-using QuabeLor.Business.Namings;
 using QuabeLor.Business.Pos;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.IOs;

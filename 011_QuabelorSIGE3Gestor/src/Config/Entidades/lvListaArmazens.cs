@@ -5,8 +5,6 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.SIGE3.Gestor.Produtos.IO;
 using QuabeLor.Security;
 using QuabeLor.SIGE3.Gestor.Produtos;
-using QuabeLor.Business.Config.Acessos;
-using QuabeLor.Business.Config.Backups;
 
 
 namespace QuabeLor.SIGE3.Gestor.Config.Entidades

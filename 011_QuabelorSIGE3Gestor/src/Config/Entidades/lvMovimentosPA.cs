@@ -5,21 +5,10 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.Produtos.IOs;
 using QuabeLor.Business.Produtos;
 using QuabeLor.SIGE3.Gestor.Produtos;
-using QuabeLor.Business.Produtos.PreCarregamentos;
-using QuabeLor.SIGE3.Gestor.Produtos.PreCarregamentoList;
-using QuabeLor.Business.Produtos.Opcionais;
-using QuabeLor.SIGE3.Gestor.Produtos.OpcionaisList;
-using QuabeLor.SIGE3.Gestor.Produtos.OpcionaisView;
 using QuabeLor.SIGE3.Gestor.Documentos;
 using QuabeLor.Business.Documentos;
-using QuabeLor.SIGE3.Gestor.Comissionistas;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.SIGE3.Gestor.Configs;
 using QuabeLor.Business.Config;
-using QuabeLor.SIGE3.Gestor.Utilizadores.Utilizadores;
-using QuabeLor.SIGE3.Gestor.Tabelas;
-using QuabeLor.Business.Produtos.Mecanicos;
-using QuabeLor.SIGE3.Gestor.Produtos.Mecanicos;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Entidades
 {

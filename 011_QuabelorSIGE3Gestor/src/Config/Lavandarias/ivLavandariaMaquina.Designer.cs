@@ -8,7 +8,6 @@ using QuabeLor.Strings;
 using QuabeLor.Forms.NewForms.CommonControls;
 using SecurityNS;
 using QuabeLor.Business;
-using BusinessLayer.Produtos;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business.Config.RedeSIGE.Lavandarias;

@@ -11,7 +11,6 @@ using QuabeLor.Strings;
 using QuabeLor.Business;
 using QuabeLor.Business.Config.RedeSIGE.Warehouses;
 using QuabeLor.Data.Sige3;
-using LinqExtension;
 using QuabeLor.Business.Config.RedeSIGE.Lavandarias;
 using SecurityNS;
 

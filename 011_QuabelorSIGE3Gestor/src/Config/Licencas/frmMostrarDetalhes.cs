@@ -5,7 +5,7 @@ using QuabeLor.Copyright;
 using QuabeLor.Resources;
 using QuabeLor.Strings;
 using QuabeLor.Types.Enums2;
-using SecurityNS.Securities.Sistema;
+using static SecurityNS.Securities.Sistema;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Licencas
 {

@@ -1,7 +1,6 @@
 using QuabeLor.Business;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Entidades;
-using QuabeLor.Business.Util;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Security;
 using QuabeLor.Sige3.Business;
@@ -119,7 +118,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Locais
             {
                 this.lblEntidade.Visible = false;
                 this.cmbEntidade.Visible = false;
-                Item.refEstablecimento = Establecimento.GetDefaultEntidade();
+                Item.refEstablecimento = Establecimento.GetDefaultEntidade()?.ID ?? 0;
             }
         }
 

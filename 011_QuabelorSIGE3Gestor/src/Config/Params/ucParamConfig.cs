@@ -2,20 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using QuabeLor.Forms.Utils;
-using QuabeLor.Forms.ListBase;
-using QuabeLor.Forms.Xml;
+using static QuabeLor.Forms.ListBase;
 using QuabeLor.SIGE.Config.Params;
 using QuabeLor.SIGE;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Config.Aplicacoes;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Business.Geral;
 using QuabeLor.BusinessLayer;
 using QuabeLor.BusinessLayer.Enums;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
-using QuabeLor.BusinessLayer.Triggers;
 using Containers = QuabeLor.Forms.Containers;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Params

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using QuabeLor.Business.Config.RedeSIGE.Vendings;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.SIGE3.Gestor.Config.Vending.Produtos;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Vending

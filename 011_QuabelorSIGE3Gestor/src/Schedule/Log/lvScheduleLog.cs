@@ -6,7 +6,6 @@ using QuabeLor.Business.Schedule;
 using QuabeLor.Business.Salas;
 using QuabeLor.Data;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.Utils;
 using QuabeLor.Strings;
 using QuabeLor.Resources.Properties;
 

@@ -28,5 +28,10 @@ namespace QuabeLor.Business.Produtos.Grupos
             l.SelectAll();
             return l;
         }
+
+        public void OrderByNome()
+        {
+            Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture));
+        }
     }
 }

@@ -9,7 +9,6 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
     using QuabeLor.Forms.NewForms.CommonControls;
     using QuabeLor.Forms.NewForms;
     using QuabeLor.Forms.SIGE3;
-    using QuabeLor.Forms.Windows.Config.Acessos.Redes;
     using QuabeLor.Hardware;
     using QuabeLor.Resources;
     using QuabeLor.Strings;

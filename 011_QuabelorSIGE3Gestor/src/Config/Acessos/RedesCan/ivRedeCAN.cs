@@ -7,7 +7,6 @@ using QuabeLor.Forms.Containers;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.SIGE3;
-using QuabeLor.Forms.Windows.Config.Acessos.Redes;
 using QuabeLor.Hardware;
 using QuabeLor.Resources;
 using QuabeLor.Security;

@@ -13,10 +13,8 @@ using QuabeLor.Business.Config.RedeSIGE;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Partners;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Configs;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Services.ControloAcessos;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
 {

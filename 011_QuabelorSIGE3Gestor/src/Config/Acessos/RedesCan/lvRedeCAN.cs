@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
 using QuabeLor.Business.Config.RedeSIGE.RedesCan;
-using QuabeLor.Business.Sige3.RedeSIGE;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.SIGE3.Config.Acessos;
-using QuabeLor.Forms.Windows.Config.Acessos.Redes;
 using QuabeLor.Resources;
 using QuabeLor.Security;
 using QuabeLor.Strings;

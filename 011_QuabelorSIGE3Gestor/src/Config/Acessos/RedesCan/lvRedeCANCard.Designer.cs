@@ -4,7 +4,6 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
     using System.Drawing;
     using System.Windows.Forms;
     using QuabeLor.Business.Config.RedeSIGE.RedesCan;
-    using QuabeLor.Business.Sige3.RedeSIGE;
     using QuabeLor.Forms;
     using QuabeLor.Forms.Containers;
     using QuabeLor.Forms.NewForms.CommonControls;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using QuabeLor.Business.Config.RedeSIGE.RedesCan;
-using QuabeLor.Business.Sige3.RedeSIGE;
 using QuabeLor.Data;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Containers;

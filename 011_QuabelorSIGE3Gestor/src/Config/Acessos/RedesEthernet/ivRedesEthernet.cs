@@ -7,7 +7,6 @@ using QuabeLor.Strings;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Hardware;
-using QuabeLor.Business.ControloAcessos.ServidoresAcesso;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Salas;
@@ -57,7 +56,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesEthernet
             cmbPontoAcesso.Bind<AcessoPontoList>(Item, "refAcessoPonto");
             cmbRefeitorio.Bind<RefeitorioList>(Item, "refRefeitorio");
             cbSala.Bind<SalaList>(Item, "refSala");
-            cbTipoAcesso.Bind<Enums2.AccessTypes>(Item, "Sentido");
+            cbTipoAcesso.Bind<QuabeLor.Types.Enums2.AccessTypes>(Item, "Sentido");
             
             // Runs after the combos are bound, so visibility matches the stored mode. It also
             // zeroes the references that do not belong to that mode.

@@ -8,7 +8,6 @@ using QuabeLor.Strings;
 using QuabeLor.Business;
 using QuabeLor.Business.Config.RedesEthernet;
 using QuabeLor.Business.Config.RedeSIGE.Postos; 
-using QuabeLor.SIGE3.Reports.Helpers;
 
 
 namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesEthernet

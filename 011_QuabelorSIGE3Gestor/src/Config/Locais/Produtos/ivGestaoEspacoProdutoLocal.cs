@@ -7,10 +7,8 @@ using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Produtos.Grupos;
-using QuabeLor.Business.Logistica.Instalacoes;
 using QuabeLor.Business.GestaoEspacos;
 using QuabeLor.Strings;
-using QuabeLor.Forms.NewForms.ViewerAbstractClasses;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Locais.Produtos
 {

@@ -2,12 +2,10 @@ using System;
 using System.Windows.Forms;
 using SecurityNS;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Business.Media;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Data;
 using QuabeLor.Business.GestaoEspacos;
-using QuabeLor.Forms.NewForms.ViewerAbstractClasses;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Locais.Produtos

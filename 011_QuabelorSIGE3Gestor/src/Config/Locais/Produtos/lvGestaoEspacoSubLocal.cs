@@ -1,13 +1,10 @@
 using System.Windows.Forms;
 using QuabeLor.Forms;
-using View2;
 using SecurityNS;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.GestaoEspacos;
-using QuabeLor.Business.Utilitarios;
 using QuabeLor.Data;
-using QuabeLor.Forms.NewForms.ViewerAbstractClasses;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Locais.Produtos

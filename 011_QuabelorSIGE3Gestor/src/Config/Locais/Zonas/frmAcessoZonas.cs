@@ -3,7 +3,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Locais.Zonas
     using System.Windows.Forms;
     using QuabeLor.Forms;
     using QuabeLor.Strings;
-    using QuabeLor.Forms.ListBase;
+    using static QuabeLor.Forms.ListBase;
 
     public class frmAcessoZonas : FormMioBase
     {

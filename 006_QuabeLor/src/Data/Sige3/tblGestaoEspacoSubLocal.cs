@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblGestaoEspacoSubLocal (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblGestaoEspacoSubLocal : DBEntityBase<Sige3Database>
+    {
+        protected tblGestaoEspacoSubLocal()
+        {
+        }
+
+        protected tblGestaoEspacoSubLocal(Sige3Database database) : base(database)
+        {
+        }
+
+        public long GestaoEspacoSubLocalID { get; set; }
+        public string Nome { get; set; }
+        public bool controlalotacao { get; set; }
+        public int Lotacao { get; set; }
+        public long refLocal { get; set; }
+        public long PC { get; set; }
+        public DateTime UPD { get; set; }
+        public long USR { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        public override long ID
+        {
+            get { return GestaoEspacoSubLocalID; }
+            set { GestaoEspacoSubLocalID = value; }
+        }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            GestaoEspacoSubLocalID = dr.GetInt64(dr.GetOrdinal("GestaoEspacoSubLocalID"));
+            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            controlalotacao = dr.GetBoolean(dr.GetOrdinal("controlalotacao"));
+            Lotacao = dr.GetInt32(dr.GetOrdinal("Lotacao"));
+            refLocal = dr.GetInt64(dr.GetOrdinal("refLocal"));
+            PC = dr.GetInt64(dr.GetOrdinal("PC"));
+            UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
+            USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            PC = Database.GetPC();
+            USR = Database.GetUSR();
+            Parameters.Add(Nome);
+            Parameters.Add(controlalotacao);
+            Parameters.Add(Lotacao);
+            Parameters.Add(refLocal);
+            Parameters.Add(PC);
+            Parameters.Add(USR);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(GestaoEspacoSubLocalID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "Nome", "controlalotacao", "Lotacao", "refLocal", "PC", "USR", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(string), typeof(bool), typeof(int), typeof(long), typeof(long), typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return Nome; }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+}
