@@ -48,6 +48,8 @@ namespace QuabeLor.Forms.Common
 			Completo = Standard,
 			Imagem_Texto = Standard,
 			PalavraEImagem = Standard,
+			Imagem = Standard,
+			TEXTO = Standard,
 			Rotina = Standard,
 		}
 		/// <summary>
@@ -133,9 +135,12 @@ namespace QuabeLor.Forms.Common
 			Secundario = Cancel,
 			Basico = none,
 			Acrescentar = Insert,
+			Inserir = Insert,
 			Apagar = Delete,
 			Accept = Ok,
+			Generico = none,
 			Livre = none,
+			AcceptButton = Ok, CancelButton = Cancel,
 		}
 		#region SECURITY
 
