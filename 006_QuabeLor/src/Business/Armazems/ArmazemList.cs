@@ -41,5 +41,15 @@ namespace QuabeLor.Business.Armazems
         {
             Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture));
         }
+
+        /// <summary>
+        /// Os armazéns do estabelecimento.
+        /// </summary>
+        public static ArmazemList SelectByEstablecimento(QuabeLor.Business.Entidades.Establecimento establecimento)
+        {
+            ArmazemList l = new ArmazemList(Sige3AppBase.Database);
+            l.SelectByrefEstablecimento(establecimento == null ? 0 : establecimento.ID);
+            return l;
+        }
     }
 }

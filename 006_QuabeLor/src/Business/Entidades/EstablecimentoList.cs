@@ -29,5 +29,16 @@ namespace QuabeLor.Business.Entidades
         {
             Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture));
         }
+
+        /// <summary>
+        /// O número a dar a um novo estabelecimento: o maior número em uso mais um (1 sem nenhum).
+        /// </summary>
+        public static int GetNextNumero()
+        {
+            int max = 0;
+            foreach (Establecimento e in GetAll())
+                if (e.Numero > max) max = e.Numero;
+            return max + 1;
+        }
     }
 }

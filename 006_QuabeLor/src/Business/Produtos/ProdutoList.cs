@@ -116,5 +116,13 @@ namespace QuabeLor.Business.Produtos
             SelectAll();
             RemoveAll(p => p.Precos.Count == 0);
         }
+
+        /// <summary>
+        /// Ordena esta lista pela descrição.
+        /// </summary>
+        public void OrderByNome()
+        {
+            OrderByNome(this);
+        }
 }
 }

@@ -11,8 +11,10 @@ namespace QuabeLor.Types.Enums
         // Um só estabelecimento, o por defeito (não se escolhe).
         Privado,
         WithoutStock,
+        // armazéns sem estabelecimento (a lista de armazéns mostra só o nome); valor escolhido
+        Factory,
         // nomes com que os ecrãs os escrevem: o servidor central (backoffice) gere vários estabelecimentos;
         // o cliente é um estabelecimento servido por ele
-        Interno = Central, Backoffice = Central, Partilhado = Central, MultiSchool = Central, Externo = Cliente
+        Interno = Central, Backoffice = Central, Partilhado = Central, MultiSchool = Central, Externo = Cliente, MultiEstabelecimento = Central
     }
 }

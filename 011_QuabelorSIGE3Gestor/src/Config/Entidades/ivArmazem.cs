@@ -74,7 +74,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Entidades
                 // kept.
                 if (this.Item.refEstablecimento == 0)
                 {
-                    this.Item.refEstablecimento = Establecimento.GetDefaultEntidade();
+                    this.Item.refEstablecimento = Establecimento.GetDefaultEntidade()?.ID ?? 0;
                 }
             }
         }

@@ -7,7 +7,6 @@ using QuabeLor.Strings;
 using SecurityNS;
 using QuabeLor.Forms.NewForms;
 using QuabeLor;
-using QuabeLor.Business.Produtos.ProdutoArmazems;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Entidades
 {
@@ -28,7 +27,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Entidades
 
             // Outside Factory mode, name and establishment share the width 50/50. In Factory mode
             // only the name is shown, at full width.
-            if(MioApplication.Params.ModoFuncionamentoSistema != ModoFuncionamentoSistema.Factory)
+            if(MioApplication.Params.ModoFuncionamentoSistema != QuabeLor.Types.Enums.FuncionamentoSistemaTipos.Factory)
             {
                 this.AddColumn("Nome", MioResources.Nome, 50);
                 this.AddColumn("EntidadeNome", MioResources.Estabelecimento, 50);

@@ -7,7 +7,6 @@ using QuabeLor.Strings;
 using SecurityNS;
 using QuabeLor.Forms.NewForms;
 using QuabeLor;
-using QuabeLor.Business.Produtos.ProdutoArmazems;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Entidades
 {

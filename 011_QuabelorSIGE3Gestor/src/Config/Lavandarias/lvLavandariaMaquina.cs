@@ -9,7 +9,6 @@ using QuabeLor;
 using QuabeLor.Business.Config.RedeSIGE.Lavandarias;
 using QuabeLor.Strings;
 using QuabeLor.Business;
-using QuabeLor.Business.Config.RedeSIGE.Warehouses;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Config.RedeSIGE.Lavandarias;
 using SecurityNS;
