@@ -3438,6 +3438,16 @@ namespace QuabeLor.Resources.Properties
                 return ((global::System.Drawing.Icon)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon ver_detalhes {
+            get {
+                object obj = ResourceManager.GetObject("ver_detalhes", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
         #endregion
     }
 }

@@ -27,11 +27,11 @@ namespace QuabeLor.Forms.NewForms
 
         /// <summary>Barra de botões de baixo (Seleccionar, Novo, Alterar, Apagar, Fechar), para listas sem barra de ferramentas.</summary>
         protected GroupBox groupBox1;
-        public Button btnSelect;
-        public Button btnAcrescentar;
-        public Button btnAlterar;
-        public Button btnApagar;
-        public Button btnFechar;
+        public CommonControls.CButton btnSelect;
+        public CommonControls.CButton btnAcrescentar;
+        public CommonControls.CButton btnAlterar;
+        public CommonControls.CButton btnApagar;
+        public CommonControls.CButton btnFechar;
         private bool _ShowButtons;
         private bool _HideFechar;
         private bool _CanClose = true;
@@ -74,9 +74,9 @@ namespace QuabeLor.Forms.NewForms
             cmdApagar.Visivel = p => !HideApagar && !hideAll && CheckAction(ActionType.Delete);
         }
 
-        private Button Botao(string texto, EventHandler click)
+        private CommonControls.CButton Botao(string texto, EventHandler click)
         {
-            var b = new Button();
+            var b = new CommonControls.CButton();
             b.Text = texto;
             b.Dock = DockStyle.Right;
             b.Width = 90;

@@ -24,7 +24,7 @@ namespace QuabeLor.SIGE3.Gestor.Schedule
         {
             InitializeComponent();
             SetViewerType<ivSchedulePeriodicity>();
-            Icon = Resources.icon_configurar;
+            Icon = QuabeLor.Resources.Properties.Resources.icon_configurar;
             Title = Strings.MioResources.Periodicidade;
         }
 

@@ -23,7 +23,7 @@ namespace QuabeLor.SIGE3.Gestor.Schedule.Log
             // The edit button is reused to open the detail view; the designer already disables and
             // hides New.
             btnAlterar.Text = MioResources.Ver_detalhes;
-            btnAlterar.Icone = Resources.ver_detalhes;
+            btnAlterar.Icone = QuabeLor.Resources.Properties.Resources.ver_detalhes;
             Title = MioResources.Agenda_de_tarefas_Eventos;
         }
 
