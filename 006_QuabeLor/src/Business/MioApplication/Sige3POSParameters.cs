@@ -152,5 +152,8 @@ namespace QuabeLor.Business
             return Sige3Parameters.Create(type);
         }
 
+
+        [ParameterDescription("Tipo de refeições (produto refeição, menu ou autoatendimento)")]
+        public QuabeLor.Business.Menus.TipoRefeicoes TipoDeRefeicoes { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 using QuabeLor.Business;
 using QuabeLor.Business.Agenda;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Security;
 using System;

@@ -1,8 +1,11 @@
 using QuabeLor.Business;
 using QuabeLor.Business.Agenda;
+using static QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication.SIGE.POS;
 using QuabeLor.Data;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Security;
+using QuabeLor.Business.Menus;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using System.Windows.Forms;
@@ -18,7 +21,7 @@ namespace QuabeLor.SIGE3.Gestor.Agenda.Tordelio
             SetViewerType<ivAgenda>();
             // With self-service meals, creating, editing and deleting are locked for every
             // operator except QuabeLor ones.
-            if (Params.TipoDeRefeicoes == TipoRefeicoes.Autoatendimento && !Operador.IsQuabeLor)
+            if (SIGE.POS.Params.TipoDeRefeicoes == TipoRefeicoes.Autoatendimento && !Operador.IsQuabeLor)
             {
                 CanEdit = false;
                 CanNew = false;
