@@ -127,6 +127,9 @@ namespace QuabeLor.Business.Produtos
             OrderByNome(this);
         }
 
+        /// <summary>
+        /// Ordena esta lista pela descrição.
+        /// </summary>
         public void OrderByNome()
         {
             OrderByNome(this);
