@@ -19,3 +19,8 @@ CREATE PROCEDURE tblBusProdutoPeriodo_Update(IN p_ID BIGINT, IN p_DataFim DATETI
 CREATE PROCEDURE tblBusProdutoPeriodo_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblBusProdutoPeriodo SET deleted = 1 WHERE `BusProdutoPeriodoID` = p_ID //
 CREATE PROCEDURE tblBusProdutoPeriodo_Purge(IN p_ID BIGINT) DELETE FROM tblBusProdutoPeriodo WHERE `BusProdutoPeriodoID` = p_ID //
 DELIMITER ;
+
+-- Finders of the business classes (006_QuabeLor/src/Business/...).
+DELIMITER //
+CREATE PROCEDURE tblBusProdutoPeriodo_SelectRowByProduto(IN p_ID BIGINT) SELECT * FROM tblBusProdutoPeriodo WHERE `refProduto` = p_ID AND deleted = 0 ORDER BY `DataInicio` //
+DELIMITER ;

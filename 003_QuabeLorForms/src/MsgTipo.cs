@@ -29,6 +29,7 @@ namespace QuabeLor.Forms
         Confirmacao = Question,
         Questao = Question,
         Ok = Sucesso,
-        Critical = Erro
+        Critical = Erro,
+        ERROR = Erro
     }
 }

@@ -134,7 +134,7 @@ namespace QuabeLor.Forms.Common
 			Acrescentar = Insert,
 			Apagar = Delete,
 			Accept = Ok,
-			AcceptButton = Ok, CancelButton = Cancel,
+			AcceptButton = Ok, CancelButton = Cancel, Write = Ok,
 		}
 		#region SECURITY
 

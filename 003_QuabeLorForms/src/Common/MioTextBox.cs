@@ -920,7 +920,9 @@ namespace QuabeLor.Forms.Common
             Double = _double,
             Normal = _string,
             Inteiro = _int,
-            Hora = _dateTime
+            Hora = _dateTime,
+            Integer = _int,
+            Int = _int
         }
     }
 }

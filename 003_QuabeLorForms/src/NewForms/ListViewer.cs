@@ -497,5 +497,11 @@ namespace QuabeLor.Forms.NewForms
             var o = lv.Obj;
             return o is T ? (T)o : default(T);
         }
+
+        /// <summary>Mostra a lista já carregada (T: o tipo dos itens).</summary>
+        public static DialogResult ShowLista<Lv, T>(IList list) where Lv : ListViewer, new()
+        {
+            return Show<Lv>(list);
+        }
     }
 }

@@ -116,5 +116,11 @@ namespace QuabeLor.Business.Produtos
             SelectAll();
             RemoveAll(p => p.Precos.Count == 0);
         }
+
+        /// <summary>Carrega nesta lista os produtos do tipo.</summary>
+        public void SelectByTipo(ProdutoTipos tipo)
+        {
+            SelectRowByTipo((int)tipo);
+        }
 }
 }

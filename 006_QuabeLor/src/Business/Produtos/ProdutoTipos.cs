@@ -33,6 +33,7 @@ namespace QuabeLor.Business.Produtos
         MenuRefeicao = Parque_PosPago,
         ProdutoMenu = Prolongamento,
         ProdutoMenus = Prolongamento_Avulso,
-        Seleccionar = -1000
+        Seleccionar = -1000,
+        Pontos = 16
     }
 }

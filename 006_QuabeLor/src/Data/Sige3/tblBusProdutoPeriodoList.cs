@@ -19,5 +19,10 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        public void SelectRowByProduto(long refProduto)
+        {
+            LoadFromSP("tblBusProdutoPeriodo_SelectRowByProduto", refProduto);
+        }
     }
 }

@@ -1,10 +1,6 @@
 using QuabeLor.Business.Pontos;
-using QuabeLor.Business.ValesRefeicao;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.NewForms.Interfaces;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Forms.NewForms.Exceptions;
-using QuabeLor.Forms.Helpers;
 using QuabeLor.Security;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;

@@ -1,10 +1,7 @@
 using QuabeLor.Business.Pontos;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.NewForms.Helpers;
-using QuabeLor.Forms.NewForms.Interfaces;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Forms.NewForms.Exceptions;
 using QuabeLor.Security;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;

@@ -1,8 +1,5 @@
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.NewForms.Helpers;
-using QuabeLor.Forms.NewForms.Interfaces;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Forms.NewForms.Exceptions;
 using QuabeLor.Security;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Pontos;

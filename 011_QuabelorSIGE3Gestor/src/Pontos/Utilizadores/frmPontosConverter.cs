@@ -1,10 +1,7 @@
 using QuabeLor;
 using QuabeLor.Business;
-using QuabeLor.Business.Documentos.Series;
-using QuabeLor.Business.Documentos.Vendas;
 using QuabeLor.Business.Pontos;
 using QuabeLor.Data;
-using QuabeLor.Sige3.Data.Consults;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
@@ -15,9 +12,6 @@ using QuabeLor.Security;
 using QuabeLor.Strings;
 using QuabeLor.Sige3.Users.Pontos;
 
-using QuabeLor.SIGE3.Gestor.Documentos.Vendas;
-using QuabeLor.SIGE3.Gestor.Pagamentos.Utilizadores;
-using QuabeLor.SIGE3.Sige3.Base;
 
 using System;
 using System.ComponentModel;

@@ -8,19 +8,13 @@ using QuabeLor.Business.Pontos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms;
-using QuabeLor.Forms.Autocomplete;
-using QuabeLor.Forms.Grids;
-using QuabeLor.Forms.Grids.Query;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Security;
 using QuabeLor.Strings;
 
 using QuabeLor.SIGE3.Gestor.Utilizadores;
-using QuabeLor.SIGE3.Sige3.Base;
 using QuabeLor.Forms.Common;
 
-using QuabeLor.SIGE3.Gestor.Pagamentos.Utilizadores;
-using QuabeLor.Configurations;
 
 namespace QuabeLor.SIGE3.Gestor.Pontos.Utilizadores
 {

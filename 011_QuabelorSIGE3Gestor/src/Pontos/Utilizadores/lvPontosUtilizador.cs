@@ -1,9 +1,6 @@
 using QuabeLor.Business.Pontos;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Forms.NewForms.Helpers;
-using QuabeLor.Forms.NewForms.Interfaces;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Forms.NewForms.Exceptions;
 using QuabeLor.Security;
 using QuabeLor.Data.Sige3;
 using QuabeLor.SIGE3.Gestor.Pontos.Historico;
