@@ -11,6 +11,7 @@ namespace QuabeLor.Forms
         Question,
         Sucesso,
         Critica = Erro,
+        Critico = Erro,
         error = Erro,
         MsgBoxError = Erro,
         Error = Erro,
@@ -29,6 +30,7 @@ namespace QuabeLor.Forms
         Confirmacao = Question,
         Questao = Question,
         Ok = Sucesso,
+        Mensagem = Informacao,
         Critical = Erro,
         ERROR = Erro
     }

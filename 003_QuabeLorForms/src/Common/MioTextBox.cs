@@ -922,7 +922,8 @@ namespace QuabeLor.Forms.Common
             Inteiro = _int,
             Hora = _dateTime,
             Integer = _int,
-            Int = _int
+            Int = _int,
+            None = _string
         }
     }
 }

@@ -34,6 +34,8 @@ namespace QuabeLor.Business.Produtos
         ProdutoMenu = Prolongamento,
         ProdutoMenus = Prolongamento_Avulso,
         Seleccionar = -1000,
+        Servicos = Servico,
+        Refeicoes = Refeicao,
         Pontos = 16
     }
 }
