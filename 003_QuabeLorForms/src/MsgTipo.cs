@@ -32,6 +32,7 @@ namespace QuabeLor.Forms
         Ok = Sucesso,
         Mensagem = Informacao,
         Critical = Erro,
-        ERROR = Erro
+        ERROR = Erro,
+        ON = Sucesso
     }
 }

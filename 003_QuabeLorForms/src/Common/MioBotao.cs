@@ -51,6 +51,7 @@ namespace QuabeLor.Forms.Common
 			Imagem = Standard,
 			TEXTO = Standard,
 			Rotina = Standard,
+			Button = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -140,7 +141,7 @@ namespace QuabeLor.Forms.Common
 			Accept = Ok,
 			Generico = none,
 			Livre = none,
-			AcceptButton = Ok, CancelButton = Cancel, Write = Ok,
+			AcceptButton = Ok, CancelButton = Cancel, Write = Ok, Imprimir = none,
 		}
 		#region SECURITY
 

@@ -4,6 +4,7 @@ using QuabeLor.Forms;
 using QuabeLor.Data;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Escaloes;
+using QuabeLor.Sige3.Encomendas;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Books.Schedule.Escaloes
