@@ -141,7 +141,7 @@ namespace QuabeLor.Forms.Common
 			Accept = Ok,
 			Generico = none,
 			Livre = none,
-			AcceptButton = Ok, CancelButton = Cancel, Write = Ok, Imprimir = none,
+			AcceptButton = Ok, CancelButton = Cancel, Write = Ok, Imprimir = none, AbaixoDireita = none, AbaixoEsquerda = none,
 		}
 		#region SECURITY
 

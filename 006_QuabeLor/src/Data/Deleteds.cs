@@ -58,6 +58,11 @@ namespace QuabeLor.Data
         /// <summary>
         /// Os nomes sim/não (apagado) com que algumas exportações os escrevem
         /// </summary>
-        YES = Deleted, NO = Ok, yes = Deleted
+        YES = Deleted, NO = Ok, yes = Deleted,
+
+        /// <summary>
+        /// Gravado mas à espera (conta criada automaticamente que só passa a valer quando o seu terceiro é gravado)
+        /// </summary>
+        Temporario = 2
 	}
 }

@@ -59,9 +59,9 @@ namespace QuabeLor.SIGE3.Gestor.Planos
             // label text for Posto or Estabelecimento.
             var submenu = Tools.AddDropDownButton(MioResources.Codigo, QuabeLor.Resources.Properties.Resources.adicionar_artigo, ButtonSize.Big);
             Tools.AddCommand(MioResources.Posto, null, new QuabeLor.Func<bool, Plano>(p => 
-            { AlteraCodigo(MioResources.Posto); return true;}), "",submenu:submenu);
+            { AlteraCodigo(MioResources.Posto); return true;}), "",parent:submenu);
             Tools.AddCommand(MioResources.Estabelecimento, null, new QuabeLor.Func<bool, Plano>(p => 
-            { AlteraCodigo(MioResources.Estabelecimento); return true; }), "", submenu: submenu);
+            { AlteraCodigo(MioResources.Estabelecimento); return true; }), "", parent: submenu);
             // These commands have no image, so their entries are fixed-size and show text only.
             foreach (ToolStripItem item in submenu.DropDownItems)
             {

@@ -20,7 +20,7 @@ namespace QuabeLor.Business.Documentos
     /// e lança nas contas (tblPlanoCC) as linhas que indicam conta e os pagamentos.
     /// </summary>
     [Serializable]
-    public class Documento : tblDocumento
+    public partial class Documento : tblDocumento
     {
         private DocumentoLinhaList _Linhas;
         private TipoDocumentoSerie _Serie;
