@@ -32,6 +32,8 @@ namespace QuabeLor.Forms
         Ok = Sucesso,
         Informa = Informacao,
         Mensagem = Informacao,
-        Critical = Erro
+        Critical = Erro,
+        ERROR = Erro,
+        ON = Sucesso
     }
 }

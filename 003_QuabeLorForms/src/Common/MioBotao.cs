@@ -53,6 +53,7 @@ namespace QuabeLor.Forms.Common
 			TEXTO = Standard,
 			OnlyictoText = Standard,
 			Rotina = Standard,
+			Button = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -145,7 +146,7 @@ namespace QuabeLor.Forms.Common
 			Generico = none,
 			Action = none,
 			Livre = none,
-			AcceptButton = Ok, CancelButton = Cancel,
+			AcceptButton = Ok, CancelButton = Cancel, Write = Ok, Imprimir = none, AbaixoDireita = none, AbaixoEsquerda = none,
 		}
 		#region SECURITY
 

@@ -506,5 +506,11 @@ namespace QuabeLor.Forms.NewForms
             button.Tag = c;
             return c;
         }
+
+        /// <summary>Mostra a lista já carregada (T: o tipo dos itens).</summary>
+        public static DialogResult ShowLista<Lv, T>(IList list) where Lv : ListViewer, new()
+        {
+            return Show<Lv>(list);
+        }
     }
 }

@@ -60,6 +60,11 @@ namespace QuabeLor.Data
         /// </summary>
         YES = Deleted, NO = Ok, yes = Deleted,
         Active = Ok, No = Ok,
-        Enabled = Ok, NonDeleted = Ok
+        Enabled = Ok, NonDeleted = Ok,
+
+        /// <summary>
+        /// Gravado mas à espera (conta criada automaticamente que só passa a valer quando o seu terceiro é gravado)
+        /// </summary>
+        Temporario = 2
 	}
 }

@@ -134,5 +134,11 @@ namespace QuabeLor.Business.Produtos
         {
             OrderByNome(this);
         }
+
+        /// <summary>Carrega nesta lista os produtos do tipo.</summary>
+        public void SelectByTipo(ProdutoTipos tipo)
+        {
+            SelectRowByTipo((int)tipo);
+        }
 }
 }
