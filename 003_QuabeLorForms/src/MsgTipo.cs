@@ -34,6 +34,7 @@ namespace QuabeLor.Forms
         Mensagem = Informacao,
         Critical = Erro,
         ERROR = Erro,
-        ON = Sucesso
+        ON = Sucesso,
+        Informer = Informacao
     }
 }

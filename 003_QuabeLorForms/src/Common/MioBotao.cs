@@ -54,6 +54,7 @@ namespace QuabeLor.Forms.Common
 			OnlyictoText = Standard,
 			Rotina = Standard,
 			Button = Standard,
+			padrão = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -147,6 +148,8 @@ namespace QuabeLor.Forms.Common
 			Action = none,
 			Livre = none,
 			AcceptButton = Ok, CancelButton = Cancel, Write = Ok, Imprimir = none, AbaixoDireita = none, AbaixoEsquerda = none,
+			normal = none,
+			Standard = none,
 		}
 		#region SECURITY
 

@@ -23,7 +23,14 @@ namespace QuabeLor.Hardware
         // nomes com que o ecrã das placas Ethernet os escreve: ponto de acesso, refeitório, sala
         Unique = Acessos, ControloAcessos = AcessosCiclo,
         Maintenance = Refeitorio, Concurrentes = Refeitorio_Acessos,
-        PontoAcessoESala = AcessosSalas, PontoAcessoUnico = ControloSalasLista
+        PontoAcessoESala = AcessosSalas, PontoAcessoUnico = ControloSalasLista,
+        // modos dos terminais biométricos
+        Off = -1,
+        Canteen = Refeitorio,
+        SubmitTransaction = 10,
+        Hotel = 11,
+        FacialRecognition = 12,
+        LearningResources = 13
     }
 
     /// <summary>
