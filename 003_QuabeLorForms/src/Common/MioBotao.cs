@@ -134,6 +134,7 @@ namespace QuabeLor.Forms.Common
 			Acrescentar = Insert,
 			Apagar = Delete,
 			Accept = Ok,
+			AcceptChanges = Ok,
 		}
 		#region SECURITY
 

@@ -27,7 +27,7 @@ namespace QuabeLor.SIGE3.Gestor.FechoDeMes
             btnAlterar.Visible = false;
             // This opens the per-account detail of the selected closing, under the same action
             // that lvFechoMesContas checks.
-            AddDialogCommand<FechoMes>(MioResources.Detalhes, Resources.icon_relatorio, lvFechoMesContas.ShowByFecho, Securities.Financeiro.FechoMesDetalhes.ActionName, "");
+            AddDialogCommand<FechoMes>(MioResources.Detalhes, QuabeLor.Resources.Properties.Resources.icon_relatorio, lvFechoMesContas.ShowByFecho, Securities.Financeiro.FechoMesDetalhes.ActionName, "");
             btnAcrescentar.Click += new EventHandler(btnAcrescentar_Click);
         }
 
@@ -40,7 +40,7 @@ namespace QuabeLor.SIGE3.Gestor.FechoDeMes
             frmFechoMes.Show(newFecho);
             // Reload the whole list after the editor closes so a saved closing shows up. This runs
             // whether or not the editor was confirmed.
-            Grid.List = (IEnumerable)FechoMesList.SelectAll(Sige3AppBase.Database);
+            Grid.List = (IList)FechoMesList.SelectAll(Sige3AppBase.Database);
 
         }
 

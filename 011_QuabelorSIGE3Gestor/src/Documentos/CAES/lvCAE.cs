@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using QuabeLor.Business;
-using QuabeLor.Business.Categorias;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Resources;

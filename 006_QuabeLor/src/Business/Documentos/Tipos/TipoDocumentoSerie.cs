@@ -56,5 +56,13 @@ namespace QuabeLor.Business.Documentos.Tipos
                 : db.ExecuteScalar("tblTipoDocumentoSerie_GetNextNum", pars);
             return ret == null || ret is DBNull ? 1 : Convert.ToInt32(ret);
         }
+
+        /// <summary>
+        /// Código e nome da série, para listas e combos.
+        /// </summary>
+        public string NomeResumido
+        {
+            get { return Codigo + " - " + Nome; }
+        }
     }
 }

@@ -1,5 +1,4 @@
 using QuabeLor.Forms.Containers;
-using QuabeLor.Forms.Model;
 using QuabeLor.Forms.Common;
 using QuabeLor.Strings;
 using QuabeLor.Business;

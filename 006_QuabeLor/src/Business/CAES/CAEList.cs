@@ -1,0 +1,21 @@
+using System;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
+
+namespace QuabeLor.Business.CAES
+{
+    /// <summary>
+    /// Lista dos CAE.
+    /// </summary>
+    [Serializable]
+    public class CAEList : tblCAEList<CAE>
+    {
+        public CAEList() : base(Sige3AppBase.Database)
+        {
+        }
+
+        public CAEList(Sige3Database database) : base(database)
+        {
+        }
+    }
+}
