@@ -11,6 +11,7 @@ namespace QuabeLor.Forms
         Question,
         Sucesso,
         Critica = Erro,
+        Critico = Erro,
         error = Erro,
         MsgBoxError = Erro,
         Error = Erro,
@@ -28,6 +29,8 @@ namespace QuabeLor.Forms
         Interrogacao = Question,
         Confirmacao = Question,
         Questao = Question,
-        Ok = Sucesso
+        Ok = Sucesso,
+        Mensagem = Informacao,
+        Critical = Erro
     }
 }
