@@ -3,12 +3,8 @@ using QuabeLor.Business.CentroCustos;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Partners;
-using QuabeLor.SIGE3.Gestor.ContasAnalitica;
-using QuabeLor.SIGE3.Gestor.Reports.Invoices;
 using QuabeLor.SIGE3.Reports;
-using QuabeLor.SIGE3.Resources;
 using QuabeLor.Strings;
-using QuabeLor.Threading;
 using System.Windows.Forms;
 
 namespace QuabeLor.SIGE3.Gestor.CentroCustos

@@ -2,12 +2,8 @@ using QuabeLor.Business;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Partners;
-using QuabeLor.SIGE3.Gestor.ContasAnalitica;
-using QuabeLor.SIGE3.Gestor.Reports.Invoices;
 using QuabeLor.SIGE3.Reports;
-using QuabeLor.SIGE3.Resources;
 using QuabeLor.Strings;
-using QuabeLor.Threading;
 using System.Windows.Forms;
 using QuabeLor.Business.CentroCustos;
 

@@ -4,7 +4,6 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Business.Documentos.ListagensZ;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.SIGE3.Reports.ListagemZ;
-using QuabeLor.SIGE3.SecurityNS;
 using QuabeLor.Resources.Properties;
 using QuabeLor.Strings;
 

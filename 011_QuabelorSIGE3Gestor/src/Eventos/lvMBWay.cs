@@ -6,18 +6,12 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms;
 using QuabeLor.Strings;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Business.Partners;
-using QuabeLor.SIGE3.Gestor.Forms.Sales;
-using QuabeLor.SIGE3.Gestor.Forms.Sales.Reports;
 using QuabeLor.Business;
 using QuabeLor.SIGE3.Forms;
 using QuabeLor.SIGE3.Reports;
-using QuabeLor.SIGE3.Gestor.Forms.Financeiros.Reports;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Data.Sige3;
-using zw.QuabeLor.Business;
 using System.IO;
-using QuabeLor.SIGE3.Gestor.Forms;
 using System.Data.Odbc;
 using QuabeLor.Copyright;
 using QuabeLor.Security;
@@ -26,9 +20,6 @@ using System.Net;
 using QuabeLor;
 using Newtonsoft.Json;
 using ICSharpCode.SharpZipLib.Zip;
-using QuabeLor.Business.Servers;
-using QuabeLor.SIGE3.Gestor.Reports.Gestao;
-using QuabeLor.Business.Estilos;
 using System.Globalization;
 
 namespace QuabeLor.SIGE3.Gestor.Eventos

@@ -89,5 +89,15 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             else
                 ReflectionUtils.SetPropertyValue(_Obj, _Property, Image);
         }
+
+        /// <summary>Como o Load de um UserControl: corre quando o controlo é criado.</summary>
+        public new event EventHandler Load;
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (Load != null)
+                Load(this, EventArgs.Empty);
+        }
     }
 }

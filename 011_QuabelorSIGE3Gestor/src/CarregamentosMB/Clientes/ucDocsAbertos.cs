@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using QuabeLor.Business.Base;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Business.Pagamentos;
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Data;
 using QuabeLor.Forms.Data;

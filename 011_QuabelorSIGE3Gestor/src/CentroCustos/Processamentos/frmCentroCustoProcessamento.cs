@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using QuabeLor.Data;
-using QuabeLor.Data.Controls;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.CentroCustos;

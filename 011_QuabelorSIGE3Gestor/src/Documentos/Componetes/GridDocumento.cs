@@ -12,10 +12,6 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using QuabeLor.Types.Enums2;
 using System.ComponentModel;
-using QuabeLor.Forms.SIGE3.Dialogos;
-using QuabeLor.SIGE3.Gestor.Dialogos;
-using QuabeLor.Sige3.Business.Documentos;
-using QuabeLor.Business.Financeiro;
 
 namespace QuabeLor.SIGE3.Gestor.Documentos.Componetes
 {

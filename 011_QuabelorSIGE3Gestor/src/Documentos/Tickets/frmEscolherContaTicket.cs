@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Security;
-using QuabeLor.SIGE3.Gestor.Contratos;
 using QuabeLor.Forms.Containers;
 using QuabeLor.Business.Planos;
 

@@ -9,9 +9,7 @@ using QuabeLor.Data;
 using QuabeLor;
 using QuabeLor.Types.Enums;
 using QuabeLor.Business;
-using QuabeLor.Business.Lib;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Business.Strings;
 using QuabeLor.Business.Hardware.TerminaisTPA;
 using QuabeLor.Business.ContasBancarias;
 

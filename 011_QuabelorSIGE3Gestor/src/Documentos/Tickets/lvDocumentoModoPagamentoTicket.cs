@@ -9,13 +9,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Sige3.Business;
-using QuabeLor.SIGE3.Business.Sige3;
-using QuabeLor.SIGE3.Business.UtilsBase;
-using QuabeLor.Business.Producoes;
-using QuabeLor.SIGE3.Business.Contexto;
-using QuabeLor.Data.SIGE3;
 using QuabeLor.BusinessLayer.Enums;
-using QuabeLor.Business.Common;
 using QuabeLor.Business.Documentos;
 using SecurityNS;
 

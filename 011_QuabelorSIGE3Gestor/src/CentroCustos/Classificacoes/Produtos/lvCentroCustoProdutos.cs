@@ -4,7 +4,6 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms;
 using QuabeLor.Data;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.Distribuidoras;
 using SecurityNS;
 using QuabeLor.Business.CentroCustos;
 

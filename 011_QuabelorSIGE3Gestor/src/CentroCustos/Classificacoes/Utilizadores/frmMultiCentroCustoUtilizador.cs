@@ -8,12 +8,10 @@ using QuabeLor.SIGE3;
 using QuabeLor.Sige3.Business;
 
 using QuabeLor.Strings;
-using QuabeLor.Configurations;
 using QuabeLor.Forms;
 using QuabeLor.Forms.SIGE3;
 
 using QuabeLor.Business.NotasFaltas;
-using QuabeLor.Business.Paises;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Grupos;
@@ -22,10 +20,7 @@ using SecurityNS;
 using QuabeLor.Security;
 using QuabeLor.Data;
 using QuabeLor.Forms.Common;
-using QuabeLor.Business.Financas.Documentos.Servicos;
-using QuabeLor.Business.Financas;
 using QuabeLor.Business.CentroCustos;
-using QuabeLor.Forms.SIGE3.Denso2;
 
 namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores 
 {

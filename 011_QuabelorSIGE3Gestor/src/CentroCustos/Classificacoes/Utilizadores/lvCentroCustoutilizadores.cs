@@ -1,15 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using QuabeLor.Configurations;
 using QuabeLor.Data;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Security;
 
-using QuabeLor.Gestor;
-using QuabeLor.Controller;
-using QuabeLor.Business.Configuracoes;
 using QuabeLor.Business.CentroCustos;
 using QuabeLor.Strings;
 using SecurityNS;

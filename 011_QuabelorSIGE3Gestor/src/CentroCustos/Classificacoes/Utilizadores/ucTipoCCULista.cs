@@ -13,9 +13,7 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Turmas.Ciclos;
 using QuabeLor.Business.Utilizadores.Grupos;
-using QuabeLor.Business.Utilizadores.Cargos;
 using QuabeLor.Business.Utilizadores.Horarios;
-using QuabeLor.Business.Utilizadores.RolesTypes;
 using QuabeLor.Business.NotasFaltas;
 
 namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores
