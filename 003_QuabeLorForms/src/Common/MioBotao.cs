@@ -150,6 +150,7 @@ namespace QuabeLor.Forms.Common
 			AcceptButton = Ok, CancelButton = Cancel, Write = Ok, Imprimir = none, AbaixoDireita = none, AbaixoEsquerda = none,
 			normal = none,
 			Standard = none,
+			AcceptChanges = Ok,
 		}
 		#region SECURITY
 
