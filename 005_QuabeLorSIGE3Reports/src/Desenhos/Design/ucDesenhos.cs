@@ -8,6 +8,7 @@ using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Business;
 using QuabeLor.Data.Sige3;
+using rptDesenho = QuabeLor.Data.Sige3.tblDesenho;
 using QuabeLor.Data;
 using QuabeLor.Relatorios.FilterForm;
 using QuabeLor.Business.Relatorios.Campos;

@@ -214,9 +214,9 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Dados
             //grupos
             InitList();
             //habilita ou desabilita lista de grupos conforme o local
-            if (CaixaDado.TipoLocal == TipoLocais.Detalhe
-                || CaixaDado.TipoLocal == TipoLocais.TotalDetalheParcial
-                || CaixaDado.TipoLocal == TipoLocais.CabecalhoGeral)
+            if (CaixaDado.TipoLocal == TipoLocais.Lista
+                || CaixaDado.TipoLocal == TipoLocais.Grupo_footer
+                || CaixaDado.TipoLocal == TipoLocais.Grupo_Cabeçalho)
                 this.clbGrupos.Enabled = true;
             else
                 this.clbGrupos.Enabled = false;
@@ -256,9 +256,9 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Dados
         {
             //limpa a lista
             ClearList();
-            if (CaixaDado.TipoLocal == TipoLocais.Detalhe
-                || CaixaDado.TipoLocal == TipoLocais.TotalDetalheParcial
-                || CaixaDado.TipoLocal == TipoLocais.CabecalhoGeral)
+            if (CaixaDado.TipoLocal == TipoLocais.Lista
+                || CaixaDado.TipoLocal == TipoLocais.Grupo_footer
+                || CaixaDado.TipoLocal == TipoLocais.Grupo_Cabeçalho)
                 this.clbGrupos.Enabled = true;
             else
                 this.clbGrupos.Enabled = false;

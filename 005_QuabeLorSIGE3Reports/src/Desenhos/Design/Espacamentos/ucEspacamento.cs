@@ -154,8 +154,8 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Espacamentos
 
             InitList();
 
-            // Groups can be chosen only for the CICLO and GRUPO locals.
-            if (Espacamento.TipoLocal == Business.Relatorios.Enums.TipoLocais.CICLO || Espacamento.TipoLocal == Business.Relatorios.Enums.TipoLocais.GRUPO)
+            // Groups can be chosen only for the detail (Lista) and group header locals.
+            if (Espacamento.TipoLocal == Business.Relatorios.Enums.TipoLocais.Lista || Espacamento.TipoLocal == Business.Relatorios.Enums.TipoLocais.Grupo_Cabeçalho)
                 clbGrupos.Enabled = true;
             else
                 clbGrupos.Enabled = false;
@@ -191,7 +191,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Espacamentos
             // another local.
             ClearList();
 
-            if (Espacamento.TipoLocal == Business.Relatorios.Enums.TipoLocais.CICLO || Espacamento.TipoLocal == Business.Relatorios.Enums.TipoLocais.GRUPO)
+            if (Espacamento.TipoLocal == Business.Relatorios.Enums.TipoLocais.Lista || Espacamento.TipoLocal == Business.Relatorios.Enums.TipoLocais.Grupo_Cabeçalho)
                 clbGrupos.Enabled = true;
             else
                 clbGrupos.Enabled = false;

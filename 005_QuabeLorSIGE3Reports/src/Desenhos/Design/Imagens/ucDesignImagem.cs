@@ -132,10 +132,10 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Imagens
             chkMostraAntes.Checked = _MostraAntes;
             InitList();
 
-            // Groups can be picked only for the Grupo, Relatorio and RelatorioPai locals.
-            if (DesignImagem.TipoLocal == QuabeLor.Business.Relatorios.Enums.TipoLocais.Grupo ||
-               DesignImagem.TipoLocal == QuabeLor.Business.Relatorios.Enums.TipoLocais.Relatorio ||
-               DesignImagem.TipoLocal == QuabeLor.Business.Relatorios.Enums.TipoLocais.RelatorioPai)
+            // Groups can be picked only for the group header, detail (Lista) and group footer locals.
+            if (DesignImagem.TipoLocal == QuabeLor.Business.Relatorios.Enums.TipoLocais.Grupo_Cabeçalho ||
+               DesignImagem.TipoLocal == QuabeLor.Business.Relatorios.Enums.TipoLocais.Lista ||
+               DesignImagem.TipoLocal == QuabeLor.Business.Relatorios.Enums.TipoLocais.Grupo_footer)
                 clbGrupos.Enabled = true;
             else
                 clbGrupos.Enabled = false;
@@ -174,9 +174,9 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Imagens
             // Any change of Local unchecks every group before the list is enabled or disabled.
             ClearList();
 
-            if (DesignImagem.TipoLocal == QuabeLor.Business.Relatorios.Enums.TipoLocais.Grupo || 
-                DesignImagem.TipoLocal == QuabeLor.Business.Relatorios.Enums.TipoLocais.Relatorio || 
-                DesignImagem.TipoLocal == QuabeLor.Business.Relatorios.Enums.TipoLocais.RelatorioPai)
+            if (DesignImagem.TipoLocal == QuabeLor.Business.Relatorios.Enums.TipoLocais.Grupo_Cabeçalho || 
+                DesignImagem.TipoLocal == QuabeLor.Business.Relatorios.Enums.TipoLocais.Lista || 
+                DesignImagem.TipoLocal == QuabeLor.Business.Relatorios.Enums.TipoLocais.Grupo_footer)
                 clbGrupos.Enabled = true;
             else
                 clbGrupos.Enabled = false;

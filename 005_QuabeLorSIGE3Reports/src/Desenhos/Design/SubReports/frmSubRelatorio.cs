@@ -7,6 +7,7 @@ using QuabeLor.Business.Relatorios;
 using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using rptDesenho = QuabeLor.Data.Sige3.tblDesenho;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Forms.Containers;

@@ -151,7 +151,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports
             InitList();
 
 
-            if (Relatorio.TipoLocal == TipoLocais.Header || Relatorio.TipoLocal == TipoLocais.Footer)
+            if (Relatorio.TipoLocal == TipoLocais.Grupo_Cabeçalho || Relatorio.TipoLocal == TipoLocais.Grupo_footer)
                 clbGrupos.Enabled = true;
             else
                 clbGrupos.Enabled = false;
@@ -192,9 +192,9 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports
             ClearList();
 
 
-            // Groups can be chosen for Header, Footer and Rodape here. At bind time only Header
-            // and Footer enable them.
-            if (Relatorio.TipoLocal == TipoLocais.Header || Relatorio.TipoLocal == TipoLocais.Footer || Relatorio.TipoLocal == TipoLocais.Rodape)
+            // Groups can be chosen for the group header and footer and Rodape here. At bind time only the group
+            // header and footer enable them.
+            if (Relatorio.TipoLocal == TipoLocais.Grupo_Cabeçalho || Relatorio.TipoLocal == TipoLocais.Grupo_footer || Relatorio.TipoLocal == TipoLocais.Rodape)
                 clbGrupos.Enabled = true;
             else
                 clbGrupos.Enabled = false;

@@ -31,6 +31,11 @@ namespace QuabeLor.Business.Relatorios.Desenhos
             return new CaixaDadoList(Sige3AppBase.Database).GetByID(id);
         }
 
+        public static CaixaDado GetByID(Sige3Database database, long id)
+        {
+            return new CaixaDadoList(database).GetByID(id);
+        }
+
         public TipoLocais TipoLocal
         {
             get { return (TipoLocais)TipoLocalAsInt; }

@@ -30,6 +30,11 @@ namespace QuabeLor.Business.Relatorios.Desenhos
             return new DesignLinhaList(Sige3AppBase.Database).GetByID(id);
         }
 
+        public static DesignLinha GetByID(Sige3Database database, long id)
+        {
+            return new DesignLinhaList(database).GetByID(id);
+        }
+
         public TipoLocais TipoLocal
         {
             get { return (TipoLocais)TipoLocalAsInt; }

@@ -30,6 +30,11 @@ namespace QuabeLor.Business.Relatorios.Desenhos
             return new EspacamentoList(Sige3AppBase.Database).GetByID(id);
         }
 
+        public static Espacamento GetByID(Sige3Database database, long id)
+        {
+            return new EspacamentoList(database).GetByID(id);
+        }
+
         public TipoLocais TipoLocal
         {
             get { return (TipoLocais)TipoLocalAsInt; }
