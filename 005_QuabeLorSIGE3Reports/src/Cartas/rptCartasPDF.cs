@@ -53,7 +53,7 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 					localidade = _utilizador.LocalidadeMae;
 					codigopostal = _utilizador.CodigoPostalMae;
 					break;
-				case PIDestinatario.Aluno:
+				case PIDestinatario.PreInscrito:
 					nome = _utilizador.Nome;
 					rua = _utilizador.Rua;
 					localidade = _utilizador.Localidade;

@@ -62,7 +62,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase
 
         public static void ShowReadOnly(Relatorio r)
         {
-            if (QuabeLor.Forms.CalteviaEnv.InDesignMode) return;
+            if (QuabeLor.CalteviaEnv.InDesignMode) return;
             if (r == null) return;
 
             form = new frmRelatorio();

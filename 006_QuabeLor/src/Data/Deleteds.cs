@@ -51,6 +51,11 @@ namespace QuabeLor.Data
         Inserted = Ok,
 
         /// <summary>
+        /// Não foi apagado (nomes usados nos ecrãs dos relatórios e noutros)
+        /// </summary>
+        No = Ok, Active = Ok,
+
+        /// <summary>
         /// Foi apagado
         /// </summary>
         Deleted = 1,

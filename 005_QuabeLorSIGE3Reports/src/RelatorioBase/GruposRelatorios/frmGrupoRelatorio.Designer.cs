@@ -35,7 +35,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.GruposRelatorios
             this.ucGrupoRelatorio1.Name = "ucGrupoRelatorio1";
             this.ucGrupoRelatorio1.Size = new System.Drawing.Size(360, 61);
             this.ucGrupoRelatorio1.TabIndex = 0;
-            this.ucGrupoRelatorio1.UpdateType = QuabeLor.Forms.RecordBase.UpdateTypes.Editable;
+            this.ucGrupoRelatorio1.UpdateType = QuabeLor.Forms.RecordBase.UpdateTypes.Normal;
             // 
             // botCancel
             // 

@@ -57,6 +57,12 @@ namespace QuabeLor.Business.Relatorios.GrupoRelatorios
         public string Designacao
         {
             get { return Nome; }
+            set { Nome = value; }
+        }
+
+        public GrupoRelatorio Clone()
+        {
+            return (GrupoRelatorio)MemberwiseClone();
         }
 }
 }

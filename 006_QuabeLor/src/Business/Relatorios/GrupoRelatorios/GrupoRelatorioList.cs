@@ -17,5 +17,13 @@ namespace QuabeLor.Business.Relatorios.GrupoRelatorios
         public GrupoRelatorioList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// As propriedades a que o ecrã do grupo liga os seus campos.
+        /// </summary>
+        public enum Fields
+        {
+            Designacao
+        }
     }
 }
