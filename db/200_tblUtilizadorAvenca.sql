@@ -40,4 +40,5 @@ CREATE PROCEDURE tblUtilizadorAvenca_Update(IN p_ID BIGINT, IN p_refUtilizador B
 CREATE PROCEDURE tblUtilizadorAvenca_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblUtilizadorAvenca SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `UtilizadorAvencaID` = p_ID //
 CREATE PROCEDURE tblUtilizadorAvenca_Purge(IN p_ID BIGINT) DELETE FROM tblUtilizadorAvenca WHERE `UtilizadorAvencaID` = p_ID //
 CREATE PROCEDURE tblUtilizadorAvenca_SelectRowByUtilizador(IN p_refUtilizador BIGINT) SELECT * FROM tblUtilizadorAvenca WHERE `refUtilizador` = p_refUtilizador AND deleted = 0 //
+CREATE PROCEDURE tblUtilizadorAvenca_SelectByDatas(IN p_Inicio DATETIME, IN p_Fim DATETIME) SELECT * FROM tblUtilizadorAvenca WHERE DATE(`Inicio`) <= DATE(p_Fim) AND (`FimActive` = 0 OR DATE(`Fim`) >= DATE(p_Inicio)) AND deleted = 0 //
 DELIMITER ;

@@ -76,6 +76,16 @@ namespace QuabeLor.Business.Utilizadores.Avencas
             get { return UsaPrecoProprio ? PrecoProprio : (Produto == null ? 0 : Produto.PrecoComIva); }
         }
 
+        public string InicioAsString
+        {
+            get { return MioConv.DateToStr(Inicio); }
+        }
+
+        public string FimAsString
+        {
+            get { return MioConv.DateToStr(Fim); }
+        }
+
         public UtilizadorAvenca Clone()
         {
             return (UtilizadorAvenca)MemberwiseClone();

@@ -30,5 +30,13 @@ namespace QuabeLor.Business.Utilizadores.Avencas
         {
             SelectRowByUtilizador(refUtilizador);
         }
+
+        /// <summary>
+        /// As avenças em vigor em algum dia entre inicio e fim (começam até fim e não acabam antes de inicio).
+        /// </summary>
+        public void SelectByDatas(DateTime inicio, DateTime fim)
+        {
+            LoadFromSP("tblUtilizadorAvenca_SelectByDatas", inicio, fim);
+        }
     }
 }
