@@ -33,5 +33,6 @@ namespace QuabeLor.SIGE3.Reports {
 		DataIntervaloSemana = Data_Limites_Semana,
 		Signature = Signature_Funcionario,
 		DiasAtraso = DiasEmAtraso,
+		DataIntervalo = Data_Limites,
 	}
 }

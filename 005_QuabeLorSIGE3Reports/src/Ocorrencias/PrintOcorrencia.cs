@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using QuabeLor;
 using QuabeLor.Business;
 using QuabeLor.Business.Config;
+using QuabeLor.Business.Ocorrencias;
 using QuabeLor.Print;
 using QuabeLor.Strings;
 
