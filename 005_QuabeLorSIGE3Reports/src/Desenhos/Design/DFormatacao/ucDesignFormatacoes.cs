@@ -77,9 +77,9 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.DFormatacao
 
     public override void InitMenu()
     {
-      Menu_Add_Item(MioResources.Novo, "01", Resources.GetIcon("Documento_novo"), ItemsTipo.SelNone);
-      Menu_Add_Item(MioResources.Eliminar, "03", Resources.GetIcon("eliminar"), ItemsTipo.SelOne);
-      Menu_Add_Item(MioResources.Alterar, "02", Resources.GetIcon("editar"), ItemsTipo.SelOneOrMore);
+      Menu_Add_Item(MioResources.Novo, "01", Resources.Resources.GetIcon("Documento_novo"), ItemsTipo.SelNone);
+      Menu_Add_Item(MioResources.Eliminar, "03", Resources.Resources.GetIcon("eliminar"), ItemsTipo.SelOne);
+      Menu_Add_Item(MioResources.Alterar, "02", Resources.Resources.GetIcon("editar"), ItemsTipo.SelOneOrMore);
       Menu.Items.Add(new ToolStripSeparator());
       OnRefresh += new QuabeLor.Forms.Event(ucTabelaChaves_OnRefresh);
     }
