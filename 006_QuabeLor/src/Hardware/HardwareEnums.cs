@@ -19,7 +19,15 @@ namespace QuabeLor.Hardware
         /// <summary>
         /// Controlo de salas que só deixa entrar os alunos das turmas com aula na sala.
         /// </summary>
-        ControloSalasLista = 9
+        ControloSalasLista = 9,
+        /// <summary>
+        /// Modos de leitura dos terminais de refeitório (valores escolhidos: 20 a 23); só LeituraSemSinal baixa as
+        /// verificações às anti-clone.
+        /// </summary>
+        Leitura = 20,
+        LeituraSemCrc = 21,
+        LeituraSemSinal = 22,
+        LeituraValida = 23
     }
 
     /// <summary>

@@ -10,6 +10,7 @@ using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Hardware.Ethernets;
 using System.Diagnostics;
+using Enums2 = QuabeLor.Types.Enums2;
 
 namespace QuabeLor.Servers.Canteens
 {
@@ -89,10 +90,10 @@ namespace QuabeLor.Servers.Canteens
             QuabeLor.Business.Cartoes.Cartao card;
             switch (sender.TLC)
             {
-                case QuabeLor.Hardware.TipoLeituraCartoes.Numero:
+                case QuabeLor.Hardware.TipoLeituraCartoes.N_Cartao:
                     card = Cartao.GetByNumber(msg.Serial);
                     break;
-                case QuabeLor.Hardware.TipoLeituraCartoes.Serie:
+                case QuabeLor.Hardware.TipoLeituraCartoes.N_Codificado:
                     card = Cartao.GetBySerial(msg.Serial);
                     break;
                 default:
@@ -122,8 +123,8 @@ namespace QuabeLor.Servers.Canteens
         /// </summary>
         QuabeLor.Hardware.CAN.Cards.Results.CanAccessRequestResult hard_OnAccessMXSReq(mXSRabbitAccess sender, QuabeLor.Hardware.CAN.Cards.Results.CanAccessRequest msg)
         {
-            CanAccessRequestResult.AccessResults _permit = CanAccessRequestResult.AccessResults.Permit;
-            CanAccessRequestResult res = new CanAccessRequestResult(CanAccessRequestResult.AccessResults.None);
+            CanAccessRequestResult.AccessResults _permit = CanAccessRequestResult.AccessResults.Autorizado;
+            CanAccessRequestResult res = new CanAccessRequestResult(CanAccessRequestResult.AccessResults.Negado);
             if (sender == null || msg == null) return res;
             // The request is turned into a MsgAccess so both terminal paths go through the same
             // RaiseRefeitorioRequest.
@@ -177,7 +178,7 @@ namespace QuabeLor.Servers.Canteens
         }
         void hard_OnSecurity(mXSRabbitAccess sender, MsgSecurity msg)
         {
-            if (msg.Sinal == SecuritySinal.PortaAberta)
+            if (msg.Sinal == SecuritySinal.Abertura_de_porta)
             {
             }
             // Every security signal is logged, whatever its type.
@@ -218,7 +219,7 @@ namespace QuabeLor.Servers.Canteens
         /// </summary>
         internal void ActivarAcessoPlaca()
         {
-            hard.ActivaAcessoPlaca();
+            hard.ActivaAcessoPlaca(Enums2.AccessTypes.Entrada);
         }
     }
 }

@@ -34,10 +34,10 @@ namespace QuabeLor.Servers.Canteens
 
             switch (rede.LerNCartao)
             {
-                case TipoLeituraCartoes.CartaoNumero:
+                case TipoLeituraCartoes.N_Cartao:
                     cartao = Cartao.GetByNumber(msg.Serial);
                     break;
-                case TipoLeituraCartoes.CartaoSerie:
+                case TipoLeituraCartoes.N_Codificado:
                     cartao = Cartao.GetBySerial(msg.Serial);
                     // When a serial lookup fails, the lookup is retried once with leading zero
                     // padding removed.
@@ -54,7 +54,7 @@ namespace QuabeLor.Servers.Canteens
                         cartao = Cartao.GetBySerial(msg.Serial);
                     }
                     break;
-                case TipoLeituraCartoes.CodigoQRCode:
+                case TipoLeituraCartoes.QRCode:
 
                     // A failed QR code is logged, and the card stays null. A user without a card
                     // also leaves it null.
@@ -89,10 +89,10 @@ namespace QuabeLor.Servers.Canteens
 
             switch (can.Tlc)
             {
-                case TipoLeituraCartoes.CartaoNumero:
+                case TipoLeituraCartoes.N_Cartao:
                     cartao = Cartao.GetByNumber(can.Serial);
                     break;
-                case TipoLeituraCartoes.CartaoSerie:
+                case TipoLeituraCartoes.N_Codificado:
                     cartao = Cartao.GetBySerial(can.Serial);
                     break;
                 default:

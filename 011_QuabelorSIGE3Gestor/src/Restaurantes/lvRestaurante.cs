@@ -31,8 +31,8 @@ namespace QuabeLor.SIGE3.Gestor.Restaurantes
 
             // Each command hands the selected Restaurante to ShowByRestaurante. Each one checks
             // access against its own action name, not the POS Restaurante action.
-            AddDialogCommand<Restaurante>(MioResources.Postos, Resources.icon_computador, lvRestaurantePosto.ShowByRestaurante, Securities.Sistema.Rede.PostosAplicacoes.ActionName, "");
-            AddDialogCommand<Restaurante>(MioResources.Salas, Resources.Salas, lvRestauranteSala.ShowByRestaurante, Securities.Sistema.Rede.PostosHardware.ActionName, "");
+            AddDialogCommand<Restaurante>(MioResources.Postos, Resources.Properties.Resources.icon_computador, lvRestaurantePosto.ShowByRestaurante, Securities.Sistema.Rede.PostosAplicacoes.ActionName, "");
+            AddDialogCommand<Restaurante>(MioResources.Salas, Resources.Properties.Resources.Salas, lvRestauranteSala.ShowByRestaurante, Securities.Sistema.Rede.PostosHardware.ActionName, "");
         }
 
         #endregion

@@ -69,5 +69,19 @@ namespace QuabeLor.Business.Biometria
             BTerminal t = new BTerminal(database);
             return t.Select(id) ? t : null;
         }
+
+        /// <summary>
+        /// Os postos que mostram os consumos do refeitório do terminal: o posto a que o terminal está ligado.
+        /// </summary>
+        public QuabeLor.Business.Config.RedeSIGE.Postos.PostoList PostosRefeitorio
+        {
+            get
+            {
+                var l = new QuabeLor.Business.Config.RedeSIGE.Postos.PostoList(Database);
+                var p = new QuabeLor.Business.Config.RedeSIGE.Postos.Posto(Database);
+                if (refPosto != 0 && p.Select(refPosto)) l.Add(p);
+                return l;
+            }
+        }
     }
 }

@@ -29,5 +29,13 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("tblRefeicao_SelectForConsumo", refUtilizador, Data, refRefeitorio, refPeriodo, refProduto);
         }
+
+        /// <summary>
+        /// As marcações do utilizador para o dia, refeitório e período (de qualquer produto), consumidas ou não.
+        /// </summary>
+        public void SelectByUtilizadorDiaRefeitorioPeriodo(long refUtilizador, DateTime Data, long refRefeitorio, long refPeriodo)
+        {
+            LoadFromSP("tblRefeicao_SelectByUtilizadorDiaRefeitorioPeriodo", refUtilizador, Data, refRefeitorio, refPeriodo);
+        }
     }
 }

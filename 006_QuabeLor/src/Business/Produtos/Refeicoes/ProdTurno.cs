@@ -33,5 +33,14 @@ namespace QuabeLor.Business.Produtos.Refeicoes
         {
             get { return Fim.ToString("HH:mm"); }
         }
+
+        /// <summary>
+        /// A hora actual está dentro do turno (entre as horas de Inicio e de Fim).
+        /// </summary>
+        public bool IsIn()
+        {
+            TimeSpan agora = Sige3AppBase.Now.TimeOfDay;
+            return Inicio.TimeOfDay <= agora && agora <= Fim.TimeOfDay;
+        }
     }
 }
