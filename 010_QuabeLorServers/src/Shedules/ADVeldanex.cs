@@ -8,7 +8,6 @@ using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Armazems;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
-using system = QuabeLor.Business.Config.RedeSIGE.Refeitorios.bslRefeitorio;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Schedule;

@@ -100,5 +100,17 @@ namespace QuabeLor.Business.Config.RedeSIGE.Postos
         {
             get { return PostoHardwareList.GetByPosto(this); }
         }
+
+        /// <summary>
+        /// O local de acesso do posto (refLocal), ou null.
+        /// </summary>
+        public QuabeLor.Business.ControloAcessos.AcessoLocal Local
+        {
+            get
+            {
+                var l = new QuabeLor.Business.ControloAcessos.AcessoLocal(Database);
+                return refLocal != 0 && l.Select(refLocal) ? l : null;
+            }
+        }
     }
 }
