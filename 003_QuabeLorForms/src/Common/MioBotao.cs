@@ -51,6 +51,7 @@ namespace QuabeLor.Forms.Common
 			Imagem = Standard,
 			TEXTO = Standard,
 			Rotina = Standard,
+			TextoImagem = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -141,6 +142,7 @@ namespace QuabeLor.Forms.Common
 			Generico = none,
 			Livre = none,
 			AcceptButton = Ok, CancelButton = Cancel,
+			Aplicar = Ok, Fechar = Cancel, Liberar = none,
 		}
 		#region SECURITY
 

@@ -30,6 +30,7 @@ namespace QuabeLor.Data.Sige3
         public long refProduto { get; set; }
         public int RefeicoesMarcadas { get; set; }
         public int RefeicoesConsumidas { get; set; }
+        public int RefeicoesAnuladas { get; set; }
         public decimal CustoRefeicao { get; set; }
         public bool IsMulta { get; set; }
         public decimal ValorMulta { get; set; }
@@ -61,6 +62,7 @@ namespace QuabeLor.Data.Sige3
             refProduto = dr.GetInt64(dr.GetOrdinal("refProduto"));
             RefeicoesMarcadas = dr.GetInt32(dr.GetOrdinal("RefeicoesMarcadas"));
             RefeicoesConsumidas = dr.GetInt32(dr.GetOrdinal("RefeicoesConsumidas"));
+            RefeicoesAnuladas = dr.GetInt32(dr.GetOrdinal("RefeicoesAnuladas"));
             CustoRefeicao = dr.GetDecimal(dr.GetOrdinal("CustoRefeicao"));
             IsMulta = dr.GetInt32(dr.GetOrdinal("IsMulta")) != 0;
             ValorMulta = dr.GetDecimal(dr.GetOrdinal("ValorMulta"));
@@ -89,6 +91,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refProduto);
             Parameters.Add(RefeicoesMarcadas);
             Parameters.Add(RefeicoesConsumidas);
+            Parameters.Add(RefeicoesAnuladas);
             Parameters.Add(CustoRefeicao);
             Parameters.Add(IsMulta ? 1 : 0);
             Parameters.Add(ValorMulta);
@@ -108,12 +111,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refUtilizador", "DataRefeicao", "refTurma", "refEscalao", "refEstabelecimento", "refAnoLectivo", "refRefeitorio", "refPeriodo", "refProduto", "RefeicoesMarcadas", "RefeicoesConsumidas", "CustoRefeicao", "IsMulta", "ValorMulta", "refUtilizadorClasse", "IndetificadorRefeicao", "refCiclo", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refUtilizador", "DataRefeicao", "refTurma", "refEscalao", "refEstabelecimento", "refAnoLectivo", "refRefeitorio", "refPeriodo", "refProduto", "RefeicoesMarcadas", "RefeicoesConsumidas", "RefeicoesAnuladas", "CustoRefeicao", "IsMulta", "ValorMulta", "refUtilizadorClasse", "IndetificadorRefeicao", "refCiclo", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(DateTime), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(int), typeof(decimal), typeof(int), typeof(decimal), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(DateTime), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(int), typeof(int), typeof(decimal), typeof(int), typeof(decimal), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -28,5 +28,11 @@ namespace QuabeLor.Sige3.Refeicoes
         {
             get { return Nome; }
         }
+
+        public int MultaMaximoTipoAsInt
+        {
+            get { return (int)MultaMaximoTipo; }
+            set { MultaMaximoTipo = (QuabeLor.Business.Refeicoes.MultaMaximoTipos)value; }
+        }
     }
 }

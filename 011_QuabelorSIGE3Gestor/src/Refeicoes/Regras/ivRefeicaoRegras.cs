@@ -4,7 +4,6 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business;
 using QuabeLor.Sige3.Refeicoes;
-using QuabeLor.Sige3.Refeicoes.Factories;
 using QuabeLor.Business.Refeicoes;
 using QuabeLor.Security;
 using QuabeLor.Data.Sige3;

@@ -9,7 +9,7 @@ namespace QuabeLor.Business.Produtos.Refeicoes
     /// Período de refeição (pequeno-almoço, almoço, lanche, jantar, ...).
     /// </summary>
     [Serializable]
-    public class Periodo : tblRefeicaoPeriodo
+    public class Periodo : tblProdPeriodo
     {
         public Periodo() : base(Sige3AppBase.Database)
         {
