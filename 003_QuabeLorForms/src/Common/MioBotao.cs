@@ -55,6 +55,7 @@ namespace QuabeLor.Forms.Common
 			Rotina = Standard,
 			Button = Standard,
 			padrão = Standard,
+			TextoImagem = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -151,6 +152,7 @@ namespace QuabeLor.Forms.Common
 			normal = none,
 			Standard = none,
 			AcceptChanges = Ok,
+			Aplicar = Ok, Fechar = Cancel, Liberar = none,
 		}
 		#region SECURITY
 

@@ -30,7 +30,15 @@ namespace QuabeLor.Hardware
         SubmitTransaction = 10,
         Hotel = 11,
         FacialRecognition = 12,
-        LearningResources = 13
+        LearningResources = 13,
+        /// <summary>
+        /// Modos de leitura dos terminais de refeitório (valores escolhidos: 20 a 23); só LeituraSemSinal baixa as
+        /// verificações às anti-clone.
+        /// </summary>
+        Leitura = 20,
+        LeituraSemCrc = 21,
+        LeituraSemSinal = 22,
+        LeituraValida = 23
     }
 
     /// <summary>
