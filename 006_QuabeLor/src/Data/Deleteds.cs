@@ -64,7 +64,6 @@ namespace QuabeLor.Data
         /// Os nomes sim/não (apagado) com que algumas exportações os escrevem
         /// </summary>
         YES = Deleted, NO = Ok, yes = Deleted,
-        Active = Ok, No = Ok,
         Enabled = Ok, NonDeleted = Ok,
 
         /// <summary>
