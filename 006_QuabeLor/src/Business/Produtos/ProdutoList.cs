@@ -117,12 +117,28 @@ namespace QuabeLor.Business.Produtos
             RemoveAll(p => p.Precos.Count == 0);
         }
 
+        public void SelectByGrupo(ProdutoGrupo grupo)
+        {
+            SelectRowByGrupo(grupo.ID);
+        }
+
+        public void SortByDescricao()
+        {
+            OrderByNome(this);
+        }
+
         /// <summary>
         /// Ordena esta lista pela descrição.
         /// </summary>
         public void OrderByNome()
         {
             OrderByNome(this);
+        }
+
+        /// <summary>Carrega nesta lista os produtos do tipo.</summary>
+        public void SelectByTipo(ProdutoTipos tipo)
+        {
+            SelectRowByTipo((int)tipo);
         }
 }
 }

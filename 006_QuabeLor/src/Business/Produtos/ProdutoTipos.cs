@@ -35,6 +35,7 @@ namespace QuabeLor.Business.Produtos
         ProdutoMenus = Prolongamento_Avulso,
         Seleccionar = -1000,
         Servicos = Servico,
-        Refeicoes = Refeicao
+        Refeicoes = Refeicao,
+        Pontos = 16
     }
 }
