@@ -15,5 +15,10 @@ namespace QuabeLor.Data.Sige3
         protected tblProdPeriodo(Sige3Database database) : base(database)
         {
         }
+
+        protected override void SpNames(string TypeName)
+        {
+            base.SpNames("tblRefeicaoPeriodo");
+        }
     }
 }
