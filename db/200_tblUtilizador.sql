@@ -81,6 +81,8 @@ CREATE PROCEDURE tblUtilizador_SelectRowByBI(IN p_BI TEXT) SELECT * FROM tblUtil
 CREATE PROCEDURE tblUtilizador_SelectRowByNContribuinte(IN p_NContribuinte TEXT) SELECT * FROM tblUtilizador WHERE `NContribuinte` = p_NContribuinte AND deleted = 0 //
 CREATE PROCEDURE tblUtilizador_SelectRowByTipo(IN p_Tipo INT) SELECT * FROM tblUtilizador WHERE `Tipo` = p_Tipo AND deleted = 0 //
 CREATE PROCEDURE tblUtilizador_SelectRowByNotTipo(IN p_Tipo INT) SELECT * FROM tblUtilizador WHERE `Tipo` <> p_Tipo AND deleted = 0 //
+CREATE PROCEDURE tblUtilizador_SelectRowByGrupoTipo(IN p_Tipo INT) SELECT u.* FROM tblUtilizador u WHERE u.deleted = 0 AND EXISTS (SELECT 1 FROM tblUtilizadorGrupos g JOIN tblUtilizadorGrupo gr ON gr.UtilizadorGrupoID = g.refUtilizadorGrupo WHERE g.refUtilizador = u.UtilizadorID AND g.deleted = 0 AND gr.Tipo = p_Tipo) //
+CREATE PROCEDURE tblUtilizador_SelectRowByNotGrupoTipo(IN p_Tipo INT) SELECT u.* FROM tblUtilizador u WHERE u.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblUtilizadorGrupos g JOIN tblUtilizadorGrupo gr ON gr.UtilizadorGrupoID = g.refUtilizadorGrupo WHERE g.refUtilizador = u.UtilizadorID AND g.deleted = 0 AND gr.Tipo = p_Tipo) //
 CREATE PROCEDURE tblUtilizador_SelectRowByTerceiro(IN p_refTerceiro BIGINT) SELECT * FROM tblUtilizador WHERE `refTerceiro` = p_refTerceiro AND deleted = 0 //
 DELIMITER ;
 -- finders written by hand (Tipo 0 = any type; a group's users through tblUtilizadorGrupos)

@@ -921,7 +921,8 @@ namespace QuabeLor.Forms.Common
             Normal = _string,
             Inteiro = _int,
             Hora = _dateTime,
-            None = _string
+            None = _string,
+            Integer = _int
         }
     }
 }

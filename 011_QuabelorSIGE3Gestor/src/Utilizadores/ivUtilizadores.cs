@@ -16,6 +16,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
     using QuabeLor.Strings;
     using QuabeLor.Types.Enums;
     using SecurityNS;
+    using CalteviaBotao = QuabeLor.Forms.Common.MioBotao;
+    using CalteviaGroupBox = QuabeLor.Forms.Containers.MioGroupBox;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

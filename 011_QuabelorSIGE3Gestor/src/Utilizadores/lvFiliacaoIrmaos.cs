@@ -12,6 +12,7 @@ using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public class lvFiliacaoIrmaos : ListViewer
     {
         private System.ComponentModel.IContainer components = null;

@@ -30,7 +30,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
             Utilizador u = this.ParentObject as Utilizador;
             // Users with a class timetable and users who are not teachers get a read-only list: no
             // new, edit or delete.
-            if (u.UtilizadorAnoLectivo.UsaHorarioTurma || u.Tipo != TipoUtilizador.Professor)
+            if (u.UtilizadorAnoLectivo.UsaHorarioTurma || u.Tipo != UtilizadorTipos.Professor)
             {
                 this.CanEdit = false;
                 this.CanDelete = false;

@@ -12,6 +12,7 @@ using QuabeLor.Strings;
 #endregion
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     public class lvUtilizadorRefeicoes: ListViewer {
         private System.ComponentModel.IContainer components = null;
 

@@ -31,5 +31,17 @@ namespace QuabeLor.Business.Disciplinas
             list.SelectAll();
             return list;
         }
+
+        /// <summary>
+        /// As disciplinas que o professor dá (as suas UtilizadorDisciplina), cada uma uma vez.
+        /// </summary>
+        public static DisciplinaList GetByProfessor(QuabeLor.Business.Utilizadores.Utilizador professor)
+        {
+            DisciplinaList list = new DisciplinaList(Sige3AppBase.Database);
+            foreach (QuabeLor.Business.Horarios.UtilizadorDisciplina ud in professor.GetDisciplinasUtilizador())
+                if (ud.Disciplina != null && !list.Exists(d => d.ID == ud.refDisciplina))
+                    list.Add(ud.Disciplina);
+            return list;
+        }
     }
 }

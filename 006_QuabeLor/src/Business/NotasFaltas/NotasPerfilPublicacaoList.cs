@@ -17,5 +17,18 @@ namespace QuabeLor.Business.NotasFaltas
         public NotasPerfilPublicacaoList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// Todos, como lista de objectos (valores possíveis de um editor de propriedades).
+        /// </summary>
+        public static System.Collections.Generic.List<object> AllAsGeneric
+        {
+            get
+            {
+                NotasPerfilPublicacaoList list = new NotasPerfilPublicacaoList(Sige3AppBase.Database);
+                list.SelectAll();
+                return list.AsGeneric;
+            }
+        }
     }
 }

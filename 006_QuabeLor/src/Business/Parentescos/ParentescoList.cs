@@ -17,5 +17,12 @@ namespace QuabeLor.Business.Parentescos
         public ParentescoList(Sige3Database database) : base(database)
         {
         }
+
+        public static ParentescoList SelectAll(Sige3Database database)
+        {
+            ParentescoList list = new ParentescoList(database);
+            list.SelectAll();
+            return list;
+        }
     }
 }

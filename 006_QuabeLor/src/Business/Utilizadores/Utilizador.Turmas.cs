@@ -52,6 +52,17 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// As disciplinas próprias do utilizador (UtilizadorDisciplina), as de um professor.
+        /// </summary>
+        public QuabeLor.Business.Horarios.UtilizadorDisciplinaList GetDisciplinasUtilizador()
+        {
+            var list = new QuabeLor.Business.Horarios.UtilizadorDisciplinaList(Database);
+            if (ID != 0)
+                list.SelectRowByUtilizador(ID);
+            return list;
+        }
+
+        /// <summary>
         /// O ano de escolaridade da primeira turma do utilizador ("" sem turma).
         /// </summary>
         public string Ano

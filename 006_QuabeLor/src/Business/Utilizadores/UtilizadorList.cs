@@ -138,5 +138,35 @@ namespace QuabeLor.Business.Utilizadores
         {
             Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCultureIgnoreCase));
         }
+
+        /// <summary>
+        /// Os utilizadores de outro tipo que não o dado.
+        /// </summary>
+        public static UtilizadorList SelectByNotTipo(Sige3Database database, UtilizadorTipos tipo)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowByNotTipo((int)tipo);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores de algum grupo do tipo dado.
+        /// </summary>
+        public static UtilizadorList SelectByGrupoTipo(Sige3Database database, QuabeLor.Types.Enums2.UtilizadorGrupoTipos tipo)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowByGrupoTipo((int)tipo);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores sem nenhum grupo do tipo dado.
+        /// </summary>
+        public static UtilizadorList SelectByNotGrupoTipo(Sige3Database database, QuabeLor.Types.Enums2.UtilizadorGrupoTipos tipo)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowByNotGrupoTipo((int)tipo);
+            return list;
+        }
     }
 }

@@ -55,6 +55,16 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblUtilizador_SelectRowByNotTipo", Tipo);
         }
 
+        public void SelectRowByGrupoTipo(int Tipo)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByGrupoTipo", Tipo);
+        }
+
+        public void SelectRowByNotGrupoTipo(int Tipo)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByNotGrupoTipo", Tipo);
+        }
+
         public void SelectRowByTerceiro(long refTerceiro)
         {
             LoadFromSP("tblUtilizador_SelectRowByTerceiro", refTerceiro);

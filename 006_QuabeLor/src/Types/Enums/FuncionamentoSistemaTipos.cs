@@ -13,6 +13,6 @@ namespace QuabeLor.Types.Enums
         WithoutStock,
         // nomes com que os ecrãs os escrevem: o servidor central (backoffice) gere vários estabelecimentos;
         // o cliente é um estabelecimento servido por ele
-        Interno = Central, Backoffice = Central, Partilhado = Central, MultiSchool = Central, Externo = Cliente
+        Interno = Central, Backoffice = Central, PorEstabelecimento = Central, Partilhado = Central, MultiSchool = Central, Externo = Cliente
     }
 }

@@ -17,6 +17,7 @@ using QuabeLor.Business.Utilizadores;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Avencas
 {
+    using Resources = QuabeLor.Resources.Resources;
     /// <summary>
     /// Introduzir, alterar e ler avenças de um utilizador
     /// </summary>

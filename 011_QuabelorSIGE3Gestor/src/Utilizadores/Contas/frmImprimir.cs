@@ -8,6 +8,7 @@ using QuabeLor.Forms.Containers;
 using System.Drawing.Printing;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Contas {
+    using Resources = QuabeLor.Resources.Resources;
     /// <summary>
     /// Asks for an installed printer and whether to print on A4 or as a ticket.
     /// </summary>

@@ -10,6 +10,10 @@ namespace QuabeLor.Business.Utilizadores.Avencas
     [Serializable]
     public class UtilizadorAvencaList : tblUtilizadorAvencaList<UtilizadorAvenca>
     {
+        public UtilizadorAvencaList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public UtilizadorAvencaList(Sige3Database database) : base(database)
         {
         }

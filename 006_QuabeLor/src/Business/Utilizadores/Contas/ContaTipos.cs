@@ -18,6 +18,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
 		Suplementos = 7,
 		VisitasEstudo = 8,
 		SIGA = 9,
+		Encomendas = 10,
         ParaFaturacao = 20,
         RepresentanteSubsidiada = 21, SuplementoOuOutra = Suplementos,
         ArtigosApoio = Artigos_de_apoio, Apoio = Artigos_de_apoio, Manuais = Livros, Subsidios = Subsidiada, VisitaEstudo = VisitasEstudo, VisitasEstudos = VisitasEstudo, Visitas = VisitasEstudo,

@@ -10,6 +10,10 @@ namespace QuabeLor.Business.Utilizadores.Avencas.Periodicidade
     [Serializable]
     public class AvencaPeriodicidadeBlocoList : tblAvencaPeriodicidadeBlocoList<AvencaPeriodicidadeBloco>
     {
+        public AvencaPeriodicidadeBlocoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public AvencaPeriodicidadeBlocoList(Sige3Database database) : base(database)
         {
         }

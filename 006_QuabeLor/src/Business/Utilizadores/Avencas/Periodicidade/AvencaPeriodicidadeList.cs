@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Utilizadores.Avencas.Periodicidade
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Business.Utilizadores.Avencas.Periodicidade
     [Serializable]
     public class AvencaPeriodicidadeList : tblAvencaPeriodicidadeList<AvencaPeriodicidade>
     {
+        public AvencaPeriodicidadeList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public AvencaPeriodicidadeList(Sige3Database database) : base(database)
         {
         }
