@@ -53,7 +53,11 @@ namespace QuabeLor.Forms.Common
 			TextOnly = Standard,
 			Imagem = Standard,
 			TEXTO = Standard,
+			OnlyictoText = Standard,
 			Rotina = Standard,
+			Button = Standard,
+			padrão = Standard,
+			TextoImagem = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -148,8 +152,13 @@ namespace QuabeLor.Forms.Common
 			Simples = none,
 			Aceitar = Ok,
 			Generico = none,
+			Action = none,
 			Livre = none,
-			AcceptButton = Ok, CancelButton = Cancel,
+			AcceptButton = Ok, CancelButton = Cancel, Write = Ok, Imprimir = none, AbaixoDireita = none, AbaixoEsquerda = none,
+			normal = none,
+			Standard = none,
+			AcceptChanges = Ok,
+			Aplicar = Ok, Fechar = Cancel, Liberar = none,
 		}
 		#region SECURITY
 

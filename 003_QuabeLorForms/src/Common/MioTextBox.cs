@@ -922,7 +922,8 @@ namespace QuabeLor.Forms.Common
             Inteiro = _int,
             Hora = _dateTime,
             None = _string,
-            Integer = _int
+            Default = _string, longText = _string, AlphaNumeric = _string,
+            Int = _int, Integer = _int, Numeric = _double, Moeda = _decimal
         }
     }
 }

@@ -1,4 +1,4 @@
-using CalteviaConv = QuabeLor.Utils.Convertor;
+using CalteviaConv = QuabeLor.MioConv;
 
 using System;
 using System.Collections.Generic;

@@ -127,9 +127,18 @@ namespace QuabeLor.Business.Produtos
             OrderByNome(this);
         }
 
+        /// <summary>
+        /// Ordena esta lista pela descrição.
+        /// </summary>
         public void OrderByNome()
         {
             OrderByNome(this);
+        }
+
+        /// <summary>Carrega nesta lista os produtos do tipo.</summary>
+        public void SelectByTipo(ProdutoTipos tipo)
+        {
+            SelectRowByTipo((int)tipo);
         }
 }
 }

@@ -10,7 +10,6 @@ using QuabeLor.Strings;
 using QuabeLor.Business;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Handlers;
 using QuabeLor.Types.Enums;
 using QuabeLor.Exceptions;
 using System.Windows.Forms;
@@ -75,7 +74,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Entidades
                 // kept.
                 if (this.Item.refEstablecimento == 0)
                 {
-                    this.Item.refEstablecimento = Establecimento.GetDefaultEntidade();
+                    this.Item.refEstablecimento = Establecimento.GetDefaultEntidade()?.ID ?? 0;
                 }
             }
         }
