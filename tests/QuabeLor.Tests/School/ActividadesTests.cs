@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using QuabeLor.Business.Actividades;
+using QuabeLor.Business.ActividadeTurmas;
+using QuabeLor.Business.NotasFaltas;
+using QuabeLor.Business.UtilizadorIncricaoActividades;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.SIGE3.Gestor.Actividades;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.School
+{
+    /// <summary>
+    /// Extra-curricular activities (J186): the activities list loads from MariaDB, and a class of an activity
+    /// takes as many enrolments as it has places; the ones after wait.
+    /// </summary>
+    public class ActividadesTests
+    {
+        private static string Novo(string prefixo)
+        {
+            return prefixo + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        [Fact]
+        public void AtividadeApareceNaListaDeAtividades()
+        {
+            TestApp.Start();
+            var a = new Actividade { Nome = Novo("Natação ") };
+            Assert.True(a.Insert() > 0);
+            try
+            {
+                var lv = new lvActividade();
+                lv.SetListMethod(() => { var l = new ActividadeList(); l.SelectAll(); return l; });
+                lv.Refresh();
+                Assert.Equal(a.Nome, lv.List.Cast<Actividade>().Single(x => x.ID == a.ID).Nome);
+            }
+            finally
+            {
+                a.Purge();
+            }
+        }
+
+        [Fact]
+        public void TurmaComUmaVagaInscreveOPrimeiroEDeixaOSegundoEmEspera()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var ano = new AnoLectivo(db) { Nome = Novo("Ano "), Inicio = DateTime.Today.AddDays(-10), Fim = DateTime.Today.AddDays(200) };
+            Assert.True(ano.Insert() > 0);
+            var turma = new ActividadeTurma(db) { Nome = Novo("Turma "), NumeroVagas = 1 };
+            Assert.True(turma.Insert() > 0);
+            var u1 = new Utilizador(db) { Codigo = Novo("a"), Nome = Novo("Aluno "), Tipo = UtilizadorTipos.Aluno };
+            var u2 = new Utilizador(db) { Codigo = Novo("a"), Nome = Novo("Aluno "), Tipo = UtilizadorTipos.Aluno };
+            Assert.True(u1.Insert() > 0);
+            Assert.True(u2.Insert() > 0);
+            var primeira = new UtilizadorInscricaoActividade(db) { refUtilizador = u1.ID, AnoLectivo = ano };
+            var segunda = new UtilizadorInscricaoActividade(db) { refUtilizador = u2.ID, AnoLectivo = ano, refActividadeTurma = turma.ID, DataIncricao = DateTime.Today };
+            try
+            {
+                Assert.False(turma.EstaCheia(ano));
+                Assert.True(primeira.Inscrever(DateTime.Today, turma).Ok);
+                Assert.True(turma.EstaCheia(ano));
+
+                Assert.False(segunda.Inscrever(DateTime.Today, turma).Ok);
+                Assert.True(segunda.Insert() > 0);
+                Assert.True(turma.HavePendentes);
+                Assert.Equal(u2.ID, turma.ListaDeEspera.Single().refUtilizador);
+            }
+            finally
+            {
+                if (segunda.ID != 0) segunda.Purge();
+                if (primeira.ID != 0) primeira.Purge();
+                u1.Filiacao.Purge(); u1.Purge();
+                u2.Filiacao.Purge(); u2.Purge();
+                turma.Purge();
+                ano.Purge();
+            }
+        }
+    }
+}
