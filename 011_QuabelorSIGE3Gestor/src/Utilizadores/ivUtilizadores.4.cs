@@ -39,6 +39,7 @@ using QuabeLor.Business.Acessos;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores
 {
+    using Properties = QuabeLor.Resources.Properties;
     public partial class ivUtilizadores : ItemViewer
     {
 
@@ -156,7 +157,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                 // not Item.
                 if (tipo == UtilizadorGrupoTipos.Aluno)
                 {
-                    acoes.AddDialogCommand<Utilizador>(Strings.MioResources.Actividades, Properties.Resources.actividade, lvUtilizadorInscricaoActividade.ShowByUser, ((secProfileAction)Securities.Utilizadores.Actividades.ActividadesInscricao).ActionName, ButtonSize.Small);
+                    acoes.AddDialogCommand<Utilizador>(Strings.MioResources.Actividades, Gestor.Properties.Resources.actividade, lvUtilizadorInscricaoActividade.ShowByUser, ((secProfileAction)Securities.Utilizadores.Actividades.ActividadesInscricao).ActionName, ButtonSize.Small);
                 }
 
 

@@ -93,6 +93,16 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// Os professores e os funcionários.
+        /// </summary>
+        public static UtilizadorList GetAllProfessoresFuncionarios()
+        {
+            UtilizadorList list = GetByTipo(UtilizadorTipos.Professor);
+            list.AddRange(GetByTipo(UtilizadorTipos.Funcionario));
+            return list;
+        }
+
+        /// <summary>
         /// Os utilizadores que não estão em nenhum grupo.
         /// </summary>
         public void SelectBySemGrupo()
