@@ -93,6 +93,16 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// Os professores e os funcionários.
+        /// </summary>
+        public static UtilizadorList GetAllProfessoresFuncionarios()
+        {
+            UtilizadorList list = GetByTipo(UtilizadorTipos.Professor);
+            list.AddRange(GetByTipo(UtilizadorTipos.Funcionario));
+            return list;
+        }
+
+        /// <summary>
         /// Os utilizadores que não estão em nenhum grupo.
         /// </summary>
         public void SelectBySemGrupo()
@@ -145,6 +155,36 @@ namespace QuabeLor.Business.Utilizadores
         public void SortByNome()
         {
             Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCultureIgnoreCase));
+        }
+
+        /// <summary>
+        /// Os utilizadores de outro tipo que não o dado.
+        /// </summary>
+        public static UtilizadorList SelectByNotTipo(Sige3Database database, UtilizadorTipos tipo)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowByNotTipo((int)tipo);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores de algum grupo do tipo dado.
+        /// </summary>
+        public static UtilizadorList SelectByGrupoTipo(Sige3Database database, QuabeLor.Types.Enums2.UtilizadorGrupoTipos tipo)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowByGrupoTipo((int)tipo);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores sem nenhum grupo do tipo dado.
+        /// </summary>
+        public static UtilizadorList SelectByNotGrupoTipo(Sige3Database database, QuabeLor.Types.Enums2.UtilizadorGrupoTipos tipo)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowByNotGrupoTipo((int)tipo);
+            return list;
         }
 
         /// <summary>
