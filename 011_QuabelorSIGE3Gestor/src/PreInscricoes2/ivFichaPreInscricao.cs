@@ -10,6 +10,7 @@ using QuabeLor.SIGE3.Gestor;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Parentescos;
 using QuabeLor.Business.PreInscricoes;
+using QuabeLor.Business.Cartoes;
 using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Hardware;

@@ -9,7 +9,7 @@ namespace QuabeLor.Business.PreInscricoes
     /// Ficha de pré-inscrição de um aluno, numerada (NumeroOrdem) dentro do seu ano lectivo.
     /// </summary>
     [Serializable]
-    public class PIUtilizador : tblPIUtilizador
+    public partial class PIUtilizador : tblPIUtilizador
     {
         public PIUtilizador() : base(Sige3AppBase.Database)
         {

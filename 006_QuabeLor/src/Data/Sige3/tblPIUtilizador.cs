@@ -74,6 +74,10 @@ namespace QuabeLor.Data.Sige3
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
+        public long refParentesco1 { get; set; }
+        public long refParentesco2 { get; set; }
+        public long refParentesco3 { get; set; }
+        public long refParentesco4 { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -141,6 +145,10 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            refParentesco1 = dr.GetInt64(dr.GetOrdinal("refParentesco1"));
+            refParentesco2 = dr.GetInt64(dr.GetOrdinal("refParentesco2"));
+            refParentesco3 = dr.GetInt64(dr.GetOrdinal("refParentesco3"));
+            refParentesco4 = dr.GetInt64(dr.GetOrdinal("refParentesco4"));
             return true;
         }
 
@@ -203,6 +211,10 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
+            Parameters.Add(refParentesco1);
+            Parameters.Add(refParentesco2);
+            Parameters.Add(refParentesco3);
+            Parameters.Add(refParentesco4);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -213,12 +225,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "NumeroOrdem", "refAnoLectivo", "refAnoEscolaridade", "refUtilizadorCriado", "Estado", "AnoInscricao", "Nome", "DataNascimento", "BI", "NIF", "Naturalidade", "Rua", "Morada", "Localidade", "CodigoPostal", "CodigoPostalExtencao", "CodigoPostalDesignacao", "Distrito", "Concelho", "Freguesia", "EstabelecimentoEnsino", "Pai", "NIFPai", "MoradaPai", "LocalidadePai", "CodigoPostalPai", "TelefonePai", "TelemovelPai", "TelTrabalhoPai", "EmailPai", "Mae", "NIFMae", "MoradaMae", "LocalidadeMae", "CodigoPostalMae", "TelefoneMae", "TelemovelMae", "TelTrabalhoMae", "EmailMae", "NomeOutros1", "ContactoOutros1", "NomeOutros2", "ContactoOutros2", "NomeOutros3", "ContactoOutros3", "NomeOutros4", "ContactoOutros4", "FilhoFuncionario", "FilhoExAluno", "IrmaoNoColegio", "IrmaoPreInscrito", "Obs", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "NumeroOrdem", "refAnoLectivo", "refAnoEscolaridade", "refUtilizadorCriado", "Estado", "AnoInscricao", "Nome", "DataNascimento", "BI", "NIF", "Naturalidade", "Rua", "Morada", "Localidade", "CodigoPostal", "CodigoPostalExtencao", "CodigoPostalDesignacao", "Distrito", "Concelho", "Freguesia", "EstabelecimentoEnsino", "Pai", "NIFPai", "MoradaPai", "LocalidadePai", "CodigoPostalPai", "TelefonePai", "TelemovelPai", "TelTrabalhoPai", "EmailPai", "Mae", "NIFMae", "MoradaMae", "LocalidadeMae", "CodigoPostalMae", "TelefoneMae", "TelemovelMae", "TelTrabalhoMae", "EmailMae", "NomeOutros1", "ContactoOutros1", "NomeOutros2", "ContactoOutros2", "NomeOutros3", "ContactoOutros3", "NomeOutros4", "ContactoOutros4", "FilhoFuncionario", "FilhoExAluno", "IrmaoNoColegio", "IrmaoPreInscrito", "Obs", "PC", "USR", "deleted", "refParentesco1", "refParentesco2", "refParentesco3", "refParentesco4" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(int), typeof(long), typeof(long), typeof(long), typeof(int), typeof(int), typeof(string), typeof(DateTime), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(int), typeof(long), typeof(long), typeof(long), typeof(int), typeof(int), typeof(string), typeof(DateTime), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(string), typeof(long), typeof(long), typeof(int), typeof(long), typeof(long), typeof(long), typeof(long) });
         }
 
         public override string DisplayName

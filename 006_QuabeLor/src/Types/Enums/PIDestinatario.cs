@@ -5,6 +5,7 @@ namespace QuabeLor.Types.Enums
     /// </summary>
     public enum PIDestinatario
     {
-        Pai, Mae, PreInscrito
+        Pai, Mae, PreInscrito,
+        Aluno = PreInscrito
     }
 }
