@@ -48,10 +48,14 @@ namespace QuabeLor.Forms.Common
 			Completo = Standard,
 			Imagem_Texto = Standard,
 			PalavraEImagem = Standard,
+			ProMenu = Standard,
 			Imagem = Standard,
 			TEXTO = Standard,
 			OnlyictoText = Standard,
 			Rotina = Standard,
+			Button = Standard,
+			padrão = Standard,
+			TextoImagem = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -139,10 +143,16 @@ namespace QuabeLor.Forms.Common
 			Inserir = Insert,
 			Apagar = Delete,
 			Accept = Ok,
+			Adicionar = Insert,
+			Eliminar = Delete,
 			Generico = none,
 			Action = none,
 			Livre = none,
-			AcceptButton = Ok, CancelButton = Cancel,
+			AcceptButton = Ok, CancelButton = Cancel, Write = Ok, Imprimir = none, AbaixoDireita = none, AbaixoEsquerda = none,
+			normal = none,
+			Standard = none,
+			AcceptChanges = Ok,
+			Aplicar = Ok, Fechar = Cancel, Liberar = none,
 		}
 		#region SECURITY
 

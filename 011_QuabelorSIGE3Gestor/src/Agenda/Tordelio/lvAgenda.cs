@@ -21,7 +21,7 @@ namespace QuabeLor.SIGE3.Gestor.Agenda.Tordelio
             SetViewerType<ivAgenda>();
             // With self-service meals, creating, editing and deleting are locked for every
             // operator except QuabeLor ones.
-            if (Params.TipoDeRefeicoes == TipoRefeicoes.Autoatendimento && !Operador.IsQuabeLor)
+            if (SIGE.POS.Params.TipoDeRefeicoes == TipoRefeicoes.Autoatendimento && !Operador.IsQuabeLor)
             {
                 CanEdit = false;
                 CanNew = false;

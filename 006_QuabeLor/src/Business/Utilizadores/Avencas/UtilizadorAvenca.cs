@@ -76,6 +76,16 @@ namespace QuabeLor.Business.Utilizadores.Avencas
             get { return UsaPrecoProprio ? PrecoProprio : (Produto == null ? 0 : Produto.PrecoComIva); }
         }
 
+        public string InicioAsString
+        {
+            get { return MioConv.DateToStr(Inicio); }
+        }
+
+        public string FimAsString
+        {
+            get { return MioConv.DateToStr(Fim); }
+        }
+
         public UtilizadorAvenca Clone()
         {
             return (UtilizadorAvenca)MemberwiseClone();
@@ -84,7 +94,7 @@ namespace QuabeLor.Business.Utilizadores.Avencas
         /// <summary>
         /// Termina na data dada as avenças do utilizador sobre o produto (as que ainda não acabavam antes dela).
         /// </summary>
-        public static void ActualizarDataFim(DateTime data, long refUtilizador, ItblProduto produto)
+        public static void ActualizarDataFim(DateTime data, long refUtilizador, Produto produto)
         {
             foreach (UtilizadorAvenca avenca in UtilizadorAvencaList.GetByUser(refUtilizador))
             {
