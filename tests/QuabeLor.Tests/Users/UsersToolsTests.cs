@@ -1,0 +1,183 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using QuabeLor.Business.Armazems;
+using QuabeLor.Business.CentroCustos;
+using QuabeLor.Business.Escaloes;
+using QuabeLor.Business.NotasFaltas;
+using QuabeLor.Business.PreInscricoes;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Forms;
+using QuabeLor.SIGE3.Gestor.PreInscricoes.Configuracoes;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Classes;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos;
+using QuabeLor.Sige3.ArtigosApoio;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.Users
+{
+    /// <summary>
+    /// The users' menu jobs that run: a group's warehouses (J138), class restrictions (J137), escorts created from a
+    /// selection (J162), the escalão transformation (J166), the year-end migrations (J168) and the pre-enrolment rules
+    /// (J193), on MariaDB.
+    /// </summary>
+    public class UsersToolsTests
+    {
+        private static string Novo(string prefixo)
+        {
+            return prefixo + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        private static Utilizador NovoAluno(string nome)
+        {
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = nome, NomeCompleto = nome, Tipo = UtilizadorTipos.Aluno };
+            Assert.True(u.Insert() > 0);
+            return u;
+        }
+
+        [Fact]
+        public void GroupWarehousesListShowsOnlyThatGroupsWarehouses()
+        {
+            TestApp.Start();
+            var g = new UtilizadorGrupo { Nome = Novo("G") };
+            var outro = new UtilizadorGrupo { Nome = Novo("G") };
+            var a = new Armazem { Nome = Novo("Arm ") };
+            Assert.True(g.Insert() > 0 && outro.Insert() > 0 && a.Insert() > 0);
+            var ga = new UtilizadorGrupoArmazem { refUtilizadorGrupo = g.ID, refArmazem = a.ID };
+            var go = new UtilizadorGrupoArmazem { refUtilizadorGrupo = outro.ID, refArmazem = a.ID };
+            Assert.True(ga.Insert() > 0 && go.Insert() > 0);
+
+            var lv = new lvUtilizadorGrupoArmazem();
+            lv.SetListMethod(() => g.GetArmazens());
+            lv.Refresh();
+            var linhas = lv.List.Cast<UtilizadorGrupoArmazem>().ToList();
+            Assert.Equal(new[] { ga.ID }, linhas.Select(l => l.ID));
+            Assert.Equal(a.Nome, linhas[0].ArmazemNome);
+
+            ga.Purge(); go.Purge(); a.Purge(); g.Purge(); outro.Purge();
+        }
+
+        [Fact]
+        public void ClassRestrictionNamesItsClassAndAllCostCentresWhenTotal()
+        {
+            TestApp.Start();
+            var classe = new UtilizadorClasse { Nome = Novo("Classe ") };
+            var cc = new CentroCusto(Sige3AppBase.Database) { Codigo = Novo("CC"), Descricao = Novo("Bar ") };
+            Assert.True(classe.Insert() > 0 && cc.Insert() > 0);
+            var r = new UtilizadorClasseRestricao { refUtilizadorClasse = classe.ID, refCentroCusto = cc.ID };
+            var total = new UtilizadorClasseRestricao { refUtilizadorClasse = classe.ID, refCentroCusto = cc.ID, Total = true };
+            Assert.True(r.Insert() > 0 && total.Insert() > 0);
+
+            var lv = new lvUtilizadorClasseRestricao();
+            lv.SetListMethod(() => { var l = new UtilizadorClasseRestricaoList(); l.SelectAll(); return l; });
+            lv.Refresh();
+            var lidas = lv.List.Cast<UtilizadorClasseRestricao>().ToList();
+            Assert.Equal(classe.Nome, lidas.Single(x => x.ID == r.ID).UtilizadorClasseNome);
+            Assert.Equal(cc.DisplayName, lidas.Single(x => x.ID == r.ID).CentroCustoNome);
+            Assert.Equal(QuabeLor.Strings.MioResources.Todos, lidas.Single(x => x.ID == total.ID).CentroCustoNome);
+
+            r.Purge(); total.Purge(); cc.Purge(); classe.Purge();
+        }
+
+        [Fact]
+        public void SelectionGivesEachUserOnceAndAnEscortIsSavedAsVisitorOnlyWithAName()
+        {
+            TestApp.Start();
+            var g = new UtilizadorGrupo { Nome = Novo("G") };
+            Assert.True(g.Insert() > 0);
+            var u1 = NovoAluno(Novo("A "));
+            var u2 = NovoAluno(Novo("B "));
+            u1.Grupos.AddGrupo(g);
+
+            var sel = new UilizadorMegaGroup();
+            sel.Grupos.Add(g);
+            sel.Utilizadores.Add(u1);
+            sel.Utilizadores.Add(u2);
+            var todos = sel.GetAllUsers();
+            Assert.Equal(2, todos.Count);
+            Assert.Contains(todos, u => u.ID == u1.ID);
+            Assert.Contains(todos, u => u.ID == u2.ID);
+
+            var pai = new Utilizador(Sige3AppBase.Database);
+            Assert.False(pai.InsertVisitante("", "", "", "", DateTime.Now, "", "", "", "", "", "", "").Ok);
+            Assert.Equal(0, pai.ID);
+            var r = pai.InsertVisitante("Pai " + u1.Nome, "", "", "", DateTime.Now, "912345678", "Rua", "123456789", "Lisboa", "1000", "001", "pai@x.pt");
+            Assert.True(r.Ok);
+            var lido = Utilizador.GetByID(pai.ID);
+            Assert.Equal(UtilizadorTipos.Visitante, lido.Tipo);
+            Assert.Equal("912345678", lido.Telemovel);
+
+            lido.Purge(); u1.Purge(); u2.Purge(); g.Purge();
+        }
+
+        [Fact]
+        public void EscalaoTransformationFindsOnlyTheEscalaosUsersEnrolledInTheYear()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var esc = new dbEscalao(db) { Nome = Novo("Esc ") };
+            var ano = new AnoLectivo(db) { Nome = Novo("AL "), Inicio = DateTime.Today, Fim = DateTime.Today.AddDays(300) };
+            Assert.True(esc.Insert() > 0 && ano.Insert() > 0);
+            var inscrito = NovoAluno(Novo("A "));
+            var fora = NovoAluno(Novo("B "));
+            inscrito.refEscalao = esc.ID; fora.refEscalao = esc.ID;
+            inscrito.Update(); fora.Update();
+            var ual = UtilizadorAnoLectivoList.GetByForcedUserAno(inscrito.ID, ano.ID);
+            Assert.Equal(0, ual.ID);
+            Assert.True(ual.Insert() > 0);
+
+            var l = new UtilizadorList(db);
+            l.SelectByEscalao(esc, ano.ID);
+            Assert.Equal(new[] { inscrito.ID }, l.Select(u => u.ID));
+            Assert.Equal(ual.ID, UtilizadorAnoLectivoList.GetByForcedUserAno(inscrito.ID, ano.ID).ID);
+
+            ual.Purge(); inscrito.Purge(); fora.Purge(); esc.Purge(); ano.Purge();
+        }
+
+        [Fact]
+        public void SupportArticleIsOnePerUserProductAndYearAndIsListedByYear()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var u = NovoAluno(Novo("A "));
+            var ano = new AnoLectivo(db) { Nome = Novo("AL ") };
+            Assert.True(ano.Insert() > 0);
+            long produto = DateTime.Now.Ticks % 100000000;
+            var a = new ArtigoApoio(db) { refUtilizador = u.ID, refProduto = produto, refAnoLectivo = ano.ID, Quant = 2, Periodicidade = Periodicidades.PeriodoDia, SegundaManha = true };
+            Assert.True(a.Insert() > 0);
+            var repetido = a.Clone();
+            Assert.Equal(0, repetido.Insert());
+            Assert.Equal(ArtigoApoio.Errors.ExisteUtilizadorProduto, repetido.Error);
+            var outroAno = new ArtigoApoio(db) { refUtilizador = u.ID, refProduto = produto, refAnoLectivo = ano.ID + 1 };
+            Assert.True(outroAno.Insert() > 0);
+
+            var doAno = u.ArtigoApoioAnoLetivo(ano);
+            Assert.Equal(new[] { a.ID }, doAno.Select(x => x.ID));
+            Assert.Equal(Periodicidades.PeriodoDia, doAno[0].Periodicidade);
+            Assert.True(doAno[0].SegundaManha);
+            Assert.Equal(2, u.ArtigoApoio.Count);
+
+            a.Purge(); outroAno.Purge(); u.Purge(); ano.Purge();
+        }
+
+        [Fact]
+        public void PreEnrolmentRulesScreenListsTheSavedRules()
+        {
+            TestApp.Start();
+            var regra = new PIRegra(Sige3AppBase.Database) { Nome = Novo("Regra "), Ordem = 1, Activa = true };
+            Assert.True(regra.Insert() > 0);
+            using (var frm = new FormMioBase())
+            using (var uc = new ucPIRegras())
+            {
+                frm.Controls.Add(uc);
+                uc.Init(frm, null);
+                var linhas = uc.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<PIRegra>().ToList();
+                Assert.Contains(linhas, r => r.ID == regra.ID);
+            }
+            regra.Purge();
+        }
+    }
+}
