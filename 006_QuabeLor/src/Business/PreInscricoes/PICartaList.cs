@@ -9,6 +9,10 @@ namespace QuabeLor.Business.PreInscricoes
     [Serializable]
     public class PICartaList : tblPICartaList<PICarta>
     {
+        public PICartaList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
         public PICartaList(Sige3Database database) : base(database)
         {
         }

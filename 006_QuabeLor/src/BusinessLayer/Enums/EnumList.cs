@@ -77,5 +77,6 @@ namespace QuabeLor.BusinessLayer.Enums
         public static List<object> IvaTipoCodigos { get { return Lista<Business.Taxes.IVA.IvaTipoCodigoTipos>(); } }
 
         public static List<object> UserLevel { get { return Lista<Business.Biometria.UserLevel>(); } }
+        public static List<object> PeriodicidadeVector { get { return Lista<Business.Vectores.PeriodicidadeVector>(); } }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using QuabeLor.Forms;
 
 namespace QuabeLor.SIGE3.Gestor.PreInscricoes.Cartas
 {

@@ -297,7 +297,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Regularizacoes
         private Forms.Wizard.MioWizardPage mioPageProcessar;
         private Forms.Common.MioProgressBar mpbProcessamento;
         private Forms.Wizard.MioWizardPage mioPageUtilizadores;
-        private SIGE3.UserSelector userSelector1;
+        private QuabeLor.Forms.SIGE3.UserSelector userSelector1;
         private Forms.Wizard.MioWizardPage mioPageAnulacao;
         private Forms.Data.MioDataGridSearch grid;
         private Forms.Common.MioLabel mioLabel1;

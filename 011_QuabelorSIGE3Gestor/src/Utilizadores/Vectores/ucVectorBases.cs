@@ -35,7 +35,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Vectores
             InitializeComponent();
             }
 
-        public override void Init(FormCalteviaBase frm, object tag)
+        public override void Init(FormMioBase frm, object tag)
             {
             base.Init(frm, tag);
 
