@@ -22,7 +22,8 @@ namespace QuabeLor.Forms
             Dynamic = Normal,
             alter = Normal,
             insert = Insert,
-            Simple = Normal
+            Simple = Normal,
+            toInsert = Insert
         }
 
         public UpdateTypes UpdateType { get; set; }

@@ -37,6 +37,11 @@ namespace QuabeLor.Business.Utilizadores
             set { base.Periodicidade = value; }
         }
 
+        public string PeriodicidadeAsStr
+        {
+            get { return QuabeLor.BusinessLayer.Enums.EnumList.Format(Periodicidade); }
+        }
+
         public UtilizadorVector Clone()
         {
             return (UtilizadorVector)MemberwiseClone();

@@ -110,9 +110,9 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Escaloes.Requerimentos
         public override void InitMenu()
         {
             // The key "01" ties this item to the Insert command registered in Init.
-            Menu_Add_Item(MioResources.Novo, "01", Resources.GetIcon("Documento_novo"), ItemsTipo.Insert);
-            Menu_Add_Item(MioResources.Alterar, "02", Resources.GetIcon("editar"), ItemsTipo.Update);
-            Menu_Add_Item(MioResources.Eliminar, "03", Resources.GetIcon("eliminar"), ItemsTipo.Delete);
+            Menu_Add_Item(MioResources.Novo, "01", Resources.Resources.GetIcon("Documento_novo"), ItemsTipo.Insert);
+            Menu_Add_Item(MioResources.Alterar, "02", Resources.Resources.GetIcon("editar"), ItemsTipo.Update);
+            Menu_Add_Item(MioResources.Eliminar, "03", Resources.Resources.GetIcon("eliminar"), ItemsTipo.Delete);
             Menu.Items.Add(new ToolStripSeparator());
 
             // A refresh reloads the data and rebinds it without adding the columns again.
