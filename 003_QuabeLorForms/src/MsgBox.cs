@@ -57,9 +57,13 @@ namespace QuabeLor.Forms
             return Go(tipo, msg, bots, true);
         }
 
-        public static void ShowError(string msg)
+        /// <summary>
+        /// Mostra o erro; devolve false, para os comandos que terminam com ele.
+        /// </summary>
+        public static bool ShowError(string msg)
         {
             Go(MsgTipo.Erro, msg);
+            return false;
         }
 
         public static void ShowError(Result r)

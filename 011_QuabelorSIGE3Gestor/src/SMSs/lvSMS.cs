@@ -1,6 +1,5 @@
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Emails;
-using QuabeLor.Business.Sms;
 using QuabeLor.Resources;
 using QuabeLor.Business.SMSs;
 using System.Windows.Forms;
