@@ -58,7 +58,7 @@ namespace QuabeLor.Forms
         }
 
         /// <summary>
-        /// Mostra o erro; devolve false, para os comandos que terminam com ele.
+        /// Mostra o erro; devolve false (o comando que o devolve não teve efeito).
         /// </summary>
         public static bool ShowError(string msg)
         {

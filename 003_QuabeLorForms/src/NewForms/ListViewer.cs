@@ -506,5 +506,19 @@ namespace QuabeLor.Forms.NewForms
             button.Tag = c;
             return c;
         }
+
+        /// <summary>Mostra a lista já carregada (T: o tipo dos itens).</summary>
+        public static DialogResult ShowLista<Lv, T>(IList list) where Lv : ListViewer, new()
+        {
+            return Show<Lv>(list);
+        }
+
+        /// <summary>Todos os registos da lista dada (o método de lista por omissão de ShowAll).</summary>
+        public static IEnumerable GetAll<XList>() where XList : IDBEntityListBase, new()
+        {
+            var l = new XList();
+            l.SelectAll();
+            return l;
+        }
     }
 }

@@ -51,6 +51,11 @@ namespace QuabeLor.Data
         Inserted = Ok,
 
         /// <summary>
+        /// Não foi apagado (nomes usados nos ecrãs dos relatórios e noutros)
+        /// </summary>
+        No = Ok, Active = Ok,
+
+        /// <summary>
         /// Foi apagado
         /// </summary>
         Deleted = 1,
@@ -59,7 +64,11 @@ namespace QuabeLor.Data
         /// Os nomes sim/não (apagado) com que algumas exportações os escrevem
         /// </summary>
         YES = Deleted, NO = Ok, yes = Deleted,
+        Enabled = Ok, NonDeleted = Ok,
 
-        Enabled = Ok, NonDeleted = Ok
+        /// <summary>
+        /// Gravado mas à espera (conta criada automaticamente que só passa a valer quando o seu terceiro é gravado)
+        /// </summary>
+        Temporario = 2
 	}
 }

@@ -116,6 +116,14 @@ namespace QuabeLor.Business.Utilizadores
             SelectRowByExternalID(externalID);
         }
 
+        /// <summary>
+        /// Os utilizadores do escalão dado inscritos no ano lectivo dado.
+        /// </summary>
+        public void SelectByEscalao(QuabeLor.Business.Escaloes.dbEscalao escalao, long anoLectivoID)
+        {
+            LoadFromSP("tblUtilizador_SelectByEscalao", escalao == null ? 0 : escalao.ID, anoLectivoID);
+        }
+
         public void SelectByGrupo(long grupoID)
         {
             SelectRowByGrupo(grupoID);
@@ -137,6 +145,19 @@ namespace QuabeLor.Business.Utilizadores
         public void SortByNome()
         {
             Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCultureIgnoreCase));
+        }
+
+        /// <summary>
+        /// Os utilizadores cujo nome (ou nome completo) tem todas as palavras dadas, sem olhar a maiúsculas.
+        /// </summary>
+        public static UtilizadorList SelectByNomes(string nomes)
+        {
+            string[] palavras = (nomes ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            UtilizadorList l = GetAll();
+            l.RemoveAll(u => !Array.TrueForAll(palavras, p =>
+                (u.NomeCompleto ?? "").IndexOf(p, StringComparison.CurrentCultureIgnoreCase) >= 0
+                || (u.Nome ?? "").IndexOf(p, StringComparison.CurrentCultureIgnoreCase) >= 0));
+            return l;
         }
     }
 }
