@@ -89,10 +89,10 @@ namespace QuabeLor.SIGE3.Gestor
                 /// </summary>
                 public ZIPEvents()
                 {
-                        DirectoryFailure = new DirectoryFailureDelegate(OnZIPDirectoryFailure);
-                        FileFailure = new FileFailureDelegate(OnZIPFileFailure);
-                        ProcessDirectory = new ProcessDirectoryDelegate(OnZIPDirectoryProcess);
-                        ProcessFile = new ProcessFileDelegate(OnZIPFileProcess);
+                        DirectoryFailure = new DirectoryFailureHandler(OnZIPDirectoryFailure);
+                        FileFailure = new FileFailureHandler(OnZIPFileFailure);
+                        ProcessDirectory += OnZIPDirectoryProcess;
+                        ProcessFile = new ProcessFileHandler(OnZIPFileProcess);
                 }
 
                 #region ZIP Eventos

@@ -153,7 +153,11 @@ namespace QuabeLor.Hardware
         // família 10: terminais de venda externos (valores escolhidos; o código só os compara)
         TF_STARTER_KIT = 10001,
         TF_VIRTUAL_IP = 10002,
-        TF_WINCASH4DNETSERVER_CK = 10003
+        TF_WINCASH4DNETSERVER_CK = 10003,
+        // família 11: chaves de hardware das licenças (valores escolhidos)
+        Hardlock = 11001,
+        USBEMIT = 11002,
+        USBRFID = 11003
     }
 
     /// <summary>

@@ -3,7 +3,6 @@ using QuabeLor.Security;
 using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Sige3.Business.Administrativo;
 using QuabeLor.Copyright;
 using QuabeLor.Resources.Properties;
 using QuabeLor.Business.ControloAcessos;

@@ -1,0 +1,2 @@
+// FormCalteviaBase is the twin name of FormMioBase.
+global using FormCalteviaBase = QuabeLor.Forms.FormMioBase;
