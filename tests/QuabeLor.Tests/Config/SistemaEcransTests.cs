@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using QuabeLor.Business.Agenda;
+using QuabeLor.Business.Licences;
+using QuabeLor.Business.SMSs;
+using QuabeLor.Forms.NewForms;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.Config
+{
+    /// <summary>
+    /// Processing agendas, messages awaiting approval and licence hardware keys.
+    /// </summary>
+    public class SistemaEcransTests
+    {
+        private static T[] Carregar<T>(ListViewer lv, Func<System.Collections.IEnumerable> lista)
+        {
+            TestApp.Start();
+            lv.SetListMethod(lista);
+            lv.Refresh();
+            return lv.List.Cast<T>().ToArray();
+        }
+
+        [Fact]
+        public void AgendaTR2000ListadaSoNoSeuTipo()
+        {
+            TestApp.Start();
+            var tr = new Agendas { Tipo = AgendaTipos.TR2000, HoraLeitura = DateTime.Today.AddHours(6.5), Seg = true };
+            var mb = new Agendas { Tipo = AgendaTipos.Multibanco, HoraLeitura = DateTime.Today.AddHours(7) };
+            Assert.True(tr.Insert() > 0 && mb.Insert() > 0);
+
+            var lidas = Carregar<Agendas>(new QuabeLor.SIGE3.Gestor.Agenda.TR2000.lvTR2000Agendas(), () => AgendasList.GetByTipo(AgendaTipos.TR2000));
+            Assert.Contains(lidas, a => a.ID == tr.ID && a.HoraLeituraTM == "06:30");
+            Assert.DoesNotContain(lidas, a => a.ID == mb.ID);
+
+            tr.Purge(); mb.Purge();
+        }
+
+        [Fact]
+        public void MensagemPendenteAprovadaMostraOEstado()
+        {
+            TestApp.Start();
+            var sms = new SMS { Assunto = "Reunião", Text = "Amanhã às 10h", DataCriacao = DateTime.Now };
+            Assert.True(sms.Insert() > 0);
+            var lida = Carregar<SMS>(new QuabeLor.SIGE3.Gestor.SMSs.lvSMS(), () => { var l = new SMSList(); l.SelectAll(); return l; }).Single(s => s.ID == sms.ID);
+            Assert.Equal(QuabeLor.Strings.MioResources.Pendente, lida.StatusAsStr);
+            Assert.Equal("", lida.DataEnvioAsStr);
+            lida.Aprovada = true;
+            Assert.True(lida.Update());
+            var outra = new SMS();
+            Assert.True(outra.Select(sms.ID));
+            Assert.Equal(QuabeLor.Strings.MioResources.Aprovada, outra.StatusAsStr);
+            outra.Cancelada = true;
+            Assert.Equal(QuabeLor.Strings.MioResources.Cancelada, outra.StatusAsStr);
+
+            sms.Purge();
+        }
+
+        [Fact]
+        public void ChaveDeHardwareDaLicencaListada()
+        {
+            var chave = new LicencaHardware { Chave = "K-" + Guid.NewGuid().ToString("N").Substring(0, 10), HardwareTipo = QuabeLor.Hardware.HardwareTipos.USBRFID };
+            TestApp.Start();
+            Assert.True(chave.Insert() > 0);
+            var lidas = Carregar<LicencaHardware>(new QuabeLor.SIGE3.Gestor.Config.Licencas.lvLicencaHardware(), () => { var l = new LicencaHardwareList(); l.SelectAll(); return l; });
+            Assert.Equal(QuabeLor.Hardware.HardwareTipos.USBRFID, lidas.Single(c => c.ID == chave.ID).HardwareTipo);
+            chave.Purge();
+        }
+    }
+}
