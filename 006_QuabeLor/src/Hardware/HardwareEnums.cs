@@ -38,7 +38,11 @@ namespace QuabeLor.Hardware
         Leitura = 20,
         LeituraSemCrc = 21,
         LeituraSemSinal = 22,
-        LeituraValida = 23
+        LeituraValida = 23,
+        // nomes com que o ecrã das placas CAN os escreve: terminal de acesso, refeitório, sala
+        Terminal = Acessos, TerminalShell = AcessosCiclo,
+        Cantina = Refeitorio, SelfService = Refeitorio_Acessos,
+        ContaControl = AcessosSalas, Temperatura = ControloSalasLista
     }
 
     /// <summary>
@@ -60,7 +64,9 @@ namespace QuabeLor.Hardware
         Seleccionar = -1000,
         Ethernet = 1,
         CANConv = 2,
-        PCI = 3
+        PCI = 3,
+        // nomes com que o ecrã das redes CAN os escreve
+        ModuleConv = CANConv, SIGENET = Ethernet, ModulePCI = PCI
     }
 
     public enum ColorCopierTypes

@@ -29,6 +29,7 @@ namespace QuabeLor.Data.Sige3
         public long refRedeCan { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
+        public int Sentido { get; set; }
         public override Deleteds deleted { get; set; }
         int global::QuabeLor.Business.IcorRedeCanCard.deleted
         {
@@ -49,6 +50,7 @@ namespace QuabeLor.Data.Sige3
             refRedeCan = dr.GetInt64(dr.GetOrdinal("refRedeCan"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            Sentido = dr.GetInt32(dr.GetOrdinal("Sentido"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -66,6 +68,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(refRedeCan);
             Parameters.Add(USR);
+            Parameters.Add(Sentido);
             Parameters.Add((int)deleted);
         }
 
@@ -77,12 +80,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "AcessosMultiplos", "CardID", "LerNCartao", "Modelo", "Modo", "Nome", "PC", "refRedeCan", "USR", "deleted" });
+            propriedades.AddRange(new[] { "AcessosMultiplos", "CardID", "LerNCartao", "Modelo", "Modo", "Nome", "PC", "refRedeCan", "USR", "Sentido", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(bool), typeof(int), typeof(int), typeof(int), typeof(int), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(bool), typeof(int), typeof(int), typeof(int), typeof(int), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int), typeof(int) });
         }
 
         public override string DisplayName

@@ -19,5 +19,10 @@ namespace QuabeLor.Business.Config.Terminais
         {
             SelectRowByEthernet(refEthernet);
         }
+
+        public void SelectRowByCan(long refCan)
+        {
+            LoadFromSP("tblSalaTerminal_SelectRowByCan", refCan);
+        }
     }
 }
