@@ -42,7 +42,10 @@ namespace QuabeLor.Hardware
         // nomes com que o ecrã das placas CAN os escreve: terminal de acesso, refeitório, sala
         Terminal = Acessos, TerminalShell = AcessosCiclo,
         Cantina = Refeitorio, SelfService = Refeitorio_Acessos,
-        ContaControl = AcessosSalas, Temperatura = ControloSalasLista
+        ContaControl = AcessosSalas, Temperatura = ControloSalasLista,
+        // modos dos leitores MxReader (valores escolhidos: 30 a 37)
+        AccessRegister = 30, AccessControl = 31, TempoReal = 32, TempoRealv4 = 33,
+        EntradaRefeitorio = 34, SaidaRefeitorio = 35, SalaEntrada = 36, SalaSaida = 37
     }
 
     /// <summary>

@@ -13,5 +13,10 @@ namespace QuabeLor.Business.ControloAcessos
         public AcessoTerminalList(Sige3Database database) : base(database)
         {
         }
+
+        public void SelectRowByMxReader(long refMxReader)
+        {
+            LoadFromSP("tblAcessoTerminal_SelectRowByMxReader", refMxReader);
+        }
     }
 }

@@ -28,6 +28,7 @@ namespace QuabeLor.Data.Sige3
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public int Valor { get; set; }
+        public long refMxReader { get; set; }
         public override Deleteds deleted { get; set; }
         int global::QuabeLor.Business.ItblAcessoTerminal.deleted
         {
@@ -53,6 +54,7 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             Valor = dr.GetInt32(dr.GetOrdinal("Valor"));
+            refMxReader = dr.GetInt64(dr.GetOrdinal("refMxReader"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -69,6 +71,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Tipo);
             Parameters.Add(USR);
             Parameters.Add(Valor);
+            Parameters.Add(refMxReader);
             Parameters.Add((int)deleted);
         }
 
@@ -80,12 +83,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "PC", "refAcessoPonto", "refRedeCanCard", "refRedeEthernet", "refRefeitorio", "Tipo", "USR", "Valor", "deleted" });
+            propriedades.AddRange(new[] { "PC", "refAcessoPonto", "refRedeCanCard", "refRedeEthernet", "refRefeitorio", "Tipo", "USR", "Valor", "refMxReader", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

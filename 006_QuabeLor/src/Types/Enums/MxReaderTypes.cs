@@ -8,6 +8,8 @@ namespace QuabeLor.Types.Enums
         OnLine = 1,
         OffLine = 2,
         Misto = 3,
-        Server = 4
+        Server = 4,
+        // nomes com que o ecrã dos leitores os escreve
+        Online = OnLine, Offline = OffLine, Mixed = Misto
     }
 }
