@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business.Senhas;
-using QuabeLor.Business.Utilities;
 using QuabeLor.Business;
-using QuabeLor.Business.Plastico;
 using QuabeLor.Forms;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Documentos;
@@ -26,7 +24,6 @@ namespace QuabeLor.SIGE3.Gestor.Senhas
     using System.Resources;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using Sige3.Resources;
 
     /// <summary>
     ///   Strongly-typed resource class, for looking up localized strings, etc.
