@@ -86,6 +86,10 @@ namespace QuabeLor.Resources.Properties
         /// </summary>
         public class ResourceNames
         {
+            public const string BioTerminais = "BioTerminais";
+            public const string icon_horario1 = "icon_horario1";
+            public const string icon_calendar1 = "icon_calendar1";
+            public const string edificio = "edificio";
             public const string _1downarrow1 = "_1downarrow1";
             public const string AboutFact = "AboutFact";
             public const string AddDesenhos = "AddDesenhos";
@@ -3022,6 +3026,46 @@ namespace QuabeLor.Resources.Properties
         /// <summary>
         ///   Procura um recurso Icon localizado, similar a (Icon).
         /// </summary>
+        public static global::System.Drawing.Icon BioTerminais {
+            get {
+                object obj = ResourceManager.GetObject("BioTerminais", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon icon_horario1 {
+            get {
+                object obj = ResourceManager.GetObject("icon_horario1", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon icon_calendar1 {
+            get {
+                object obj = ResourceManager.GetObject("icon_calendar1", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon edificio {
+            get {
+                object obj = ResourceManager.GetObject("edificio", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
         public static global::System.Drawing.Icon icon_product {
             get {
                 object obj = ResourceManager.GetObject("icon_product", _resourceCulture);
@@ -3425,6 +3469,16 @@ namespace QuabeLor.Resources.Properties
         public static global::System.Drawing.Icon Yes {
             get {
                 object obj = ResourceManager.GetObject("Yes", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon ver_detalhes {
+            get {
+                object obj = ResourceManager.GetObject("ver_detalhes", _resourceCulture);
                 return ((global::System.Drawing.Icon)(obj));
             }
         }
