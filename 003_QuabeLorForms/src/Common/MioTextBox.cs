@@ -923,7 +923,7 @@ namespace QuabeLor.Forms.Common
             Hora = _dateTime,
             None = _string,
             Default = _string, longText = _string, AlphaNumeric = _string,
-            Int = _int, Integer = _int, Numeric = _double, Moeda = _decimal
+            Int = _int, Integer = _int, Numeric = _double, Moeda = _decimal, Decimal = _decimal
         }
     }
 }
