@@ -9,6 +9,7 @@ using QuabeLor.Strings;
 using QuabeLor.Print.Tickets;
 using Ticket = QuabeLor.Print.Tickets.Ticket;
 using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Requisicoes;
 using QuabeLor.Business.Config;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Seguranca;

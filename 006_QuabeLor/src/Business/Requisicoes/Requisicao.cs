@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Produtos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -29,6 +30,12 @@ namespace QuabeLor.Business.Requisicoes
         public string ActivaAsStr
         {
             get { return Activa ? MioResources.Sim : MioResources.Nao; }
+        }
+
+        /// <summary>O preço base do produto da requisição, em dinheiro (vazio sem produto).</summary>
+        public string PrecoLista
+        {
+            get { Produto p = refProduto == 0 ? null : Produto.GetByID(refProduto); return p == null ? "" : MioConv.MoneyToStr(p.PrecoBase); }
         }
     }
 }
