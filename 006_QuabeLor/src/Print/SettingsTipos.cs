@@ -24,6 +24,7 @@ namespace QuabeLor.Print
 		/// </summary>
 		PrintDialog,
 		Relatorios = Relatorio,
-		General = Nenhum
+		General = Nenhum,
+		None = Nenhum
 	}
 }
