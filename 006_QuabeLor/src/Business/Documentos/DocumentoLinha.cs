@@ -11,7 +11,7 @@ namespace QuabeLor.Business.Documentos
     /// preço unitário já traz o IVA.
     /// </summary>
     [Serializable]
-    public class DocumentoLinha : tblDocumentoLinha
+    public partial class DocumentoLinha : tblDocumentoLinha
     {
         private Produto _Produto;
         private Documento _Documento;

@@ -1,4 +1,5 @@
 using QuabeLor.Applications;
+using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms;
