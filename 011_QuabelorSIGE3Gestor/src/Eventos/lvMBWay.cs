@@ -7,7 +7,6 @@ using QuabeLor.Forms;
 using QuabeLor.Strings;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business;
-using QuabeLor.SIGE3.Forms;
 using QuabeLor.SIGE3.Reports;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Data.Sige3;

@@ -441,5 +441,43 @@ namespace QuabeLor.Business.Documentos
             return InsertAndIntegrate(true);
         }
         #endregion
+
+        public static Documento GetByID(Sige3Database database, long id)
+        {
+            Documento d = new Documento(database);
+            return d.Select(id) ? d : null;
+        }
+
+        /// <summary>
+        /// Estorna o documento integrado: um documento da mesma série, marcado como estorno dele, com as linhas
+        /// e os pagamentos de sinal contrário, gravado e integrado (o que desfaz os movimentos das contas).
+        /// Um documento por integrar, um estorno ou um documento já estornado não se estorna.
+        /// </summary>
+        public ExtornoResult Extornar(bool TransStart, out Documento estorno, bool imprimir)
+        {
+            estorno = null;
+            if (Status != DocumentoStatus.Integrado || IsExtorno || Estornos.Count > 0)
+                return new ExtornoResult(false, QuabeLor.Strings.MioResources.ErroGravarDocumento);
+            Documento e = new Documento(Database)
+            {
+                refTipoDocumentoSerie = refTipoDocumentoSerie, Data = Sige3AppBase.Now, DataVencimento = Sige3AppBase.Now,
+                refTerceiro = refTerceiro, refUtilizador = refUtilizador, refUtilizadorConta = refUtilizadorConta,
+                refPosto = refPosto, refOperador = refOperador, refAnoLectivo = refAnoLectivo, Nome = Nome, NIF = NIF,
+                Morada = Morada, Extorno = true, refDocumentoExtorno = DocumentoID
+            };
+            foreach (DocumentoLinha l in Linhas)
+            {
+                DocumentoLinha n = e.AddLinha(l.refProduto, l.Descricao, -l.Quant, l.PrecoUnitario, l.IvaTaxa, l.IvaIncluido);
+                n.Tipo = l.Tipo;
+                n.refPlano = l.refPlano;
+            }
+            foreach (DocumentoPagamento p in Pagamentos)
+                e.Pagamentos.Add(new DocumentoPagamento(Database) { refModoPagamento = p.refModoPagamento, refPlano = p.refPlano, Valor = -p.Valor, ValorEntregue = -p.Valor, DataPagamento = Sige3AppBase.Now });
+            InsertAndIntegrateResult r = e.InsertAndIntegrate(TransStart);
+            if (!r.IsOk())
+                return new ExtornoResult(false, r.GetErrorMessage());
+            estorno = e;
+            return new ExtornoResult(true, "");
+        }
     }
 }

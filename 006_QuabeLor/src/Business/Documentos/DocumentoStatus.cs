@@ -14,6 +14,10 @@ namespace QuabeLor.Business.Documentos
         Integrado = 30,
         Anulado = 50,
         Facturado = 60,
-        Preparacao = 70
+        Preparacao = 70,
+        /// <summary>
+        /// Fechado é o documento integrado.
+        /// </summary>
+        Fechado = Integrado
     }
 }

@@ -12,7 +12,8 @@ namespace QuabeLor.Business
         private bool _UsaSistemaMultibanco;
         private bool _UsaSistemaManual;
         private bool _MBGeraReferenciaFactura;
-        private string _Entidade = "";
+        private int _Entidade;
+        private int _APIPagamentoTipos;
         private int _IdentificacaoInstituicaoOrigem;
 
         [ParameterDescription("Usar o sistema multibanco")]
@@ -25,9 +26,12 @@ namespace QuabeLor.Business
         public bool MBGeraReferenciaFactura { get { return _MBGeraReferenciaFactura; } set { _MBGeraReferenciaFactura = value; } }
 
         [ParameterDescription("Entidade")]
-        public string Entidade { get { return _Entidade; } set { _Entidade = value ?? ""; } }
+        public int Entidade { get { return _Entidade; } set { _Entidade = value; } }
 
         [ParameterDescription("Identificação da instituição de origem")]
         public int IdentificacaoInstituicaoOrigem { get { return _IdentificacaoInstituicaoOrigem; } set { _IdentificacaoInstituicaoOrigem = value; } }
+
+        [ParameterDescription("Serviço de pagamentos por API")]
+        public APIPagamentoTipos APIPagamentoTipos { get { return (APIPagamentoTipos)_APIPagamentoTipos; } set { _APIPagamentoTipos = (int)value; } }
     }
 }
