@@ -30,7 +30,11 @@ namespace QuabeLor.Forms
         Confirmacao = Question,
         Questao = Question,
         Ok = Sucesso,
+        Informa = Informacao,
         Mensagem = Informacao,
-        Critical = Erro
+        Critical = Erro,
+        ERROR = Erro,
+        ON = Sucesso,
+        Informer = Informacao
     }
 }

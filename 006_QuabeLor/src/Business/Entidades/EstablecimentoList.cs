@@ -10,6 +10,10 @@ namespace QuabeLor.Business.Entidades
     [Serializable]
     public class EstablecimentoList : tblEstablecimentoList<Establecimento>
     {
+        public EstablecimentoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public EstablecimentoList(Sige3Database database) : base(database)
         {
         }
@@ -24,6 +28,17 @@ namespace QuabeLor.Business.Entidades
         public void OrderByNome()
         {
             Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture));
+        }
+
+        /// <summary>
+        /// O número a dar a um novo estabelecimento: o maior número em uso mais um (1 sem nenhum).
+        /// </summary>
+        public static int GetNextNumero()
+        {
+            int max = 0;
+            foreach (Establecimento e in GetAll())
+                if (e.Numero > max) max = e.Numero;
+            return max + 1;
         }
     }
 }
