@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Planos;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using QuabeLor.Types.Enums;
+using QuabeLor.Types.Enums2;
+using Xunit;
+
+namespace QuabeLor.Tests.Finance
+{
+    /// <summary>
+    /// MB WAY payments (J285): the list shows the payments of the period, and a refund reverses the paid
+    /// document once, on MariaDB.
+    /// </summary>
+    public class MBWayTests
+    {
+        [Fact]
+        public void APaymentIsListedAndItsDocumentIsReversedOnlyOnce()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            var td = new TipoDocumento(database) { Codigo = "VD", Nome = "Venda", Tipo = TiposDocumento.Venda_a_Dinheiro };
+            td.Insert();
+            var serie = new TipoDocumentoSerie(database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), refTipoDocumento = td.ID };
+            serie.Insert();
+            var caixa = new Plano(database) { Codigo = "11" + serie.Codigo, Nome = "Caixa", Tipo = PlanoTipos.Caixa };
+            caixa.Insert();
+            var modo = new ModoPagamento(database) { Nome = "MB WAY", TipoEnum = ModoPagamentoTipos.Dinheiro, refPlano = caixa.ID };
+            modo.Insert();
+            var doc = new Documento(database) { Descricao = "Venda MB WAY", refTipoDocumentoSerie = serie.ID, Data = DateTime.Now.AddMinutes(-1), DataVencimento = DateTime.Now };
+            doc.AddLinha(0, "Menu", 1, 3.20m, 0.23, true);
+            doc.Pagamentos.Add(new DocumentoPagamento(database) { refModoPagamento = modo.ID, Valor = 3.20m, ValorEntregue = 3.20m, DataPagamento = DateTime.Now });
+            Assert.True(doc.InsertAndIntegrate(true).IsOk());
+            var api = new DocumentoAPI(database) { Data = DateTime.Now, Nome = "Cliente", Valor = 320, refDocumento = doc.ID, Estado = "Pago", DataEstado = DateTime.Now };
+            api.Insert();
+
+            using (var f = new System.Windows.Forms.Form())
+            {
+                var lv = new QuabeLor.SIGE3.Gestor.Eventos.lvMBWay();
+                lv.SetListMethod(() => { var l = new DocumentoAPIList(database); l.SelectRowByDatas(DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1)); return l; });
+                f.Controls.Add(lv);
+                f.Show();
+                Assert.Equal("Venda MB WAY", lv.List.Cast<DocumentoAPI>().Single(x => x.ID == api.ID).Documento);
+            }
+
+            Documento estorno;
+            Assert.True(Documento.GetByID(database, doc.ID).Extornar(true, out estorno, false).IsOk());
+            Assert.Equal(0m, caixa.Saldo);
+            Assert.Equal(doc.ID, estorno.refDocumentoExtorno);
+            Assert.False(Documento.GetByID(database, doc.ID).Extornar(true, out estorno, false).IsOk());
+        }
+    }
+}
