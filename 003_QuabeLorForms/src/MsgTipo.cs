@@ -35,6 +35,7 @@ namespace QuabeLor.Forms
         Critical = Erro,
         ERROR = Erro,
         ON = Sucesso,
-        Informer = Informacao
+        Informer = Informacao,
+        ErrorMessage = Erro
     }
 }

@@ -14,5 +14,10 @@ namespace QuabeLor
         {
             return MioConv.StrToMoney(money);
         }
+
+        public static decimal ToDecimal(this string value)
+        {
+            return MioConv.ToDecimal(value);
+        }
     }
 }

@@ -48,6 +48,7 @@ namespace QuabeLor.Forms.Common
 			Completo = Standard,
 			Imagem_Texto = Standard,
 			PalavraEImagem = Standard,
+			Nenhum = Standard,
 			ProMenu = Standard,
 			Imagem = Standard,
 			TEXTO = Standard,

@@ -33,7 +33,7 @@ namespace QuabeLor.SIGE3.Gestor.Fecho_Caixa
             mioBotao2.Text = Strings.MioResources.Cancel;
             mioLabel5.Text = Strings.MioResources.ValorDoCaixa;
             mioLabel4.Text = Strings.MioResources.Caixa + ":";
-            FormMioBase.Title = Strings.MioResources.AbrirCaixa;
+            Title = Strings.MioResources.AbrirCaixa;
             InitCombo();
         }
 

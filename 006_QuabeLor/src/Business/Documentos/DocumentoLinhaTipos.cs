@@ -18,8 +18,28 @@ namespace QuabeLor.Business.Documentos
         ValorZero,
         ProdutoEmFalta,
         Desconto,
+        Artigo,
+        ArtigoAgregador,
+        ArtigoComponente,
+        ArtigoGasoleo,
+        BaloesCheios,
+        BaloesVazios,
+        Barcode,
+        ConsultaPrecario,
+        Imposto,
+        Nula,
+        Observacao,
+        Principal,
+        Result,
+        ResultImp,
+        RodapeComentariosSerie,
+        Title,
         // Outras grafias dos mesmos tipos.
         Produto = Normal,
-        Comentario = Texto
+        Comentario = Texto,
+        Default = Normal,
+        Descricao = Texto,
+        Comentarios = Texto,
+        TextoExplicativo = Texto
     }
 }

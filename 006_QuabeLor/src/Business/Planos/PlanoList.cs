@@ -41,6 +41,11 @@ namespace QuabeLor.Business.Planos
             RemoveAll(p => p.IsInCaixaAberta());
         }
 
+        public void FilterByAbertas()
+        {
+            RemoveAll(p => !p.IsInCaixaAberta());
+        }
+
         /// <summary>
         /// As contas dinâmicas.
         /// </summary>
