@@ -11,8 +11,6 @@ using QuabeLor.Forms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Data;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Interface;
-using QuabeLor.Business.Caixas;
 using QuabeLor.Types;
 using QuabeLor.Types.Enums;
 using QuabeLor.Forms.NewForms;

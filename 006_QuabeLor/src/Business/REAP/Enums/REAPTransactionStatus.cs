@@ -1,0 +1,14 @@
+namespace QuabeLor.Business.REAP.Enums
+{
+    /// <summary>
+    /// Estado de uma transação de uma máquina de recolha (RVM).
+    /// </summary>
+    public enum REAPTransactionStatus
+    {
+        NOT_SET = 0,
+        UNKNOWN_STATUS = 1,
+        PENDING = 2,
+        COMPLETED = 3,
+        FAILED = 4
+    }
+}
