@@ -153,6 +153,8 @@ namespace QuabeLor.Forms.Common
 			normal = none,
 			Standard = none,
 			AcceptChanges = Ok,
+			Destaque = Ok,
+			Padrao = none,
 			Aplicar = Ok, Fechar = Cancel, Liberar = none,
 		}
 		#region SECURITY

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Documentos;
+using QuabeLor.Data;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Data;
 using QuabeLor.Forms.GridCilumns;

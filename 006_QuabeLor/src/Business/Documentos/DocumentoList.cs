@@ -15,6 +15,21 @@ namespace QuabeLor.Business.Documentos
         {
         }
 
+        /// <summary>
+        /// Os documentos em aberto (pendentes, não anulados) do terceiro.
+        /// </summary>
+        public static DocumentoList GetByTipoInicioFim(Sige3Database database, QuabeLor.Types.Enums2.TiposDocumento tipo, DateTime inicio, DateTime fim)
+        {
+            DocumentoList l = new DocumentoList(database);
+            l.SelectRowByPeriodoTipo(inicio, fim, (int)tipo);
+            return l;
+        }
+
+        public void SelectAbertosByTerceiro(QuabeLor.Business.Terceiros.Terceiro terceiro)
+        {
+            LoadFromSP("tblDocumento_SelectAbertosByTerceiro", terceiro == null ? 0 : terceiro.ID);
+        }
+
         public decimal Total
         {
             get
