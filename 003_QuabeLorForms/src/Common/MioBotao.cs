@@ -48,6 +48,7 @@ namespace QuabeLor.Forms.Common
 			Completo = Standard,
 			Imagem_Texto = Standard,
 			PalavraEImagem = Standard,
+			Nenhum = Standard,
 			ProMenu = Standard,
 			btiNormal = Standard,
 			TextOnly = Standard,
@@ -158,6 +159,8 @@ namespace QuabeLor.Forms.Common
 			normal = none,
 			Standard = none,
 			AcceptChanges = Ok,
+			Destaque = Ok,
+			Padrao = none,
 			Aplicar = Ok, Fechar = Cancel, Liberar = none,
 		}
 		#region SECURITY
