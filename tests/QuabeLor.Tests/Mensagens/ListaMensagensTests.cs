@@ -19,6 +19,7 @@ namespace QuabeLor.Tests.Mensagens
     /// J005 and J006: the inbox and the sent messages of the operator in session (Sige3AppBase.Info.Operator is the
     /// logged-in Operador), loaded from MariaDB by 004's lists.
     /// </summary>
+    [Collection("Sem paralelo")]
     public class ListaMensagensTests
     {
         [Fact]

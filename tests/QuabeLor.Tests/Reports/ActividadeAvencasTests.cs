@@ -12,6 +12,7 @@ namespace QuabeLor.Tests.Reports
     /// J050: the activities report (rtpActividade) lists the subscriptions in force on its day
     /// (UtilizadorAvencaList.SelectByDatas): started by then and not ended before; an open end never ends.
     /// </summary>
+    [Collection("Sem paralelo")]
     public class ActividadeAvencasTests
     {
         [Fact]

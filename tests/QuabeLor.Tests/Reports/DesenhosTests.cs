@@ -18,6 +18,7 @@ namespace QuabeLor.Tests.Reports
     /// J016: the designer's drawings list of a report (as frmDesenhos opens it) and its lines list (as frmDesignLinhas
     /// opens it) show that report's drawings from MariaDB; deleting a line from the lines list removes it.
     /// </summary>
+    [Collection("Sem paralelo")]
     public class DesenhosTests
     {
         [Fact]

@@ -13,6 +13,7 @@ namespace QuabeLor.Tests.Reports
     /// J046: the meal sales map (#1705) of a workstation reads the meal lines of its documents from MariaDB, per day:
     /// sales add to the total, cancellations are taken off it, other products are left out.
     /// </summary>
+    [Collection("Sem paralelo")]
     public class MapaVendaRefeicoesTests
     {
         [Fact]
