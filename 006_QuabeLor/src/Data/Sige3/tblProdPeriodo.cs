@@ -15,5 +15,13 @@ namespace QuabeLor.Data.Sige3
         protected tblProdPeriodo(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// A tabela e os procedimentos são os de tblRefeicaoPeriodo.
+        /// </summary>
+        protected override void SpNames(string TypeName)
+        {
+            base.SpNames("tblRefeicaoPeriodo");
+        }
     }
 }
