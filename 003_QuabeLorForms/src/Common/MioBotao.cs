@@ -48,9 +48,13 @@ namespace QuabeLor.Forms.Common
 			Completo = Standard,
 			Imagem_Texto = Standard,
 			PalavraEImagem = Standard,
+			ProMenu = Standard,
 			Imagem = Standard,
 			TEXTO = Standard,
+			OnlyictoText = Standard,
 			Rotina = Standard,
+			Button = Standard,
+			padrão = Standard,
 			TextoImagem = Standard,
 		}
 		/// <summary>
@@ -139,9 +143,15 @@ namespace QuabeLor.Forms.Common
 			Inserir = Insert,
 			Apagar = Delete,
 			Accept = Ok,
+			Adicionar = Insert,
+			Eliminar = Delete,
 			Generico = none,
+			Action = none,
 			Livre = none,
-			AcceptButton = Ok, CancelButton = Cancel,
+			AcceptButton = Ok, CancelButton = Cancel, Write = Ok, Imprimir = none, AbaixoDireita = none, AbaixoEsquerda = none,
+			normal = none,
+			Standard = none,
+			AcceptChanges = Ok,
 			Aplicar = Ok, Fechar = Cancel, Liberar = none,
 		}
 		#region SECURITY

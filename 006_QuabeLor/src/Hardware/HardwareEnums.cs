@@ -20,6 +20,17 @@ namespace QuabeLor.Hardware
         /// Controlo de salas que só deixa entrar os alunos das turmas com aula na sala.
         /// </summary>
         ControloSalasLista = 9,
+        // nomes com que o ecrã das placas Ethernet os escreve: ponto de acesso, refeitório, sala
+        Unique = Acessos, ControloAcessos = AcessosCiclo,
+        Maintenance = Refeitorio, Concurrentes = Refeitorio_Acessos,
+        PontoAcessoESala = AcessosSalas, PontoAcessoUnico = ControloSalasLista,
+        // modos dos terminais biométricos
+        Off = -1,
+        Canteen = Refeitorio,
+        SubmitTransaction = 10,
+        Hotel = 11,
+        FacialRecognition = 12,
+        LearningResources = 13,
         /// <summary>
         /// Modos de leitura dos terminais de refeitório (valores escolhidos: 20 a 23); só LeituraSemSinal baixa as
         /// verificações às anti-clone.
