@@ -28,5 +28,11 @@ namespace QuabeLor.Forms
                     if (c is RecordBase) c.Enabled = !value;
             }
         }
+
+        /// <summary>Corre a acção no fio do controlo (ver FormMioBase.SafeInvoke).</summary>
+        public static void SafeInvoke(Control control, System.Action action)
+        {
+            FormMioBase.SafeInvoke(control, action);
+        }
     }
 }

@@ -107,7 +107,10 @@ namespace QuabeLor.Forms.NewForms
 
         static void bind_Format(object sender, ConvertEventArgs e)
         {
-            
+            // Uma data vazia (DateTime.MinValue) mostra-se num DateTimePicker como a menor data que ele aceita (a que
+            // CDateTime trata como vazia).
+            if (e.Value is DateTime && (DateTime)e.Value < DateTimePicker.MinimumDateTime && ((Binding)sender).Control is DateTimePicker)
+                e.Value = DateTimePicker.MinimumDateTime;
         }
 
         static void bind_BindingComplete(object sender, BindingCompleteEventArgs e)

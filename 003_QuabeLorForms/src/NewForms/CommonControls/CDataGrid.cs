@@ -91,5 +91,16 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             IList s = Selecteds;
             return s.Count == 0 ? null : s[0] as T;
         }
+
+        /// <summary>
+        /// Uma lista nova do tipo T com os registos das linhas seleccionadas.
+        /// </summary>
+        public T GetSelectionAs<T>() where T : System.Collections.IList, new()
+        {
+            T lista = new T();
+            foreach (DataGridViewRow linha in SelectedRows)
+                if (linha.DataBoundItem != null) lista.Add(linha.DataBoundItem);
+            return lista;
+        }
     }
 }

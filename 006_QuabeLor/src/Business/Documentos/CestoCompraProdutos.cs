@@ -33,5 +33,22 @@ namespace QuabeLor.Business.Documentos
                 return p == null ? "" : p.Descricao;
             }
         }
+
+        /// <summary>
+        /// Põe no cesto de compras do utilizador, por facturar, uma unidade do produto ao custo da refeição consumida.
+        /// </summary>
+        public static CestoCompraProdutos RegistarCestoCompra(QuabeLor.Business.Utilizadores.Utilizador ut, Produto produto, DateTime data, QuabeLor.Business.Produtos.Refeicoes.Refeicao refeicao)
+        {
+            if (ut == null || produto == null) return null;
+            CestoCompraProdutos linha = new CestoCompraProdutos(Sige3AppBase.Database)
+            {
+                refUtilizador = ut.ID,
+                refProduto = produto.ProdutoID,
+                Valor = refeicao == null ? produto.PrecoBase : refeicao.CustoRefeicao,
+                Quantidade = 1,
+                Data = data
+            };
+            return linha.Insert() > 0 ? linha : null;
+        }
     }
 }

@@ -36,6 +36,7 @@ namespace QuabeLor.Business.Produtos
         Seleccionar = -1000,
         Servicos = Servico,
         Refeicoes = Refeicao,
+        RefeicaoOuConsumo = Refeicao,
         Pontos = 16
     }
 }

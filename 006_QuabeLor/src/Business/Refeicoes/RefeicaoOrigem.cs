@@ -6,6 +6,10 @@ namespace QuabeLor.Business.Refeicoes
         /// Values are stored by position, so new entries go at the end.
         /// </summary>
         SIGE,
-        SIGA
+        SIGA,
+        /// <summary>
+        /// Registada à mão no Gestor (registo das refeições consumidas).
+        /// </summary>
+        PorUI
     }
 }

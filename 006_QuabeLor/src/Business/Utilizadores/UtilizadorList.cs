@@ -159,5 +159,21 @@ namespace QuabeLor.Business.Utilizadores
                 || (u.Nome ?? "").IndexOf(p, StringComparison.CurrentCultureIgnoreCase) >= 0));
             return l;
         }
+
+        /// <summary>
+        /// A selecção dos utilizadores dos escalões dados inscritos no ano lectivo corrente.
+        /// </summary>
+        public static UilizadorMegaGroup MegaGroupByEscalao(QuabeLor.Business.Escaloes.EscalaoList escaloes)
+        {
+            UilizadorMegaGroup grupo = new UilizadorMegaGroup();
+            foreach (QuabeLor.Business.Escaloes.dbEscalao escalao in escaloes)
+            {
+                UtilizadorList doEscalao = new UtilizadorList(Sige3AppBase.Database);
+                doEscalao.SelectByEscalao(escalao, Sige3AppBase.AnoLectivoID);
+                foreach (Utilizador u in doEscalao)
+                    if (grupo.Utilizadores.IndexOfID(u.ID) < 0) grupo.Utilizadores.Add(u);
+            }
+            return grupo;
+        }
     }
 }
