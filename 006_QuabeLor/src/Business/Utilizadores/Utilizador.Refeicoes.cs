@@ -24,5 +24,13 @@ namespace QuabeLor.Business.Utilizadores
                 return refTurno != 0 && turno.Select(refTurno) ? turno : null;
             }
         }
+
+        /// <summary>
+        /// O número de processo como texto (vazio sem processo), como o mostram as listas das refeições.
+        /// </summary>
+        public string ProcessoAsString
+        {
+            get { return Processo == 0 ? "" : Processo.ToString(); }
+        }
     }
 }

@@ -37,5 +37,13 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("tblRefeicao_SelectByUtilizadorDiaRefeitorioPeriodo", refUtilizador, Data, refRefeitorio, refPeriodo);
         }
+
+        /// <summary>
+        /// As marcações do refeitório, período e produto entre os dias dados (inclusive).
+        /// </summary>
+        public void SelectByRefeitorioPeriodoProdutoDatas(long refRefeitorio, long refPeriodo, long refProduto, DateTime Inicio, DateTime Fim)
+        {
+            LoadFromSP("tblRefeicao_SelectByRefeitorioPeriodoProdutoDatas", refRefeitorio, refPeriodo, refProduto, Inicio, Fim);
+        }
     }
 }

@@ -31,5 +31,33 @@ namespace QuabeLor.Sige3.Refeicoes
         {
             get { return refCantina == 0 ? null : QuabeLor.Business.Config.RedeSIGE.Refeitorios.Refeitorio.Select(Database, refCantina); }
         }
+
+        [NonSerialized]
+        private QuabeLor.Business.Produtos.Refeicoes.RefeicaoList _ListaRefeicoes;
+
+        /// <summary>
+        /// As marcações da ementa: as do seu refeitório, período e produto nos dias de Inicio a Fim (lidas uma vez; ver
+        /// ListaRefeicoesRefresh).
+        /// </summary>
+        public QuabeLor.Business.Produtos.Refeicoes.RefeicaoList ListaRefeicoes
+        {
+            get
+            {
+                if (_ListaRefeicoes == null)
+                {
+                    _ListaRefeicoes = new QuabeLor.Business.Produtos.Refeicoes.RefeicaoList(Database);
+                    _ListaRefeicoes.SelectByRefeitorioPeriodoProdutoDatas(refCantina, refPeriodo, refProduto, Inicio, Fim);
+                }
+                return _ListaRefeicoes;
+            }
+        }
+
+        /// <summary>
+        /// A próxima leitura de ListaRefeicoes volta a ler as marcações.
+        /// </summary>
+        public void ListaRefeicoesRefresh()
+        {
+            _ListaRefeicoes = null;
+        }
     }
 }

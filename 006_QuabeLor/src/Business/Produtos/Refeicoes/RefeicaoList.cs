@@ -38,5 +38,13 @@ namespace QuabeLor.Business.Produtos.Refeicoes
             list.SelectForConsumo(refUtilizador, data, refRefeitorio, refPeriodo, refProduto);
             return list;
         }
+
+        /// <summary>
+        /// Ordena da data mais recente para a mais antiga.
+        /// </summary>
+        public void SortInverted()
+        {
+            Sort((a, b) => b.DataRefeicao.CompareTo(a.DataRefeicao));
+        }
     }
 }

@@ -41,7 +41,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.AnulacaoRefeicao
         public override void Init(QuabeLor.Forms.FormMioBase frm, object tag)
         {
             base.Init(frm, tag);
-            OnGridResize += new Event(ucUtilizadorRefeicaoMarcacoes_OnGridResize);
+            OnGridResize += new QuabeLor.Forms.Event(ucUtilizadorRefeicaoMarcacoes_OnGridResize);
             GridFormat();
             InitCommand5();
             Form.Commands.NewControl(this);
