@@ -16,6 +16,9 @@ namespace QuabeLor.Data.Sige3
         {
         }
 
+        /// <summary>
+        /// A tabela e os procedimentos são os de tblRefeicaoPeriodo.
+        /// </summary>
         protected override void SpNames(string TypeName)
         {
             base.SpNames("tblRefeicaoPeriodo");
