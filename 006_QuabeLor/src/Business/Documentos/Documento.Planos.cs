@@ -6,12 +6,6 @@ namespace QuabeLor.Business.Documentos
 {
     public partial class Documento
     {
-        public static Documento GetByID(QuabeLor.Data.Sige3.Sige3Database database, long id)
-        {
-            Documento d = new Documento(database);
-            return d.Select(id) ? d : null;
-        }
-
         /// <summary>
         /// Anula o documento: os movimentos de conta que a integração lançou são apagados (o saldo das contas
         /// volta ao de antes) e o documento passa a anulado. Um documento já anulado não muda.
