@@ -17,7 +17,7 @@ using QuabeLor.Types.Enums2;
 using QuabeLor.SIGE3.Reports.RelatorioBase.FiltrosExtra;
 using QuabeLor.SIGE3.Reports.RelatorioBase.RelatoriosExtra;
 using QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas;
-using QuabeLor.SIGE3.Forms.FiltrosGrupo;
+using QuabeLor.SIGE3.Reports.FiltrosGrupo;
 
 namespace QuabeLor.SIGE3.Reports.RelatorioBase
 {

@@ -7,7 +7,7 @@ using QuabeLor.Business.Relatorios.Filters;
 using QuabeLor.Resources;
 using QuabeLor.Business.Relatorios;
 
-namespace QuabeLor.SIGE3.Forms.FiltrosGrupo
+namespace QuabeLor.SIGE3.Reports.FiltrosGrupo
 {
 	public partial class frmRelatorioFiltroGrupo : FormBase
 	{

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Business.Relatorios;
 
-namespace QuabeLor.SIGE3.Forms.FiltrosGrupo
+namespace QuabeLor.SIGE3.Reports.FiltrosGrupo
 {
 	public partial class frmRelatorioFiltroGrupos : FormMioBase
 	{

@@ -1,4 +1,4 @@
-namespace QuabeLor.SIGE3.Forms.FiltrosGrupo
+namespace QuabeLor.SIGE3.Reports.FiltrosGrupo
 {
     partial class ucRelatorioFiltroGrupo
     {

@@ -7,7 +7,7 @@ using QuabeLor.Forms;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Relatorios;
 
-namespace QuabeLor.SIGE3.Forms.FiltrosGrupo
+namespace QuabeLor.SIGE3.Reports.FiltrosGrupo
 {
 	public partial class ucRelatorioFiltroGrupo : RecordBase
 	{

@@ -10,7 +10,7 @@ using QuabeLor.Resources;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Relatorios;
 
-namespace QuabeLor.SIGE3.Forms.FiltrosGrupo
+namespace QuabeLor.SIGE3.Reports.FiltrosGrupo
 {
 	public partial class ucRelatorioFiltroGrupos : ListBase
 	{
