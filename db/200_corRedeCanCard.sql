@@ -25,5 +25,5 @@ CREATE PROCEDURE corRedeCanCard_InsertTable(IN p_AcessosMultiplos TINYINT(1), IN
 CREATE PROCEDURE corRedeCanCard_Update(IN p_ID BIGINT, IN p_AcessosMultiplos TINYINT(1), IN p_CardID INT, IN p_LerNCartao INT, IN p_Modelo INT, IN p_Modo INT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_refRedeCan BIGINT, IN p_USR BIGINT, IN p_Sentido INT, IN p_deleted INT) UPDATE corRedeCanCard SET `AcessosMultiplos` = p_AcessosMultiplos, `CardID` = p_CardID, `LerNCartao` = p_LerNCartao, `Modelo` = p_Modelo, `Modo` = p_Modo, `Nome` = p_Nome, `PC` = p_PC, `refRedeCan` = p_refRedeCan, `USR` = p_USR, `Sentido` = p_Sentido, `deleted` = p_deleted WHERE `ID` = p_ID //
 CREATE PROCEDURE corRedeCanCard_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE corRedeCanCard SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ID` = p_ID //
 CREATE PROCEDURE corRedeCanCard_Purge(IN p_ID BIGINT) DELETE FROM corRedeCanCard WHERE `ID` = p_ID //
-CREATE PROCEDURE corRedeCanCard_SelectRowByRedeCan(IN p_ID BIGINT) SELECT * FROM corRedeCanCard WHERE `ID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE corRedeCanCard_SelectRowByRedeCan(IN p_ID BIGINT) SELECT * FROM corRedeCanCard WHERE `refRedeCan` = p_ID AND deleted = 0 //
 DELIMITER ;

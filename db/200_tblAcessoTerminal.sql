@@ -26,4 +26,5 @@ CREATE PROCEDURE tblAcessoTerminal_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_
 CREATE PROCEDURE tblAcessoTerminal_Purge(IN p_ID BIGINT) DELETE FROM tblAcessoTerminal WHERE `TerminalID` = p_ID //
 CREATE PROCEDURE tblAcessoTerminal_SelectRowByTipo(IN p_Tipo INT) SELECT * FROM tblAcessoTerminal WHERE `Tipo` = p_Tipo AND deleted = 0 //
 CREATE PROCEDURE tblAcessoTerminal_SelectRowByMxReader(IN p_refMxReader BIGINT) SELECT * FROM tblAcessoTerminal WHERE `refMxReader` = p_refMxReader AND deleted = 0 //
+CREATE PROCEDURE tblAcessoTerminal_SelectRowByRedeCanCard(IN p_ID BIGINT) SELECT * FROM tblAcessoTerminal WHERE `refRedeCanCard` = p_ID AND deleted = 0 //
 DELIMITER ;

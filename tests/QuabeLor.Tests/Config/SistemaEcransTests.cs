@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using QuabeLor.Business.Agenda;
+using QuabeLor.Business.Config.RedeSIGE.RedesCan;
+using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Licences;
 using QuabeLor.Business.SMSs;
 using QuabeLor.Forms.NewForms;
@@ -11,7 +13,7 @@ using Xunit;
 namespace QuabeLor.Tests.Config
 {
     /// <summary>
-    /// Processing agendas, messages awaiting approval and licence hardware keys.
+    /// Processing agendas, messages awaiting approval, licence hardware keys and CAN boards.
     /// </summary>
     public class SistemaEcransTests
     {
@@ -67,6 +69,29 @@ namespace QuabeLor.Tests.Config
             var lidas = Carregar<LicencaHardware>(new QuabeLor.SIGE3.Gestor.Config.Licencas.lvLicencaHardware(), () => { var l = new LicencaHardwareList(); l.SelectAll(); return l; });
             Assert.Equal(QuabeLor.Hardware.HardwareTipos.USBRFID, lidas.Single(c => c.ID == chave.ID).HardwareTipo);
             chave.Purge();
+        }
+
+        [Fact]
+        public void PlacaCanMostraOPontoDeAcessoDoSeuTerminal()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var rede = new RedeCan(db) { Nome = "CAN " + Guid.NewGuid().ToString("N").Substring(0, 6), Tipo = QuabeLor.Hardware.CanNetTypes.Ethernet };
+            var ponto = new AcessoPonto(db) { Nome = "Portão " + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            Assert.True(rede.Insert() > 0 && ponto.Insert() > 0);
+            var placa = new RedeCanCard(db) { Nome = "Placa 1", CardID = 7, refRedeCan = rede.ID, Modo = QuabeLor.Hardware.CanCardModes.Terminal };
+            Assert.True(placa.Insert() > 0);
+            placa.refAcessoPonto = ponto.ID;
+            placa.AcessoTerminal.refRedeCanCard = placa.ID;
+            Assert.True(placa.AcessoTerminal.Insert() > 0);
+
+            var lidas = Carregar<RedeCanCard>(new QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan.lvRedeCANCard(), () => RedeCanCardList.SelectByRedeCan(db, rede));
+            var lida = lidas.Single();
+            Assert.Equal(ponto.Nome, lida.NomeLocal);
+            Assert.Equal(QuabeLor.Hardware.CanCardModes.Acessos, lida.Modo);
+            Assert.Equal(rede.Nome, lida.RedeCan.Nome);
+
+            lida.AcessoTerminal.Purge(); placa.Purge(); ponto.Purge(); rede.Purge();
         }
     }
 }
