@@ -9,9 +9,11 @@ using QuabeLor.Business.PreInscricoes;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Forms;
+using QuabeLor.SIGE3.Gestor.PreInscricoes.Cartas;
 using QuabeLor.SIGE3.Gestor.PreInscricoes.Configuracoes;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Classes;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Vectores;
 using QuabeLor.Sige3.ArtigosApoio;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
@@ -21,8 +23,8 @@ namespace QuabeLor.Tests.Users
 {
     /// <summary>
     /// The users' menu jobs that run: a group's warehouses (J138), class restrictions (J137), escorts created from a
-    /// selection (J162), the escalão transformation (J166), the year-end migrations (J168) and the pre-enrolment rules
-    /// (J193), on MariaDB.
+    /// selection (J162), the escalão transformation (J166), the year-end migrations (J168), the vector bases (J170), the pre-enrolment
+    /// letters (J192) and rules (J193), on MariaDB.
     /// </summary>
     public class UsersToolsTests
     {
@@ -178,6 +180,47 @@ namespace QuabeLor.Tests.Users
                 Assert.Contains(linhas, r => r.ID == regra.ID);
             }
             regra.Purge();
+        }
+            [Fact]
+        public void VectorBasesScreenOfAUserShowsOnlyHisValues()
+        {
+            TestApp.Start();
+            var u = NovoAluno(Novo("A "));
+            var outro = NovoAluno(Novo("B "));
+            var v = new UtilizadorVector { refUtilizador = u.ID, Indice = 3, Valor = 1.5m, Periodicidade = QuabeLor.Business.Vectores.PeriodicidadeVector.Hora };
+            var w = new UtilizadorVector { refUtilizador = outro.ID, Indice = 1 };
+            Assert.True(v.Insert() > 0 && w.Insert() > 0);
+            using (var frm = new FormMioBase())
+            using (var uc = new ucVectorBases { Utilizador = u })
+            {
+                frm.Controls.Add(uc);
+                uc.Init(frm, null);
+                var lidos = uc.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).OfType<UtilizadorVector>().ToList();
+                Assert.Equal(new[] { v.ID }, lidos.Select(x => x.ID));
+                Assert.Equal(3, lidos[0].Indice);
+                Assert.Equal(QuabeLor.Business.Vectores.PeriodicidadeVector.Hora, lidos[0].Periodicidade);
+            }
+            v.Purge(); w.Purge(); u.Purge(); outro.Purge();
+        }
+
+        [Fact]
+        public void LettersListShowsALetterAndTheLetterKnowsItsSchoolYears()
+        {
+            TestApp.Start();
+            var carta = new PICarta { Nome = Novo("Carta ") };
+            Assert.True(carta.Insert() > 0);
+            var ca = new PICartaAno { refPICarta = carta.ID, refAno = 1 };
+            Assert.True(ca.Insert() > 0);
+
+            var lv = new lvCartas();
+            lv.SetListMethod(() => { var l = new PICartaList(); l.SelectAll(); return l; });
+            lv.Refresh();
+            Assert.Contains(lv.List.Cast<PICarta>(), c => c.ID == carta.ID);
+            var anos = PICartaAnoList.GetByCarta(carta);
+            Assert.Equal(new[] { ca.ID }, anos.Select(a => a.ID));
+            Assert.Equal(carta.Nome, anos[0].CartaNome);
+
+            ca.Purge(); carta.Purge();
         }
     }
 }
