@@ -23,7 +23,8 @@ namespace QuabeLor.Forms
             alter = Normal,
             insert = Insert,
             Simple = Normal,
-            toInsert = Insert
+            toInsert = Insert,
+            InsertTemp = Insert
         }
 
         public UpdateTypes UpdateType { get; set; }

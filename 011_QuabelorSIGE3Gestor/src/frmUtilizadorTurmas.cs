@@ -54,7 +54,7 @@ namespace QuabeLor.SIGE3.Gestor {
 		/// </summary>
 		public static void ShowReadOnly(Utilizador ut) {
 
-			if(QuabeLor.Forms.MioEnv.InDesignMode) return;
+			if(QuabeLor.MioEnv.InDesignMode) return;
 			if(ut == null) return;
 			form = new frmUtilizadorTurmas();
 			form._ut = ut;

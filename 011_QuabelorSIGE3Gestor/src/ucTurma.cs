@@ -98,7 +98,7 @@ namespace QuabeLor.SIGE3.Gestor
 		private Business.Turmas.Turma GetTurma()
 		{
 			// In the designer no record is built, so no database access takes place.
-			if (Forms.MioEnv.InDesignMode)
+			if (QuabeLor.MioEnv.InDesignMode)
 				return null;
 
 			if (_turma != null)
@@ -119,7 +119,7 @@ namespace QuabeLor.SIGE3.Gestor
 		/// </summary>
 		private void SetTurma(Business.Turmas.Turma value)
 		{
-			if (Forms.MioEnv.InDesignMode)
+			if (QuabeLor.MioEnv.InDesignMode)
 				return;
 
 			_turma = value;

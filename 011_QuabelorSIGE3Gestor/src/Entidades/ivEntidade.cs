@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Database = QuabeLor.Business.Database;
 using QuabeLor.Types;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;

@@ -14,6 +14,14 @@ namespace QuabeLor.Business.NotasFaltas
         {
         }
 
+        /// <summary>
+        /// Todos os perfis não apagados, como lista de objectos (para as combos).
+        /// </summary>
+        public static System.Collections.Generic.List<object> AllAsGeneric
+        {
+            get { NotasPerfilPeriodoList l = new NotasPerfilPeriodoList(); l.SelectAll(); return l.AsGeneric; }
+        }
+
         public NotasPerfilPeriodoList(Sige3Database database) : base(database)
         {
         }

@@ -30,7 +30,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
         public ivUtilizadorPin()
         {
             this.InitializeComponent();
-            base.Action = Utilizadores.PIN;
+            base.Action = Securities.Utilizadores.PIN;
             base.Title = MioResources.AlterarPIN;
             this.txtPIN.MaxLength = MioApplication.Params.NumeroAlgarismosPin;
             this.cGroupBox1.Text = MioResources.Utilizador;
