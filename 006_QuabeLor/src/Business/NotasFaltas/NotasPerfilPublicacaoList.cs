@@ -14,16 +14,21 @@ namespace QuabeLor.Business.NotasFaltas
         {
         }
 
+        public NotasPerfilPublicacaoList(Sige3Database database) : base(database)
+        {
+        }
+
         /// <summary>
-        /// Todos os perfis não apagados, como lista de objectos (para as combos).
+        /// Todos, como lista de objectos (valores possíveis de um editor de propriedades).
         /// </summary>
         public static System.Collections.Generic.List<object> AllAsGeneric
         {
-            get { NotasPerfilPublicacaoList l = new NotasPerfilPublicacaoList(); l.SelectAll(); return l.AsGeneric; }
-        }
-
-        public NotasPerfilPublicacaoList(Sige3Database database) : base(database)
-        {
+            get
+            {
+                NotasPerfilPublicacaoList list = new NotasPerfilPublicacaoList(Sige3AppBase.Database);
+                list.SelectAll();
+                return list.AsGeneric;
+            }
         }
     }
 }
