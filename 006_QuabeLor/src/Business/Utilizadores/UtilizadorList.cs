@@ -93,6 +93,16 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// Os professores e os funcionários.
+        /// </summary>
+        public static UtilizadorList GetAllProfessoresFuncionarios()
+        {
+            UtilizadorList list = GetByTipo(UtilizadorTipos.Professor);
+            list.AddRange(GetByTipo(UtilizadorTipos.Funcionario));
+            return list;
+        }
+
+        /// <summary>
         /// Os utilizadores que não estão em nenhum grupo.
         /// </summary>
         public void SelectBySemGrupo()
@@ -148,6 +158,36 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// Os utilizadores de outro tipo que não o dado.
+        /// </summary>
+        public static UtilizadorList SelectByNotTipo(Sige3Database database, UtilizadorTipos tipo)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowByNotTipo((int)tipo);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores de algum grupo do tipo dado.
+        /// </summary>
+        public static UtilizadorList SelectByGrupoTipo(Sige3Database database, QuabeLor.Types.Enums2.UtilizadorGrupoTipos tipo)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowByGrupoTipo((int)tipo);
+            return list;
+        }
+
+        /// <summary>
+        /// Os utilizadores sem nenhum grupo do tipo dado.
+        /// </summary>
+        public static UtilizadorList SelectByNotGrupoTipo(Sige3Database database, QuabeLor.Types.Enums2.UtilizadorGrupoTipos tipo)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowByNotGrupoTipo((int)tipo);
+            return list;
+        }
+
+        /// <summary>
         /// Os utilizadores cujo nome (ou nome completo) tem todas as palavras dadas, sem olhar a maiúsculas.
         /// </summary>
         public static UtilizadorList SelectByNomes(string nomes)
@@ -158,6 +198,22 @@ namespace QuabeLor.Business.Utilizadores
                 (u.NomeCompleto ?? "").IndexOf(p, StringComparison.CurrentCultureIgnoreCase) >= 0
                 || (u.Nome ?? "").IndexOf(p, StringComparison.CurrentCultureIgnoreCase) >= 0));
             return l;
+        }
+
+        /// <summary>
+        /// A selecção dos utilizadores dos escalões dados inscritos no ano lectivo corrente.
+        /// </summary>
+        public static UilizadorMegaGroup MegaGroupByEscalao(QuabeLor.Business.Escaloes.EscalaoList escaloes)
+        {
+            UilizadorMegaGroup grupo = new UilizadorMegaGroup();
+            foreach (QuabeLor.Business.Escaloes.dbEscalao escalao in escaloes)
+            {
+                UtilizadorList doEscalao = new UtilizadorList(Sige3AppBase.Database);
+                doEscalao.SelectByEscalao(escalao, Sige3AppBase.AnoLectivoID);
+                foreach (Utilizador u in doEscalao)
+                    if (grupo.Utilizadores.IndexOfID(u.ID) < 0) grupo.Utilizadores.Add(u);
+            }
+            return grupo;
         }
     }
 }
