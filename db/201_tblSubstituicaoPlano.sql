@@ -54,4 +54,8 @@ CREATE PROCEDURE tblSubstituicaoPlano_GetUpdates(IN pUPD DATETIME)
 BEGIN
   SELECT * FROM tblSubstituicaoPlano WHERE UPD >= pUPD;
 END //
+CREATE PROCEDURE tblSubstituicaoPlano_SelectRowByOrigem(IN pRefPlanoOrigem BIGINT)
+BEGIN
+  SELECT * FROM tblSubstituicaoPlano WHERE refPlanoOrigem = pRefPlanoOrigem AND deleted = 0;
+END //
 DELIMITER ;

@@ -34,6 +34,29 @@ namespace QuabeLor.Tests.Products
         }
 
         [Fact]
+        public void ContaSubstituidaListadaComADeDestino()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            var database = Sige3AppBase.Database;
+            string cod = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var poc = new Plano(database) { Codigo = "71" + cod, Nome = "Vendas POC" };
+            poc.Insert();
+            var snc = new Plano(database) { Codigo = "72" + cod, Nome = "Vendas SNC" };
+            snc.Insert();
+            Assert.False(poc.Substituida);
+            new QuabeLor.BusinessLayer.Database.SubstituicaoPlano(database) { refPlanoOrigem = poc.ID, refPlanoDestino = snc.ID }.Insert();
+
+            var lv = new QuabeLor.SIGE3.Gestor.Planos.Substituicao.lvSubstituicaoPlanos();
+            lv.SetListMethod(() => { var l = new QuabeLor.BusinessLayer.Database.Lists.SubstituicaoPlanoList(); l.SelectAll(); return l; });
+            lv.CreateControl();
+            lv.Refresh();
+            Assert.Contains(lv.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>(),
+                r => ((QuabeLor.BusinessLayer.Database.SubstituicaoPlano)r.DataBoundItem).NomeCompletoDestino == snc.CodigoNome);
+            Assert.True(poc.Substituida);
+            Assert.False(snc.Substituida);
+        }
+
+        [Fact]
         public void CodigoDeEstabelecimentoMostraONome()
         {
             QuabeLor.Tests.Data.TestApp.Start();

@@ -71,6 +71,18 @@ namespace QuabeLor.Business.Planos
 
         public Errors Error { get; set; }
 
+        /// <summary>A conta foi substituída por outra (é a origem de uma substituição de contas).</summary>
+        public bool Substituida
+        {
+            get
+            {
+                if (PlanoID == 0) return false;
+                var l = new QuabeLor.BusinessLayer.Database.Lists.SubstituicaoPlanoList(Database);
+                l.SelectRowByOrigem(PlanoID);
+                return l.Count > 0;
+            }
+        }
+
         public string CodigoNome
         {
             get { return Codigo + " - " + Nome; }

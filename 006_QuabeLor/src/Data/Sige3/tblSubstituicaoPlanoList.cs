@@ -18,5 +18,10 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        public void SelectRowByOrigem(long refPlanoOrigem)
+        {
+            LoadFromSP("tblSubstituicaoPlano_SelectRowByOrigem", refPlanoOrigem);
+        }
     }
 }
