@@ -6,7 +6,8 @@ namespace QuabeLor.Sige3.Business
 {
     /// <summary>
     /// Os dados da aplicação SIGE3 em curso; o operador é o Operador em sessão (o que o login pôs em
-    /// MioApplicationBase.Info.Operator, lido pelo seu ID), ou null antes de alguém entrar.
+    /// MioApplicationBase.Info.Operator, lido pelo seu ID); antes de alguém entrar, um Operador vazio (ID 0), como o
+    /// OperatorBase por omissão.
     /// </summary>
     public class Sige3AplicationInfo : MioAplicationInfo
     {
@@ -21,10 +22,10 @@ namespace QuabeLor.Sige3.Business
             get
             {
                 IOperatorBase op = base.Operator;
-                if (op == null || op.ID == 0)
+                if (op == null)
                     return null;
                 if (_operador == null || _operador.ID != op.ID)
-                    _operador = op as Operador ?? Operador.GetByID(op.ID);
+                    _operador = op as Operador ?? (op.ID == 0 ? new Operador(Sige3AppBase.Database) { usern = op.Nome } : Operador.GetByID(op.ID));
                 return _operador;
             }
         }
