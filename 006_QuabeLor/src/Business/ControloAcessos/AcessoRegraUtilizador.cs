@@ -23,6 +23,15 @@ namespace QuabeLor.Business.ControloAcessos
             return new AcessoRegraUtilizadorList(Database);
         }
 
+        /// <summary>
+        /// O tipo de produto como número (a combo dos tipos liga-se a ele).
+        /// </summary>
+        public int tipoprodutoAsInt
+        {
+            get { return (int)tipoproduto; }
+            set { tipoproduto = (QuabeLor.Types.Enums.ParqueProdutoTipos)value; }
+        }
+
         public AcessoRegra Regra
         {
             get { return refAcessoRegra == 0 ? null : AcessoRegra.GetByID(Database, refAcessoRegra); }

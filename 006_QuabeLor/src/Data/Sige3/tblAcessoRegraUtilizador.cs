@@ -29,6 +29,9 @@ namespace QuabeLor.Data.Sige3
         public bool ValidadeFimActiva { get; set; }
         public DateTime ValidadeInicio { get; set; }
         public int Ordem { get; set; }
+        /// <summary>Dias que a regra dá (0: sem limite de dias) e os já gastos.</summary>
+        public int DiasTotal { get; set; }
+        public int DiasUsados { get; set; }
         public override Deleteds deleted { get; set; }
         public long refProduto { get; set; }
         public global::QuabeLor.Types.Enums.ParqueProdutoTipos tipoproduto { get; set; }
@@ -60,6 +63,8 @@ namespace QuabeLor.Data.Sige3
             refProduto = dr.GetInt64(dr.GetOrdinal("refProduto"));
             tipoproduto = (global::QuabeLor.Types.Enums.ParqueProdutoTipos)dr.GetInt32(dr.GetOrdinal("tipoproduto"));
             Ordem = dr.GetInt32(dr.GetOrdinal("Ordem"));
+            DiasTotal = dr.GetInt32(dr.GetOrdinal("DiasTotal"));
+            DiasUsados = dr.GetInt32(dr.GetOrdinal("DiasUsados"));
             return true;
         }
 
@@ -79,6 +84,8 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refProduto);
             Parameters.Add((int)tipoproduto);
             Parameters.Add(Ordem);
+            Parameters.Add(DiasTotal);
+            Parameters.Add(DiasUsados);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -89,12 +96,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "PC", "refAcessoRegra", "refUtilizador", "USR", "UtilizaValidade", "ValidadeFim", "ValidadeFimActiva", "ValidadeInicio", "deleted", "refProduto", "tipoproduto", "Ordem" });
+            propriedades.AddRange(new[] { "PC", "refAcessoRegra", "refUtilizador", "USR", "UtilizaValidade", "ValidadeFim", "ValidadeFimActiva", "ValidadeInicio", "deleted", "refProduto", "tipoproduto", "Ordem", "DiasTotal", "DiasUsados" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(bool), typeof(DateTime), typeof(bool), typeof(DateTime), typeof(int), typeof(long), typeof(int), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(bool), typeof(DateTime), typeof(bool), typeof(DateTime), typeof(int), typeof(long), typeof(int), typeof(int), typeof(int), typeof(int) });
         }
 
         public override string DisplayName
