@@ -442,6 +442,19 @@ namespace QuabeLor.Business.Documentos
         }
         #endregion
 
+        /// <summary>
+        /// O que falta pagar: o total com IVA menos os pagamentos do documento.
+        /// </summary>
+        public decimal ValorFalta
+        {
+            get
+            {
+                decimal pago = 0;
+                foreach (DocumentoPagamento p in Pagamentos) pago += p.Valor;
+                return TotalComIva - pago;
+            }
+        }
+
         public static Documento GetByID(Sige3Database database, long id)
         {
             Documento d = new Documento(database);
