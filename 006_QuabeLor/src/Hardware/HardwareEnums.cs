@@ -38,7 +38,14 @@ namespace QuabeLor.Hardware
         Leitura = 20,
         LeituraSemCrc = 21,
         LeituraSemSinal = 22,
-        LeituraValida = 23
+        LeituraValida = 23,
+        // nomes com que o ecrã das placas CAN os escreve: terminal de acesso, refeitório, sala
+        Terminal = Acessos, TerminalShell = AcessosCiclo,
+        Cantina = Refeitorio, SelfService = Refeitorio_Acessos,
+        ContaControl = AcessosSalas, Temperatura = ControloSalasLista,
+        // modos dos leitores MxReader (valores escolhidos: 30 a 37)
+        AccessRegister = 30, AccessControl = 31, TempoReal = 32, TempoRealv4 = 33,
+        EntradaRefeitorio = 34, SaidaRefeitorio = 35, SalaEntrada = 36, SalaSaida = 37
     }
 
     /// <summary>
@@ -60,7 +67,9 @@ namespace QuabeLor.Hardware
         Seleccionar = -1000,
         Ethernet = 1,
         CANConv = 2,
-        PCI = 3
+        PCI = 3,
+        // nomes com que o ecrã das redes CAN os escreve
+        ModuleConv = CANConv, SIGENET = Ethernet, ModulePCI = PCI
     }
 
     public enum ColorCopierTypes
@@ -153,7 +162,11 @@ namespace QuabeLor.Hardware
         // família 10: terminais de venda externos (valores escolhidos; o código só os compara)
         TF_STARTER_KIT = 10001,
         TF_VIRTUAL_IP = 10002,
-        TF_WINCASH4DNETSERVER_CK = 10003
+        TF_WINCASH4DNETSERVER_CK = 10003,
+        // família 11: chaves de hardware das licenças (valores escolhidos)
+        Hardlock = 11001,
+        USBEMIT = 11002,
+        USBRFID = 11003
     }
 
     /// <summary>
