@@ -9,7 +9,7 @@ namespace QuabeLor.Business.Autocarros
     /// Zona de autocarro.
     /// </summary>
     [Serializable]
-    public class BusZona : tblBusZona
+    public class BusZona : tblBusZona, Data.ItblBusZona
     {
         public BusZona() : base(Sige3AppBase.Database)
         {

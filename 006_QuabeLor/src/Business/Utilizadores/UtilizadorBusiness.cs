@@ -1,0 +1,80 @@
+using System;
+using QuabeLor.Business.Autocarros;
+using QuabeLor.Business.Autocarros.Data;
+using QuabeLor.Business.Escaloes;
+using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Refeicoes;
+using QuabeLor.Business.Turmas;
+using QuabeLor.Business.Turmas.Data;
+using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Business.Utilizadores.ProdutosPreco;
+
+namespace QuabeLor.Business.Utilizadores
+{
+    /// <summary>
+    /// As regras de UtilizadorBusinessBase sobre um Utilizador: grupos, turmas, zona, escalão, classe e turno lidos da BD.
+    /// Contas, documentos, grupos de zona e preços por utilizador esperam que as suas entidades implementem os contratos
+    /// ItblUtilizadorConta, ItblDocumento, ItblBusZonaGrupoList e ItblUtilizadorProdutoPrecoList.
+    /// </summary>
+    public class UtilizadorBusiness : UtilizadorBusinessBase
+    {
+        public UtilizadorBusiness(Utilizador parent) : base(parent)
+        {
+        }
+
+        Utilizador Utilizador
+        {
+            get { return (Utilizador)_parent; }
+        }
+
+        public override ItblUtilizadorGrupoList NewUtilizadorGrupoList()
+        {
+            return new UtilizadorGrupoList(Utilizador.Database);
+        }
+
+        public override ItblTurmaList NewTurmaList()
+        {
+            return new TurmaList(Utilizador.Database);
+        }
+
+        public override ItblBusZona NewZona()
+        {
+            return new BusZona(Utilizador.Database);
+        }
+
+        public override ItblEscalaoProduto GetEscalaoProduto()
+        {
+            return ProdutoBusinessBase.GetEscalaoProduto(_parent);
+        }
+
+        public override long GetClasseID
+        {
+            get { return _parent.refUtilizadorClasse; }
+        }
+
+        public override ItblRefeicaoTurno GetTurno()
+        {
+            return Utilizador.Turno;
+        }
+
+        public override ItblBusZonaGrupoList NewZonaList()
+        {
+            throw new NotSupportedException("BusZonaGrupoList não implementa ItblBusZonaGrupoList");
+        }
+
+        public override ItblUtilizadorContaList GetContas()
+        {
+            throw new NotSupportedException("UtilizadorConta não implementa ItblUtilizadorConta");
+        }
+
+        public override Documentos.ItblDocumento NewDocumento()
+        {
+            throw new NotSupportedException("Documento não implementa ItblDocumento");
+        }
+
+        public override UtilizadorProdutoPrecoBusinessBase GetUtilizadorProdutoPrecoBusiness()
+        {
+            throw new NotSupportedException("UtilizadorProdutoPrecoList não implementa ItblUtilizadorProdutoPrecoList");
+        }
+    }
+}
