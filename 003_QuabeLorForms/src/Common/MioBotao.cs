@@ -154,6 +154,8 @@ namespace QuabeLor.Forms.Common
 			Aceitar = Ok,
 			Generico = none,
 			Action = none,
+			ok = Ok,
+			cancel = Cancel,
 			Livre = none,
 			AcceptButton = Ok, CancelButton = Cancel, Write = Ok, Imprimir = none, AbaixoDireita = none, AbaixoEsquerda = none,
 			normal = none,
