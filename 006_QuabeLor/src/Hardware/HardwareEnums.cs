@@ -45,7 +45,9 @@ namespace QuabeLor.Hardware
         ContaControl = AcessosSalas, Temperatura = ControloSalasLista,
         // modos dos leitores MxReader (valores escolhidos: 30 a 37)
         AccessRegister = 30, AccessControl = 31, TempoReal = 32, TempoRealv4 = 33,
-        EntradaRefeitorio = 34, SaidaRefeitorio = 35, SalaEntrada = 36, SalaSaida = 37
+        EntradaRefeitorio = 34, SaidaRefeitorio = 35, SalaEntrada = 36, SalaSaida = 37,
+        // modos das catracas CAN (valores escolhidos: 40 a 43): refeitório, refeitório DP, sala C e M
+        CatraR = 40, CatraRDP = 41, CatraC = 42, CatraM = 43
     }
 
     /// <summary>
@@ -69,7 +71,8 @@ namespace QuabeLor.Hardware
         CANConv = 2,
         PCI = 3,
         // nomes com que o ecrã das redes CAN os escreve
-        ModuleConv = CANConv, SIGENET = Ethernet, ModulePCI = PCI
+        ModuleConv = CANConv, SIGENET = Ethernet, ModulePCI = PCI,
+        Serial = 4
     }
 
     public enum ColorCopierTypes

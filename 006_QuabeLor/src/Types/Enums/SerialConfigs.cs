@@ -9,7 +9,8 @@ namespace QuabeLor.Types.Enums
         [FriendlyName("HTTP V2 (iPoint)")]
         V2 = 1,
         [FriendlyName("HTTPS V3")]
-        V3 = 2
+        V3 = 2,
+        _9600_8_N_1 = 3
 
     }
 }

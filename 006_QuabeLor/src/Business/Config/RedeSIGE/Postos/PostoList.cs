@@ -10,7 +10,7 @@ namespace QuabeLor.Business.Config.RedeSIGE.Postos
     /// Lista de postos.
     /// </summary>
     [Serializable]
-    public class PostoList : corPostoList<Posto>
+    public class PostoList : corPostoList<Posto>, QuabeLor.Applications.Infos.IComputerBaseList
     {
         public PostoList() : base(Sige3AppBase.Database)
         {

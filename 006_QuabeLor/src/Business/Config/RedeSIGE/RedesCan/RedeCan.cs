@@ -40,8 +40,22 @@ namespace QuabeLor.Business.Config.RedeSIGE.RedesCan
 
         public int SerialConfigAsInt
         {
-            get { return SerialConfig; }
-            set { SerialConfig = value; }
+            get { return base.SerialConfig; }
+            set { base.SerialConfig = value; }
+        }
+
+        public new QuabeLor.Types.Enums.SerialConfigs SerialConfig
+        {
+            get { return (QuabeLor.Types.Enums.SerialConfigs)base.SerialConfig; }
+            set { base.SerialConfig = (int)value; }
+        }
+
+        /// <summary>
+        /// As placas da rede.
+        /// </summary>
+        public RedeCanCardList Cards
+        {
+            get { return RedeCanCardList.SelectByRedeCan(Database, this); }
         }
     }
 }

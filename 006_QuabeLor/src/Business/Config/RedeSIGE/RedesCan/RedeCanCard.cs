@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Config.Terminais;
 using QuabeLor.Business.ControloAcessos;
@@ -40,6 +41,18 @@ namespace QuabeLor.Business.Config.RedeSIGE.RedesCan
         {
             get { return (CanCardModes)base.Modo; }
             set { base.Modo = (int)value; }
+        }
+
+        public new CanCardTypes Modelo
+        {
+            get { return (CanCardTypes)base.Modelo; }
+            set { base.Modelo = (int)value; }
+        }
+
+        public new TipoLeituraCartoes LerNCartao
+        {
+            get { return (TipoLeituraCartoes)base.LerNCartao; }
+            set { base.LerNCartao = (int)value; }
         }
 
         public new AccessTypes Sentido
@@ -128,6 +141,62 @@ namespace QuabeLor.Business.Config.RedeSIGE.RedesCan
                 }
                 Sala s = new Sala(Database);
                 return refSala != 0 && s.Select(refSala) ? s.DisplayName : "";
+            }
+        }
+
+        public Refeitorio Refeitorio
+        {
+            get { return Refeitorio.Select(Database, refRefeitorio); }
+        }
+
+        public Sala Sala
+        {
+            get
+            {
+                Sala s = new Sala(Database);
+                return refSala != 0 && s.Select(refSala) ? s : null;
+            }
+        }
+
+        /// <summary>
+        /// O ponto de acesso da placa (lista vazia sem ponto).
+        /// </summary>
+        public AcessoPontoList AcessoPontos
+        {
+            get
+            {
+                AcessoPontoList l = new AcessoPontoList(Database);
+                AcessoPonto p = refAcessoPonto == 0 ? null : AcessoPonto.Select(Database, refAcessoPonto);
+                if (p != null) l.Add(p);
+                return l;
+            }
+        }
+
+        /// <summary>
+        /// Os postos do ponto de acesso da placa.
+        /// </summary>
+        public PostoList PostosAcessos
+        {
+            get
+            {
+                PostoList l = new PostoList(Database);
+                if (refAcessoPonto != 0) l.SelectByAcessoPonto(refAcessoPonto);
+                return l;
+            }
+        }
+
+        /// <summary>
+        /// Os postos que mostram os consumos do refeitório da placa: o posto a que a rede CAN está ligada.
+        /// </summary>
+        public PostoList PostosRefeitorio
+        {
+            get
+            {
+                PostoList l = new PostoList(Database);
+                RedeCan r = RedeCan;
+                Posto p = new Posto(Database);
+                if (r != null && r.refPosto != 0 && p.Select(r.refPosto)) l.Add(p);
+                return l;
             }
         }
     }

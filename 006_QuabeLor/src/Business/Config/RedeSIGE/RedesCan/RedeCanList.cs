@@ -14,5 +14,15 @@ namespace QuabeLor.Business.Config.RedeSIGE.RedesCan
         public RedeCanList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// As redes CAN ligadas ao posto (nenhuma sem posto).
+        /// </summary>
+        public static RedeCanList SelectByPosto(Sige3Database database, QuabeLor.Business.Config.RedeSIGE.Postos.Posto posto)
+        {
+            RedeCanList l = new RedeCanList(database);
+            if (posto != null) l.SelectRowByPosto(posto.ID);
+            return l;
+        }
     }
 }
