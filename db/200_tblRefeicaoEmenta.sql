@@ -22,4 +22,5 @@ CREATE PROCEDURE tblRefeicaoEmenta_Update(IN p_ID BIGINT, IN p_Titulo TEXT, IN p
 CREATE PROCEDURE tblRefeicaoEmenta_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblRefeicaoEmenta SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `RefeicaoEmentaID` = p_ID //
 CREATE PROCEDURE tblRefeicaoEmenta_Purge(IN p_ID BIGINT) DELETE FROM tblRefeicaoEmenta WHERE `RefeicaoEmentaID` = p_ID //
 CREATE PROCEDURE tblRefeicaoEmenta_SelectRowByTitulo(IN p_Titulo TEXT) SELECT * FROM tblRefeicaoEmenta WHERE `Titulo` = p_Titulo AND deleted = 0 //
+CREATE PROCEDURE tblRefeicaoEmenta_SelectByTipoExternalID(IN p_Tipo INT, IN p_ExternalID TEXT) SELECT * FROM tblRefeicaoEmenta WHERE `Tipo` = p_Tipo AND `ExternalID` = p_ExternalID AND deleted = 0 //
 DELIMITER ;

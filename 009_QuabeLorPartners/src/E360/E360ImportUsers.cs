@@ -21,7 +21,6 @@ using QuabeLor.Business.Salas;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Authentication;
-using static QuabeLor.Business.MioApplication;
 using QuabeLor.Forms;
 
 namespace QuabeLor.Partners.E360

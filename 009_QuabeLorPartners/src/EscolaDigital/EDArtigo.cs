@@ -4,12 +4,10 @@ using QuabeLor.Business.Familias;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Grupos;
 using QuabeLor.Business.Produtos.IOs;
-using QuabeLor.Business.Produtos.PlanFinanceiro;
 using QuabeLor.Business.Taxes.IVA;
 using QuabeLor.Databases;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
-using static QuabeLor.Business.MioApplication.SIGE;
 
 namespace QuabeLor.Partners.EscolaDigital
 {

@@ -5,16 +5,12 @@ using QuabeLor.Databases;
 using QuabeLor.Strings;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Business.Tarifarios;
 using QuabeLor.Business;
-using QuabeLor.Controls.Comercial;
 using QuabeLor.Data;
 using QuabeLor.Business.Produtos.Fornecedores;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Grupos;
-using QuabeLor.Business.SAFT;
-using QuabeLor.Business.Cursos.AnosCurriculares;
 using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Partners.EscolaDigital

@@ -23,7 +23,6 @@ using QuabeLor.Strings;
 using QuabeLor.Types;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Types.Intervals;
 
 #endregion
 

@@ -14,21 +14,17 @@ using QuabeLor.Forms.Common;
 using System.IO;
 using System.Reflection;
 using QuabeLor.Business.Cartoes;
-using QuabeLor.Forms.Business.Turmas;
 using QuabeLor.Business.Turmas.Ciclos;
 using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Resources;
-using QuabeLor.Forms.Business.Turmas.Ciclos;
 using QuabeLor.Forms.Data;
 using QuabeLor.Strings;
 using QuabeLor.Forms.Wizard;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Data;
-using QuabeLor.Forms.Helpers;
-using QuabeLor.Extensions;
 
 namespace QuabeLor.Partners.Generico
 {

@@ -73,7 +73,7 @@ namespace QuabeLor.Partners.Inventarios
             this.botOk.TabIndex = 0;
             this.botOk.Text = "Ok";
             this.botOk.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.botOk.Tipo = QuabeLor.Forms.Common.MioBotao.Tipos.OKOK;
+            this.botOk.Tipo = QuabeLor.Forms.Common.MioBotao.Tipos.Ok;
             this.botOk.UseVisualStyleBackColor = true;
             this.botOk.Click += new System.EventHandler(this.botOk_Click);
             // 
@@ -99,7 +99,7 @@ namespace QuabeLor.Partners.Inventarios
             this.botCancel.TabIndex = 1;
             this.botCancel.Text = "Cancelar";
             this.botCancel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.botCancel.Tipo = QuabeLor.Forms.Common.MioBotao.Tipos.CANCELAR;
+            this.botCancel.Tipo = QuabeLor.Forms.Common.MioBotao.Tipos.Cancel;
             this.botCancel.UseVisualStyleBackColor = true;
             this.botCancel.Click += new System.EventHandler(this.botCancel_Click);
             // 

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using QuabeLor.Forms;
-using QuabeLor.Forms.Layers;
 using QuabeLor.Forms.Common;
-using QuabeLor.Types.Generic;
 using QuabeLor.Types;
 using QuabeLor.Types.Enums;
 using QuabeLor.Data;

@@ -22,9 +22,9 @@ namespace QuabeLor.Partners.XMLs
         public frmImportEmentaXML()
         {
             InitializeComponent();
-            cPasta.Icone = Resources.GetIcon("icon_pasta");
-            cImportar.Icone = Resources.GetIcon("IconExtornar");
-            cCancelar.Icone = Resources.GetIcon("Cancel");
+            cPasta.Icone = Resources.Resources.GetIcon("icon_pasta");
+            cImportar.Icone = Resources.Resources.GetIcon("IconExtornar");
+            cCancelar.Icone = Resources.Resources.GetIcon("Cancel");
             tbCaminho.TextChanged += tbCaminho_TextChanged;
             cImportar.Enabled = false;
             lProduto.Text = MioResources.Prato + " 1";

@@ -44,6 +44,7 @@ namespace QuabeLor.Data.Sige3
         public long refEmentaPrato1 { get; set; }
         public long refEmentaOutros { get; set; }
         public long refEmentaSobremesa { get; set; }
+        public string ExternalID { get; set; }
         public override Deleteds deleted { get; set; }
 
         protected internal override bool InitFromReader(IMioDataReader dr)
@@ -74,6 +75,7 @@ namespace QuabeLor.Data.Sige3
             refEmentaPrato1 = dr.GetInt64(dr.GetOrdinal("refEmentaPrato1"));
             refEmentaOutros = dr.GetInt64(dr.GetOrdinal("refEmentaOutros"));
             refEmentaSobremesa = dr.GetInt64(dr.GetOrdinal("refEmentaSobremesa"));
+            ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -105,6 +107,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refEmentaPrato1);
             Parameters.Add(refEmentaOutros);
             Parameters.Add(refEmentaSobremesa);
+            Parameters.Add(ExternalID);
             Parameters.Add((int)deleted);
         }
 
@@ -116,12 +119,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Outros", "Prato1", "Prato2", "refCantina", "refPeriodo", "refProduto", "refRefeicaoRegra", "Sobremesa", "Sopa", "Inicio", "Fim", "Seg", "Ter", "Qua", "Qui", "Sex", "Sab", "Dom", "LimitarMarcacao", "NumeroMarcacoes", "Ativo", "refEmentaSopa", "refEmentaPrato1", "refEmentaOutros", "refEmentaSobremesa", "deleted" });
+            propriedades.AddRange(new[] { "Outros", "Prato1", "Prato2", "refCantina", "refPeriodo", "refProduto", "refRefeicaoRegra", "Sobremesa", "Sopa", "Inicio", "Fim", "Seg", "Ter", "Qua", "Qui", "Sex", "Sab", "Dom", "LimitarMarcacao", "NumeroMarcacoes", "Ativo", "refEmentaSopa", "refEmentaPrato1", "refEmentaOutros", "refEmentaSobremesa", "ExternalID", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(int), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(int), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(string), typeof(int) });
         }
 
         public override string DisplayName

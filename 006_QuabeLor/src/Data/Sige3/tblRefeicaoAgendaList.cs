@@ -27,5 +27,15 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("tblRefeicaoAgenda_SelectByRefeitorioData", refCantina, Data);
         }
+
+        public void SelectByDataExternalID(DateTime Data, string ExternalID)
+        {
+            LoadFromSP("tblRefeicaoAgenda_SelectByDataExternalID", Data, ExternalID);
+        }
+
+        public void SelectByPeriod(DateTime Inicio, DateTime Fim)
+        {
+            LoadFromSP("tblRefeicaoAgenda_SelectByPeriod", Inicio, Fim);
+        }
     }
 }

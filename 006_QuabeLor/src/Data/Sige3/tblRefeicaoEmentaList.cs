@@ -25,5 +25,10 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("tblRefeicaoEmenta_SelectRowByTitulo", Titulo);
         }
+
+        public void SelectByTipoExternalID(int Tipo, string ExternalID)
+        {
+            LoadFromSP("tblRefeicaoEmenta_SelectByTipoExternalID", Tipo, ExternalID);
+        }
     }
 }

@@ -31,5 +31,14 @@ namespace QuabeLor.Sige3.Refeicoes
         {
             get { return refCantina == 0 ? null : QuabeLor.Business.Config.RedeSIGE.Refeitorios.Refeitorio.Select(Database, refCantina); }
         }
+
+        /// <summary>
+        /// O mesmo que refCantina.
+        /// </summary>
+        public long refRefeitorio
+        {
+            get { return refCantina; }
+            set { refCantina = value; }
+        }
     }
 }

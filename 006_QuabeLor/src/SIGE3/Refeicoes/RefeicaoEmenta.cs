@@ -45,5 +45,14 @@ namespace QuabeLor.Sige3.Refeicoes
         {
             get { return Titulo; }
         }
+
+        /// <summary>
+        /// O mesmo que ExternalID (nome usado pela importação XML).
+        /// </summary>
+        public string ExternaliD
+        {
+            get { return ExternalID; }
+            set { ExternalID = value; }
+        }
     }
 }

@@ -29,5 +29,15 @@ namespace QuabeLor.Sige3.Refeicoes
             l.SelectAll();
             return l;
         }
+
+        /// <summary>
+        /// O primeiro prato do tipo com o código externo dado, ou null.
+        /// </summary>
+        public static RefeicaoEmenta GetByTipoExternalID(Sige3Database database, EmentaTipos tipo, string externalID)
+        {
+            RefeicaoEmentaList l = new RefeicaoEmentaList(database);
+            l.SelectByTipoExternalID((int)tipo, externalID);
+            return l.Count > 0 ? l[0] : null;
+        }
     }
 }

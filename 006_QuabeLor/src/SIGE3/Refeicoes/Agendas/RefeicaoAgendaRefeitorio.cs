@@ -33,5 +33,10 @@ namespace QuabeLor.Sige3.Refeicoes.Agendas
                 return r == null ? "" : r.Nome;
             }
         }
+
+        public Refeitorio Refeitorio
+        {
+            get { return refRefeitorio == 0 ? null : Refeitorio.Select(Database, refRefeitorio); }
+        }
     }
 }
