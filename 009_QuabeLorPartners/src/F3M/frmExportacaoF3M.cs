@@ -62,7 +62,7 @@ namespace QuabeLor.Partners.F3M
             // LastSyncF3M date when that parameter exists.
             calteviaDPInicio.Value = DateTime.Now.AddDays(-2);
             var d = ConfigParamList.GetByChave("LastSyncF3M");
-            if (d != null) calteviaDPInicio.Value = d.Valor.ToDate();
+            if (d != null) calteviaDPInicio.Value = MioConv.ToDate(d.Valor);
             calteviaDPfim.Value = DateTime.Now.AddDays(-1);
         }
 
@@ -147,8 +147,8 @@ namespace QuabeLor.Partners.F3M
             // day are included.
             lc.SelectByPeriodo(new DatePeriod(calteviaDPInicio.Value.Date, new DateTime(calteviaDPfim.Value.Date.Year, calteviaDPfim.Value.Date.Month, calteviaDPfim.Value.Date.Day, 23, 59, 59)));
             // Documents with refUtilizador above zero, documents of the public client and
-            // documents not in the Emitido status are never exported.
-            lc.RemoveAll(p => p.refUtilizador > 0 || p.refTerceiro == Business.CalteviaApplication.SIGE.Params.ClientePublico.ID || p.Status != DocumentoStatus.Emitido);
+            // documents not in the Integrado status are never exported.
+            lc.RemoveAll(p => p.refUtilizador > 0 || p.refTerceiro == Business.CalteviaApplication.SIGE.Params.ClientePublico.ID || p.Status != DocumentoStatus.Integrado);
             switch (tipo)
             {
                 case F3MDocumentoTipos.Facturas:
@@ -241,7 +241,7 @@ namespace QuabeLor.Partners.F3M
                                 // This mapping must stay in step with GetPlanoPagamento.
                                 // Multibanco by name gives "124", any other non-cash mode gives
                                 // "126", and cash or a missing mode gives "111".
-                                if (pg.Modo != null && pg.Modo.TipoEnum != ModoPagamento.Tipo.Dinheiro)
+                                if (pg.Modo != null && pg.Modo.TipoEnum != ModoPagamentoTipos.Dinheiro)
                                 {
                                     if (pg.Modo.Nome == "Multibanco")
                                         f.AddLineM(i, tc, pg.PlanoNome, "124", id, extorno ? "C" : "D", extorno ? "D" : "C", Math.Abs(pg.Total), itm.InvoiceNo, "");
@@ -465,7 +465,7 @@ namespace QuabeLor.Partners.F3M
         private bool IsTransferencia(DocumentoPagamentoList l)
         {
             foreach (var p in l)
-                if (p.Modo != null && p.Modo.TipoEnum != ModoPagamento.Tipo.Dinheiro)
+                if (p.Modo != null && p.Modo.TipoEnum != ModoPagamentoTipos.Dinheiro)
                     return true;
             return false;
         }
@@ -481,7 +481,7 @@ namespace QuabeLor.Partners.F3M
                 l.RemoveAll(p => p.ValorEntregue == 0);
                 foreach (var pag in l)
                 {
-                    if (pag.Modo != null && pag.Modo.TipoEnum != ModoPagamento.Tipo.Dinheiro)
+                    if (pag.Modo != null && pag.Modo.TipoEnum != ModoPagamentoTipos.Dinheiro)
                     {
                         if (pag.Modo.Nome == "Multibanco")
                             return "124";

@@ -56,5 +56,10 @@ namespace QuabeLor.Business.Documentos
             l.SelectRowByUtilizador(UtilizadorID);
             return l;
         }
+
+        public void SelectByPeriodo(DatePeriod periodo)
+        {
+            SelectRowByPeriodo(periodo.Inicio, periodo.Fim);
+        }
     }
 }

@@ -140,5 +140,18 @@ namespace QuabeLor.Business.Planos
         {
             return CodigoNome;
         }
+
+        /// <summary>
+        /// Os terceiros que têm esta conta (refPlano).
+        /// </summary>
+        public QuabeLor.Business.Terceiros.TerceiroList Terceiros
+        {
+            get
+            {
+                QuabeLor.Business.Terceiros.TerceiroList l = new QuabeLor.Business.Terceiros.TerceiroList(Database);
+                if (ID != 0) l.SelectRowByPlano(ID);
+                return l;
+            }
+        }
     }
 }
