@@ -1,4 +1,5 @@
 using CalteviaConv = QuabeLor.MioConv;
+using CalteviaApplicationBase = QuabeLor.Business.CalteviaApplication;
 
 using System;
 using System.Collections.Generic;
@@ -21,6 +22,7 @@ using QuabeLor.Business.Salas;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Authentication;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Forms;
 
 namespace QuabeLor.Partners.E360

@@ -8,6 +8,7 @@ using QuabeLor.Business.Taxes.IVA;
 using QuabeLor.Databases;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
+using static QuabeLor.Business.MioApplication.SIGE;
 
 namespace QuabeLor.Partners.EscolaDigital
 {

@@ -10,10 +10,14 @@ using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Planos;
+using QuabeLor.Business.REAP;
+using QuabeLor.Business.REAP.Enums;
 using QuabeLor.Business.Salas;
 using QuabeLor.Business.Schedule;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Framework.REAP;
 using QuabeLor.Sige3.Business;
 using Newtonsoft.Json;
 

@@ -9,8 +9,12 @@ namespace QuabeLor.Partners.VelriLin
     using QuabeLor.Business.Cartoes;
     using MySqlConnector;
     using QuabeLor.Types.Enums2;
+    using QuabeLor.Business.Utilizadores.GrupoServicos;
+    using QuabeLor.Types.Escalao;
+    using QuabeLor.Types.Listas.Produtos;
     using QuabeLor.Business.Escaloes;
     using QuabeLor.Applications;
+    using static QuabeLor.Business.MioApplication.SIGE.POS;
     using QuabeLor.Business.Biometria;
     using QuabeLor.Sige3.Business;
 
