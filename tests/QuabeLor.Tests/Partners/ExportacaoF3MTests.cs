@@ -55,8 +55,9 @@ namespace QuabeLor.Tests.Partners
                     ((DateTimePicker)typeof(frmExportacaoF3M).GetField("calteviaDPInicio", bf).GetValue(frm)).Value = dia;
                     ((DateTimePicker)typeof(frmExportacaoF3M).GetField("calteviaDPfim", bf).GetValue(frm)).Value = dia;
                     var f = (F3MFicheiro)typeof(frmExportacaoF3M).GetMethod("ExportDocumentos", bf).Invoke(frm, new object[] { F3MDocumentoTipos.Facturas, "" });
-                    Assert.Equal(2, f.Linhas.Count(l => !l.StartsWith("M")));
-                    string[] movimentos = f.Linhas.Where(l => l.StartsWith("M")).ToArray();
+                    string[] nossas = f.Linhas.Where(l => l.Contains(serie.Codigo)).ToArray();
+                    Assert.Equal(2, nossas.Count(l => !l.StartsWith("M")));
+                    string[] movimentos = nossas.Where(l => l.StartsWith("M")).ToArray();
                     Assert.Equal("CCDD", string.Concat(movimentos.Select(l => l[58])));
                 }
             }
