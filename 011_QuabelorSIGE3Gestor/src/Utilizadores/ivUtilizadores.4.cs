@@ -145,9 +145,9 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                 
 
                 ToolStripDropDownButton btAcessos = acoes.AddDropDownButton(Strings.MioResources.Acessos, Properties.Resources.icon_acesso, ButtonSize.Default);
-                acoes.AddDialogCommand<Utilizador>(Strings.MioResources.Geral, Properties.Resources.icon_acesso, Acessos.lvAcessos.ShowByUser, ((secProfileAction)Securities.Acessos.AcessosUtilizador).ActionName, ButtonSize.Default, btAcessos);
+                acoes.AddDialogCommand<Utilizador>(Strings.MioResources.Geral, Properties.Resources.icon_acesso, Utilizadores.Acessos.lvAcessos.ShowByUser, ((secProfileAction)Securities.Acessos.AcessosUtilizador).ActionName, ButtonSize.Default, btAcessos);
                 acoes.AddDialogCommand<Utilizador>(Strings.MioResources.Acompanhantes, Properties.Resources.LevantamentoAdultosAutorizados, QuabeLor.SIGE3.Gestor.Adultos.lvAdultosAutorizados.ShowByUser, ((secProfileAction)Securities.Acessos.Acompanhantes).ActionName, ButtonSize.Default, btAcessos);
-                acoes.AddDialogCommand<Utilizador>(Strings.MioResources.Salas, Properties.Resources.Salas, Acessos.lvAcessosSalas.ShowByUser, ((secProfileAction)Securities.Acessos.AcessosUtilizador).ActionName, ButtonSize.Default, btAcessos);
+                acoes.AddDialogCommand<Utilizador>(Strings.MioResources.Salas, Properties.Resources.Salas, Utilizadores.Acessos.lvAcessosSalas.ShowByUser, ((secProfileAction)Securities.Acessos.AcessosUtilizador).ActionName, ButtonSize.Default, btAcessos);
 
                 acoes.AddDialogCommand<Utilizador>(Strings.MioResources.Contas, Properties.Resources.ContaCorrente, Contas.lvContas.ShowByUser, ((secProfileAction)Securities.Financeiro.Contas.ContasUtilizador).ActionName, ButtonSize.Small);
 
