@@ -267,7 +267,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                 // report and the item as it was when the button was built.
                 var clos = relatorioContexto;
                 var cloItem = Item;
-                tabRelatorios.AddCommand(relatorioContexto.NomeRelatorio, Resources.icon_relatorio, p =>
+                tabRelatorios.AddCommand<Utilizador>(relatorioContexto.NomeRelatorio, Resources.icon_relatorio, p =>
                 {
                     ReportsBusiness.ShowRelatorio(clos, cloItem);
                     return true;
@@ -346,7 +346,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                 // The NIF format check depends only on the accounting parameter. An empty NIF
                 // reaches it when certification is off, so whether an empty value passes is
                 // decided by IsValidNIF.
-                if (MioApplication.SIGE.Params.Contabilidade.ValidaNIF && !Validacao.IsValidNIF(Item.NContribuinte))
+                if (((QuabeLor.Business.Sige3ContabilidadeParameters)MioApplication.SIGE.Params.Contabilidade).ValidaNIF && !Validacao.IsValidNIF(Item.NContribuinte))
                     return Result.Error(MioResources.NumContribuinteEInválido);
 
                 // A negative result is taken to mean the birth date falls after the enrolment

@@ -625,7 +625,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
             this.Grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.Grid.Dock = DockStyle.Fill;
             this.Grid.EditMode = DataGridViewEditMode.EditProgrammatically;
-            this.Grid.List = (IEnumerable) null;
+            this.Grid.List = null;
             this.Grid.Location = new Point(5, 5);
             this.Grid.Name = "Grid";
             this.Grid.ReadOnly = true;
@@ -645,7 +645,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
             this.cDataGrid1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.cDataGrid1.Dock = DockStyle.Fill;
             this.cDataGrid1.EditMode = DataGridViewEditMode.EditProgrammatically;
-            this.cDataGrid1.List = (IEnumerable) null;
+            this.cDataGrid1.List = null;
             this.cDataGrid1.Location = new Point(5, 5);
             this.cDataGrid1.Name = "cDataGrid1";
             this.cDataGrid1.ReadOnly = true;

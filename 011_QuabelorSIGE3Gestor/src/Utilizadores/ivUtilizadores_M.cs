@@ -41,7 +41,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
     {
         private bool GerirPinEE(Utilizador t1)
         {
-            frmGestaoPin.Run(GestaoPinTipos.EncarregadoEducacao, t1);
+            PIN.frmGestaoPin.Run(GestaoPinTipos.EncarregadoEducacao, t1);
             return true;
         }
 
@@ -109,7 +109,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
 
         private bool TrocarTemplates(Utilizador t1)
         {
-            return frmGestaoTemplates.Run(t1) == DialogResult.OK;
+            return Biometria.frmGestaoTemplates.Run(t1) == DialogResult.OK;
         }
 
         /// <summary>
