@@ -1,24 +1,13 @@
 using System.Windows.Forms;
 using QuabeLor.Business;
-using QuabeLor.Business.Documentos.Finan;
-using QuabeLor.Business.Documentos.Finan.CCusto;
 using QuabeLor.Business.Refeicoes;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Business.Utilizadores.ManagePermissions;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Data.Sige3.Queries;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
-using QuabeLor.Forms.LookupForms;
-using QuabeLor.Forms.LookupForms.FinanForm;
-using QuabeLor.SIGE3.Gestor.Documentos.Finan;
-using QuabeLor.SIGE3.Gestor.Documentos.Finan.CCusto;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos;
 using QuabeLor.Strings;
-using QuabeLor.Business.Documentos.Finan.PriceLists;
-using QuabeLor.Business.Documentos.Finan.SaleModes;
-using QuabeLor.SIGE3.Gestor.Documentos.Finan.PriceLists;
 
 namespace QuabeLor.SIGE3.Gestor {
     public partial class frmUtilizadorRefeicaoMarcacoes : FormMioBase {

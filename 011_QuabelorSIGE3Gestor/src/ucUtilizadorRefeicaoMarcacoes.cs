@@ -13,28 +13,16 @@ using QuabeLor.Forms.Data;
 using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Gestor.Utilizadores;
 using QuabeLor.Business;
-using QuabeLor.Business.Atributos;
 using QuabeLor.Business.Refeicoes;
 using QuabeLor.Business.Menus;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Refeicoes;
-using QuabeLor.Business.Stocks;
-using QuabeLor.Business.Vendas;
-using QuabeLor.Business.Vendas.Documentos;
-using QuabeLor.Business.Vendas.Clientes;
-using QuabeLor.Business.Pagamentos;
 using QuabeLor.Business.Config;
-using QuabeLor.Business.Config.Operacoes;
-using QuabeLor.Business.Config.Cambios;
-using QuabeLor.Business.Vendas.POS;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
-using QuabeLor.Business.Reports.Libraries.Colecoes.LOA;
 
 using QuabeLor.SIGE3.Gestor.Refeicoes;
-using QuabeLor.SIGE3.Gestor.Refeicoes.Produtos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Refeicoes;
-using QuabeLor.SIGE3.Gestor.Utilizadores.Refeicoes.Quantidade;
 
 namespace QuabeLor.SIGE3.Gestor
 {

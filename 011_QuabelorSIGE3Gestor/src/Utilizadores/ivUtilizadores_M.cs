@@ -228,7 +228,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                 this.txtNumContribuinte.Enabled =
                     (string.IsNullOrEmpty(this.txtNumContribuinte.Text) ||
                     this.txtNumContribuinte.Text == "999999999" ||
-                    DocumentoList.SelectByUtilizador(Sige3AppBase.Database, Item).Count == 0);
+                    DocumentoList.GetByUtilizador(Item.ID).Count == 0);
             }
 
             this.Refresh();

@@ -168,5 +168,9 @@ namespace QuabeLor.Business.Config.Operadores
                 return lingua;
             }
         }
+
+        /// <summary>Os operadores de sistema: o administrador e a entrada geral de assistência.</summary>
+        public bool OperadorAdmin { get { return IsAdmin; } }
+        public bool OperadorGeral { get { return IsQuabeLor; } }
     }
 }
