@@ -135,7 +135,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
         private void cBioUtilizacao_SelectedIndexChanged(object sender, EventArgs e)
         {
             // A palavra-passe biométrica só se aplica a um modo de utilização escolhido.
-            cBioPass.Enabled = lBioPass.Enabled = cBioUtilizacao.ComboBox.SelectedIndex > 0;
+            cBioPass.Enabled = lBioPass.Enabled = cBioUtilizacao.SelectedIndex > 0;
         }
 
         private void lBioCartao_Click(object sender, EventArgs e)
