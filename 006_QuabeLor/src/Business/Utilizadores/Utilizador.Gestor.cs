@@ -60,6 +60,12 @@ namespace QuabeLor.Business.Utilizadores
             return UpdateRow();
         }
 
+        /// <summary>A classe do utilizador (null se não tiver).</summary>
+        public UtilizadorClasse UtilizadorClasse
+        {
+            get { return refUtilizadorClasse == 0 ? null : UtilizadorClasse.Select(Database, refUtilizadorClasse); }
+        }
+
         #region Contas por tipo
         /// <summary>
         /// Todas as contas do utilizador, também as inactivas, lidas de novo.

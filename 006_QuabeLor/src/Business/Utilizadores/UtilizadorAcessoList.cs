@@ -13,6 +13,18 @@ namespace QuabeLor.Business.Utilizadores
         {
         }
 
+        public UtilizadorAcessoList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
+        /// <summary>Os registos de acesso do utilizador (nenhum com null).</summary>
+        public static UtilizadorAcessoList GetByUser(Utilizador user)
+        {
+            var list = new UtilizadorAcessoList();
+            list.SelectByUtilizador(user);
+            return list;
+        }
+
         /// <summary>
         /// Os registos de acesso do utilizador (nenhum com null).
         /// </summary>

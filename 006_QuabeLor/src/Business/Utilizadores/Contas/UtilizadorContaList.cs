@@ -13,6 +13,19 @@ namespace QuabeLor.Business.Utilizadores.Contas
         {
         }
 
+        public UtilizadorContaList() : base(QuabeLor.Sige3.Business.Sige3AppBase.Database)
+        {
+        }
+
+        /// <summary>As contas do utilizador (nenhuma com null).</summary>
+        public static UtilizadorContaList GetByUser(Utilizador user)
+        {
+            var list = new UtilizadorContaList();
+            if (user != null)
+                list.SelectRowByUtilizador(user.ID);
+            return list;
+        }
+
         /// <summary>
         /// Posição da primeira conta do tipo dado (-1 se não houver).
         /// </summary>
