@@ -41,7 +41,8 @@ namespace QuabeLor.Types.Enums
         FacturacaoSeriePreparacao,
         FacturaManual,
         /// <summary>
-        /// Pinned at 36. The members after it run from NotaSaida 37 to CarregamentoSocial 54.
+        /// Pinned at 36. The members after it run from NotaSaida 37 to CarregamentoSocial 54,
+        /// then VendaRefeicoes 55 to Unicard_Wallet 61.
         /// </summary>
         Factura = 36,
         NotaSaida,
@@ -61,6 +62,18 @@ namespace QuabeLor.Types.Enums
         SerieParaCaucoes,
         ConsumoMenu,
         AnulacaoConsumoMenu,
-        CarregamentoSocial
+        CarregamentoSocial,
+        VendaRefeicoes,
+        Postos,
+        EntradaProdutos,
+        PendenteDeCobranca,
+        DocumentosDiversosEntrada,
+        DocumentosDiversosSaida,
+        Unicard_Wallet,
+        OperacoesDiversas_Normal = OperacoesDiversas,
+        Indefinido = Selecionar,
+        Undefined = Selecionar,
+        TipoDocumentoRequisicoFornecedos = RequisicaoAFornecedor,
+        RequisicoesAFornecedores = RequisicaoAFornecedor
     }
 }
