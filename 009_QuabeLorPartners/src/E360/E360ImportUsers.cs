@@ -1,4 +1,5 @@
 using CalteviaConv = QuabeLor.MioConv;
+using CalteviaApplicationBase = QuabeLor.Business.CalteviaApplication;
 
 using System;
 using System.Collections.Generic;
