@@ -59,5 +59,49 @@ namespace QuabeLor.Sige3.Refeicoes
         {
             _ListaRefeicoes = null;
         }
+
+        /// <summary>
+        /// O prato da ementa com este ID (refEmentaSopa, refEmentaPrato1...), ou null.
+        /// </summary>
+        private RefeicaoEmenta Prato(long id)
+        {
+            RefeicaoEmenta e = new RefeicaoEmenta(Database);
+            return id != 0 && e.Select(id) ? e : null;
+        }
+
+        private string AlergenicosDe(long id, bool simplificado)
+        {
+            RefeicaoEmenta e = Prato(id);
+            return e == null ? "" : (simplificado ? e.AlergenicosSimplificado : e.Alergenicos);
+        }
+
+        public string AlergenicoSopa { get { return AlergenicosDe(refEmentaSopa, false); } }
+        public string AlergenicoSopaSimplificado { get { return AlergenicosDe(refEmentaSopa, true); } }
+        public string AlergenicoPrato1 { get { return AlergenicosDe(refEmentaPrato1, false); } }
+        public string AlergenicoPrato1Simplificado { get { return AlergenicosDe(refEmentaPrato1, true); } }
+        // Prato2 has no dish column (refEmenta...), so it has no allergen text.
+        public string AlergenicoPrato2 { get { return ""; } }
+        public string AlergenicoPrato2Simplificado { get { return ""; } }
+        public string AlergenicoOutros { get { return AlergenicosDe(refEmentaOutros, false); } }
+        public string AlergenicoOutrosSimplificado { get { return AlergenicosDe(refEmentaOutros, true); } }
+        public string AlergenicoSobremesa { get { return AlergenicosDe(refEmentaSobremesa, false); } }
+        public string AlergenicoSobremesaSimplificado { get { return AlergenicosDe(refEmentaSobremesa, true); } }
+
+        /// <summary>
+        /// A soma das calorias (KCal) dos pratos da ementa; vazio quando nenhum as tem.
+        /// </summary>
+        public string TotalCalorias
+        {
+            get
+            {
+                int total = 0;
+                foreach (long id in new[] { refEmentaSopa, refEmentaPrato1, refEmentaOutros, refEmentaSobremesa })
+                {
+                    RefeicaoEmenta e = Prato(id);
+                    if (e != null) total += e.KCal;
+                }
+                return total == 0 ? "" : total + " kcal";
+            }
+        }
     }
 }
