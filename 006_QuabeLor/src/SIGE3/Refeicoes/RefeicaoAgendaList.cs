@@ -17,5 +17,16 @@ namespace QuabeLor.Sige3.Refeicoes
         public RefeicaoAgendaList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// Todas as ementas, pela data de início (as mais recentes primeiro).
+        /// </summary>
+        public static System.Collections.IList GetAllOrderByDate()
+        {
+            RefeicaoAgendaList l = new RefeicaoAgendaList(Sige3AppBase.Database);
+            l.SelectAll();
+            l.Sort((a, b) => b.Inicio.CompareTo(a.Inicio));
+            return l;
+        }
     }
 }
