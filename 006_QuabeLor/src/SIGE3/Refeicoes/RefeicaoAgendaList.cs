@@ -28,5 +28,23 @@ namespace QuabeLor.Sige3.Refeicoes
             l.Sort((a, b) => b.Inicio.CompareTo(a.Inicio));
             return l;
         }
+
+        /// <summary>
+        /// As ementas que tocam o período (de Inicio a Fim, dias inteiros).
+        /// </summary>
+        public void SelectByPeriod(DatePeriod periodo)
+        {
+            SelectByPeriod(periodo.Inicio, periodo.Fim);
+        }
+
+        /// <summary>
+        /// A primeira ementa do dia com o código externo dado, ou null.
+        /// </summary>
+        public static RefeicaoAgenda GetByDataExternalID(DateTime dia, string externalID)
+        {
+            RefeicaoAgendaList l = new RefeicaoAgendaList(Sige3AppBase.Database);
+            l.SelectByDataExternalID(dia, externalID);
+            return l.Count > 0 ? l[0] : null;
+        }
     }
 }

@@ -104,5 +104,14 @@ namespace QuabeLor.Sige3.Refeicoes
             if (pode.Count > 0) s += (s.Length > 0 ? "; " : "") + "Pode conter: " + string.Join(", ", pode.ToArray());
             return s;
         }
+
+        /// <summary>
+        /// O mesmo que ExternalID (nome usado pela importação XML).
+        /// </summary>
+        public string ExternaliD
+        {
+            get { return ExternalID; }
+            set { ExternalID = value; }
+        }
     }
 }
