@@ -19,6 +19,17 @@ namespace QuabeLor.Sige3.Refeicoes
         }
 
         /// <summary>
+        /// Todas as ementas, pela data de início (as mais recentes primeiro).
+        /// </summary>
+        public static System.Collections.IList GetAllOrderByDate()
+        {
+            RefeicaoAgendaList l = new RefeicaoAgendaList(Sige3AppBase.Database);
+            l.SelectAll();
+            l.Sort((a, b) => b.Inicio.CompareTo(a.Inicio));
+            return l;
+        }
+
+        /// <summary>
         /// As ementas que tocam o período (de Inicio a Fim, dias inteiros).
         /// </summary>
         public void SelectByPeriod(DatePeriod periodo)
