@@ -19,6 +19,7 @@ using QuabeLor.Hardware.CAN.Cards.Results;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Business.Applications;
 using QuabeLor.Types.Enums2;
+using static BusinessLayer.QRCode.QRCodeAccess;
 using QuabeLor.Business.Biometria;
 using QuabeLor.Hardware.MXS;
 using static BusinessLayer.QRCode.QRCodeAccess;

@@ -9,7 +9,9 @@ using QuabeLor.Business.Planos;
 using QuabeLor.Business.Documentos.FechosCaixa;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Produtos.Refeicoes;
+using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Business;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Strings;
 

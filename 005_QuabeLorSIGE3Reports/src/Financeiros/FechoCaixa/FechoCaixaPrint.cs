@@ -10,6 +10,7 @@ using QuabeLor.Business.Documentos.FechosCaixa;
 using QuabeLor.Print.Tickets;
 using Ticket = QuabeLor.Print.Tickets.Ticket;
 using MioApplication = QuabeLor.Business.MioApplication;
+using static QuabeLor.Business.MioApplication.SIGE.POS;
 
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.FechoCaixa

@@ -8,6 +8,7 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Security;
 using QuabeLor.Business.ControloAcessos;
+using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos;
 using QuabeLor.Types.Enums;
 using SecurityNS;
@@ -69,7 +70,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos
             // The two time-clock commands are added only when attendance is enabled in the system
             // parameters or licensed, and the operator also passes the time-clock security check.
             // Otherwise they never appear in the drop-down.
-            if ((Business.MioApplication.SIGE.Sistema.Params.ControlaAssiduidade || Business.Licences.Licenca.CheckModuloAssiduidade()) && Securities.CheckSecurity(ActionType.RelogioPonto, Securities.Acessos.RelogioDePonto.ActionName).Ok)
+            if ((Sistema.Params.ControlaAssiduidade || Business.Licences.Licenca.CheckModuloAssiduidade()) && Securities.CheckSecurity(ActionType.RelogioPonto, Securities.Acessos.RelogioDePonto.ActionName).Ok)
             {
                 AddDialogCommand<UtilizadorGrupo>(
                         dropAcessos,

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using QuabeLor.Business;
+using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.FechosCaixa;
 using QuabeLor.Business.Documentos.Tipos;
+using static QuabeLor.Business.MioApplication;
 using QuabeLor.Print;
 using QuabeLor.Print.Tickets;
 using QuabeLor.Business.Entidades;
