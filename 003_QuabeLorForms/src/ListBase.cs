@@ -148,7 +148,9 @@ namespace QuabeLor.Forms
             Select, 
             Edit, 
             View, 
-            Both
+            Both,
+            None,
+            New
         }
 
         private ViewTypes _viewType;

@@ -11,6 +11,10 @@ namespace QuabeLor.Forms
         Ok = 1,
         Yes = 2,
         No = 4,
-        Cancel = 8
+        Cancel = 8,
+        /// <summary>
+        /// Botão Não, escolhido por omissão.
+        /// </summary>
+        NoDef = 16
     }
 }

@@ -17,6 +17,8 @@ namespace QuabeLor.Forms
         public static DialogResult Go(MsgTipo tipo, string msg, MsgBots bots = MsgBots.Ok, bool topMost = false)
         {
             MessageBoxButtons b;
+            MessageBoxDefaultButton d = (bots & MsgBots.NoDef) != 0 ? MessageBoxDefaultButton.Button2 : MessageBoxDefaultButton.Button1;
+            if ((bots & MsgBots.NoDef) != 0) bots |= MsgBots.No;
             if ((bots & MsgBots.Yes) != 0 && (bots & MsgBots.No) != 0)
                 b = (bots & MsgBots.Cancel) != 0 ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo;
             else
@@ -31,8 +33,8 @@ namespace QuabeLor.Forms
             }
             if (topMost)
                 using (var f = new Form { TopMost = true })
-                    return MessageBox.Show(f, msg, Application.ProductName, b, i);
-            return MessageBox.Show(msg, Application.ProductName, b, i);
+                    return MessageBox.Show(f, msg, Application.ProductName, b, i, d);
+            return MessageBox.Show(msg, Application.ProductName, b, i, d);
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 
 using QuabeLor.Data;
 using QuabeLor.Types;
+using QuabeLor.Types.Enums;
 using QuabeLor.Strings;
 using QuabeLor.Resources;
 using QuabeLor.Forms;

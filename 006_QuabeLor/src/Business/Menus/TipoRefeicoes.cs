@@ -7,6 +7,7 @@ namespace QuabeLor.Business.Menus
     {
         ProdutoRefeição = 0,
         ProdutoMenu = 1,
-        Autoatendimento = 2
+        Autoatendimento = 2,
+        Historico = 3
     }
 }

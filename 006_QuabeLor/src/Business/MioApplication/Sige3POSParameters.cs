@@ -155,5 +155,21 @@ namespace QuabeLor.Business
 
         [ParameterDescription("Tipo de refeições (produto refeição, menu ou autoatendimento)")]
         public QuabeLor.Business.Menus.TipoRefeicoes TipoDeRefeicoes { get; set; }
+
+        [ParameterDescription("Tabela de preços do POS")]
+        public long refTabelaPreco { get; set; }
+
+        /// <summary>
+        /// A tabela de preços do POS (refTabelaPreco); null sem tabela.
+        /// </summary>
+        public QuabeLor.Business.Produtos.TabelaPreco TabelaPreco
+        {
+            get
+            {
+                if (refTabelaPreco == 0) return null;
+                QuabeLor.Business.Produtos.TabelaPreco tabela = new QuabeLor.Business.Produtos.TabelaPreco(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+                return tabela.Select(refTabelaPreco) ? tabela : null;
+            }
+        }
     }
 }

@@ -28,6 +28,14 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblRefeicaoAgenda_SelectByRefeitorioData", refCantina, Data);
         }
 
+        /// <summary>
+        /// As ementas do refeitório, período e produto servidas no dia (como SelectByRefeitorioData).
+        /// </summary>
+        public void SelectRowByRefeitorioPeriodoProdutoData(long refCantina, long refPeriodo, long refProduto, DateTime Data)
+        {
+            LoadFromSP("tblRefeicaoAgenda_SelectRowByRefeitorioPeriodoProdutoData", refCantina, refPeriodo, refProduto, Data);
+        }
+
         public void SelectByDataExternalID(DateTime Data, string ExternalID)
         {
             LoadFromSP("tblRefeicaoAgenda_SelectByDataExternalID", Data, ExternalID);

@@ -39,6 +39,14 @@ namespace QuabeLor.Data.Sige3
         }
 
         /// <summary>
+        /// As marcações do utilizador para o dia e período (de qualquer refeitório e produto).
+        /// </summary>
+        public void SelectByUtilizadorDiaPeriodo(long refUtilizador, DateTime Data, long refPeriodo)
+        {
+            LoadFromSP("tblRefeicao_SelectByUtilizadorDiaPeriodo", refUtilizador, Data, refPeriodo);
+        }
+
+        /// <summary>
         /// As marcações do refeitório, período e produto entre os dias dados (inclusive).
         /// </summary>
         public void SelectByRefeitorioPeriodoProdutoDatas(long refRefeitorio, long refPeriodo, long refProduto, DateTime Inicio, DateTime Fim)

@@ -13,6 +13,14 @@ namespace QuabeLor.Data.Sige3
         {
         }
 
+        /// <summary>
+        /// Os registos (marcações, consumos e anulações) do utilizador para o dia, refeitório, período e produto.
+        /// </summary>
+        public void SelectByRefeicao(long refUtilizador, DateTime Data, long refRefeitorio, long refPeriodo, long refProduto)
+        {
+            LoadFromSP("tblRefeicaoMarcacao_SelectByRefeicao", refUtilizador, Data, refRefeitorio, refPeriodo, refProduto);
+        }
+
         protected override T CreateItem(Sige3Database database)
         {
             T item = new T();

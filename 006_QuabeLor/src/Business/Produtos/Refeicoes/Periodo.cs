@@ -24,6 +24,15 @@ namespace QuabeLor.Business.Produtos.Refeicoes
             return new PeriodoList(Database);
         }
 
+        /// <summary>
+        /// O ID do período, pelo nome que lhe dão os ecrãs dos produtos.
+        /// </summary>
+        public long ProdPeriodoID
+        {
+            get { return ID; }
+            set { ID = value; }
+        }
+
         public int TipoAsInt
         {
             get { return Tipo; }

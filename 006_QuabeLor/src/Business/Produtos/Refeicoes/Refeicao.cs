@@ -59,6 +59,119 @@ namespace QuabeLor.Business.Produtos.Refeicoes
         }
 
         /// <summary>
+        /// Uma cópia desta marcação (os mesmos valores e ID); mudar a cópia não muda esta.
+        /// </summary>
+        public Refeicao Clone()
+        {
+            return (Refeicao)MemberwiseClone();
+        }
+
+        /// <summary>
+        /// O registo da marcação (tipo Marcacao) do utilizador para o dia, refeitório, período e produto desta refeição;
+        /// null quando não há.
+        /// </summary>
+        public QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacao GetMarcacao()
+        {
+            QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacaoList l = QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacaoList.GetByRefeicao(this);
+            return l.Find(m => m.Tipo == QuabeLor.Business.Refeicoes.RefeicaoMarcacaoTipos.Marcacao);
+        }
+
+        /// <summary>
+        /// Anula quant refeições marcadas por consumir: passam de marcadas a anuladas, com um registo de anulação; quando
+        /// a marcação foi paga (a linha do documento da marcação lançou numa conta), a conta recebe o valor de volta
+        /// numa nota de crédito. False quando não há quant refeições por consumir ou não gravou.
+        /// </summary>
+        public bool Anular(int quant)
+        {
+            if (quant <= 0 || quant > Saldo) return false;
+            bool TransStart = !Database.IsInTransaction;
+            Database.StartTransactionIfStartedByMe(TransStart);
+            try
+            {
+                RefeicoesMarcadas -= quant;
+                RefeicoesAnuladas += quant;
+                var marcacao = GetMarcacao();
+                QuabeLor.Business.Documentos.DocumentoLinha paga = null;
+                if (marcacao != null && marcacao.refDocumentoLinha != 0)
+                {
+                    paga = new QuabeLor.Business.Documentos.DocumentoLinha(Database);
+                    if (!paga.Select(marcacao.refDocumentoLinha) || paga.refPlano == 0) paga = null;
+                }
+                var registo = QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacao.Novo(this, QuabeLor.Business.Refeicoes.RefeicaoMarcacaoTipos.Anulacao, quant);
+                if (paga != null)
+                {
+                    var serie = MioApplication.SIGE.Params.Serie.GetSerie(Sige3AppBase.Now, QuabeLor.Types.Enums.TipoConfiguracaoSerie.NotaCredito, null);
+                    var nc = new QuabeLor.Business.Documentos.Documento(Database);
+                    nc.FillUtilizador(serie, Sige3AppBase.Now, QuabeLor.Business.Utilizadores.Utilizador.GetByID(refUtilizador), null, null);
+                    nc.DataVencimento = Sige3AppBase.Now;
+                    var linha = nc.AddLinha(refProduto, paga.Descricao, -quant, paga.PrecoUnitario, paga.IvaTaxa, true);
+                    linha.refPlano = paga.refPlano;
+                    if (!nc.InsertAndIntegrate(false).IsOk())
+                    {
+                        Database.RollbackIfStartedByMe(TransStart);
+                        return false;
+                    }
+                    registo.refDocumentoLinha = linha.ID;
+                }
+                if (!Update() || registo.Insert() == 0)
+                {
+                    Database.RollbackIfStartedByMe(TransStart);
+                    return false;
+                }
+                Database.CommitIfStartedByMe(TransStart);
+                return true;
+            }
+            catch
+            {
+                Database.RollbackIfStartedByMe(TransStart);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Consome quant refeições marcadas por consumir, com um registo de consumo; false quando não há quant
+        /// refeições por consumir ou não gravou.
+        /// </summary>
+        public bool Consumir(int quant)
+        {
+            if (quant <= 0 || quant > Saldo) return false;
+            RefeicoesConsumidas += quant;
+            return Registar(QuabeLor.Business.Refeicoes.RefeicaoMarcacaoTipos.Consumo, quant);
+        }
+
+        /// <summary>
+        /// Desfaz o consumo de quant refeições consumidas (voltam a estar por consumir), com um registo de anulação do
+        /// consumo; false quando não há quant refeições consumidas ou não gravou.
+        /// </summary>
+        public bool AnularConsumo(int quant)
+        {
+            if (quant <= 0 || quant > RefeicoesConsumidas) return false;
+            RefeicoesConsumidas -= quant;
+            return Registar(QuabeLor.Business.Refeicoes.RefeicaoMarcacaoTipos.AnulacaoConsumo, quant);
+        }
+
+        private bool Registar(QuabeLor.Business.Refeicoes.RefeicaoMarcacaoTipos tipo, int quant)
+        {
+            bool TransStart = !Database.IsInTransaction;
+            Database.StartTransactionIfStartedByMe(TransStart);
+            try
+            {
+                if (!Update() || QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacao.Novo(this, tipo, quant).Insert() == 0)
+                {
+                    Database.RollbackIfStartedByMe(TransStart);
+                    return false;
+                }
+                Database.CommitIfStartedByMe(TransStart);
+                return true;
+            }
+            catch
+            {
+                Database.RollbackIfStartedByMe(TransStart);
+                throw;
+            }
+        }
+
+        /// <summary>
         /// O preço de uma refeição da marcação: o custo, mais a multa quando a marcação é multada.
         /// </summary>
         public PrecoRefeicao GetPrecoRefeicao()

@@ -40,6 +40,25 @@ namespace QuabeLor.Business.Produtos.Refeicoes
         }
 
         /// <summary>
+        /// As marcações do utilizador para o dia e período, de qualquer refeitório e produto (as que se podem marcar de
+        /// novo ou anular).
+        /// </summary>
+        public static RefeicaoList GetForMarcarAnular(long refUtilizador, long refPeriodo, DateTime data)
+        {
+            RefeicaoList list = new RefeicaoList(Sige3AppBase.Database);
+            list.SelectByUtilizadorDiaPeriodo(refUtilizador, data, refPeriodo);
+            return list;
+        }
+
+        /// <summary>
+        /// A primeira marcação com refeições marcadas ainda por consumir, ou null.
+        /// </summary>
+        public Refeicao GetFirstMarcadaLivre()
+        {
+            return Find(r => r.Saldo > 0);
+        }
+
+        /// <summary>
         /// Ordena da data mais recente para a mais antiga.
         /// </summary>
         public void SortInverted()

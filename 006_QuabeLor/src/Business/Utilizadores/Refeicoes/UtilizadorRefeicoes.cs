@@ -12,9 +12,29 @@ namespace QuabeLor.Business.Utilizadores.Refeicoes
     {
         private readonly Utilizador _ut;
 
+        private RefeicaoList _refeicoes;
+
         public UtilizadorRefeicoes(Utilizador ut)
         {
             _ut = ut;
+        }
+
+        /// <summary>
+        /// As marcações do utilizador, lidas da base de dados na primeira chamada (e depois de Refresh).
+        /// </summary>
+        public RefeicaoList GetRefeicoes()
+        {
+            if (_refeicoes == null)
+                _refeicoes = RefeicaoList.SelectByUtilizador(_ut.Database, _ut);
+            return _refeicoes;
+        }
+
+        /// <summary>
+        /// Esquece as marcações lidas, para GetRefeicoes as ler de novo.
+        /// </summary>
+        public void Refresh()
+        {
+            _refeicoes = null;
         }
 
         /// <summary>
