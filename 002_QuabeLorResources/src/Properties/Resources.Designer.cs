@@ -230,6 +230,7 @@ namespace QuabeLor.Resources.Properties
             public const string icon_refeicao_multa = "icon_refeicao_multa";
             public const string icon_refeicoes_anular = "icon_refeicoes_anular";
             public const string icon_refeicoes_consumo = "icon_refeicoes_consumo";
+            public const string icon_refeicoes_web = "icon_refeicoes_web";
             public const string icon_relatorio = "icon_relatorio";
             public const string icon_retry = "icon_retry";
             public const string icon_save = "icon_save";
@@ -2438,6 +2439,16 @@ namespace QuabeLor.Resources.Properties
         public static global::System.Drawing.Icon icon_refeicoes_anular {
             get {
                 object obj = ResourceManager.GetObject("icon_refeicoes_anular", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon icon_refeicoes_web {
+            get {
+                object obj = ResourceManager.GetObject("icon_refeicoes_web", _resourceCulture);
                 return ((global::System.Drawing.Icon)(obj));
             }
         }

@@ -40,6 +40,12 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             }
         }
 
+        /// <summary>Há um objecto e uma só linha escolhida.</summary>
+        public bool SoUmSelectionado<T>(T item)
+        {
+            return item != null && SelectedRows.Count == 1;
+        }
+
         /// <summary>Selecciona a linha do objecto (o mesmo, ou uma entidade com o mesmo ID).</summary>
         public void Select(object obj)
         {

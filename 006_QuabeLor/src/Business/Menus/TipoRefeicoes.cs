@@ -8,6 +8,7 @@ namespace QuabeLor.Business.Menus
         ProdutoRefeição = 0,
         ProdutoMenu = 1,
         Autoatendimento = 2,
-        Historico = 3
+        Historico = 3,
+        Carregamentos = 4
     }
 }

@@ -33,6 +33,50 @@ namespace QuabeLor.Sige3.Refeicoes
         }
 
         /// <summary>
+        /// O nome do refeitório da ementa, seguido dos refeitórios onde ela também se aplica.
+        /// </summary>
+        public string RefeitorioListNome
+        {
+            get
+            {
+                var nomes = new System.Collections.Generic.List<string>();
+                var refeitorio = Refeitorio;
+                if (refeitorio != null) nomes.Add(refeitorio.Nome);
+                if (ID != 0)
+                    foreach (var outro in QuabeLor.Sige3.Refeicoes.Agendas.RefeicaoAgendaRefeitorioList.GetByRefeicaoAgenda(this))
+                        nomes.Add(outro.NomeRefeitorio);
+                return string.Join(", ", nomes);
+            }
+        }
+
+        public string ProdutoNome
+        {
+            get
+            {
+                var produto = refProduto == 0 ? null : QuabeLor.Business.Produtos.Produto.GetByID(refProduto);
+                return produto == null ? "" : produto.Descricao;
+            }
+        }
+
+        public string PeriodoNome
+        {
+            get
+            {
+                var periodo = refPeriodo == 0 ? null : QuabeLor.Business.Produtos.Refeicoes.Periodo.GetByID(refPeriodo);
+                return periodo == null ? "" : periodo.Nome;
+            }
+        }
+
+        public string RefeicaoRegraNome
+        {
+            get
+            {
+                var regra = new RefeicaoRegra(Database);
+                return refRefeicaoRegra != 0 && regra.Select(refRefeicaoRegra) ? regra.Nome : "";
+            }
+        }
+
+        /// <summary>
         /// O mesmo que refCantina.
         /// </summary>
         public long refRefeitorio

@@ -10,10 +10,9 @@ namespace QuabeLor.Business.Utilizadores.Contas
     /// Conta de um utilizador (normal, subsidiada, SMS...) sobre um plano.
     /// </summary>
     [Serializable]
-    public class UtilizadorConta : tblUtilizadorConta, ItblUtilizadorConta
+    public partial class UtilizadorConta : tblUtilizadorConta
     {
         Utilizador _utilizador;
-        UtilizadorContaBusiness _business;
 
         public UtilizadorConta() : base(Sige3AppBase.Database)
         {
@@ -81,45 +80,8 @@ namespace QuabeLor.Business.Utilizadores.Contas
         /// </summary>
         public decimal GetConsumoDoDia()
         {
-            return GetConsumoDoDia(Sige3AppBase.Now);
-        }
-
-        /// <summary>
-        /// O consumo do dia dado nesta conta (como GetConsumoDoDia()).
-        /// </summary>
-        public decimal GetConsumoDoDia(DateTime dia)
-        {
-            object ret = db.ExecuteScalar("tblUtilizadorConta_GetConsumoDoDia", new object[] { ID, dia });
+            object ret = db.ExecuteScalar("tblUtilizadorConta_GetConsumoDoDia", new object[] { ID, Sige3AppBase.Now });
             return ret == null || ret is DBNull ? 0 : Convert.ToDecimal(ret);
-        }
-
-        /// <summary>
-        /// As regras de saldo da conta (AnaliseSaldo...).
-        /// </summary>
-        public UtilizadorContaBusinessBase GetBusiness()
-        {
-            if (_business == null)
-                _business = new UtilizadorContaBusiness(this);
-            return _business;
-        }
-
-        /// <summary>
-        /// Uma venda pode deixar a conta negativa quando o utilizador tem limite de crédito.
-        /// </summary>
-        public bool PodeVenderSaldoNegativo()
-        {
-            Utilizador ut = Utilizador;
-            return ut != null && ut.LimiteCredito > 0;
-        }
-
-        public ItblPlano GetPlano()
-        {
-            return Plano;
-        }
-
-        public QuabeLor.Business.Utilizadores.ProdutosPreco.UtilizadorProdutoPrecoBusinessBase GetUtilizadorProdutoPrecoBusiness()
-        {
-            return Utilizador == null ? null : Utilizador.GetBusiness().GetProdutosPreco();
         }
     }
 }
