@@ -13,8 +13,8 @@ namespace QuabeLor.Business.Utilizadores
 {
     /// <summary>
     /// As regras de UtilizadorBusinessBase sobre um Utilizador: grupos, turmas, zona, escalão, classe e turno lidos da BD.
-    /// Contas, documentos, grupos de zona e preços por utilizador esperam que as suas entidades implementem os contratos
-    /// ItblUtilizadorConta, ItblDocumento, ItblBusZonaGrupoList e ItblUtilizadorProdutoPrecoList.
+    /// Documentos, grupos de zona e preços por utilizador esperam que as suas entidades implementem os contratos
+    /// ItblDocumento, ItblBusZonaGrupoList e ItblUtilizadorProdutoPrecoList.
     /// </summary>
     public class UtilizadorBusiness : UtilizadorBusinessBase
     {
@@ -64,7 +64,7 @@ namespace QuabeLor.Business.Utilizadores
 
         public override ItblUtilizadorContaList GetContas()
         {
-            throw new NotSupportedException("UtilizadorConta não implementa ItblUtilizadorConta");
+            return Contas.UtilizadorContaList.GetByUser(Utilizador);
         }
 
         public override Documentos.ItblDocumento NewDocumento()

@@ -7,7 +7,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
     /// Lista de contas de utilizadores.
     /// </summary>
     [Serializable]
-    public class UtilizadorContaList : tblUtilizadorContaList<UtilizadorConta>
+    public class UtilizadorContaList : tblUtilizadorContaList<UtilizadorConta>, ItblUtilizadorContaList
     {
         public UtilizadorContaList(Sige3Database database) : base(database)
         {
