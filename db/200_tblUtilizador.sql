@@ -101,4 +101,6 @@ CREATE PROCEDURE tblUtilizador_SelectRowBySemTurma(IN p_refAnoLectivo BIGINT) SE
 CREATE PROCEDURE UtilizadorMaxProcesso() SELECT CAST(IFNULL(MAX(Processo), 0) AS SIGNED) FROM tblUtilizador WHERE deleted = 0 //
 CREATE PROCEDURE tblUtilizador_SelectRowAll1(IN p_AnoLectivoID BIGINT) SELECT u.* FROM tblUtilizador u JOIN tblUtilizadorAnoLectivo a ON a.`refUtilizador` = u.`UtilizadorID` WHERE a.`refAnoLectivo` = p_AnoLectivoID AND a.deleted = 0 AND u.deleted = 0 //
 CREATE PROCEDURE tblUtilizador_SelectRowByUPD(IN p_UPD DATETIME(3)) SELECT * FROM tblUtilizador WHERE UPD > p_UPD //
+-- the special search: the given query text (a join and/or a where over tblutilizador) after the users' select
+CREATE PROCEDURE tblUtilizador_SelectRowByQuery(IN p_Query TEXT) BEGIN SET @q = CONCAT('SELECT tblutilizador.* FROM tblUtilizador tblutilizador ', p_Query); PREPARE st FROM @q; EXECUTE st; DEALLOCATE PREPARE st; END //
 DELIMITER ;

@@ -36,6 +36,7 @@ namespace QuabeLor.Forms
         ERROR = Erro,
         ON = Sucesso,
         Informer = Informacao,
-        ErrorMessage = Erro
+        ErrorMessage = Erro,
+        Notification = Informacao
     }
 }

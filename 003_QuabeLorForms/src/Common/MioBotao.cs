@@ -59,6 +59,7 @@ namespace QuabeLor.Forms.Common
 			Button = Standard,
 			padrão = Standard,
 			TextoImagem = Standard,
+			Icon = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -164,6 +165,7 @@ namespace QuabeLor.Forms.Common
 			Destaque = Ok,
 			Padrao = none,
 			Aplicar = Ok, Fechar = Cancel, Liberar = none,
+			Confirmacao = Confirmar,
 		}
 		#region SECURITY
 

@@ -45,6 +45,15 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblUtilizador_SelectRowByNContribuinte", NContribuinte);
         }
 
+        /// <summary>
+        /// Os utilizadores da pesquisa especial: query é o texto que segue o select dos utilizadores (uma junção e/ou
+        /// um where sobre tblutilizador).
+        /// </summary>
+        public void SelectRowByQuery(string query)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByQuery", query);
+        }
+
         public void SelectRowByTipo(int Tipo)
         {
             LoadFromSP("tblUtilizador_SelectRowByTipo", Tipo);

@@ -50,6 +50,7 @@ namespace QuabeLor.Sige3.ArtigosApoio
         public Utilizador Utilizador
         {
             get { return Utilizador.GetByID(refUtilizador); }
+            set { refUtilizador = value == null ? 0 : value.ID; }
         }
 
         public Produto Produto

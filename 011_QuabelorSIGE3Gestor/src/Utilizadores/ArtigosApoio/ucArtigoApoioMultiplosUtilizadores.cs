@@ -11,6 +11,7 @@ using QuabeLor.Forms;
 using QuabeLor.Data.Sige3;
 using QuabeLor;
 using QuabeLor.Regional;
+using Translator = QuabeLor.Regional.Translator;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.ArtigosApoio
 {

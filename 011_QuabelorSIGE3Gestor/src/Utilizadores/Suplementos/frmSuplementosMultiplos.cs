@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Applications;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Suplementos;
 using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;

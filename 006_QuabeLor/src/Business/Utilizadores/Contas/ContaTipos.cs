@@ -24,7 +24,8 @@ namespace QuabeLor.Business.Utilizadores.Contas
         ArtigosApoio = Artigos_de_apoio, Apoio = Artigos_de_apoio, Manuais = Livros, Subsidios = Subsidiada, VisitaEstudo = VisitasEstudo, VisitasEstudos = VisitasEstudo, Visitas = VisitasEstudo,
         Cliente = Normal, Subsidio = Subsidiada, ExterioresSuplementos = Suplementos,
         ProfileAlunosNum = Normal, ProfileSubsidiadosNum = Subsidiada, ProfileArtigosNum = Artigos_de_apoio, ProfileManuaisNum = Livros, ProfileSuplementosNum = Suplementos, ProfileVisitasEstudoNum = VisitasEstudo, SaldoSubs = Subsidiada, ContaCorrente = Normal, Credito = Normal,
-        Composto = 30, ParteDupla = 31, Stocks = 32, ContaSMS = SMS
+        Composto = 30, ParteDupla = 31, Stocks = 32, ContaSMS = SMS,
+        ContaArtigosApoio = Artigos_de_apoio
 
 	}
 }
