@@ -38,12 +38,11 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
-        /// A marca "bloqueia anulação de refeições" que a ficha do utilizador liga a Custom.BloqueiaAnulacao;
-        /// a tabela tblCustomUtilizador ainda não tem essa coluna.
+        /// A marca "bloqueia anulação de refeições" que a ficha do utilizador liga a Custom.BloqueiaAnulacao.
         /// </summary>
         public bool GetBloqueiaAnulacao()
         {
-            throw new NotSupportedException("tblCustomUtilizador não tem a coluna BloqueiaAnulacao");
+            return Custom.BloqueiaAnulacao;
         }
     }
 }

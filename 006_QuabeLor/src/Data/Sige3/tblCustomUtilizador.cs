@@ -31,6 +31,13 @@ namespace QuabeLor.Data.Sige3
         public string PassBio { get; set; }
         public DateTime DataIBio { get; set; }
         public DateTime DataFBio { get; set; }
+        public string NIB { get; set; }
+        public bool BloqueiaAnulacao { get; set; }
+        public long refcustomAnoLectivo { get; set; }
+        public long refcustomEntidade { get; set; }
+        public long refCustomResidencia { get; set; }
+        public long refcustomTipoUtente { get; set; }
+        public long refCcusto { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -57,6 +64,13 @@ namespace QuabeLor.Data.Sige3
             PassBio = dr.IsDBNull(dr.GetOrdinal("PassBio")) ? null : dr.GetString(dr.GetOrdinal("PassBio"));
             DataIBio = dr.GetDateTime(dr.GetOrdinal("DataIBio"));
             DataFBio = dr.GetDateTime(dr.GetOrdinal("DataFBio"));
+            NIB = dr.IsDBNull(dr.GetOrdinal("NIB")) ? null : dr.GetString(dr.GetOrdinal("NIB"));
+            BloqueiaAnulacao = dr.GetBoolean(dr.GetOrdinal("BloqueiaAnulacao"));
+            refcustomAnoLectivo = dr.GetInt64(dr.GetOrdinal("refcustomAnoLectivo"));
+            refcustomEntidade = dr.GetInt64(dr.GetOrdinal("refcustomEntidade"));
+            refCustomResidencia = dr.GetInt64(dr.GetOrdinal("refCustomResidencia"));
+            refcustomTipoUtente = dr.GetInt64(dr.GetOrdinal("refcustomTipoUtente"));
+            refCcusto = dr.GetInt64(dr.GetOrdinal("refCcusto"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -80,6 +94,13 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PassBio);
             Parameters.Add(DataIBio);
             Parameters.Add(DataFBio);
+            Parameters.Add(NIB);
+            Parameters.Add(BloqueiaAnulacao);
+            Parameters.Add(refcustomAnoLectivo);
+            Parameters.Add(refcustomEntidade);
+            Parameters.Add(refCustomResidencia);
+            Parameters.Add(refcustomTipoUtente);
+            Parameters.Add(refCcusto);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -93,12 +114,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refUtilizador", "refDominio", "nif", "TelemovelMBWay", "CodigoAluno", "CodigoCurso", "CodigoDocente", "HorasProfessor", "UsaBioData", "PassBio", "DataIBio", "DataFBio", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refUtilizador", "refDominio", "nif", "TelemovelMBWay", "CodigoAluno", "CodigoCurso", "CodigoDocente", "HorasProfessor", "UsaBioData", "PassBio", "DataIBio", "DataFBio", "NIB", "BloqueiaAnulacao", "refcustomAnoLectivo", "refcustomEntidade", "refCustomResidencia", "refcustomTipoUtente", "refCcusto", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(int), typeof(bool), typeof(string), typeof(DateTime), typeof(DateTime), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(int), typeof(bool), typeof(string), typeof(DateTime), typeof(DateTime), typeof(string), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -43,6 +43,12 @@ namespace QuabeLor.Data.Sige3
         public bool AcessoLivre { get; set; }
         public bool AcessoAlmoco { get; set; }
         public bool AcessoUltimoTempo { get; set; }
+        public bool AcessoFuros { get; set; }
+        public bool AcessoIntervalos { get; set; }
+        public bool SaidaAcompanhado { get; set; }
+        public bool SemCursoZona { get; set; }
+        public long refAcessoRegraEscolar { get; set; }
+        public long refBusZona { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -81,6 +87,12 @@ namespace QuabeLor.Data.Sige3
             AcessoLivre = dr.GetBoolean(dr.GetOrdinal("AcessoLivre"));
             AcessoAlmoco = dr.GetBoolean(dr.GetOrdinal("AcessoAlmoco"));
             AcessoUltimoTempo = dr.GetBoolean(dr.GetOrdinal("AcessoUltimoTempo"));
+            AcessoFuros = dr.GetBoolean(dr.GetOrdinal("AcessoFuros"));
+            AcessoIntervalos = dr.GetBoolean(dr.GetOrdinal("AcessoIntervalos"));
+            SaidaAcompanhado = dr.GetBoolean(dr.GetOrdinal("SaidaAcompanhado"));
+            SemCursoZona = dr.GetBoolean(dr.GetOrdinal("SemCursoZona"));
+            refAcessoRegraEscolar = dr.GetInt64(dr.GetOrdinal("refAcessoRegraEscolar"));
+            refBusZona = dr.GetInt64(dr.GetOrdinal("refBusZona"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -116,6 +128,12 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(AcessoLivre);
             Parameters.Add(AcessoAlmoco);
             Parameters.Add(AcessoUltimoTempo);
+            Parameters.Add(AcessoFuros);
+            Parameters.Add(AcessoIntervalos);
+            Parameters.Add(SaidaAcompanhado);
+            Parameters.Add(SemCursoZona);
+            Parameters.Add(refAcessoRegraEscolar);
+            Parameters.Add(refBusZona);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -129,12 +147,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refUtilizador", "refAnoLectivo", "refEstabelecimento", "refEscalao", "refEscalao2", "Escalao2Dom", "Escalao2Seg", "Escalao2Ter", "Escalao2Qua", "Escalao2Qui", "Escalao2Sex", "Escalao2Sab", "AlmocoDom", "AlmocoSeg", "AlmocoTer", "AlmocoQua", "AlmocoQui", "AlmocoSex", "AlmocoSab", "UsaHorarioTurma", "UsaAcessoEscolar", "AcessoLivre", "AcessoAlmoco", "AcessoUltimoTempo", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refUtilizador", "refAnoLectivo", "refEstabelecimento", "refEscalao", "refEscalao2", "Escalao2Dom", "Escalao2Seg", "Escalao2Ter", "Escalao2Qua", "Escalao2Qui", "Escalao2Sex", "Escalao2Sab", "AlmocoDom", "AlmocoSeg", "AlmocoTer", "AlmocoQua", "AlmocoQui", "AlmocoSex", "AlmocoSab", "UsaHorarioTurma", "UsaAcessoEscolar", "AcessoLivre", "AcessoAlmoco", "AcessoUltimoTempo", "AcessoFuros", "AcessoIntervalos", "SaidaAcompanhado", "SemCursoZona", "refAcessoRegraEscolar", "refBusZona", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

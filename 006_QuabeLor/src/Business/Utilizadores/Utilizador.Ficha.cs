@@ -1,0 +1,23 @@
+namespace QuabeLor.Business.Utilizadores
+{
+    public partial class Utilizador
+    {
+        /// <summary>
+        /// O tipo do utilizador como número (a lista de tipos da ficha).
+        /// </summary>
+        public int TipoAsInt
+        {
+            get { return (int)Tipo; }
+            set { Tipo = (UtilizadorTipos)value; }
+        }
+
+        /// <summary>
+        /// As compras do utilizador requerem autorização (a coluna RequerAutorizacao).
+        /// </summary>
+        public bool RequerAutorizacaoCompra
+        {
+            get { return RequerAutorizacao; }
+            set { RequerAutorizacao = value; }
+        }
+    }
+}
