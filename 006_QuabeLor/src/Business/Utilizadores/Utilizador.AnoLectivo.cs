@@ -5,12 +5,27 @@ namespace QuabeLor.Business.Utilizadores
 {
     public partial class Utilizador
     {
+        UtilizadorAnoLectivo _utilizadorAnoLectivo;
+
         /// <summary>
-        /// Os dados do utilizador no ano lectivo activo.
+        /// Os dados do utilizador no ano lectivo activo (lidos uma vez; gravados quando o utilizador é gravado).
         /// </summary>
         public UtilizadorAnoLectivo UtilizadorAnoLectivo
         {
-            get { return GetUtilizadorAnoLectivo(Sige3AppBase.AnoLectivoID); }
+            get
+            {
+                if (_utilizadorAnoLectivo == null || _utilizadorAnoLectivo.refAnoLectivo != Sige3AppBase.AnoLectivoID)
+                    _utilizadorAnoLectivo = GetUtilizadorAnoLectivo(Sige3AppBase.AnoLectivoID);
+                return _utilizadorAnoLectivo;
+            }
+        }
+
+        void GravarAnoLectivo()
+        {
+            if (_utilizadorAnoLectivo == null || ID == 0)
+                return;
+            _utilizadorAnoLectivo.refUtilizador = ID;
+            _utilizadorAnoLectivo.UpdateOrInsert();
         }
 
         public UtilizadorAnoLectivo GetUtilizadorAnoLectivo(AnoLectivo anoLectivo)

@@ -157,6 +157,7 @@ namespace QuabeLor.Business.Utilizadores
             {
                 GravarGrupos();
                 GravarFiliacao();
+                GravarAnoLectivo();
             }
             return id;
         }
@@ -168,6 +169,7 @@ namespace QuabeLor.Business.Utilizadores
             {
                 GravarGrupos();
                 GravarFiliacao();
+                GravarAnoLectivo();
             }
             return ok;
         }
