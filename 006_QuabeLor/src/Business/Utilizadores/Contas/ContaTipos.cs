@@ -25,7 +25,8 @@ namespace QuabeLor.Business.Utilizadores.Contas
         Cliente = Normal, Subsidio = Subsidiada, ExterioresSuplementos = Suplementos,
         ProfileAlunosNum = Normal, ProfileSubsidiadosNum = Subsidiada, ProfileArtigosNum = Artigos_de_apoio, ProfileManuaisNum = Livros, ProfileSuplementosNum = Suplementos, ProfileVisitasEstudoNum = VisitasEstudo, SaldoSubs = Subsidiada, ContaCorrente = Normal, Credito = Normal,
         Composto = 30, ParteDupla = 31, Stocks = 32, ContaSMS = SMS,
-        CreditoAdiantado = 33
+        CreditoAdiantado = 33,
+        ContaArtigosApoio = Artigos_de_apoio
 
 	}
 }
