@@ -25,4 +25,5 @@ CREATE PROCEDURE tblRestricaoAcessoAplicacao_Delete(IN p_PC BIGINT, IN p_USR BIG
 CREATE PROCEDURE tblRestricaoAcessoAplicacao_Purge(IN p_ID BIGINT) DELETE FROM tblRestricaoAcessoAplicacao WHERE `ID` = p_ID //
 CREATE PROCEDURE tblRestricaoAcessoAplicacao_SelectRowByAplicacaoPosto(IN p_Aplicacao BIGINT, IN p_Posto BIGINT) SELECT * FROM tblRestricaoAcessoAplicacao WHERE `refAplicacao` = p_Aplicacao AND `refPosto` = p_Posto AND deleted = 0 //
 CREATE PROCEDURE tblRestricaoAcessoAplicacao_SelectRowByVending(IN p_refVending BIGINT) SELECT * FROM tblRestricaoAcessoAplicacao WHERE `refVending` = p_refVending AND deleted = 0 //
+CREATE PROCEDURE tblRestricaoAcessoAplicacao_SelectRowByCopier(IN p_refCopier BIGINT) SELECT * FROM tblRestricaoAcessoAplicacao WHERE `refCopier` = p_refCopier AND deleted = 0 //
 DELIMITER ;

@@ -8,6 +8,7 @@ using QuabeLor.Business.Config;
 using CopierUser = QuabeLor.Business.Hardware.Copiers.Copier;
 using QuabeLor.Hardware.MXS;
 using QuabeLor.Business.Logs;
+using AcessosPosto = QuabeLor.Business.Config.AcessosPosto;
 
 namespace QuabeLor.Servers.Copiers
 {

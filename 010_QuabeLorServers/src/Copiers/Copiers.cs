@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Business.Hardware.Copiers;
 using System.Threading;
 
 namespace QuabeLor.Servers.Copiers

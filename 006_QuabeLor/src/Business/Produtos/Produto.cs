@@ -226,6 +226,18 @@ namespace QuabeLor.Business.Produtos
             set { refProdutoPlanoProfile = value == null ? 0 : value.ID; }
         }
 
+        /// <summary>O subsídio do produto (conta subsidiada).</summary>
+        public ProdutoSubsidio Subsidio
+        {
+            get { return new ProdutoSubsidio(this); }
+        }
+
+        /// <summary>Os artigos de apoio do produto (conta de artigos de apoio).</summary>
+        public QuabeLor.Business.ArtigosApoio.IProduto_ArtigosApoioBase GetArtigosApoio()
+        {
+            return new QuabeLor.Business.ArtigosApoio.ProdutoArtigosApoio(this);
+        }
+
         /// <summary>O preço de custo do produto.</summary>
         public decimal Custo
         {

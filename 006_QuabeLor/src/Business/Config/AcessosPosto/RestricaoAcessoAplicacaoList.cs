@@ -27,5 +27,15 @@ namespace QuabeLor.Business.Config.AcessosPosto
             l.LoadFromSP("tblRestricaoAcessoAplicacao_SelectRowByVending", vendingID);
             return l.Count == 0 ? null : l[0];
         }
+
+        /// <summary>
+        /// A restrição de consumo da fotocopiadora (null sem restrição).
+        /// </summary>
+        public static RestricaoAcessoAplicacao GetByCopier(long copierID)
+        {
+            var l = new RestricaoAcessoAplicacaoList();
+            l.LoadFromSP("tblRestricaoAcessoAplicacao_SelectRowByCopier", copierID);
+            return l.Count == 0 ? null : l[0];
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data;
+using QuabeLor.Business.Produtos;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 
@@ -22,6 +23,22 @@ namespace QuabeLor.Business.Hardware.Copiers
         public override IDBEntityListBase GetListInstance()
         {
             return new CopierList(Database);
+        }
+
+        /// <summary>
+        /// O produto vendido por cada cópia sem produto próprio (refProduto).
+        /// </summary>
+        public Produto ProdutoDefault
+        {
+            get { return refProduto == 0 ? null : Produto.GetByID(refProduto); }
+        }
+
+        /// <summary>
+        /// Os produtos por tamanho e tipo de cópia desta fotocopiadora.
+        /// </summary>
+        public CopierProdutoList Produtos
+        {
+            get { return CopierProdutoList.GetByCopier(this); }
         }
     }
 }

@@ -30,6 +30,11 @@ namespace QuabeLor.Business.Hardware.Copiers
             get { return refCopier == 0 ? null : new CopierList(Database).GetByID(refCopier); }
         }
 
+        public Produto Produto
+        {
+            get { return refProduto == 0 ? null : Produto.GetByID(refProduto); }
+        }
+
         public string ProdutoNome
         {
             get

@@ -10,7 +10,19 @@ namespace QuabeLor.Hardware.Ethernets.Copiers
         {
             none = 0,
             SemSaldo = 1,
-            Other=2
+            Other=2,
+            CancelMenu = 3,
+            SALDOINSUFICIENTE = 4
+        }
+
+        /// <summary>
+        /// Menu ids (2 digits in the frame) the copier sends back in its menu answer.
+        /// </summary>
+        public static class Menus
+        {
+            public const int MenuPrincipal = 0;
+            public const int EscolherTipoConta = 1;
+            public const int EscolherConta = 2;
         }
 
         Errors error;
@@ -183,7 +195,10 @@ namespace QuabeLor.Hardware.Ethernets.Copiers
                case Errors.SemSaldo:
                     return CreateFrameSemSaldo();
                case Errors.Other:
+               case Errors.CancelMenu:
                     return CreateFrameError();
+               case Errors.SALDOINSUFICIENTE:
+                    return CreateFrameSemSaldo();
                default:
                     return "";                   
             }
