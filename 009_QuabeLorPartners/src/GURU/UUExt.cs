@@ -82,6 +82,8 @@ namespace QuabeLor.Partners.GURU {
         public string SerialCartao { get; set; }
         
         public string Vinculos { get; set; }
+        
+        public System.DateTime DataRegisto { get; set; }
     }
     
     /// <remarks/>

@@ -11,6 +11,7 @@ using QuabeLor.Business.Armazems;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Types;
+using Enums2 = QuabeLor.Types.Enums2;
 
 namespace QuabeLor.Servers.Shedules
 {

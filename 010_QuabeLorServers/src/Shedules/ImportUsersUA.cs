@@ -151,7 +151,7 @@ namespace QuabeLor.Servers.Shedules
             Imagem img = util.Imagem ?? new Imagem(QuabeLor.Sige3.Business.Sige3AppBase.Database);
             if (foto != null)
             {
-                img.Foto.Foto = foto;
+                img.Foto = foto;
                 img.Nome = util.Processo.ToString();
                 img.Tipo = ImageTipos.Utilizador;
                 img.UpdateOrInsert();

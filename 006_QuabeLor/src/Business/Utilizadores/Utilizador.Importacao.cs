@@ -90,5 +90,13 @@ namespace QuabeLor.Business.Utilizadores
         {
             refEscalao = escalao == null ? 0 : escalao.ID;
         }
+
+        /// <summary>
+        /// O escalão do utilizador (null sem escalão).
+        /// </summary>
+        public dbEscalao EscalaoPrincipal
+        {
+            get { return refEscalao == 0 ? null : dbEscalao.GetByID(Database, refEscalao); }
+        }
     }
 }

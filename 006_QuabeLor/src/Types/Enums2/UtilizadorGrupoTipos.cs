@@ -24,5 +24,6 @@ namespace QuabeLor.Types.Enums2
         Aluno = aluno, Alunos = aluno, Estudante = aluno, Professor = professor, Professores = professor, Docente = professor, BaseProfessor = professor, Funcionario = funcionario, Funcionarios = funcionario, Visitante = visitante, Outros = Outro, Nenhum = Seleccionar,
         Externos = -13, GabinetesDepartamentos = -14, GabinetesNucleosEstudantes = -15, Cliente = -16,
         Todos = Seleccionar,
+        Colaborador = funcionario,
     }
 }

@@ -57,6 +57,14 @@ namespace QuabeLor.Business.Utilizadores.Grupos
             return l;
         }
 
+        /// <summary>
+        /// Todos os grupos.
+        /// </summary>
+        public static UtilizadorGrupoList GetAll()
+        {
+            return UtilizadorGrupoList.GetAll();
+        }
+
         public static UtilizadorGrupo GetByID(long id)
         {
             return GetByID(Sige3AppBase.Database, id);
