@@ -95,7 +95,7 @@ namespace QuabeLor.Partners.E360
                 d = new ListarCodigosAlunosDadosPesquisa()
                 {
                     AnoLetivo = Sige3AppBase.AnoLectivo.Nome,
-                    CodigoAgrupamento = CalteviaApplicationBase.SIGE.Params.Integracoes.CodigoAgrupamento,
+                    CodigoAgrupamento = MioConv.StrToLong(CalteviaApplicationBase.SIGE.Params.Integracoes.CodigoAgrupamento),
                     CodigoEscolaSpecified = true,
                     CodigoEscola = (int)establecimento.IDMISI
                     

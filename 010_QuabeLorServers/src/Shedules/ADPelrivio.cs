@@ -112,7 +112,7 @@ namespace QuabeLor.Servers.Shedules
                     c.DataEmissao = Sige3AppBase.Now;
                     c.DataValidade = Sige3AppBase.Now.AddYears(3);
                     c.CardNumber = NCartao;
-                    c.refEstablecimento = Establecimento.GetDefaultEntidade();
+                    c.refEstablecimento = Establecimento.GetDefaultEntidade()?.ID ?? 0;
                     c.Insert();
                 }
                 else

@@ -187,7 +187,7 @@ namespace QuabeLor.Servers.Shedules
             // Default cards expire three years after issue.
             cartao.DataValidade = Sige3AppBase.Now.AddYears(3);
             cartao.CardNumber = NCartao;
-            cartao.refEstablecimento = Establecimento.GetDefaultEntidade();
+            cartao.refEstablecimento = Establecimento.GetDefaultEntidade()?.ID ?? 0;
             cartao.Insert();
         }
 

@@ -190,7 +190,7 @@ namespace QuabeLor.Servers.Shedules
             cartao.Tipo = CartaoTipo.Default;
             cartao.DataEmissao = Sige3AppBase.Now;
             cartao.CardNumber = NCartao;
-            cartao.refEstablecimento = Establecimento.GetDefaultEntidade();
+            cartao.refEstablecimento = Establecimento.GetDefaultEntidade()?.ID ?? 0;
             cartao.Insert();
         }
 

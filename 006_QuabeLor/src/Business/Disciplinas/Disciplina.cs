@@ -64,5 +64,22 @@ namespace QuabeLor.Business.Disciplinas
             disciplina.Insert();
             return disciplina;
         }
+
+        /// <summary>
+        /// A disciplina com este E360ID; sem ela, grava uma nova com o nome e a sigla dados.
+        /// </summary>
+        public static Disciplina GetOrInsertByE360ID(Sige3Database database, string e360ID, string nome, string sigla)
+        {
+            DisciplinaList list = new DisciplinaList(database);
+            list.LoadFromSP("tblDisciplina_SelectByE360ID", e360ID);
+            if (list.Count > 0)
+                return list[0];
+            Disciplina disciplina = new Disciplina(database);
+            disciplina.E360ID = e360ID;
+            disciplina.Nome = nome;
+            disciplina.Sigla = sigla;
+            disciplina.Insert();
+            return disciplina;
+        }
     }
 }

@@ -46,13 +46,5 @@ namespace QuabeLor.Business.Entidades
             list.SelectRowDefault();
             return list.FirstOrDefault();
         }
-
-        /// <summary>
-        /// Um estabelecimento dado onde se guarda a sua referência (refEstablecimento) é o seu ID (0 sem estabelecimento).
-        /// </summary>
-        public static implicit operator long(Establecimento est)
-        {
-            return est == null ? 0 : est.ID;
-        }
     }
 }

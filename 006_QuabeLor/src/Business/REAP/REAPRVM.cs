@@ -24,6 +24,15 @@ namespace QuabeLor.Business.REAP
             return new REAPRVMList(Database);
         }
 
+        /// <summary>
+        /// O número de série da máquina (Serial), por que a API a nomeia.
+        /// </summary>
+        public string SerialNumber
+        {
+            get { return Serial; }
+            set { Serial = value; }
+        }
+
         public override string DisplayName
         {
             get { return Nome; }

@@ -24,5 +24,15 @@ namespace QuabeLor.Business.REAP
             l.SelectAll();
             return l;
         }
+
+        /// <summary>
+        /// As máquinas com o número de série dado.
+        /// </summary>
+        public static REAPRVMList GetBySerialNumber(Sige3Database database, string serialNumber)
+        {
+            REAPRVMList l = new REAPRVMList(database);
+            l.LoadFromSP("tblREAPRVM_SelectRowBySerial", serialNumber);
+            return l;
+        }
     }
 }

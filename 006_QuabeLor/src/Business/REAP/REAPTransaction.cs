@@ -46,7 +46,7 @@ namespace QuabeLor.Business.REAP
             }
         }
 
-        Utilizador Utilizador
+        public Utilizador Utilizador
         {
             get { return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador); }
         }

@@ -19,5 +19,15 @@ namespace QuabeLor.Business.REAP
             l.LoadFromSP("tblREAPTransaction_SelectRowByDatas", inicio, fim);
             return l;
         }
+
+        /// <summary>
+        /// As transacções guardadas da máquina dada com o número de transacção (da API) dado.
+        /// </summary>
+        public static REAPTransactionList GetByRVMTransactionID(Sige3Database database, long refREAPRVM, int transactionID)
+        {
+            REAPTransactionList l = new REAPTransactionList(database);
+            l.LoadFromSP("tblREAPTransaction_SelectRowByRVMTransactionID", refREAPRVM, transactionID);
+            return l;
+        }
     }
 }

@@ -36,6 +36,14 @@ namespace QuabeLor.Business.Turmas
                 new TurmaUtilizador(Database) { refTurma = turma.ID, refUtilizador = Utilizador.ID }.Insert();
         }
 
+        /// <summary>
+        /// As turmas em que o utilizador está inscrito no ano lectivo activo.
+        /// </summary>
+        public void SelectByUtilizador(QuabeLor.Business.Utilizadores.Utilizador ut)
+        {
+            SelectRowByUtilizador(ut.ID, Sige3AppBase.AnoLectivoID);
+        }
+
         public int IndexOfTurma(Turma turma)
         {
             return turma == null ? -1 : IndexOfID(turma.ID);

@@ -24,6 +24,7 @@ namespace QuabeLor.Data.Sige3
         public int CorTexto { get; set; }
         public int CorFundo { get; set; }
         public string ExternalID { get; set; }
+        public string E360ID { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -43,6 +44,7 @@ namespace QuabeLor.Data.Sige3
             CorTexto = dr.GetInt32(dr.GetOrdinal("CorTexto"));
             CorFundo = dr.GetInt32(dr.GetOrdinal("CorFundo"));
             ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
+            E360ID = dr.IsDBNull(dr.GetOrdinal("E360ID")) ? null : dr.GetString(dr.GetOrdinal("E360ID"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -59,6 +61,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(CorTexto);
             Parameters.Add(CorFundo);
             Parameters.Add(ExternalID);
+            Parameters.Add(E360ID);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -72,12 +75,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "Sigla", "CorTexto", "CorFundo", "ExternalID", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "Sigla", "CorTexto", "CorFundo", "ExternalID", "E360ID", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(int), typeof(int), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(int), typeof(int), typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -28,6 +28,7 @@ namespace QuabeLor.Data.Sige3
         public DateTime Fim { get; set; }
         public string ExternalID { get; set; }
         public string E360ID { get; set; }
+        public int Tipo { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -51,6 +52,7 @@ namespace QuabeLor.Data.Sige3
             Fim = dr.GetDateTime(dr.GetOrdinal("Fim"));
             ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
             E360ID = dr.IsDBNull(dr.GetOrdinal("E360ID")) ? null : dr.GetString(dr.GetOrdinal("E360ID"));
+            Tipo = dr.GetInt32(dr.GetOrdinal("Tipo"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -71,6 +73,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Fim);
             Parameters.Add(ExternalID);
             Parameters.Add(E360ID);
+            Parameters.Add(Tipo);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -84,12 +87,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refTurma", "refDisciplina", "refAnoLectivo", "refUtilizador", "DiaDaSemana", "Inicio", "Fim", "ExternalID", "E360ID", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refTurma", "refDisciplina", "refAnoLectivo", "refUtilizador", "DiaDaSemana", "Inicio", "Fim", "ExternalID", "E360ID", "Tipo", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(DateTime), typeof(DateTime), typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(DateTime), typeof(DateTime), typeof(string), typeof(string), typeof(int), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

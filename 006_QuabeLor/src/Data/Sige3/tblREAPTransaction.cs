@@ -24,6 +24,8 @@ namespace QuabeLor.Data.Sige3
         public decimal Valor { get; set; }
         public int TransactionStatus { get; set; }
         public string Serial { get; set; }
+        public int TransactionID { get; set; }
+        public long refCartao { get; set; }
         public long refUtilizador { get; set; }
         public long refDocumento { get; set; }
         public string Obs { get; set; }
@@ -46,6 +48,8 @@ namespace QuabeLor.Data.Sige3
             Valor = dr.GetDecimal(dr.GetOrdinal("Valor"));
             TransactionStatus = dr.GetInt32(dr.GetOrdinal("TransactionStatus"));
             Serial = dr.IsDBNull(dr.GetOrdinal("Serial")) ? null : dr.GetString(dr.GetOrdinal("Serial"));
+            TransactionID = dr.GetInt32(dr.GetOrdinal("TransactionID"));
+            refCartao = dr.GetInt64(dr.GetOrdinal("refCartao"));
             refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
             refDocumento = dr.GetInt64(dr.GetOrdinal("refDocumento"));
             Obs = dr.IsDBNull(dr.GetOrdinal("Obs")) ? null : dr.GetString(dr.GetOrdinal("Obs"));
@@ -65,6 +69,8 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Valor);
             Parameters.Add(TransactionStatus);
             Parameters.Add(Serial);
+            Parameters.Add(TransactionID);
+            Parameters.Add(refCartao);
             Parameters.Add(refUtilizador);
             Parameters.Add(refDocumento);
             Parameters.Add(Obs);
@@ -81,12 +87,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Data", "refREAPRVM", "Valor", "TransactionStatus", "Serial", "refUtilizador", "refDocumento", "Obs", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Data", "refREAPRVM", "Valor", "TransactionStatus", "Serial", "TransactionID", "refCartao", "refUtilizador", "refDocumento", "Obs", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(DateTime), typeof(long), typeof(decimal), typeof(int), typeof(string), typeof(long), typeof(long), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(DateTime), typeof(long), typeof(decimal), typeof(int), typeof(string), typeof(int), typeof(long), typeof(long), typeof(long), typeof(string), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -20,6 +20,7 @@ namespace QuabeLor.Data.Sige3
 
         public long TurmaCicloID { get; set; }
         public string Nome { get; set; }
+        public string E360ID { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -32,6 +33,7 @@ namespace QuabeLor.Data.Sige3
         {
             TurmaCicloID = dr.GetInt64(dr.GetOrdinal("TurmaCicloID"));
             Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            E360ID = dr.IsDBNull(dr.GetOrdinal("E360ID")) ? null : dr.GetString(dr.GetOrdinal("E360ID"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -39,6 +41,7 @@ namespace QuabeLor.Data.Sige3
         protected internal override void FillParametersInsert(List<object> Parameters)
         {
             Parameters.Add(Nome);
+            Parameters.Add(E360ID);
             Parameters.Add((int)deleted);
         }
 
@@ -50,12 +53,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "E360ID", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(int) });
         }
 
         public override string DisplayName

@@ -6,6 +6,7 @@ namespace QuabeLor.Types.Enums
     public enum HorarioTipos
     {
         Aulas,
-        Actividades
+        Actividades,
+        Normal = Aulas
     }
 }

@@ -9,6 +9,12 @@ namespace QuabeLor.Business.REAP.Enums
         UNKNOWN_STATUS = 1,
         PENDING = 2,
         COMPLETED = 3,
-        FAILED = 4
+        FAILED = 4,
+        TransactionOK = COMPLETED,
+        Error = FAILED,
+        UserInvalid = 5,
+        CardInvalid = 6,
+        UserInativo = 7,
+        ClasseInvalida = 8
     }
 }

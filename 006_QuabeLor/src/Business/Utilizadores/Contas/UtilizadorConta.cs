@@ -1,4 +1,7 @@
 using System;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
+using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Planos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
@@ -73,6 +76,45 @@ namespace QuabeLor.Business.Utilizadores.Contas
         public string TipoAsStr
         {
             get { return Tipo.ToString(); }
+        }
+
+        /// <summary>
+        /// Carrega a conta com o valor: um documento de carregamento do utilizador na série dada (sem série, na primeira
+        /// série de carregamentos), com uma linha de carregamento desta conta (a descrição dada, senão o nome do plano) e
+        /// os pagamentos dados, que entram no plano de caixa dado quando não têm plano próprio (sem valor, pagam o
+        /// valor entregue); as observações são a descrição do documento. O documento é gravado e integrado (numa
+        /// transacção própria quando TransStart).
+        /// </summary>
+        public ActionResult<Documento> Carregamento(bool TransStart, decimal valor, DateTime data, DocumentoPagamentoList pagamentos,
+            string observacoes, Posto posto, Plano planoCaixa, string descricao, TipoDocumentoSerie serie)
+        {
+            if (serie == null)
+            {
+                TipoDocumentoSerieList series = TipoDocumentoSerieList.GetByTipo(QuabeLor.Types.Enums2.TiposDocumento.Carregamento);
+                serie = series.Count == 0 ? null : series[0];
+            }
+            if (serie == null) return ActionResult<Documento>.Error("Não há série de carregamentos.");
+            if (refPlano == 0) return ActionResult<Documento>.Error("A conta não tem plano.");
+
+            Documento doc = new Documento(Database);
+            doc.FillUtilizador(serie, data, Utilizador, this, null);
+            doc.DataVencimento = data;
+            doc.refPosto = posto == null ? 0 : posto.ID;
+            if (!string.IsNullOrEmpty(observacoes)) doc.Descricao = observacoes;
+            DocumentoLinha linha = doc.AddLinha(0, string.IsNullOrEmpty(descricao) ? PlanoNome : descricao, 1, valor, 0, true);
+            linha.Tipo = DocumentoLinhaTipos.Carregamento;
+            linha.refPlano = refPlano;
+            if (pagamentos != null)
+                foreach (DocumentoPagamento p in pagamentos)
+                {
+                    if (p.Valor == 0) p.Valor = p.ValorEntregue;
+                    if (p.refPlano == 0 && planoCaixa != null) p.refPlano = planoCaixa.ID;
+                    doc.Pagamentos.Add(p);
+                }
+            InsertAndIntegrateResult res = doc.InsertAndIntegrate(TransStart);
+            if (!res.IsOk())
+                return ActionResult<Documento>.Error(res.IntegracaoResult == null ? "O carregamento não foi gravado." : res.IntegracaoResult.GetErrorMsg());
+            return ActionResult<Documento>.Ok(doc);
         }
 
         /// <summary>

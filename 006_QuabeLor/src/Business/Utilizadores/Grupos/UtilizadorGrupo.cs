@@ -58,6 +58,14 @@ namespace QuabeLor.Business.Utilizadores.Grupos
         }
 
         /// <summary>
+        /// O escalão por omissão dos utilizadores do grupo (null sem escalão).
+        /// </summary>
+        public QuabeLor.Business.Escaloes.dbEscalao Escalao
+        {
+            get { return refEscalao == 0 ? null : QuabeLor.Business.Escaloes.dbEscalao.GetByID(Database, refEscalao); }
+        }
+
+        /// <summary>
         /// Todos os grupos.
         /// </summary>
         public static UtilizadorGrupoList GetAll()

@@ -30,6 +30,15 @@ namespace QuabeLor.Business.Utilizadores.Horarios
             return new HorarioList(Database);
         }
 
+        /// <summary>
+        /// O tipo do horário (aulas, actividades).
+        /// </summary>
+        public new QuabeLor.Types.Enums.HorarioTipos Tipo
+        {
+            get { return (QuabeLor.Types.Enums.HorarioTipos)base.Tipo; }
+            set { base.Tipo = (int)value; }
+        }
+
         public int DiaDaSemanaAsInt
         {
             get { return (int)DiaDaSemana; }
