@@ -64,3 +64,7 @@ CREATE PROCEDURE tblDocumento_SelectRowByUtilizadorTipoNaoExtornados(IN p_Utiliz
 CREATE PROCEDURE tblDocumento_SelectRowByDocumentoExtorno(IN p_ID BIGINT) SELECT * FROM tblDocumento WHERE `refDocumentoExtorno` = p_ID AND deleted = 0 ORDER BY `Data` //
 CREATE PROCEDURE tblDocumento_SelectAbertosByTerceiro(IN p_refTerceiro BIGINT) SELECT * FROM tblDocumento WHERE refTerceiro = p_refTerceiro AND IsPendente = 1 AND Status <> 50 AND deleted = 0 ORDER BY Data //
 DELIMITER ;
+-- finders written by hand
+DELIMITER //
+CREATE PROCEDURE tblDocumento_SelectToExportZalreno(IN p_Status INT) SELECT d.* FROM tblDocumento d WHERE d.deleted = 0 AND d.Status = p_Status AND NOT EXISTS (SELECT 1 FROM tblDocumentoTransferido t WHERE t.refDocumento = d.DocumentoID AND t.deleted = 0) ORDER BY d.Data, d.DocumentoID //
+DELIMITER ;

@@ -1,4 +1,4 @@
-using Business;
+using QuabeLor.Types.Enums2;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Salas;

@@ -25,6 +25,14 @@ namespace QuabeLor.Business.Documentos
             return l;
         }
 
+        /// <summary>
+        /// Os documentos integrados ainda não transferidos para o sistema externo (sem DocumentoTransferido), por data.
+        /// </summary>
+        public void SelectToExportZalreno()
+        {
+            LoadFromSP("tblDocumento_SelectToExportZalreno", (int)DocumentoStatus.Integrado);
+        }
+
         public void SelectAbertosByTerceiro(QuabeLor.Business.Terceiros.Terceiro terceiro)
         {
             LoadFromSP("tblDocumento_SelectAbertosByTerceiro", terceiro == null ? 0 : terceiro.ID);

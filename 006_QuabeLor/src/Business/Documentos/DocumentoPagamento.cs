@@ -37,6 +37,22 @@ namespace QuabeLor.Business.Documentos
             }
         }
 
+        /// <summary>
+        /// A conta bancária onde o pagamento entra: a do plano do pagamento (o seu, senão o do seu modo); null se o
+        /// plano não é de uma conta bancária.
+        /// </summary>
+        public QuabeLor.Business.ContasBancarias.ContaBancaria ContaBancaria
+        {
+            get
+            {
+                long plano = refPlano != 0 ? refPlano : (Modo == null ? 0 : Modo.refPlano);
+                if (plano == 0) return null;
+                foreach (QuabeLor.Business.ContasBancarias.ContaBancaria c in QuabeLor.Business.ContasBancarias.ContaBancariaList.GetAll())
+                    if (c.refPlano == plano) return c;
+                return null;
+            }
+        }
+
         public decimal Total
         {
             get { return Valor; }

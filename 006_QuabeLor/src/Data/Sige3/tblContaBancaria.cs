@@ -20,6 +20,7 @@ namespace QuabeLor.Data.Sige3
 
         public long ContaBancariaID { get; set; }
         public string Nome { get; set; }
+        public string IBAN { get; set; }
         public long refPlano { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
@@ -36,6 +37,7 @@ namespace QuabeLor.Data.Sige3
         {
             ContaBancariaID = dr.GetInt64(dr.GetOrdinal("ContaBancariaID"));
             Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            IBAN = dr.IsDBNull(dr.GetOrdinal("IBAN")) ? null : dr.GetString(dr.GetOrdinal("IBAN"));
             refPlano = dr.GetInt64(dr.GetOrdinal("refPlano"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
@@ -49,6 +51,7 @@ namespace QuabeLor.Data.Sige3
             PC = Database.GetPC();
             USR = Database.GetUSR();
             Parameters.Add(Nome);
+            Parameters.Add(IBAN);
             Parameters.Add(refPlano);
             Parameters.Add(PC);
             Parameters.Add(USR);
@@ -63,12 +66,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "refPlano", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "IBAN", "refPlano", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

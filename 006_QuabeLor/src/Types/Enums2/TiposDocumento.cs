@@ -189,6 +189,18 @@ namespace QuabeLor.Types.Enums2
         NotaEncomenda = Nota_de_Encomenda,
         DOCUMENTOINTERNO = DocumentoInterno,
         Apuramentos = CarregamentoSocial,
+        // Códigos dos tipos na exportação de documentos (valores novos escolhidos a partir de 163).
+        FT = Factura_a_Cliente,
+        FR = FACTURARECIBO,
+        NL = 163,
+        NC = Nota_de_Credito,
+        RC = Recibo,
+        RG = ReciboGeral,
+        Estorno = Recibo_Estorno,
+        CarregamentoCaixa = Carregamento,
+        Saida = Restituicao,
+        CarregamentoMultibanco = 164,
+        SaidaMultibanco = 165,
 
     }
 }
