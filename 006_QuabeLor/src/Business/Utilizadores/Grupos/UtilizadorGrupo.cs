@@ -57,6 +57,22 @@ namespace QuabeLor.Business.Utilizadores.Grupos
             return l;
         }
 
+        /// <summary>
+        /// O escalão por omissão dos utilizadores do grupo (null sem escalão).
+        /// </summary>
+        public QuabeLor.Business.Escaloes.dbEscalao Escalao
+        {
+            get { return refEscalao == 0 ? null : QuabeLor.Business.Escaloes.dbEscalao.GetByID(Database, refEscalao); }
+        }
+
+        /// <summary>
+        /// Todos os grupos.
+        /// </summary>
+        public static UtilizadorGrupoList GetAll()
+        {
+            return UtilizadorGrupoList.GetAll();
+        }
+
         public static UtilizadorGrupo GetByID(long id)
         {
             return GetByID(Sige3AppBase.Database, id);
