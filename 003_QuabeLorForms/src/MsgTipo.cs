@@ -36,6 +36,8 @@ namespace QuabeLor.Forms
         ERROR = Erro,
         ON = Sucesso,
         Informer = Informacao,
-        ErrorMessage = Erro
+        ErrorMessage = Erro,
+        Informative = Informacao,
+        Stop = Erro
     }
 }

@@ -19,7 +19,7 @@ namespace QuabeLor.SIGE3.Gestor
     /// Varios filtros para seleccionar utilizadores para ordenar cartões
     /// Em seguida permite atraves do usercontrol ucUtilizadorPedidoCartoes adicionar estes utilizadores ao carrinho
     /// </summary>
-    public partial class frmUtilizadorPedidoCartoes : FormBase
+    public partial class frmUtilizadorPedidoCartoes : FormMioBase
     {
 
         ucUtilizadorPedidoCartoes ucUtilizadorPedidoCartoes1;

@@ -17,6 +17,7 @@ using QuabeLor.Resources;
 
 namespace QuabeLor.SIGE3.Gestor
 {
+    using PedidoCartoes = QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes;
     public class ucUtilizadorPedidoCartoes : ListBase
     {
         public enum FilterType

@@ -125,6 +125,7 @@ namespace QuabeLor.Resources.Properties
             public const string CC_2 = "CC_2";
             public const string CC_cópia = "CC_cópia";
             public const string Clientes = "Clientes";
+            public const string IconExtornar = "IconExtornar";
             public const string ComAcessoIn = "ComAcessoIn";
             public const string ComAcessoIn1 = "ComAcessoIn1";
             public const string ComAcessoOut = "ComAcessoOut";
@@ -1488,6 +1489,16 @@ namespace QuabeLor.Resources.Properties
         public static global::System.Drawing.Icon Clientes {
             get {
                 object obj = ResourceManager.GetObject("Clientes", _resourceCulture);
+                return ((global::System.Drawing.Icon)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Procura um recurso Icon localizado, similar a (Icon).
+        /// </summary>
+        public static global::System.Drawing.Icon IconExtornar {
+            get {
+                object obj = ResourceManager.GetObject("IconExtornar", _resourceCulture);
                 return ((global::System.Drawing.Icon)(obj));
             }
         }

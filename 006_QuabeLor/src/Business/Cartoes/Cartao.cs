@@ -133,6 +133,14 @@ namespace QuabeLor.Business.Cartoes
             if (autoBlock) AutoBlockData = Database.GetNow();
         }
 
+        /// <summary>
+        /// Grava o cartão com a chave das tabelas protegidas; os cartões aqui não guardam hash, a chave não entra.
+        /// </summary>
+        public bool Update(string chave)
+        {
+            return Update();
+        }
+
         public bool Bloquear()
         {
             Estado = CartaoEstados.Bloqueado;

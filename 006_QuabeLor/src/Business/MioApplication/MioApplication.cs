@@ -139,6 +139,18 @@ namespace QuabeLor.Business
             }
         }
 
+        /// <summary>
+        /// O operador em sessão é a entrada de assistência do fornecedor.
+        /// </summary>
+        public static bool IsQuabeLor
+        {
+            get
+            {
+                var op = Operador;
+                return op != null && op.IsQuabeLor;
+            }
+        }
+
         public static string OperadorNome
         {
             get

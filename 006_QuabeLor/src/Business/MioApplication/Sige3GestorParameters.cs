@@ -19,7 +19,7 @@ namespace QuabeLor.Business
         private decimal _FactorPontos;
         private int _HorarioInicio = 8;
         private int _HorarioFim = 20;
-        private QuabeLor.Types.Enums.CartaoTipoTecnologia _CartaoPedidoTipo;
+        private QuabeLor.Business.Cartoes.Pedidos.CartaoPedidoTipos _CartaoPedidoTipo;
         private long _EscalaoDefaultID;
         private QuabeLor.Types.Enums.GridUtilizadorTipos _GridUtilizadorTipo;
         private long _PerfilFeriasDefaultID;
@@ -55,7 +55,7 @@ namespace QuabeLor.Business
         public int HorarioFim { get { return _HorarioFim; } set { _HorarioFim = value; } }
 
         [ParameterDescription("Pedido de cartões - Tipo de cartão")]
-        public QuabeLor.Types.Enums.CartaoTipoTecnologia CartaoPedidoTipo { get { return _CartaoPedidoTipo; } set { _CartaoPedidoTipo = value; } }
+        public QuabeLor.Business.Cartoes.Pedidos.CartaoPedidoTipos CartaoPedidoTipo { get { return _CartaoPedidoTipo; } set { _CartaoPedidoTipo = value; } }
 
         [ParameterDescription("Importações - Escalão por defeito dos utilizadores novos")]
         public long EscalaoDefaultID { get { return _EscalaoDefaultID; } set { _EscalaoDefaultID = value; } }

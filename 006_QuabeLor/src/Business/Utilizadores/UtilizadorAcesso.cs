@@ -44,6 +44,14 @@ namespace QuabeLor.Business.Utilizadores
             set { base.TipoAcesso = (int)value; }
         }
 
+        /// <summary>
+        /// O acesso foi permitido (TipoAcesso Valido, como RegisterAcesso o grava).
+        /// </summary>
+        public bool Permit
+        {
+            get { return TipoAcesso == AccessValidation.Valido; }
+        }
+
         public Utilizador Utilizador
         {
             get { return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador); }

@@ -201,6 +201,14 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// Tira da lista os utilizadores que já têm cartão ou uma linha de pedido de cartão.
+        /// </summary>
+        public void AddFilterSemCartaoSemPedido()
+        {
+            RemoveAll(u => u.Cartao != null || u.HasCardRequest);
+        }
+
+        /// <summary>
         /// A selecção dos utilizadores dos escalões dados inscritos no ano lectivo corrente.
         /// </summary>
         public static UilizadorMegaGroup MegaGroupByEscalao(QuabeLor.Business.Escaloes.EscalaoList escaloes)

@@ -41,7 +41,7 @@ namespace QuabeLor.DTS.CSV
 			int index=0;
 
 			if (filePath!=null)
-				if((index = filePath.LastIndexOf('\\')) > -1)
+				if((index = Math.Max(filePath.LastIndexOf('\\'), filePath.LastIndexOf('/'))) > -1)
 					FolderPath = filePath.Substring(0,index);
 
 			string CSV = CreateCSV(items, writeHeaders, useCRC, Separador,SeparaString);

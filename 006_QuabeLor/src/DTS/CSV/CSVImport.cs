@@ -71,6 +71,8 @@ namespace QuabeLor.DTS.CSV
 			Item_Inconsistent_With_Header,
 			Object_Inconsistence,
 			Cancel,
+			Nenhum = None,
+			NoError = None,
 		}
 		#endregion Error Handlers
 

@@ -24,6 +24,7 @@ namespace QuabeLor.Data.Sige3
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
+        public long refEnumTipoTecnologia { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -41,6 +42,7 @@ namespace QuabeLor.Data.Sige3
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            refEnumTipoTecnologia = dr.GetInt64(dr.GetOrdinal("refEnumTipoTecnologia"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -54,6 +56,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add((int)Estado);
             Parameters.Add(PC);
             Parameters.Add(USR);
+            Parameters.Add(refEnumTipoTecnologia);
             Parameters.Add((int)deleted);
         }
 
@@ -65,12 +68,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Data", "Descricao", "Estado", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Data", "Descricao", "Estado", "PC", "USR", "refEnumTipoTecnologia", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(DateTime), typeof(string), typeof(int), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(DateTime), typeof(string), typeof(int), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -27,6 +27,7 @@ namespace QuabeLor.Data.Sige3
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
+        public string Obs { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -47,6 +48,7 @@ namespace QuabeLor.Data.Sige3
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
+            Obs = dr.IsDBNull(dr.GetOrdinal("Obs")) ? null : dr.GetString(dr.GetOrdinal("Obs"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -63,6 +65,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(DataValidade);
             Parameters.Add(PC);
             Parameters.Add(USR);
+            Parameters.Add(Obs);
             Parameters.Add((int)deleted);
         }
 
@@ -74,12 +77,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refCartaoPedido", "refUtilizador", "CardNumber", "Quant", "Tipo", "DataValidade", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refCartaoPedido", "refUtilizador", "CardNumber", "Quant", "Tipo", "DataValidade", "PC", "USR", "Obs", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(int), typeof(int), typeof(DateTime), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(int), typeof(int), typeof(DateTime), typeof(long), typeof(long), typeof(string), typeof(int) });
         }
 
         public override string DisplayName

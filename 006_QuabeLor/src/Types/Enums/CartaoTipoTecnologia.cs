@@ -15,6 +15,7 @@ namespace QuabeLor.Types.Enums
         UHF,
         [FriendlyName("Código Barra")]
         CodigoBarra,
-        Legic
+        Legic,
+        NaoDefinido = Selecionar
     }
 }

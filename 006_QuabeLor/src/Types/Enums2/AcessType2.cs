@@ -32,6 +32,13 @@ namespace QuabeLor.Types.Enums2
         In = Entrada, Out = Saida, Entry = Entrada, Output = Saida, Invalido2 = SaidaAlmoco, Desconhecido = EntradaAlmoco,
         // as faltas do relógio de ponto: saída no início da falta, regresso no fim
         Exit = Saida, Info = Entrada,
-        Entrada_Normal = Entrada, Saida_Normal = Saida
+        Entrada_Normal = Entrada, Saida_Normal = Saida,
+        Nenhum = Indefinido,
+        EntradaTerminal = Entrada,
+        SaidaPonto = Saida,
+        ForaHorario = 5,
+        EntradaMacaco = 6,
+        SaidaMacaco = 7,
+        SaidaVeiculoPonto = 12
     }
 }

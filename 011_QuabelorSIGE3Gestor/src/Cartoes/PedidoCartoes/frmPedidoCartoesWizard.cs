@@ -225,7 +225,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes
             miowizard1.BackEnabled = false;
             if (MioApplication.SIGE.Params.MultiCartao != MultiCartaoTipos.multicartao)
             {
-                _cartaoPedido.TipoTecnologia = MioApplication.SIGE.Gestor.Params.CartaoPedidoTipo;
+                _cartaoPedido.TipoTecnologia = (CartaoTipoTecnologia)MioApplication.SIGE.Gestor.Params.CartaoPedidoTipo;
             }
             else
                 _cartaoPedido.TipoTecnologia = cmbTecnologia.GetSelected<CartaoTipoTecnologia>();

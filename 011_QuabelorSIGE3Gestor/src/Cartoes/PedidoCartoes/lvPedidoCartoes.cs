@@ -19,6 +19,7 @@ using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes
 {
+    using Resources = QuabeLor.Resources.Resources;
     public class lvPedidoCartoes : ListViewer
     {
         #region Construtor

@@ -40,6 +40,15 @@ namespace QuabeLor.Business.Cartoes.Pedidos
             get { return Descricao; }
         }
 
+        /// <summary>
+        /// A tecnologia dos cartões do pedido (guardada em refEnumTipoTecnologia).
+        /// </summary>
+        public QuabeLor.Types.Enums.CartaoTipoTecnologia TipoTecnologia
+        {
+            get { return (QuabeLor.Types.Enums.CartaoTipoTecnologia)refEnumTipoTecnologia; }
+            set { refEnumTipoTecnologia = (long)value; }
+        }
+
         public CartaoPedidoLinhaList Linhas
         {
             get

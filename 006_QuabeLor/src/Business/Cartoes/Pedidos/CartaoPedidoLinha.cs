@@ -2,6 +2,7 @@ using System;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Types.Enums2;
 
 namespace QuabeLor.Business.Cartoes.Pedidos
 {
@@ -39,6 +40,35 @@ namespace QuabeLor.Business.Cartoes.Pedidos
         {
             get { return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador); }
             set { refUtilizador = value == null ? 0 : value.ID; }
+        }
+
+        /// <summary>
+        /// O nome completo do utilizador da linha ("" sem utilizador).
+        /// </summary>
+        public string UtilizadorNome
+        {
+            get { Utilizador u = Utilizador; return u == null ? "" : u.NomeCompleto; }
+        }
+
+        public string UtilizadorGrupoNome
+        {
+            get { Utilizador u = Utilizador; return u == null ? "" : u.GrupoNome; }
+        }
+
+        /// <summary>
+        /// O utilizador tem foto (refImagem diferente de 0).
+        /// </summary>
+        public bool UtilizadorTemFoto
+        {
+            get { Utilizador u = Utilizador; return u != null && u.refImagem != 0; }
+        }
+
+        /// <summary>
+        /// O estado do cartão da linha (NaoDefinido sem cartão).
+        /// </summary>
+        public CartaoEstados EstadoCartao
+        {
+            get { Cartao c = Cartao; return c == null ? CartaoEstados.NaoDefinido : c.Estado; }
         }
 
         /// <summary>
