@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using QuabeLor.Business.Cartoes;
+using QuabeLor.Business.Cartoes.Pedidos;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.DTS.CSV;
+using QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes;
+using QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes.Carrinho;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using QuabeLor.Types.Enums;
+using QuabeLor.Types.Enums2;
+using Xunit;
+
+namespace QuabeLor.Tests.Cartoes
+{
+    /// <summary>
+    /// Card requests (J176): the request goes out as the supplier's CSV file, the supplier writes each card's serial
+    /// in it, and importing the answer gives the holder the active card; the same answer again is refused.
+    /// </summary>
+    [Collection("Cartoes")]
+    public class PedidoCartoesTests
+    {
+        [Fact]
+        public void SupplierAnswerActivatesTheRequestedCard()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = "Pedido " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string serie = "S" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var ut = new Utilizador(db) { Nome = nome, NomeCompleto = nome };
+            ut.Insert();
+            var pedido = new CartaoPedido(db) { Data = DateTime.Now, Descricao = nome, Estado = CartaoPedido.CartaoPedidoEstados.PorEnviar };
+            pedido.Insert();
+            var linha = new CartaoPedidoLinha(db) { Utilizador = ut, Pedido = pedido, Quant = 1, Tipo = CartaoTipoEnum.Caixa, DataValidade = DateTime.Today.AddYears(1) };
+            linha.Insert();
+            string dir = Path.Combine(Path.GetTempPath(), nome.Replace(' ', '-'));
+            Directory.CreateDirectory(dir);
+            long numero = CartaoList.DefaultCardNumber() + 1000;
+            try
+            {
+                var export = new PedidoCartoesExport(pedido);
+                export.GeneratedFilePath = Path.Combine(dir, PedidoCartoesExport.NomeFicheiro(CartaoPedidoTipos.PVC, pedido));
+                var r = export.ExportPedido(CartaoPedidoTipos.PVC, numero, false, false, PedidoProcessamentoTipo.Tudo, CartaoTipoTecnologia.MIFare);
+                Assert.Equal(ExportacaoResultsTipos.ok, r.Result);
+                Cartao pedido1 = Cartao.GetByNumber(numero);
+                Assert.Equal(CartaoEstados.Pedido, pedido1.Estado);
+                Assert.Equal(ut.ID, pedido1.refUtilizador);
+
+                string[] linhas = File.ReadAllLines(export.GeneratedFilePath);
+                Assert.Equal(2, linhas.Length);
+                linhas[1] = serie + linhas[1];
+                File.WriteAllLines(export.GeneratedFilePath, linhas);
+
+                var config = new ImportarCartoesConfig(ImportarPedidosTipos.AssociarEactivar, CartaoTipoTecnologia.NaoDefinido, false);
+                var import = new CSVPedidoCartoesImport { FileName = export.GeneratedFilePath };
+                Assert.True(import.ImportPedidoCartoes(false, config));
+                Assert.Equal(CSVImport.CSVImportErrors.Nenhum, import.Error);
+                Cartao cartao = Cartao.GetBySerial(serie);
+                Assert.Equal(pedido1.ID, cartao.ID);
+                Assert.True(cartao.IsActivo);
+                Assert.Equal(CartaoTipoTecnologia.MIFare, cartao.TipoTecnologia);
+                Assert.Equal(ut.ID, ut.Cartao.refUtilizador);
+                var lido = new CartaoPedido(db);
+                Assert.True(lido.Select(pedido.ID));
+                Assert.Equal(CartaoPedido.CartaoPedidoEstados.Processado, lido.Estado);
+
+                var erros = new List<CSVPedidoCartoesImport.CartaoPedidoImportErrors>();
+                var outra = new CSVPedidoCartoesImport { FileName = export.GeneratedFilePath };
+                outra.OnCartaoPedidoImportError += e => erros.Add(e);
+                Assert.False(outra.ImportPedidoCartoes(false, config));
+                Assert.Equal(CSVPedidoCartoesImport.CartaoPedidoImportErrors.Pedido_Processed, Assert.Single(erros));
+            }
+            finally
+            {
+                Cartao c = Cartao.GetByNumber(numero);
+                if (c != null) c.Purge();
+                linha.Purge();
+                pedido.Purge();
+                ut.Purge();
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
