@@ -19,7 +19,9 @@ namespace QuabeLor.Forms.GridCilumns
             BD_Image,
             Flag,
             ImageFix,
-            Checkbox = CheckBox
+            Checkbox = CheckBox,
+            Icon = 7,
+            ThumbNail = 8
         }
 
         #region Variáveis Privadas

@@ -201,6 +201,16 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// Os utilizadores sem nenhum cartão, por nome.
+        /// </summary>
+        public static UtilizadorList SelectSemCartao(Sige3Database database)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectRowBySemCartao();
+            return list;
+        }
+
+        /// <summary>
         /// Tira da lista os utilizadores que já têm cartão ou uma linha de pedido de cartão.
         /// </summary>
         public void AddFilterSemCartaoSemPedido()

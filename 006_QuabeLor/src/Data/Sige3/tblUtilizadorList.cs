@@ -90,6 +90,11 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblUtilizador_SelectRowBySemGrupo");
         }
 
+        public void SelectRowBySemCartao()
+        {
+            LoadFromSP("tblUtilizador_SelectRowBySemCartao");
+        }
+
         public void SelectRowByTurma(long refTurma)
         {
             LoadFromSP("tblUtilizador_SelectRowByTurma", refTurma);
