@@ -25,6 +25,7 @@ namespace QuabeLor.Print
 		PrintDialog,
 		Relatorios = Relatorio,
 		General = Nenhum,
-		None = Nenhum
+		None = Nenhum,
+		PreStampedPaper = 6
 	}
 }

@@ -27,7 +27,7 @@ namespace QuabeLor.SIGE3.Gestor.Ocorrencias
             InitializeComponent();
             // Stops here in the designer, so resource texts, default dates and the list method
             // apply only at run time.
-            if (QuabeLor.Forms.MioEnv.InDesignMode) return;  
+            if (QuabeLor.MioEnv.InDesignMode) return;  
             cbPesquisar.Text = MioResources.Pesquisar;         // Texto do Botão Pesquisar
             cLabel1.Text = MioResources.IntervaloDe + " ";     // Texto do label do Intervalo começando em:
             cLabel2.Text = MioResources.A;                     // Texto do label do Intervalo terminando em:

@@ -9,9 +9,9 @@ namespace QuabeLor.Business
     /// </summary>
     public class Sige3PorteiroParameters : ParameterClass
     {
-        private AcessoLocal _PorteiroLocalManual;
+        private AcessoPonto _PorteiroLocalManual;
 
-        [ParameterDescription("Local das entradas manuais")]
-        public AcessoLocal PorteiroLocalManual { get { return _PorteiroLocalManual; } set { _PorteiroLocalManual = value; } }
+        [ParameterDescription("Ponto de acesso das entradas manuais")]
+        public AcessoPonto PorteiroLocalManual { get { return _PorteiroLocalManual; } set { _PorteiroLocalManual = value; } }
     }
 }

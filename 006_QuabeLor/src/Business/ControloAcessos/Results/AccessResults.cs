@@ -67,6 +67,15 @@ namespace QuabeLor.Business.ControloAcessos.Results
             SemaforoTipos = semaforo;
         }
 
+        /// <summary>
+        /// O resultado dado do utilizador com o cartão com que passou (sem semáforo).
+        /// </summary>
+        public AccessResults(Results result, DateTime data, Utilizador ut, AccessTypes io, AcessoPonto ponto, Cartao cartao)
+            : this(result, data, ut, io, ponto, SemaforoTipos.Nenhum)
+        {
+            Cartao = cartao;
+        }
+
         #region Propriedades
         public DateTime Data { get; set; }
         public Utilizador Ut { get; set; }
