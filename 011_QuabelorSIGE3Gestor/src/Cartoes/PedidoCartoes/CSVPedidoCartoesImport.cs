@@ -93,7 +93,10 @@ namespace QuabeLor.DTS.CSV
                 return Falha(CSVImport.CSVImportErrors.Object_Inconsistence, CartaoPedidoImportErrors.Pedido_Processed);
             Pedido = pedido;
 
+            // ImportFromFile deixa o seu separador como o comum a todos; repõe-se o anterior.
+            char separador = CSVShared.CSVSeparator;
             List<object> rows = CSVImport.ImportFromFile(typeof(CSVPedidoCartao), true, false, FileName, PedidoCartoesExport.Separador);
+            CSVShared.CSVSeparator = separador;
             if (rows == null)
                 return Falha(CSVImport.CSVImportErrors.Object_Inconsistence, CartaoPedidoImportErrors.File_Invalid);
             var lista = new CSVPedidoCartaoList();
