@@ -45,6 +45,29 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// O próprio registo (para as colunas calculadas da linha inteira).
+        /// </summary>
+        public UtilizadorAcesso Me
+        {
+            get { return this; }
+        }
+
+        public string DataAsStr
+        {
+            get { return Data.ToString("dd-MM-yyyy"); }
+        }
+
+        public string HoraAsStr
+        {
+            get { return Hora.ToString("HH:mm:ss"); }
+        }
+
+        public string LocalNome
+        {
+            get { AcessoLocal l = Local; return l == null ? "" : l.Nome; }
+        }
+
+        /// <summary>
         /// O acesso foi permitido (TipoAcesso Valido, como RegisterAcesso o grava).
         /// </summary>
         public bool Permit

@@ -58,6 +58,19 @@ namespace QuabeLor.Business.Utilizadores.Acessos
             return a;
         }
 
+        /// <summary>
+        /// O nome da sala do acesso ("" sem sala).
+        /// </summary>
+        public string NomeSala
+        {
+            get
+            {
+                if (refSala == 0) return "";
+                QuabeLor.Business.Salas.Sala s = new QuabeLor.Business.Salas.Sala(Database);
+                return s.Select(refSala) ? s.Nome : "";
+            }
+        }
+
         public string HoraAsStr
         {
             get { return Data.ToString("HH:mm:ss"); }
