@@ -53,7 +53,7 @@ namespace QuabeLor.Tests.Cartoes
                 linhas[1] = serie + linhas[1];
                 File.WriteAllLines(export.GeneratedFilePath, linhas);
 
-                var config = new ImportarCartoesConfig(ImportarPedidosTipos.AssociarEactivar, CartaoTipoTecnologia.NaoDefinido, false);
+                var config = new ImportarCartoesConfig(ImportarPedidosTipos.AssociarEactivar, CartaoTipoTecnologia.Selecionar, false);
                 var import = new CSVPedidoCartoesImport { FileName = export.GeneratedFilePath };
                 Assert.True(import.ImportPedidoCartoes(false, config));
                 Assert.Equal(CSVImport.CSVImportErrors.Nenhum, import.Error);

@@ -15,7 +15,6 @@ namespace QuabeLor.Types.Enums
         UHF,
         [FriendlyName("Código Barra")]
         CodigoBarra,
-        Legic,
-        NaoDefinido = Selecionar
+        Legic
     }
 }

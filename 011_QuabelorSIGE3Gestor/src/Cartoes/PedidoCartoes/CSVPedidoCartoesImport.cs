@@ -152,7 +152,7 @@ namespace QuabeLor.DTS.CSV
                     }
                     if (!string.IsNullOrEmpty(row.CardSerial))
                         cartao.Serial = row.CardSerial.Trim();
-                    if (config.Tecnologia != CartaoTipoTecnologia.NaoDefinido)
+                    if (config.Tecnologia != CartaoTipoTecnologia.Selecionar)
                         cartao.TipoTecnologia = config.Tecnologia;
                     cartao.refUtilizador = linha.refUtilizador;
 

@@ -98,7 +98,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes.Historico
                 if (MsgBox.Go(MsgTipo.Informacao, MioResources.ImportarPedido + "?", MsgBots.Yes | MsgBots.No) == System.Windows.Forms.DialogResult.Yes)
                 {
                     CSVPedidoCartoesImport c = new CSVPedidoCartoesImport();
-                    ImportarCartoesConfig Config = new ImportarCartoesConfig(ImportarPedidosTipos.AssociarEactivar, CartaoTipoTecnologia.NaoDefinido, false);
+                    ImportarCartoesConfig Config = new ImportarCartoesConfig(ImportarPedidosTipos.AssociarEactivar, CartaoTipoTecnologia.Selecionar, false);
                     c.ImportPedidoCartoes(true, Config);
                     if (c.Error == QuabeLor.DTS.CSV.CSVImport.CSVImportErrors.NoError)
                         MsgBox.Go(MsgTipo.Informacao, MioResources.ImportacaoPedidoCartoesEfectuadaSucesso, MsgBots.Ok);
