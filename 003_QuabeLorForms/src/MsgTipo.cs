@@ -37,6 +37,8 @@ namespace QuabeLor.Forms
         ON = Sucesso,
         Informer = Informacao,
         ErrorMessage = Erro,
-        Notification = Informacao
+        Notification = Informacao,
+        Informative = Informacao,
+        Stop = Erro
     }
 }

@@ -166,6 +166,7 @@ namespace QuabeLor.Forms.Common
 			Padrao = none,
 			Aplicar = Ok, Fechar = Cancel, Liberar = none,
 			Confirmacao = Confirmar,
+			accept = Ok,
 		}
 		#region SECURITY
 

@@ -22,5 +22,6 @@ namespace QuabeLor.Business.Utilizadores
         Indefinido = Todos,
         Desconhecido = Todos,
         Trabalhador = Funcionario,
+        All = Todos,
     }
 }
