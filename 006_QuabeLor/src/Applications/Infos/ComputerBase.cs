@@ -52,5 +52,18 @@ namespace QuabeLor.Applications.Infos
         }
 
         public long refEstablecimento { get; set; }
+
+        /// <summary>
+        /// Os periféricos do posto com este ID.
+        /// </summary>
+        public QuabeLor.Business.Config.RedeSIGE.Postos.PostoHardwareList Hardware
+        {
+            get
+            {
+                var l = new QuabeLor.Business.Config.RedeSIGE.Postos.PostoHardwareList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+                if (ID != 0) l.SelectRowByPosto(ID);
+                return l;
+            }
+        }
     }
 }

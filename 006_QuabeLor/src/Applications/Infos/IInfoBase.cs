@@ -63,6 +63,8 @@ namespace QuabeLor.Applications.Infos
         string Nome { get; }
         long refEstablecimento { get; }
         long refArmazem { get; }
+        /// <summary>Os periféricos do posto.</summary>
+        QuabeLor.Business.Config.RedeSIGE.Postos.PostoHardwareList Hardware { get; }
     }
 
     /// <summary>

@@ -48,6 +48,43 @@ namespace QuabeLor.Business.Biometria
             set { base.Tipo = (int)value; }
         }
 
+        /// <summary>
+        /// Terminal da segunda geração (ligado pelo BioV2): os modelos que os serviços e o registo de templates ligam
+        /// com BioV2, o BioStation A2 e o RFID V2.
+        /// </summary>
+        public bool IsV2
+        {
+            get
+            {
+                switch (Tipo)
+                {
+                    case BioTerminalTipos.BioLite:
+                    case BioTerminalTipos.BioStationA2:
+                    case BioTerminalTipos.Xpass_s2:
+                    case BioTerminalTipos.Xpass_d2:
+                    case BioTerminalTipos.FaceStationF2:
+                    case BioTerminalTipos.FaceLiteStationFL2:
+                    case BioTerminalTipos.XpassS2:
+                    case BioTerminalTipos.XpassD2:
+                    case BioTerminalTipos.Xstation2:
+                    case BioTerminalTipos.SupremaRFIDV2:
+                    case BioTerminalTipos.BioPass_K80:
+                    case BioTerminalTipos.BioLite_N:
+                    case BioTerminalTipos.BioStation_T2:
+                    case BioTerminalTipos.Xpass_S2:
+                    case BioTerminalTipos.BioStation_A2:
+                    case BioTerminalTipos.BioStation_L2:
+                    case BioTerminalTipos.SecuProx:
+                    case BioTerminalTipos.BioPass_Face_M50W:
+                    case BioTerminalTipos.BioPass_Face_M50:
+                    case BioTerminalTipos.BioStation_L2_Face:
+                        return true;
+                    default:
+                        return false;
+                }
+            }
+        }
+
         public int TipoAsInt
         {
             get { return base.Tipo; }

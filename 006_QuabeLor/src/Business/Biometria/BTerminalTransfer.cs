@@ -44,7 +44,7 @@ namespace QuabeLor.Business.Biometria
 
         public bool SetTransferido(DateTime data, DateTime df, int mascara, string info)
         {
-            Transferido = true;
+            Transferido = BioTransferStatus.Ok;
             this.data = data;
             this.df = df;
             this.mascara = mascara;
@@ -57,7 +57,7 @@ namespace QuabeLor.Business.Biometria
         /// </summary>
         public bool SetNaoTransferido(string info)
         {
-            Transferido = false;
+            Transferido = BioTransferStatus.NaoTransferido;
             Info = info;
             return Update();
         }

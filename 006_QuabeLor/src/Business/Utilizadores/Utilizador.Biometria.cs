@@ -1,3 +1,4 @@
+using System;
 using QuabeLor.Business.Biometria;
 
 namespace QuabeLor.Business.Utilizadores
@@ -10,6 +11,30 @@ namespace QuabeLor.Business.Utilizadores
         public BMensagemUtilizadorList GetMensagemBiometria()
         {
             return BMensagemUtilizadorList.GetByUtilizador(ID);
+        }
+
+        /// <summary>
+        /// Troca a ordem das duas leituras do primeiro e/ou do segundo template da impressão digital (FingerPrint:
+        /// quatro leituras de 384 bytes; o primeiro template são as leituras 0 e 1, o segundo as 2 e 3). Não grava:
+        /// quem chama grava o utilizador.
+        /// </summary>
+        public void MudaTemplate(bool primeiro, bool segundo)
+        {
+            if (FingerPrint == null || FingerPrint.Length < 4 * 384)
+                return;
+
+            if (primeiro)
+                TrocaLeituras(0);
+            if (segundo)
+                TrocaLeituras(2);
+        }
+
+        private void TrocaLeituras(int leitura)
+        {
+            byte[] fp = (byte[])FingerPrint.Clone();
+            Array.Copy(FingerPrint, leitura * 384, fp, (leitura + 1) * 384, 384);
+            Array.Copy(FingerPrint, (leitura + 1) * 384, fp, leitura * 384, 384);
+            FingerPrint = fp;
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace QuabeLor.Data.Sige3
         public long refFeriado { get; set; }
         public global::QuabeLor.Business.Biometria.enums.TransferTipos Tipo { get; set; }
         public bool Prioritario { get; set; }
-        public bool Transferido { get; set; }
+        public global::QuabeLor.Business.Biometria.BioTransferStatus Transferido { get; set; }
         public DateTime data { get; set; }
         public DateTime df { get; set; }
         public int mascara { get; set; }
@@ -47,7 +47,7 @@ namespace QuabeLor.Data.Sige3
             refFeriado = dr.GetInt64(dr.GetOrdinal("refFeriado"));
             Tipo = (global::QuabeLor.Business.Biometria.enums.TransferTipos)dr.GetInt32(dr.GetOrdinal("Tipo"));
             Prioritario = dr.GetBoolean(dr.GetOrdinal("Prioritario"));
-            Transferido = dr.GetBoolean(dr.GetOrdinal("Transferido"));
+            Transferido = (global::QuabeLor.Business.Biometria.BioTransferStatus)dr.GetInt32(dr.GetOrdinal("Transferido"));
             data = dr.GetDateTime(dr.GetOrdinal("data"));
             df = dr.GetDateTime(dr.GetOrdinal("df"));
             mascara = dr.GetInt32(dr.GetOrdinal("mascara"));
@@ -68,7 +68,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refFeriado);
             Parameters.Add((int)Tipo);
             Parameters.Add(Prioritario);
-            Parameters.Add(Transferido);
+            Parameters.Add((int)Transferido);
             Parameters.Add(data);
             Parameters.Add(df);
             Parameters.Add(mascara);
@@ -91,7 +91,7 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(int), typeof(bool), typeof(bool), typeof(DateTime), typeof(DateTime), typeof(int), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(int), typeof(bool), typeof(int), typeof(DateTime), typeof(DateTime), typeof(int), typeof(string), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -60,6 +60,7 @@ namespace QuabeLor.Data.Sige3
         public DateTime DataAlteracaoPinEncarregado { get; set; }
         public DateTime DataIncricao { get; set; }
         public int FingerPrintNumber { get; set; }
+        public byte[] FingerPrint { get; set; }
         public int Checksum1 { get; set; }
         public int Checksum2 { get; set; }
         public bool SMSActivo { get; set; }
@@ -132,6 +133,7 @@ namespace QuabeLor.Data.Sige3
             DataAlteracaoPinEncarregado = dr.GetDateTime(dr.GetOrdinal("DataAlteracaoPinEncarregado"));
             DataIncricao = dr.GetDateTime(dr.GetOrdinal("DataIncricao"));
             FingerPrintNumber = dr.GetInt32(dr.GetOrdinal("FingerPrintNumber"));
+            FingerPrint = dr.IsDBNull(dr.GetOrdinal("FingerPrint")) ? null : (byte[])dr.GetValue(dr.GetOrdinal("FingerPrint"));
             Checksum1 = dr.GetInt32(dr.GetOrdinal("Checksum1"));
             Checksum2 = dr.GetInt32(dr.GetOrdinal("Checksum2"));
             SMSActivo = dr.GetBoolean(dr.GetOrdinal("SMSActivo"));
@@ -201,6 +203,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(DataAlteracaoPinEncarregado);
             Parameters.Add(DataIncricao);
             Parameters.Add(FingerPrintNumber);
+            Parameters.Add(FingerPrint);
             Parameters.Add(Checksum1);
             Parameters.Add(Checksum2);
             Parameters.Add(SMSActivo);
@@ -231,12 +234,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Processo", "Tipo", "Estado", "Codigo", "Nome", "NomeCompleto", "Sexo", "DataNascimento", "Nacionalidade", "Naturalidade", "BI", "BIValidade", "BIDataEmissao", "BIArquivo", "NContribuinte", "Morada", "Localidade", "CodigoPostal", "CodigoPostalExtencao", "CodigoPostalDesignacao", "Telemovel", "TelCasa", "TelEmprego", "Email", "EmailUtilizador", "EncEducacao", "Observacoes", "ExternalID", "E360ID", "WindowsUserName", "ChaveTr2000", "ChaveCodutiTr2000", "Salt", "Password", "Pin", "AcesoWeb", "DataAlteracaoPassword", "DataAlteracaoPin", "DataAlteracaoPinEncarregado", "DataIncricao", "FingerPrintNumber", "Checksum1", "Checksum2", "SMSActivo", "LimiteCredito", "LimiteDiario", "refImagem", "refBusZona", "BusSemCursoZona", "RequerAutorizacao", "refUtilizadorClasse", "refEscalao", "refRefeitorio", "refTerceiro", "refFeriasPerfil", "refPIUtilizador", "refProcessoID", "refTurno", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Processo", "Tipo", "Estado", "Codigo", "Nome", "NomeCompleto", "Sexo", "DataNascimento", "Nacionalidade", "Naturalidade", "BI", "BIValidade", "BIDataEmissao", "BIArquivo", "NContribuinte", "Morada", "Localidade", "CodigoPostal", "CodigoPostalExtencao", "CodigoPostalDesignacao", "Telemovel", "TelCasa", "TelEmprego", "Email", "EmailUtilizador", "EncEducacao", "Observacoes", "ExternalID", "E360ID", "WindowsUserName", "ChaveTr2000", "ChaveCodutiTr2000", "Salt", "Password", "Pin", "AcesoWeb", "DataAlteracaoPassword", "DataAlteracaoPin", "DataAlteracaoPinEncarregado", "DataIncricao", "FingerPrintNumber", "FingerPrint", "Checksum1", "Checksum2", "SMSActivo", "LimiteCredito", "LimiteDiario", "refImagem", "refBusZona", "BusSemCursoZona", "RequerAutorizacao", "refUtilizadorClasse", "refEscalao", "refRefeitorio", "refTerceiro", "refFeriasPerfil", "refPIUtilizador", "refProcessoID", "refTurno", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(int), typeof(int), typeof(string), typeof(string), typeof(string), typeof(int), typeof(DateTime), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(int), typeof(int), typeof(int), typeof(bool), typeof(decimal), typeof(decimal), typeof(long), typeof(long), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(int), typeof(int), typeof(string), typeof(string), typeof(string), typeof(int), typeof(DateTime), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(int), typeof(byte[]), typeof(int), typeof(int), typeof(bool), typeof(decimal), typeof(decimal), typeof(long), typeof(long), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

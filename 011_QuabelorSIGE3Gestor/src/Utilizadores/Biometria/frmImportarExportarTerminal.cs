@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Business.Biometria;
+using enums = QuabeLor.Business.Biometria.enums;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Sige3.Business;

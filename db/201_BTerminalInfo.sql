@@ -1,0 +1,5 @@
+-- BTerminalInfo: a user's state on each biometric terminal (the last transfer of the user to the terminal, with the
+-- terminal's name and whether the user may use it), read by the user's terminal list
+DELIMITER //
+CREATE PROCEDURE BTerminalInfo_SelectByUtilizador(IN p_refUtilizador BIGINT) SELECT t.BTerminalTransferID AS ID, t.refTerminal AS refTerminal, t.refutilizador AS refUtilizador, b.Nome AS Nome, t.UPD AS UPD, t.df AS df, t.Transferido AS Transferido, CAST(b.TransfereTodosAcessos = 1 OR EXISTS (SELECT 1 FROM tblBUtilizadorAcessoTerminal a WHERE a.refUtilizadorID = t.refutilizador AND a.refTerminalID = t.refTerminal AND a.deleted = 0) AS SIGNED) AS Permite FROM tblBTerminalTransfer t JOIN tblBTerminal b ON b.BTerminalID = t.refTerminal AND b.deleted = 0 WHERE t.refutilizador = p_refUtilizador AND t.deleted = 0 AND t.BTerminalTransferID = (SELECT MAX(x.BTerminalTransferID) FROM tblBTerminalTransfer x WHERE x.refutilizador = t.refutilizador AND x.refTerminal = t.refTerminal AND x.deleted = 0) ORDER BY b.Nome //
+DELIMITER ;
