@@ -22,4 +22,5 @@ CREATE PROCEDURE tblBMensagemUtilizador_Update(IN p_ID BIGINT, IN p_refUtilizado
 CREATE PROCEDURE tblBMensagemUtilizador_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblBMensagemUtilizador SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `BMensagemUtilizadorID` = p_ID //
 CREATE PROCEDURE tblBMensagemUtilizador_Purge(IN p_ID BIGINT) DELETE FROM tblBMensagemUtilizador WHERE `BMensagemUtilizadorID` = p_ID //
 CREATE PROCEDURE tblBMensagemUtilizador_SelectRowByUtilizador(IN p_UtilizadorID BIGINT) SELECT * FROM tblBMensagemUtilizador WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
+CREATE PROCEDURE tblBMensagemUtilizador_SelectByData(IN p_De DATETIME(3), IN p_Ate DATETIME(3)) SELECT * FROM tblBMensagemUtilizador WHERE UPD > p_De AND UPD <= p_Ate AND deleted = 0 ORDER BY UPD //
 DELIMITER ;

@@ -19,4 +19,5 @@ CREATE PROCEDURE tblBPerfilFeriado_InsertTable(IN p_Nome TEXT, IN p_refCodificac
 CREATE PROCEDURE tblBPerfilFeriado_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_refCodificacaoHoraria BIGINT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblBPerfilFeriado SET `Nome` = p_Nome, `refCodificacaoHoraria` = p_refCodificacaoHoraria, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted WHERE `PerfilFeriadoID` = p_ID //
 CREATE PROCEDURE tblBPerfilFeriado_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblBPerfilFeriado SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `PerfilFeriadoID` = p_ID //
 CREATE PROCEDURE tblBPerfilFeriado_Purge(IN p_ID BIGINT) DELETE FROM tblBPerfilFeriado WHERE `PerfilFeriadoID` = p_ID //
+CREATE PROCEDURE tblBPerfilFeriado_SelectByAlteracao(IN p_De DATETIME(3), IN p_Ate DATETIME(3)) SELECT f.* FROM tblBPerfilFeriado f WHERE f.deleted = 0 AND ((f.UPD > p_De AND f.UPD <= p_Ate) OR EXISTS (SELECT 1 FROM tblBFeriado d WHERE d.`refPerfilFeriado` = f.`PerfilFeriadoID` AND d.UPD > p_De AND d.UPD <= p_Ate)) ORDER BY f.`PerfilFeriadoID` //
 DELIMITER ;

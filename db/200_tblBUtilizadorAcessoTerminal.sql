@@ -22,4 +22,5 @@ CREATE PROCEDURE tblBUtilizadorAcessoTerminal_Update(IN p_ID BIGINT, IN p_refUti
 CREATE PROCEDURE tblBUtilizadorAcessoTerminal_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblBUtilizadorAcessoTerminal SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `UtilizadorAcessoTerminalID` = p_ID //
 CREATE PROCEDURE tblBUtilizadorAcessoTerminal_Purge(IN p_ID BIGINT) DELETE FROM tblBUtilizadorAcessoTerminal WHERE `UtilizadorAcessoTerminalID` = p_ID //
 CREATE PROCEDURE tblBUtilizadorAcessoTerminal_SelectRowByUtilizadorID(IN p_UtilizadorID BIGINT) SELECT * FROM tblBUtilizadorAcessoTerminal WHERE `refUtilizadorID` = p_UtilizadorID AND deleted = 0 //
+CREATE PROCEDURE tblBUtilizadorAcessoTerminal_SelectRowByTerminalID(IN p_TerminalID BIGINT) SELECT * FROM tblBUtilizadorAcessoTerminal WHERE `refTerminalID` = p_TerminalID AND deleted = 0 //
 DELIMITER ;

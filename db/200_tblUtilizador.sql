@@ -86,6 +86,8 @@ CREATE PROCEDURE tblUtilizador_SelectRowByNotTipo(IN p_Tipo INT) SELECT * FROM t
 CREATE PROCEDURE tblUtilizador_SelectRowByGrupoTipo(IN p_Tipo INT) SELECT u.* FROM tblUtilizador u WHERE u.deleted = 0 AND EXISTS (SELECT 1 FROM tblUtilizadorGrupos g JOIN tblUtilizadorGrupo gr ON gr.UtilizadorGrupoID = g.refUtilizadorGrupo WHERE g.refUtilizador = u.UtilizadorID AND g.deleted = 0 AND gr.Tipo = p_Tipo) //
 CREATE PROCEDURE tblUtilizador_SelectRowByNotGrupoTipo(IN p_Tipo INT) SELECT u.* FROM tblUtilizador u WHERE u.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblUtilizadorGrupos g JOIN tblUtilizadorGrupo gr ON gr.UtilizadorGrupoID = g.refUtilizadorGrupo WHERE g.refUtilizador = u.UtilizadorID AND g.deleted = 0 AND gr.Tipo = p_Tipo) //
 CREATE PROCEDURE tblUtilizador_SelectRowByTerceiro(IN p_refTerceiro BIGINT) SELECT * FROM tblUtilizador WHERE `refTerceiro` = p_refTerceiro AND deleted = 0 //
+CREATE PROCEDURE tblUtilizador_SelectByAcessoPonto(IN p_refAcessoPonto BIGINT) SELECT u.* FROM tblUtilizador u WHERE u.deleted = 0 AND EXISTS (SELECT 1 FROM tblAcessosUtilizador a WHERE a.`refUtilizador` = u.`UtilizadorID` AND a.`refAcessoPonto` = p_refAcessoPonto AND a.deleted = 0) //
+CREATE PROCEDURE tblUtilizador_SelectByAcessoPontoTerminais(IN p_refAcessoPonto BIGINT) SELECT u.* FROM tblUtilizador u WHERE u.deleted = 0 AND EXISTS (SELECT 1 FROM tblBUtilizadorAcessoTerminal a JOIN tblBTerminal b ON b.`BTerminalID` = a.`refTerminalID` AND b.deleted = 0 WHERE a.`refUtilizadorID` = u.`UtilizadorID` AND b.`refAcessoPonto` = p_refAcessoPonto AND a.deleted = 0) //
 DELIMITER ;
 -- finders written by hand (Tipo 0 = any type; a group's users through tblUtilizadorGrupos)
 DELIMITER //

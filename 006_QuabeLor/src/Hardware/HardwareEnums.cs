@@ -47,7 +47,10 @@ namespace QuabeLor.Hardware
         AccessRegister = 30, AccessControl = 31, TempoReal = 32, TempoRealv4 = 33,
         EntradaRefeitorio = 34, SaidaRefeitorio = 35, SalaEntrada = 36, SalaSaida = 37,
         // modos das catracas CAN (valores escolhidos: 40 a 43): refeitório, refeitório DP, sala C e M
-        CatraR = 40, CatraRDP = 41, CatraC = 42, CatraM = 43
+        CatraR = 40, CatraRDP = 41, CatraC = 42, CatraM = 43,
+        // nomes com que o serviço da biometria os escreve: terminal desligado, controlo de acessos
+        Desligado = Off,
+        ControloAcesso = Acessos
     }
 
     /// <summary>

@@ -1,6 +1,7 @@
 using QuabeLor.Applications;
 using QuabeLor.Business;
 using QuabeLor.Business.Biometria;
+using QuabeLor.Emails;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Licences;
 using QuabeLor.Business.Refeicoes;

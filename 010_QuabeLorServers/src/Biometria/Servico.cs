@@ -1,5 +1,6 @@
 using QuabeLor.Applications;
 using QuabeLor.Business.Biometria;
+using QuabeLor.Emails;
 using QuabeLor.Business.ControloAcessos.Results;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Licences;

@@ -8,6 +8,8 @@ using System.Diagnostics;
 using QuabeLor.Strings;
 using System.Runtime.InteropServices;
 using QuabeLor.Business.Cartoes;
+using QuabeLor.Business.Biometria.Terminais;
+using enums = QuabeLor.Business.Biometria.enums;
 
 namespace QuabeLor.Servers.Biometria
 {
@@ -100,7 +102,7 @@ namespace QuabeLor.Servers.Biometria
                 hard.OnMonitor += hard_OnMonitor;
 
                 ServiceBiometria2.Log("ServerBiometria2 | Connect | " + _bterminal.Nome + " " + _bterminal.IP + "-> Connect");
-                var b = hard.Connect(Business.Sige3AppBase.Now);
+                var b = hard.Connect(Sige3.Business.Sige3AppBase.Now);
                 if (!b.Ok)
                 {
                     ServiceBiometria2.Log("ServerBiometria2 | Connect | " + _bterminal.Nome + " " + _bterminal.IP + "-> " + b.Retorno, EventLogEntryType.Error); 
@@ -137,14 +139,14 @@ namespace QuabeLor.Servers.Biometria
                 // Actualiza o estado 
                 BTerminalInfo2.SetOnlineStatus(_bterminal, connected);
 
-                bool ultimoEstado = BLogTerminalList.GetState(Business.Sige3AppBase.Database, _bterminal.ID);
+                bool ultimoEstado = BLogTerminalList.GetState(Sige3.Business.Sige3AppBase.Database, _bterminal.ID);
 
                 // A connection row is written on the first call, or when the state differs from
                 // the last logged one, to avoid repeated rows for the same state.
                 if (!_inicialize || ultimoEstado != connected)
                 {
                     // Registar o estado 
-                    BLogTerminal igualOffline = new BLogTerminal(Business.Sige3AppBase.Database);
+                    BLogTerminal igualOffline = new BLogTerminal(Sige3.Business.Sige3AppBase.Database);
                     igualOffline.refTerminal = _bterminal.ID;
                     igualOffline.Online = connected;
                     igualOffline.Erro = erro;
@@ -221,7 +223,7 @@ namespace QuabeLor.Servers.Biometria
                 // The log read normally starts 15 seconds before now. If the last recorded read
                 // plus one day is earlier than that, reading starts there instead. For example, a
                 // last read three days ago gives a start two days ago.
-                DateTime inicholdatalog = Business.Sige3AppBase.Now.AddSeconds(-15);
+                DateTime inicholdatalog = Sige3.Business.Sige3AppBase.Now.AddSeconds(-15);
                 if (upd.LogAcessoUPD.AddDays(1) < inicholdatalog)
                     inicholdatalog = upd.LogAcessoUPD.AddDays(1);
 
@@ -247,14 +249,14 @@ namespace QuabeLor.Servers.Biometria
             {
                 ServiceBiometria2.Log("TerminalSuprema | TransferUser | " + _bterminal.Nome + " " + _bterminal.IP + " -> Início.");
 
-                BTerminalTransferList trasnfer = new BTerminalTransferList(Business.Sige3AppBase.Database);
+                BTerminalTransferList trasnfer = new BTerminalTransferList(Sige3.Business.Sige3AppBase.Database);
                 trasnfer.SelectRowByTerminalUtilizador(_bterminal.ID, qtd);
                 // An empty batch ends the loop in TransferToTerminal through the true return. If
                 // an import is still queued, users are left untouched, presumably so it can
                 // finish.
                 if (trasnfer.Count == 0)
                 {
-                    BTerminalTransferList ver = new BTerminalTransferList(Business.Sige3AppBase.Database);
+                    BTerminalTransferList ver = new BTerminalTransferList(Sige3.Business.Sige3AppBase.Database);
                     ver.SelectRowByTerminalTipo(_bterminal.ID, (int)enums.TransferTipos.ImportarUtilizadores);
 
                     if (ver.Count > 0)
@@ -445,7 +447,7 @@ namespace QuabeLor.Servers.Biometria
                         {
                             // V2 terminals store 0 as the schedule, because the schedule word
                             // applies only to older models.
-                            if (trasnfer[i].SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, _bterminal.IsV2 ? 0 : schedule, resadmin.Retorno))
+                            if (trasnfer[i].SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, _bterminal.IsV2 ? 0 : schedule, resadmin.Retorno))
                                 hard.RegistarInfoEnviado(ret.Dados, _bterminal, u, resadmin.Retorno);
                             ServiceBiometria2.Log("TerminalSuprema | TransferUser | " + _bterminal.Nome + " " + _bterminal.IP + " -> " + resadmin.Retorno);
                         }
@@ -487,7 +489,7 @@ namespace QuabeLor.Servers.Biometria
                                 }
                             }
 
-                            if (trasnfer[i].SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, _bterminal.IsV2 ? 0 : schedule, resadmin.Retorno))
+                            if (trasnfer[i].SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, _bterminal.IsV2 ? 0 : schedule, resadmin.Retorno))
                                 hard.RegistarInfoEnviado(ret.Dados, _bterminal, u, resadmin.Retorno);
                         }
                     }
@@ -540,7 +542,7 @@ namespace QuabeLor.Servers.Biometria
 
                 // The expiry test uses the widest date from GetValidadeFim, so a user with one
                 // valid long-dated card is not expired.
-                if (GetValidadeFim(utilizador) < Business.Sige3AppBase.Now)
+                if (GetValidadeFim(utilizador) < Sige3.Business.Sige3AppBase.Now)
                     return Result<bool>.Error("Utilizador com validade expirada.", true);
 
                 // Terminals that receive all accesses skip the authentication-mode and
@@ -560,7 +562,7 @@ namespace QuabeLor.Servers.Biometria
                 if (hard.PinSupported && utilizador.Custom.PassBio.Length > 0)
                     c = true;
 
-                if (hard.FaceSupported && BUtilizadorFaceList.SelectByUtilizador(Business.Sige3AppBase.Database, utilizador).Count > 0)
+                if (hard.FaceSupported && BUtilizadorFaceList.SelectByUtilizador(Sige3.Business.Sige3AppBase.Database, utilizador).Count > 0)
                     c = true;
 
                 if (!c)
@@ -658,7 +660,7 @@ namespace QuabeLor.Servers.Biometria
             try
             {
                 ServiceBiometria2.Log("TerminalSuprema | GetCartoes | " + _bterminal.Nome + " " + _bterminal.IP + " -> Início");
-                CartaoList lc = new CartaoList(Business.Sige3AppBase.Database);
+                CartaoList lc = new CartaoList(Sige3.Business.Sige3AppBase.Database);
 
                 var cartoes = CartaoList.GetByUserID(utilizador.ID);
 
@@ -666,7 +668,7 @@ namespace QuabeLor.Servers.Biometria
                 {
                     // A card counts only if it has a serial and either has no expiry or expires
                     // after now.
-                    if (item.Serial.Length > 0 && (!item.ValidadeActiva || (item.ValidadeActiva && item.DataValidade > Business.Sige3AppBase.Now)))
+                    if (item.Serial.Length > 0 && (!item.ValidadeActiva || (item.ValidadeActiva && item.DataValidade > Sige3.Business.Sige3AppBase.Now)))
                     {
                         lc.Add(item);
                     }
@@ -677,7 +679,7 @@ namespace QuabeLor.Servers.Biometria
             catch (Exception ex)
             {
                 ServiceBiometria2.Log("TerminalSuprema | GetValidadeFim | " + _bterminal.Nome + " " + _bterminal.IP + " -> " + ex.Message, EventLogEntryType.Error);
-                return new CartaoList(Business.Sige3AppBase.Database);
+                return new CartaoList(Sige3.Business.Sige3AppBase.Database);
             }
             finally
             {
@@ -712,7 +714,7 @@ namespace QuabeLor.Servers.Biometria
                 // The user set depends on the terminal: every user, users for access control, or
                 // users for time and attendance.
                 if (_bterminal.TransfereTodosAcessos)
-                    usrs = UtilizadorList.SelectAll(Business.Sige3AppBase.Database);
+                    usrs = UtilizadorList.SelectAll(Sige3.Business.Sige3AppBase.Database);
                 else if( _bterminal.Modo == QuabeLor.Hardware.CanCardModes.ControloAcesso)
                     usrs = UtilizadorList.GetListaByTerminalV2(_bterminal.AcessoPonto);
                 else
@@ -754,7 +756,7 @@ namespace QuabeLor.Servers.Biometria
             {
                 ServiceBiometria2.Log("TerminalSuprema | TransferAccess | " + _bterminal.Nome + " " + _bterminal.IP + " -> Início");
 
-                BTerminalTransferList trasnfer = new BTerminalTransferList(Business.Sige3AppBase.Database);
+                BTerminalTransferList trasnfer = new BTerminalTransferList(Sige3.Business.Sige3AppBase.Database);
                 trasnfer.SelectRowByTerminalTipo(_bterminal.ID, (int)enums.TransferTipos.Acessos);
                 // With no access rows queued, the terminal info gets status 6 and a note in
                 // memory, but Update is never called on it here.
@@ -839,7 +841,7 @@ namespace QuabeLor.Servers.Biometria
                             ret = hard.RegistarTerminalInfoEnviado(_bterminal);
 
                             if (ret.Ok)
-                                tr.SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, 0, ret.Retorno);
+                                tr.SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, 0, ret.Retorno);
                             else
                                 tr.SetNaoTransferido("RegistarTerminalInfoEnviado | " + ret.Retorno);
 
@@ -893,7 +895,7 @@ namespace QuabeLor.Servers.Biometria
                         ret = hard.RegistarTerminalInfoEnviado(_bterminal);
 
                         if (ret.Ok)
-                            tr.SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, 0, ret.Retorno);
+                            tr.SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, 0, ret.Retorno);
                         else
                             tr.SetNaoTransferido("RegistarTerminalInfoEnviado | " + ret.Retorno);
 
@@ -958,7 +960,7 @@ namespace QuabeLor.Servers.Biometria
                         ret = hard.RegistarTerminalInfoEnviado(_bterminal);
 
                         if (ret.Ok)
-                            tr.SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, 0, ret.Retorno);
+                            tr.SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, 0, ret.Retorno);
                         else
                             tr.SetNaoTransferido("RegistarTerminalInfoEnviado | " + ret.Retorno);
 
@@ -999,10 +1001,10 @@ namespace QuabeLor.Servers.Biometria
             var bt = QuabeLor.Business.Biometria.Terminais.CreateUpdates.CheckFeriadoTerminal(_bterminal.TerminalID, Datas, datalimite);
             if (bt == null) return b;
 
-            var trs = new BTerminalTransferList(Business.Sige3AppBase.Database);
+            var trs = new BTerminalTransferList(Sige3.Business.Sige3AppBase.Database);
             for (int ar = 0; ar < bt.Count; ar++)
             {
-                var tr = new BTerminalTransfer(Business.Sige3AppBase.Database);
+                var tr = new BTerminalTransfer(Sige3.Business.Sige3AppBase.Database);
                 tr.refFeriado = bt[ar].ID;
                 tr.refTerminal = _bterminal.ID;
                 tr.data = DateTime.Now;
@@ -1031,9 +1033,9 @@ namespace QuabeLor.Servers.Biometria
             int NumOfDays = 0;
             int numOfElements = 0;
 
-            DateTime datauDB = Business.Sige3AppBase.Now;
+            DateTime datauDB = Sige3.Business.Sige3AppBase.Now;
 
-            BTerminalTransferList trasnfer = new BTerminalTransferList(Business.Sige3AppBase.Database);
+            BTerminalTransferList trasnfer = new BTerminalTransferList(Sige3.Business.Sige3AppBase.Database);
             trasnfer.SelectRowByTerminalFeriado(_bterminal.ID, qtd);
             if (trasnfer == null || trasnfer.Count == 0)
                 return result;
@@ -1123,8 +1125,8 @@ namespace QuabeLor.Servers.Biometria
             BActualizar Datas = CreateUpdates.GetForcedDataActualizacoes(_bterminal.TerminalID);
             // The upper bound is two seconds in the past, leaving a small gap for messages still
             // being written. The window start moves forward only if every message was sent.
-            DateTime novadataMU = Business.Sige3AppBase.Now.AddSeconds(-2);
-            BMensagemUtilizadorList lmu = new BMensagemUtilizadorList(Business.Sige3AppBase.Database);
+            DateTime novadataMU = Sige3.Business.Sige3AppBase.Now.AddSeconds(-2);
+            BMensagemUtilizadorList lmu = new BMensagemUtilizadorList(Sige3.Business.Sige3AppBase.Database);
             lmu.SelectByData(Datas.UtilizadorTransferUPD, novadataMU);
             if (lmu.Count == 0)
                 return;
@@ -1133,7 +1135,7 @@ namespace QuabeLor.Servers.Biometria
 
             for (int i = 0; i < lmu.Count; i++)
             {
-                CartaoList cl = new CartaoList(Business.Sige3AppBase.Database);
+                CartaoList cl = new CartaoList(Sige3.Business.Sige3AppBase.Database);
                 uint num = (uint)lmu[i].refUtilizador;
                 // In card-based sync, the message goes to each card of the user and num is
                 // cleared. In process-number sync, the user's process number is used, or 0 if the
@@ -1205,7 +1207,7 @@ namespace QuabeLor.Servers.Biometria
         public void Mensagens()
         {
             int num = -1;
-            BMensagemTerminalList bmt = new BMensagemTerminalList(Business.Sige3AppBase.Database);
+            BMensagemTerminalList bmt = new BMensagemTerminalList(Sige3.Business.Sige3AppBase.Database);
             bmt.SelectByDataActual();
             // With no message current for today, a message still marked shown (status 1) on this
             // terminal is cleared from the device, and the mark is reset to 0 once the clear
@@ -1239,7 +1241,7 @@ namespace QuabeLor.Servers.Biometria
                     {
                         if (hard.SendMensagem(bmt[num].refMensagem))
                         {
-                            BMensagemTerminalList sit = new BMensagemTerminalList(Business.Sige3AppBase.Database);
+                            BMensagemTerminalList sit = new BMensagemTerminalList(Sige3.Business.Sige3AppBase.Database);
                             sit.UpdateTerminalByStatus(_bterminal.ID, 0);
                             bmt[num].Status = 1;
                             bmt[num].Update();
@@ -1356,12 +1358,12 @@ namespace QuabeLor.Servers.Biometria
                     // Terminals working online are only acknowledged. Others get a new Connect.
                     bool s = Connect();
                     if (s)
-                        tr.SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, 0, _bterminal.IsV2 ? new ResultBIO<bool>(true, enums.BS2ErrorCode.BS_SDK_SUCCESS).Retorno : new ResultBIO<bool>(true, BioError.BS_RET_CODE.BS_SUCCESS).Retorno);
+                        tr.SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, 0, _bterminal.IsV2 ? new ResultBIO<bool>(true, enums.BS2ErrorCode.BS_SDK_SUCCESS).Retorno : new ResultBIO<bool>(true, BioError.BS_RET_CODE.BS_SUCCESS).Retorno);
                     else
                         tr.SetNaoTransferido(_bterminal.IsV2 ? new ResultBIO<bool>(true, enums.BS2ErrorCode.BS_SDK_SUCCESS).Retorno : new ResultBIO<bool>(true, BioError.BS_RET_CODE.BS_SUCCESS).Retorno);
                 }
                 else
-                    tr.SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, 0, _bterminal.IsV2 ? new ResultBIO<bool>(true, enums.BS2ErrorCode.BS_SDK_SUCCESS).Retorno : new ResultBIO<bool>(true, BioError.BS_RET_CODE.BS_SUCCESS).Retorno);
+                    tr.SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, 0, _bterminal.IsV2 ? new ResultBIO<bool>(true, enums.BS2ErrorCode.BS_SDK_SUCCESS).Retorno : new ResultBIO<bool>(true, BioError.BS_RET_CODE.BS_SUCCESS).Retorno);
 
 
             }
@@ -1384,19 +1386,19 @@ namespace QuabeLor.Servers.Biometria
 
                 // ForceStop is set to five minutes from now before disconnecting, and the parent
                 // reads it.
-                _parent.ForceStop = Business.Sige3AppBase.Now.AddMinutes(5);
+                _parent.ForceStop = Sige3.Business.Sige3AppBase.Now.AddMinutes(5);
                 if (!_bterminal.TrabalhaOnline)
                 {
                     var retorno = hard.DisConnect();
                     if (retorno.Ok)
-                        tr.SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, 0, retorno.Retorno);
+                        tr.SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, 0, retorno.Retorno);
                     else
                         tr.SetNaoTransferido(retorno.Retorno);
                     ServiceBiometria2.Log("TerminalSuprema | StopLigacao | " + tr.Terminal.Nome + " " + tr.Terminal.IP + " -> " + retorno.Retorno);
                 }
                 else
                 {
-                    tr.SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, 0, _bterminal.IsV2 ? new ResultBIO<bool>(true, enums.BS2ErrorCode.BS_SDK_SUCCESS).Retorno : new ResultBIO<bool>(true, BioError.BS_RET_CODE.BS_SUCCESS).Retorno);
+                    tr.SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, 0, _bterminal.IsV2 ? new ResultBIO<bool>(true, enums.BS2ErrorCode.BS_SDK_SUCCESS).Retorno : new ResultBIO<bool>(true, BioError.BS_RET_CODE.BS_SUCCESS).Retorno);
                     ServiceBiometria2.Log("TerminalSuprema | StopLigacao | " + tr.Terminal.Nome + " " + tr.Terminal.IP + " -> " + (_bterminal.IsV2 ? new ResultBIO<bool>(true, enums.BS2ErrorCode.BS_SDK_SUCCESS).Retorno : new ResultBIO<bool>(true, BioError.BS_RET_CODE.BS_SUCCESS).Retorno));
                 }
             }
@@ -1427,7 +1429,7 @@ namespace QuabeLor.Servers.Biometria
                 }
                 else if (Business.MioApplication.Params.BiometriaUsaVariosCartoes)
                 {
-                    CartaoList cl = new CartaoList(Business.Sige3AppBase.Database);
+                    CartaoList cl = new CartaoList(Sige3.Business.Sige3AppBase.Database);
                     cl.SelectByUtilizador(tr.Utilizador);
                     // For several cards, ret keeps only the last card's result, and that result
                     // decides the row status.
@@ -1469,7 +1471,7 @@ namespace QuabeLor.Servers.Biometria
                     return;
                 }
 
-                tr.SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, 0, ret.Retorno);
+                tr.SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, 0, ret.Retorno);
                 return;
             }
             catch (Exception ex)
@@ -1489,7 +1491,7 @@ namespace QuabeLor.Servers.Biometria
             {
                 ServiceBiometria2.Log("TerminalSuprema | ExportUtilizadores | " + tr.Terminal.Nome + " " + tr.Terminal.IP + " -> Inicio");
 
-                BTerminalTransferList trasnfer = new BTerminalTransferList(Business.Sige3AppBase.Database);
+                BTerminalTransferList trasnfer = new BTerminalTransferList(Sige3.Business.Sige3AppBase.Database);
                 trasnfer.SelectRowByTerminalTipo(_bterminal.ID, (int)enums.TransferTipos.ExportarUtilizadores);
                 
                 // Every other pending export for this terminal is marked Duplicado, since this one
@@ -1534,7 +1536,7 @@ namespace QuabeLor.Servers.Biometria
                         ServiceBiometria2.Log("TerminalSuprema | ExportUtilizadores | " + _bterminal.Nome + " " + _bterminal.IP + " -> " + us.ErrorMsg(), EventLogEntryType.Error);
                 }
 
-                tr.SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, 0, _bterminal.IsV2 ? enums.BS2ErrorCode.BS_SDK_SUCCESS.ToString() : BioError.BS_RET_CODE.BS_SUCCESS.ToString());
+                tr.SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, 0, _bterminal.IsV2 ? enums.BS2ErrorCode.BS_SDK_SUCCESS.ToString() : BioError.BS_RET_CODE.BS_SUCCESS.ToString());
                 return true;
             }
             catch (Exception ex)
@@ -1553,7 +1555,7 @@ namespace QuabeLor.Servers.Biometria
             try
             {
                 ServiceBiometria2.Log("TerminalSuprema | ImportUtilizadores | " + tr.Terminal.Nome + " " + tr.Terminal.IP + " -> Inicio");
-                BTerminalTransferList trasnfer = new BTerminalTransferList(Business.Sige3AppBase.Database);
+                BTerminalTransferList trasnfer = new BTerminalTransferList(Sige3.Business.Sige3AppBase.Database);
                 trasnfer.SelectRowByTerminalTipo(_bterminal.ID, (int)enums.TransferTipos.ImportarUtilizadores);
 
                 foreach (var item in trasnfer)
@@ -1567,7 +1569,7 @@ namespace QuabeLor.Servers.Biometria
                 }
                 // The terminal is read again from the database so the import option reflects its
                 // current setting.
-                var _terminal1 = BTerminal.GetByID(Business.Sige3AppBase.Database, _bterminal.ID);
+                var _terminal1 = BTerminal.GetByID(Sige3.Business.Sige3AppBase.Database, _bterminal.ID);
                 if (!_terminal1.ImportaAutenticacaoTerminal)
                 {
                     tr.SetNaoTransferido("Opção 'Importar autenticação do terminal' não está activa para este terminal.");
@@ -1583,14 +1585,14 @@ namespace QuabeLor.Servers.Biometria
                 {
                     // A failed device read still marks the row as transferred, with the error text
                     // as the result.
-                    tr.SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, 0, ret.Retorno);
+                    tr.SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, 0, ret.Retorno);
                     ServiceBiometria2.Log("TerminalSuprema | ImportUtilizadores | " + tr.Terminal.Nome + " " + tr.Terminal.IP + " -> " + ret.Retorno, EventLogEntryType.Error);
                     return false;
                 }
 
                 ServiceBiometria2.Log("TerminalSuprema | ImportUtilizadores | GetAllUserInfoBEPlus |  " + tr.Terminal.Nome + " " + tr.Terminal.IP + " | Número de registos > " + ret.Dados.Count.ToString());
 
-                Utilizador utilizador = new Utilizador(Business.Sige3AppBase.Database);
+                Utilizador utilizador = new Utilizador(Sige3.Business.Sige3AppBase.Database);
                 foreach (var item in ret.Dados)
                 {
                     // The device user ID is resolved the same way it was assigned: as a card ID, a
@@ -1648,7 +1650,7 @@ namespace QuabeLor.Servers.Biometria
                     {
                         // Stored faces are deleted first, so the faces on the device replace them
                         // rather than adding to them.
-                        var uf = BUtilizadorFaceList.SelectByUtilizador(Business.Sige3AppBase.Database, utilizador);
+                        var uf = BUtilizadorFaceList.SelectByUtilizador(Sige3.Business.Sige3AppBase.Database, utilizador);
                         foreach (var it in uf)
                             it.Delete();
 
@@ -1661,7 +1663,7 @@ namespace QuabeLor.Servers.Biometria
                         {
                             var u = (Business.Biometria.Terminais.BS2Face)Marshal.PtrToStructure(_face, vuu);
                         
-                            var uface = new BUtilizadorFace(Business.Sige3AppBase.Database);
+                            var uface = new BUtilizadorFace(Sige3.Business.Sige3AppBase.Database);
                             uface.refUtilizador = utilizador.UtilizadorID;
                             uface.FaceIndex = p;
                             uface.FaceNumOfTemplates = (int)u.numOfTemplate;
@@ -1679,10 +1681,10 @@ namespace QuabeLor.Servers.Biometria
 
                     // One terminal info row per user and terminal is kept. It is created if
                     // missing and records the imported counts with Enviado = 1.
-                    var ta = BUtilizadorTerminalInfoList.SelectByUtilizadorTerminal(Business.Sige3AppBase.Database, utilizador, _bterminal);
+                    var ta = BUtilizadorTerminalInfoList.SelectByUtilizadorTerminal(Sige3.Business.Sige3AppBase.Database, utilizador, _bterminal);
                     if (ta == null)
                     {
-                        ta = new BUtilizadorTerminalInfo(Business.Sige3AppBase.Database);
+                        ta = new BUtilizadorTerminalInfo(Sige3.Business.Sige3AppBase.Database);
                         ta.refTerminal = _bterminal.ID;
                         ta.refUtilizador = utilizador.ID;
                     }
@@ -1697,7 +1699,7 @@ namespace QuabeLor.Servers.Biometria
                     hard.ReleaseObject(item);
                 }
 
-                tr.SetTransferido(Business.Sige3AppBase.Now, Business.Sige3AppBase.Now, 0, _bterminal.IsV2 ? enums.BS2ErrorCode.BS_SDK_SUCCESS.ToString() : BioError.BS_RET_CODE.BS_SUCCESS.ToString());
+                tr.SetTransferido(Sige3.Business.Sige3AppBase.Now, Sige3.Business.Sige3AppBase.Now, 0, _bterminal.IsV2 ? enums.BS2ErrorCode.BS_SDK_SUCCESS.ToString() : BioError.BS_RET_CODE.BS_SUCCESS.ToString());
                 return true;
             }
             catch (Exception ex)
@@ -1716,8 +1718,8 @@ namespace QuabeLor.Servers.Biometria
         {
             // The same service clock value is sent to the device and recorded as the processing
             // time. SendDia and SetData differ only in their error text.
-            DateTime encija = Business.Sige3AppBase.Now;
-            var s = hard.SetTime(Business.Sige3AppBase.Now);
+            DateTime encija = Sige3.Business.Sige3AppBase.Now;
+            var s = hard.SetTime(Sige3.Business.Sige3AppBase.Now);
             if (!s.Dados)
                 tr.SetNaoTransferido("Erro a defenir dia " + s.Retorno);
             else
@@ -1726,8 +1728,8 @@ namespace QuabeLor.Servers.Biometria
 
         private void SetData(BTerminalTransfer tr)
         {
-            DateTime encija = Business.Sige3AppBase.Now;
-            var s = hard.SetTime(Business.Sige3AppBase.Now);
+            DateTime encija = Sige3.Business.Sige3AppBase.Now;
+            var s = hard.SetTime(Sige3.Business.Sige3AppBase.Now);
             if (!s.Dados)
                 tr.SetNaoTransferido("Erro a defenir hora " + s.Retorno);
             else
@@ -1736,7 +1738,7 @@ namespace QuabeLor.Servers.Biometria
 
         private void CheckLigacao(BTerminalTransfer tr)
         {
-            DateTime encija = Business.Sige3AppBase.Now;
+            DateTime encija = Sige3.Business.Sige3AppBase.Now;
             if (Hard.CanExecuteMethod)
             {
                 tr.SetTransferido(encija, encija, 0, MioResources.Ok);
@@ -1746,7 +1748,7 @@ namespace QuabeLor.Servers.Biometria
                 // With Firsttime cleared, the device is connected only to test the link, then
                 // disconnected. A failed test leaves the row untouched.
                 hard.Firsttime = false;
-                var s = hard.Connect(Business.Sige3AppBase.Now);
+                var s = hard.Connect(Sige3.Business.Sige3AppBase.Now);
                 if (s.Dados)
                     tr.SetTransferido(encija, encija, 0, MioResources.Ok);
                 var t = hard.DisConnect();
@@ -1755,7 +1757,7 @@ namespace QuabeLor.Servers.Biometria
 
         private void ResetTerminal(BTerminalTransfer tr)
         {
-            DateTime encija = Business.Sige3AppBase.Now;
+            DateTime encija = Sige3.Business.Sige3AppBase.Now;
             var s = hard.Reset();
             if (!s.Dados)
                 tr.SetNaoTransferido("Erro a realizar reset " + s.Retorno);
@@ -1765,7 +1767,7 @@ namespace QuabeLor.Servers.Biometria
 
         private void AbrirPorta(BTerminalTransfer tr)
         {
-            DateTime encija = Business.Sige3AppBase.Now;
+            DateTime encija = Sige3.Business.Sige3AppBase.Now;
             // A request whose processing date (df) is already in the past is refused, so a door
             // command cannot run late.
             if (tr.df < encija)

@@ -22,9 +22,9 @@ namespace QuabeLor.SIGE3.Gestor.Biometria
         {
             base.DataBind();
             AddColumn("TerminalNome", MioResources.Terminal, 30);
-            AddColumn("Transferido", MioResources.Transferido, 15);
-            AddColumn("data", MioResources.Data, 20);
-            AddColumn("Info", MioResources.Informacao, 35);
+            AddColumn("Enviado", MioResources.Transferido, 15);
+            AddColumn("UPD", MioResources.Data, 20);
+            AddColumn("Obs", MioResources.Informacao, 35);
         }
 
         public static DialogResult ShowByUtilizador(Utilizador user)

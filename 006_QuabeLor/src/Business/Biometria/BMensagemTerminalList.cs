@@ -24,5 +24,37 @@ namespace QuabeLor.Business.Biometria
             l.SelectRowByMensagem(id);
             return l;
         }
+
+        /// <summary>
+        /// Os terminais das mensagens em vigor (entre a data de início e a de fim).
+        /// </summary>
+        public void SelectByDataActual()
+        {
+            LoadFromSP("tblBMensagemTerminal_SelectByDataActual", Sige3AppBase.Now);
+        }
+
+        /// <summary>
+        /// Os terminais das mensagens com o estado dado (1: mostrada no terminal, 0: não).
+        /// </summary>
+        public void SelectByStatus(int status)
+        {
+            LoadFromSP("tblBMensagemTerminal_SelectByStatus", status);
+        }
+
+        /// <summary>
+        /// A posição da primeira mensagem do terminal (BTerminal.ID) na lista, ou -1.
+        /// </summary>
+        public int IndexOfTerminal(long terminal)
+        {
+            return FindIndex(m => m.refTerminal == terminal);
+        }
+
+        /// <summary>
+        /// Dá o estado dado a todas as mensagens do terminal.
+        /// </summary>
+        public void UpdateTerminalByStatus(long terminal, int status)
+        {
+            Database.MioDatabase.ExecuteNonQuery("tblBMensagemTerminal_UpdateTerminalByStatus", new object[] { terminal, status });
+        }
     }
 }

@@ -24,5 +24,13 @@ namespace QuabeLor.Business.Biometria
             l.SelectRowByUtilizador(id);
             return l;
         }
+
+        /// <summary>
+        /// As mensagens pessoais alteradas depois de de e até ate.
+        /// </summary>
+        public void SelectByData(DateTime de, DateTime ate)
+        {
+            LoadFromSP("tblBMensagemUtilizador_SelectByData", de, ate);
+        }
     }
 }

@@ -31,5 +31,13 @@ namespace QuabeLor.Business.Biometria
         {
             get { return BFeriadoList.GetByPerfilFeriado(ID); }
         }
+
+        /// <summary>
+        /// A codificação horária dos dias de feriado (null sem ela).
+        /// </summary>
+        public BCodificacaoHoraria CodificacaoHoraria
+        {
+            get { return refCodificacaoHoraria == 0 ? null : BCodificacaoHoraria.GetByID(refCodificacaoHoraria); }
+        }
     }
 }

@@ -18,5 +18,12 @@ namespace QuabeLor.Business.Biometria
         {
         }
 
+        /// <summary>
+        /// Os perfis de feriados alterados (eles ou os seus dias) depois de de e até ate.
+        /// </summary>
+        public void SelectByAlteracao(DateTime de, DateTime ate)
+        {
+            LoadFromSP("tblBPerfilFeriado_SelectByAlteracao", de, ate);
+        }
     }
 }

@@ -126,5 +126,35 @@ namespace QuabeLor.Business.Biometria
                 return l;
             }
         }
+
+        /// <summary>
+        /// Os administradores do terminal: os utilizadores com nível de administração no seu acesso ao terminal.
+        /// </summary>
+        public QuabeLor.Business.Utilizadores.UtilizadorList GetAdmins()
+        {
+            var l = new QuabeLor.Business.Utilizadores.UtilizadorList(Database);
+            foreach (var acesso in BUtilizadorAcessoTerminalList.GetByTerminal(ID))
+            {
+                if (acesso.NivelAdmin <= 0 || l.IndexOfID(acesso.refUtilizadorID) >= 0) continue;
+                var u = QuabeLor.Business.Utilizadores.Utilizador.GetByID(acesso.refUtilizadorID);
+                if (u != null) l.Add(u);
+            }
+            return l;
+        }
+
+        /// <summary>
+        /// Se o utilizador do terminal com este número (o ID, o processo ou um cartão do utilizador) é administrador
+        /// do terminal.
+        /// </summary>
+        public bool IsAdmin(uint id)
+        {
+            foreach (var u in GetAdmins())
+            {
+                if (u.ID == id || u.Processo == id) return true;
+                foreach (var c in QuabeLor.Business.Cartoes.CartaoList.GetByUserID(u.ID))
+                    if (c.ID == id) return true;
+            }
+            return false;
+        }
     }
 }

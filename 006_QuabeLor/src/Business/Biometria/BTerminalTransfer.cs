@@ -42,12 +42,33 @@ namespace QuabeLor.Business.Biometria
             get { return refutilizador == 0 ? null : Utilizador.GetByID(refutilizador); }
         }
 
-        public bool SetTransferido(DateTime data, DateTime df, int mascara, string info)
+        /// <summary>
+        /// Operação de um perfil de feriados (refFeriado).
+        /// </summary>
+        public bool IsFeriado()
+        {
+            return refFeriado != 0;
+        }
+
+        public BPerfilFeriado PerfilFeriado
+        {
+            get
+            {
+                if (refFeriado == 0) return null;
+                var p = new BPerfilFeriado(Database);
+                return p.Select(refFeriado) ? p : null;
+            }
+        }
+
+        /// <summary>
+        /// Fica transferida, com a máscara enviada (a palavra de 32 bits dos horários, guardada com os seus bits).
+        /// </summary>
+        public bool SetTransferido(DateTime data, DateTime df, long mascara, string info)
         {
             Transferido = BioTransferStatus.Ok;
             this.data = data;
             this.df = df;
-            this.mascara = mascara;
+            this.mascara = unchecked((int)mascara);
             Info = info;
             return Update();
         }

@@ -21,5 +21,30 @@ namespace QuabeLor.Business.Biometria
         {
             LoadFromSP("tblBTerminalTransfer_SelectRowByPrioritario");
         }
+
+        /// <summary>
+        /// As primeiras qtd operações de utilizadores (transferir, atualizar, apagar, remover) por transferir para o
+        /// terminal, pela ordem em que foram pedidas.
+        /// </summary>
+        public void SelectRowByTerminalUtilizador(long terminal, int qtd)
+        {
+            LoadFromSP("tblBTerminalTransfer_SelectRowByTerminalUtilizador", terminal, qtd);
+        }
+
+        /// <summary>
+        /// As operações do tipo dado por transferir para o terminal, pela ordem em que foram pedidas.
+        /// </summary>
+        public void SelectRowByTerminalTipo(long terminal, int tipo)
+        {
+            LoadFromSP("tblBTerminalTransfer_SelectRowByTerminalTipo", terminal, tipo);
+        }
+
+        /// <summary>
+        /// As primeiras qtd operações de feriados por transferir para o terminal, pela ordem em que foram pedidas.
+        /// </summary>
+        public void SelectRowByTerminalFeriado(long terminal, int qtd)
+        {
+            LoadFromSP("tblBTerminalTransfer_SelectRowByTerminalFeriado", terminal, qtd);
+        }
     }
 }

@@ -24,5 +24,15 @@ namespace QuabeLor.Business.Biometria
             l.SelectRowByUtilizadorID(id);
             return l;
         }
+
+        /// <summary>
+        /// Os acessos dos utilizadores ao terminal (BTerminal.ID).
+        /// </summary>
+        public static BUtilizadorAcessoTerminalList GetByTerminal(long id)
+        {
+            BUtilizadorAcessoTerminalList l = new BUtilizadorAcessoTerminalList(Sige3AppBase.Database);
+            l.LoadFromSP("tblBUtilizadorAcessoTerminal_SelectRowByTerminalID", id);
+            return l;
+        }
     }
 }

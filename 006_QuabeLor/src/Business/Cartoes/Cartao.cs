@@ -226,5 +226,15 @@ namespace QuabeLor.Business.Cartoes
             return c ?? (l.Count > 0 ? l[0] : null);
         }
         #endregion
+
+        /// <summary>
+        /// Uma lista só com este cartão.
+        /// </summary>
+        public CartaoList ToList()
+        {
+            var l = new CartaoList(Database);
+            l.Add(this);
+            return l;
+        }
     }
 }

@@ -129,5 +129,13 @@ namespace QuabeLor.Business.Cartoes
             foreach (Cartao c in this) ok &= c.Activar();
             return ok;
         }
+
+        /// <summary>
+        /// Os cartões do utilizador.
+        /// </summary>
+        public void SelectByUtilizador(Utilizador u)
+        {
+            if (u != null) SelectRowByUtilizadorID(u.ID);
+        }
     }
 }

@@ -46,6 +46,7 @@ namespace QuabeLor.Business
         private bool _SisteaUsaRequerAutorizacao;
         private QuabeLor.Business.Cartoes.MultiCartaoTipos _MultiCartao;
         private int _TransferenciasCicloV2 = 100;
+        private int _TransferenciasCicloV1 = 100;
         private string _UrlSIGEWeb = "";
         private bool _UsaParque;
         private bool _VisualStudio;
@@ -182,6 +183,7 @@ namespace QuabeLor.Business
 
         [ParameterDescription("Transferências - Número máximo por ciclo")]
         public int TransferenciasCicloV2 { get { return _TransferenciasCicloV2; } set { _TransferenciasCicloV2 = value; } }
+        public int TransferenciasCicloV1 { get { return _TransferenciasCicloV1; } set { _TransferenciasCicloV1 = value; } }
 
         [ParameterDescription("Endereço do SIGE Web")]
         public string UrlSIGEWeb { get { return _UrlSIGEWeb; } set { _UrlSIGEWeb = value ?? ""; } }

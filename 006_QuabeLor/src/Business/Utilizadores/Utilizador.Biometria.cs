@@ -44,5 +44,22 @@ namespace QuabeLor.Business.Utilizadores
         {
             get { return BUtilizadorAcessoTerminalList.GetByUtilizador(ID); }
         }
+
+        /// <summary>
+        /// Se o utilizador vai para o terminal: tem acesso ao terminal.
+        /// </summary>
+        public bool EnviaTerminal(BTerminal terminal)
+        {
+            return GetAcessosTerminal.Exists(a => a.refTerminalID == terminal.ID);
+        }
+
+        /// <summary>
+        /// O utilizador com este ID, mesmo apagado (null se não existe).
+        /// </summary>
+        public static Utilizador GetForcedByID(long id)
+        {
+            Utilizador ut = new Utilizador(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+            return ut.SelectIncludingDeleteds(id) ? ut : null;
+        }
     }
 }

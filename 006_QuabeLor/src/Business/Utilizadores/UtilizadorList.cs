@@ -215,5 +215,26 @@ namespace QuabeLor.Business.Utilizadores
             }
             return grupo;
         }
+
+        /// <summary>
+        /// Os utilizadores com acesso ao ponto de acesso (os que um terminal biométrico de controlo de acessos tem).
+        /// </summary>
+        public static UtilizadorList GetListaByTerminalV2(QuabeLor.Business.ControloAcessos.AcessoPonto ponto)
+        {
+            var l = new UtilizadorList(Sige3AppBase.Database);
+            l.LoadFromSP("tblUtilizador_SelectByAcessoPonto", ponto == null ? 0 : ponto.ID);
+            return l;
+        }
+
+        /// <summary>
+        /// Os utilizadores com acesso a um terminal biométrico do ponto de acesso (os que um terminal de assiduidade
+        /// tem).
+        /// </summary>
+        public static UtilizadorList GetListaByTerminalV2Assiduidade(QuabeLor.Business.ControloAcessos.AcessoPonto ponto)
+        {
+            var l = new UtilizadorList(Sige3AppBase.Database);
+            l.LoadFromSP("tblUtilizador_SelectByAcessoPontoTerminais", ponto == null ? 0 : ponto.ID);
+            return l;
+        }
     }
 }

@@ -21,6 +21,7 @@ namespace QuabeLor.Data.Sige3
         public long BMensagemTerminalID { get; set; }
         public long refMensagem { get; set; }
         public long refTerminal { get; set; }
+        public int Status { get; set; }
         public long PC { get; set; }
         public long USR { get; set; }
         public DateTime UPD { get; set; }
@@ -37,6 +38,7 @@ namespace QuabeLor.Data.Sige3
             BMensagemTerminalID = dr.GetInt64(dr.GetOrdinal("BMensagemTerminalID"));
             refMensagem = dr.GetInt64(dr.GetOrdinal("refMensagem"));
             refTerminal = dr.GetInt64(dr.GetOrdinal("refTerminal"));
+            Status = dr.GetInt32(dr.GetOrdinal("Status"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
@@ -50,6 +52,7 @@ namespace QuabeLor.Data.Sige3
             USR = Database.GetUSR();
             Parameters.Add(refMensagem);
             Parameters.Add(refTerminal);
+            Parameters.Add(Status);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -63,12 +66,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refMensagem", "refTerminal", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refMensagem", "refTerminal", "Status", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(int), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -27,6 +27,7 @@ namespace QuabeLor.Data.Sige3
         public DateTime data { get; set; }
         public DateTime df { get; set; }
         public int mascara { get; set; }
+        public long IDTerminal { get; set; }
         public string Info { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
@@ -51,6 +52,7 @@ namespace QuabeLor.Data.Sige3
             data = dr.GetDateTime(dr.GetOrdinal("data"));
             df = dr.GetDateTime(dr.GetOrdinal("df"));
             mascara = dr.GetInt32(dr.GetOrdinal("mascara"));
+            IDTerminal = dr.GetInt64(dr.GetOrdinal("IDTerminal"));
             Info = dr.IsDBNull(dr.GetOrdinal("Info")) ? null : dr.GetString(dr.GetOrdinal("Info"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
@@ -72,6 +74,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(data);
             Parameters.Add(df);
             Parameters.Add(mascara);
+            Parameters.Add(IDTerminal);
             Parameters.Add(Info);
             Parameters.Add(PC);
             Parameters.Add(USR);
@@ -86,12 +89,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refTerminal", "refutilizador", "refFeriado", "Tipo", "Prioritario", "Transferido", "data", "df", "mascara", "Info", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refTerminal", "refutilizador", "refFeriado", "Tipo", "Prioritario", "Transferido", "data", "df", "mascara", "IDTerminal", "Info", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(int), typeof(bool), typeof(int), typeof(DateTime), typeof(DateTime), typeof(int), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(int), typeof(bool), typeof(int), typeof(DateTime), typeof(DateTime), typeof(int), typeof(long), typeof(string), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -40,6 +40,7 @@ namespace QuabeLor.Data.Sige3
         public QuabeLor.Types.Enums.CartaoTipoTecnologia TipoTecnologia { get; set; }
         public long refEstablecimento { get; set; }
         public string Obs { get; set; }
+        public int BCartaoTipo { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -67,6 +68,7 @@ namespace QuabeLor.Data.Sige3
             TipoTecnologia = (QuabeLor.Types.Enums.CartaoTipoTecnologia)dr.GetInt32(dr.GetOrdinal("TipoTecnologia"));
             refEstablecimento = dr.GetInt64(dr.GetOrdinal("refEstablecimento"));
             Obs = dr.IsDBNull(dr.GetOrdinal("Obs")) ? null : dr.GetString(dr.GetOrdinal("Obs"));
+            BCartaoTipo = dr.GetInt32(dr.GetOrdinal("BCartaoTipo"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -90,6 +92,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add((int)TipoTecnologia);
             Parameters.Add(refEstablecimento);
             Parameters.Add(Obs);
+            Parameters.Add(BCartaoTipo);
             Parameters.Add((int)deleted);
         }
 
@@ -101,12 +104,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "AutoBlock", "AutoBlockData", "CardNumber", "DataEmissao", "DataValidade", "Estado", "PC", "refUtilizador", "Serial", "Tipo", "USR", "ValidadeActiva", "TipoTecnologia", "refEstablecimento", "Obs", "deleted" });
+            propriedades.AddRange(new[] { "AutoBlock", "AutoBlockData", "CardNumber", "DataEmissao", "DataValidade", "Estado", "PC", "refUtilizador", "Serial", "Tipo", "USR", "ValidadeActiva", "TipoTecnologia", "refEstablecimento", "Obs", "BCartaoTipo", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(bool), typeof(DateTime), typeof(long), typeof(DateTime), typeof(DateTime), typeof(int), typeof(long), typeof(long), typeof(string), typeof(int), typeof(long), typeof(bool), typeof(int), typeof(long), typeof(string), typeof(int) });
+            tipos.AddRange(new[] { typeof(bool), typeof(DateTime), typeof(long), typeof(DateTime), typeof(DateTime), typeof(int), typeof(long), typeof(long), typeof(string), typeof(int), typeof(long), typeof(bool), typeof(int), typeof(long), typeof(string), typeof(int), typeof(int) });
         }
 
         public override string DisplayName
