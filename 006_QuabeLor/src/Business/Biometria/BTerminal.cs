@@ -135,7 +135,7 @@ namespace QuabeLor.Business.Biometria
             var l = new QuabeLor.Business.Utilizadores.UtilizadorList(Database);
             foreach (var acesso in BUtilizadorAcessoTerminalList.GetByTerminal(ID))
             {
-                if (acesso.NivelAdmin <= 0 || l.IndexOfID(acesso.refUtilizadorID) >= 0) continue;
+                if (acesso.NivelAdmin != UserLevel.Administrador || l.IndexOfID(acesso.refUtilizadorID) >= 0) continue;
                 var u = QuabeLor.Business.Utilizadores.Utilizador.GetByID(acesso.refUtilizadorID);
                 if (u != null) l.Add(u);
             }
