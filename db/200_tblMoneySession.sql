@@ -20,6 +20,6 @@ CREATE PROCEDURE tblMoneySession_InsertTable(IN p_PC BIGINT, IN p_refDocumento B
 CREATE PROCEDURE tblMoneySession_Update(IN p_ID BIGINT, IN p_PC BIGINT, IN p_refDocumento BIGINT, IN p_refUtilizador BIGINT, IN p_State INT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblMoneySession SET `PC` = p_PC, `refDocumento` = p_refDocumento, `refUtilizador` = p_refUtilizador, `State` = p_State, `USR` = p_USR, `deleted` = p_deleted WHERE `ID` = p_ID //
 CREATE PROCEDURE tblMoneySession_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblMoneySession SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ID` = p_ID //
 CREATE PROCEDURE tblMoneySession_Purge(IN p_ID BIGINT) DELETE FROM tblMoneySession WHERE `ID` = p_ID //
-CREATE PROCEDURE tblMoneySession_SelectRowByDocumento(IN p_ID BIGINT) SELECT * FROM tblMoneySession WHERE `ID` = p_ID AND deleted = 0 //
-CREATE PROCEDURE tblMoneySession_SelectRowByUtilizador(IN p_ID BIGINT) SELECT * FROM tblMoneySession WHERE `ID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblMoneySession_SelectRowByDocumento(IN p_ID BIGINT) SELECT * FROM tblMoneySession WHERE `refDocumento` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblMoneySession_SelectRowByUtilizador(IN p_ID BIGINT) SELECT * FROM tblMoneySession WHERE `refUtilizador` = p_ID AND deleted = 0 //
 DELIMITER ;

@@ -22,5 +22,5 @@ CREATE PROCEDURE tblMoneySessionEvent_InsertTable(IN p_Descricao TEXT, IN p_Moed
 CREATE PROCEDURE tblMoneySessionEvent_Update(IN p_ID BIGINT, IN p_Descricao TEXT, IN p_Moedas DECIMAL(19,4), IN p_Notas DECIMAL(19,4), IN p_PC BIGINT, IN p_refMoneySession BIGINT, IN p_USR BIGINT, IN p_Valor DECIMAL(19,4), IN p_deleted INT) UPDATE tblMoneySessionEvent SET `Descricao` = p_Descricao, `Moedas` = p_Moedas, `Notas` = p_Notas, `PC` = p_PC, `refMoneySession` = p_refMoneySession, `USR` = p_USR, `Valor` = p_Valor, `deleted` = p_deleted WHERE `ID` = p_ID //
 CREATE PROCEDURE tblMoneySessionEvent_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblMoneySessionEvent SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ID` = p_ID //
 CREATE PROCEDURE tblMoneySessionEvent_Purge(IN p_ID BIGINT) DELETE FROM tblMoneySessionEvent WHERE `ID` = p_ID //
-CREATE PROCEDURE tblMoneySessionEvent_SelectRowByMoneySession(IN p_ID BIGINT) SELECT * FROM tblMoneySessionEvent WHERE `ID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblMoneySessionEvent_SelectRowByMoneySession(IN p_ID BIGINT) SELECT * FROM tblMoneySessionEvent WHERE `refMoneySession` = p_ID AND deleted = 0 //
 DELIMITER ;

@@ -267,7 +267,7 @@ namespace QuabeLor.SIGE3.Gestor.Carregamentos
             txtValor.Bind(this, "Valor");
             txtTroco.DataBind(this, "Troco");
             txtNumCheque.DataBind(this, "Cheque");
-            cbModoPagamento.BindList<QuabeLor.Business.Documentos.Tipos.ModoPagamentoList>("Nome");
+            cbModoPagamento.BindList<QuabeLor.Business.Documentos.ModoPagamentoList>("Nome");
             cCBoxBanco.BindList<BancoList>("Banco");
             cCBoxBanco.DropDownStyle = ComboBoxStyle.DropDown;
             cCBoxBanco.DisplayMember = "Nome";

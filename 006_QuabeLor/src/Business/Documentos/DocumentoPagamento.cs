@@ -50,5 +50,28 @@ namespace QuabeLor.Business.Documentos
                 return p == null ? "" : p.Nome;
             }
         }
+
+        /// <summary>
+        /// O máximo que o pagamento cobre do documento (não se grava): com ele, o valor pago fica limitado mesmo que
+        /// se entregue mais. 0 sem limite.
+        /// </summary>
+        public decimal Maximo { get; set; }
+
+        /// <summary>
+        /// O banco do cheque: o da tabela de bancos com o nome guardado em Banco.
+        /// </summary>
+        public Banco banco
+        {
+            get { return string.IsNullOrEmpty(Banco) ? null : BancoList.GetBancoByNome(Banco); }
+            set { Banco = value == null ? "" : value.Nome; }
+        }
+
+        /// <summary>
+        /// O modo de pagamento como se imprime (o nome do modo).
+        /// </summary>
+        public string ModoAsString
+        {
+            get { return Modo == null ? "" : Modo.Nome; }
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums;
 
 namespace QuabeLor.Business.Documentos
 {
@@ -19,6 +20,17 @@ namespace QuabeLor.Business.Documentos
         {
             ModoPagamentoList l = new ModoPagamentoList();
             l.SelectAll();
+            return l;
+        }
+
+        /// <summary>
+        /// Os modos que se pagam num posto de venda: todos menos os débitos directos (mensal e trimestral), que não
+        /// se cobram ao balcão.
+        /// </summary>
+        public static ModoPagamentoList GetAllPOS()
+        {
+            ModoPagamentoList l = GetAll();
+            l.RemoveAll(m => m.TipoEnum == ModoPagamentoTipos.DebitoDirectoMensal || m.TipoEnum == ModoPagamentoTipos.DebitoDirectoTrimestral);
             return l;
         }
     }

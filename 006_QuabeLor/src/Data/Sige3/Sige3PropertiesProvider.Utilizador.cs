@@ -20,5 +20,13 @@ namespace QuabeLor.Data.Sige3
         {
             return GetFromSP("UtilizadorMaxProcesso");
         }
+
+        /// <summary>
+        /// O último saldo SIGA guardado do utilizador (null sem registo).
+        /// </summary>
+        public object SaldoSIGA(long refUtilizador)
+        {
+            return GetFromSP("SaldoSIGA", refUtilizador);
+        }
     }
 }

@@ -22,6 +22,7 @@ namespace QuabeLor.Types.Enums
         Paypal,
         Mapp,
         Dinheiro = Numerario,
-        Transferencia = TransferenciaBancaria
+        Transferencia = TransferenciaBancaria,
+        CartaoDebitoCreditoMultibanco = Multibanco
     }
 }

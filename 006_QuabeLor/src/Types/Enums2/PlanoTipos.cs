@@ -22,6 +22,7 @@ namespace QuabeLor.Types.Enums2
         PlanoVendaIva = Imposto,
         Banco = Bancario, ContaBancaria = Bancario, Subsidiado = VendaSubsidiada,
         Caixas = Caixa,
-        CONTA_CAIXA_ONLY = Caixa
+        CONTA_CAIXA_ONLY = Caixa,
+        ModoPagamento = Caixa
     }
 }

@@ -296,7 +296,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Contas
         /// Cancelling the printer dialog prints nothing. A4 uses the full layout; otherwise the A5
         /// layout is used when the document parameters ask for it.
         /// </summary>
-        private void PrintTicket(ItblDocumento doc)
+        private void PrintTicket(Documento doc)
         {
             System.Drawing.Printing.PrinterSettings ps;
             ImprimirGestorResult r = frmImprimir.Run();

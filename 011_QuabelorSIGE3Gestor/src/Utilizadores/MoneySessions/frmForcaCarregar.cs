@@ -11,6 +11,7 @@ using QuabeLor.Forms.Common;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Types;
+using Enums = QuabeLor.Types.Enums;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Strings;
 

@@ -10,6 +10,7 @@ using QuabeLor.Security;
 using SecurityNS;
 using QuabeLor.Forms;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Business;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.MoneySessions

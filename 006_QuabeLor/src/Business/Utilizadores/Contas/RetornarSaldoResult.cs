@@ -8,7 +8,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
     public class RetornarSaldoResult : ResultBase<RetornarSaldoResult.Results>
     {
         string _mensagem;
-        ItblDocumento _documento;
+        Documento _documento;
         IntegracaoResult _integracaoResult;
 
         RetornarSaldoResult(Results result) : base(result) { }
@@ -52,7 +52,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
             }
         }
 
-        public ItblDocumento Documento
+        public Documento Documento
         {
             get { return _documento; }
         }
@@ -70,7 +70,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
         /// <summary>
         /// Only this result carries a document; every other result has a null Documento.
         /// </summary>
-        public static RetornarSaldoResult Ok(ItblDocumento doc)
+        public static RetornarSaldoResult Ok(Documento doc)
         {
             RetornarSaldoResult rr = new RetornarSaldoResult(Results.Ok);
             rr._documento = doc;

@@ -1,8 +1,12 @@
 using System;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
+using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Planos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
 
 namespace QuabeLor.Business.Utilizadores.Contas
 {
@@ -82,6 +86,111 @@ namespace QuabeLor.Business.Utilizadores.Contas
         {
             object ret = db.ExecuteScalar("tblUtilizadorConta_GetConsumoDoDia", new object[] { ID, Sige3AppBase.Now });
             return ret == null || ret is DBNull ? 0 : Convert.ToDecimal(ret);
+        }
+
+        /// <summary>
+        /// Carrega a conta com o valor: um documento da série dada (sem série, a primeira de carregamentos) com uma
+        /// linha de carregamento na conta e os pagamentos dados (sem pagamentos, o valor entra na caixa dada ou na
+        /// caixa configurada), gravado e integrado. O valor de cada pagamento que o não traga é o entregue menos o
+        /// troco, até ao máximo do pagamento.
+        /// </summary>
+        public ActionResult<Documento> Carregamento(bool TransStart, decimal valor, DateTime data, DocumentoPagamentoList pagamentos,
+            string descricao, Posto posto, Plano caixa, string obs, TipoDocumentoSerie serie)
+        {
+            if (refPlano == 0)
+                return ActionResult<Documento>.Error(QuabeLor.Strings.CalteviaResources.TemIndicarConta);
+            if (serie == null)
+            {
+                TipoDocumentoSerieList series = TipoDocumentoSerieList.GetByTipo(TiposDocumento.Carregamento);
+                serie = series.Count == 0 ? null : series[0];
+            }
+            if (serie == null)
+                return ActionResult<Documento>.Error(QuabeLor.Strings.MioResources.FaltaConfigurarSerieDocumento);
+
+            Documento doc = NovoDocumento(serie, data, posto, obs);
+            DocumentoLinha linha = doc.AddLinha(0, string.IsNullOrEmpty(descricao) ? QuabeLor.Strings.MioResources.Carregamento : descricao, 1, valor, 0, true);
+            linha.Tipo = DocumentoLinhaTipos.Carregamento;
+            linha.refPlano = refPlano;
+            AddPagamentos(doc, pagamentos, valor, caixa, data);
+
+            InsertAndIntegrateResult res = doc.InsertAndIntegrate(TransStart);
+            if (!res.IsOk())
+                return ActionResult<Documento>.Error(res.GetErrorMessage());
+            return ActionResult<Documento>.Ok(doc);
+        }
+
+        /// <summary>
+        /// Devolve ao utilizador o crédito da conta: um documento de carregamento de sinal contrário que deixa a conta a
+        /// zero, pago pelos pagamentos dados (sem pagamentos, sai da caixa configurada).
+        /// </summary>
+        public RetornarSaldoResult RetornarSaldo(bool TransStart, DocumentoPagamentoList pagamentos)
+        {
+            Plano plano = Plano;
+            if (plano == null) return RetornarSaldoResult.ContaNull();
+            decimal credito = plano.Saldo;
+            if (credito == 0) return RetornarSaldoResult.SaldoZero();
+            if (credito < 0) return RetornarSaldoResult.SaldoInsuficiente();
+            TipoDocumentoSerieList series = TipoDocumentoSerieList.GetByTipo(TiposDocumento.Carregamento);
+            if (series.Count == 0) return RetornarSaldoResult.SerieNull();
+
+            Documento doc = NovoDocumento(series[0], Sige3AppBase.Now, null, "");
+            DocumentoLinha linha = doc.AddLinha(0, QuabeLor.Strings.MioResources.Carregamento, 1, -credito, 0, true);
+            linha.Tipo = DocumentoLinhaTipos.Carregamento;
+            linha.refPlano = refPlano;
+            if (pagamentos != null)
+                foreach (DocumentoPagamento p in pagamentos)
+                {
+                    // Todo o crédito sai pelo pagamento: o valor é o simétrico do crédito, qualquer que seja o sinal pedido.
+                    p.Valor = -credito;
+                    p.ValorEntregue = -credito;
+                    p.Troco = 0;
+                }
+            AddPagamentos(doc, pagamentos, -credito, null, Sige3AppBase.Now);
+            try
+            {
+                InsertAndIntegrateResult res = doc.InsertAndIntegrate(TransStart);
+                if (!res.InsertResult) return RetornarSaldoResult.InsertError();
+                if (!res.IsOk()) return RetornarSaldoResult.IntegracaoError(res.IntegracaoResult);
+                return RetornarSaldoResult.Ok(doc);
+            }
+            catch (Exception ex)
+            {
+                return RetornarSaldoResult.Error(ex);
+            }
+        }
+
+        private Documento NovoDocumento(TipoDocumentoSerie serie, DateTime data, Posto posto, string obs)
+        {
+            Utilizador ut = Utilizador;
+            Documento doc = new Documento(Database);
+            doc.refTipoDocumentoSerie = serie.ID;
+            doc.Data = data;
+            doc.DataVencimento = data;
+            doc.refUtilizador = refUtilizador;
+            doc.refUtilizadorConta = ID;
+            doc.Nome = ut == null ? "" : ut.Nome;
+            doc.refPosto = posto == null ? MioApplication.PostoID : posto.ID;
+            doc.Descricao = obs;
+            return doc;
+        }
+
+        private static void AddPagamentos(Documento doc, DocumentoPagamentoList pagamentos, decimal valor, Plano caixa, DateTime data)
+        {
+            if (pagamentos != null && pagamentos.Count > 0)
+            {
+                foreach (DocumentoPagamento p in pagamentos)
+                {
+                    if (p.Valor == 0)
+                    {
+                        p.Valor = p.ValorEntregue - p.Troco;
+                        if (p.Maximo != 0 && Math.Abs(p.Valor) > Math.Abs(p.Maximo)) p.Valor = p.Maximo;
+                    }
+                    doc.Pagamentos.Add(p);
+                }
+                return;
+            }
+            Plano c = caixa ?? MioApplication.SIGE.Params.Caixa;
+            doc.Pagamentos.Add(new DocumentoPagamento(doc.Database) { refPlano = c == null ? 0 : c.ID, Valor = valor, ValorEntregue = valor, DataPagamento = data });
         }
     }
 }
