@@ -6,6 +6,10 @@ CREATE TABLE tblTipoDocumentoSerie (
   `refTipoDocumento` BIGINT NOT NULL DEFAULT 0,
   `Sigla` TEXT NULL,
   `TipoDocumentoSerieID` BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `Demo` TINYINT(1) NOT NULL DEFAULT 0,
+  `Manual` TINYINT(1) NOT NULL DEFAULT 0,
+  `CodigoValidacao` TEXT NULL,
+  `Copias` INT NOT NULL DEFAULT 0,
   `deleted` INT NOT NULL DEFAULT 0
 );
 DELIMITER //
@@ -14,9 +18,9 @@ CREATE PROCEDURE tblTipoDocumentoSerie_SelectIncludingDeleteds(IN p_ID BIGINT) S
 CREATE PROCEDURE tblTipoDocumentoSerie_SelectAll() SELECT * FROM tblTipoDocumentoSerie WHERE deleted = 0 //
 CREATE PROCEDURE tblTipoDocumentoSerie_SelectAllIncludingDeleteds() SELECT * FROM tblTipoDocumentoSerie //
 CREATE PROCEDURE tblTipoDocumentoSerie_GetUpdates(IN p_UPD DATETIME(3)) SELECT * FROM tblTipoDocumentoSerie WHERE 1 = 1 //
-CREATE PROCEDURE tblTipoDocumentoSerie_Insert(IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_refTipoDocumento BIGINT, IN p_Sigla TEXT, IN p_deleted INT) BEGIN INSERT INTO tblTipoDocumentoSerie (`Codigo`, `Nome`, `PC`, `refTipoDocumento`, `Sigla`, `deleted`) VALUES (p_Codigo, p_Nome, p_PC, p_refTipoDocumento, p_Sigla, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
-CREATE PROCEDURE tblTipoDocumentoSerie_InsertTable(IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_refTipoDocumento BIGINT, IN p_Sigla TEXT, IN p_deleted INT) BEGIN INSERT INTO tblTipoDocumentoSerie (`Codigo`, `Nome`, `PC`, `refTipoDocumento`, `Sigla`, `deleted`) VALUES (p_Codigo, p_Nome, p_PC, p_refTipoDocumento, p_Sigla, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
-CREATE PROCEDURE tblTipoDocumentoSerie_Update(IN p_ID BIGINT, IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_refTipoDocumento BIGINT, IN p_Sigla TEXT, IN p_deleted INT) UPDATE tblTipoDocumentoSerie SET `Codigo` = p_Codigo, `Nome` = p_Nome, `PC` = p_PC, `refTipoDocumento` = p_refTipoDocumento, `Sigla` = p_Sigla, `deleted` = p_deleted WHERE `TipoDocumentoSerieID` = p_ID //
+CREATE PROCEDURE tblTipoDocumentoSerie_Insert(IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_refTipoDocumento BIGINT, IN p_Sigla TEXT, IN p_Demo TINYINT(1), IN p_Manual TINYINT(1), IN p_CodigoValidacao TEXT, IN p_Copias INT, IN p_deleted INT) BEGIN INSERT INTO tblTipoDocumentoSerie (`Codigo`, `Nome`, `PC`, `refTipoDocumento`, `Sigla`, `Demo`, `Manual`, `CodigoValidacao`, `Copias`, `deleted`) VALUES (p_Codigo, p_Nome, p_PC, p_refTipoDocumento, p_Sigla, p_Demo, p_Manual, p_CodigoValidacao, p_Copias, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblTipoDocumentoSerie_InsertTable(IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_refTipoDocumento BIGINT, IN p_Sigla TEXT, IN p_Demo TINYINT(1), IN p_Manual TINYINT(1), IN p_CodigoValidacao TEXT, IN p_Copias INT, IN p_deleted INT) BEGIN INSERT INTO tblTipoDocumentoSerie (`Codigo`, `Nome`, `PC`, `refTipoDocumento`, `Sigla`, `Demo`, `Manual`, `CodigoValidacao`, `Copias`, `deleted`) VALUES (p_Codigo, p_Nome, p_PC, p_refTipoDocumento, p_Sigla, p_Demo, p_Manual, p_CodigoValidacao, p_Copias, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblTipoDocumentoSerie_Update(IN p_ID BIGINT, IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_refTipoDocumento BIGINT, IN p_Sigla TEXT, IN p_Demo TINYINT(1), IN p_Manual TINYINT(1), IN p_CodigoValidacao TEXT, IN p_Copias INT, IN p_deleted INT) UPDATE tblTipoDocumentoSerie SET `Codigo` = p_Codigo, `Nome` = p_Nome, `PC` = p_PC, `refTipoDocumento` = p_refTipoDocumento, `Sigla` = p_Sigla, `Demo` = p_Demo, `Manual` = p_Manual, `CodigoValidacao` = p_CodigoValidacao, `Copias` = p_Copias, `deleted` = p_deleted WHERE `TipoDocumentoSerieID` = p_ID //
 CREATE PROCEDURE tblTipoDocumentoSerie_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblTipoDocumentoSerie SET deleted = 1, `PC` = p_PC WHERE `TipoDocumentoSerieID` = p_ID //
 CREATE PROCEDURE tblTipoDocumentoSerie_Purge(IN p_ID BIGINT) DELETE FROM tblTipoDocumentoSerie WHERE `TipoDocumentoSerieID` = p_ID //
 CREATE PROCEDURE tblTipoDocumentoSerie_SelectRowByCodigo(IN p_Codigo TEXT) SELECT * FROM tblTipoDocumentoSerie WHERE `Codigo` = p_Codigo AND deleted = 0 //

@@ -8,7 +8,8 @@ CREATE TABLE tblPontosUtilizador (
   deleted INT NOT NULL DEFAULT 0,
   PC BIGINT NULL,
   UPD DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  USR BIGINT NULL
+  USR BIGINT NULL,
+  refDocumento BIGINT NOT NULL DEFAULT 0
 );
 
 DELIMITER //
@@ -20,20 +21,20 @@ CREATE PROCEDURE tblPontosUtilizador_SelectIncludingDeleteds(IN pPontosUtilizado
 BEGIN
   SELECT * FROM tblPontosUtilizador WHERE PontosUtilizadorID = pPontosUtilizadorID;
 END //
-CREATE PROCEDURE tblPontosUtilizador_Insert(IN prefUtilizador BIGINT, IN pData DATETIME, IN pPontos INT, IN pDescricao VARCHAR(255), IN pdeleted INT, IN pPC BIGINT, IN pUSR BIGINT)
+CREATE PROCEDURE tblPontosUtilizador_Insert(IN prefUtilizador BIGINT, IN pData DATETIME, IN pPontos INT, IN pDescricao VARCHAR(255), IN pdeleted INT, IN pPC BIGINT, IN pUSR BIGINT, IN prefDocumento BIGINT)
 BEGIN
-  INSERT INTO tblPontosUtilizador (refUtilizador, Data, Pontos, Descricao, deleted, PC, UPD, USR)
-  VALUES (prefUtilizador, pData, pPontos, pDescricao, pdeleted, pPC, NOW(), pUSR);
+  INSERT INTO tblPontosUtilizador (refUtilizador, Data, Pontos, Descricao, deleted, PC, UPD, USR, refDocumento)
+  VALUES (prefUtilizador, pData, pPontos, pDescricao, pdeleted, pPC, NOW(), pUSR, prefDocumento);
   SELECT CAST(LAST_INSERT_ID() AS SIGNED);
 END //
-CREATE PROCEDURE tblPontosUtilizador_InsertTable(IN prefUtilizador BIGINT, IN pData DATETIME, IN pPontos INT, IN pDescricao VARCHAR(255), IN pdeleted INT, IN pPC BIGINT, IN pUSR BIGINT)
+CREATE PROCEDURE tblPontosUtilizador_InsertTable(IN prefUtilizador BIGINT, IN pData DATETIME, IN pPontos INT, IN pDescricao VARCHAR(255), IN pdeleted INT, IN pPC BIGINT, IN pUSR BIGINT, IN prefDocumento BIGINT)
 BEGIN
-  INSERT INTO tblPontosUtilizador (refUtilizador, Data, Pontos, Descricao, deleted, PC, UPD, USR)
-  VALUES (prefUtilizador, pData, pPontos, pDescricao, pdeleted, pPC, NOW(), pUSR);
+  INSERT INTO tblPontosUtilizador (refUtilizador, Data, Pontos, Descricao, deleted, PC, UPD, USR, refDocumento)
+  VALUES (prefUtilizador, pData, pPontos, pDescricao, pdeleted, pPC, NOW(), pUSR, prefDocumento);
 END //
-CREATE PROCEDURE tblPontosUtilizador_Update(IN pPontosUtilizadorID BIGINT, IN prefUtilizador BIGINT, IN pData DATETIME, IN pPontos INT, IN pDescricao VARCHAR(255), IN pdeleted INT, IN pPC BIGINT, IN pUSR BIGINT)
+CREATE PROCEDURE tblPontosUtilizador_Update(IN pPontosUtilizadorID BIGINT, IN prefUtilizador BIGINT, IN pData DATETIME, IN pPontos INT, IN pDescricao VARCHAR(255), IN pdeleted INT, IN pPC BIGINT, IN pUSR BIGINT, IN prefDocumento BIGINT)
 BEGIN
-  UPDATE tblPontosUtilizador SET refUtilizador = prefUtilizador, Data = pData, Pontos = pPontos, Descricao = pDescricao, deleted = pdeleted, PC = pPC, UPD = NOW(), USR = pUSR
+  UPDATE tblPontosUtilizador SET refUtilizador = prefUtilizador, Data = pData, Pontos = pPontos, Descricao = pDescricao, deleted = pdeleted, PC = pPC, UPD = NOW(), USR = pUSR, refDocumento = prefDocumento
   WHERE PontosUtilizadorID = pPontosUtilizadorID;
 END //
 CREATE PROCEDURE tblPontosUtilizador_Delete(IN pPC BIGINT, IN pUSR BIGINT, IN pPontosUtilizadorID BIGINT)
@@ -71,4 +72,10 @@ BEGIN
     CAST(SUM(Pontos) AS SIGNED) AS Pontos, NULL AS Descricao, 0 AS deleted, NULL AS PC, MAX(UPD) AS UPD, NULL AS USR
   FROM tblPontosUtilizador WHERE deleted = 0 GROUP BY refUtilizador;
 END //
+DELIMITER ;
+
+-- Points a document gave (GetPontosOferta) and took (GetPontosDesconto), as INT: NULL when the document moved none.
+DELIMITER //
+CREATE PROCEDURE GetPontosOferta(IN p_Documento BIGINT) BEGIN DECLARE v INT; SELECT SUM(Pontos) INTO v FROM tblPontosUtilizador WHERE refDocumento = p_Documento AND Pontos > 0 AND deleted = 0; SELECT v; END //
+CREATE PROCEDURE GetPontosDesconto(IN p_Documento BIGINT) BEGIN DECLARE v INT; SELECT SUM(Pontos) INTO v FROM tblPontosUtilizador WHERE refDocumento = p_Documento AND Pontos < 0 AND deleted = 0; SELECT v; END //
 DELIMITER ;

@@ -1,5 +1,6 @@
 using QuabeLor.Business;
 using QuabeLor.Business.Config;
+using Config = QuabeLor.Business.Config;
 using static QuabeLor.Business.MioApplication.SIGE;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Print;

@@ -9,5 +9,13 @@ namespace QuabeLor
         {
             return string.Format(formato, args);
         }
+
+        /// <summary>
+        /// Os quatro caracteres do hash que os documentos certificados imprimem (ver MioConv.GetFromHash).
+        /// </summary>
+        public static string GetFromHash(this string hash)
+        {
+            return MioConv.GetFromHash(hash);
+        }
     }
 }

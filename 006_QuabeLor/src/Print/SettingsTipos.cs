@@ -25,6 +25,19 @@ namespace QuabeLor.Print
 		PrintDialog,
 		Relatorios = Relatorio,
 		General = Nenhum,
-		None = Nenhum
+		None = Nenhum,
+		/// <summary>
+		/// Impressão pedida no formulário do documento (sempre A4)
+		/// </summary>
+		FormDocumento = 6,
+		/// <summary>
+		/// Impressão remota (vai para a impressora de tickets)
+		/// </summary>
+		Remoto = 7,
+		/// <summary>
+		/// Impressão pedida de fora da aplicação (ticket ou A4)
+		/// </summary>
+		External = 8,
+		ExternalA4 = 9
 	}
 }

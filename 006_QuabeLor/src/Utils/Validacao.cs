@@ -53,5 +53,13 @@ namespace QuabeLor.Utils
             return pass != null && pass.Length >= 8 && pass.Any(char.IsUpper) && pass.Any(char.IsLower)
                 && pass.Any(char.IsDigit) && pass.Any(c => !char.IsLetterOrDigit(c));
         }
+
+        /// <summary>
+        /// O NIF como se imprime: sem NIF, o do consumidor final (999999990).
+        /// </summary>
+        public static string GetNIF(string nif)
+        {
+            return string.IsNullOrWhiteSpace(nif) ? "999999990" : nif.Trim();
+        }
     }
 }

@@ -2,6 +2,7 @@ using QuabeLor;
 using QuabeLor.Business;
 using QuabeLor.Business.Armazems;
 using QuabeLor.Business.Documentos;
+using QuabeLor.Business.DocumentoImagems;
 using QuabeLor.Business.Licences;
 using QuabeLor.Business.Multibanco;
 using QuabeLor.Print;
@@ -1434,13 +1435,13 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             switch (MioApplication.Params.PlataformaPagamentos)
             {
                 case PlataformaPagamentosTipos.MULTICAIXADIRECTO:
-                    p.Bitmap(MinX + 5, y2, 15, 15, Resources.logo_multicaixa);
+                    p.Bitmap(MinX + 5, y2, 15, 15, Properties.Resources.logo_multicaixa);
                     break;
                 case PlataformaPagamentosTipos.PLIMITE:
                 case PlataformaPagamentosTipos.EMIS:
                 case PlataformaPagamentosTipos.FIMIS:
                 case PlataformaPagamentosTipos.MBonTheGO:
-                    p.Bitmap(MinX + 5, y2, 15, 15, Resources.multibanco);
+                    p.Bitmap(MinX + 5, y2, 15, 15, Properties.Resources.multibanco);
                     break;
             }
             p.FontSet(9, FontStyle.Bold);

@@ -1,4 +1,5 @@
 using QuabeLor.Business.Documentos;
+using QuabeLor.Business.DocumentoImagems;
 using QuabeLor.Types.Enums2;
 using System;
 using System.Collections.Generic;
@@ -299,9 +300,9 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                 else
                     _valorInicio = 145;
                
-                // Filters which copies get content. Todas draws every copy, Original only copy 1,
-                // and Outras only copies 2 and up. For the other TipoEmpressao values nothing
-                // matches, so a skipped copy still uses its slot on the sheet but stays blank.
+                // Filters which copies get content. Todas (the same as Normal) draws every copy,
+                // Original only copy 1, and Outras only copies 2 and up; a skipped copy still uses
+                // its slot on the sheet but stays blank.
                 if (_tipoimpressao == TipoEmpressao.Todas || (_tipoimpressao == TipoEmpressao.Outras && _numeropaginas > 1)
                     || (_tipoimpressao == TipoEmpressao.Original && _numeropaginas == 1))
                 {

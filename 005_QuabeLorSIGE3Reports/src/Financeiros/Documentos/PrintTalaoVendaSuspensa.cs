@@ -102,7 +102,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                 draw.FontSet(8, FontStyle.Regular);
                 draw.Text(0, 20, 3, CalteviaResources.Total);
                 // The total printed here is pretax. The next line notes that VAT is added on top.
-                draw.TextRL(20, xx - 20, 5, _doc.TotalSemIva);
+                draw.TextRL(20, xx - 20, 5, CalteviaConv.ToStr(_doc.TotalSemIva));
                 draw.FontSet(6);
                 draw.TextCL(0, xx, 4, CalteviaResources.acresce_ao_valor_a_taxa_de_IVA_em_vigor);
 

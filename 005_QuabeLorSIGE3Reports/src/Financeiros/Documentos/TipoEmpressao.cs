@@ -6,5 +6,6 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos {
 		Normal = 0,
 		Original = 1,
 		Outras = 2,
+		Todas = Normal,
 	}
 }

@@ -50,7 +50,7 @@ namespace QuabeLor.Business.Config
         /// <summary>
         /// O logótipo (null sem bytes).
         /// </summary>
-        public Image Image
+        public Bitmap Image
         {
             get
             {
@@ -58,6 +58,19 @@ namespace QuabeLor.Business.Config
                 using (var ms = new MemoryStream(Logo))
                     return new Bitmap(ms);
             }
+        }
+
+        Image IInfoEmpresa.Image
+        {
+            get { return Image; }
+        }
+
+        /// <summary>
+        /// O logótipo, para as impressões (null sem logótipo).
+        /// </summary>
+        public Bitmap GetImagem()
+        {
+            return Image;
         }
     }
 }

@@ -102,9 +102,44 @@ namespace QuabeLor.Business.Documentos
             get { return TotalSemIva; }
         }
 
-        public decimal Iva
+        /// <summary>
+        /// O valor do IVA da linha.
+        /// </summary>
+        public decimal ValorIva
         {
             get { return TotalComIva - TotalSemIva; }
+        }
+
+        /// <summary>
+        /// A taxa de IVA da linha (a da tabela de IVAs com a sua taxa e, havendo, o seu motivo de isenção); null sem
+        /// taxa na tabela.
+        /// </summary>
+        public QuabeLor.Business.Taxes.IVA.Iva Iva
+        {
+            get
+            {
+                QuabeLor.Business.Taxes.IVA.Iva comTaxa = null;
+                foreach (QuabeLor.Business.Taxes.IVA.Iva i in QuabeLor.Business.Taxes.IVA.IvaList.SelectAll(Database))
+                {
+                    if (Math.Abs(i.Taxa - IvaTaxa) > 0.00001) continue;
+                    if (string.IsNullOrEmpty(MotivoCodigoIva) || i.MotivoCodigo == MotivoCodigoIva) return i;
+                    if (comTaxa == null) comTaxa = i;
+                }
+                return comTaxa;
+            }
+        }
+
+        /// <summary>
+        /// Os totais da linha como ficaram gravados no documento (calculados das colunas gravadas da linha).
+        /// </summary>
+        public decimal TotalComIvaGuardado
+        {
+            get { return TotalComIva; }
+        }
+
+        public decimal TotalSemIvaGuardado
+        {
+            get { return TotalSemIva; }
         }
 
         public decimal PrecoComIva
@@ -125,6 +160,14 @@ namespace QuabeLor.Business.Documentos
         public string QuantAsStr
         {
             get { return Quant.ToString(); }
+        }
+
+        /// <summary>
+        /// A marcação da linha (o período e o início marcados); null numa linha sem período.
+        /// </summary>
+        public DocumentoLinhaMarcacao Marcacao
+        {
+            get { return refPeriodo == 0 ? null : new DocumentoLinhaMarcacao(this); }
         }
     }
 }

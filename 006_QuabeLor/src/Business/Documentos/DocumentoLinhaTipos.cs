@@ -40,6 +40,24 @@ namespace QuabeLor.Business.Documentos
         Default = Normal,
         Descricao = Texto,
         Comentarios = Texto,
-        TextoExplicativo = Texto
+        // Tipos que as impressões dos documentos nomeiam (valores escolhidos a partir de 29).
+        TextoExplicativo = 29,
+        Serviço = 30,
+        Debitos = 31,
+        Lectivo = 32,
+        Portes = 33,
+        ProdutoServicoTS = 34,
+        ProdutoServicoC = 35,
+        Cabecalho = 36,
+        Mensagens = 37,
+        LinhaCambio = 38,
+        LinhaEuro = 39,
+        // Outras grafias: o produto e o produto/serviço são linhas normais, a observação é Observacao, a linha de
+        // uma conta (plano) é a de carregamento, a de adiantamento de factura é Adiantamento.
+        Producto = Normal,
+        ProdutoServicoS = Normal,
+        Obs = Observacao,
+        Plano = Carregamento,
+        AdiantamentoFactura = Adiantamento
     }
 }

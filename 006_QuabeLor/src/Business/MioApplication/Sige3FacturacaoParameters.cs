@@ -25,6 +25,11 @@ namespace QuabeLor.Business
         [ParameterDescription("Documentos emitidos por programa certificado")]
         public bool DocumentosCertificados { get { return _DocumentosCertificados; } set { _DocumentosCertificados = value; } }
 
+        private string _NumeroCertificado = "";
+
+        [ParameterDescription("Número do certificado do programa (impresso nos documentos certificados)")]
+        public string NumeroCertificado { get { return _NumeroCertificado; } set { _NumeroCertificado = value ?? ""; } }
+
         private Plano _PlanoTicket;
 
         [ParameterDescription("Plano dos talões")]

@@ -14,6 +14,7 @@ namespace QuabeLor.Business
         private bool _NaoSubstituiserial;
         private string _SIBSGatewayEntityId = "";
         private QuabeLor.Business.Entidades.Entidade _EntidadePorDefeito;
+        private string _CarregamentoSocialCabecalho = "";
 
         [ParameterDescription("Controlar a assiduidade")]
         public bool ControlaAssiduidade { get { return _ControlaAssiduidade; } set { _ControlaAssiduidade = value; } }
@@ -29,5 +30,8 @@ namespace QuabeLor.Business
 
         [ParameterDescription("Entidade por omissão")]
         public QuabeLor.Business.Entidades.Entidade EntidadePorDefeito { get { return _EntidadePorDefeito; } set { _EntidadePorDefeito = value; } }
+
+        [ParameterDescription("Cabeçalho dos talões de carregamento social")]
+        public string CarregamentoSocialCabecalho { get { return _CarregamentoSocialCabecalho; } set { _CarregamentoSocialCabecalho = value ?? ""; } }
     }
 }

@@ -165,5 +165,17 @@ namespace QuabeLor.Business.Planos
                 return l;
             }
         }
+
+        /// <summary>
+        /// O saldo da conta antes da data, como a conta corrente de um cliente o lê: positivo quando deve (o
+        /// simétrico da soma dos movimentos anteriores à data).
+        /// </summary>
+        public decimal GetSaldoAnterior(DateTime data)
+        {
+            decimal s = 0;
+            foreach (PlanoCC cc in Movimentos)
+                if (cc.Data < data) s += cc.Valor;
+            return -s;
+        }
     }
 }

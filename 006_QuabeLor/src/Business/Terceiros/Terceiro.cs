@@ -254,5 +254,23 @@ namespace QuabeLor.Business.Terceiros
             DDUtilizador.NIB = DDUtilizador.ADC = DDUtilizador.BIC = null;
             return Update();
         }
+
+        /// <summary>
+        /// Os documentos integrados do terceiro com valor por pagar, do mais recente para o mais antigo.
+        /// </summary>
+        public QuabeLor.Business.Documentos.DocumentoList DocumentosEmAberto
+        {
+            get
+            {
+                var todos = new QuabeLor.Business.Documentos.DocumentoList(Database);
+                var l = new QuabeLor.Business.Documentos.DocumentoList(Database);
+                if (ID == 0) return l;
+                todos.SelectRowByTerceiroOrderDataDesc(ID);
+                foreach (QuabeLor.Business.Documentos.Documento d in todos)
+                    if (d.Status == QuabeLor.Business.Documentos.DocumentoStatus.Integrado && !d.IsExtorno && d.GetPorPagar() > 0)
+                        l.Add(d);
+                return l;
+            }
+        }
     }
 }

@@ -28,5 +28,21 @@ namespace QuabeLor.Data.Sige3
         {
             return GetFromSP("SaldoSIGA", refUtilizador);
         }
+
+        /// <summary>
+        /// Os pontos que o documento deu ao utilizador (DBNull sem nenhum).
+        /// </summary>
+        public object GetPontosOferta(long refDocumento)
+        {
+            return GetFromSP("GetPontosOferta", refDocumento);
+        }
+
+        /// <summary>
+        /// Os pontos que o documento gastou, negativos (DBNull sem nenhum).
+        /// </summary>
+        public object GetPontosDesconto(long refDocumento)
+        {
+            return GetFromSP("GetPontosDesconto", refDocumento);
+        }
     }
 }

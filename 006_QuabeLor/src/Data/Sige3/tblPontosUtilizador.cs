@@ -24,6 +24,7 @@ namespace QuabeLor.Data.Sige3
         public int Pontos { get; set; }
         public string Descricao { get; set; }
         public override Deleteds deleted { get; set; }
+        public long refDocumento { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -45,6 +46,7 @@ namespace QuabeLor.Data.Sige3
             PC = dr.IsDBNull(dr.GetOrdinal("PC")) ? 0 : dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.IsDBNull(dr.GetOrdinal("USR")) ? 0 : dr.GetInt64(dr.GetOrdinal("USR"));
+            refDocumento = dr.GetInt64(dr.GetOrdinal("refDocumento"));
             return true;
         }
 
@@ -59,6 +61,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add((int)deleted);
             Parameters.Add(PC);
             Parameters.Add(USR);
+            Parameters.Add(refDocumento);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -69,12 +72,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refUtilizador", "Data", "Pontos", "Descricao", "deleted", "PC", "USR" });
+            propriedades.AddRange(new[] { "refUtilizador", "Data", "Pontos", "Descricao", "deleted", "PC", "USR", "refDocumento" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(DateTime), typeof(int), typeof(string), typeof(int), typeof(long), typeof(long) });
+            tipos.AddRange(new[] { typeof(long), typeof(DateTime), typeof(int), typeof(string), typeof(int), typeof(long), typeof(long), typeof(long) });
         }
 
         public override string DisplayName

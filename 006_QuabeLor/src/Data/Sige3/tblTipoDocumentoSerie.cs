@@ -24,6 +24,10 @@ namespace QuabeLor.Data.Sige3
         public long refTipoDocumento { get; set; }
         public string Sigla { get; set; }
         public long TipoDocumentoSerieID { get; set; }
+        public bool Demo { get; set; }
+        public bool Manual { get; set; }
+        public string CodigoValidacao { get; set; }
+        public int Copias { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -40,6 +44,10 @@ namespace QuabeLor.Data.Sige3
             refTipoDocumento = dr.GetInt64(dr.GetOrdinal("refTipoDocumento"));
             Sigla = dr.IsDBNull(dr.GetOrdinal("Sigla")) ? null : dr.GetString(dr.GetOrdinal("Sigla"));
             TipoDocumentoSerieID = dr.GetInt64(dr.GetOrdinal("TipoDocumentoSerieID"));
+            Demo = dr.GetBoolean(dr.GetOrdinal("Demo"));
+            Manual = dr.GetBoolean(dr.GetOrdinal("Manual"));
+            CodigoValidacao = dr.IsDBNull(dr.GetOrdinal("CodigoValidacao")) ? null : dr.GetString(dr.GetOrdinal("CodigoValidacao"));
+            Copias = dr.GetInt32(dr.GetOrdinal("Copias"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -52,6 +60,10 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(refTipoDocumento);
             Parameters.Add(Sigla);
+            Parameters.Add(Demo);
+            Parameters.Add(Manual);
+            Parameters.Add(CodigoValidacao);
+            Parameters.Add(Copias);
             Parameters.Add((int)deleted);
         }
 
@@ -63,12 +75,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Codigo", "Nome", "PC", "refTipoDocumento", "Sigla", "deleted" });
+            propriedades.AddRange(new[] { "Codigo", "Nome", "PC", "refTipoDocumento", "Sigla", "Demo", "Manual", "CodigoValidacao", "Copias", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(string), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(string), typeof(bool), typeof(bool), typeof(string), typeof(int), typeof(int) });
         }
 
         public override string DisplayName

@@ -109,7 +109,6 @@ namespace QuabeLor.Types.Enums2
         NotaDeDebito = Nota_de_Debito,
         ReciboAnuloRecibo = Recibo_Estorno,
         NotaDeCarregamento = Carregamento,
-        VendaConsumidorFinal = Venda_a_Dinheiro,
 
         // Tipos que só os documentos impressos nomeiam (valores escolhidos a partir de 100).
         ALOJAMENTO_PEDIDOCAMA = 100,
@@ -189,6 +188,10 @@ namespace QuabeLor.Types.Enums2
         NotaEncomenda = Nota_de_Encomenda,
         DOCUMENTOINTERNO = DocumentoInterno,
         Apuramentos = CarregamentoSocial,
+        // Tipos que só os documentos impressos nomeiam, acrescentados depois.
+        VendaConsumidorFinal = 163,
+        FOLHACONSIGNACAOCLIENTE = 164,
+        NotaEncomendaCliente = 165,
 
     }
 }

@@ -157,6 +157,14 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         [ParameterDescription("Modos de pagamento activos")]
         public bool ModosPagamentoActivos { get { return _ModosPagamentoActivos; } set { _ModosPagamentoActivos = value; } }
 
+        private QuabeLor.Data.IDBEntityBase _SerieImpressaoSemIva;
+        [ParameterDescription("Série impressa com os preços sem IVA")]
+        public QuabeLor.Data.IDBEntityBase SerieImpressaoSemIva { get { return _SerieImpressaoSemIva; } set { _SerieImpressaoSemIva = value; } }
+
+        private string _Facturas_com_NIB = "";
+        [ParameterDescription("Texto do NIB impresso nas facturas")]
+        public string Facturas_com_NIB { get { return _Facturas_com_NIB; } set { _Facturas_com_NIB = value ?? ""; } }
+
         /// <summary>
         /// Derived classes decide the storage and entity type. The abstract properties carry only
         /// the label.

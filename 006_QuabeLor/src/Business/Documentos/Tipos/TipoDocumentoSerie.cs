@@ -64,5 +64,13 @@ namespace QuabeLor.Business.Documentos.Tipos
         {
             get { return Codigo + " - " + Nome; }
         }
+
+        /// <summary>
+        /// O número de cópias que a série imprime (0: o das impressões).
+        /// </summary>
+        public int GetCopias()
+        {
+            return Copias;
+        }
     }
 }

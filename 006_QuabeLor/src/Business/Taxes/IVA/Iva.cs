@@ -30,6 +30,14 @@ namespace QuabeLor.Business.Taxes.IVA
             set { Taxa = value / 100; }
         }
 
+        /// <summary>
+        /// A sigla com que os documentos impressos mostram a taxa (o código; sem código, a taxa em percentagem).
+        /// </summary>
+        public string Sigla
+        {
+            get { return string.IsNullOrEmpty(Codigo) ? Taxa100 + "%" : Codigo; }
+        }
+
         public int CodigoTipoAsInt
         {
             get { return TipoCodigo; }
