@@ -77,5 +77,15 @@ namespace QuabeLor.Business.Planos
         {
             get { return MioConv.MoneyToStr(Saldo); }
         }
+
+        public string DataAsStr
+        {
+            get { return MioConv.DateToStr(Data); }
+        }
+
+        public string ValorAsStr
+        {
+            get { return MioConv.MoneyToStr(Valor); }
+        }
     }
 }

@@ -29,7 +29,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.FechoCaixa.CarregamentoSocial
         {
             // An empty list is passed on purpose: this slip has no table lines, and all content
             // comes from the header, parameters and footer.
-            FechoCaixaPrint print = new FechoCaixaPrint(settings, fechoCaixa, Gestor.Params.UtilizaDriverPOS);
+            FechoCaixaPrint print = new FechoCaixaPrint(settings, fechoCaixa, MioApplication.SIGE.Gestor.Params.UtilizaDriverPOS);
             List<object> list = new List<object>();
             print.Print(list);
         }
