@@ -237,5 +237,13 @@ namespace QuabeLor.Business.Documentos
             campos.Add("R:" + MioApplication.SIGE.Facturacao.Params.NumeroCertificado);
             return string.Join("*", campos);
         }
+
+        /// <summary>
+        /// Os pagamentos que o documento registou (os que as listagens resumem por modo).
+        /// </summary>
+        public DocumentoPagamentoList PagamentosByFatura
+        {
+            get { return Pagamentos; }
+        }
     }
 }

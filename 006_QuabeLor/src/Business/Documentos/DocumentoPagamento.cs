@@ -73,5 +73,11 @@ namespace QuabeLor.Business.Documentos
         {
             get { return Modo == null ? "" : Modo.Nome; }
         }
+
+        /// <summary>
+        /// O valor acumulado neste modo de pagamento num resumo por modo (DocumentoPagamentoList.Adiciona); não se
+        /// grava.
+        /// </summary>
+        public decimal ValorPago { get; set; }
     }
 }

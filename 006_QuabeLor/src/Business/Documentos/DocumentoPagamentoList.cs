@@ -27,5 +27,24 @@ namespace QuabeLor.Business.Documentos
             if (doc != null && doc.ID != 0) l.SelectRowByDocumento(doc.ID);
             return l;
         }
+
+        /// <summary>
+        /// Junta ao resumo por modo de pagamento os pagamentos do documento: cada modo tem uma entrada cujo ValorPago
+        /// soma os valores pagos nele, com o sinal do valor dado (negativo para os documentos que devolvem).
+        /// </summary>
+        public void Adiciona(Documento doc, DocumentoPagamentoList pagamentos, decimal valor)
+        {
+            if (pagamentos == null) return;
+            foreach (DocumentoPagamento p in pagamentos)
+            {
+                DocumentoPagamento e = Find(x => x.refModoPagamento == p.refModoPagamento);
+                if (e == null)
+                {
+                    e = new DocumentoPagamento(Database) { refModoPagamento = p.refModoPagamento, refPlano = p.refPlano };
+                    Add(e);
+                }
+                e.ValorPago += valor < 0 ? -Math.Abs(p.Valor) : p.Valor;
+            }
+        }
     }
 }

@@ -192,6 +192,14 @@ namespace QuabeLor.Types.Enums2
         VendaConsumidorFinal = 163,
         FOLHACONSIGNACAOCLIENTE = 164,
         NotaEncomendaCliente = 165,
+        // Tipos da listagem Z: a venda a dinheiro, o pagamento e as suas anulações (estorno: o simétrico).
+        VendaDinheiro = 166,
+        AnulVendaDinheiro = -166,
+        Pagamento = 167,
+        AnulVenda = Venda_a_Dinheiro_Estorno,
+        AnulRec = Recibo_Estorno,
+        FaturaRecibo = FACTURARECIBO,
+        Devolucao = NotaDeDevolucao,
 
     }
 }
