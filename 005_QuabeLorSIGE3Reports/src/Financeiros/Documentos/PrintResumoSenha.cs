@@ -94,8 +94,8 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             {
                 // The range is taken from the first and last vouchers in list order, so it is
                 // right only when Senhas is ordered by number.
-                string de = doc.Senhas[0].SerieNum;
-                string para = doc.Senhas[doc.Senhas.Count - 1].SerieNum;
+                string de = doc.Senhas[0].SerieNum.ToString();
+                string para = doc.Senhas[doc.Senhas.Count - 1].SerieNum.ToString();
                 draw.TextCL(0, xx, 3, MioResources.De +" "+ de + " " + MioResources.A + " " + para);
             }
         }

@@ -5,6 +5,7 @@ using QuabeLor.Forms;
 using QuabeLor.Print;
 using QuabeLor.Print.Tickets;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
+using Refeitorio = QuabeLor.Business.Config.RedeSIGE.Refeitorios.Refeitorio;
 using QuabeLor.Business.Planos;
 using QuabeLor.Business.Documentos.FechosCaixa;
 using QuabeLor.Business.Documentos;
@@ -44,7 +45,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 
         public static void Print(RefeicaoEstatisticas2List lista, Refeitorio r, Periodo p, DateTime dia, ReportSettings settings)
         {
-            frmImprimirEstatistica print = new frmImprimirEstatistica(settings, Gestor.Params.UtilizaDriverPOS, false, r, p, dia);
+            frmImprimirEstatistica print = new frmImprimirEstatistica(settings, MioApplication.SIGE.Gestor.Params.UtilizaDriverPOS, false, r, p, dia);
             print.Print(lista.AsGeneric);
         }
 
