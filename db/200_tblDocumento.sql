@@ -69,3 +69,6 @@ CREATE PROCEDURE tblDocumento_SelectRowByUtilizadorTipoNaoExtornados(IN p_Utiliz
 CREATE PROCEDURE tblDocumento_SelectRowByDocumentoExtorno(IN p_ID BIGINT) SELECT * FROM tblDocumento WHERE `refDocumentoExtorno` = p_ID AND deleted = 0 ORDER BY `Data` //
 CREATE PROCEDURE tblDocumento_SelectAbertosByTerceiro(IN p_refTerceiro BIGINT) SELECT * FROM tblDocumento WHERE refTerceiro = p_refTerceiro AND IsPendente = 1 AND Status <> 50 AND deleted = 0 ORDER BY Data //
 DELIMITER ;
+DELIMITER //
+CREATE PROCEDURE tblDocumento_SelectVencidos(IN p_Limite DATETIME) SELECT d.* FROM tblDocumento d WHERE d.`refTerceiro` <> 0 AND d.`Status` = 30 AND d.`Extorno` = 0 AND d.`DataVencimento` <= p_Limite AND d.deleted = 0 ORDER BY d.`DataVencimento` //
+DELIMITER ;

@@ -34,5 +34,7 @@ namespace QuabeLor.SIGE3.Reports {
 		Signature = Signature_Funcionario,
 		DiasAtraso = DiasEmAtraso,
 		DataIntervalo = Data_Limites,
+		DataInicioFim = Data_Limites,
+		DocTerceiro = Clientes,
 	}
 }

@@ -164,6 +164,7 @@ namespace QuabeLor.Forms.Common
 			Destaque = Ok,
 			Padrao = none,
 			Aplicar = Ok, Fechar = Cancel, Liberar = none,
+			Gravar = Save,
 		}
 		#region SECURITY
 

@@ -56,7 +56,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.CartaPendentes
         {
             get
             {
-                return _d.TotalComIva;
+                return MioConv.MoneyToStr(_d.TotalComIva);
             }
         }
 

@@ -10,6 +10,7 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
 using QuabeLor.Print;
 using QuabeLor.Regional;
+using Translator = QuabeLor.Regional.Translator;
 using QuabeLor.SIGE3.Reports.FormFilter;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Config;
@@ -59,7 +60,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.CartaPendentes
             Filter = RPTFilterTypes.DataInicioFim |
                      RPTFilterTypes.DocTerceiro;
             
-            FilterNecessary = QuabeLor.SIGE3.Reports.RPTBase.RPTFilterTypes.DiasEmAtraso;
+            FilterNecessary = QuabeLor.SIGE3.Reports.RPTFilterTypes.DiasEmAtraso;
             RPTNumero = "1102";
 
         }

@@ -245,5 +245,22 @@ namespace QuabeLor.Business.Documentos
         {
             get { return Pagamentos; }
         }
+
+        /// <summary>
+        /// O que falta pagar sem contar os estornos: um documento estornado (ou estorno) não tem nada por pagar, e os
+        /// recibos que foram estornados não contam como pagamento.
+        /// </summary>
+        public decimal GetPorPagarEcludingExtornos()
+        {
+            if (IsExtorno || Estornos.Count > 0) return 0;
+            decimal recibos = 0;
+            foreach (QuabeLor.Business.Documentos.Recibos.DocumentoRecibo r in Recibos)
+            {
+                Documento recibo = r.refRecibo == 0 ? null : GetByID(Database, r.refRecibo);
+                if (recibo != null && recibo.Estornos.Count > 0) continue;
+                recibos += r.Valor;
+            }
+            return ValorFalta - recibos;
+        }
     }
 }

@@ -61,5 +61,15 @@ namespace QuabeLor.Business.Documentos
         {
             SelectRowByPeriodo(periodo.Inicio, periodo.Fim);
         }
+
+        /// <summary>
+        /// Os documentos integrados de terceiros vencidos há pelo menos diasAtraso dias que ainda têm valor por pagar
+        /// (sem contar os estornados nem os recibos estornados).
+        /// </summary>
+        public void SelectDocumentosAbertos(int diasAtraso)
+        {
+            LoadFromSP("tblDocumento_SelectVencidos", Sige3AppBase.Now.Date.AddDays(-diasAtraso));
+            RemoveAll(d => d.GetPorPagarEcludingExtornos() <= 0);
+        }
     }
 }
