@@ -1,14 +1,15 @@
+using System;
+
 namespace QuabeLor
 {
     /// <summary>
-    /// O resultado de uma operação que produz um valor (o documento de um carregamento...): IsOk, a mensagem do erro
-    /// e o valor produzido.
+    /// Result of an action that produces a value: IsOk, the error Message and the Value produced.
     /// </summary>
     public class ActionResult<T>
     {
-        public bool IsOk { get; private set; }
-        public string Message { get; private set; }
-        public T Value { get; private set; }
+        public T Value { get; set; }
+        public bool IsOk { get; set; }
+        public string Message { get; set; }
 
         public static ActionResult<T> Ok(T value)
         {

@@ -167,6 +167,7 @@ namespace QuabeLor.Forms.Common
 			Aplicar = Ok, Fechar = Cancel, Liberar = none,
 			Confirmacao = Confirmar,
 			accept = Ok,
+			Gravar = Save,
 		}
 		#region SECURITY
 

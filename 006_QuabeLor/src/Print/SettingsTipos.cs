@@ -26,6 +26,19 @@ namespace QuabeLor.Print
 		Relatorios = Relatorio,
 		General = Nenhum,
 		None = Nenhum,
-		PreStampedPaper = 6
+		/// <summary>
+		/// Impressão pedida no formulário do documento (sempre A4)
+		/// </summary>
+		FormDocumento = 6,
+		/// <summary>
+		/// Impressão remota (vai para a impressora de tickets)
+		/// </summary>
+		Remoto = 7,
+		/// <summary>
+		/// Impressão pedida de fora da aplicação (ticket ou A4)
+		/// </summary>
+		External = 8,
+		ExternalA4 = 9,
+		PreStampedPaper = 10
 	}
 }

@@ -20,5 +20,29 @@ namespace QuabeLor.Data.Sige3
         {
             return GetFromSP("UtilizadorMaxProcesso");
         }
+
+        /// <summary>
+        /// O último saldo SIGA guardado do utilizador (null sem registo).
+        /// </summary>
+        public object SaldoSIGA(long refUtilizador)
+        {
+            return GetFromSP("SaldoSIGA", refUtilizador);
+        }
+
+        /// <summary>
+        /// Os pontos que o documento deu ao utilizador (DBNull sem nenhum).
+        /// </summary>
+        public object GetPontosOferta(long refDocumento)
+        {
+            return GetFromSP("GetPontosOferta", refDocumento);
+        }
+
+        /// <summary>
+        /// Os pontos que o documento gastou, negativos (DBNull sem nenhum).
+        /// </summary>
+        public object GetPontosDesconto(long refDocumento)
+        {
+            return GetFromSP("GetPontosDesconto", refDocumento);
+        }
     }
 }

@@ -109,7 +109,6 @@ namespace QuabeLor.Types.Enums2
         NotaDeDebito = Nota_de_Debito,
         ReciboAnuloRecibo = Recibo_Estorno,
         NotaDeCarregamento = Carregamento,
-        VendaConsumidorFinal = Venda_a_Dinheiro,
 
         // Tipos que só os documentos impressos nomeiam (valores escolhidos a partir de 100).
         ALOJAMENTO_PEDIDOCAMA = 100,
@@ -189,18 +188,30 @@ namespace QuabeLor.Types.Enums2
         NotaEncomenda = Nota_de_Encomenda,
         DOCUMENTOINTERNO = DocumentoInterno,
         Apuramentos = CarregamentoSocial,
-        // Códigos dos tipos na exportação de documentos (valores novos escolhidos a partir de 163).
+        // Códigos dos tipos na exportação de documentos (valores novos escolhidos a partir de 168).
         FT = Factura_a_Cliente,
         FR = FACTURARECIBO,
-        NL = 163,
+        NL = 168,
         NC = Nota_de_Credito,
         RC = Recibo,
         RG = ReciboGeral,
         Estorno = Recibo_Estorno,
         CarregamentoCaixa = Carregamento,
         Saida = Restituicao,
-        CarregamentoMultibanco = 164,
-        SaidaMultibanco = 165,
+        CarregamentoMultibanco = 169,
+        SaidaMultibanco = 170,
+        // Tipos que só os documentos impressos nomeiam, acrescentados depois.
+        VendaConsumidorFinal = 163,
+        FOLHACONSIGNACAOCLIENTE = 164,
+        NotaEncomendaCliente = 165,
+        // Tipos da listagem Z: a venda a dinheiro, o pagamento e as suas anulações (estorno: o simétrico).
+        VendaDinheiro = 166,
+        AnulVendaDinheiro = -166,
+        Pagamento = 167,
+        AnulVenda = Venda_a_Dinheiro_Estorno,
+        AnulRec = Recibo_Estorno,
+        FaturaRecibo = FACTURARECIBO,
+        Devolucao = NotaDeDevolucao,
 
     }
 }

@@ -6,6 +6,7 @@ using QuabeLor.Business.Planos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums2;
 
 namespace QuabeLor.Business.Utilizadores.Contas
 {
@@ -79,51 +80,117 @@ namespace QuabeLor.Business.Utilizadores.Contas
         }
 
         /// <summary>
-        /// Carrega a conta com o valor: um documento de carregamento do utilizador na série dada (sem série, na primeira
-        /// série de carregamentos), com uma linha de carregamento desta conta (a descrição dada, senão o nome do plano) e
-        /// os pagamentos dados, que entram no plano de caixa dado quando não têm plano próprio (sem valor, pagam o
-        /// valor entregue); as observações são a descrição do documento. O documento é gravado e integrado (numa
-        /// transacção própria quando TransStart).
-        /// </summary>
-        public ActionResult<Documento> Carregamento(bool TransStart, decimal valor, DateTime data, DocumentoPagamentoList pagamentos,
-            string observacoes, Posto posto, Plano planoCaixa, string descricao, TipoDocumentoSerie serie)
-        {
-            if (serie == null)
-            {
-                TipoDocumentoSerieList series = TipoDocumentoSerieList.GetByTipo(QuabeLor.Types.Enums2.TiposDocumento.Carregamento);
-                serie = series.Count == 0 ? null : series[0];
-            }
-            if (serie == null) return ActionResult<Documento>.Error("Não há série de carregamentos.");
-            if (refPlano == 0) return ActionResult<Documento>.Error("A conta não tem plano.");
-
-            Documento doc = new Documento(Database);
-            doc.FillUtilizador(serie, data, Utilizador, this, null);
-            doc.DataVencimento = data;
-            doc.refPosto = posto == null ? 0 : posto.ID;
-            if (!string.IsNullOrEmpty(observacoes)) doc.Descricao = observacoes;
-            DocumentoLinha linha = doc.AddLinha(0, string.IsNullOrEmpty(descricao) ? PlanoNome : descricao, 1, valor, 0, true);
-            linha.Tipo = DocumentoLinhaTipos.Carregamento;
-            linha.refPlano = refPlano;
-            if (pagamentos != null)
-                foreach (DocumentoPagamento p in pagamentos)
-                {
-                    if (p.Valor == 0) p.Valor = p.ValorEntregue;
-                    if (p.refPlano == 0 && planoCaixa != null) p.refPlano = planoCaixa.ID;
-                    doc.Pagamentos.Add(p);
-                }
-            InsertAndIntegrateResult res = doc.InsertAndIntegrate(TransStart);
-            if (!res.IsOk())
-                return ActionResult<Documento>.Error(res.IntegracaoResult == null ? "O carregamento não foi gravado." : res.IntegracaoResult.GetErrorMsg());
-            return ActionResult<Documento>.Ok(doc);
-        }
-
-        /// <summary>
         /// O consumo de hoje nesta conta: o total com IVA das linhas de venda dos seus documentos integrados do dia.
         /// </summary>
         public decimal GetConsumoDoDia()
         {
             object ret = db.ExecuteScalar("tblUtilizadorConta_GetConsumoDoDia", new object[] { ID, Sige3AppBase.Now });
             return ret == null || ret is DBNull ? 0 : Convert.ToDecimal(ret);
+        }
+
+        /// <summary>
+        /// Carrega a conta com o valor: um documento da série dada (sem série, a primeira de carregamentos) com uma
+        /// linha de carregamento na conta e os pagamentos dados (sem pagamentos, o valor entra na caixa dada ou na
+        /// caixa configurada), gravado e integrado. O valor de cada pagamento que o não traga é o entregue menos o
+        /// troco, até ao máximo do pagamento.
+        /// </summary>
+        public ActionResult<Documento> Carregamento(bool TransStart, decimal valor, DateTime data, DocumentoPagamentoList pagamentos,
+            string descricao, Posto posto, Plano caixa, string obs, TipoDocumentoSerie serie)
+        {
+            if (refPlano == 0)
+                return ActionResult<Documento>.Error(QuabeLor.Strings.CalteviaResources.TemIndicarConta);
+            if (serie == null)
+            {
+                TipoDocumentoSerieList series = TipoDocumentoSerieList.GetByTipo(TiposDocumento.Carregamento);
+                serie = series.Count == 0 ? null : series[0];
+            }
+            if (serie == null)
+                return ActionResult<Documento>.Error(QuabeLor.Strings.MioResources.FaltaConfigurarSerieDocumento);
+
+            Documento doc = NovoDocumento(serie, data, posto, obs);
+            DocumentoLinha linha = doc.AddLinha(0, string.IsNullOrEmpty(descricao) ? QuabeLor.Strings.MioResources.Carregamento : descricao, 1, valor, 0, true);
+            linha.Tipo = DocumentoLinhaTipos.Carregamento;
+            linha.refPlano = refPlano;
+            AddPagamentos(doc, pagamentos, valor, caixa, data);
+
+            InsertAndIntegrateResult res = doc.InsertAndIntegrate(TransStart);
+            if (!res.IsOk())
+                return ActionResult<Documento>.Error(res.GetErrorMessage());
+            return ActionResult<Documento>.Ok(doc);
+        }
+
+        /// <summary>
+        /// Devolve ao utilizador o crédito da conta: um documento de carregamento de sinal contrário que deixa a conta a
+        /// zero, pago pelos pagamentos dados (sem pagamentos, sai da caixa configurada).
+        /// </summary>
+        public RetornarSaldoResult RetornarSaldo(bool TransStart, DocumentoPagamentoList pagamentos)
+        {
+            Plano plano = Plano;
+            if (plano == null) return RetornarSaldoResult.ContaNull();
+            decimal credito = plano.Saldo;
+            if (credito == 0) return RetornarSaldoResult.SaldoZero();
+            if (credito < 0) return RetornarSaldoResult.SaldoInsuficiente();
+            TipoDocumentoSerieList series = TipoDocumentoSerieList.GetByTipo(TiposDocumento.Carregamento);
+            if (series.Count == 0) return RetornarSaldoResult.SerieNull();
+
+            Documento doc = NovoDocumento(series[0], Sige3AppBase.Now, null, "");
+            DocumentoLinha linha = doc.AddLinha(0, QuabeLor.Strings.MioResources.Carregamento, 1, -credito, 0, true);
+            linha.Tipo = DocumentoLinhaTipos.Carregamento;
+            linha.refPlano = refPlano;
+            if (pagamentos != null)
+                foreach (DocumentoPagamento p in pagamentos)
+                {
+                    // Todo o crédito sai pelo pagamento: o valor é o simétrico do crédito, qualquer que seja o sinal pedido.
+                    p.Valor = -credito;
+                    p.ValorEntregue = -credito;
+                    p.Troco = 0;
+                }
+            AddPagamentos(doc, pagamentos, -credito, null, Sige3AppBase.Now);
+            try
+            {
+                InsertAndIntegrateResult res = doc.InsertAndIntegrate(TransStart);
+                if (!res.InsertResult) return RetornarSaldoResult.InsertError();
+                if (!res.IsOk()) return RetornarSaldoResult.IntegracaoError(res.IntegracaoResult);
+                return RetornarSaldoResult.Ok(doc);
+            }
+            catch (Exception ex)
+            {
+                return RetornarSaldoResult.Error(ex);
+            }
+        }
+
+        private Documento NovoDocumento(TipoDocumentoSerie serie, DateTime data, Posto posto, string obs)
+        {
+            Utilizador ut = Utilizador;
+            Documento doc = new Documento(Database);
+            doc.refTipoDocumentoSerie = serie.ID;
+            doc.Data = data;
+            doc.DataVencimento = data;
+            doc.refUtilizador = refUtilizador;
+            doc.refUtilizadorConta = ID;
+            doc.Nome = ut == null ? "" : ut.Nome;
+            doc.refPosto = posto == null ? MioApplication.PostoID : posto.ID;
+            doc.Descricao = obs;
+            return doc;
+        }
+
+        private static void AddPagamentos(Documento doc, DocumentoPagamentoList pagamentos, decimal valor, Plano caixa, DateTime data)
+        {
+            if (pagamentos != null && pagamentos.Count > 0)
+            {
+                foreach (DocumentoPagamento p in pagamentos)
+                {
+                    if (p.Valor == 0)
+                    {
+                        p.Valor = p.ValorEntregue - p.Troco;
+                        if (p.Maximo != 0 && Math.Abs(p.Valor) > Math.Abs(p.Maximo)) p.Valor = p.Maximo;
+                    }
+                    doc.Pagamentos.Add(p);
+                }
+                return;
+            }
+            Plano c = caixa ?? MioApplication.SIGE.Params.Caixa;
+            doc.Pagamentos.Add(new DocumentoPagamento(doc.Database) { refPlano = c == null ? 0 : c.ID, Valor = valor, ValorEntregue = valor, DataPagamento = data });
         }
     }
 }
