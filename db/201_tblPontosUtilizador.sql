@@ -69,7 +69,7 @@ END //
 CREATE PROCEDURE tblPontosUtilizador_SelectRowListarPontos()
 BEGIN
   SELECT MAX(PontosUtilizadorID) AS PontosUtilizadorID, refUtilizador, MAX(Data) AS Data,
-    CAST(SUM(Pontos) AS SIGNED) AS Pontos, NULL AS Descricao, 0 AS deleted, NULL AS PC, MAX(UPD) AS UPD, NULL AS USR
+    CAST(SUM(Pontos) AS SIGNED) AS Pontos, NULL AS Descricao, 0 AS deleted, NULL AS PC, MAX(UPD) AS UPD, NULL AS USR, 0 AS refDocumento
   FROM tblPontosUtilizador WHERE deleted = 0 GROUP BY refUtilizador;
 END //
 DELIMITER ;

@@ -8,3 +8,8 @@ INSERT INTO corPostoAplicacao (`refAplicacao`, `refPosto`)
   SELECT a.AplicacaoID, p.PostoID FROM corAplicacao a, corPosto p
   WHERE a.`Tipo` = 1 AND a.deleted = 0 AND p.`Nome` = @@hostname AND p.deleted = 0
     AND NOT EXISTS (SELECT 1 FROM corPostoAplicacao x WHERE x.refAplicacao = a.AplicacaoID AND x.refPosto = p.PostoID AND x.deleted = 0);
+-- The school year in force (1 September to 31 August around today), which the Gestor's tree and lists work in.
+INSERT INTO tblAnoLectivo (`Nome`, `Inicio`, `Fim`, `Ano`, `Activo`)
+  SELECT CONCAT(y, '/', y + 1), MAKEDATE(y, 1) + INTERVAL 8 MONTH, MAKEDATE(y + 1, 1) + INTERVAL 8 MONTH - INTERVAL 1 SECOND, y, 1
+  FROM (SELECT YEAR(CURDATE()) - (MONTH(CURDATE()) < 9) AS y) a
+  WHERE NOT EXISTS (SELECT 1 FROM tblAnoLectivo WHERE `Activo` <> 0 AND deleted = 0);
