@@ -89,7 +89,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
         }
 
         /// <summary>
-        /// Carrega a conta com o valor: um documento da série dada (sem série, a primeira de carregamentos) com uma
+        /// Carrega a conta com o valor: um documento da série dada (sem série, a configurada) com uma
         /// linha de carregamento na conta e os pagamentos dados (sem pagamentos, o valor entra na caixa dada ou na
         /// caixa configurada), gravado e integrado. O valor de cada pagamento que o não traga é o entregue menos o
         /// troco, até ao máximo do pagamento.
@@ -99,11 +99,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
         {
             if (refPlano == 0)
                 return ActionResult<Documento>.Error(QuabeLor.Strings.CalteviaResources.TemIndicarConta);
-            if (serie == null)
-            {
-                TipoDocumentoSerieList series = TipoDocumentoSerieList.GetByTipo(TiposDocumento.Carregamento);
-                serie = series.Count == 0 ? null : series[0];
-            }
+            if (serie == null) serie = SerieConfigurada(false);
             if (serie == null)
                 return ActionResult<Documento>.Error(QuabeLor.Strings.MioResources.FaltaConfigurarSerieDocumento);
 
@@ -130,10 +126,10 @@ namespace QuabeLor.Business.Utilizadores.Contas
             decimal credito = plano.Saldo;
             if (credito == 0) return RetornarSaldoResult.SaldoZero();
             if (credito < 0) return RetornarSaldoResult.SaldoInsuficiente();
-            TipoDocumentoSerieList series = TipoDocumentoSerieList.GetByTipo(TiposDocumento.Carregamento);
-            if (series.Count == 0) return RetornarSaldoResult.SerieNull();
+            TipoDocumentoSerie serie = SerieConfigurada(true);
+            if (serie == null) return RetornarSaldoResult.SerieNull();
 
-            Documento doc = NovoDocumento(series[0], Sige3AppBase.Now, null, "");
+            Documento doc = NovoDocumento(serie, Sige3AppBase.Now, null, "");
             DocumentoLinha linha = doc.AddLinha(0, QuabeLor.Strings.MioResources.Carregamento, 1, -credito, 0, true);
             linha.Tipo = DocumentoLinhaTipos.Carregamento;
             linha.refPlano = refPlano;
@@ -159,6 +155,20 @@ namespace QuabeLor.Business.Utilizadores.Contas
             }
         }
 
+        /// <summary>
+        /// A série dos carregamentos (retorno: a do retorno de saldo) configurada nas séries da contabilidade; sem
+        /// ela, a primeira série de carregamentos.
+        /// </summary>
+        private static TipoDocumentoSerie SerieConfigurada(bool retorno)
+        {
+            var series = MioApplication.SIGE.Params.Contabilidade.Series;
+            TipoDocumentoSerie serie = series == null ? null : (retorno ? series.RetornoSaldo : series.Carregamento) as TipoDocumentoSerie;
+            if (serie == null && retorno && series != null) serie = series.Carregamento as TipoDocumentoSerie;
+            if (serie != null) return serie;
+            TipoDocumentoSerieList l = TipoDocumentoSerieList.GetByTipo(TiposDocumento.Carregamento);
+            return l.Count == 0 ? null : l[0];
+        }
+
         private Documento NovoDocumento(TipoDocumentoSerie serie, DateTime data, Posto posto, string obs)
         {
             Utilizador ut = Utilizador;
@@ -169,6 +179,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
             doc.refUtilizador = refUtilizador;
             doc.refUtilizadorConta = ID;
             doc.Nome = ut == null ? "" : ut.Nome;
+            doc.refUtilizadorClasse = ut == null ? 0 : ut.refUtilizadorClasse;
             doc.refPosto = posto == null ? MioApplication.PostoID : posto.ID;
             doc.Descricao = obs;
             return doc;
