@@ -215,5 +215,14 @@ namespace QuabeLor.Business.Utilizadores
             }
             return grupo;
         }
+
+        /// <summary>
+        /// Os utilizadores que uma condição da pesquisa especial escolhe (as junções e o WHERE que seguem FROM
+        /// tblUtilizador, tal como a condição os dá).
+        /// </summary>
+        public void SelectRowByQuery(string query)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByQuery", query ?? "");
+        }
     }
 }
