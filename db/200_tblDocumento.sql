@@ -48,7 +48,7 @@ CREATE PROCEDURE tblDocumento_Update(IN p_ID BIGINT, IN p_PC BIGINT, IN p_USR BI
 CREATE PROCEDURE tblDocumento_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblDocumento SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `DocumentoID` = p_ID //
 CREATE PROCEDURE tblDocumento_Purge(IN p_ID BIGINT) DELETE FROM tblDocumento WHERE `DocumentoID` = p_ID //
 CREATE PROCEDURE tblDocumento_SelectRowByStatus(IN p_Status INT) SELECT * FROM tblDocumento WHERE `Status` = p_Status AND deleted = 0 //
-CREATE PROCEDURE tblDocumento_SelectRowByTerceiroOrderDataDesc(IN p_TerceiroID BIGINT) SELECT * FROM tblDocumento WHERE `refTerceiro` = p_TerceiroID AND deleted = 0 //
+CREATE PROCEDURE tblDocumento_SelectRowByTerceiroOrderDataDesc(IN p_TerceiroID BIGINT) SELECT * FROM tblDocumento WHERE `refTerceiro` = p_TerceiroID AND deleted = 0 ORDER BY `Data` DESC //
 CREATE PROCEDURE tblDocumento_SelectRowByUtilizador(IN p_UtilizadorID BIGINT) SELECT * FROM tblDocumento WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
 CREATE PROCEDURE tblDocumento_SelectRowByUtilizadorNaoExtornados(IN p_UtilizadorID BIGINT) SELECT * FROM tblDocumento WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
 DELIMITER ;
