@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
+
+namespace QuabeLor.Data.Sige3
+{
+    /// <summary>
+    /// Tabela tblMenuRegistoConsumoPrato (ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public abstract class tblMenuRegistoConsumoPrato : DBEntityBase<Sige3Database>
+    {
+        protected tblMenuRegistoConsumoPrato()
+        {
+        }
+
+        protected tblMenuRegistoConsumoPrato(Sige3Database database) : base(database)
+        {
+        }
+
+        public override long ID { get; set; }
+        public long refUtilizadorClasse { get; set; }
+        public override Deleteds deleted { get; set; }
+
+        protected internal override bool InitFromReader(IMioDataReader dr)
+        {
+            ID = dr.GetInt64(dr.GetOrdinal("ID"));
+            refUtilizadorClasse = dr.GetInt64(dr.GetOrdinal("refUtilizadorClasse"));
+            deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            return true;
+        }
+
+        protected internal override void FillParametersInsert(List<object> Parameters)
+        {
+            Parameters.Add(refUtilizadorClasse);
+            Parameters.Add((int)deleted);
+        }
+
+        protected internal override void FillParametersUpdate(List<object> Parameters)
+        {
+            Parameters.Add(ID);
+            FillParametersInsert(Parameters);
+        }
+
+        protected internal override void FillProperties(List<string> propriedades)
+        {
+            propriedades.AddRange(new[] { "refUtilizadorClasse", "deleted" });
+        }
+
+        protected internal override void FillTypes(List<Type> tipos)
+        {
+            tipos.AddRange(new[] { typeof(long), typeof(int) });
+        }
+
+        public override string DisplayName
+        {
+            get { return ID.ToString(); }
+        }
+
+        public override bool CanUpdate()
+        {
+            return true;
+        }
+
+        public override bool CanDelete()
+        {
+            return ID != 0;
+        }
+
+        public override bool NoError
+        {
+            get { return true; }
+        }
+
+        public override string ErrorMsg()
+        {
+            return "";
+        }
+    }
+
+    /// <summary>
+    /// Lista de tblMenuRegistoConsumoPrato (procedimentos tblMenuRegistoConsumoPrato_SelectAll, ...; ver tblIva.cs).
+    /// </summary>
+    [Serializable]
+    public class tblMenuRegistoConsumoPratoList<T> : DBEntityListBase<T, Sige3Database> where T : tblMenuRegistoConsumoPrato, new()
+    {
+        public tblMenuRegistoConsumoPratoList(Sige3Database database) : base(database)
+        {
+        }
+
+        protected override T CreateItem(Sige3Database database)
+        {
+            T item = new T();
+            item.CreateDatabase(database);
+            return item;
+        }
+
+    }
+}
