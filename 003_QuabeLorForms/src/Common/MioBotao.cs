@@ -60,6 +60,7 @@ namespace QuabeLor.Forms.Common
 			padrão = Standard,
 			TextoImagem = Standard,
 			Icon = Standard,
+			Compacto = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.

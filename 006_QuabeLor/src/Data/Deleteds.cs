@@ -69,6 +69,11 @@ namespace QuabeLor.Data
         /// <summary>
         /// Gravado mas à espera (conta criada automaticamente que só passa a valer quando o seu terceiro é gravado)
         /// </summary>
-        Temporario = 2
+        Temporario = 2,
+
+        /// <summary>
+        /// Foi apagado (nome usado por quem testa um registo gravado com InsertTemp)
+        /// </summary>
+        Yes = Deleted
 	}
 }

@@ -8,9 +8,7 @@ using QuabeLor.Data.Sige3;
 using QuabeLor.Data;
 using QuabeLor.Business.Menus;
 using QuabeLor.Business.Produtos.Refeicoes;
-using QuabeLor.Reflection;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
-using QuabeLor.Business.Caixas;
 
 namespace QuabeLor.SIGE3.Gestor.Menus
 {

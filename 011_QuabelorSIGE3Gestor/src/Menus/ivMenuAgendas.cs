@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using QuabeLor.Forms;
 using System.Data.SqlClient;
 using QuabeLor.Forms.NewForms;
+using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Produtos.Refeicoes;
 using QuabeLor.Business.Menus;

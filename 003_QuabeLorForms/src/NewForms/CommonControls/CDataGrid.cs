@@ -84,6 +84,13 @@ namespace QuabeLor.Forms.NewForms.CommonControls
                 FirstDisplayedScrollingRowIndex = SelectedRows[0].Index;
         }
 
+        /// <summary>Desloca a grelha até à linha com este índice.</summary>
+        public void ScrollTo(int index)
+        {
+            if (index >= 0 && index < Rows.Count)
+                FirstDisplayedScrollingRowIndex = index;
+        }
+
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
