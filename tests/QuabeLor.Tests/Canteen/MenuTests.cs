@@ -28,12 +28,13 @@ namespace QuabeLor.Tests.Canteen
             var cantina = new Refeitorio(db) { Nome = nome };
             cantina.Insert();
 
-            var menu = new Menu(db) { Nome = nome, refProduto = venda.ID, PObrigatorio = true, RetricoesAtivas = true };
+            var menu = new Menu(db) { refProduto = venda.ID, PObrigatorio = true, RetricoesAtivas = true };
             menu.Insert();
             menu.SetComponentes(MenuComponenteTipos.Prato, new List<long> { prato.ID });
 
-            var lido = MenuList.GetAll(db).Single(m => m.Nome == nome);
+            var lido = MenuList.GetAll(db).Single(m => m.refProduto == venda.ID);
             Assert.True(lido.PObrigatorio);
+            Assert.Equal("Menu " + nome, lido.DisplayName);
             Assert.Equal(venda.ID, lido.Produto.ID);
             Assert.Equal("Prato " + nome, Assert.Single(lido.ForcedPratos).ProdutoNome);
             Assert.Empty(lido.ForcedSopas);

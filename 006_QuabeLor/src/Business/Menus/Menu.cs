@@ -26,6 +26,14 @@ namespace QuabeLor.Business.Menus
             return new MenuList(Database);
         }
 
+        /// <summary>
+        /// A descrição do produto do menu (o menu não tem nome próprio).
+        /// </summary>
+        public override string DisplayName
+        {
+            get { var p = Produto; return p == null ? ID.ToString() : p.Descricao; }
+        }
+
         public static Menu GetByID(long id)
         {
             Menu m = new Menu(Sige3AppBase.Database);

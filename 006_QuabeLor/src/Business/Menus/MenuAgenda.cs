@@ -32,7 +32,7 @@ namespace QuabeLor.Business.Menus
 
         public override string DisplayName
         {
-            get { var m = Menu; return MioConv.DateToStr(Data, "") + (m == null ? "" : " " + m.Nome); }
+            get { var m = Menu; return MioConv.DateToStr(Data, "") + (m == null ? "" : " " + m.DisplayName); }
         }
 
         /// <summary>

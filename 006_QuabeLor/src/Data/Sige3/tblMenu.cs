@@ -19,7 +19,6 @@ namespace QuabeLor.Data.Sige3
         }
 
         public override long ID { get; set; }
-        public string Nome { get; set; }
         public long refProduto { get; set; }
         public bool PObrigatorio { get; set; }
         public bool SObrigatorio { get; set; }
@@ -32,7 +31,6 @@ namespace QuabeLor.Data.Sige3
         protected internal override bool InitFromReader(IMioDataReader dr)
         {
             ID = dr.GetInt64(dr.GetOrdinal("ID"));
-            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
             refProduto = dr.GetInt64(dr.GetOrdinal("refProduto"));
             PObrigatorio = dr.GetBoolean(dr.GetOrdinal("PObrigatorio"));
             SObrigatorio = dr.GetBoolean(dr.GetOrdinal("SObrigatorio"));
@@ -46,7 +44,6 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillParametersInsert(List<object> Parameters)
         {
-            Parameters.Add(Nome);
             Parameters.Add(refProduto);
             Parameters.Add(PObrigatorio);
             Parameters.Add(SObrigatorio);
@@ -65,17 +62,17 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "refProduto", "PObrigatorio", "SObrigatorio", "BObrigatorio", "SobObrigatorio", "OObrigatorio", "RetricoesAtivas", "deleted" });
+            propriedades.AddRange(new[] { "refProduto", "PObrigatorio", "SObrigatorio", "BObrigatorio", "SobObrigatorio", "OObrigatorio", "RetricoesAtivas", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(int) });
         }
 
         public override string DisplayName
         {
-            get { return Nome; }
+            get { return ID.ToString(); }
         }
 
         public override bool CanUpdate()
