@@ -74,6 +74,10 @@ namespace QuabeLor.Data
         /// <summary>
         /// Foi apagado (nome usado pelo serviço da biometria)
         /// </summary>
-        Apagado = Deleted
+        Apagado = Deleted,
+        /// <summary>
+        /// Foi apagado (nome usado por quem testa um registo gravado com InsertTemp)
+        /// </summary>
+        Yes = Deleted
 	}
 }
