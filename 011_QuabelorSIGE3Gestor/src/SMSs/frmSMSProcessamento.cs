@@ -7,6 +7,7 @@ using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Business.SMSs;
 using QuabeLor.Types.Enums;
 using QuabeLor.Forms.Common;
+using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.SMSs
 {

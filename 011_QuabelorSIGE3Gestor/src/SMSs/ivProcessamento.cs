@@ -17,7 +17,10 @@ using QuabeLor.Forms;
 using QuabeLor.Business.SMSs;
 using QuabeLor.Strings;
 using QuabeLor.Business.SMSProcessamentos;
+using QuabeLor.Business.Sms;
 using QuabeLor.Types.Enums;
+using NewForms = QuabeLor.Forms.NewForms;
+using Common = QuabeLor.Forms.Common;
 
 namespace QuabeLor.SIGE3.Gestor.SMSs
 {

@@ -23,7 +23,7 @@ namespace QuabeLor.SIGE3.Gestor.SMSs
             this.SetViewerType<ivUtilizadoresConjunto>();
             // The recipients command is enabled only while an item is selected, and it is gated by
             // the SMS schedule recipients security action.
-            this.AddCommand<QuabeLor.Business.UtilizadoresConjuntos.UtilizadoresConjunto>(QuabeLor.Strings.MioResources.Destinatarios, Resources.destinatario, AddDestinatarios, p => p != null, ((QuabeLor.Data.Sige3.secProfileAction)QuabeLor.SIGE3.Gestor.SecurityNS.Securities.Sistema.SMS.SMSAgendasDestinatarios).ActionName, "");
+            this.AddCommand<QuabeLor.Business.UtilizadoresConjuntos.UtilizadoresConjunto>(QuabeLor.Strings.MioResources.Destinatarios, Properties.Resources.destinatario, AddDestinatarios, p => p != null, ((QuabeLor.Data.Sige3.secProfileAction)SecurityNS.Securities.Sistema.SMS.SMSAgendasDestinatarios).ActionName, "");
 
             this.Icon = QuabeLor.Resources.Properties.Resources.Grupo;
             this.Title = QuabeLor.Strings.MioResources.ConjuntosDeUtilizadores;

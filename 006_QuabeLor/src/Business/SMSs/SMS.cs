@@ -15,6 +15,11 @@ namespace QuabeLor.Business.SMSs
     [Serializable]
     public class SMS : tblSMS
     {
+        /// <summary>
+        /// O tamanho máximo de um SMS (assunto, mudança de linha e texto).
+        /// </summary>
+        public const int MaxSize = 160;
+
         public SMS() : base(Sige3AppBase.Database)
         {
         }
@@ -26,6 +31,15 @@ namespace QuabeLor.Business.SMSs
         public override IDBEntityListBase GetListInstance()
         {
             return new SMSList(Database);
+        }
+
+        /// <summary>
+        /// Uma mensagem posta na fila sem remetente fica com o operador em sessão.
+        /// </summary>
+        public override long Insert()
+        {
+            if (refOperador == 0) refOperador = QuabeLor.Applications.MioApplicationBase.GetOperadorID();
+            return base.Insert();
         }
 
         public int NotificacaoTiposAsInt

@@ -37,6 +37,20 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// Os nomes do que está seleccionado (anos, ciclos, turmas, grupos, utilizadores), separados por vírgulas.
+        /// </summary>
+        public string GetAsString()
+        {
+            System.Collections.Generic.List<string> nomes = new System.Collections.Generic.List<string>();
+            foreach (Ano a in Anos) nomes.Add(a.Nome);
+            foreach (TurmaCiclo c in Ciclos) nomes.Add(c.Nome);
+            foreach (Turma t in Turmas) nomes.Add(t.Nome);
+            foreach (UtilizadorGrupo g in Grupos) nomes.Add(g.Nome);
+            foreach (Utilizador u in Utilizadores) nomes.Add(u.Nome);
+            return string.Join(", ", nomes.ToArray());
+        }
+
+        /// <summary>
         /// Os utilizadores da selecção, cada um uma vez: os das turmas escolhidas, os das turmas do ano lectivo
         /// corrente dos anos e ciclos escolhidos, os dos grupos e os soltos.
         /// </summary>

@@ -23,6 +23,16 @@ namespace QuabeLor.Business.UtilizadoresConjuntos
         {
         }
 
+        /// <summary>
+        /// Os conjuntos de destinatários da agenda dada.
+        /// </summary>
+        public static UtilizadoresConjuntoList SelectByAgenda(QuabeLor.Business.SMSAgendas.SMSAgenda agenda)
+        {
+            UtilizadoresConjuntoList l = new UtilizadoresConjuntoList(Sige3AppBase.Database);
+            l.SelectRowBySMSAgenda(agenda.ID);
+            return l;
+        }
+
         public static List<UtilizadoresConjunto> From(AnoList anos)
         {
             List<UtilizadoresConjunto> l = new List<UtilizadoresConjunto>();

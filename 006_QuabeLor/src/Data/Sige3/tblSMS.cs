@@ -33,6 +33,9 @@ namespace QuabeLor.Data.Sige3
         public DateTime DataEnvio { get; set; }
         public long refOperador { get; set; }
         public long refUtilizador { get; set; }
+        public string Email { get; set; }
+        public byte[] Anexo { get; set; }
+        public string AnexoNome { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -61,6 +64,9 @@ namespace QuabeLor.Data.Sige3
             DataEnvio = dr.GetDateTime(dr.GetOrdinal("DataEnvio"));
             refOperador = dr.GetInt64(dr.GetOrdinal("refOperador"));
             refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
+            Email = dr.IsDBNull(dr.GetOrdinal("Email")) ? null : dr.GetString(dr.GetOrdinal("Email"));
+            Anexo = dr.IsDBNull(dr.GetOrdinal("Anexo")) ? null : (byte[])dr.GetValue(dr.GetOrdinal("Anexo"));
+            AnexoNome = dr.IsDBNull(dr.GetOrdinal("AnexoNome")) ? null : dr.GetString(dr.GetOrdinal("AnexoNome"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -86,6 +92,9 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(DataEnvio);
             Parameters.Add(refOperador);
             Parameters.Add(refUtilizador);
+            Parameters.Add(Email);
+            Parameters.Add(Anexo);
+            Parameters.Add(AnexoNome);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -99,12 +108,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Assunto", "Text", "Destinatario", "Numero", "Tipo", "NotificacaoTipos", "Aprovada", "Enviada", "Cancelada", "DataCriacao", "DataAprovacao", "DataEnvio", "refOperador", "refUtilizador", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Assunto", "Text", "Destinatario", "Numero", "Tipo", "NotificacaoTipos", "Aprovada", "Enviada", "Cancelada", "DataCriacao", "DataAprovacao", "DataEnvio", "refOperador", "refUtilizador", "Email", "Anexo", "AnexoNome", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(int), typeof(bool), typeof(bool), typeof(bool), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(int), typeof(bool), typeof(bool), typeof(bool), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(long), typeof(long), typeof(string), typeof(byte[]), typeof(string), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

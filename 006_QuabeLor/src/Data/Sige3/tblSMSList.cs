@@ -19,5 +19,15 @@ namespace QuabeLor.Data.Sige3
             item.CreateDatabase(database);
             return item;
         }
+
+        public void SelectRowByDatasTipo(DateTime inicio, DateTime fim, string tipo)
+        {
+            LoadFromSP("tblSMS_SelectRowByDatasTipo", inicio, fim, tipo);
+        }
+
+        public void SelectRowByDatasOperador(DateTime inicio, DateTime fim, long refOperador)
+        {
+            LoadFromSP("tblSMS_SelectRowByDatasOperador", inicio, fim, refOperador);
+        }
     }
 }

@@ -10,6 +10,7 @@ namespace QuabeLor.Types.Enums
         Falta,
         Almoço,
         TextoLivre,
-        Ocorrencia
+        Ocorrencia,
+        Custom
     }
 }

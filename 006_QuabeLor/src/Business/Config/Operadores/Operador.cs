@@ -56,9 +56,16 @@ namespace QuabeLor.Business.Config.Operadores
             }
         }
 
+        private string _nome;
+
+        /// <summary>
+        /// O nome do utilizador do operador (sem ele, o nome de entrada); um nome dado (p.ex. a entrada "[Todos]" de
+        /// uma lista de escolha) fica no lugar deles.
+        /// </summary>
         public string Nome
         {
-            get { return Utilizador != null ? Utilizador.Nome : usern; }
+            get { return _nome ?? (Utilizador != null ? Utilizador.Nome : usern); }
+            set { _nome = value; }
         }
 
         public override string DisplayName

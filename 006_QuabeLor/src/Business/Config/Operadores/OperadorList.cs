@@ -20,6 +20,11 @@ namespace QuabeLor.Business.Config.Operadores
             return list;
         }
 
+        public static OperadorList GetAll()
+        {
+            return SelectAll(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+        }
+
         /// <summary>
         /// Os operadores, sem os das entradas internas (admin e quabelor).
         /// </summary>
