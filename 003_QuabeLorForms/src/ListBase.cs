@@ -150,7 +150,8 @@ namespace QuabeLor.Forms
             View, 
             Both,
             None,
-            New
+            New,
+            Grid
         }
 
         private ViewTypes _viewType;

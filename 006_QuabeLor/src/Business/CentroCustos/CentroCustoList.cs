@@ -14,5 +14,12 @@ namespace QuabeLor.Business.CentroCustos
         public CentroCustoList(Sige3Database database) : base(database)
         {
         }
+
+        public static CentroCustoList SelectAll(Sige3Database database)
+        {
+            CentroCustoList l = new CentroCustoList(database);
+            l.SelectAll();
+            return l;
+        }
     }
 }

@@ -40,6 +40,12 @@ namespace QuabeLor.Business.Documentos
         Default = Normal,
         Descricao = Texto,
         Comentarios = Texto,
-        TextoExplicativo = Texto
+        TextoExplicativo = Texto,
+        // Tipos que a imputação a centros de custo distingue (números escolhidos a seguir a Title).
+        Conteudo = 29,
+        Prestacao = 30,
+        Depreciacao = 31,
+        Conta_Corrente = 32,
+        Encargo = 33
     }
 }

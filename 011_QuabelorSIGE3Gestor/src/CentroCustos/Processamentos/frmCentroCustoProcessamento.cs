@@ -117,7 +117,7 @@ namespace QuabeLor.SIGE3.Gestor.CentroCustos.Processamentos
                 // missing setups.
                 if (_existeAbertos)
                 {
-                    if (QuabeLor.Forms.MsgBox.Go(QuabeLor.Forms.MsgTipo.Alerta, QuabeLor.Strings.MioResources.ExistemDocumentosProcessarSeEncontramEmAberto, QuabeLor.Forms.MsgBots.Yes + QuabeLor.Forms.MsgBots.No) == DialogResult.No)
+                    if (QuabeLor.Forms.MsgBox.Go(QuabeLor.Forms.MsgTipo.Alerta, QuabeLor.Strings.MioResources.ExistemDocumentosProcessarSeEncontramEmAberto, QuabeLor.Forms.MsgBots.Yes | QuabeLor.Forms.MsgBots.No) == DialogResult.No)
                     {
                         lbMensagem.Text = QuabeLor.Strings.MioResources.ExistemErrosNaoPermitemEfectuarProcessamento;
                         mioWizard1.NextTo(mioPageFinal);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Forms;
-using BusinessLayer = QuabeLor.Business;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.CentroCustos;
 using QuabeLor.Forms.SIGE3;
@@ -11,6 +10,7 @@ using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Produtos
 {
+  using BusinessLayer = QuabeLor.Business;
   public partial class frmMultiCentroCustoProduto : FormBase
   {
     public frmMultiCentroCustoProduto()

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using QuabeLor.Strings;
 using QuabeLor.Types.Enums;
-using QuabeLor.SIGE3.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms.CommonControls;
 
