@@ -34,7 +34,8 @@ namespace QuabeLor.Business.CentroCustos
         public static CentroCustoUtilizadoresList GetByUtilizadorID(long refUtilizador)
         {
             CentroCustoUtilizadoresList l = new CentroCustoUtilizadoresList(Sige3AppBase.Database);
-            l.SelectRowByUtilizador(refUtilizador);
+            // sem utilizador não há centros (os registos de turma, ano... têm refUTilizador 0)
+            if (refUtilizador != 0) l.SelectRowByUtilizador(refUtilizador);
             return l;
         }
 
@@ -72,7 +73,7 @@ namespace QuabeLor.Business.CentroCustos
         /// </summary>
         public int IndexOfUtilizadorID(long refUtilizador)
         {
-            return FindIndex(c => c.refUTilizador == refUtilizador);
+            return refUtilizador == 0 ? -1 : FindIndex(c => c.refUTilizador == refUtilizador);
         }
     }
 }

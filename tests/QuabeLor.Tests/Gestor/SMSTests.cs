@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using QuabeLor.Business.SMSAgendas;
+using QuabeLor.Business.SMSMensagemTipos;
+using QuabeLor.Business.SMSs;
+using QuabeLor.Business.Sms;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.UtilizadoresConjuntos;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using QuabeLor.Types.Enums;
+using Xunit;
+
+namespace QuabeLor.Tests.Gestor
+{
+    /// <summary>
+    /// SMS/e-mail (J301): a schedule's recipient set reaches its user, the message type's tags are filled for him,
+    /// and the queued message is found by the searches, on MariaDB.
+    /// </summary>
+    public class SMSTests
+    {
+        [Fact]
+        public void AScheduleSendsItsMessageTypeToItsSetsUsersAndTheSearchFindsIt()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string codigo = Guid.NewGuid().ToString("N").Substring(0, 10);
+            var ut = new Utilizador(db) { Codigo = codigo, Nome = "Aluno " + codigo, Tipo = UtilizadorTipos.Aluno, Telemovel = "910000000" };
+            Assert.True(ut.Insert() > 0);
+            var tipo = new SMSMensagemTipo(db) { Nome = "Entrada " + codigo, Tipo = TipoSMS.Entrada, Assunto = "Entrada", Texto = MessageFlags.Nome + " entrou." };
+            Assert.True(tipo.Insert() > 0);
+            var agenda = new SMSAgenda(db) { Tipo = TipoSMS.Entrada, refSMSMensagemTipo = tipo.ID };
+            Assert.True(agenda.Insert() > 0);
+            Assert.True(new UtilizadoresConjunto(db) { refSMSAgenda = agenda.ID, refUtilizador = ut.ID }.Insert() > 0);
+
+            var conjuntos = UtilizadoresConjuntoList.SelectByAgenda(agenda);
+            var destino = conjuntos.Single().GetAllUsers().Single();
+            Assert.Equal(ut.ID, destino.ID);
+            Assert.Equal(tipo.Nome, agenda.NomeMensagemTipo);
+
+            DateTime antes = Sige3AppBase.Now.AddSeconds(-1);
+            var sms = new SMS(db)
+            {
+                Text = MessageFlags.GetMessage(agenda.SMSMensagemTipo.Texto, destino, Sige3AppBase.Info.Operator),
+                Assunto = tipo.Assunto, Tipo = TipoSMS.Entrada.ToString(), refUtilizador = destino.ID, Numero = destino.Telemovel,
+                DataCriacao = Sige3AppBase.Now, Anexo = new byte[] { 1, 2, 3 }, AnexoNome = "a.txt"
+            };
+            Assert.True(sms.Insert() > 0);
+            Assert.Equal("Aluno " + codigo + " entrou.", sms.Text);
+
+            var porTipo = SMSList.SelectByDatasTipo(antes, Sige3AppBase.Now.AddSeconds(1), TipoSMS.Entrada);
+            Assert.Contains(sms.ID, porTipo.Select(s => s.ID));
+            var porDestinatario = SMSList.SelectByDatasRemetenteDestinatariosLista(antes, Sige3AppBase.Now.AddSeconds(1), null, conjuntos);
+            Assert.Equal(new[] { sms.ID }, porDestinatario.Select(s => s.ID).ToArray());
+            Assert.Equal(new byte[] { 1, 2, 3 }, porDestinatario[0].Anexo);
+        }
+    }
+}
