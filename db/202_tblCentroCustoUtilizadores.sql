@@ -30,4 +30,5 @@ CREATE PROCEDURE tblCentroCustoUtilizadores_SelectRowByUtilizador(IN p_refUTiliz
 CREATE PROCEDURE tblCentroCustoUtilizadores_SelectRowByTurma(IN p_refTurma BIGINT) SELECT * FROM tblCentroCustoUtilizadores WHERE `refTurma` = p_refTurma AND deleted = 0 //
 CREATE PROCEDURE tblCentroCustoUtilizadores_SelectRowByAno(IN p_refAno BIGINT) SELECT * FROM tblCentroCustoUtilizadores WHERE `refAno` = p_refAno AND deleted = 0 //
 CREATE PROCEDURE tblCentroCustoUtilizadores_SelectRowByUtilizadorGrupo(IN p_refUtilizadorGrupo BIGINT) SELECT * FROM tblCentroCustoUtilizadores WHERE `refUtilizadorGrupo` = p_refUtilizadorGrupo AND deleted = 0 //
+CREATE PROCEDURE tblCentroCustoUtilizadores_SelectRowByTurmaCiclo(IN p_refTurmaCiclo BIGINT) SELECT * FROM tblCentroCustoUtilizadores WHERE `refTurmaCiclo` = p_refTurmaCiclo AND deleted = 0 //
 DELIMITER ;

@@ -46,6 +46,13 @@ namespace QuabeLor.Business.CentroCustos
             return l;
         }
 
+        public static CentroCustoUtilizadoresList GetByRefTurmaCiclo(long refTurmaCiclo)
+        {
+            CentroCustoUtilizadoresList l = new CentroCustoUtilizadoresList(Sige3AppBase.Database);
+            l.SelectRowByTurmaCiclo(refTurmaCiclo);
+            return l;
+        }
+
         public static CentroCustoUtilizadoresList GetByRefAno(long refAno)
         {
             CentroCustoUtilizadoresList l = new CentroCustoUtilizadoresList(Sige3AppBase.Database);

@@ -34,6 +34,11 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblCentroCustoUtilizadores_SelectRowByTurma", refTurma);
         }
 
+        public void SelectRowByTurmaCiclo(long refTurmaCiclo)
+        {
+            LoadFromSP("tblCentroCustoUtilizadores_SelectRowByTurmaCiclo", refTurmaCiclo);
+        }
+
         public void SelectRowByAno(long refAno)
         {
             LoadFromSP("tblCentroCustoUtilizadores_SelectRowByAno", refAno);

@@ -208,7 +208,7 @@ namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores
 
         private void SetCentroCustoCiclo(Business.Turmas.Ciclos.TurmaCiclo tc, CentroCusto c)
         {
-            CentroCustoUtilizadoresList ccuList = CentroCustoUtilizadoresList.GetByRefAno(tc.ID);
+            CentroCustoUtilizadoresList ccuList = CentroCustoUtilizadoresList.GetByRefTurmaCiclo(tc.ID);
             if (ccuList.Count == 0)
             {
                 CentroCustoUtilizadores ccu = new CentroCustoUtilizadores(Sige3AppBase.Database);
