@@ -61,6 +61,7 @@ namespace QuabeLor.Forms.Common
 			TextoImagem = Standard,
 			Icon = Standard,
 			Compacto = Standard,
+			SmallImageOnly = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -169,6 +170,7 @@ namespace QuabeLor.Forms.Common
 			Confirmacao = Confirmar,
 			accept = Ok,
 			Gravar = Save,
+			Search = none,
 		}
 		#region SECURITY
 

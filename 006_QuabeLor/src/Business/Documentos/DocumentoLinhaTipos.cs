@@ -58,6 +58,12 @@ namespace QuabeLor.Business.Documentos
         ProdutoServicoS = Normal,
         Obs = Observacao,
         Plano = Carregamento,
-        AdiantamentoFactura = Adiantamento
+        AdiantamentoFactura = Adiantamento,
+        // Tipos que a imputação a centros de custo distingue (números escolhidos a partir de 40).
+        Conteudo = 40,
+        Prestacao = 41,
+        Depreciacao = 42,
+        Conta_Corrente = 43,
+        Encargo = 44
     }
 }

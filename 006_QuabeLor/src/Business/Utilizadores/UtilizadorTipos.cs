@@ -23,5 +23,6 @@ namespace QuabeLor.Business.Utilizadores
         Desconhecido = Todos,
         Trabalhador = Funcionario,
         All = Todos,
+        None = Todos,
     }
 }
