@@ -48,6 +48,12 @@ namespace QuabeLor.Business.Produtos
             return p.Select(id) ? p : null;
         }
 
+        public static Produto GetByID(Sige3Database database, long id)
+        {
+            Produto p = new Produto(database);
+            return p.Select(id) ? p : null;
+        }
+
         public static Produto GetByExternalID(string externalID)
         {
             ProdutoList l = new ProdutoList(Sige3AppBase.Database);

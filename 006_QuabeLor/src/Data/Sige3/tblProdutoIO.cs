@@ -29,6 +29,7 @@ namespace QuabeLor.Data.Sige3
         public long refProduto { get; set; }
         public int Tipo { get; set; }
         public long refArmazem { get; set; }
+        public decimal PrecoMedioCusto { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
@@ -57,6 +58,7 @@ namespace QuabeLor.Data.Sige3
             refProduto = dr.GetInt64(dr.GetOrdinal("refProduto"));
             Tipo = dr.GetInt32(dr.GetOrdinal("Tipo"));
             refArmazem = dr.GetInt64(dr.GetOrdinal("refArmazem"));
+            PrecoMedioCusto = dr.GetDecimal(dr.GetOrdinal("PrecoMedioCusto"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
@@ -77,6 +79,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refProduto);
             Parameters.Add(Tipo);
             Parameters.Add(refArmazem);
+            Parameters.Add(PrecoMedioCusto);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
         }
@@ -89,12 +92,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Data", "Descricao", "ExternalID", "PC", "PrecoUnitario", "Quant", "refDocumentoLinha", "refProduto", "Tipo", "refArmazem", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Data", "Descricao", "ExternalID", "PC", "PrecoUnitario", "Quant", "refDocumentoLinha", "refProduto", "Tipo", "refArmazem", "PrecoMedioCusto", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(DateTime), typeof(string), typeof(string), typeof(long), typeof(decimal), typeof(double), typeof(long), typeof(long), typeof(int), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(DateTime), typeof(string), typeof(string), typeof(long), typeof(decimal), typeof(double), typeof(long), typeof(long), typeof(int), typeof(long), typeof(decimal), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

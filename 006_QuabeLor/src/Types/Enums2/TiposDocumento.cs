@@ -201,6 +201,7 @@ namespace QuabeLor.Types.Enums2
         Saida = Restituicao,
         CarregamentoMultibanco = 164,
         SaidaMultibanco = 165,
+        DocumentosOperDiversas = Operacoes_Diversas,
 
     }
 }

@@ -15,7 +15,6 @@ using QuabeLor.Strings;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Forms.NewForms;
-using QuabeLor.Business.Produtos.ProdutoArmazems;
 using QuabeLor;
 using QuabeLor.Business.Armazems;
 

@@ -73,12 +73,14 @@ namespace QuabeLor.Business.Produtos.IOs
                 {
                     case ProdutoIOTipo.Entrada:
                     case ProdutoIOTipo.Devolução:
+                        return 1;
+                    // As operações diversas guardam a quantidade com o seu sinal (ivTransferirPA: -q à saída, q à entrada).
                     case ProdutoIOTipo.OperacoesDiversasEntrada:
+                    case ProdutoIOTipo.OperacoesDiversasSaida:
                         return 1;
                     case ProdutoIOTipo.Saida:
                     case ProdutoIOTipo.Quebra:
                     case ProdutoIOTipo.Transferencia:
-                    case ProdutoIOTipo.OperacoesDiversasSaida:
                         return -1;
                     default:
                         return 0;

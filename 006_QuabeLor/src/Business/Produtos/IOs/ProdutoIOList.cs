@@ -35,6 +35,16 @@ namespace QuabeLor.Business.Produtos.IOs
         }
 
         /// <summary>
+        /// Os movimentos do produto no armazém da linha.
+        /// </summary>
+        public static ProdutoIOList GetByArmazemProduto(ProdutoArmazem pa)
+        {
+            ProdutoIOList l = new ProdutoIOList(Sige3AppBase.Database);
+            l.SelectRowByProdutoArmazem(pa.ProdutoID, pa.refArmazem);
+            return l;
+        }
+
+        /// <summary>
         /// O stock que os movimentos dão: cada um soma com o seu sinal; um acerto (SetStock) soma a diferença que
         /// registou (frmSotckPropertyEditor grava valor - stock).
         /// </summary>
