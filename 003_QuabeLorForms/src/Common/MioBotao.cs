@@ -60,6 +60,7 @@ namespace QuabeLor.Forms.Common
 			padrão = Standard,
 			TextoImagem = Standard,
 			Icon = Standard,
+			ApenasTexto = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -166,6 +167,7 @@ namespace QuabeLor.Forms.Common
 			Padrao = none,
 			Aplicar = Ok, Fechar = Cancel, Liberar = none,
 			Confirmacao = Confirmar,
+			Nenhum = none,
 		}
 		#region SECURITY
 

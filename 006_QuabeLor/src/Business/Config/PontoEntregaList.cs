@@ -21,5 +21,16 @@ namespace QuabeLor.Business.Config
             list.SelectAll();
             return list;
         }
+
+        /// <summary>
+        /// Uma lista de pontos de entrega com os objectos escolhidos (os que não são pontos de entrega ficam de fora).
+        /// </summary>
+        public static PontoEntregaList FromGeneric(Sige3Database database, System.Collections.Generic.IEnumerable<object> items)
+        {
+            PontoEntregaList list = new PontoEntregaList(database);
+            foreach (object o in items)
+                if (o is PontoEntrega) list.Add((PontoEntrega)o);
+            return list;
+        }
     }
 }

@@ -20,6 +20,7 @@ namespace QuabeLor.Data.Sige3
 
         public long POSPaginaID { get; set; }
         public string Nome { get; set; }
+        public string TextoBotao { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -35,6 +36,7 @@ namespace QuabeLor.Data.Sige3
         {
             POSPaginaID = dr.GetInt64(dr.GetOrdinal("POSPaginaID"));
             Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? "" : dr.GetString(dr.GetOrdinal("Nome"));
+            TextoBotao = dr.IsDBNull(dr.GetOrdinal("TextoBotao")) ? "" : dr.GetString(dr.GetOrdinal("TextoBotao"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -47,6 +49,7 @@ namespace QuabeLor.Data.Sige3
             PC = Database.GetPC();
             USR = Database.GetUSR();
             Parameters.Add(Nome);
+            Parameters.Add(TextoBotao);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -60,12 +63,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "TextoBotao", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -11,12 +11,10 @@ using QuabeLor.Business.Images;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business;
 using System.Drawing;
-using QuabeLor.Business.Users;
 using SecurityNS;
 using QuabeLor.Business.Config;
 using System.Windows.Forms;
 using QuabeLor.Data;
-using QuabeLor.Forms.Base;
 using QuabeLor.Sige3.Business;
 using System.Linq;
 

@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Config;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -27,6 +28,44 @@ namespace QuabeLor.Business.SIGE3.POS.Paginas
         public override string DisplayName
         {
             get { return Nome; }
+        }
+
+        /// <summary>
+        /// Os pontos de entrega dos produtos da página (lidos de novo a cada chamada).
+        /// </summary>
+        public POSPaginaPontoEntregaList PontosEntrega
+        {
+            get
+            {
+                POSPaginaPontoEntregaList l = new POSPaginaPontoEntregaList(Database);
+                if (ID != 0) l.SelectRowByPOSPagina(ID);
+                return l;
+            }
+        }
+
+        /// <summary>
+        /// Deixa a página com os pontos de entrega dados: apaga as ligações aos que não estão na lista e liga os que
+        /// faltam. Tudo numa transacção.
+        /// </summary>
+        public void UpdatePontosEntrega(PontoEntregaList pontos)
+        {
+            bool started = !Database.IsInTransaction;
+            Database.StartTransactionIfStartedByMe(started);
+            try
+            {
+                POSPaginaPontoEntregaList actuais = PontosEntrega;
+                foreach (POSPaginaPontoEntrega pe in actuais)
+                    if (!pontos.Exists(p => p.ID == pe.refPontoEntrega)) pe.Delete();
+                foreach (PontoEntrega p in pontos)
+                    if (!actuais.Exists(pe => pe.refPontoEntrega == p.ID))
+                        new POSPaginaPontoEntrega(Database) { refPOSPagina = ID, refPontoEntrega = p.ID }.Insert();
+                Database.CommitIfStartedByMe(started);
+            }
+            catch
+            {
+                Database.RollbackIfStartedByMe(started);
+                throw;
+            }
         }
     }
 }
