@@ -31,4 +31,5 @@ CREATE PROCEDURE tblAcessoLocal_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID 
 CREATE PROCEDURE tblAcessoLocal_Purge(IN p_ID BIGINT) DELETE FROM tblAcessoLocal WHERE `ID` = p_ID //
 CREATE PROCEDURE tblAcessoLocal_SelectRowbyEstablecimento(IN p_refEstablecimento BIGINT) SELECT * FROM tblAcessoLocal WHERE `refEstablecimento` = p_refEstablecimento AND deleted = 0 //
 CREATE PROCEDURE tblAcessoLocal_SelectRowbyAcessoPonto(IN p_refAcessoPonto BIGINT) SELECT l.* FROM tblAcessoLocal l JOIN tblAcessoPonto p ON p.`refAcessoLocal` = l.`ID` WHERE p.`AcessoPontoID` = p_refAcessoPonto AND l.deleted = 0 //
+CREATE PROCEDURE tblAcessoLocal_SelectForGE() SELECT l.* FROM tblAcessoLocal l WHERE l.deleted = 0 AND EXISTS (SELECT 1 FROM tblGestaoEspaco g WHERE g.`refAcessoLocal` = l.`ID` AND g.deleted = 0) ORDER BY l.`Nome` //
 DELIMITER ;

@@ -66,6 +66,28 @@ namespace QuabeLor.Business.ControloAcessos
         }
 
         /// <summary>
+        /// Os sub-locais do local na gestão de espaços (lidos de novo a cada chamada).
+        /// </summary>
+        public QuabeLor.Business.GestaoEspacos.GestaoEspacoSubLocalList SubEspacos
+        {
+            get { return GetGestaoEspacoSubLocal(); }
+        }
+
+        /// <summary>
+        /// Os grupos de produtos (ProdutoGrupo) vendidos no local na gestão de espaços.
+        /// </summary>
+        public QuabeLor.Business.Produtos.Grupos.ProdutoGrupoList GetGruposGE()
+        {
+            var l = new QuabeLor.Business.Produtos.Grupos.ProdutoGrupoList(Database);
+            foreach (var pl in GetGrupoProdutosEspacos())
+            {
+                var g = new QuabeLor.Business.Produtos.Grupos.ProdutoGrupo(Database);
+                if (g.Select(pl.refProdutoGrupo)) l.Add(g);
+            }
+            return l;
+        }
+
+        /// <summary>
         /// Os grupos de produtos vendidos no local na gestão de espaços.
         /// </summary>
         public QuabeLor.Business.GestaoEspacos.GestaoEspacosProdutoLocalList GetGrupoProdutosEspacos()

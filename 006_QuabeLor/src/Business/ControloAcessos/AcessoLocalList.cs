@@ -21,6 +21,16 @@ namespace QuabeLor.Business.ControloAcessos
             return list;
         }
 
+        /// <summary>
+        /// Os locais da gestão de espaços: os que uma página da gestão de espaços (tblGestaoEspaco) mostra.
+        /// </summary>
+        public static AcessoLocalList SelectForGE(Sige3Database database)
+        {
+            AcessoLocalList l = new AcessoLocalList(database);
+            l.LoadFromSP("tblAcessoLocal_SelectForGE");
+            return l;
+        }
+
         public static AcessoLocalList GetAll()
         {
             return SelectAll(QuabeLor.Sige3.Business.Sige3AppBase.Database);
