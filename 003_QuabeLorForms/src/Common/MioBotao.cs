@@ -168,6 +168,7 @@ namespace QuabeLor.Forms.Common
 			Aplicar = Ok, Fechar = Cancel, Liberar = none,
 			Confirmacao = Confirmar,
 			Nenhum = none,
+			SemCor = none,
 		}
 		#region SECURITY
 

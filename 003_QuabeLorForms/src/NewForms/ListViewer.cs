@@ -155,6 +155,22 @@ namespace QuabeLor.Forms.NewForms
 
         protected Type ItemViewerType { get; set; }
 
+        /// <summary>
+        /// Um ItemViewer já criado (com argumentos próprios) que edita os registos em vez de um novo do tipo de
+        /// SetViewerType; depois de fechado (disposed) volta a criar-se um do seu tipo.
+        /// </summary>
+        public ItemViewer ItemViewerInstance
+        {
+            get { return _ItemViewerInstance; }
+            set
+            {
+                _ItemViewerInstance = value;
+                if (value != null) ItemViewerType = value.GetType();
+            }
+        }
+
+        private ItemViewer _ItemViewerInstance;
+
         public void SetViewerType<Iv>() where Iv : ItemViewer
         {
             ItemViewerType = typeof(Iv);
@@ -376,7 +392,9 @@ namespace QuabeLor.Forms.NewForms
         /// <summary>O ItemViewer que edita o registo (do tipo dado em SetViewerType).</summary>
         public virtual ItemViewer CreateEditor(IDBEntityBase item)
         {
-            var editor = (ItemViewer)Activator.CreateInstance(ItemViewerType);
+            var editor = _ItemViewerInstance != null && !_ItemViewerInstance.IsDisposed
+                ? _ItemViewerInstance
+                : (ItemViewer)Activator.CreateInstance(ItemViewerType);
             // O editor sem permissão própria fica com a da lista.
             if (!editor.HasAction && HasAction)
                 editor.Action = Action;

@@ -119,6 +119,21 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             Bind(obj, propertyName, list, displayMember, "ID");
         }
 
+        /// <summary>
+        /// Liga a uma sequência qualquer (copiada para uma lista), mostrada por displayMember e guardada pelo ID.
+        /// </summary>
+        public void BindEnumerable(object obj, string propertyName, string displayMember, IEnumerable items)
+        {
+            IList list = items as IList;
+            if (list == null)
+            {
+                list = new ArrayList();
+                if (items != null)
+                    foreach (object o in items) list.Add(o);
+            }
+            Bind(obj, propertyName, list, displayMember, "ID");
+        }
+
         public void Bind<TList>(object obj, string propertyName, string displayMember, IList list, string valueMember)
         {
             Bind(obj, propertyName, list, displayMember, valueMember);
