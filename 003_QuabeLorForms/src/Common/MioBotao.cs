@@ -62,6 +62,7 @@ namespace QuabeLor.Forms.Common
 			Icon = Standard,
 			Compacto = Standard,
 			SmallImageOnly = Standard,
+			ApenasTexto = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.
@@ -171,6 +172,8 @@ namespace QuabeLor.Forms.Common
 			accept = Ok,
 			Gravar = Save,
 			Search = none,
+			Nenhum = none,
+			SemCor = none,
 		}
 		#region SECURITY
 

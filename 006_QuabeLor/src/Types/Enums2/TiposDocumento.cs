@@ -212,6 +212,7 @@ namespace QuabeLor.Types.Enums2
         AnulRec = Recibo_Estorno,
         FaturaRecibo = FACTURARECIBO,
         Devolucao = NotaDeDevolucao,
+        DocumentosOperDiversas = Operacoes_Diversas,
 
     }
 }
