@@ -13,3 +13,5 @@ INSERT INTO tblAnoLectivo (`Nome`, `Inicio`, `Fim`, `Ano`, `Activo`)
   SELECT CONCAT(y, '/', y + 1), MAKEDATE(y, 1) + INTERVAL 8 MONTH, MAKEDATE(y + 1, 1) + INTERVAL 8 MONTH - INTERVAL 1 SECOND, y, 1
   FROM (SELECT YEAR(CURDATE()) - (MONTH(CURDATE()) < 9) AS y) a
   WHERE NOT EXISTS (SELECT 1 FROM tblAnoLectivo WHERE `Activo` <> 0 AND deleted = 0);
+-- One escalão, which the users' record preselects for a user without one (it takes the first when no default is set).
+INSERT INTO tblEscaloes (`Nome`) SELECT 'Sem escalão' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM tblEscaloes WHERE deleted = 0);
