@@ -5,7 +5,6 @@ namespace QuabeLor.Partners.EscolaDigital {
     using QuabeLor.Forms.NewForms.CommonControls;
     using QuabeLor.Forms.Wizard;
     using QuabeLor.Partners.ExpPrimavera;
-    using QuabeLor.SIGE13;
     using System;
     using System.ComponentModel;
     using System.Drawing;

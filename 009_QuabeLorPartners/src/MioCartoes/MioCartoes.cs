@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business.Utilizadores.Grupos;
-using QuabeLor.Data.MyMessages;
-using QuabeLor.Business.MyMessages;
 using QuabeLor.Types;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.Data;

@@ -3,7 +3,6 @@ using QuabeLor.Strings;
 using QuabeLor.Types.Enums;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Business.Documentos.Processamentos;
 using QuabeLor.Emails;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Terceiros;

@@ -17,7 +17,6 @@ using QuabeLor.Business.REAP.Enums;
 using QuabeLor.Business.Salas;
 using QuabeLor.Business.Schedule;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Framework.REAP;
 using QuabeLor.Sige3.Business;
 using Newtonsoft.Json;
 

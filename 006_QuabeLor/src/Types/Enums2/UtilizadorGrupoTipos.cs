@@ -24,5 +24,10 @@ namespace QuabeLor.Types.Enums2
         Aluno = aluno, Alunos = aluno, Estudante = aluno, Professor = professor, Professores = professor, Docente = professor, BaseProfessor = professor, Funcionario = funcionario, Funcionarios = funcionario, Visitante = visitante, Outros = Outro, Nenhum = Seleccionar,
         Externos = -13, GabinetesDepartamentos = -14, GabinetesNucleosEstudantes = -15, Cliente = -16,
         Todos = Seleccionar,
+        Visitants = visitante,
+        External = Externos,
+        Intern = -17,
+        NotPresent = -18,
+        Undefined = -19,
     }
 }
