@@ -69,6 +69,8 @@ namespace QuabeLor.Data
         /// <summary>
         /// Gravado mas à espera (conta criada automaticamente que só passa a valer quando o seu terceiro é gravado)
         /// </summary>
-        Temporario = 2
+        Temporario = 2,
+        NaoApagado = Ok,
+        Apagado = Deleted
 	}
 }

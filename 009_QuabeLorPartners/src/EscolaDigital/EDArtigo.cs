@@ -35,7 +35,7 @@ namespace QuabeLor.Partners.EscolaDigital
                 FamiliaBar = Familia.GetOrCreateByNome("Bar");
                 FamiliaPapelaria = Familia.GetOrCreateByNome("Papelaria");
                 FamiliaOutros = Familia.GetOrCreateByNome("Outros");
-                ivaZero = Iva.GetByTaxa(Sige3AppBase.Database, 0);
+                ivaZero = QuabeLor.Business.Taxes.IVA.Iva.GetByTaxa(Sige3AppBase.Database, 0);
                 // Every imported product gets the zero rate, so it is created when missing so that
                 // refIva never points at nothing.
                 if (ivaZero == null)

@@ -13,6 +13,14 @@ namespace QuabeLor.Business.Cartoes
     [Serializable]
     public class Cartao : tblCartao
     {
+        /// <summary>
+        /// O registo da tabela (o próprio objecto), como o escreve o código das importações.
+        /// </summary>
+        public tblCartao tblCartao
+        {
+            get { return this; }
+        }
+
         public Cartao()
         {
         }

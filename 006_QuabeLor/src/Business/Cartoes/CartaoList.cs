@@ -20,6 +20,11 @@ namespace QuabeLor.Business.Cartoes
         {
         }
 
+        public void SelectByCardNumber(long CardNumber)
+        {
+            SelectRowByCardNumber(CardNumber);
+        }
+
         public void SelectRowByCardNumber(long CardNumber)
         {
             LoadFromSP("tblCartao_SelectRowByCardNumber", CardNumber);

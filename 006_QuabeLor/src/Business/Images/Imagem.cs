@@ -32,6 +32,19 @@ namespace QuabeLor.Business.Images
             return new ImagemList(Sige3AppBase.Database).GetByID(id);
         }
 
+        /// <summary>
+        /// Guarda a imagem do ficheiro como uma nova imagem do tipo dado (nome: o do ficheiro); devolve o seu ID, 0 se não foi gravada.
+        /// </summary>
+        public static long ImportFormFile(string filename, ImageTipos tipo)
+        {
+            Imagem imagem = new Imagem(Sige3AppBase.Database);
+            imagem.Nome = Path.GetFileName(filename);
+            imagem.Tipo = tipo;
+            using (Image img = Image.FromFile(filename))
+                imagem.Image = img;
+            return imagem.Insert() > 0 ? imagem.ID : 0;
+        }
+
         public new ImageTipos Tipo
         {
             get { return (ImageTipos)base.Tipo; }

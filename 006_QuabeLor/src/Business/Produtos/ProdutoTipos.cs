@@ -37,6 +37,7 @@ namespace QuabeLor.Business.Produtos
         Servicos = Servico,
         Refeicoes = Refeicao,
         RefeicaoOuConsumo = Refeicao,
-        Pontos = 16
+        Pontos = 16,
+        Venda = Produto
     }
 }

@@ -16,6 +16,22 @@ namespace QuabeLor.Business.Turmas
     [Serializable]
     public class Turma : tblTurma
     {
+        /// <summary>
+        /// O registo da tabela (o próprio objecto), como o escreve o código das importações.
+        /// </summary>
+        public tblTurma tblTurma
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// O ciclo do ano (pelo nome do ano); ver TurmaCiclo.GetFromAno.
+        /// </summary>
+        public static TurmaCiclo GetFromAno(string ano)
+        {
+            return TurmaCiclo.GetFromAno(ano);
+        }
+
         public Turma() : base(Sige3AppBase.Database)
         {
         }

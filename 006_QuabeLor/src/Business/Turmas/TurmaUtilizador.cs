@@ -23,5 +23,15 @@ namespace QuabeLor.Business.Turmas
         {
             return new TurmaUtilizadorList(Database);
         }
+
+        /// <summary>
+        /// A ligação com o identificador externo dado (null se não há).
+        /// </summary>
+        public static TurmaUtilizador GetByExternalID(string externalID)
+        {
+            TurmaUtilizadorList l = new TurmaUtilizadorList(Sige3AppBase.Database);
+            l.SelectRowByExternalID(externalID);
+            return l.Count > 0 ? l[0] : null;
+        }
     }
 }

@@ -9,6 +9,14 @@ namespace QuabeLor.Business.Utilizadores
 {
     public partial class Utilizador
     {
+        /// <summary>
+        /// O registo da tabela (o próprio objecto), como o escreve o código das importações.
+        /// </summary>
+        public QuabeLor.Data.Sige3.tblUtilizador tblUtilizador
+        {
+            get { return this; }
+        }
+
         UtilizadorList _dependentes;
 
         /// <summary>

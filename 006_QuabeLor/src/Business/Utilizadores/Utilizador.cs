@@ -63,6 +63,14 @@ namespace QuabeLor.Business.Utilizadores
             return list.FirstOrDefault();
         }
 
+        /// <summary>
+        /// Recomeça a lista de utilizadores em memória depois de uma importação. Os utilizadores são lidos da base de
+        /// dados em cada procura, por isso não há nada guardado a recarregar.
+        /// </summary>
+        public static void InitList()
+        {
+        }
+
         public static Utilizador GetByExternalID(string externalID)
         {
             UtilizadorList list = new UtilizadorList(Sige3AppBase.Database);

@@ -21,6 +21,7 @@ namespace QuabeLor.Data.Sige3
         public override long ID { get; set; }
         public long refUtilizador { get; set; }
         public long refTurma { get; set; }
+        public string ExternalID { get; set; }
         public override Deleteds deleted { get; set; }
 
         protected internal override bool InitFromReader(IMioDataReader dr)
@@ -28,6 +29,7 @@ namespace QuabeLor.Data.Sige3
             ID = dr.GetInt64(dr.GetOrdinal("ID"));
             refUtilizador = dr.GetInt64(dr.GetOrdinal("refUtilizador"));
             refTurma = dr.GetInt64(dr.GetOrdinal("refTurma"));
+            ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -36,6 +38,7 @@ namespace QuabeLor.Data.Sige3
         {
             Parameters.Add(refUtilizador);
             Parameters.Add(refTurma);
+            Parameters.Add(ExternalID);
             Parameters.Add((int)deleted);
         }
 
@@ -47,12 +50,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refUtilizador", "refTurma", "deleted" });
+            propriedades.AddRange(new[] { "refUtilizador", "refTurma", "ExternalID", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(string), typeof(int) });
         }
 
         public override string DisplayName

@@ -24,5 +24,10 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("tblTurmaUtilizador_SelectRowByTurma", refTurma);
         }
+
+        public void SelectRowByExternalID(string ExternalID)
+        {
+            LoadFromSP("tblTurmaUtilizador_SelectRowByExternalID", ExternalID);
+        }
     }
 }

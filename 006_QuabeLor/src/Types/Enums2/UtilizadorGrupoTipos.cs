@@ -29,5 +29,6 @@ namespace QuabeLor.Types.Enums2
         Intern = -17,
         NotPresent = -18,
         Undefined = -19,
+        Empty = Seleccionar,
     }
 }

@@ -23,6 +23,16 @@ namespace QuabeLor.Business.Taxes.IVA
             return new IvaList(Database);
         }
 
+        /// <summary>
+        /// A primeira taxa de IVA com a taxa dada (0,23 para 23%); null se não há.
+        /// </summary>
+        public static Iva GetByTaxa(Sige3Database database, double taxa)
+        {
+            IvaList l = new IvaList(database);
+            l.SelectRowByTax(taxa);
+            return l.Count > 0 ? l[0] : null;
+        }
+
         /// <summary>A taxa em percentagem (23 para 0,23).</summary>
         public double Taxa100
         {

@@ -8,5 +8,6 @@ namespace QuabeLor.Business.Turmas.Data
         long ID { get; set; }
         long refUtilizador { get; set; }
         long refTurma { get; set; }
+        string ExternalID { get; set; }
     }
 }

@@ -12,6 +12,14 @@ namespace QuabeLor.Business.Utilizadores.Grupos
     [Serializable]
     public class UtilizadorGrupo : tblUtilizadorGrupo, Data.ItblUtilizadorGrupo
     {
+        /// <summary>
+        /// O registo da tabela (o próprio objecto), como o escreve o código das importações.
+        /// </summary>
+        public tblUtilizadorGrupo tblUtilizadorGrupo
+        {
+            get { return this; }
+        }
+
         public UtilizadorGrupo() : base(Sige3AppBase.Database)
         {
         }
