@@ -2,18 +2,14 @@ using System;
 using System.Collections.Generic;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Strings.Resources;
 using QuabeLor.Sige3.Business;
-using QuabeLor.Sige3.Business.Forms;
 using QuabeLor.Types;
+using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Pos;
-using QuabeLor.Business.Documentos.Assiduidades;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Validator;
-using QuabeLor.Business.MioAlert;
 using QuabeLor.Business.Utilizadores.Contas;
 
 namespace QuabeLor.Partners.GPS

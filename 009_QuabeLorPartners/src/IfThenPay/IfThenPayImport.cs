@@ -1,9 +1,7 @@
 using QuabeLor.Business;
 using QuabeLor.Business;
-using QuabeLor.Business.Documentos.Multibanco;
 using QuabeLor.Business.Licences;
 using QuabeLor.Forms;
-using QuabeLor.PlataformaMB;
 using QuabeLor.Sige3;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -17,7 +15,6 @@ using System.Diagnostics;
 using System.Web.Services;
 using System.Xml.Serialization;
 using QuabeLor.Business.Documentos;
-using QuabeLor.Sige3.ConsultarRefeicoes;
 
 namespace QuabeLor.Partners.IfThenPay
 {

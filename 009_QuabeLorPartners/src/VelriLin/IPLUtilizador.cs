@@ -7,11 +7,9 @@ namespace QuabeLor.Partners.VelriLin
     using QuabeLor.Business.Utilizadores;
     using QuabeLor.Business.Utilizadores.Grupos;
     using QuabeLor.Business.Cartoes;
+    using CartoesTipoEnum = QuabeLor.Business.Cartoes.CartaoTipoEnum;
     using MySqlConnector;
     using QuabeLor.Types.Enums2;
-    using QuabeLor.Business.Utilizadores.GrupoServicos;
-    using QuabeLor.Types.Escalao;
-    using QuabeLor.Types.Listas.Produtos;
     using QuabeLor.Business.Escaloes;
     using QuabeLor.Applications;
     using static QuabeLor.Business.MioApplication.SIGE.POS;

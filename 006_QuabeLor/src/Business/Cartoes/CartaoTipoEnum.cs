@@ -8,6 +8,7 @@ namespace QuabeLor.Business.Cartoes
         Caixa = 1,
         Impressao = 2,
         Visitante = 3,
-        CartaoVisitante = Visitante
+        CartaoVisitante = Visitante,
+        Nenhum = 0
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using QuabeLor.Types.Enums2;
+using QuabeLor.Business.Documentos.Integracoes;
+using QuabeLor.Business.Documentos.Tipos;
 
 namespace QuabeLor.Business.Documentos
 {
@@ -12,6 +14,32 @@ namespace QuabeLor.Business.Documentos
         public bool IsTipoExtorno()
         {
             return IsExtorno || (int)TipoDocumentoTipo < 0 || TipoDocumentoTipo == TiposDocumento.NotaCredito;
+        }
+
+        /// <summary>
+        /// O documento já foi estornado (tem estornos).
+        /// </summary>
+        public bool IsExtornado()
+        {
+            return Estornos.Count > 0;
+        }
+
+        /// <summary>
+        /// Preenche o documento de uma venda ao utilizador, sem conta nem máquina de vending.
+        /// </summary>
+        public void FillUtilizador(TipoDocumentoSerie serie, DateTime data, QuabeLor.Business.Utilizadores.Utilizador ut)
+        {
+            FillUtilizador(serie, data, ut, null, null);
+        }
+
+        /// <summary>
+        /// Grava e integra o documento (com os pagamentos dados, se os há) sem movimentar stock; a integração dos
+        /// documentos só lança contas, por isso é o mesmo que InsertAndIntegrate.
+        /// </summary>
+        public InsertAndIntegrateResult InsertAndIntegrateSemIntegrarStock(bool TransStart, DocumentoPagamentoList pagamentos)
+        {
+            if (pagamentos != null) Pagamentos.AddRange(pagamentos);
+            return InsertAndIntegrate(TransStart);
         }
     }
 }

@@ -52,6 +52,18 @@ namespace QuabeLor.Business.Documentos
             }
         }
 
+        /// <summary>
+        /// Uma cópia da linha por gravar (sem ID nem documento), para juntar a outro documento.
+        /// </summary>
+        public DocumentoLinha Clone()
+        {
+            DocumentoLinha l = (DocumentoLinha)MemberwiseClone();
+            l.ID = 0;
+            l.refDocumento = 0;
+            l._Documento = null;
+            return l;
+        }
+
         public Documento Documento
         {
             get

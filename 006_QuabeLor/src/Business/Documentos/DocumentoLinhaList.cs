@@ -51,6 +51,24 @@ namespace QuabeLor.Business.Documentos
             return l;
         }
 
+        /// <summary>
+        /// Adiciona uma linha só de texto (sem valor).
+        /// </summary>
+        public DocumentoLinha AddTexto(string texto)
+        {
+            DocumentoLinha l = new DocumentoLinha(Database);
+            l.Descricao = texto;
+            l.Tipo = DocumentoLinhaTipos.Texto;
+            l.Ordem = Count + 1;
+            if (Documento != null)
+            {
+                l.Documento = Documento;
+                l.refUtilizador = Documento.refUtilizador;
+            }
+            Add(l);
+            return l;
+        }
+
         public decimal TotalComIva
         {
             get { return this.Sum(l => l.TotalComIva); }

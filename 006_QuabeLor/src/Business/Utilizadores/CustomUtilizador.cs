@@ -29,5 +29,14 @@ namespace QuabeLor.Business.Utilizadores
             CustomUtilizador c = new CustomUtilizador(database);
             return c.Select(id) ? c : null;
         }
+
+        /// <summary>
+        /// O modo de biometria do utilizador.
+        /// </summary>
+        public new QuabeLor.Business.Biometria.BiometriaModoTipos TipoBio
+        {
+            get { return (QuabeLor.Business.Biometria.BiometriaModoTipos)base.TipoBio; }
+            set { base.TipoBio = (int)value; }
+        }
     }
 }

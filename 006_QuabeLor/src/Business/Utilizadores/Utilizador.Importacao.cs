@@ -92,6 +92,26 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// O escalão do utilizador (null sem escalão).
+        /// </summary>
+        public dbEscalao EscalaoPrincipal
+        {
+            get { return refEscalao == 0 ? null : dbEscalao.GetByID(refEscalao); }
+            set { SetEscalao(value); }
+        }
+
+        /// <summary>
+        /// O escalão por omissão do utilizador: o do primeiro dos seus grupos que tem escalão (null se nenhum tem).
+        /// </summary>
+        public dbEscalao GetEscalaoDefault()
+        {
+            foreach (QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo g in Grupos)
+                if (g.refEscalao != 0)
+                    return dbEscalao.GetByID(g.refEscalao);
+            return null;
+        }
+
+        /// <summary>
         /// Põe o utilizador no escalão dado (sem escalão com null).
         /// </summary>
         public void SetEscalao(dbEscalao escalao)

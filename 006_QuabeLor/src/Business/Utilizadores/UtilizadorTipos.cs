@@ -20,5 +20,6 @@ namespace QuabeLor.Business.Utilizadores
         Alunos = Aluno, Estudante = Aluno, aluno = Aluno, BaseProfessor = Professor, Docente = Professor, Professores = Professor,
         Outro = Outros, ColaboradorOutros = Funcionario, ColaboradorDocente = Professor, Pais = Encarregado, User = Funcionario, EncarregadoEducacao = Encarregado, ResponsavelEducativo = Encarregado, Nenhum = Todos, Gestor = GestorConta, NaoDefinido = Todos,
         Empty = Todos,
+        Msg52System = -19,
     }
 }

@@ -31,6 +31,7 @@ namespace QuabeLor.Data.Sige3
         public string PassBio { get; set; }
         public DateTime DataIBio { get; set; }
         public DateTime DataFBio { get; set; }
+        public int TipoBio { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -57,6 +58,7 @@ namespace QuabeLor.Data.Sige3
             PassBio = dr.IsDBNull(dr.GetOrdinal("PassBio")) ? null : dr.GetString(dr.GetOrdinal("PassBio"));
             DataIBio = dr.GetDateTime(dr.GetOrdinal("DataIBio"));
             DataFBio = dr.GetDateTime(dr.GetOrdinal("DataFBio"));
+            TipoBio = dr.GetInt32(dr.GetOrdinal("TipoBio"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -80,6 +82,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PassBio);
             Parameters.Add(DataIBio);
             Parameters.Add(DataFBio);
+            Parameters.Add(TipoBio);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -93,12 +96,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refUtilizador", "refDominio", "nif", "TelemovelMBWay", "CodigoAluno", "CodigoCurso", "CodigoDocente", "HorasProfessor", "UsaBioData", "PassBio", "DataIBio", "DataFBio", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refUtilizador", "refDominio", "nif", "TelemovelMBWay", "CodigoAluno", "CodigoCurso", "CodigoDocente", "HorasProfessor", "UsaBioData", "PassBio", "DataIBio", "DataFBio", "TipoBio", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(int), typeof(bool), typeof(string), typeof(DateTime), typeof(DateTime), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(int), typeof(bool), typeof(string), typeof(DateTime), typeof(DateTime), typeof(int), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -55,6 +55,11 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblDocumento_SelectRowByPeriodoTipo", Inicio, Fim, Tipo);
         }
 
+        public void SelectRowByPeriodoTipoConta(DateTime Inicio, DateTime Fim, int TipoConta)
+        {
+            LoadFromSP("tblDocumento_SelectRowByPeriodoTipoConta", Inicio, Fim, TipoConta);
+        }
+
         public void SelectRowByPosto(long ID)
         {
             LoadFromSP("tblDocumento_SelectRowByPosto", ID);

@@ -20,6 +20,7 @@ namespace QuabeLor.Data.Sige3
 
         public long UtilizadorClasseID { get; set; }
         public string Nome { get; set; }
+        public string Codigo { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -35,6 +36,7 @@ namespace QuabeLor.Data.Sige3
         {
             UtilizadorClasseID = dr.GetInt64(dr.GetOrdinal("UtilizadorClasseID"));
             Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            Codigo = dr.IsDBNull(dr.GetOrdinal("Codigo")) ? null : dr.GetString(dr.GetOrdinal("Codigo"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -47,6 +49,7 @@ namespace QuabeLor.Data.Sige3
             PC = Database.GetPC();
             USR = Database.GetUSR();
             Parameters.Add(Nome);
+            Parameters.Add(Codigo);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -60,12 +63,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "Codigo", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -23,5 +23,18 @@ namespace QuabeLor.Business.Utilizadores.Grupos
         {
             return new UtilizadorGruposList(Database);
         }
+
+        /// <summary>
+        /// O grupo da ligação (null se não existe).
+        /// </summary>
+        public UtilizadorGrupo Grupo
+        {
+            get
+            {
+                if (refUtilizadorGrupo == 0) return null;
+                UtilizadorGrupo g = new UtilizadorGrupo(Database);
+                return g.Select(refUtilizadorGrupo) ? g : null;
+            }
+        }
     }
 }

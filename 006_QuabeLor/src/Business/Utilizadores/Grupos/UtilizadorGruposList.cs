@@ -15,6 +15,14 @@ namespace QuabeLor.Business.Utilizadores.Grupos
         }
 
         /// <summary>
+        /// As ligações do utilizador aos seus grupos.
+        /// </summary>
+        public void SelectByrefUtilizador(long refUtilizador)
+        {
+            SelectRowByUtilizador(refUtilizador);
+        }
+
+        /// <summary>
         /// A ligação do utilizador ao grupo (null se não estiver no grupo).
         /// </summary>
         public static UtilizadorGrupos GetByUtilizadorGrupo(long utilizadorID, UtilizadorGrupo grupo)
