@@ -41,6 +41,8 @@ namespace QuabeLor.Data
 
         Not_Deleted = Ok,
 
+        NaoApagado = Ok,
+
         no = Ok,
 
         not = Ok,
@@ -70,7 +72,10 @@ namespace QuabeLor.Data
         /// Gravado mas à espera (conta criada automaticamente que só passa a valer quando o seu terceiro é gravado)
         /// </summary>
         Temporario = 2,
-        NaoApagado = Ok,
+
+        /// <summary>
+        /// Foi apagado (nome usado pelo serviço da biometria)
+        /// </summary>
         Apagado = Deleted
 	}
 }

@@ -1,10 +1,10 @@
 namespace QuabeLor.Business.Biometria
 {
     /// <summary>
-    /// Modo de biometria de um utilizador (CustomUtilizador.TipoBio).
+    /// Modo de utilização da biometria por um utilizador (CustomUtilizador).
     /// </summary>
     public enum BiometriaModoTipos
     {
-        Nenhum = 0,
+        Nenhum = 0
     }
 }

@@ -30,6 +30,12 @@ namespace QuabeLor.Business.Escaloes
             return e.Select(id) ? e : null;
         }
 
+        public static dbEscalao GetByID(Sige3Database database, long id)
+        {
+            dbEscalao e = new dbEscalao(database);
+            return e.Select(id) ? e : null;
+        }
+
         public static dbEscalao GetByE360ID(string e360ID)
         {
             EscalaoList l = new EscalaoList(Sige3AppBase.Database);

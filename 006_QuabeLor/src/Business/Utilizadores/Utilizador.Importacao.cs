@@ -92,15 +92,6 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
-        /// O escalão do utilizador (null sem escalão).
-        /// </summary>
-        public dbEscalao EscalaoPrincipal
-        {
-            get { return refEscalao == 0 ? null : dbEscalao.GetByID(refEscalao); }
-            set { SetEscalao(value); }
-        }
-
-        /// <summary>
         /// O escalão por omissão do utilizador: o do primeiro dos seus grupos que tem escalão (null se nenhum tem).
         /// </summary>
         public dbEscalao GetEscalaoDefault()
@@ -117,6 +108,15 @@ namespace QuabeLor.Business.Utilizadores
         public void SetEscalao(dbEscalao escalao)
         {
             refEscalao = escalao == null ? 0 : escalao.ID;
+        }
+
+        /// <summary>
+        /// O escalão do utilizador (null sem escalão).
+        /// </summary>
+        public dbEscalao EscalaoPrincipal
+        {
+            get { return refEscalao == 0 ? null : dbEscalao.GetByID(Database, refEscalao); }
+            set { SetEscalao(value); }
         }
     }
 }

@@ -78,7 +78,6 @@ namespace QuabeLor.Data.Sige3
         public long refProcessoID { get; set; }
         public long refTurno { get; set; }
         public bool RefeicoesMultiplas { get; set; }
-        public string Empresa { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -152,7 +151,6 @@ namespace QuabeLor.Data.Sige3
             refProcessoID = dr.GetInt64(dr.GetOrdinal("refProcessoID"));
             refTurno = dr.GetInt64(dr.GetOrdinal("refTurno"));
             RefeicoesMultiplas = dr.GetBoolean(dr.GetOrdinal("RefeicoesMultiplas"));
-            Empresa = dr.IsDBNull(dr.GetOrdinal("Empresa")) ? null : dr.GetString(dr.GetOrdinal("Empresa"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -223,7 +221,6 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refProcessoID);
             Parameters.Add(refTurno);
             Parameters.Add(RefeicoesMultiplas);
-            Parameters.Add(Empresa);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -237,12 +234,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Processo", "Tipo", "Estado", "Codigo", "Nome", "NomeCompleto", "Sexo", "DataNascimento", "Nacionalidade", "Naturalidade", "BI", "BIValidade", "BIDataEmissao", "BIArquivo", "NContribuinte", "Morada", "Localidade", "CodigoPostal", "CodigoPostalExtencao", "CodigoPostalDesignacao", "Telemovel", "TelCasa", "TelEmprego", "Email", "EmailUtilizador", "EncEducacao", "Observacoes", "ExternalID", "E360ID", "WindowsUserName", "ChaveTr2000", "ChaveCodutiTr2000", "Salt", "Password", "Pin", "AcesoWeb", "DataAlteracaoPassword", "DataAlteracaoPin", "DataAlteracaoPinEncarregado", "DataIncricao", "FingerPrintNumber", "Checksum1", "Checksum2", "SMSActivo", "LimiteCredito", "LimiteDiario", "refImagem", "refBusZona", "BusSemCursoZona", "RequerAutorizacao", "refUtilizadorClasse", "refEscalao", "refRefeitorio", "refTerceiro", "refFeriasPerfil", "refPIUtilizador", "refProcessoID", "refTurno", "RefeicoesMultiplas", "Empresa", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Processo", "Tipo", "Estado", "Codigo", "Nome", "NomeCompleto", "Sexo", "DataNascimento", "Nacionalidade", "Naturalidade", "BI", "BIValidade", "BIDataEmissao", "BIArquivo", "NContribuinte", "Morada", "Localidade", "CodigoPostal", "CodigoPostalExtencao", "CodigoPostalDesignacao", "Telemovel", "TelCasa", "TelEmprego", "Email", "EmailUtilizador", "EncEducacao", "Observacoes", "ExternalID", "E360ID", "WindowsUserName", "ChaveTr2000", "ChaveCodutiTr2000", "Salt", "Password", "Pin", "AcesoWeb", "DataAlteracaoPassword", "DataAlteracaoPin", "DataAlteracaoPinEncarregado", "DataIncricao", "FingerPrintNumber", "Checksum1", "Checksum2", "SMSActivo", "LimiteCredito", "LimiteDiario", "refImagem", "refBusZona", "BusSemCursoZona", "RequerAutorizacao", "refUtilizadorClasse", "refEscalao", "refRefeitorio", "refTerceiro", "refFeriasPerfil", "refPIUtilizador", "refProcessoID", "refTurno", "RefeicoesMultiplas", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(int), typeof(int), typeof(string), typeof(string), typeof(string), typeof(int), typeof(DateTime), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(int), typeof(int), typeof(int), typeof(bool), typeof(decimal), typeof(decimal), typeof(long), typeof(long), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(bool), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(int), typeof(int), typeof(string), typeof(string), typeof(string), typeof(int), typeof(DateTime), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(DateTime), typeof(int), typeof(int), typeof(int), typeof(bool), typeof(decimal), typeof(decimal), typeof(long), typeof(long), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(bool), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -189,7 +189,7 @@ namespace QuabeLor.Types.Enums2
         NotaEncomenda = Nota_de_Encomenda,
         DOCUMENTOINTERNO = DocumentoInterno,
         Apuramentos = CarregamentoSocial,
-        FacturaMensal = 163,
+        FacturaMensal = 166,
 
     }
 }
