@@ -1,6 +1,7 @@
 using QuabeLor.Business;
 using QuabeLor.Business;
 using QuabeLor.Business.Licences;
+using QuabeLor.Business.Multibanco;
 using QuabeLor.Forms;
 using QuabeLor.Sige3;
 using QuabeLor.Data.Sige3;

@@ -25,6 +25,14 @@ namespace QuabeLor.Business
         }
 
         /// <summary>
+        /// O valor lido como data e hora (escrito com MioConv.DateTimeToStr).
+        /// </summary>
+        public DateTime AsDateTime
+        {
+            get { return MioConv.ToDateTime(Valor); }
+        }
+
+        /// <summary>
         /// Relê da base de dados os valores dos parâmetros da aplicação em curso (depois de os alterar).
         /// </summary>
         public static void Refresh()
