@@ -17,6 +17,18 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
+        /// O nome do centro de custo do documento ("" sem centro de custo).
+        /// </summary>
+        public string CentroCustoNome
+        {
+            get
+            {
+                QuabeLor.Business.CentroCustos.CentroCusto c = refCentroCusto == 0 ? null : QuabeLor.Business.CentroCustos.CentroCusto.GetByID(Database, refCentroCusto);
+                return c == null ? "" : c.ToString();
+            }
+        }
+
+        /// <summary>
         /// O documento já foi estornado (tem estornos).
         /// </summary>
         public bool IsExtornado()

@@ -119,6 +119,14 @@ namespace QuabeLor.Business.Documentos
             get { return TotalComIva - TotalSemIva; }
         }
 
+        /// <summary>
+        /// O valor do IVA da linha (o mesmo que Iva).
+        /// </summary>
+        public decimal TotalIva
+        {
+            get { return Iva; }
+        }
+
         public decimal PrecoComIva
         {
             get { return IvaIncluido ? PrecoUnitario : Math.Round(PrecoUnitario * (1 + (decimal)IvaTaxa), 2); }

@@ -37,6 +37,18 @@ namespace QuabeLor.Business.Documentos
             }
         }
 
+        /// <summary>
+        /// A conta onde o pagamento entra: a sua, ou a do modo de pagamento (null se nenhuma).
+        /// </summary>
+        public Plano Plano
+        {
+            get
+            {
+                long id = refPlano != 0 ? refPlano : (Modo == null ? 0 : Modo.refPlano);
+                return id == 0 ? null : Plano.GetByID(Database, id);
+            }
+        }
+
         public decimal Total
         {
             get { return Valor; }

@@ -131,6 +131,24 @@ namespace QuabeLor.Business.Planos
         }
 
         /// <summary>
+        /// Acerta a conta para que o saldo na data dada seja o saldo dado: lança a diferença como um movimento
+        /// nessa data (nada se já está certo). Devolve o movimento lançado, null se não houve diferença ou não gravou.
+        /// </summary>
+        public PlanoCC AjustaSaldo(DateTime data, decimal saldo)
+        {
+            decimal actual = 0;
+            foreach (PlanoCC m in Movimentos)
+                if (m.Data <= data) actual += m.Valor;
+            if (actual == saldo) return null;
+            PlanoCC cc = new PlanoCC(Database);
+            cc.refPlano = PlanoID;
+            cc.Valor = saldo - actual;
+            cc.Descricao = QuabeLor.Strings.CalteviaResources.Acerto_caixa;
+            cc.Data = data;
+            return cc.Insert() != 0 ? cc : null;
+        }
+
+        /// <summary>
         /// A caixa desta conta está aberta: o último registo de fecho da conta é uma abertura.
         /// </summary>
         public bool IsInCaixaAberta()

@@ -21,5 +21,6 @@ namespace QuabeLor.Business.Utilizadores
         Outro = Outros, ColaboradorOutros = Funcionario, ColaboradorDocente = Professor, Pais = Encarregado, User = Funcionario, EncarregadoEducacao = Encarregado, ResponsavelEducativo = Encarregado, Nenhum = Todos, Gestor = GestorConta, NaoDefinido = Todos,
         Empty = Todos,
         Msg52System = -19,
+        Generico = Outros,
     }
 }

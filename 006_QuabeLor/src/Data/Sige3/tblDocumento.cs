@@ -47,6 +47,7 @@ namespace QuabeLor.Data.Sige3
         public long refVending { get; set; }
         public decimal Troco { get; set; }
         public decimal ValorEntregue { get; set; }
+        public long refCentroCusto { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -86,6 +87,7 @@ namespace QuabeLor.Data.Sige3
             refVending = dr.GetInt64(dr.GetOrdinal("refVending"));
             Troco = dr.GetDecimal(dr.GetOrdinal("Troco"));
             ValorEntregue = dr.GetDecimal(dr.GetOrdinal("ValorEntregue"));
+            refCentroCusto = dr.GetInt64(dr.GetOrdinal("refCentroCusto"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -121,6 +123,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refVending);
             Parameters.Add(Troco);
             Parameters.Add(ValorEntregue);
+            Parameters.Add(refCentroCusto);
             Parameters.Add((int)deleted);
         }
 
@@ -132,12 +135,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "PC", "USR", "refTipoDocumentoSerie", "Descricao", "Num", "Data", "refTerceiro", "Status", "refDocumentoExtorno", "Extorno", "refOperador", "DataVencimento", "IsPendente", "ModoEntrega", "Morada", "NIF", "Nome", "refCondicaoPagamento", "refFechoCaixa", "refListagemZ", "refPosto", "refAnoLectivo", "refUtilizador", "refUtilizadorConta", "refVending", "Troco", "ValorEntregue", "deleted" });
+            propriedades.AddRange(new[] { "PC", "USR", "refTipoDocumentoSerie", "Descricao", "Num", "Data", "refTerceiro", "Status", "refDocumentoExtorno", "Extorno", "refOperador", "DataVencimento", "IsPendente", "ModoEntrega", "Morada", "NIF", "Nome", "refCondicaoPagamento", "refFechoCaixa", "refListagemZ", "refPosto", "refAnoLectivo", "refUtilizador", "refUtilizadorConta", "refVending", "Troco", "ValorEntregue", "refCentroCusto", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(string), typeof(int), typeof(DateTime), typeof(long), typeof(int), typeof(long), typeof(bool), typeof(long), typeof(DateTime), typeof(bool), typeof(string), typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(decimal), typeof(decimal), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(string), typeof(int), typeof(DateTime), typeof(long), typeof(int), typeof(long), typeof(bool), typeof(long), typeof(DateTime), typeof(bool), typeof(string), typeof(string), typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(decimal), typeof(decimal), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -60,6 +60,14 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblDocumento_SelectRowByPeriodoTipoConta", Inicio, Fim, TipoConta);
         }
 
+        /// <summary>
+        /// Os documentos integrados ainda não transferidos (sem DocumentoTransferido).
+        /// </summary>
+        public void SelectByNotTransferidos()
+        {
+            LoadFromSP("tblDocumento_SelectByNotTransferidos");
+        }
+
         public void SelectRowByPosto(long ID)
         {
             LoadFromSP("tblDocumento_SelectRowByPosto", ID);
