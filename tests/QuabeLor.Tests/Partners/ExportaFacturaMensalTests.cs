@@ -1,0 +1,67 @@
+using System;
+using QuabeLor.Business;
+using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Contas;
+using QuabeLor.Partners.GPS;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using QuabeLor.Types.Enums;
+using QuabeLor.Types.Enums2;
+using Xunit;
+
+namespace QuabeLor.Tests.Partners
+{
+    /// <summary>
+    /// GPS monthly-invoice aggregation (J099): the monthly invoices of the period on accounts of the given type are
+    /// joined, per person, into one document of the monthly-invoice user.
+    /// </summary>
+    public class ExportaFacturaMensalTests
+    {
+        private static TipoDocumentoSerie NovaSerie(TiposDocumento tipo)
+        {
+            var db = Sige3AppBase.Database;
+            var td = new TipoDocumento(db) { Codigo = "FM", Nome = tipo.ToString(), Tipo = tipo };
+            td.Insert();
+            var serie = new TipoDocumentoSerie(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série", refTipoDocumento = td.ID };
+            serie.Insert();
+            return serie;
+        }
+
+        [Fact]
+        public void FacturasMensaisDoPeriodoFicamNumDocumentoDoUtilizadorDaFacturaMensal()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            TipoDocumentoSerie mensal = NovaSerie(TiposDocumento.FacturaMensal);
+            TipoDocumentoSerie geral = NovaSerie(TiposDocumento.FacturaSimplificada);
+            new TipoDocumentoSeriePostoAplicacao(db) { Tipo = TipoConfiguracaoSerie.Undefined, Data = DateTime.Now.AddDays(-1), refTipoDocumentoSerie = geral.ID }.Insert();
+            var gps = new Utilizador(db) { Nome = "GPS " + mensal.Codigo };
+            gps.Insert();
+            MioApplication.SIGE.Params.Integracoes.UtilizadorFacturaMensal = gps;
+
+            var aluno = new Utilizador(db) { Nome = "Aluno " + mensal.Codigo, Processo = 4711 };
+            aluno.Insert();
+            var conta = new UtilizadorConta(db) { refUtilizador = aluno.ID, Tipo = ContaTipos.Subsidiada };
+            conta.Insert();
+            var dia = new DateTime(2091, 5, 10);
+            foreach (string artigo in new[] { "Almoço", "Lanche" })
+            {
+                var doc = new Documento(db) { refTipoDocumentoSerie = mensal.ID, refUtilizador = aluno.ID, refUtilizadorConta = conta.ID, Data = dia, DataVencimento = dia };
+                doc.AddLinha(0, artigo, 1, 3m, 0, true);
+                Assert.True(doc.Insert() > 0);
+            }
+
+            Assert.True(ExportaFacturaMensal.Exportar(new DateTime(2091, 5, 1), new DateTime(2091, 5, 31), ContaTipos.Subsidiada));
+
+            DocumentoList docs = DocumentoList.GetByUtilizador(gps.ID);
+            Assert.Single(docs);
+            DocumentoLinhaList linhas = Documento.GetByID(db, docs[0].ID).Linhas;
+            Assert.Equal(new[] { "4711 - " + aluno.Nome, "Almoço", "Lanche" }, Array.ConvertAll(linhas.ToArray(), l => l.Descricao));
+            Assert.Equal(6m, linhas.TotalComIva);
+            Assert.Equal(geral.ID, docs[0].refTipoDocumentoSerie);
+        }
+    }
+}
