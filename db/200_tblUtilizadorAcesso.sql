@@ -33,6 +33,7 @@ CREATE PROCEDURE tblUtilizadorAcesso_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN 
 CREATE PROCEDURE tblUtilizadorAcesso_Purge(IN p_ID BIGINT) DELETE FROM tblUtilizadorAcesso WHERE `UtilizadorAcessoID` = p_ID //
 CREATE PROCEDURE tblUtilizadorAcesso_SelectAcessoUtilizadorIn(IN p_UtilizadorID BIGINT) SELECT * FROM tblUtilizadorAcesso WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
 CREATE PROCEDURE tblUtilizadorAcesso_SelectRowByUtilizador(IN p_UtilizadorID BIGINT) SELECT * FROM tblUtilizadorAcesso WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
+CREATE PROCEDURE tblUtilizadorAcesso_SelectByUtilizadorNaoExportado(IN p_UtilizadorID BIGINT, IN p_UltimoID BIGINT) SELECT * FROM tblUtilizadorAcesso WHERE `refUtilizador` = p_UtilizadorID AND `UtilizadorAcessoID` > p_UltimoID AND deleted = 0 ORDER BY `UtilizadorAcessoID` //
 CREATE PROCEDURE tblUtilizadorAcesso_SelectRowByUtilizadorLast10(IN p_UtilizadorID BIGINT) SELECT * FROM tblUtilizadorAcesso WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
 CREATE PROCEDURE tblUtilizadorAcesso_SelectRowByUPD(IN p_UPD DATETIME(3)) SELECT * FROM tblUtilizadorAcesso WHERE UPD > p_UPD AND deleted = 0 ORDER BY Data, Hora //
 CREATE PROCEDURE tblUtilizadorAcesso_SelectAcessoUtilizadoresIn() SELECT * FROM tblUtilizadorAcesso WHERE `InOut` = 1 AND deleted = 0 ORDER BY Data, Hora //

@@ -29,6 +29,14 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
+        /// Os totais do documento (TotalComIva, TotalSemIva): os das suas linhas.
+        /// </summary>
+        public DocumentoLinhaList Totais
+        {
+            get { return Linhas; }
+        }
+
+        /// <summary>
         /// O documento já foi estornado (tem estornos).
         /// </summary>
         public bool IsExtornado()

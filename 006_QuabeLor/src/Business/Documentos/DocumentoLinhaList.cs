@@ -52,6 +52,14 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
+        /// As linhas do documento.
+        /// </summary>
+        public void SelectByDocumento(Documento d)
+        {
+            SelectRowByDocumento(d.ID);
+        }
+
+        /// <summary>
         /// Adiciona uma linha só de texto (sem valor).
         /// </summary>
         public DocumentoLinha AddTexto(string texto)

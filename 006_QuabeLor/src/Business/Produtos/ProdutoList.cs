@@ -21,6 +21,11 @@ namespace QuabeLor.Business.Produtos
             LoadFromSP("tblProduto_SelectRowAllOrderCodigo");
         }
 
+        public void SelectByCodigo(string Codigo)
+        {
+            SelectRowByCodigo(Codigo);
+        }
+
         public void SelectRowByCodigo(string Codigo)
         {
             LoadFromSP("tblProduto_SelectRowByCodigo", Codigo);

@@ -39,6 +39,15 @@ namespace QuabeLor.Business.Utilizadores
         /// <summary>
         /// Os registos de acesso do utilizador com data entre inicio e fim (nenhum com null).
         /// </summary>
+        /// <summary>
+        /// Os acessos do utilizador ainda não exportados: os de ID maior do que o último exportado.
+        /// </summary>
+        public void SelectByUtilizadorNaoExportado(Utilizador utilizador, long ultimoID)
+        {
+            if (utilizador != null)
+                LoadFromSP("tblUtilizadorAcesso_SelectByUtilizadorNaoExportado", utilizador.ID, ultimoID);
+        }
+
         public void SelectByUtilizadorPeriodoOFF(Utilizador utilizador, DateTime inicio, DateTime fim)
         {
             if (utilizador == null)

@@ -22,5 +22,6 @@ namespace QuabeLor.Business.Utilizadores
         Empty = Todos,
         Msg52System = -19,
         Generico = Outros,
+        AlunoEncarregado = Encarregado,
     }
 }

@@ -68,6 +68,14 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblDocumento_SelectByNotTransferidos");
         }
 
+        /// <summary>
+        /// Os documentos com ID maior do que o dado (os criados depois dele).
+        /// </summary>
+        public void SelectByID(long ID)
+        {
+            LoadFromSP("tblDocumento_SelectByID", ID);
+        }
+
         public void SelectRowByPosto(long ID)
         {
             LoadFromSP("tblDocumento_SelectRowByPosto", ID);

@@ -33,6 +33,15 @@ namespace QuabeLor.Business.Taxes.IVA
             return l.Count > 0 ? l[0] : null;
         }
 
+        /// <summary>
+        /// A taxa de IVA com o ID dado (null se não existe).
+        /// </summary>
+        public Iva GetByID(Sige3Database database, long id)
+        {
+            Iva i = new Iva(database);
+            return i.Select(id) ? i : null;
+        }
+
         /// <summary>A taxa em percentagem (23 para 0,23).</summary>
         public double Taxa100
         {
