@@ -12,29 +12,11 @@ using QuabeLor.Business;
 using QuabeLor.Sige3.Business;
 using MiretecDLL;
 using TruncaturaDLL;
-using QuabeLor.Business.Escolas;
-using QuabeLor.Business.TiposAlertas;
+using QuabeLor.Partners.Truncatura;
 using QuabeLor.Business.Escaloes;
-using Sige3.Resources;
-using QuabeLor.Forms.GridView;
-using QuabeLor.Business.Alunos;
-using QuabeLor.Business.ProblemasSaude;
-using QuabeLor.Business.TerapeuticasHabitual;
-using QuabeLor.Business.CategoriasQuestionarioEtiquetas;
-using QuabeLor.Business.EscalasNumericasQuestionario;
-using QuabeLor.Business.EscalasConceptuaisQuestionario;
-using QuabeLor.Business.TemasQuestionario;
-using QuabeLor.Business.PeriodosLetivos;
-using QuabeLor.Business.AnosLetivos;
 using QuabeLor.Business.Disciplinas;
-using QuabeLor.Business.TiposNotas;
-using QuabeLor.Business.NotaEscalaoStaging;
-using QuabeLor.Business.Questionarios;
-using QuabeLor.Business.ComponentesNota;
-using QuabeLor.Business.NotasQuestionario;
 using System.Web;
 using Newtonsoft.Json;
-using QuabeLor.Forms.SIGE3.Miretec;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Data.Sige3;
 
@@ -313,5 +295,6 @@ namespace QuabeLor.Partners.Miretec
         }
 
         public string NomeMiretec { get; set; }
+        public string NomeTruncatura { get { return NomeMiretec; } set { NomeMiretec = value; } }
     }
 }

@@ -1,5 +1,6 @@
 using QuabeLor.Business.MISIE;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Partners.Miretec;
 using System;
 using System.Collections.Generic;
 using System.Xml;

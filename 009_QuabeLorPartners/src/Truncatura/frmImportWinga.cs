@@ -10,7 +10,7 @@ using QuabeLor.Business.RegimeEnsinos;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business.Turmas;
-using Truncatura;
+using QuabeLor.Partners.Miretec;
 using QuabeLor.Business.Turmas.Ciclos;
 using System.Linq;
 using BusinessLayer.ViewModels;
@@ -319,7 +319,7 @@ namespace QuabeLor.Partners.Truncatura
             if (ListaTurmas == null || ListaTurmas.Count == 0)
             {
                 mioWizard1.BackTo(mioWizardPage1);
-                MsgBox.Go(MsgTipo.Warning, Strings.MioResources.SemTurmasAImportar + "\r\n" + Strings.MioResources.Verifique_os_dados_do_ficheiro, 1);
+                MsgBox.Go(MsgTipo.Warning, Strings.MioResources.SemTurmasAImportar + "\r\n" + Strings.MioResources.Verifique_os_dados_do_ficheiro, (MsgBots)1);
             }
             else
             {
@@ -329,7 +329,7 @@ namespace QuabeLor.Partners.Truncatura
                 if (ListaAlunos == null)
                 {
                     mioWizard1.BackTo(mioWizardPage1);
-                    MsgBox.Go(MsgTipo.Warning, Strings.MioResources.SemAlunosAImportar + "\r\n" + Strings.MioResources.Verifique_os_dados_do_ficheiro, 1);
+                    MsgBox.Go(MsgTipo.Warning, Strings.MioResources.SemAlunosAImportar + "\r\n" + Strings.MioResources.Verifique_os_dados_do_ficheiro, (MsgBots)1);
                 }
                 else
                 {

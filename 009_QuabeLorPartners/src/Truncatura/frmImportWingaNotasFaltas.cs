@@ -12,9 +12,9 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
-using QuabeLor.Forms.Visual;
 using QuabeLor.Forms.Wizard;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Partners.Miretec;
 using QuabeLor.Strings;
 
 namespace QuabeLor.Partners.Truncatura

@@ -30,6 +30,15 @@ namespace QuabeLor.Business.NotasFaltas
         }
 
         /// <summary>
+        /// Apaga (marca como apagadas) as notas do registo de ano lectivo do utilizador.
+        /// </summary>
+        public static void DeleteByrefUtilizadorAnoLectivo(long refUtilizadorAnoLectivo)
+        {
+            Sige3Database db = Sige3AppBase.Database;
+            db.MioDatabase.ExecuteNonQuery("tblNotasUtilizador_DeleteByrefUtilizadorAnoLectivo", new object[] { db.GetPC(), db.GetUSR(), refUtilizadorAnoLectivo });
+        }
+
+        /// <summary>
         /// As notas dos alunos da turma, no ano lectivo da turma.
         /// </summary>
         public static NotasUtilizadorList GetByTurma(long refTurma)

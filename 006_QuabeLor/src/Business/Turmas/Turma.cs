@@ -173,6 +173,19 @@ namespace QuabeLor.Business.Turmas
         }
 
         /// <summary>
+        /// O número MISI do estabelecimento da turma (0 sem estabelecimento).
+        /// </summary>
+        public long EntidadeNumero
+        {
+            get
+            {
+                if (refEstablecimento == 0) return 0;
+                QuabeLor.Business.Entidades.Establecimento e = new QuabeLor.Business.Entidades.Establecimento(Database);
+                return e.Select(refEstablecimento) ? e.IDMISI : 0;
+            }
+        }
+
+        /// <summary>
         /// A turma com este ano (AnoNome) e nome, ou null.
         /// </summary>
         public static Turma GetByAnoNome(Sige3Database database, string anoNome, string nome)

@@ -36,6 +36,18 @@ namespace QuabeLor.Business.Turmas
                 new TurmaUtilizador(Database) { refTurma = turma.ID, refUtilizador = Utilizador.ID }.Insert();
         }
 
+        /// <summary>
+        /// Acerta o nome do ano (AnoNome) de cada turma pelo seu ano de escolaridade (refAno), onde o tem.
+        /// </summary>
+        public void FillAnos()
+        {
+            foreach (Turma t in this)
+            {
+                QuabeLor.Business.NotasFaltas.Ano ano = t.Ano;
+                if (ano != null) t.AnoNome = ano.Nome;
+            }
+        }
+
         public int IndexOfTurma(Turma turma)
         {
             return turma == null ? -1 : IndexOfID(turma.ID);
