@@ -56,4 +56,5 @@ CREATE PROCEDURE tblTerceiro_SelectRowAllByNome() SELECT * FROM tblTerceiro WHER
 CREATE PROCEDURE tblTerceiro_SelectRowByCondicaoPagamento(IN p_ID BIGINT) SELECT * FROM tblTerceiro WHERE refCondicaoPagamento = p_ID AND deleted = 0 //
 CREATE PROCEDURE tblTerceiro_SelectRowByPlano(IN p_ID BIGINT) SELECT * FROM tblTerceiro WHERE refPlano = p_ID AND deleted = 0 //
 CREATE PROCEDURE tblTerceiro_SelectRowDebitoDirectoActivos() SELECT * FROM tblTerceiro WHERE DebitoDirectoActivo = 1 AND deleted = 0 //
+CREATE PROCEDURE tblTerceiro_SelectCestoComprasNaoFaturado() SELECT t.* FROM tblTerceiro t WHERE t.deleted = 0 AND EXISTS (SELECT 1 FROM tblCestoCompraProdutosTerceiro c WHERE c.`refTerceiro` = t.`TerceiroID` AND c.`Facturado` = 0 AND c.deleted = 0) ORDER BY t.`TerceiroID` //
 DELIMITER ;

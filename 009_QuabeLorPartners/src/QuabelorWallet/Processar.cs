@@ -3,10 +3,12 @@ using QuabeLor.Strings;
 using QuabeLor.Types.Enums;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.Processamentos;
 using QuabeLor.Emails;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Sige3.Business;
+using DocumentoLinhas = QuabeLor.Business.Documentos.DocumentoLinhaList;
 
 namespace QuabeLor.Partners.QuabelorWallet
 {

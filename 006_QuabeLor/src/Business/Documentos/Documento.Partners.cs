@@ -37,6 +37,21 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
+        /// Preenche o documento de uma venda ao terceiro (nome, NIF e morada do terceiro) na série e data dadas.
+        /// </summary>
+        public void FillTerceiro(TipoDocumentoSerie serie, DateTime data, QuabeLor.Business.Terceiros.Terceiro terceiro)
+        {
+            refTipoDocumentoSerie = serie == null ? 0 : serie.ID;
+            Data = data;
+            DataVencimento = data;
+            Terceiro = terceiro;
+            Nome = terceiro == null ? "" : terceiro.Nome;
+            NIF = terceiro == null ? "" : terceiro.NIF;
+            Morada = terceiro == null ? "" : terceiro.Morada;
+            Status = DocumentoStatus.Aberto;
+        }
+
+        /// <summary>
         /// O documento já foi estornado (tem estornos).
         /// </summary>
         public bool IsExtornado()

@@ -155,6 +155,7 @@ namespace QuabeLor.Business.Documentos
         public Terceiro Terceiro
         {
             get { return refTerceiro == 0 ? null : Terceiro.GetByID(refTerceiro); }
+            set { refTerceiro = value == null ? 0 : value.ID; }
         }
 
         public Utilizador Utilizador

@@ -77,6 +77,14 @@ namespace QuabeLor.Business.Documentos
             return l;
         }
 
+        /// <summary>
+        /// Adiciona uma linha normal do produto (com a descrição do produto), ao preço dado.
+        /// </summary>
+        public DocumentoLinha AddNormal(QuabeLor.Business.Produtos.Produto produto, double quant, QuabeLor.Business.Produtos.PrecoProduto preco)
+        {
+            return AddNormal(produto, produto == null ? "" : produto.Descricao, quant, preco);
+        }
+
         public decimal TotalComIva
         {
             get { return this.Sum(l => l.TotalComIva); }

@@ -18,6 +18,7 @@ namespace QuabeLor.Business.Documentos
         /// <summary>
         /// Fechado é o documento integrado.
         /// </summary>
-        Fechado = Integrado
+        Fechado = Integrado,
+        Finalizado = Integrado
     }
 }

@@ -37,6 +37,16 @@ namespace QuabeLor.Business.Terceiros
         }
 
         /// <summary>
+        /// Os terceiros com linhas do cesto de compras por facturar.
+        /// </summary>
+        public static TerceiroList GetCestoComprasNaoFaturado()
+        {
+            TerceiroList list = new TerceiroList(Sige3AppBase.Database);
+            list.LoadFromSP("tblTerceiro_SelectCestoComprasNaoFaturado");
+            return list;
+        }
+
+        /// <summary>
         /// Os clientes inactivos (Estado Inactivo).
         /// </summary>
         public static TerceiroList GetClientesInactivos()
