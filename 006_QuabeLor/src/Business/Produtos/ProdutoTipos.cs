@@ -38,6 +38,6 @@ namespace QuabeLor.Business.Produtos
         Refeicoes = Refeicao,
         RefeicaoOuConsumo = Refeicao,
         Pontos = 16,
-        Venda = Produto
+        Venda = 19
     }
 }
