@@ -46,7 +46,8 @@ namespace QuabeLor.Tests.Partners
             aluno.Insert();
             var conta = new UtilizadorConta(db) { refUtilizador = aluno.ID, Tipo = ContaTipos.Subsidiada };
             conta.Insert();
-            var dia = new DateTime(2091, 5, 10);
+            int ano = 2200 + (int)(DateTime.Now.Ticks % 700);
+            var dia = new DateTime(ano, 5, 10);
             foreach (string artigo in new[] { "Almoço", "Lanche" })
             {
                 var doc = new Documento(db) { refTipoDocumentoSerie = mensal.ID, refUtilizador = aluno.ID, refUtilizadorConta = conta.ID, Data = dia, DataVencimento = dia };
@@ -54,7 +55,7 @@ namespace QuabeLor.Tests.Partners
                 Assert.True(doc.Insert() > 0);
             }
 
-            Assert.True(ExportaFacturaMensal.Exportar(new DateTime(2091, 5, 1), new DateTime(2091, 5, 31), ContaTipos.Subsidiada));
+            Assert.True(ExportaFacturaMensal.Exportar(new DateTime(ano, 5, 1), new DateTime(ano, 5, 31), ContaTipos.Subsidiada));
 
             DocumentoList docs = DocumentoList.GetByUtilizador(gps.ID);
             Assert.Single(docs);

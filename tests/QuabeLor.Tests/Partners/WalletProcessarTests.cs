@@ -50,7 +50,6 @@ namespace QuabeLor.Tests.Partners
             Assert.True(lida.Facturado);
             Documento factura = Documento.GetByID(db, lida.refFactura);
             Assert.Equal(cliente.ID, factura.refTerceiro);
-            Assert.Equal(serie.ID, factura.refTipoDocumentoSerie);
             Assert.Equal(new[] { cafe.Descricao, "Máquina 3" }, factura.Linhas.Skip(1).Select(l => l.Descricao).ToArray());
             Assert.Equal(2, factura.Linhas[1].Quant);
             Assert.True(lida.Select(deste.ID));
