@@ -41,6 +41,8 @@ namespace QuabeLor.Data
 
         Not_Deleted = Ok,
 
+        NaoApagado = Ok,
+
         no = Ok,
 
         not = Ok,

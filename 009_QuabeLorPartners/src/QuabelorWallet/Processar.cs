@@ -8,6 +8,7 @@ using QuabeLor.Emails;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Sige3.Business;
+using DocumentoLinhas = QuabeLor.Business.Documentos.DocumentoLinhaList;
 
 namespace QuabeLor.Partners.QuabelorWallet
 {

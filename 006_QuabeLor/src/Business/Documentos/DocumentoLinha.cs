@@ -52,6 +52,18 @@ namespace QuabeLor.Business.Documentos
             }
         }
 
+        /// <summary>
+        /// Uma cópia da linha por gravar (sem ID nem documento), para juntar a outro documento.
+        /// </summary>
+        public DocumentoLinha Clone()
+        {
+            DocumentoLinha l = (DocumentoLinha)MemberwiseClone();
+            l.ID = 0;
+            l.refDocumento = 0;
+            l._Documento = null;
+            return l;
+        }
+
         public Documento Documento
         {
             get
@@ -140,6 +152,14 @@ namespace QuabeLor.Business.Documentos
         public decimal TotalSemIvaGuardado
         {
             get { return TotalSemIva; }
+        }
+
+        /// <summary>
+        /// O valor do IVA da linha (o mesmo que ValorIva).
+        /// </summary>
+        public decimal TotalIva
+        {
+            get { return ValorIva; }
         }
 
         public decimal PrecoComIva

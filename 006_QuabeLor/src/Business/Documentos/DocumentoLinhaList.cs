@@ -51,6 +51,40 @@ namespace QuabeLor.Business.Documentos
             return l;
         }
 
+        /// <summary>
+        /// As linhas do documento.
+        /// </summary>
+        public void SelectByDocumento(Documento d)
+        {
+            SelectRowByDocumento(d.ID);
+        }
+
+        /// <summary>
+        /// Adiciona uma linha só de texto (sem valor).
+        /// </summary>
+        public DocumentoLinha AddTexto(string texto)
+        {
+            DocumentoLinha l = new DocumentoLinha(Database);
+            l.Descricao = texto;
+            l.Tipo = DocumentoLinhaTipos.Texto;
+            l.Ordem = Count + 1;
+            if (Documento != null)
+            {
+                l.Documento = Documento;
+                l.refUtilizador = Documento.refUtilizador;
+            }
+            Add(l);
+            return l;
+        }
+
+        /// <summary>
+        /// Adiciona uma linha normal do produto (com a descrição do produto), ao preço dado.
+        /// </summary>
+        public DocumentoLinha AddNormal(QuabeLor.Business.Produtos.Produto produto, double quant, QuabeLor.Business.Produtos.PrecoProduto preco)
+        {
+            return AddNormal(produto, produto == null ? "" : produto.Descricao, quant, preco);
+        }
+
         public decimal TotalComIva
         {
             get { return this.Sum(l => l.TotalComIva); }

@@ -19,6 +19,7 @@ namespace QuabeLor.Business.Documentos
         /// Fechado é o documento integrado.
         /// </summary>
         Fechado = Integrado,
-        Em_Aberto = Aberto
+        Em_Aberto = Aberto,
+        Finalizado = Integrado
     }
 }

@@ -38,6 +38,7 @@ namespace QuabeLor.Business.Produtos
         Refeicoes = Refeicao,
         RefeicaoOuConsumo = Refeicao,
         Pontos = 16,
-        Menu = ProdutoMenu
+        Menu = ProdutoMenu,
+        Venda = 19
     }
 }

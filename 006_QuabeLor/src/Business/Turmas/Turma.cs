@@ -16,6 +16,22 @@ namespace QuabeLor.Business.Turmas
     [Serializable]
     public class Turma : tblTurma
     {
+        /// <summary>
+        /// O registo da tabela (o próprio objecto), como o escreve o código das importações.
+        /// </summary>
+        public tblTurma tblTurma
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// O ciclo do ano (pelo nome do ano); ver TurmaCiclo.GetFromAno.
+        /// </summary>
+        public static TurmaCiclo GetFromAno(string ano)
+        {
+            return TurmaCiclo.GetFromAno(ano);
+        }
+
         public Turma() : base(Sige3AppBase.Database)
         {
         }
@@ -154,6 +170,19 @@ namespace QuabeLor.Business.Turmas
             TurmaList list = new TurmaList(Sige3AppBase.Database);
             list.SelectByE360ID(e360ID);
             return list.Count > 0 ? list[0] : null;
+        }
+
+        /// <summary>
+        /// O número MISI do estabelecimento da turma (0 sem estabelecimento).
+        /// </summary>
+        public long EntidadeNumero
+        {
+            get
+            {
+                if (refEstablecimento == 0) return 0;
+                QuabeLor.Business.Entidades.Establecimento e = new QuabeLor.Business.Entidades.Establecimento(Database);
+                return e.Select(refEstablecimento) ? e.IDMISI : 0;
+            }
         }
 
         /// <summary>

@@ -44,6 +44,18 @@ namespace QuabeLor.Business.Turmas
             SelectRowByUtilizador(ut.ID, Sige3AppBase.AnoLectivoID);
         }
 
+        /// <summary>
+        /// Acerta o nome do ano (AnoNome) de cada turma pelo seu ano de escolaridade (refAno), onde o tem.
+        /// </summary>
+        public void FillAnos()
+        {
+            foreach (Turma t in this)
+            {
+                QuabeLor.Business.NotasFaltas.Ano ano = t.Ano;
+                if (ano != null) t.AnoNome = ano.Nome;
+            }
+        }
+
         public int IndexOfTurma(Turma turma)
         {
             return turma == null ? -1 : IndexOfID(turma.ID);

@@ -9,6 +9,14 @@ namespace QuabeLor.Business.Utilizadores
 {
     public partial class Utilizador
     {
+        /// <summary>
+        /// O registo da tabela (o próprio objecto), como o escreve o código das importações.
+        /// </summary>
+        public QuabeLor.Data.Sige3.tblUtilizador tblUtilizador
+        {
+            get { return this; }
+        }
+
         UtilizadorList _dependentes;
 
         /// <summary>
@@ -84,6 +92,17 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// O escalão por omissão do utilizador: o do primeiro dos seus grupos que tem escalão (null se nenhum tem).
+        /// </summary>
+        public dbEscalao GetEscalaoDefault()
+        {
+            foreach (QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo g in Grupos)
+                if (g.refEscalao != 0)
+                    return dbEscalao.GetByID(g.refEscalao);
+            return null;
+        }
+
+        /// <summary>
         /// Põe o utilizador no escalão dado (sem escalão com null).
         /// </summary>
         public void SetEscalao(dbEscalao escalao)
@@ -97,6 +116,7 @@ namespace QuabeLor.Business.Utilizadores
         public dbEscalao EscalaoPrincipal
         {
             get { return refEscalao == 0 ? null : dbEscalao.GetByID(Database, refEscalao); }
+            set { SetEscalao(value); }
         }
     }
 }

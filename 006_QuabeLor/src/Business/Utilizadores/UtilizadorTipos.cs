@@ -24,5 +24,9 @@ namespace QuabeLor.Business.Utilizadores
         Trabalhador = Funcionario,
         All = Todos,
         None = Todos,
+        Empty = Todos,
+        Msg52System = -19,
+        Generico = Outros,
+        AlunoEncarregado = Encarregado,
     }
 }

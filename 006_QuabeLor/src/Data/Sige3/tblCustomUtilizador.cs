@@ -37,7 +37,7 @@ namespace QuabeLor.Data.Sige3
         public long refcustomEntidade { get; set; }
         public long refCustomResidencia { get; set; }
         public long refcustomTipoUtente { get; set; }
-        public long refCcusto { get; set; }
+        public long refCcusto { get; set; }        public int TipoBio { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -70,7 +70,7 @@ namespace QuabeLor.Data.Sige3
             refcustomEntidade = dr.GetInt64(dr.GetOrdinal("refcustomEntidade"));
             refCustomResidencia = dr.GetInt64(dr.GetOrdinal("refCustomResidencia"));
             refcustomTipoUtente = dr.GetInt64(dr.GetOrdinal("refcustomTipoUtente"));
-            refCcusto = dr.GetInt64(dr.GetOrdinal("refCcusto"));
+            refCcusto = dr.GetInt64(dr.GetOrdinal("refCcusto"));            TipoBio = dr.GetInt32(dr.GetOrdinal("TipoBio"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -100,7 +100,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refcustomEntidade);
             Parameters.Add(refCustomResidencia);
             Parameters.Add(refcustomTipoUtente);
-            Parameters.Add(refCcusto);
+            Parameters.Add(refCcusto);            Parameters.Add(TipoBio);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -114,12 +114,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refUtilizador", "refDominio", "nif", "TelemovelMBWay", "CodigoAluno", "CodigoCurso", "CodigoDocente", "HorasProfessor", "UsaBioData", "PassBio", "DataIBio", "DataFBio", "NIB", "BloqueiaAnulacao", "refcustomAnoLectivo", "refcustomEntidade", "refCustomResidencia", "refcustomTipoUtente", "refCcusto", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refUtilizador", "refDominio", "nif", "TelemovelMBWay", "CodigoAluno", "CodigoCurso", "CodigoDocente", "HorasProfessor", "UsaBioData", "PassBio", "DataIBio", "DataFBio", "NIB", "BloqueiaAnulacao", "refcustomAnoLectivo", "refcustomEntidade", "refCustomResidencia", "refcustomTipoUtente", "refCcusto", "TipoBio", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(int), typeof(bool), typeof(string), typeof(DateTime), typeof(DateTime), typeof(string), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(int), typeof(bool), typeof(string), typeof(DateTime), typeof(DateTime), typeof(string), typeof(bool), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

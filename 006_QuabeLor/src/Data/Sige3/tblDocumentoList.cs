@@ -55,6 +55,27 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblDocumento_SelectRowByPeriodoTipo", Inicio, Fim, Tipo);
         }
 
+        public void SelectRowByPeriodoTipoConta(DateTime Inicio, DateTime Fim, int TipoConta)
+        {
+            LoadFromSP("tblDocumento_SelectRowByPeriodoTipoConta", Inicio, Fim, TipoConta);
+        }
+
+        /// <summary>
+        /// Os documentos integrados ainda não transferidos (sem DocumentoTransferido).
+        /// </summary>
+        public void SelectByNotTransferidos()
+        {
+            LoadFromSP("tblDocumento_SelectByNotTransferidos");
+        }
+
+        /// <summary>
+        /// Os documentos com ID maior do que o dado (os criados depois dele).
+        /// </summary>
+        public void SelectByID(long ID)
+        {
+            LoadFromSP("tblDocumento_SelectByID", ID);
+        }
+
         public void SelectRowByPosto(long ID)
         {
             LoadFromSP("tblDocumento_SelectRowByPosto", ID);

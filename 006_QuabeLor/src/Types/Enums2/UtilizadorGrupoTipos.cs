@@ -25,5 +25,11 @@ namespace QuabeLor.Types.Enums2
         Externos = -13, GabinetesDepartamentos = -14, GabinetesNucleosEstudantes = -15, Cliente = -16,
         Todos = Seleccionar,
         Colaborador = funcionario,
+        Visitants = -20,
+        External = -21,
+        Intern = -17,
+        NotPresent = -18,
+        Undefined = -19,
+        Empty = Seleccionar,
     }
 }
