@@ -37,7 +37,8 @@ namespace QuabeLor.Data.Sige3
         public long refcustomEntidade { get; set; }
         public long refCustomResidencia { get; set; }
         public long refcustomTipoUtente { get; set; }
-        public long refCcusto { get; set; }        public int TipoBio { get; set; }
+        public long refCcusto { get; set; }
+        public int TipoBio { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -70,7 +71,8 @@ namespace QuabeLor.Data.Sige3
             refcustomEntidade = dr.GetInt64(dr.GetOrdinal("refcustomEntidade"));
             refCustomResidencia = dr.GetInt64(dr.GetOrdinal("refCustomResidencia"));
             refcustomTipoUtente = dr.GetInt64(dr.GetOrdinal("refcustomTipoUtente"));
-            refCcusto = dr.GetInt64(dr.GetOrdinal("refCcusto"));            TipoBio = dr.GetInt32(dr.GetOrdinal("TipoBio"));
+            refCcusto = dr.GetInt64(dr.GetOrdinal("refCcusto"));
+            TipoBio = dr.GetInt32(dr.GetOrdinal("TipoBio"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -100,7 +102,8 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refcustomEntidade);
             Parameters.Add(refCustomResidencia);
             Parameters.Add(refcustomTipoUtente);
-            Parameters.Add(refCcusto);            Parameters.Add(TipoBio);
+            Parameters.Add(refCcusto);
+            Parameters.Add(TipoBio);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);

@@ -78,7 +78,8 @@ namespace QuabeLor.Data.Sige3
         public long refPIUtilizador { get; set; }
         public long refProcessoID { get; set; }
         public long refTurno { get; set; }
-        public bool RefeicoesMultiplas { get; set; }        public string Empresa { get; set; }
+        public bool RefeicoesMultiplas { get; set; }
+        public string Empresa { get; set; }
         public string NumeroSegurancaSocial { get; set; }
         public bool PodeAutorizarCompra { get; set; }
         public long refGestorConta { get; set; }
@@ -155,7 +156,8 @@ namespace QuabeLor.Data.Sige3
             refPIUtilizador = dr.GetInt64(dr.GetOrdinal("refPIUtilizador"));
             refProcessoID = dr.GetInt64(dr.GetOrdinal("refProcessoID"));
             refTurno = dr.GetInt64(dr.GetOrdinal("refTurno"));
-            RefeicoesMultiplas = dr.GetBoolean(dr.GetOrdinal("RefeicoesMultiplas"));            Empresa = dr.IsDBNull(dr.GetOrdinal("Empresa")) ? null : dr.GetString(dr.GetOrdinal("Empresa"));
+            RefeicoesMultiplas = dr.GetBoolean(dr.GetOrdinal("RefeicoesMultiplas"));
+            Empresa = dr.IsDBNull(dr.GetOrdinal("Empresa")) ? null : dr.GetString(dr.GetOrdinal("Empresa"));
             NumeroSegurancaSocial = dr.IsDBNull(dr.GetOrdinal("NumeroSegurancaSocial")) ? null : dr.GetString(dr.GetOrdinal("NumeroSegurancaSocial"));
             PodeAutorizarCompra = dr.GetBoolean(dr.GetOrdinal("PodeAutorizarCompra"));
             refGestorConta = dr.GetInt64(dr.GetOrdinal("refGestorConta"));
@@ -229,7 +231,8 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refPIUtilizador);
             Parameters.Add(refProcessoID);
             Parameters.Add(refTurno);
-            Parameters.Add(RefeicoesMultiplas);            Parameters.Add(Empresa);
+            Parameters.Add(RefeicoesMultiplas);
+            Parameters.Add(Empresa);
             Parameters.Add(NumeroSegurancaSocial);
             Parameters.Add(PodeAutorizarCompra);
             Parameters.Add(refGestorConta);
