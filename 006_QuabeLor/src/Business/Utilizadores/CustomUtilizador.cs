@@ -38,5 +38,14 @@ namespace QuabeLor.Business.Utilizadores
             get { return (QuabeLor.Business.Biometria.BiometriaModoTipos)base.TipoBio; }
             set { base.TipoBio = (int)value; }
         }
+
+        /// <summary>
+        /// O modo de biometria como número (a ficha do utilizador liga-o assim).
+        /// </summary>
+        public int TipoBioAsInt
+        {
+            get { return base.TipoBio; }
+            set { base.TipoBio = value; }
+        }
     }
 }
