@@ -60,4 +60,5 @@ DELIMITER ;
 -- Finders of the business classes (006_QuabeLor/src/Business/...).
 DELIMITER //
 CREATE PROCEDURE tblDocumentoLinha_SelectRowByDocumento(IN p_DocumentoID BIGINT) SELECT * FROM tblDocumentoLinha WHERE `refDocumento` = p_DocumentoID AND deleted = 0 ORDER BY `Ordem`, `ID` //
+CREATE PROCEDURE tblDocumentoLinha_SelectByProdutoEntreDatas(IN p_ProdutoID BIGINT, IN p_Inicio DATETIME(3), IN p_Fim DATETIME(3)) SELECT l.* FROM tblDocumentoLinha l JOIN tblDocumento d ON d.`DocumentoID` = l.`refDocumento` WHERE l.`refProduto` = p_ProdutoID AND d.`Data` BETWEEN p_Inicio AND p_Fim AND l.deleted = 0 AND d.deleted = 0 ORDER BY d.`Data`, l.`ID` //
 DELIMITER ;

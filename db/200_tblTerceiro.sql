@@ -56,4 +56,5 @@ CREATE PROCEDURE tblTerceiro_SelectRowAllByNome() SELECT * FROM tblTerceiro WHER
 CREATE PROCEDURE tblTerceiro_SelectRowByCondicaoPagamento(IN p_ID BIGINT) SELECT * FROM tblTerceiro WHERE refCondicaoPagamento = p_ID AND deleted = 0 //
 CREATE PROCEDURE tblTerceiro_SelectRowByPlano(IN p_ID BIGINT) SELECT * FROM tblTerceiro WHERE refPlano = p_ID AND deleted = 0 //
 CREATE PROCEDURE tblTerceiro_SelectRowDebitoDirectoActivos() SELECT * FROM tblTerceiro WHERE DebitoDirectoActivo = 1 AND deleted = 0 //
+CREATE PROCEDURE tblTerceiro_CountReferenciasMB() SELECT COUNT(*) FROM tblTerceiro WHERE ReferenciaMB IS NOT NULL AND ReferenciaMB <> '' AND deleted = 0 //
 DELIMITER ;

@@ -174,6 +174,7 @@ namespace QuabeLor.Forms.Common
 			Search = none,
 			Nenhum = none,
 			SemCor = none,
+			DEFAULT = none,
 		}
 		#region SECURITY
 

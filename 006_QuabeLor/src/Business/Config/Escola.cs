@@ -58,6 +58,33 @@ namespace QuabeLor.Business.Config
                 using (var ms = new MemoryStream(Logo))
                     return new Bitmap(ms);
             }
+            set
+            {
+                if (value == null) { Logo = null; return; }
+                using (var ms = new MemoryStream())
+                {
+                    value.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                    Logo = ms.ToArray();
+                }
+            }
+        }
+
+        /// <summary>
+        /// O código da escola (o código escolar) com que é registada no serviço de referências Multibanco.
+        /// </summary>
+        public string Codigo
+        {
+            get { return CodigoEscolar; }
+        }
+
+        private EscolaDebitoDirecto _DebitoDirecto;
+
+        /// <summary>
+        /// Os dados de credora do débito direto (gravados com a escola).
+        /// </summary>
+        public EscolaDebitoDirecto DebitoDirecto
+        {
+            get { return _DebitoDirecto ?? (_DebitoDirecto = new EscolaDebitoDirecto(this)); }
         }
 
         Image IInfoEmpresa.Image

@@ -51,6 +51,14 @@ namespace QuabeLor.Business.Documentos
             return l;
         }
 
+        /// <summary>
+        /// As linhas do produto em documentos com data entre inicio e fim (inclusive).
+        /// </summary>
+        public void SelectByProdutoEntreDatas(QuabeLor.Business.Produtos.Produto produto, DateTime inicio, DateTime fim)
+        {
+            LoadFromSP("tblDocumentoLinha_SelectByProdutoEntreDatas", produto.ID, inicio, fim);
+        }
+
         public decimal TotalComIva
         {
             get { return this.Sum(l => l.TotalComIva); }

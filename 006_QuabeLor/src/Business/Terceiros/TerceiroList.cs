@@ -22,6 +22,15 @@ namespace QuabeLor.Business.Terceiros
             return list;
         }
 
+        /// <summary>
+        /// Quantos terceiros têm referência Multibanco gerada.
+        /// </summary>
+        public static long GetValorReferencias()
+        {
+            object o = Sige3AppBase.Database.MioDatabase.ExecuteScalar("tblTerceiro_CountReferenciasMB", new object[0]);
+            return o == null || o == DBNull.Value ? 0 : Convert.ToInt64(o);
+        }
+
         public static TerceiroList GetFornecedores()
         {
             TerceiroList list = new TerceiroList(Sige3AppBase.Database);

@@ -27,6 +27,7 @@ namespace QuabeLor.BusinessLayer.Enums
         public static string GetCusto(TipoPrecoCusto value) { return Format(value); }
         public static string GetContaTipos(ContaTipos value) { return Format(value); }
         public static string GetOperadorAlertaTipos(Business.Config.Aplicacoes.Operadores.OperadorAlertaTipos value) { return Format(value); }
+        public static string GetTipoOperacoesDD(Enum value) { return Format(value); }
 
         /// <summary>
         /// Os valores de T, pela ordem do enum (o valor -1000, "todos", primeiro).

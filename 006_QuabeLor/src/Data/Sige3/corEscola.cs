@@ -39,6 +39,10 @@ namespace QuabeLor.Data.Sige3
         public bool Isento { get; set; }
         public byte[] Logo { get; set; }
         public long refEntidade { get; set; }
+        public string DDNIB { get; set; }
+        public string DDCodigoBanco { get; set; }
+        public string DDCodEntidadeCredora { get; set; }
+        public int DDTipoOperacao { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -73,6 +77,10 @@ namespace QuabeLor.Data.Sige3
             Isento = dr.GetBoolean(dr.GetOrdinal("Isento"));
             Logo = dr.IsDBNull(dr.GetOrdinal("Logo")) ? null : (byte[])dr.GetValue(dr.GetOrdinal("Logo"));
             refEntidade = dr.GetInt64(dr.GetOrdinal("refEntidade"));
+            DDNIB = dr.IsDBNull(dr.GetOrdinal("DDNIB")) ? null : dr.GetString(dr.GetOrdinal("DDNIB"));
+            DDCodigoBanco = dr.IsDBNull(dr.GetOrdinal("DDCodigoBanco")) ? null : dr.GetString(dr.GetOrdinal("DDCodigoBanco"));
+            DDCodEntidadeCredora = dr.IsDBNull(dr.GetOrdinal("DDCodEntidadeCredora")) ? null : dr.GetString(dr.GetOrdinal("DDCodEntidadeCredora"));
+            DDTipoOperacao = dr.GetInt32(dr.GetOrdinal("DDTipoOperacao"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -104,6 +112,10 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Isento);
             Parameters.Add(Logo);
             Parameters.Add(refEntidade);
+            Parameters.Add(DDNIB);
+            Parameters.Add(DDCodigoBanco);
+            Parameters.Add(DDCodEntidadeCredora);
+            Parameters.Add(DDTipoOperacao);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -117,12 +129,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "Morada", "MoradaFacturacao", "Localidade", "CodigoPostal", "CodigoEscolar", "Telefone", "Fax", "Email", "Web", "NIF", "CapitalSocial", "Pais", "DireccaoNacional", "DireccaoRegional", "SAFTConservatoria", "SAFTRegistoComercial", "Isento", "Logo", "refEntidade", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "Morada", "MoradaFacturacao", "Localidade", "CodigoPostal", "CodigoEscolar", "Telefone", "Fax", "Email", "Web", "NIF", "CapitalSocial", "Pais", "DireccaoNacional", "DireccaoRegional", "SAFTConservatoria", "SAFTRegistoComercial", "Isento", "Logo", "refEntidade", "DDNIB", "DDCodigoBanco", "DDCodEntidadeCredora", "DDTipoOperacao", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(bool), typeof(byte[]), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(bool), typeof(byte[]), typeof(long), typeof(string), typeof(string), typeof(string), typeof(int), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

@@ -213,6 +213,8 @@ namespace QuabeLor.Types.Enums2
         FaturaRecibo = FACTURARECIBO,
         Devolucao = NotaDeDevolucao,
         DocumentosOperDiversas = Operacoes_Diversas,
+        // Crédito em conta de aluno (valor novo escolhido a seguir aos anteriores).
+        CreditoAluno = 171,
 
     }
 }

@@ -35,7 +35,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Dados_Escola
         public static void ShowReadOnly()
         {
             // In the designer nothing is loaded or shown, and Update returns false.
-            if (QuabeLor.Forms.MioEnv.InDesignMode) return;
+            if (QuabeLor.MioEnv.InDesignMode) return;
             form = new frmEscola();
             // The wait cursor covers only the load of the school record.
             form.Cursor = Cursors.WaitCursor;
@@ -46,7 +46,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Dados_Escola
 
         public static bool Update()
         {
-            if (QuabeLor.Forms.MioEnv.InDesignMode) return false;
+            if (QuabeLor.MioEnv.InDesignMode) return false;
             form = new frmEscola();
             form.Cursor = Cursors.WaitCursor;
             form.Escola = Escola.Get(null);
