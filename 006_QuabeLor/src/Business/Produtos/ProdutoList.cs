@@ -79,6 +79,14 @@ namespace QuabeLor.Business.Produtos
             return l.Count > 0 ? l[0] : null;
         }
 
+        /// <summary>
+        /// Os produtos com o código dado.
+        /// </summary>
+        public void SelectByCodigo(string codigo)
+        {
+            SelectRowByCodigo(codigo);
+        }
+
         public static ProdutoList GetByGrupo(ProdutoGrupo grupo)
         {
             ProdutoList l = new ProdutoList(Sige3AppBase.Database);

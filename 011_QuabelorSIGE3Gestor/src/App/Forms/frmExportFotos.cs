@@ -5,13 +5,10 @@ using System.IO;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Sige3.Business.Sige3;
+using QuabeLor.Sige3.Business;
 using QuabeLor.Data.Sige3;
-using QuabeLor.Business.Utilizadores.ComponenteAutenticacaoNS;
 using QuabeLor.Applications;
 using QuabeLor.Business.Images;
-using QuabeLor.Controllers.Fusion;
-using QuabeLor.Sige3.Business.Visualizacoes;
 
 namespace Quabelor.SIGE3.Gestor.App.Forms
 {
