@@ -1,0 +1,35 @@
+using QuabeLor.Business.Config;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using QuabeLor.Types.Enums2;
+using Xunit;
+
+namespace QuabeLor.Tests.Config
+{
+    /// <summary>
+    /// School data (J292): the school's direct-debit creditor data and logo are saved with the school record, on
+    /// MariaDB.
+    /// </summary>
+    public class EscolaDebitoDirectoTests
+    {
+        [Fact]
+        public void CreditorDataAndLogoAreSavedWithTheSchool()
+        {
+            TestApp.Start();
+            var escola = new Escola(Sige3AppBase.Database) { Nome = "Escola", CodigoEscolar = "E123" };
+            escola.DebitoDirecto.NIB = "000100000000000000000";
+            escola.DebitoDirecto.CodEntidadeCredora = "123456";
+            escola.DebitoDirecto.TipoOperacao = TipoOperacoesDD.B2B;
+            escola.Image = new System.Drawing.Bitmap(4, 3);
+            Assert.True(escola.Insert() > 0);
+
+            var lida = new Escola(Sige3AppBase.Database);
+            Assert.True(lida.Select(escola.ID));
+            Assert.Equal("000100000000000000000", lida.DebitoDirecto.NIB);
+            Assert.Equal("123456", lida.DebitoDirecto.CodEntidadeCredora);
+            Assert.Equal(TipoOperacoesDD.B2B, lida.DebitoDirecto.TipoOperacao);
+            Assert.Equal("E123", lida.Codigo);
+            Assert.Equal(4, lida.Image.Width);
+        }
+    }
+}
