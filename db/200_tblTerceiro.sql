@@ -57,4 +57,5 @@ CREATE PROCEDURE tblTerceiro_SelectRowByCondicaoPagamento(IN p_ID BIGINT) SELECT
 CREATE PROCEDURE tblTerceiro_SelectRowByPlano(IN p_ID BIGINT) SELECT * FROM tblTerceiro WHERE refPlano = p_ID AND deleted = 0 //
 CREATE PROCEDURE tblTerceiro_SelectRowDebitoDirectoActivos() SELECT * FROM tblTerceiro WHERE DebitoDirectoActivo = 1 AND deleted = 0 //
 CREATE PROCEDURE tblTerceiro_SelectCestoComprasNaoFaturado() SELECT t.* FROM tblTerceiro t WHERE t.deleted = 0 AND EXISTS (SELECT 1 FROM tblCestoCompraProdutosTerceiro c WHERE c.`refTerceiro` = t.`TerceiroID` AND c.`Facturado` = 0 AND c.deleted = 0) ORDER BY t.`TerceiroID` //
+CREATE PROCEDURE tblTerceiro_CountReferenciasMB() SELECT COUNT(*) FROM tblTerceiro WHERE ReferenciaMB IS NOT NULL AND ReferenciaMB <> '' AND deleted = 0 //
 DELIMITER ;

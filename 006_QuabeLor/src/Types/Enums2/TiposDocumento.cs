@@ -242,6 +242,8 @@ namespace QuabeLor.Types.Enums2
         NotaDeCreditoServicos = 219,
         NotaDeDebitoServicos = 220,
         FaturaGlobal = 221,
+        // Crédito em conta de aluno (valor novo escolhido a seguir aos anteriores).
+        CreditoAluno = 172,
 
     }
 }
