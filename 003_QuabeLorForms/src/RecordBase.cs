@@ -24,7 +24,8 @@ namespace QuabeLor.Forms
             insert = Insert,
             Simple = Normal,
             toInsert = Insert,
-            InsertTemp = Insert
+            InsertTemp = Insert,
+            BindFormToDataFill = Normal,
         }
 
         public UpdateTypes UpdateType { get; set; }

@@ -63,6 +63,8 @@ namespace QuabeLor.Forms.Common
 			Compacto = Standard,
 			SmallImageOnly = Standard,
 			ApenasTexto = Standard,
+			Normalize = Standard,
+			Image = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.

@@ -1,5 +1,6 @@
 using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Business.PIHistoricos;
+using QuabeLor.Business.PreInscricoes;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Sige3.Business;
 using System;

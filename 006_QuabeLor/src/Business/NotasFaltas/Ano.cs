@@ -35,7 +35,12 @@ namespace QuabeLor.Business.NotasFaltas
 
         public static Ano GetByID(long id)
         {
-            Ano ano = new Ano(Sige3AppBase.Database);
+            return GetByID(Sige3AppBase.Database, id);
+        }
+
+        public static Ano GetByID(Sige3Database database, long id)
+        {
+            Ano ano = new Ano(database);
             return ano.Select(id) ? ano : null;
         }
 

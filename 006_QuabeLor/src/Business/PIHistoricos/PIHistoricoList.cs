@@ -11,6 +11,10 @@ namespace QuabeLor.Business.PIHistoricos
     [Serializable]
     public class PIHistoricoList : tblPIHistoricoList<PIHistorico>
     {
+        public PIHistoricoList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public PIHistoricoList(Sige3Database database) : base(database)
         {
         }

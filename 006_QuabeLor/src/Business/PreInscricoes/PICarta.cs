@@ -26,7 +26,12 @@ namespace QuabeLor.Business.PreInscricoes
 
         public static PICarta GetByID(long id)
         {
-            PICarta carta = new PICarta(Sige3AppBase.Database);
+            return GetByID(Sige3AppBase.Database, id);
+        }
+
+        public static PICarta GetByID(Sige3Database database, long id)
+        {
+            PICarta carta = new PICarta(database);
             return carta.Select(id) ? carta : null;
         }
 

@@ -29,6 +29,14 @@ namespace QuabeLor.Business.PreInscricoes
             get { return NumeroOrdem.ToString(); }
         }
 
+        /// <summary>
+        /// O nome do estado para mostrar (os "_" passam a espaços).
+        /// </summary>
+        public static string Format(PIEstados estado)
+        {
+            return estado.ToString().Replace('_', ' ');
+        }
+
         public static PIUtilizador GetByID(Sige3Database database, long id)
         {
             PIUtilizador pi = new PIUtilizador(database);

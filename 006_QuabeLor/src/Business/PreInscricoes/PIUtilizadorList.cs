@@ -10,6 +10,10 @@ namespace QuabeLor.Business.PreInscricoes
     [Serializable]
     public class PIUtilizadorList : tblPIUtilizadorList<PIUtilizador>
     {
+        public PIUtilizadorList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public PIUtilizadorList(Sige3Database database) : base(database)
         {
         }

@@ -41,6 +41,11 @@ namespace BusinessLayer.ViewModels
             Registar(ActivityType.Delete, "Delete", Tabela(item), Registo(item), "");
         }
 
+        public static void LogDelete<T>(T item)
+        {
+            Registar(ActivityType.Delete, "Delete", typeof(T).Name, Registo(item), "");
+        }
+
         public static void LogReport(string relatorio, string parametros)
         {
             Registar(ActivityType.Report, "Report", relatorio, "", parametros);
