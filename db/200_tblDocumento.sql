@@ -50,6 +50,7 @@ CREATE PROCEDURE tblDocumento_Purge(IN p_ID BIGINT) DELETE FROM tblDocumento WHE
 CREATE PROCEDURE tblDocumento_SelectRowByStatus(IN p_Status INT) SELECT * FROM tblDocumento WHERE `Status` = p_Status AND deleted = 0 //
 CREATE PROCEDURE tblDocumento_SelectRowByTerceiroOrderDataDesc(IN p_TerceiroID BIGINT) SELECT * FROM tblDocumento WHERE `refTerceiro` = p_TerceiroID AND deleted = 0 ORDER BY `Data` DESC //
 CREATE PROCEDURE tblDocumento_SelectRowByUtilizador(IN p_UtilizadorID BIGINT) SELECT * FROM tblDocumento WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
+CREATE PROCEDURE tblDocumento_SelectRowByNIF(IN p_NIF TEXT) SELECT * FROM tblDocumento WHERE `NIF` = p_NIF AND deleted = 0 //
 CREATE PROCEDURE tblDocumento_SelectRowByUtilizadorNaoExtornados(IN p_UtilizadorID BIGINT) SELECT * FROM tblDocumento WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
 DELIMITER ;
 

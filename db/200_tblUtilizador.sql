@@ -107,6 +107,7 @@ CREATE PROCEDURE tblUtilizador_SelectRowByTurma(IN p_refTurma BIGINT) SELECT u.*
 CREATE PROCEDURE tblUtilizador_SelectRowByNotEstado(IN p_Estado INT) SELECT * FROM tblUtilizador WHERE Estado <> p_Estado AND deleted = 0 ORDER BY Nome //
 CREATE PROCEDURE tblUtilizador_SelectRowBySemTurma(IN p_refAnoLectivo BIGINT) SELECT u.* FROM tblUtilizador u JOIN tblUtilizadorAnoLectivo a ON a.refUtilizador = u.UtilizadorID AND a.refAnoLectivo = p_refAnoLectivo AND a.deleted = 0 WHERE u.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblTurmaUtilizador tu JOIN tblTurma t ON t.TurmaID = tu.refTurma AND t.deleted = 0 WHERE tu.refUtilizador = u.UtilizadorID AND tu.deleted = 0 AND t.refAnoLectivo = p_refAnoLectivo) ORDER BY u.Nome //
 CREATE PROCEDURE UtilizadorMaxProcesso() SELECT CAST(IFNULL(MAX(Processo), 0) AS SIGNED) FROM tblUtilizador WHERE deleted = 0 //
+CREATE PROCEDURE GetCodigo() BEGIN DECLARE n INT; SELECT MAX(CAST(SUBSTRING_INDEX(`Codigo`, '.', 1) AS UNSIGNED)) + 1 INTO n FROM tblUtilizador WHERE deleted = 0 AND `Codigo` LIKE CONCAT('%.', RIGHT(YEAR(NOW()), 2)); SELECT n; END //
 CREATE PROCEDURE tblUtilizador_SelectRowAll1(IN p_AnoLectivoID BIGINT) SELECT u.* FROM tblUtilizador u JOIN tblUtilizadorAnoLectivo a ON a.`refUtilizador` = u.`UtilizadorID` WHERE a.`refAnoLectivo` = p_AnoLectivoID AND a.deleted = 0 AND u.deleted = 0 //
 CREATE PROCEDURE tblUtilizador_SelectRowByUPD(IN p_UPD DATETIME(3)) SELECT * FROM tblUtilizador WHERE UPD > p_UPD //
 -- the special search: the given query text (a join and/or a where over tblutilizador) after the users' select

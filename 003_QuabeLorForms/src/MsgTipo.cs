@@ -39,6 +39,7 @@ namespace QuabeLor.Forms
         ErrorMessage = Erro,
         Notification = Informacao,
         Informative = Informacao,
-        Stop = Erro
+        Stop = Erro,
+        Exclamacao = Aviso,
     }
 }

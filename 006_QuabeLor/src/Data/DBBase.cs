@@ -265,17 +265,17 @@ namespace QuabeLor.Data
         /// The flag tells whether the caller opened the transaction, so nested callers leave an
         /// outer transaction to its owner.
         /// </summary>
-        public void RollbackIfStartedByMe(bool TransStart)
+        public void RollbackIfStartedByMe(bool TransStart = true)
         {
             if (IsInTransaction & TransStart)
                 Rollback();
         }
-        public void StartTransactionIfStartedByMe(bool TransStart)
+        public void StartTransactionIfStartedByMe(bool TransStart = true)
         {
             if (!IsInTransaction & TransStart)
                 StartTransaction();
         }
-        public void CommitIfStartedByMe(bool TransStart)
+        public void CommitIfStartedByMe(bool TransStart = true)
         {
             if (IsInTransaction & TransStart)
                 Commit();

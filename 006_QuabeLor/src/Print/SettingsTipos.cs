@@ -41,5 +41,6 @@ namespace QuabeLor.Print
 		ExternalA4 = 9,
 		PreStampedPaper = 10,
 		Label = 11,
+		NaoFiscal = 12,
 	}
 }

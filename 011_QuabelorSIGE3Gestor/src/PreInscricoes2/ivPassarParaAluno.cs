@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using QuabeLor.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Forms.NewForms.CommonControls;
+using QuabeLor.Forms.NewForms.CommonForms;
 
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Data.Sige3;

@@ -12,9 +12,17 @@ namespace QuabeLor.Business.Cartoes
 
         public Cartao Cartao { get; private set; }
         public Utilizador Utilizador { get; private set; }
+        /// <summary>O cartão tal como o leitor o deu.</summary>
+        public Card CardBase { get; private set; }
+        /// <summary>O tipo do leitor que o leu (0 quando não se sabe).</summary>
+        public HardwareTipos Tipo { get; private set; }
 
-        public ConnectCardResponse(Card card)
+        public ConnectCardResponse(Card card, object sender = null)
         {
+            CardBase = card;
+            var leitor = sender as QuabeLor.Applications.Hard.Periferico;
+            if (leitor != null)
+                Tipo = leitor.Tipo;
             if (card == null)
                 return;
             Cartao = Cartao.GetBySerialOrNumber(card.HasSerial ? card.Serial : card.Codigo);

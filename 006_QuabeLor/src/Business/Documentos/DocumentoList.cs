@@ -16,6 +16,14 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
+        /// Os documentos emitidos ao contribuinte nif.
+        /// </summary>
+        public void SelectRowByNIF(string nif)
+        {
+            LoadFromSP("tblDocumento_SelectRowByNIF", nif ?? "");
+        }
+
+        /// <summary>
         /// Os documentos em aberto (pendentes, não anulados) do terceiro.
         /// </summary>
         public static DocumentoList GetByTipoInicioFim(Sige3Database database, QuabeLor.Types.Enums2.TiposDocumento tipo, DateTime inicio, DateTime fim)

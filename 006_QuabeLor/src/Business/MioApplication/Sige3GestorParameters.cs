@@ -86,5 +86,10 @@ namespace QuabeLor.Business
                 return f.Select(_PerfilFeriasDefaultID) ? f : null;
             }
         }
+
+        private bool _PreInscricoesEscoherNumeroDeOrdem;
+
+        [ParameterDescription("Pré-inscrições - Escolher o número de ordem")]
+        public bool PreInscricoesEscoherNumeroDeOrdem { get { return _PreInscricoesEscoherNumeroDeOrdem; } set { _PreInscricoesEscoherNumeroDeOrdem = value; } }
     }
 }

@@ -34,6 +34,18 @@ namespace QuabeLor.Business.Terceiros
             set { Percentagem = value / 100; }
         }
 
+        public Terceiro Terceiro
+        {
+            get { return refTerceiro == 0 ? null : Terceiro.GetByID(refTerceiro); }
+            set { refTerceiro = value == null ? 0 : value.ID; }
+        }
+
+        public Utilizador Utilizador
+        {
+            get { return refUtilizador == 0 ? null : Utilizador.GetByID(refUtilizador); }
+            set { refUtilizador = value == null ? 0 : value.ID; }
+        }
+
         public string TerceiroNome
         {
             get

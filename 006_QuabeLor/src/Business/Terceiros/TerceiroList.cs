@@ -11,6 +11,10 @@ namespace QuabeLor.Business.Terceiros
     [Serializable]
     public class TerceiroList : tblTerceiroList<Terceiro>
     {
+        public TerceiroList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public TerceiroList(Sige3Database database) : base(database)
         {
         }

@@ -6,6 +6,7 @@ namespace QuabeLor.Business.Utilizadores
     public partial class Utilizador
     {
         UtilizadorAnoLectivo _utilizadorAnoLectivo;
+        bool _anoLectivoForcado;
 
         /// <summary>
         /// Os dados do utilizador no ano lectivo activo (lidos uma vez; gravados quando o utilizador é gravado).
@@ -14,7 +15,7 @@ namespace QuabeLor.Business.Utilizadores
         {
             get
             {
-                if (_utilizadorAnoLectivo == null || _utilizadorAnoLectivo.refAnoLectivo != Sige3AppBase.AnoLectivoID)
+                if (!_anoLectivoForcado && (_utilizadorAnoLectivo == null || _utilizadorAnoLectivo.refAnoLectivo != Sige3AppBase.AnoLectivoID))
                     _utilizadorAnoLectivo = GetUtilizadorAnoLectivo(Sige3AppBase.AnoLectivoID);
                 return _utilizadorAnoLectivo;
             }
@@ -26,6 +27,15 @@ namespace QuabeLor.Business.Utilizadores
                 return;
             _utilizadorAnoLectivo.refUtilizador = ID;
             _utilizadorAnoLectivo.UpdateOrInsert();
+        }
+
+        /// <summary>
+        /// Passa a usar (e a gravar com o utilizador) os dados do ano lectivo dados, mesmo de outro ano que não o activo.
+        /// </summary>
+        public void ForceUtilizadorAnoLectivo(UtilizadorAnoLectivo utilizadorAnoLectivo)
+        {
+            _utilizadorAnoLectivo = utilizadorAnoLectivo;
+            _anoLectivoForcado = utilizadorAnoLectivo != null;
         }
 
         public UtilizadorAnoLectivo GetUtilizadorAnoLectivo(AnoLectivo anoLectivo)

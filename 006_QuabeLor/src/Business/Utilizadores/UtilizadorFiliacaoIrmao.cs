@@ -24,6 +24,24 @@ namespace QuabeLor.Business.Utilizadores
             return new UtilizadorFiliacaoIrmaoList(Database);
         }
 
+        /// <summary>
+        /// Liga ao utilizador, como irmãos, os pré-inscritos da lista que já passaram a alunos.
+        /// </summary>
+        public static void InsertPreInscritos(long utilizadorID, QuabeLor.Business.PreInscricoes.PIUtilizadorIrmaosList irmaos)
+        {
+            foreach (QuabeLor.Business.PreInscricoes.PIUtilizadorIrmaos i in irmaos)
+            {
+                QuabeLor.Business.PreInscricoes.PIUtilizador pi = QuabeLor.Business.PreInscricoes.PIUtilizador.GetByID(i.refPIUtilizador);
+                if (pi == null || pi.refUtilizadorCriado <= 0)
+                    continue;
+                UtilizadorFiliacaoIrmao f = new UtilizadorFiliacaoIrmao(Sige3AppBase.Database);
+                f.refUtilizador = utilizadorID;
+                f.UserBase = utilizadorID;
+                f.refIrmao = pi.refUtilizadorCriado;
+                f.Insert();
+            }
+        }
+
         public void SetIrmao(Utilizador irmao)
         {
             refIrmao = irmao == null ? 0 : irmao.ID;

@@ -22,6 +22,15 @@ namespace QuabeLor.Data.Sige3
         }
 
         /// <summary>
+        /// O número seguinte dos códigos de aluno "N.AA" do ano corrente (AA: os dois últimos algarismos do ano), um
+        /// int; null quando ainda não há nenhum.
+        /// </summary>
+        public object GetCodigo()
+        {
+            return GetFromSP("GetCodigo");
+        }
+
+        /// <summary>
         /// O último saldo SIGA guardado do utilizador (null sem registo).
         /// </summary>
         public object SaldoSIGA(long refUtilizador)

@@ -109,7 +109,7 @@ namespace QuabeLor.Sige3.Business
         /// <summary>Liga um leitor que recebe o cartão lido já com o seu cartão e utilizador.</summary>
         public void CardReadersConnect(QuabeLor.Business.Cartoes.ConnectCardResponse.EventResponse lerCartao)
         {
-            CardReaders.EventConnect ev = (sender, card) => lerCartao(new QuabeLor.Business.Cartoes.ConnectCardResponse(card as QuabeLor.Hardware.Card));
+            CardReaders.EventConnect ev = (sender, card) => lerCartao(new QuabeLor.Business.Cartoes.ConnectCardResponse(card as QuabeLor.Hardware.Card, sender));
             _cardResponses[lerCartao] = ev;
             CardReadersConnect(ev);
         }

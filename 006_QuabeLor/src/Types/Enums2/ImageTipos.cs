@@ -11,7 +11,8 @@ namespace QuabeLor.Types.Enums2
         [FriendlyName("Utilizador")]
         Utilizador = 1,
         Portal = 2,
-        PRODUTOS = Produto, Produtos = Produto, UTILIZADORES = Utilizador, Utilizadores = Utilizador, ImagemPortal = Portal, Foto = 3, POSPagina = 4
+        PRODUTOS = Produto, Produtos = Produto, UTILIZADORES = Utilizador, Utilizadores = Utilizador, ImagemPortal = Portal, Foto = 3, POSPagina = 4,
+        PreInscricaos = 5,
         
     }
 }

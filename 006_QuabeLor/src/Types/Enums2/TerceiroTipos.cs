@@ -8,6 +8,7 @@ namespace QuabeLor.Types.Enums2
         Seleccionar = -1000,
         Cliente = 1,
         Fornecedor = 2,
-        Fornecedores = Fornecedor
+        Fornecedores = Fornecedor,
+        Particular = Cliente,
     }
 }
