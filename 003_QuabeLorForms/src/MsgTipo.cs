@@ -40,6 +40,7 @@ namespace QuabeLor.Forms
         Notification = Informacao,
         Informative = Informacao,
         Stop = Erro,
-        INFO = Informacao
+        INFO = Informacao,
+        Exclamacao = Aviso,
     }
 }

@@ -12,7 +12,8 @@ namespace QuabeLor.Types.Enums2
         Utilizador = 1,
         Portal = 2,
         PRODUTOS = Produto, Produtos = Produto, UTILIZADORES = Utilizador, Utilizadores = Utilizador, ImagemPortal = Portal, Foto = 3, POSPagina = 4,
-        User = Utilizador
+        User = Utilizador,
+        PreInscricaos = 5,
         
     }
 }
