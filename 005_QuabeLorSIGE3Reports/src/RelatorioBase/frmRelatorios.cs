@@ -26,7 +26,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase
         {
             frmRelatorios tmp = new frmRelatorios();
             tmp.ucRelatorios1.SetViewType(viewType);
-            tmp.ucRelatorios1.Init(tmp);
+            tmp.ucRelatorios1.Init(tmp, null);
 
             // Attach the OnOk event.
             tmp.ucRelatorios1.OnOk += new QuabeLor.Forms.Event(tmp.OnOk);
@@ -44,7 +44,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase
             tmp.ucRelatorios1.SetViewType(viewType);
             tmp.ucRelatorios1.FilterByGrupoRelatorio(r);
             tmp.ucRelatorios1.Desenho = desenho;
-            tmp.ucRelatorios1.Init(tmp);
+            tmp.ucRelatorios1.Init(tmp, null);
 
             // Attach the OnOk event.
             tmp.ucRelatorios1.OnOk += new QuabeLor.Forms.Event(tmp.OnOk);

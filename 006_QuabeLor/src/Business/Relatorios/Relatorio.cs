@@ -61,6 +61,14 @@ namespace QuabeLor.Business.Relatorios
             set { TipoRelatorioAsInt = (int)value; }
         }
 
+        /// <summary>
+        /// O tipo de instalação do relatório, como a lista o mostra.
+        /// </summary>
+        public string TipoRelatorioAsStr
+        {
+            get { return TipoRelatorio.ToString(); }
+        }
+
         public TipoLocais TipoLocal
         {
             get { return (TipoLocais)TipoLocalAsInt; }

@@ -49,6 +49,15 @@ namespace QuabeLor.Business.Relatorios
             }
         }
 
+        /// <summary>
+        /// Deixa só os relatórios do tipo da instalação (Unicard ou SIGE) e os que servem todas.
+        /// </summary>
+        public void FilterTipo()
+        {
+            FinalRelatorioTipos tipo = Sige3AppBase.Instance.IsUnicard ? FinalRelatorioTipos.Unicard : FinalRelatorioTipos.Ok;
+            RemoveAll(r => r.TipoRelatorio != FinalRelatorioTipos.All && r.TipoRelatorio != tipo);
+        }
+
         public void SelectByRelatorioPai(Relatorio r)
         {
             SelectByRelatorioPai(r.ID);
