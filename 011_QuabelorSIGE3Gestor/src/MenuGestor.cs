@@ -190,6 +190,7 @@ namespace QuabeLor.SIGE3.Gestor
             { "Mensagens", "@PermissaoParaEnvioMensagemEncarregados", null, "QuabeLor.SIGE3.Mensagens.frmMensagemPermissaoEncarregado.Run" },
             { "Relatórios", "@Relatorios", null, "QuabeLor.SIGE3.Reports.FormFilter.frmReports.Run" },
             { "Relatórios", "Grupo Relatorios", null, "QuabeLor.SIGE3.Reports.RelatorioBase.GruposRelatorios.frmGrupoRelatorios.Run" },
+            { "Relatórios", "Relatorios", null, "QuabeLor.SIGE3.Reports.RelatorioBase.frmRelatorios.Run" },
             { "Relatórios", "Assinaturas", "Relatorios.RelatorioAssinaturas", "QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas.lvAssinaturas.ShowAll" },
             { "Relatórios", "Assinatura Relatorio", "Relatorios.RelatorioAssinaturas", "QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas.lvAssinaturaRelatorio.ShowAll" },
             { "Relatórios", "Assinatura Custom", "Relatorios.RelatorioAssinaturas", "QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas.lvAssinaturaCustom.ShowAll" },
