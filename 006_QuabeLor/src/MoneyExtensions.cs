@@ -10,6 +10,11 @@ namespace QuabeLor
             return MioConv.MoneyToStr(value);
         }
 
+        public static string ToStr(this decimal value)
+        {
+            return MioConv.ToStr(value);
+        }
+
         public static decimal StrToMoney(this string money)
         {
             return MioConv.StrToMoney(money);

@@ -7,6 +7,8 @@ using QuabeLor.Print;
 using QuabeLor.Strings;
 using QuabeLor.SIGE3.Reports.Properties;
 using QuabeLor.Business.Documentos.FechosCaixa;
+using QuabeLor.Business.Planos;
+using QuabeLor.Business;
 using QuabeLor.Print.Tickets;
 using Ticket = QuabeLor.Print.Tickets.Ticket;
 using MioApplication = QuabeLor.Business.MioApplication;

@@ -12,7 +12,13 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
         {
             FechoCaixa = fechoCaixa;
             ErrorMessage = errorMessage;
+            if (fechoCaixa != null) Entidade = fechoCaixa.Database.EntidadeActual;
         }
+
+        /// <summary>
+        /// A entidade com que o fecho foi feito.
+        /// </summary>
+        public QuabeLor.Business.Entidades.Entidade Entidade { get; private set; }
 
         public FechoCaixa FechoCaixa { get; private set; }
         public string ErrorMessage { get; private set; }
