@@ -213,6 +213,9 @@ namespace QuabeLor.Types.Enums2
         FaturaRecibo = FACTURARECIBO,
         Devolucao = NotaDeDevolucao,
         DocumentosOperDiversas = Operacoes_Diversas,
+        VendaAExportacao = 171,
+        CT2VendaADinheiro = 172,
+        CT2VendaCartao = 173,
 
     }
 }

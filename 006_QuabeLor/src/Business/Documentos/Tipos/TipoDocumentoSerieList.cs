@@ -32,5 +32,14 @@ namespace QuabeLor.Business.Documentos.Tipos
             l.LoadFromSP("tblTipoDocumentoSerie_SelectRowByTipo", (int)tipo);
             return l;
         }
+
+        /// <summary>
+        /// As séries dos tipos de documento do tipo dado, em uso na data dada (as séries não têm datas de validade:
+        /// em uso é não apagada).
+        /// </summary>
+        public void SelectByTipoDocumentoTipoActivo(TiposDocumento tipo, DateTime data)
+        {
+            LoadFromSP("tblTipoDocumentoSerie_SelectByTipoDocumentoTipoActivo", (int)tipo, data);
+        }
     }
 }

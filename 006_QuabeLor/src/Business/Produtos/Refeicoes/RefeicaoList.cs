@@ -51,6 +51,14 @@ namespace QuabeLor.Business.Produtos.Refeicoes
         }
 
         /// <summary>
+        /// As refeições com data entre os dois dias dados (inclusive), por data.
+        /// </summary>
+        public void SelectByDatas(DateTime inicio, DateTime fim)
+        {
+            LoadFromSP("tblRefeicao_SelectByDatas", inicio, fim);
+        }
+
+        /// <summary>
         /// A primeira marcação com refeições marcadas ainda por consumir, ou null.
         /// </summary>
         public Refeicao GetFirstMarcadaLivre()

@@ -1,6 +1,11 @@
 using System;
 using QuabeLor.Business;
+using QuabeLor.Business.Cartoes;
+using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Produtos.Refeicoes;
+using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Sige3.Business;
 
@@ -20,6 +25,28 @@ namespace QuabeLor.Sige3.Gestor
             if (conta == null)
                 return ActionResult<Documento>.Error(QuabeLor.Strings.CalteviaResources.TemIndicarConta);
             return conta.Carregamento(TransStart, valor, Sige3AppBase.Now, pagamentos, "", null, MioApplication.SIGE.Params.Caixa, "", null);
+        }
+
+        /// <summary>
+        /// Consome quant refeições marcadas do utilizador para o dia, período e produto, nos refeitórios dados (pela
+        /// ordem da lista); o cartão é o do utilizador quando tem só um activo (null: consumo sem cartão). Devolve o
+        /// número de refeições consumidas.
+        /// </summary>
+        public static int ConsumirRefeicao(Utilizador ut, RefeitorioList refeitorios, Periodo periodo, DateTime data, int quant, Produto produto, Cartao cartao)
+        {
+            int consumidas = 0;
+            if (ut == null || refeitorios == null || periodo == null || produto == null) return 0;
+            foreach (Refeitorio refeitorio in refeitorios)
+            {
+                foreach (Refeicao r in RefeicaoList.GetForConsumo(ut.ID, data, refeitorio.ID, periodo.ID, produto.ID))
+                {
+                    int n = Math.Min(quant - consumidas, r.Saldo);
+                    if (n <= 0) continue;
+                    if (!r.Consumir(n)) return consumidas;
+                    consumidas += n;
+                }
+            }
+            return consumidas;
         }
     }
 }

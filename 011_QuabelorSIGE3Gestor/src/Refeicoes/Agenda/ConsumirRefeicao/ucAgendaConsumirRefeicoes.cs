@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using QuabeLor.Forms;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business;
 using QuabeLor.Forms.Wizard;
