@@ -28,6 +28,9 @@ namespace QuabeLor.Data.Sige3
         public long USR { get; set; }
         public long VendingID { get; set; }
         public bool VerificaLimiteDiario { get; set; }
+        public long refEstablecimento { get; set; }
+        public int TipoConta { get; set; }
+        public bool RestricaoProduto { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -49,6 +52,9 @@ namespace QuabeLor.Data.Sige3
             VendingID = dr.GetInt64(dr.GetOrdinal("VendingID"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             VerificaLimiteDiario = dr.GetBoolean(dr.GetOrdinal("VerificaLimiteDiario"));
+            refEstablecimento = dr.GetInt64(dr.GetOrdinal("refEstablecimento"));
+            TipoConta = dr.GetInt32(dr.GetOrdinal("TipoConta"));
+            RestricaoProduto = dr.GetBoolean(dr.GetOrdinal("RestricaoProduto"));
             return true;
         }
 
@@ -65,6 +71,9 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
             Parameters.Add(VerificaLimiteDiario);
+            Parameters.Add(refEstablecimento);
+            Parameters.Add(TipoConta);
+            Parameters.Add(RestricaoProduto);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -75,12 +84,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "IP", "Nome", "PC", "refProduto", "refTipoDocumentoSerie", "Tipo", "USR", "deleted", "VerificaLimiteDiario" });
+            propriedades.AddRange(new[] { "IP", "Nome", "PC", "refProduto", "refTipoDocumentoSerie", "Tipo", "USR", "deleted", "VerificaLimiteDiario", "refEstablecimento", "TipoConta", "RestricaoProduto" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int), typeof(bool) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(int), typeof(bool), typeof(long), typeof(int), typeof(bool) });
         }
 
         public override string DisplayName

@@ -26,7 +26,10 @@ namespace QuabeLor.Business.Utilizadores.Contas
         ProfileAlunosNum = Normal, ProfileSubsidiadosNum = Subsidiada, ProfileArtigosNum = Artigos_de_apoio, ProfileManuaisNum = Livros, ProfileSuplementosNum = Suplementos, ProfileVisitasEstudoNum = VisitasEstudo, SaldoSubs = Subsidiada, ContaCorrente = Normal, Credito = Normal,
         Composto = 30, ParteDupla = 31, Stocks = 32, ContaSMS = SMS,
         CreditoAdiantado = 33,
-        ContaArtigosApoio = Artigos_de_apoio
+        ContaArtigosApoio = Artigos_de_apoio,
+        Global = 40,
+        Tabela1 = 41,
+        Tabela4 = 44
 
 	}
 }

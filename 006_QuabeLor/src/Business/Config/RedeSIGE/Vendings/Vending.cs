@@ -41,6 +41,16 @@ namespace QuabeLor.Business.Config.RedeSIGE.Vendings
         public Produto Produto
         {
             get { return refProduto == 0 ? null : Produto.GetByID(refProduto); }
+            set { refProduto = value == null ? 0 : value.ID; }
+        }
+
+        /// <summary>
+        /// O tipo da conta (ContaTipos) que as vendas da máquina movimentam, como número.
+        /// </summary>
+        public int TipoContaAsInt
+        {
+            get { return TipoConta; }
+            set { TipoConta = value; }
         }
 
         public VendingProdutoList Produtos

@@ -17,5 +17,15 @@ namespace QuabeLor.Business.Config.RedeSIGE.Vendings
         public VendingList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// As máquinas do estabelecimento dado (0: de todos).
+        /// </summary>
+        public static VendingList SelectByEstablecimento(long refEstablecimento)
+        {
+            VendingList l = new VendingList(Sige3AppBase.Database);
+            l.LoadFromSP("tblVending_SelectByEstablecimento", refEstablecimento);
+            return l;
+        }
     }
 }
