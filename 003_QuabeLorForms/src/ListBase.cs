@@ -151,7 +151,9 @@ namespace QuabeLor.Forms
             Both,
             None,
             New,
-            Grid
+            Grid,
+            Viewer = View,
+            Back = 7
         }
 
         private ViewTypes _viewType;
@@ -719,7 +721,8 @@ namespace QuabeLor.Forms
             ToolBar = none,
             Detail = none,
             Both = none,
-            Inserir = inserir
+            Inserir = inserir,
+            Ler = visualizar
         }
 
         MioPanel _panel_botoes;

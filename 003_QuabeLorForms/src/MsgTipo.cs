@@ -42,5 +42,7 @@ namespace QuabeLor.Forms
         Stop = Erro,
         INFO = Informacao,
         Exclamacao = Aviso,
+        ok = Sucesso,
+        msgInformacao = Informacao
     }
 }

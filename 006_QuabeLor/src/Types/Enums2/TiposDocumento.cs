@@ -244,6 +244,9 @@ namespace QuabeLor.Types.Enums2
         FaturaGlobal = 221,
         // Crédito em conta de aluno (valor novo escolhido a seguir aos anteriores).
         CreditoAluno = 172,
+        VendaAExportacao = 173,
+        CT2VendaADinheiro = 174,
+        CT2VendaCartao = 175,
 
     }
 }
