@@ -39,6 +39,10 @@ namespace QuabeLor.Print
 		/// </summary>
 		External = 8,
 		ExternalA4 = 9,
-		PreStampedPaper = 10
+		PreStampedPaper = 10,
+		/// <summary>
+		/// Impressão de um documento de caixa (fecho de caixa) sem escala forçada
+		/// </summary>
+		Transacao = 11
 	}
 }

@@ -6,6 +6,7 @@ using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.SIGE3.Reports.ListagemZ;
 using QuabeLor.Resources.Properties;
 using QuabeLor.Strings;
+using SecurityNS;
 
 namespace QuabeLor.SIGE3.Gestor.Documentos {
 	public class lvListagemZ : ListViewer {

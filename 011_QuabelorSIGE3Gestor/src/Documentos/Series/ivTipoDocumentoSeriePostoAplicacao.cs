@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeLor.Business.Config.Aplicacoes;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
-using QuabeLor.Business.Config.Regioes;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Licences;

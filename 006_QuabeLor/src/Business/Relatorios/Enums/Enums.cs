@@ -173,7 +173,9 @@ namespace QuabeLor.Business.Relatorios.Enums
         GPS = 13,
         // nomes com que as outras partes escrevem as listas de valores e os números
         ListaFiltroQuery = Lista, Listas = Lista, Normal = Lista, IDs = Lista, Integer = Lista,
-        Numero = Dados, Numeros = Dados, Datas = DataIntervalo
+        Numero = Dados, Numeros = Dados, Datas = DataIntervalo,
+        // linhas de relatório (ReportLine) escolhidas para um filtro
+        Filtro = Lista
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 namespace QuabeLor.SIGE3.Facturacao.Forms
 {
+  using Forms = QuabeLor.Forms;
   partial class frmIntegrarDesintegrarSerie
   {
     /// <summary>
