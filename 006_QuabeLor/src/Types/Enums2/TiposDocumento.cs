@@ -213,6 +213,9 @@ namespace QuabeLor.Types.Enums2
         FaturaRecibo = FACTURARECIBO,
         Devolucao = NotaDeDevolucao,
         DocumentosOperDiversas = Operacoes_Diversas,
+        // Saída fiscal (documento de saída de um sistema certificado) e a sua variante sem faturação por digitação.
+        SaidaFiscal = 171,
+        NaoFaturarDigitacaoSaidaFiscal = 172,
 
     }
 }

@@ -16,6 +16,7 @@ using QuabeLor.Data.Sige3;
 
 namespace QuabeLor.SIGE3.Gestor.Documentos.Tipos
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
     /// <summary>
     /// Descrição resumida de lvTipoDocumentos.
     /// </summary>
