@@ -42,5 +42,9 @@ namespace QuabeLor.Print
 		PreStampedPaper = 10,
 		Label = 11,
 		NaoFiscal = 12,
+		/// <summary>
+		/// Impressão de um documento de caixa (fecho de caixa) sem escala forçada
+		/// </summary>
+		Transacao = 13
 	}
 }

@@ -247,6 +247,9 @@ namespace QuabeLor.Types.Enums2
         VendaAExportacao = 173,
         CT2VendaADinheiro = 174,
         CT2VendaCartao = 175,
+        // Saída fiscal (documento de saída de um sistema certificado) e a sua variante sem faturação por digitação.
+        SaidaFiscal = 176,
+        NaoFaturarDigitacaoSaidaFiscal = 177,
 
     }
 }
