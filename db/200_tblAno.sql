@@ -22,4 +22,6 @@ CREATE PROCEDURE tblAno_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_PC BIGINT, I
 CREATE PROCEDURE tblAno_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblAno SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ID` = p_ID //
 CREATE PROCEDURE tblAno_Purge(IN p_ID BIGINT) DELETE FROM tblAno WHERE `ID` = p_ID //
 CREATE PROCEDURE tblAno_SelectRowByNome(IN p_Nome TEXT) SELECT * FROM tblAno WHERE deleted = 0 AND Nome = p_Nome //
+CREATE PROCEDURE tblAno_SelectByEstabelecimentoAnoLetivoRegimeCiclo(IN p_refEstabelecimento BIGINT, IN p_refAnoLectivo BIGINT, IN p_refRegime BIGINT, IN p_refCiclo BIGINT) SELECT a.* FROM tblAno a WHERE a.`refAnoLectivo` = p_refAnoLectivo AND a.`refCiclo` = p_refCiclo AND a.deleted = 0 AND EXISTS (SELECT 1 FROM tblTurma t WHERE t.`refAno` = a.`ID` AND t.`refEstablecimento` = p_refEstabelecimento AND t.`refRegime` = p_refRegime AND t.deleted = 0) //
+CREATE PROCEDURE tblAno_SelectRowByAnoLectivo(IN p_refAnoLectivo BIGINT) SELECT * FROM tblAno WHERE `refAnoLectivo` = p_refAnoLectivo AND deleted = 0 ORDER BY Nome //
 DELIMITER ;

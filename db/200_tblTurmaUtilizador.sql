@@ -17,4 +17,5 @@ CREATE PROCEDURE tblTurmaUtilizador_Update(IN p_ID BIGINT, IN p_refUtilizador BI
 CREATE PROCEDURE tblTurmaUtilizador_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblTurmaUtilizador SET deleted = 1 WHERE `ID` = p_ID //
 CREATE PROCEDURE tblTurmaUtilizador_Purge(IN p_ID BIGINT) DELETE FROM tblTurmaUtilizador WHERE `ID` = p_ID //
 CREATE PROCEDURE tblTurmaUtilizador_SelectRowByTurma(IN p_refTurma BIGINT) SELECT * FROM tblTurmaUtilizador WHERE deleted = 0 AND refTurma = p_refTurma //
+CREATE PROCEDURE tblTurmaUtilizador_SelectRowByUtilizador(IN p_refUtilizador BIGINT) SELECT * FROM tblTurmaUtilizador WHERE `refUtilizador` = p_refUtilizador AND deleted = 0 //
 DELIMITER ;

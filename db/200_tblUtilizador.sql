@@ -111,4 +111,5 @@ CREATE PROCEDURE tblUtilizador_SelectRowAll1(IN p_AnoLectivoID BIGINT) SELECT u.
 CREATE PROCEDURE tblUtilizador_SelectRowByUPD(IN p_UPD DATETIME(3)) SELECT * FROM tblUtilizador WHERE UPD > p_UPD //
 -- the special search: the given query text (a join and/or a where over tblutilizador) after the users' select
 CREATE PROCEDURE tblUtilizador_SelectRowByQuery(IN p_Query TEXT) BEGIN SET @q = CONCAT('SELECT tblutilizador.* FROM tblUtilizador tblutilizador ', p_Query); PREPARE st FROM @q; EXECUTE st; DEALLOCATE PREPARE st; END //
+CREATE PROCEDURE tblUtilizador_SelectProfessoresBySala(IN p_refSala BIGINT) SELECT u.* FROM tblUtilizador u WHERE u.deleted = 0 AND EXISTS (SELECT 1 FROM tblHorarioSala s JOIN tblHorarioSalaProfessor p ON p.refHorarioSala = s.HorarioSalaID AND p.deleted = 0 WHERE s.refSala = p_refSala AND s.deleted = 0 AND p.refProfessor = u.UtilizadorID) ORDER BY u.Nome //
 DELIMITER ;

@@ -38,4 +38,5 @@ CREATE PROCEDURE tblUtilizadorAcesso_SelectRowByUPD(IN p_UPD DATETIME(3)) SELECT
 CREATE PROCEDURE tblUtilizadorAcesso_SelectAcessoUtilizadoresIn() SELECT * FROM tblUtilizadorAcesso WHERE `InOut` = 1 AND deleted = 0 ORDER BY Data, Hora //
 CREATE PROCEDURE tblUtilizadorAcesso_SelectRowByUtilizadorPeriodo(IN p_UtilizadorID BIGINT, IN p_Inicio DATETIME(3), IN p_Fim DATETIME(3)) SELECT * FROM tblUtilizadorAcesso WHERE `refUtilizador` = p_UtilizadorID AND Data >= p_Inicio AND Data <= p_Fim AND deleted = 0 ORDER BY Data, Hora //
 CREATE PROCEDURE tblUtilizadorAcesso_SelectRowLastByUtlilizador(IN p_ID BIGINT) SELECT * FROM tblUtilizadorAcesso WHERE `refUtilizador` = p_ID AND `TipoAcesso` = 0 AND `InOut` IN (1, 9) AND deleted = 0 ORDER BY `Data` DESC, `Hora` DESC, UtilizadorAcessoID DESC LIMIT 1 //
+CREATE PROCEDURE tblUtilizadorAcesso_SelectLastByUtilizador(IN p_UtilizadorID BIGINT) SELECT * FROM tblUtilizadorAcesso WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 ORDER BY Data DESC, Hora DESC LIMIT 1 //
 DELIMITER ;

@@ -151,7 +151,10 @@ namespace QuabeLor.Forms
             Both,
             None,
             New,
-            Grid
+            Grid,
+            Simples,
+            Default,
+            List
         }
 
         private ViewTypes _viewType;
@@ -715,7 +718,11 @@ namespace QuabeLor.Forms
             _viewType = ViewTypes.Edit;
         }
 
-        protected enum ItemsTipo { editar, eliminar, inserir, visualizar, none, Edit = editar, Update = editar, IsLine = editar, Delete = eliminar, IsDelete = eliminar, Insert = inserir, Novo = inserir, Editar = editar, Alterar = editar, Edicao = editar, Eliminar = eliminar, Remover = eliminar, Other = none, DropDown = none, Button = none, Cima = none, Novalinha = none, Baixo = none, NotNeed = none, OnSelect = none, OnMultiSelect = none, Nulo = none, Selecciona_1 = none, Selecciona_1_ou_mais = none, Properties = none, SelNone = none, SelOne = none, SelOneOrMore = none, Botton = none, sempre = none, grid = none, NovoDocumento = inserir, _Insert = inserir, Add = inserir, Alter = editar, gridSingle = none, Primary = none, Secundary = none, Terciary = none, Toolbar = none, Menu = none, ToolbarMenu = none, insert = inserir, edit = editar, delete = eliminar, DefaultDelete = eliminar, SeparatorBefore = none, Sempre = none, ItensSelecionados = editar, DonwaLoad = none, EditMenu = editar, Grid = none, Toolbar_drop = none, Apagar = eliminar }
+        protected enum ItemsTipo { editar, eliminar, inserir, visualizar, none, Edit = editar, Update = editar, IsLine = editar, Delete = eliminar, IsDelete = eliminar, Insert = inserir, Novo = inserir, Editar = editar, Alterar = editar, Edicao = editar, Eliminar = eliminar, Remover = eliminar, Other = none, DropDown = none, Button = none, Cima = none, Novalinha = none, Baixo = none, NotNeed = none, OnSelect = none, OnMultiSelect = none, Nulo = none, Selecciona_1 = none, Selecciona_1_ou_mais = none, Properties = none, SelNone = none, SelOne = none, SelOneOrMore = none, Botton = none, sempre = none, grid = none, NovoDocumento = inserir, _Insert = inserir, Add = inserir, Alter = editar, gridSingle = none, Primary = none, Secundary = none, Terciary = none, Toolbar = none, Menu = none, ToolbarMenu = none, insert = inserir, edit = editar, delete = eliminar, DefaultDelete = eliminar, SeparatorBefore = none, Sempre = none, ItensSelecionados = editar, DonwaLoad = none, EditMenu = editar, Grid = none, Toolbar_drop = none, Apagar = eliminar,
+            MenuNew = inserir,
+            Lista = none,
+            Controlo = none
+        }
 
         MioPanel _panel_botoes;
         /// <summary>

@@ -39,6 +39,8 @@ namespace QuabeLor.Forms
         ErrorMessage = Erro,
         Notification = Informacao,
         Informative = Informacao,
-        Stop = Erro
+        Stop = Erro,
+        Normal = Informacao,
+        Validation = Aviso
     }
 }

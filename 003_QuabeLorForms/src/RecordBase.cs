@@ -29,6 +29,17 @@ namespace QuabeLor.Forms
 
         public UpdateTypes UpdateType { get; set; }
 
+        /// <summary>
+        /// O formulário (FormMioBase) onde o controlo está (null se ainda não está num).
+        /// </summary>
+        protected FormMioBase getFormBase(Control control)
+        {
+            for (Control c = control; c != null; c = c.Parent)
+                if (c is FormMioBase)
+                    return (FormMioBase)c;
+            return null;
+        }
+
         protected virtual void DefineDataBind()
         {
         }

@@ -33,6 +33,9 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Data.Sige3;
 using System.Data.SqlClient;
 using QuabeLor.SIGE3.Gestor.Turmas;
+using MenuTipoEnum = QuabeLor.Forms.ListBase.ViewTypes;
+using GridUtilizadorTipos = QuabeLor.Types.Enums.GridUtilizadorTipos;
+using ModoFuncionamentoSistema = QuabeLor.Types.Enums.FuncionamentoSistemaTipos;
 
 namespace QuabeLor.SIGE3.Gestor
 {
@@ -194,7 +197,7 @@ namespace QuabeLor.SIGE3.Gestor
 
                 // The label is chosen once, when the menu is built. It reflects the filter in
                 // force at that moment and does not follow later filter changes.
-                if (Filter == FilterType.Grupo && FilterGrupo != null && FilterGrupo.Tipo != UtilizadorTipos.EntidadesEstadoNulo)
+                if (Filter == FilterType.Grupo && FilterGrupo != null && (UtilizadorTipos)FilterGrupo.Tipo != UtilizadorTipos.EntidadesEstadoNulo)
                     ToolBar_Add_Item(MioResources.Acompanhados, "06", 
                         Resources.Resources.GetIcon("LevantamentoAdultosAutorizados"));
                 else
@@ -714,7 +717,7 @@ namespace QuabeLor.SIGE3.Gestor
             // else gets their own Horario.
             if (u.IsTipo(UtilizadorTipos.SIGE_Aula_Schedule))
             {
-                HorarioList aHorarios = HorarioList.SelectByProfessor(u);
+                HorarioList aHorarios = new HorarioList(Sige3AppBase.Database); aHorarios.SelectByProfessor(u);
                 frmHorarioGrafico.Run(aHorarios, u, null);
             }
             else

@@ -25,6 +25,14 @@ namespace QuabeLor.Business.NotasFaltas
             return l;
         }
 
+        /// <summary>
+        /// Os anos do ano lectivo e ciclo dados que têm turmas no estabelecimento e regime dados.
+        /// </summary>
+        public void SelectByEstabelecimentoAnoLetivoRegimeCiclo(long refEstabelecimento, long refAnoLectivo, long refRegime, long refCiclo)
+        {
+            LoadFromSP("tblAno_SelectByEstabelecimentoAnoLetivoRegimeCiclo", refEstabelecimento, refAnoLectivo, refRegime, refCiclo);
+        }
+
         public static AnoList GetAll()
         {
             AnoList list = new AnoList(Sige3AppBase.Database);

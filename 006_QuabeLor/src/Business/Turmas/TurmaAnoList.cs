@@ -18,6 +18,14 @@ namespace QuabeLor.Business.Turmas
         {
         }
 
+        /// <summary>
+        /// Os anos de escolaridade do ano lectivo dado.
+        /// </summary>
+        public void SelectRowAll(long anoLectivoID)
+        {
+            LoadFromSP("tblAno_SelectRowByAnoLectivo", anoLectivoID);
+        }
+
         public static TurmaAnoList GetAll()
         {
             TurmaAnoList list = new TurmaAnoList(Sige3AppBase.Database);

@@ -102,6 +102,29 @@ namespace QuabeLor.Business.Turmas
             });
         }
 
+        /// <summary>
+        /// A turma do ano lectivo dado com o nome, ano, ciclo, regime e estabelecimento da turma dada (o ano pelo nome); se não
+        /// existe, uma nova (por gravar) com esses valores nesse ano lectivo.
+        /// </summary>
+        public static Turma GetByForcedAnoLectivo(Turma turma, long anoLectivoID)
+        {
+            TurmaList list = SelectAll(Sige3AppBase.Database);
+            Turma found = list.Find(t => t.refAnoLectivo == anoLectivoID && t.Nome == turma.Nome && t.AnoNome == turma.AnoNome
+                && t.refCiclo == turma.refCiclo && t.refRegime == turma.refRegime && t.refEstablecimento == turma.refEstablecimento);
+            if (found != null)
+                return found;
+            Turma nova = new Turma(Sige3AppBase.Database);
+            nova.Nome = turma.Nome;
+            nova.refAno = turma.refAno;
+            nova.AnoNome = turma.AnoNome;
+            nova.refCiclo = turma.refCiclo;
+            nova.refRegime = turma.refRegime;
+            nova.refEstablecimento = turma.refEstablecimento;
+            nova.refDirectorTurma = turma.refDirectorTurma;
+            nova.refAnoLectivo = anoLectivoID;
+            return nova;
+        }
+
         public static TurmaList GetAll()
         {
             return SelectAll(Sige3AppBase.Database);

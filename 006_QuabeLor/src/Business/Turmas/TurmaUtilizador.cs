@@ -19,6 +19,18 @@ namespace QuabeLor.Business.Turmas
         {
         }
 
+        /// <summary>
+        /// O ano lectivo da turma (0 se a turma não existe).
+        /// </summary>
+        public long refAnoLectivo
+        {
+            get
+            {
+                Turma turma = Turma.GetByID(Database, refTurma);
+                return turma == null ? 0 : turma.refAnoLectivo;
+            }
+        }
+
         public override IDBEntityListBase GetListInstance()
         {
             return new TurmaUtilizadorList(Database);

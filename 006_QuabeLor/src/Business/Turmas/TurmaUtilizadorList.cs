@@ -30,6 +30,33 @@ namespace QuabeLor.Business.Turmas
         }
 
         /// <summary>
+        /// As ligações do utilizador a turmas (de todos os anos lectivos).
+        /// </summary>
+        public void SelectByrefUtilizador(long refUtilizador)
+        {
+            LoadFromSP("tblTurmaUtilizador_SelectRowByUtilizador", refUtilizador);
+        }
+
+        /// <summary>
+        /// Apaga todas as ligações da lista.
+        /// </summary>
+        public void ApagarTodos()
+        {
+            foreach (TurmaUtilizador tu in this)
+                tu.Delete();
+        }
+
+        /// <summary>
+        /// Apaga as ligações da lista à turma dada.
+        /// </summary>
+        public void ApagarByTurma(Turma turma)
+        {
+            foreach (TurmaUtilizador tu in this)
+                if (tu.refTurma == turma.ID)
+                    tu.Delete();
+        }
+
+        /// <summary>
         /// As ligações do utilizador à turma.
         /// </summary>
         public static TurmaUtilizadorList GetByTurmaUtilizador(long refTurma, long refUtilizador)

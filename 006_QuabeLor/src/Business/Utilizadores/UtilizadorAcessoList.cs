@@ -37,6 +37,14 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// O último registo de acesso do utilizador (pela data e hora), se tiver algum.
+        /// </summary>
+        public void SelectLast(Utilizador utilizador)
+        {
+            LoadFromSP("tblUtilizadorAcesso_SelectLastByUtilizador", utilizador.ID);
+        }
+
+        /// <summary>
         /// Os registos de acesso do utilizador com data entre inicio e fim (nenhum com null).
         /// </summary>
         public void SelectByUtilizadorPeriodoOFF(Utilizador utilizador, DateTime inicio, DateTime fim)

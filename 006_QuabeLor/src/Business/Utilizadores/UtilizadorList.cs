@@ -10,7 +10,7 @@ namespace QuabeLor.Business.Utilizadores
     /// Lista de utilizadores.
     /// </summary>
     [Serializable]
-    public class UtilizadorList : tblUtilizadorList<Utilizador>
+    public partial class UtilizadorList : tblUtilizadorList<Utilizador>
     {
         public UtilizadorList() : base(Sige3AppBase.Database)
         {

@@ -24,5 +24,9 @@ namespace QuabeLor.Business.Utilizadores
         Trabalhador = Funcionario,
         All = Todos,
         None = Todos,
+        // tipo de grupo que nenhum utilizador tem (valor escolhido)
+        EntidadesEstadoNulo = -99,
+        // os utilizadores com horário de aulas
+        SIGE_Aula_Schedule = Professor,
     }
 }

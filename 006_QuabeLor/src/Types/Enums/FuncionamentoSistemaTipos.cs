@@ -15,6 +15,7 @@ namespace QuabeLor.Types.Enums
         Factory,
         // nomes com que os ecrãs os escrevem: o servidor central (backoffice) gere vários estabelecimentos;
         // o cliente é um estabelecimento servido por ele
-        Interno = Central, Backoffice = Central, Partilhado = Central, MultiSchool = Central, Externo = Cliente, MultiEstabelecimento = Central, PorEstabelecimento = Central, COM_ENTIDADES = Central
+        Interno = Central, Backoffice = Central, Partilhado = Central, MultiSchool = Central, Externo = Cliente, MultiEstabelecimento = Central, PorEstabelecimento = Central, COM_ENTIDADES = Central,
+        Tortara = 6
     }
 }

@@ -180,7 +180,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes {
             this.dgsAvencas.MouseOverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
             this.dgsAvencas.Name = "dgsAvencas";
             this.dgsAvencas.NoRecordsSTR = "Sem registos";
-            this.dgsAvencas.RecordsFound = ((long)(0));
+            this.dgsAvencas.RecordsFound = 0;
             this.dgsAvencas.RowHeadersVisible = false;
             this.dgsAvencas.RowHeadersWidth = 51;
             this.dgsAvencas.SearchBuffer = "";
@@ -235,7 +235,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes {
             this.dgvProdutos.MouseOverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
             this.dgvProdutos.Name = "dgvProdutos";
             this.dgvProdutos.NoRecordsSTR = "Sem registos";
-            this.dgvProdutos.RecordsFound = ((long)(0));
+            this.dgvProdutos.RecordsFound = 0;
             this.dgvProdutos.RowHeadersVisible = false;
             this.dgvProdutos.RowHeadersWidth = 51;
             this.dgvProdutos.SearchBuffer = "";
@@ -279,7 +279,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes {
             this.dgvUtilizadores.MouseOverColor = System.Drawing.Color.FromArgb(((int)(((byte)(60)))), ((int)(((byte)(60)))), ((int)(((byte)(60)))));
             this.dgvUtilizadores.Name = "dgvUtilizadores";
             this.dgvUtilizadores.NoRecordsSTR = "Sem registos";
-            this.dgvUtilizadores.RecordsFound = ((long)(0));
+            this.dgvUtilizadores.RecordsFound = 0;
             this.dgvUtilizadores.RowHeadersVisible = false;
             this.dgvUtilizadores.RowHeadersWidth = 51;
             this.dgvUtilizadores.SearchBuffer = "";

@@ -384,7 +384,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
             this.mioLabel2 = new QuabeLor.Forms.Common.MioLabel();
             this.cbUtilizadorTipo = new QuabeLor.Forms.Common.MioComboBox();
             this.mioLabel1 = new QuabeLor.Forms.Common.MioLabel();
-            this.ucUtilizadores1 = new QuabeLor.SIGE3.Gestor.Utilizadores.Tools.ucUtilizadores();
+            this.ucUtilizadores1 = new QuabeLor.SIGE3.Gestor.ucUtilizadores();
             this.mioWizard1.SuspendLayout();
             this.mioWizardPage1.SuspendLayout();
             this.mioWizardPage2.SuspendLayout();

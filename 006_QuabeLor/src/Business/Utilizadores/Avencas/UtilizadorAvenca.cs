@@ -86,6 +86,21 @@ namespace QuabeLor.Business.Utilizadores.Avencas
             get { return MioConv.DateToStr(Fim); }
         }
 
+        public int TipoAsInt
+        {
+            get { return (int)Tipo; }
+            set { Tipo = (AvencaTipos)value; }
+        }
+
+        /// <summary>
+        /// Grava a avença como nova no ano lectivo dado; devolve o ID (0 se não gravou).
+        /// </summary>
+        public long Insert(long refAnoLectivo)
+        {
+            this.refAnoLectivo = refAnoLectivo;
+            return Insert();
+        }
+
         public UtilizadorAvenca Clone()
         {
             return (UtilizadorAvenca)MemberwiseClone();

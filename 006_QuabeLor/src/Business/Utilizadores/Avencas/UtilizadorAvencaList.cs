@@ -35,6 +35,26 @@ namespace QuabeLor.Business.Utilizadores.Avencas
             SelectRowByUtilizador(refUtilizador);
         }
 
+        public void SelectByUtilizador(Utilizador utilizador)
+        {
+            SelectRowByUtilizador(utilizador.ID);
+        }
+
+        public void SelectByrefUtilizador(long refUtilizador)
+        {
+            SelectRowByUtilizador(refUtilizador);
+        }
+
+        /// <summary>
+        /// As avenças do utilizador de ua com o mesmo produto, periodicidade, tipo, início e fim (o fim só conta
+        /// quando FimActive).
+        /// </summary>
+        public void SelectByUtilizadorAvenca(UtilizadorAvenca ua)
+        {
+            LoadFromSP("tblUtilizadorAvenca_SelectByUtilizadorAvenca", ua.refUtilizador, ua.refProduto, ua.refAvencaPeriodicidade,
+                (int)ua.Tipo, ua.Inicio, ua.Fim, ua.FimActive);
+        }
+
         /// <summary>
         /// As avenças em vigor em algum dia entre inicio e fim (começam até fim e não acabam antes de inicio).
         /// </summary>
