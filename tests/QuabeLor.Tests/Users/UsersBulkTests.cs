@@ -1,0 +1,91 @@
+using System;
+using System.Linq;
+using QuabeLor.Business.NotasFaltas;
+using QuabeLor.Business.Turmas;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Avencas;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.Users
+{
+    /// <summary>
+    /// The users' bulk tools on MariaDB: subscription removal (J148), the bulk class change (J164) and the
+    /// subscriptions' year migration (J168).
+    /// </summary>
+    public class UsersBulkTests
+    {
+        private static string Novo(string prefixo)
+        {
+            return prefixo + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        private static Utilizador NovoAluno()
+        {
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("A "), NomeCompleto = Novo("A "), Tipo = UtilizadorTipos.Aluno };
+            Assert.True(u.Insert() > 0);
+            return u;
+        }
+
+        [Fact]
+        public void ClassChangeToAnotherYearMakesTheClassOnceAndUnlinksTheOldOne()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var ano1 = new AnoLectivo(db) { Nome = Novo("AL ") };
+            var ano2 = new AnoLectivo(db) { Nome = Novo("AL ") };
+            Assert.True(ano1.Insert() > 0 && ano2.Insert() > 0);
+            var turma = new Turma(db) { Nome = Novo("T "), AnoNome = "5", refAnoLectivo = ano1.ID };
+            Assert.True(turma.Insert() > 0);
+            var u = NovoAluno();
+            var tu = new TurmaUtilizador(db) { refTurma = turma.ID, refUtilizador = u.ID };
+            Assert.True(tu.Insert() > 0);
+
+            var destino = TurmaList.GetByForcedAnoLectivo(turma, ano2.ID);
+            Assert.Equal(0, destino.ID);
+            Assert.Equal(ano2.ID, destino.refAnoLectivo);
+            Assert.True(destino.Insert() > 0);
+            Assert.Equal(destino.ID, TurmaList.GetByForcedAnoLectivo(turma, ano2.ID).ID);
+
+            var ligacoes = new TurmaUtilizadorList(db);
+            ligacoes.SelectByrefUtilizador(u.ID);
+            ligacoes.RemoveAll(p => p.refAnoLectivo != ano1.ID);
+            Assert.Equal(new[] { tu.ID }, ligacoes.Select(x => x.ID));
+            ligacoes.ApagarByTurma(turma);
+            ligacoes.SelectByrefUtilizador(u.ID);
+            Assert.Empty(ligacoes);
+
+            tu.Purge(); destino.Purge(); turma.Purge(); u.Purge(); ano1.Purge(); ano2.Purge();
+        }
+
+        [Fact]
+        public void SubscriptionsAreCopiedToTheYearAndRemovedOnlyWhenTheFilterMatches()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var u = NovoAluno();
+            long produto = DateTime.Now.Ticks % 100000000;
+            var a = new UtilizadorAvenca(db) { refUtilizador = u.ID, refProduto = produto, Inicio = new DateTime(2025, 9, 1), Quant = 1 };
+            Assert.True(a.Insert() > 0);
+
+            var nova = a.Clone();
+            nova.Inicio = a.Inicio.AddYears(1);
+            Assert.True(nova.Insert(77) > 0);
+            var doUtilizador = new UtilizadorAvencaList(db);
+            doUtilizador.SelectByrefUtilizador(u.ID);
+            Assert.Equal(2, doUtilizador.Count);
+            Assert.Equal(77, u.Avencas.Single(x => x.ID == nova.ID).refAnoLectivo);
+
+            var filtro = new UtilizadorAvenca(db) { Utilizador = u, refProduto = produto, Inicio = new DateTime(2026, 9, 1) };
+            var encontradas = new UtilizadorAvencaList(db);
+            encontradas.SelectByUtilizadorAvenca(filtro);
+            Assert.Equal(new[] { nova.ID }, encontradas.Select(x => x.ID));
+            filtro.refProduto = produto + 1;
+            encontradas.SelectByUtilizadorAvenca(filtro);
+            Assert.Empty(encontradas);
+
+            a.Purge(); nova.Purge(); u.Purge();
+        }
+    }
+}
