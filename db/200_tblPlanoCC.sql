@@ -41,4 +41,5 @@ CREATE PROCEDURE tblPlanoCC_SelectRowAllIniciais() SELECT * FROM tblPlanoCC WHER
 CREATE PROCEDURE tblPlanoCC_SelectRowByFechoCaixa(IN p_ID BIGINT) SELECT * FROM tblPlanoCC WHERE `refFechoCaixa` = p_ID AND deleted = 0 ORDER BY `Data` //
 CREATE PROCEDURE tblPlanoCC_SelectRowByPeriodo(IN p_Inicio DATETIME, IN p_Fim DATETIME) SELECT * FROM tblPlanoCC WHERE `Data` BETWEEN p_Inicio AND p_Fim AND deleted = 0 ORDER BY `Data` //
 CREATE PROCEDURE tblPlanoCC_SelectRowBySemFechoCaixaData(IN p_ID BIGINT, IN p_Data DATETIME) SELECT * FROM tblPlanoCC WHERE `refPlano` = p_ID AND COALESCE(`refFechoCaixa`, 0) = 0 AND `Data` <= p_Data AND deleted = 0 ORDER BY `Data` //
+CREATE PROCEDURE tblPlanoCC_SelectRowByPlanoDias(IN p_ID BIGINT, IN p_Dias INT) SELECT * FROM tblPlanoCC WHERE `refPlano` = p_ID AND `Data` >= CURDATE() - INTERVAL p_Dias DAY AND deleted = 0 ORDER BY `Data`, `PlanoCCID` //
 DELIMITER ;

@@ -100,6 +100,25 @@ namespace QuabeLor.Forms.Wizard
             page.OnShowFromNext();
         }
 
+        /// <summary>
+        /// Vai para a página; sem eventos, só a mostra (para usar dentro dos eventos das páginas).
+        /// </summary>
+        public void NextTo(MioWizardPage page, bool eventos)
+        {
+            if (eventos)
+                NextTo(page);
+            else
+                Mostrar(Pages.IndexOf(page));
+        }
+
+        public void BackTo(MioWizardPage page, bool eventos)
+        {
+            if (eventos)
+                BackTo(page);
+            else
+                Mostrar(Pages.IndexOf(page));
+        }
+
         public void Back()
         {
             if (_Index > 0)

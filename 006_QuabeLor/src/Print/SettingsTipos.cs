@@ -39,6 +39,7 @@ namespace QuabeLor.Print
 		/// </summary>
 		External = 8,
 		ExternalA4 = 9,
-		PreStampedPaper = 10
+		PreStampedPaper = 10,
+		Normal = Nenhum
 	}
 }

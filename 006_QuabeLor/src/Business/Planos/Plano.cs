@@ -101,6 +101,14 @@ namespace QuabeLor.Business.Planos
             }
         }
 
+        /// <summary>
+        /// O extracto da conta: os seus movimentos.
+        /// </summary>
+        public PlanoCCList Extrato
+        {
+            get { return Movimentos; }
+        }
+
         public decimal Saldo
         {
             get

@@ -24,6 +24,14 @@ namespace QuabeLor.Business.Planos
         }
 
         /// <summary>
+        /// Os movimentos da conta nos últimos dias dias (desde o início do dia de há dias dias).
+        /// </summary>
+        public void SelectRowByPlanoDias(long refPlano, int dias)
+        {
+            LoadFromSP("tblPlanoCC_SelectRowByPlanoDias", refPlano, dias);
+        }
+
+        /// <summary>
         /// Os movimentos da conta entre inicio e fim (inclusive), cada um com o saldo da conta depois dele.
         /// </summary>
         public void SelectByPlanoPeriodo(Plano plano, DateTime inicio, DateTime fim)

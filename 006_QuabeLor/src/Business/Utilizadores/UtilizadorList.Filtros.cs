@@ -86,6 +86,22 @@ namespace QuabeLor.Business.Utilizadores
             }
         }
 
+        /// <summary>
+        /// Os utilizadores das turmas do ciclo no ano lectivo dado.
+        /// </summary>
+        public void SelectByCiclo(long refCiclo, long refAnoLectivo)
+        {
+            LoadFromSP("tblUtilizador_SelectByCiclo", refCiclo, refAnoLectivo);
+        }
+
+        /// <summary>
+        /// Os utilizadores do grupo (a pertença a grupos não depende do ano lectivo).
+        /// </summary>
+        public void SelectByGrupoTodosAnoLectivos(UtilizadorGrupo grupo)
+        {
+            SelectByGrupo(grupo);
+        }
+
         static HashSet<long> IDs(UtilizadorList list)
         {
             HashSet<long> ids = new HashSet<long>();

@@ -35,6 +35,14 @@ namespace QuabeLor.Business.Utilizadores.Contas
         }
 
         /// <summary>As contas de utilizadores que usam a conta do plano.</summary>
+        /// <summary>
+        /// Todas as contas do utilizador (também as inactivas).
+        /// </summary>
+        public void SelectByUtilizador(Utilizador utilizador)
+        {
+            SelectRowByUtilizador(utilizador.ID);
+        }
+
         public void SelectByrefPlano(long refPlano)
         {
             SelectRowByPlano(refPlano);

@@ -21,5 +21,15 @@ namespace QuabeLor.Sige3.Gestor
                 return ActionResult<Documento>.Error(QuabeLor.Strings.CalteviaResources.TemIndicarConta);
             return conta.Carregamento(TransStart, valor, Sige3AppBase.Now, pagamentos, "", null, MioApplication.SIGE.Params.Caixa, "", null);
         }
+
+        /// <summary>
+        /// Devolve o crédito da conta (deixa-a a zero), saindo da caixa configurada.
+        /// </summary>
+        public static RetornarSaldoResult RetornarSaldo(bool TransStart, UtilizadorConta conta)
+        {
+            if (conta == null)
+                return RetornarSaldoResult.ContaNull();
+            return conta.RetornarSaldo(TransStart, null);
+        }
     }
 }
