@@ -267,7 +267,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
 
                 string TempPath = Path.GetTempPath();
 
-                Emails.ConfigEmail confEmail = Emails.ConfigEmailList.GetByTipo(Emails.EmailTipos.Pin);
+                QuabeLor.Emails.ConfigEmail confEmail = QuabeLor.Emails.ConfigEmailList.GetByTipo(QuabeLor.Emails.EmailTipos.Pin);
 
 
                 List<string> ficheiroCSV = new List<string>();
