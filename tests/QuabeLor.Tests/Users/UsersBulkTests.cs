@@ -11,8 +11,8 @@ using Xunit;
 namespace QuabeLor.Tests.Users
 {
     /// <summary>
-    /// The users' bulk tools on MariaDB: subscription removal (J148), the bulk class change (J164) and the
-    /// subscriptions' year migration (J168).
+    /// The users' bulk tools on MariaDB: credit regularisation (J147), subscription removal (J148), the bulk class
+    /// change (J164), the subscriptions' year migration (J168) and the personal-data anonymisation (J169).
     /// </summary>
     public class UsersBulkTests
     {
@@ -86,6 +86,50 @@ namespace QuabeLor.Tests.Users
             Assert.Empty(encontradas);
 
             a.Purge(); nova.Purge(); u.Purge();
+        }
+    
+        [Fact]
+        public void NegativeBalanceAtTheDateIsListedAndRegularisedToZero()
+        {
+            TestApp.Start();
+            var u = NovoAluno();
+            var conta = u.GetForcedConta(QuabeLor.Business.Utilizadores.Contas.ContaTipos.Normal);
+            Assert.NotNull(conta.Plano.Movimentar(-7.5m, "Consumo", 0));
+
+            var saldos = UtilizadorInfoSaldoList.GetNegativosByData(DateTime.Today);
+            saldos.RemoveNotIn(new UtilizadorList { u });
+            Assert.Equal(-7.5m, saldos.Single().Saldo);
+            Assert.True(conta.Regularizar(saldos[0].Saldo).IsOk());
+            Assert.Equal(0m, conta.Plano.Saldo);
+            saldos = UtilizadorInfoSaldoList.GetNegativosByData(DateTime.Today);
+            Assert.DoesNotContain(saldos, i => i.Utilizador.ID == u.ID);
+
+            foreach (var cc in conta.Plano.Movimentos) cc.Purge();
+            conta.Plano.Purge(); conta.Purge(); u.Purge();
+        }
+
+        [Fact]
+        public void AnonymisationClearsOnlyUsersDeletedLongerAgoThanTheHistory()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var velho = NovoAluno();
+            var activo = NovoAluno();
+            velho.Delete();
+            using (var c = new MySqlConnector.MySqlConnection(db.ConnectionString))
+            {
+                c.Open();
+                new MySqlConnector.MySqlCommand("UPDATE tblUtilizador SET UPD = NOW() - INTERVAL 11 YEAR WHERE UtilizadorID = " + velho.ID, c).ExecuteNonQuery();
+            }
+            Assert.True((int)db.PropertiesProvider.ProcessaOfuscamentoUtilizadores(10) >= 1);
+            Assert.Equal(0, (int)db.PropertiesProvider.ProcessaOfuscamentoUtilizadores(10));
+
+            var lido = new Utilizador(db);
+            Assert.True(lido.SelectIncludingDeleteds(velho.ID));
+            Assert.Equal("RGPD", lido.Nome);
+            Assert.Equal(activo.Nome, Utilizador.GetByID(activo.ID).Nome);
+
+            velho.Purge(); activo.Purge();
         }
     }
 }
