@@ -19,4 +19,5 @@ CREATE PROCEDURE tblTurmaUtilizador_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p
 CREATE PROCEDURE tblTurmaUtilizador_Purge(IN p_ID BIGINT) DELETE FROM tblTurmaUtilizador WHERE `ID` = p_ID //
 CREATE PROCEDURE tblTurmaUtilizador_SelectRowByTurma(IN p_refTurma BIGINT) SELECT * FROM tblTurmaUtilizador WHERE deleted = 0 AND refTurma = p_refTurma //
 CREATE PROCEDURE tblTurmaUtilizador_SelectRowByExternalID(IN p_ExternalID TEXT) SELECT * FROM tblTurmaUtilizador WHERE deleted = 0 AND `ExternalID` = p_ExternalID //
+CREATE PROCEDURE tblTurmaUtilizador_SelectRowByUtilizador(IN p_refUtilizador BIGINT) SELECT * FROM tblTurmaUtilizador WHERE `refUtilizador` = p_refUtilizador AND deleted = 0 //
 DELIMITER ;

@@ -153,7 +153,10 @@ namespace QuabeLor.Forms
             New,
             Grid,
             Viewer = View,
-            Back = 7
+            Back = 7,
+            Simples,
+            Default,
+            List
         }
 
         private ViewTypes _viewType;
@@ -722,7 +725,10 @@ namespace QuabeLor.Forms
             Detail = none,
             Both = none,
             Inserir = inserir,
-            Ler = visualizar
+            Ler = visualizar,
+            MenuNew = inserir,
+            Lista = none,
+            Controlo = none
         }
 
         MioPanel _panel_botoes;

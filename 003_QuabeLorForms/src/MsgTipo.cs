@@ -43,6 +43,8 @@ namespace QuabeLor.Forms
         INFO = Informacao,
         Exclamacao = Aviso,
         ok = Sucesso,
-        msgInformacao = Informacao
+        msgInformacao = Informacao,
+        Normal = Informacao,
+        Validation = Aviso
     }
 }

@@ -45,6 +45,7 @@ namespace QuabeLor.Print
 		/// <summary>
 		/// Impressão de um documento de caixa (fecho de caixa) sem escala forçada
 		/// </summary>
-		Transacao = 13
+		Transacao = 13,
+		Normal = Nenhum
 	}
 }

@@ -28,5 +28,9 @@ namespace QuabeLor.Business.Utilizadores
         Msg52System = -19,
         Generico = Outros,
         AlunoEncarregado = Encarregado,
+        // tipo de grupo que nenhum utilizador tem (valor escolhido)
+        EntidadesEstadoNulo = -99,
+        // os utilizadores com horário de aulas
+        SIGE_Aula_Schedule = Professor,
     }
 }

@@ -48,5 +48,15 @@ namespace QuabeLor.Sige3.Gestor
             }
             return consumidas;
         }
+
+        /// <summary>
+        /// Devolve o crédito da conta (deixa-a a zero), saindo da caixa configurada.
+        /// </summary>
+        public static RetornarSaldoResult RetornarSaldo(bool TransStart, UtilizadorConta conta)
+        {
+            if (conta == null)
+                return RetornarSaldoResult.ContaNull();
+            return conta.RetornarSaldo(TransStart, null);
+        }
     }
 }
