@@ -20,12 +20,19 @@ namespace QuabeLor.Tests.Config
             string nome = "VM" + Guid.NewGuid().ToString("N").Substring(0, 6);
             var v = new Vending(db) { Nome = nome, IP = "127.0.0.1", refEstablecimento = 9001, TipoContaAsInt = (int)ContaTipos.Tabela1, RestricaoProduto = true };
             Assert.True(v.Insert() > 0);
-
-            var lida = Assert.Single(VendingList.SelectByEstablecimento(9001), m => m.Nome == nome);
-            Assert.Equal(ContaTipos.Tabela1, (ContaTipos)lida.TipoContaAsInt);
-            Assert.True(lida.RestricaoProduto);
-            Assert.Contains(VendingList.SelectByEstablecimento(0), m => m.Nome == nome);
-            Assert.DoesNotContain(VendingList.SelectByEstablecimento(9002), m => m.Nome == nome);
+            try
+            {
+                var lida = Assert.Single(VendingList.SelectByEstablecimento(9001), m => m.Nome == nome);
+                Assert.Equal(ContaTipos.Tabela1, (ContaTipos)lida.TipoContaAsInt);
+                Assert.True(lida.RestricaoProduto);
+                Assert.Contains(VendingList.SelectByEstablecimento(0), m => m.Nome == nome);
+                Assert.DoesNotContain(VendingList.SelectByEstablecimento(9002), m => m.Nome == nome);
+            }
+            finally
+            {
+                // the Vending service's test finds its machine by this address
+                v.Purge();
+            }
         }
     }
 }
