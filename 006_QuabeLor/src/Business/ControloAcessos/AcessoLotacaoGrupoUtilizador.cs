@@ -30,5 +30,13 @@ namespace QuabeLor.Business.ControloAcessos
         {
             get { return refGrupoUtilizador == 0 ? null : QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo.GetByID(Database, refGrupoUtilizador); }
         }
+
+        /// <summary>
+        /// O nome do grupo (coluna da lista de lotações), ou "".
+        /// </summary>
+        public string GrupoNome
+        {
+            get { var g = GrupoUtilizador; return g == null ? "" : g.Nome; }
+        }
     }
 }
