@@ -30,7 +30,7 @@ namespace QuabeLor.Business.Config.RedeSIGE.Postos
             get
             {
                 ModoPagamento m = refModoPagamento == 0 ? null : ModoPagamento.GetByID(refModoPagamento);
-                return m == null ? "" : m.DisplayName;
+                return m == null ? "" : m.Nome;
             }
         }
 
