@@ -242,7 +242,7 @@ namespace QuabeLor.SIGE3.Gestor
             { "Sistema", "Entidade", null, "~Entidades.lvEntidade.ShowAll" },
             { "Sistema", "Sector Equitrac", null, "~Entidades.lvSectorEquitrac.ShowAll" },
             { "Sistema", "@Concelhos", "Sistema.ConfiguracaoSistema.Concelho", "~Concelhos.lvConcelho.ShowAll" },
-            { "Sistema", "Feriado", "Sistema.ConfiguracaoSistema.Feriado", "~Config.Feriados.ivFeriado.ShowAll" },
+            { "Sistema", "Feriado", "Sistema.ConfiguracaoSistema.Feriado", "~Config.Feriados.lvFeriado.ShowAll" },
             { "Sistema", "@Dominios", "Sistema.IntegracaoAD", "~Config.Dominios.lvDominio.ShowAll" },
             { "Sistema", "@Emails", "Sistema.MensagensEmail", "~Emails.lvConfigEmail.ShowAll" },
             { "Sistema", "@EmailServers", "Sistema.ServidorEmail", "~Emails.lvConfigEmailServer.ShowAll" },

@@ -1,0 +1,257 @@
+using System;
+using System.Collections;
+using System.Linq;
+using QuabeLor.Business;
+using QuabeLor.Business.Agenda;
+using QuabeLor.Business.Armazems;
+using QuabeLor.Business.Config.Operadores;
+using QuabeLor.Business.Feriados;
+using QuabeLor.Business.Ferias;
+using QuabeLor.Business.MultiLanguage;
+using QuabeLor.Business.PortalInformacao;
+using QuabeLor.Business.Profiles;
+using QuabeLor.Business.Relatorios;
+using QuabeLor.Business.Requisicoes;
+using QuabeLor.Business.Salas;
+using QuabeLor.Business.Schedule;
+using QuabeLor.Business.SectorEquitracs;
+using QuabeLor.Emails;
+using QuabeLor.Forms.NewForms;
+using QuabeLor.SIGE3.Gestor;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.Admin
+{
+    /// <summary>
+    /// The Gestor's administration screens: each list is loaded from MariaDB as its menu entry loads it.
+    /// </summary>
+    public class AdminEcransTests
+    {
+        private static T[] Abrir<T>(ListViewer lv, Func<IEnumerable> lista)
+        {
+            TestApp.Start();
+            lv.SetListMethod(lista);
+            lv.Refresh();
+            return lv.List.Cast<T>().ToArray();
+        }
+
+        private static string Novo(string p)
+        {
+            return p + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        private static void NoMenu(string entrada)
+        {
+            Assert.NotNull(MenuGestor.GetEntrada(entrada));
+        }
+
+        /// <summary>J287: the operators' list shows the operators but the built-in logins.</summary>
+        [Fact]
+        public void Operadores()
+        {
+            TestApp.Start();
+            var op = new Operador(Sige3AppBase.Database) { usern = Novo("op") };
+            Assert.True(op.Insert() > 0);
+            var lista = Abrir<Operador>(new QuabeLor.SIGE3.Gestor.Config.Operadores.lvOperadores(), () => OperadorList.GetAllRemoveMaster());
+            Assert.Equal(op.usern, lista.Single(o => o.ID == op.ID).usern);
+            op.Purge();
+        }
+
+        /// <summary>J288: the languages' list of the menu.</summary>
+        [Fact]
+        public void Idiomas()
+        {
+            NoMenu("~Config.Operadores.Language.lvLanguages.ShowAll");
+            var l = new Language { Nome = Novo("Idioma "), Sigla = "xx-XX" };
+            Assert.True(l.Insert() > 0);
+            var lista = Abrir<Language>(new QuabeLor.SIGE3.Gestor.Config.Operadores.Language.lvLanguages(), ListViewer.GetAll<LanguageList>);
+            Assert.Equal("xx-XX", lista.Single(x => x.ID == l.ID).Sigla);
+            l.Purge();
+        }
+
+        /// <summary>J289: the security profiles' list of the menu.</summary>
+        [Fact]
+        public void PerfisDeSeguranca()
+        {
+            NoMenu("Quabelor.SIGE3.Gestor.lvProfile.ShowAll");
+            var p = new Profile(Sige3AppBase.Database) { Nome = Novo("Perfil ") };
+            Assert.True(p.Insert() > 0);
+            var lista = Abrir<Profile>(new Quabelor.SIGE3.Gestor.lvProfile(), ListViewer.GetAll<ProfileList>);
+            Assert.Contains(lista, x => x.ID == p.ID && x.Nome == p.Nome);
+            p.Purge();
+        }
+
+        /// <summary>J293: the Equitrac sectors' list of the menu.</summary>
+        [Fact]
+        public void SectoresEquitrac()
+        {
+            NoMenu("~Entidades.lvSectorEquitrac.ShowAll");
+            var s = new SectorEquitrac { Nome = Novo("Sector "), Server = "localhost" };
+            Assert.True(s.Insert() > 0);
+            var lista = Abrir<SectorEquitrac>(new QuabeLor.SIGE3.Gestor.Entidades.lvSectorEquitrac(), ListViewer.GetAll<SectorEquitracList>);
+            Assert.Equal("localhost", lista.Single(x => x.ID == s.ID).Server);
+            s.Purge();
+        }
+
+        /// <summary>J294: the districts' list that a municipality's record opens.</summary>
+        [Fact]
+        public void Distritos()
+        {
+            TestApp.Start();
+            var d = new Distrito(Sige3AppBase.Database) { Descricao = Novo("Distrito ") };
+            Assert.True(d.Insert() > 0);
+            var lista = Abrir<Distrito>(new QuabeLor.SIGE3.Gestor.Distritos.lvDistritos(), ListViewer.GetAll<DistritoList>);
+            Assert.Contains(lista, x => x.ID == d.ID && x.Descricao == d.Descricao);
+            d.Purge();
+        }
+
+        /// <summary>J295: the municipalities' list of the menu.</summary>
+        [Fact]
+        public void Concelhos()
+        {
+            NoMenu("~Concelhos.lvConcelho.ShowAll");
+            var c = new Concelho(Sige3AppBase.Database) { Descricao = Novo("Concelho ") };
+            Assert.True(c.Insert() > 0);
+            var lista = Abrir<Concelho>(new QuabeLor.SIGE3.Gestor.Concelhos.lvConcelho(), ListViewer.GetAll<ConcelhoList>);
+            Assert.Contains(lista, x => x.ID == c.ID && x.Descricao == c.Descricao);
+            c.Purge();
+        }
+
+        /// <summary>J296: the holidays' list of the menu, newest first.</summary>
+        [Fact]
+        public void FeriadosDoMaisRecente()
+        {
+            NoMenu("~Config.Feriados.lvFeriado.ShowAll");
+            var antigo = new Feriado { Nome = Novo("Feriado "), Data = new DateTime(2001, 12, 8) };
+            var novo = new Feriado { Nome = Novo("Feriado "), Data = new DateTime(2031, 12, 8) };
+            Assert.True(antigo.Insert() > 0 && novo.Insert() > 0);
+            var lista = Abrir<Feriado>(new QuabeLor.SIGE3.Gestor.Config.Feriados.lvFeriado(), FeriadoList.SelectAllOrderByDataDesc).ToList();
+            Assert.True(lista.FindIndex(f => f.ID == novo.ID) < lista.FindIndex(f => f.ID == antigo.ID));
+            antigo.Purge(); novo.Purge();
+        }
+
+        /// <summary>J297: a holiday profile's school breaks, and a new break takes the profile it is added to.</summary>
+        [Fact]
+        public void PerfisDeFeriasEInterrupcoes()
+        {
+            TestApp.Start();
+            var perfil = new FeriasPerfil { Nome = Novo("Perfil ") };
+            Assert.True(perfil.Insert() > 0);
+            var ferias = new Ferias { Nome = "Natal", refFeriasPerfil = perfil.ID, Inicio = new DateTime(2026, 12, 20), Fim = new DateTime(2027, 1, 2) };
+            Assert.True(ferias.Insert() > 0);
+            Assert.Contains(Abrir<FeriasPerfil>(new QuabeLor.SIGE3.Gestor.Config.Ferias.Perfis.lvPerfilFerias(), ListViewer.GetAll<FeriasPerfilList>), p => p.ID == perfil.ID);
+
+            var lv = new QuabeLor.SIGE3.Gestor.Config.Ferias.lvFerias { ParentObject = perfil };
+            Assert.Equal("Natal", Abrir<Ferias>(lv, () => perfil.LoadFerias()).Single().Nome);
+            Assert.Equal(perfil.ID, ((Ferias)lv.CreateItem()).refFeriasPerfil);
+            ferias.Purge(); perfil.Purge();
+        }
+
+        /// <summary>J298: the AD domains' list of the menu.</summary>
+        [Fact]
+        public void Dominios()
+        {
+            NoMenu("~Config.Dominios.lvDominio.ShowAll");
+            var d = new Dominio { Nome = Novo("Dominio "), Dominio = "escola.local" };
+            Assert.True(d.Insert() > 0);
+            var lista = Abrir<Dominio>(new QuabeLor.SIGE3.Gestor.Config.Dominios.lvDominio(), ListViewer.GetAll<DominioList>);
+            Assert.Equal("escola.local", lista.Single(x => x.ID == d.ID).Dominio);
+            d.Purge();
+        }
+
+        /// <summary>J299: the hidden reports' list names each report.</summary>
+        [Fact]
+        public void RelatoriosEscondidos()
+        {
+            TestApp.Start();
+            var r = new Relatorio(Sige3AppBase.Database) { Nome = Novo("Relatorio ") };
+            Assert.True(r.Insert() > 0);
+            var e = new EscondeRelatorios { refRelatorio = r.ID };
+            Assert.True(e.Insert() > 0);
+            var lista = Abrir<EscondeRelatorios>(new QuabeLor.SIGE3.Gestor.Config.lvEscondeRelatorios(), ListViewer.GetAll<EscondeRelatoriosList>);
+            Assert.Equal(r.Nome, lista.Single(x => x.ID == e.ID).NomeRelatorio);
+            e.Purge(); r.Purge();
+        }
+
+        /// <summary>J300: the e-mail servers' list of the menu.</summary>
+        [Fact]
+        public void ServidoresDeEmail()
+        {
+            NoMenu("~Emails.lvConfigEmailServer.ShowAll");
+            var s = new ConfigEmailServer { SMTP = "127.0.0.1", DE = Novo("escola") + "@localhost", Porta = 25 };
+            Assert.True(s.Insert() > 0);
+            var lista = Abrir<ConfigEmailServer>(new QuabeLor.SIGE3.Gestor.Emails.lvConfigEmailServer(), ListViewer.GetAll<ConfigEmailServerList>);
+            Assert.Equal(s.DE, lista.Single(x => x.ID == s.ID).DE);
+            s.Purge();
+        }
+
+        /// <summary>J302: a scheduler task's log, newest first.</summary>
+        [Fact]
+        public void EventosDeUmaTarefa()
+        {
+            TestApp.Start();
+            var t = new ScheduleTasks(Sige3AppBase.Database) { Nome = Novo("Tarefa "), Chave = "DashBoard" };
+            Assert.True(t.Insert() > 0);
+            var a = new ScheduleLog { refScheduleTasks = t.ID, Titulo = "antes", Data = DateTime.Now.AddHours(-1) };
+            var b = new ScheduleLog { refScheduleTasks = t.ID, Titulo = "depois", Data = DateTime.Now };
+            Assert.True(a.Insert() > 0 && b.Insert() > 0);
+            var lista = Abrir<ScheduleLog>(new QuabeLor.SIGE3.Gestor.Schedule.Log.lvScheduleLog(), () => ScheduleLogList.GetByTaskOrderByDataDesc(t));
+            Assert.Equal(new[] { "depois", "antes" }, lista.Select(x => x.Titulo).ToArray());
+            a.Purge(); b.Purge(); t.Purge();
+        }
+
+        /// <summary>J303: each processing agenda lists only the slots of its kind.</summary>
+        [Fact]
+        public void AgendasDeProcessamentoPorTipo()
+        {
+            TestApp.Start();
+            var tr = new Agendas { Tipo = AgendaTipos.TR2000, HoraLeitura = DateTime.Today.AddHours(7) };
+            var mb = new Agendas { Tipo = AgendaTipos.MB, HoraLeitura = DateTime.Today.AddHours(8) };
+            Assert.True(tr.Insert() > 0 && mb.Insert() > 0);
+            var lista = Abrir<Agendas>(new QuabeLor.SIGE3.Gestor.Agenda.TR2000.lvTR2000Agendas(), () => AgendasList.GetByTipo(AgendaTipos.TR2000));
+            Assert.Contains(lista, x => x.ID == tr.ID && x.HoraLeituraTM == "07:00");
+            Assert.DoesNotContain(lista, x => x.ID == mb.ID);
+            tr.Purge(); mb.Purge();
+        }
+
+        /// <summary>J304: the portal news list of the menu.</summary>
+        [Fact]
+        public void NoticiasDoPortal()
+        {
+            NoMenu("~InfoPortal.lvPortalInformacao.ShowAll");
+            var n = new PortalInformacao { Titulo = Novo("Noticia "), Texto = "Aulas", SemValidade = true };
+            Assert.True(n.Insert() > 0);
+            var lista = Abrir<PortalInformacao>(new QuabeLor.SIGE3.Gestor.InfoPortal.lvPortalInformacao(), () => { var l = new PortalInformacaoList(Sige3AppBase.Database); l.SelectAll(); return l; });
+            Assert.Equal("Aulas", lista.Single(x => x.ID == n.ID).Texto);
+            n.Purge();
+        }
+
+        /// <summary>J307: the document requests' list of the menu.</summary>
+        [Fact]
+        public void PedidosDeDocumentos()
+        {
+            NoMenu("~Requisicoes.lvRequisicao.ShowAll");
+            var r = new Requisicao { Nome = Novo("Certidao "), Activa = true, DiasDePreparacao = 3, ValidadeInicio = DateTime.Today, ValidadeFim = DateTime.Today.AddDays(30) };
+            Assert.True(r.Insert() > 0);
+            var lista = Abrir<Requisicao>(new QuabeLor.SIGE3.Gestor.Requisicoes.lvRequisicao(), ListViewer.GetAll<RequisicaoList>);
+            Assert.Equal(3, lista.Single(x => x.ID == r.ID).DiasDePreparacao);
+            r.Purge();
+        }
+
+        /// <summary>J308: the bug report offers the registered applications.</summary>
+        [Fact]
+        public void ComunicarErroOfereceAsAplicacoes()
+        {
+            TestApp.Start();
+            using (var f = new QuabeLor.SIGE3.Gestor.BugReport.frmBugReport())
+            {
+                var cmb = f.Controls.Find("cmbAplicacao", true).Single() as System.Windows.Forms.ComboBox;
+                var aplicacoes = new QuabeLor.Business.Config.Aplicacoes.AplicacaoList();
+                aplicacoes.SelectAll();
+                Assert.Equal(aplicacoes.Count, cmb.Items.Count);
+            }
+        }
+    }
+}
