@@ -57,5 +57,17 @@ namespace QuabeLor.Business.Autocarros
         {
             return new BusZonaList(Database);
         }
+
+        /// <summary>
+        /// O nome da câmara (concelho) da zona.
+        /// </summary>
+        public string CamaraNome
+        {
+            get
+            {
+                Concelho c = new Concelho(Database);
+                return refCamara != 0 && c.Select(refCamara) ? c.Descricao : "";
+            }
+        }
     }
 }
