@@ -77,5 +77,120 @@ namespace QuabeLor.Tests.Autocarros
                 Ecras.Em<lvBusAutocarros>(lv => Ecras.Fechar(lv)));
             conf.Purge();
         }
+        /// <summary>J311: a stop added through the stops list's Novo command is saved and listed.</summary>
+        [Fact]
+        public void J311_ParagemNovaGravadaPeloEcra()
+        {
+            TestApp.Start();
+            string nome = Nome("Paragem");
+            Ecras.Correr(() => lvBusParagens.ShowAll(),
+                Ecras.Em<lvBusParagens>(lv => Comando(lv, MioResources.Novo)),
+                Ecras.Em<ivBusParagens>(iv =>
+                {
+                    Ecras.Campo<TextBox>(iv, "txtDesignacao").Text = nome;
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<lvBusParagens>(lv =>
+                {
+                    Assert.Single(lv.List.Cast<BusParagem>(), p => p.Designacao == nome);
+                    Ecras.Fechar(lv);
+                }));
+            var lista = new BusParagemList(Sige3AppBase.Database);
+            lista.SelectAll();
+            var gravada = lista.Cast<BusParagem>().Single(p => p.Designacao == nome);
+            gravada.Purge();
+        }
+
+        /// <summary>J312: the periods list shows each period with its dates and whether it is active.</summary>
+        [Fact]
+        public void J312_PeriodosListados()
+        {
+            TestApp.Start();
+            var periodo = new BusPeriodo(Sige3AppBase.Database) { Nome = Nome("Periodo"), Activo = true, Inicio = new DateTime(2026, 9, 1), Fim = new DateTime(2026, 12, 18), VendaInicio = new DateTime(2026, 8, 20), VendaFim = new DateTime(2026, 9, 10) };
+            Assert.True(periodo.Insert() > 0);
+            Ecras.Correr(() => lvBusPeriodos.ShowAll(), Ecras.Em<lvBusPeriodos>(lv =>
+            {
+                Assert.Equal(periodo.Nome, Celula(lv, periodo.ID, "Nome"));
+                Assert.Equal(true, lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((BusPeriodo)r.DataBoundItem).ID == periodo.ID).Cells["Activo"].Value);
+                Ecras.Fechar(lv);
+            }));
+            periodo.Purge();
+        }
+
+        /// <summary>J313: the trips list's Percursos command opens the routes list.</summary>
+        [Fact]
+        public void J313_PercursosAbertosDaListaDeVoltas()
+        {
+            TestApp.Start();
+            var percurso = new BusPrecurso(Sige3AppBase.Database) { Designacao = Nome("Percurso") };
+            Assert.True(percurso.Insert() > 0);
+            Ecras.Correr(() => lvBusVoltas.ShowAll(),
+                Ecras.Em<lvBusVoltas>(lv => Comando(lv, CalteviaResources.Percursos)),
+                Ecras.Em<lvBusPercursos>(lv =>
+                {
+                    Assert.Equal(percurso.Designacao, Celula(lv, percurso.ID, "Designacao"));
+                    Ecras.Fechar(lv);
+                }),
+                Ecras.Em<lvBusVoltas>(lv => Ecras.Fechar(lv)));
+            percurso.Purge();
+        }
+
+        /// <summary>J314: the trips list shows each trip's time and bus.</summary>
+        [Fact]
+        public void J314_VoltasListadasComHoraEAutocarro()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var bus = new BusAutocarro(db) { Designacao = Nome("Bus"), Matricula = "00-ZZ-00", Lotacao = 30 };
+            Assert.True(bus.Insert() > 0);
+            var volta = new BusVolta(db) { Designacao = Nome("Volta"), Hora = new DateTime(2000, 1, 1, 17, 5, 0), refBusAutocarro = bus.ID, Seg = true };
+            Assert.True(volta.Insert() > 0);
+            Ecras.Correr(() => lvBusVoltas.ShowAll(), Ecras.Em<lvBusVoltas>(lv =>
+            {
+                Assert.Equal("17:05", Celula(lv, volta.ID, "HoraAsStr"));
+                Assert.Equal(bus.Designacao, Celula(lv, volta.ID, "NomeAutocarro"));
+                Ecras.Fechar(lv);
+            }));
+            volta.Purge();
+            bus.Purge();
+        }
+
+        /// <summary>
+        /// J315: the zones list shows each zone's council, its Grupos de zonas command opens the zone with its groups,
+        /// and the zone groups list shows the prices.
+        /// </summary>
+        [Fact]
+        public void J315_ZonasComCamaraEGruposDeZonas()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var camara = new Concelho(db) { Descricao = Nome("Camara") };
+            Assert.True(camara.Insert() > 0);
+            var zona = new BusZona(db) { Designacao = Nome("Zona"), refCamara = camara.ID };
+            var grupo = new BusZonaGrupo(db) { Nome = Nome("Grupo"), PrecoEscola = 2.5m };
+            Assert.True(zona.Insert() > 0 && grupo.Insert() > 0);
+            Assert.True(new BusZonaGrupoZona(db) { refZona = zona.ID, refZonaGrupo = grupo.ID }.Insert() > 0);
+            Ecras.Correr(() => lvBusZonas.ShowAll(),
+                Ecras.Em<lvBusZonas>(lv =>
+                {
+                    Assert.Equal(camara.Descricao, Celula(lv, zona.ID, "CamaraNome"));
+                    lv.Grid.CurrentCell = lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((BusZona)r.DataBoundItem).ID == zona.ID).Cells[0];
+                    Comando(lv, MioResources.Grupos_Zonas);
+                }),
+                Ecras.Em<QuabeLor.Autocarros.Zonas.GrupoZonas.ivBusZonaGrZona>(iv =>
+                {
+                    Assert.Equal(zona.Designacao, Ecras.Campo<TextBox>(iv, "txtDesignacao").Text);
+                    Assert.Equal(grupo.ID, iv.Item.Grupos.Cast<BusZonaGrupo>().Single().ID);
+                    Ecras.Fechar(iv);
+                }),
+                Ecras.Em<lvBusZonas>(lv => Ecras.Fechar(lv)));
+            Ecras.Correr(() => lvBusZonaGrupos.ShowAll(), Ecras.Em<lvBusZonaGrupos>(lv =>
+            {
+                Assert.Equal(2.5m.ToString("0.00"), Celula(lv, grupo.ID, "PrecoEscolaAsStr"));
+                Ecras.Fechar(lv);
+            }));
+            zona.Purge(); grupo.Purge(); camara.Purge();
+        }
     }
 }

@@ -29,6 +29,8 @@ namespace QuabeLor.Tests.Forms
             var fila = new Queue<Passo>(passos);
             Exception erro = null;
             bool ocupado = false;
+            Form vista = null;
+            var desde = DateTime.Now;
             var fim = DateTime.Now.AddSeconds(30);
             using (var t = new Timer { Interval = 150 })
             {
@@ -41,6 +43,14 @@ namespace QuabeLor.Tests.Forms
                     {
                         var janela = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
                         if (janela == null)
+                            return;
+                        // A window acts once it has been the newest for a while (a closed one's caller has run on).
+                        if (janela != vista)
+                        {
+                            vista = janela;
+                            desde = DateTime.Now;
+                        }
+                        if (DateTime.Now < desde.AddMilliseconds(400))
                             return;
                         if (fila.Count == 0 && fim > DateTime.Now.AddSeconds(3))
                             fim = DateTime.Now.AddSeconds(3);
