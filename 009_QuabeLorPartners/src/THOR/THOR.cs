@@ -345,10 +345,10 @@ namespace QuabeLor.Partners.THOR
             if (horarioList.Count == 0)
             {
                 Business.Utilizadores.Horarios.Horario h = new Business.Utilizadores.Horarios.Horario(QuabeLor.Sige3.Business.Sige3AppBase.Database);
-                SetHorario(horario, h);
                 // The new slot is written as a temporary row and then updated, so HorarioEscolarID
                 // exists before rooms link to it.
                 h.InsertTemp();
+                SetHorario(horario, h);
                 h.deleted = Data.Deleteds.Normal;
                 h.Update();
                 return h;
