@@ -51,5 +51,40 @@ namespace QuabeLor.Tests.Partners
                 File.Delete(ficheiro);
             }
         }
+
+        /// <summary>J107: Generic CSV user export: the profile's fields of each user, quoted text and the card
+        /// number, under a header of the profile's export names.</summary>
+        [Fact]
+        public void ProfileFieldsOfTheUsersAreWrittenUnderTheirExportNames()
+        {
+            TestApp.Start();
+            long n = 300000 + DateTime.Now.Ticks % 99999;
+            var u = new Utilizador(Sige3AppBase.Database) { Nome = "Marta Lopes", Processo = n };
+            u.Insert();
+            var c = new Cartao(Sige3AppBase.Database) { CardNumber = CartaoList.DefaultCardNumber(), refUtilizador = u.ID };
+            c.Insert();
+            string pasta = Path.Combine(Path.GetTempPath(), "genexp_" + n);
+            Directory.CreateDirectory(pasta);
+            string ficheiro = pasta + "\\utilizadores.csv";
+            try
+            {
+                using (var frm = new frmExportGenerico())
+                {
+                    var perfil = (PerfilExportacao)typeof(frmExportGenerico).GetField("perfil", bf).GetValue(frm);
+                    perfil.ActualizaCampos(new CamposExportacao { CampoUtilizador = "Nome", NomeExportacao = "Nome do aluno" });
+                    perfil.ActualizaCampos(new CamposExportacao { CampoUtilizador = "NumCartao", NomeExportacao = "Cartao" });
+                    typeof(frmExportGenerico).GetField("_CaminhoFicheiro", bf).SetValue(frm, ficheiro);
+                    var lista = new UtilizadorList(Sige3AppBase.Database) { Utilizador.GetByProcessoTipo(n, 0) };
+                    frm.ExportaUtilizadores(lista);
+                }
+                string[] linhas = File.ReadAllLines(ficheiro);
+                Assert.Equal(new[] { "Nome do aluno;Cartao;", "\"Marta Lopes\";" + c.CardNumber + ";" }, linhas);
+            }
+            finally
+            {
+                Directory.Delete(pasta, true);
+                File.Delete(ficheiro);
+            }
+        }
     }
 }
