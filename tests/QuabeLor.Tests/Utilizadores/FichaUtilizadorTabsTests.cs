@@ -1,0 +1,148 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using QuabeLor.Business;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.MB;
+using QuabeLor.Business.Utilizadores.Suplementos;
+using QuabeLor.Business.Utilizadores.Suspensoes;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Alunos.Suspensoes;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Encomendas;
+using QuabeLor.SIGE3.Gestor.Utilizadores.MoneySessions;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Multibancos;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Suplementos;
+using QuabeLor.Sige3.Books;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.Utilizadores
+{
+    /// <summary>
+    /// The lists that a user's record (ivUtilizadores) opens for that user, each shown through its own ShowBy... as the
+    /// Gestor does and closed as soon as it has loaded its rows from MariaDB.
+    /// </summary>
+    public class FichaUtilizadorTabsTests
+    {
+        internal static string Novo(string prefixo)
+        {
+            return prefixo + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        internal static Utilizador NovoUtilizador(UtilizadorTipos tipo = UtilizadorTipos.Aluno)
+        {
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = tipo };
+            Assert.True(u.Insert() > 0);
+            return u;
+        }
+
+        /// <summary>Runs mostrar (a screen's Show...), and closes the dialog once its Lv has loaded; returns the Lv.</summary>
+        internal static Lv Aberta<Lv>(Func<DialogResult> mostrar) where Lv : Control
+        {
+            Lv vista = null;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Visible && f.Controls.OfType<Lv>().Any())
+                    {
+                        Application.Idle -= idle;
+                        vista = f.Controls.OfType<Lv>().First();
+                        f.Close();
+                        return;
+                    }
+            };
+            Application.Idle += idle;
+            try { mostrar(); }
+            finally { Application.Idle -= idle; }
+            Assert.NotNull(vista);
+            return vista;
+        }
+
+        internal static T[] Linhas<T>(QuabeLor.Forms.NewForms.ListViewer lv)
+        {
+            return lv.List.Cast<T>().ToArray();
+        }
+
+        /// <summary>J142: a student's suspensions list shows only that student's suspensions, with his name.</summary>
+        [Fact]
+        public void SuspensionsOfAStudent()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var outro = NovoUtilizador();
+            var s = new UtilizadorSuspensao { refUtilizador = u.ID, Nome = Novo("S "), DataInicio = DateTime.Today, DataFim = DateTime.Today.AddDays(3) };
+            var so = new UtilizadorSuspensao { refUtilizador = outro.ID, Nome = Novo("S "), DataInicio = DateTime.Today, DataFim = DateTime.Today };
+            Assert.True(s.Insert() > 0 && so.Insert() > 0);
+
+            var lv = Aberta<lvSuspensao>(() => lvSuspensao.ShowByUtilizador(u));
+            var linhas = Linhas<UtilizadorSuspensao>(lv);
+            Assert.Equal(new[] { s.ID }, linhas.Select(l => l.ID));
+            Assert.Equal(u.Nome, linhas[0].UtilizadorNome);
+            Assert.Equal(u.ID, ((UtilizadorSuspensao)lv.CreateItem()).refUtilizador);
+        }
+
+        /// <summary>J146: a user's Multibanco references.</summary>
+        [Fact]
+        public void MultibancoReferencesOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var r = new ReferenciaUtilizador { refUtilizador = u.ID, Entidade = "12345", Referencia = "123456789", MontanteMinimo = 1, MontanteMaximo = 50, DataLimite = DateTime.Today.AddDays(30) };
+            Assert.True(r.Insert() > 0);
+            Assert.True(new ReferenciaUtilizador { refUtilizador = NovoUtilizador().ID, Entidade = "1", Referencia = "2", DataLimite = DateTime.Today }.Insert() > 0);
+
+            var lv = Aberta<lvMultibanco>(() => lvMultibanco.ShowByUser(u));
+            var linhas = Linhas<ReferenciaUtilizador>(lv);
+            Assert.Equal(new[] { "123456789" }, linhas.Select(l => l.Referencia));
+            Assert.Equal(u.ID, ((ReferenciaUtilizador)lv.CreateItem()).refUtilizador);
+        }
+
+        /// <summary>J151: a user's supplements.</summary>
+        [Fact]
+        public void SupplementsOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var s = new UtilizadorSuplemento { refUtilizador = u.ID, Valor = 2.5m, DataI = DateTime.Today, DataF = DateTime.Today.AddMonths(1), SegundaManha = true };
+            Assert.True(s.Insert() > 0);
+
+            var lv = Aberta<lvSuplementos>(() => lvSuplementos.ShowByUser(u));
+            var linhas = Linhas<UtilizadorSuplemento>(lv);
+            Assert.Equal(new[] { s.ID }, linhas.Select(l => l.ID));
+            Assert.Equal(2.5m, linhas[0].Valor);
+        }
+
+        /// <summary>J153: a user's orders, with the product's name.</summary>
+        [Fact]
+        public void OrdersOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var p = new QuabeLor.Business.Produtos.Produto(Sige3AppBase.Database) { Codigo = Novo("L"), Descricao = Novo("Livro ") };
+            Assert.True(p.Insert() > 0);
+            var e = new EncomendaUt { refUtilizador = u.ID, refProduto = p.ID, Inicio = DateTime.Today, Fim = DateTime.Today.AddDays(7), Entregar = true };
+            Assert.True(e.Insert() > 0);
+
+            var lv = Aberta<lvUtilizadorEncomendas>(() => lvUtilizadorEncomendas.ShowByUser(u));
+            var linhas = Linhas<EncomendaUt>(lv);
+            Assert.Equal(new[] { e.ID }, linhas.Select(l => l.ID));
+            Assert.Equal(p.Descricao, linhas[0].ProdutoNome);
+        }
+
+        /// <summary>J145: a user's automatic top-up sessions.</summary>
+        [Fact]
+        public void AutomaticTopUpSessionsOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var m = new MoneySession { refUtilizador = u.ID, State = 1 };
+            Assert.True(m.Insert() > 0);
+
+            var lv = Aberta<lvMoneySessions>(() => lvMoneySessions.ShowByUser(u));
+            var linhas = Linhas<MoneySession>(lv);
+            Assert.Equal(new[] { m.ID }, linhas.Select(l => l.ID));
+            Assert.Equal(u.ID, linhas[0].Utilizador.ID);
+        }
+    }
+}
