@@ -2,11 +2,21 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Business;
+using QuabeLor.Business.Acessos.Acompanhados;
+using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Business.Disciplinas;
+using QuabeLor.Business.Horarios;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.MB;
 using QuabeLor.Business.Utilizadores.Suplementos;
 using QuabeLor.Business.Utilizadores.Suspensoes;
+using QuabeLor.SIGE3.Gestor.Adultos;
+using QuabeLor.SIGE3.Gestor.Utilizadores;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Acessos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Alunos.Suspensoes;
+using QuabeLor.SIGE3.Gestor.Utilizadores.ArtigosApoio;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Regras;
+using QuabeLor.Sige3.ArtigosApoio;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Encomendas;
 using QuabeLor.SIGE3.Gestor.Utilizadores.MoneySessions;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Multibancos;
@@ -143,6 +153,122 @@ namespace QuabeLor.Tests.Utilizadores
             var linhas = Linhas<MoneySession>(lv);
             Assert.Equal(new[] { m.ID }, linhas.Select(l => l.ID));
             Assert.Equal(u.ID, linhas[0].Utilizador.ID);
+        }
+            /// <summary>J141: a user's access history, newest last, with the manual entry's reason.</summary>
+        [Fact]
+        public void AccessHistoryOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var a = new UtilizadorAcesso { refUtilizador = u.ID, Data = DateTime.Today, Hora = DateTime.Now, Manual = true, Motivo = Novo("M ") };
+            Assert.True(a.Insert() > 0);
+            Assert.True(new UtilizadorAcesso { refUtilizador = NovoUtilizador().ID, Data = DateTime.Today, Hora = DateTime.Now }.Insert() > 0);
+
+            var lv = Aberta<lvAcessos>(() => lvAcessos.ShowByUser(u));
+            var linhas = Linhas<UtilizadorAcesso>(lv);
+            Assert.Equal(new[] { a.Motivo }, linhas.Select(l => l.Motivo));
+        }
+
+        /// <summary>J140: a user's access rules name their rule; the "active" filter leaves out the expired ones.</summary>
+        [Fact]
+        public void AccessRulesOfAUserAndTheActiveFilter()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var regra = new AcessoRegra(Sige3AppBase.Database) { Nome = Novo("Regra ") };
+            Assert.True(regra.Insert() > 0);
+            var activa = new AcessoRegraUtilizador { refUtilizador = u.ID, refAcessoRegra = regra.ID, ValidadeInicio = DateTime.Today, ValidadeFim = DateTime.Today.AddDays(5), ValidadeFimActiva = true };
+            var expirada = new AcessoRegraUtilizador { refUtilizador = u.ID, refAcessoRegra = regra.ID, ValidadeInicio = DateTime.Today.AddDays(-9), ValidadeFim = DateTime.Today.AddDays(-2), ValidadeFimActiva = true };
+            Assert.True(activa.Insert() > 0 && expirada.Insert() > 0);
+
+            var lv = Aberta<lvRegraUtilizador>(() => lvRegraUtilizador.ShowByUser(u));
+            Assert.Equal(new[] { activa.ID, expirada.ID }, Linhas<AcessoRegraUtilizador>(lv).Select(l => l.ID).OrderBy(x => x));
+            Assert.Equal(regra.Nome, lv.Grid.Rows[0].Cells["RegraNome"].Value);
+            lv.Ativas(null);
+            Assert.Equal(new[] { activa.ID }, Linhas<AcessoRegraUtilizador>(lv).Select(l => l.ID));
+            lv.Inativas(null);
+            Assert.Equal(new[] { expirada.ID }, Linhas<AcessoRegraUtilizador>(lv).Select(l => l.ID));
+        }
+
+        /// <summary>J132: a student's siblings; a new one is linked to the student.</summary>
+        [Fact]
+        public void SiblingsOfAStudent()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var irmao = NovoUtilizador();
+            var lv = Aberta<lvFiliacaoIrmaos>(() => lvFiliacaoIrmaos.ShowByUser(u));
+            Assert.Empty(lv.List);
+            var novo = (UtilizadorFiliacaoIrmao)lv.CreateItem();
+            Assert.Equal(u.ID, novo.UserBase);
+            novo.SetIrmao(irmao);
+            Assert.True(novo.Insert() > 0);
+
+            lv = Aberta<lvFiliacaoIrmaos>(() => lvFiliacaoIrmaos.ShowByUser(u));
+            var linhas = Linhas<UtilizadorFiliacaoIrmao>(lv);
+            Assert.Equal(new[] { irmao.ID }, linhas.Select(l => l.refIrmao));
+            Assert.Contains(irmao.Nome, linhas[0].DisplayName);
+        }
+
+        /// <summary>J171: a student's authorised adults, and the students an adult may take out.</summary>
+        [Fact]
+        public void AuthorisedAdultsOfAStudentAndOfAnAdult()
+        {
+            TestApp.Start();
+            var aluno = NovoUtilizador();
+            var adulto = NovoUtilizador(UtilizadorTipos.Funcionario);
+            var lv = Aberta<lvAdultosAutorizados>(() => lvAdultosAutorizados.ShowByUser(aluno));
+            var novo = (AcessosAcompanhados)lv.CreateItem();
+            Assert.Equal(aluno.ID, novo.refUtilizadorAcompanhado);
+            novo.refUtilizadorAcompanhante = adulto.ID;
+            novo.DataValidade = DateTime.Today.AddYears(1);
+            Assert.True(novo.Insert() > 0);
+
+            lv = Aberta<lvAdultosAutorizados>(() => lvAdultosAutorizados.ShowByUser(aluno));
+            Assert.Equal(adulto.Nome, Linhas<AcessosAcompanhados>(lv).Single().UtilizadorAcompanhanteNome);
+            lv = Aberta<lvAdultosAutorizados>(() => lvAdultosAutorizados.ShowByUser(adulto));
+            Assert.Equal(aluno.Nome, Linhas<AcessosAcompanhados>(lv).Single().UtilizadorAcompanhadoNome);
+            Assert.Equal(adulto.ID, ((AcessosAcompanhados)lv.CreateItem()).refUtilizadorAcompanhante);
+        }
+
+        /// <summary>J150: a user's support articles; the same product twice in one school year is refused.</summary>
+        [Fact]
+        public void SupportArticlesOfAUserOneAProductAYear()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var p = new QuabeLor.Business.Produtos.Produto(Sige3AppBase.Database) { Codigo = Novo("A"), Descricao = Novo("Manual ") };
+            Assert.True(p.Insert() > 0);
+            var a = new ArtigoApoio { refUtilizador = u.ID, refProduto = p.ID, refAnoLectivo = 1, Descricao = p.Descricao, Quant = 1, Inicio = DateTime.Today };
+            Assert.True(a.Insert() > 0);
+            var repetido = a.Clone();
+            Assert.Equal(0, repetido.Insert());
+            Assert.Equal(ArtigoApoio.Errors.ExisteUtilizadorProduto, repetido.Error);
+
+            var lv = Aberta<lvArtigosApoio>(() => lvArtigosApoio.ShowByUser(u));
+            Assert.Equal(new[] { p.Descricao }, Linhas<ArtigoApoio>(lv).Select(l => l.Descricao));
+        }
+
+        /// <summary>J134: a teacher's disciplines, on his own list and as the teacher's disciplines.</summary>
+        [Fact]
+        public void DisciplinesOfATeacher()
+        {
+            TestApp.Start();
+            var prof = NovoUtilizador(UtilizadorTipos.Professor);
+            var d = new Disciplina(Sige3AppBase.Database) { Nome = Novo("Mat "), Sigla = "MAT" };
+            Assert.True(d.Insert() > 0);
+            var lv = Aberta<lvUtilizadorDisciplina>(() => lvUtilizadorDisciplina.ShowByUtilizador(prof));
+            var ud = (UtilizadorDisciplina)lv.CreateItem();
+            Assert.Equal(prof.ID, ud.refUtilizador);
+            ud.refDisciplina = d.ID;
+            Assert.True(ud.Insert() > 0);
+            Assert.True(new UtilizadorDisciplina { refUtilizador = prof.ID, refDisciplina = d.ID }.Insert() > 0);
+
+            lv = Aberta<lvUtilizadorDisciplina>(() => lvUtilizadorDisciplina.ShowByUtilizador(prof));
+            Assert.Equal(2, lv.List.Count);
+            Assert.Equal(d.Nome, Linhas<UtilizadorDisciplina>(lv)[0].DisplayName);
+            var lp = Aberta<lvProfessorDisciplina>(() => lvProfessorDisciplina.ShowByUtilizador(prof));
+            Assert.Equal(new[] { d.ID }, Linhas<Disciplina>(lp).Select(x => x.ID));
         }
     }
 }

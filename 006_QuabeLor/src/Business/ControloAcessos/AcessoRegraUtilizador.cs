@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.ControloAcessos
 {
@@ -10,7 +11,7 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoRegraUtilizador : tblAcessoRegraUtilizador
     {
-        public AcessoRegraUtilizador()
+        public AcessoRegraUtilizador() : base(Sige3AppBase.Database)
         {
         }
 
@@ -35,6 +36,14 @@ namespace QuabeLor.Business.ControloAcessos
         public AcessoRegra Regra
         {
             get { return refAcessoRegra == 0 ? null : AcessoRegra.GetByID(Database, refAcessoRegra); }
+        }
+
+        /// <summary>
+        /// O nome da regra (coluna da lista de regras do utilizador).
+        /// </summary>
+        public string RegraNome
+        {
+            get { AcessoRegra r = Regra; return r == null ? "" : r.DisplayName; }
         }
 
         /// <summary>

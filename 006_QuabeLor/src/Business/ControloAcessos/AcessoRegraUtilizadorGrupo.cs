@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.ControloAcessos
 {
@@ -10,7 +11,7 @@ namespace QuabeLor.Business.ControloAcessos
     [Serializable]
     public class AcessoRegraUtilizadorGrupo : tblAcessoRegraUtilizadorGrupo
     {
-        public AcessoRegraUtilizadorGrupo()
+        public AcessoRegraUtilizadorGrupo() : base(Sige3AppBase.Database)
         {
         }
 

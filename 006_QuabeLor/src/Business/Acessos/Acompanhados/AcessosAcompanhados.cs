@@ -2,6 +2,7 @@ using System;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Acessos.Acompanhados
 {
@@ -11,7 +12,7 @@ namespace QuabeLor.Business.Acessos.Acompanhados
     [Serializable]
     public class AcessosAcompanhados : tblAcessosAcompanhados
     {
-        public AcessosAcompanhados()
+        public AcessosAcompanhados() : base(Sige3AppBase.Database)
         {
         }
 

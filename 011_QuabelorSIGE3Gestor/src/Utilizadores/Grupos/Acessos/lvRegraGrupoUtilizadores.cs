@@ -92,7 +92,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos
         /// <returns></returns>
         public static System.Windows.Forms.DialogResult ShowAll()
         {
-            return ShowAll<lvGrupos, AcessoRegraUtilizadorGrupoList>();
+            return ShowAll<lvRegraGrupoUtilizadores, AcessoRegraUtilizadorGrupoList>();
         }
 
         /// <summary>

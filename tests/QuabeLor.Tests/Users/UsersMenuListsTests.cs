@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using QuabeLor.Business.Bonificacoes;
+using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Business.Pontos;
+using QuabeLor.Business.Utilizadores.Avencas.Periodicidade;
+using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.SIGE3.Gestor.Pontos.Utilizadores;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.Periodicidade;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.Periodicidade.Periodos;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Pontos;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
+
+namespace QuabeLor.Tests.Users
+{
+    /// <summary>
+    /// The users' lists that the Gestor's menu (and the groups' list) opens, each shown through its own Show... and
+    /// closed once loaded from MariaDB.
+    /// </summary>
+    public class UsersMenuListsTests
+    {
+        /// <summary>J136: the user groups' list shows a new group.</summary>
+        [Fact]
+        public void UserGroupsList()
+        {
+            TestApp.Start();
+            var g = new UtilizadorGrupo { Nome = Novo("Grupo ") };
+            Assert.True(g.Insert() > 0);
+            var lv = Aberta<lvGrupos>(lvGrupos.ShowAll);
+            Assert.Contains(Linhas<UtilizadorGrupo>(lv), x => x.ID == g.ID && x.Nome == g.Nome);
+        }
+
+        /// <summary>J139: a group's access rules, from the group and in the list of all.</summary>
+        [Fact]
+        public void AccessRulesOfAUserGroup()
+        {
+            TestApp.Start();
+            var g = new UtilizadorGrupo { Nome = Novo("Grupo ") };
+            var regra = new AcessoRegra(Sige3AppBase.Database) { Nome = Novo("Regra ") };
+            Assert.True(g.Insert() > 0 && regra.Insert() > 0);
+            var r = new AcessoRegraUtilizadorGrupo { refUtilizadorGrupo = g.ID, refAcessoRegra = regra.ID, ValidadeInicio = DateTime.Today, ValidadeFim = DateTime.Today };
+            Assert.True(r.Insert() > 0);
+            Assert.True(new AcessoRegraUtilizadorGrupo { refUtilizadorGrupo = new UtilizadorGrupo { Nome = Novo("G ") }.Insert(), refAcessoRegra = regra.ID }.Insert() > 0);
+
+            var lv = Aberta<lvRegraGrupoUtilizadores>(() => lvRegraGrupoUtilizadores.ShowByGrupo(g));
+            var linha = Linhas<AcessoRegraUtilizadorGrupo>(lv).Single();
+            Assert.Equal(g.Nome, linha.NomeGrupo);
+            Assert.Equal(regra.Nome, linha.NomeRegra);
+            var todas = Aberta<lvRegraGrupoUtilizadores>(lvRegraGrupoUtilizadores.ShowAll);
+            Assert.Contains(Linhas<AcessoRegraUtilizadorGrupo>(todas), x => x.ID == r.ID);
+        }
+
+        /// <summary>J149: the subscription periodicities and the periods of one of them.</summary>
+        [Fact]
+        public void SubscriptionPeriodicitiesAndTheirPeriods()
+        {
+            TestApp.Start();
+            var per = new AvencaPeriodicidade { Nome = Novo("Trimestral ") };
+            Assert.True(per.Insert() > 0);
+            var lv = Aberta<lvAvencaPeriodicidades>(lvAvencaPeriodicidades.ShowAll);
+            Assert.Contains(Linhas<AvencaPeriodicidade>(lv), x => x.ID == per.ID);
+
+            var lp = Aberta<lvAvencaPeriodicidadePeriodo>(() => lvAvencaPeriodicidadePeriodo.ShowByPeriodicidade(per));
+            Assert.Empty(lp.List);
+            var bloco = (AvencaPeriodicidadeBloco)lp.CreateItem();
+            Assert.Equal(per.ID, bloco.refAvencaPeriodicidade);
+            bloco.Nome = "1T"; bloco.IniDia = 1; bloco.IniMes = 9; bloco.FimDia = 31; bloco.FimMes = 12;
+            Assert.True(bloco.Insert() > 0);
+            lp = Aberta<lvAvencaPeriodicidadePeriodo>(() => lvAvencaPeriodicidadePeriodo.ShowByPeriodicidade(per));
+            Assert.Equal(new[] { "1T" }, Linhas<AvencaPeriodicidadeBloco>(lp).Select(b => b.Nome));
+        }
+
+        /// <summary>J160: a user's loyalty points statement keeps a running balance; the menu's list gives the total.</summary>
+        [Fact]
+        public void LoyaltyPointsStatementAndTotals()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            Assert.True(new PontosUtilizador { refUtilizador = u.ID, Data = DateTime.Today.AddDays(-1), Pontos = 10, Descricao = "FS 1" }.Insert() > 0);
+            Assert.True(new PontosUtilizador { refUtilizador = u.ID, Data = DateTime.Today, Pontos = -3, Descricao = "FS 2" }.Insert() > 0);
+
+            var lv = Aberta<lvContaCorrentePontos>(() => lvContaCorrentePontos.ShowByUser(u));
+            var linhas = Linhas<BonificacaoContaCorrente>(lv);
+            Assert.Equal(new[] { 10, 7 }, linhas.Select(l => l.Saldo));
+            Assert.Equal(3, linhas[1].pontosDescontados);
+            var total = Aberta<lvPontosUtilizador>(lvPontosUtilizador.ShowAll);
+            Assert.Equal(7, Linhas<PontosUtilizador>(total).Single(p => p.refUtilizador == u.ID).Pontos);
+        }
+    }
+}
