@@ -1,7 +1,26 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Produtos.Agendas;
+using QuabeLor.Business.Produtos.Categorias;
+using QuabeLor.Business.Produtos.Compostos;
+using QuabeLor.Business.Produtos.Desconto;
+using QuabeLor.Business.Produtos.Escaloes;
+using QuabeLor.Business.Produtos.Fornecedores;
+using QuabeLor.Business.Produtos.Parques;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.SIGE3.Gestor.Produtos.Agendas;
+using QuabeLor.SIGE3.Gestor.Produtos.Compostos;
+using QuabeLor.SIGE3.Gestor.Produtos.Desconto;
+using QuabeLor.SIGE3.Gestor.Produtos.Escalões;
+using QuabeLor.SIGE3.Gestor.Produtos.Fornecedores;
+using QuabeLor.SIGE3.Gestor.Produtos.Parques;
+using QuabeLor.SIGE3.Gestor.Produtos.PrecoEstabelecimento;
+using QuabeLor.SIGE3.Gestor.Produtos.Restricoes;
+using QuabeLor.Sige3.Utilizadores.Produtos;
 using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.SIGE3.Gestor.Produtos;
@@ -48,11 +67,6 @@ namespace QuabeLor.Tests.Produtos
             return null;
         }
 
-        private static System.Collections.Generic.IEnumerable<object> Linhas(ListViewer lv)
-        {
-            return lv.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem);
-        }
-
         /// <summary>J227: Products (the tree's list; a product opens in its editor, a pass in the pass editor).</summary>
         [Fact]
         public void J227_ProdutoDaListaAbreNaSuaFicha()
@@ -65,6 +79,120 @@ namespace QuabeLor.Tests.Produtos
                 Assert.Equal(p.ID, ((Produto)iv.Item).ID);
                 Assert.IsType<ivProdutoPasse>(new lvProdutos().CreateEditor(NovoProduto(ProdutoTipos.Passe)));
             }
+        }
+            /// <summary>Opens the product's screen and returns the rows of its tab list T.</summary>
+        private static System.Collections.Generic.List<object> LinhasDaAba<T>(Produto p) where T : ListViewer
+        {
+            using (var f = new Form())
+            {
+                var lv = Aba<T>(Abrir(p, f));
+                Assert.NotNull(lv);
+                return lv.List.Cast<object>().ToList();
+            }
+        }
+
+        /// <summary>J228: Product agenda (the days a product is sold, in the product's tab).</summary>
+        [Fact]
+        public void J228_AgendaNaFichaDoProduto()
+        {
+            Produto p = NovoProduto();
+            var a = new ProdutoAgenda(Sige3AppBase.Database) { refProduto = p.ID, Tipo = ProdutoAgendaTipos.Diaria, Ter = true };
+            a.Insert();
+            Assert.Equal(a.ID, LinhasDaAba<lvProdutoAgenda>(p).Cast<ProdutoAgenda>().Single().ID);
+        }
+
+        /// <summary>J229: Product price per user.</summary>
+        [Fact]
+        public void J229_PrecoPorUtilizadorNaFichaDoProduto()
+        {
+            Produto p = NovoProduto();
+            var u = new Utilizador(Sige3AppBase.Database) { Nome = "Aluno " + p.Codigo };
+            u.Insert();
+            new UtilizadorProdutoPreco(Sige3AppBase.Database) { refProduto = p.ID, refUtilizador = u.ID, Preco = 0.5m }.Insert();
+            var linha = LinhasDaAba<lvUtilizadorProdutoPreco>(p).Cast<UtilizadorProdutoPreco>().Single();
+            Assert.Equal(u.ID, linha.refUtilizador);
+            Assert.Equal(0.5m, linha.Preco);
+        }
+
+        /// <summary>J230: Composite products (the components of a product).</summary>
+        [Fact]
+        public void J230_ComponentesNaFichaDoProduto()
+        {
+            Produto menu = NovoProduto(), pao = NovoProduto();
+            menu.IsComposto = true;
+            menu.ControlaStock = false;
+            menu.Update();
+            new ProdutoComposto(Sige3AppBase.Database) { refProduto = menu.ID, refProdutoComponente = pao.ID, Quant = 2 }.Insert();
+            var linha = LinhasDaAba<lvProdutoComposto>(menu).Cast<ProdutoComposto>().Single();
+            Assert.Equal(pao.Descricao, linha.ComponenteNome);
+            Assert.Equal(2, linha.Quant);
+        }
+
+        /// <summary>J231: Product discounts.</summary>
+        [Fact]
+        public void J231_DescontosNaFichaDoProduto()
+        {
+            Produto p = NovoProduto();
+            var d = new ProdutoDesconto(Sige3AppBase.Database) { refProduto = p.ID, Tipo = ProdutoDescontoTipos.Escalao, Desconto = 0.5 };
+            d.Insert();
+            Assert.Equal(d.ID, LinhasDaAba<lvProdutoDesconto>(p).Cast<ProdutoDesconto>().Single().ID);
+        }
+
+        /// <summary>J232: Product prices per escalão.</summary>
+        [Fact]
+        public void J232_PrecosPorEscalaoNaFichaDoProduto()
+        {
+            Produto p = NovoProduto();
+            dbEscalao e = dbEscalao.GetOrCreate(Sige3AppBase.Database, "Escalão " + p.Codigo);
+            new ProdutoEscalao(Sige3AppBase.Database) { refProduto = p.ID, refEscalao = e.ID, Preco = 0.73m }.Insert();
+            Assert.Equal(e.Nome, LinhasDaAba<lvEscaloes>(p).Cast<ProdutoEscalao>().Single().EscalaoNome);
+        }
+
+        /// <summary>J233: Product suppliers.</summary>
+        [Fact]
+        public void J233_FornecedoresNaFichaDoProduto()
+        {
+            Produto p = NovoProduto();
+            var f = new ProdutoFornecedor(Sige3AppBase.Database) { refProduto = p.ID, Preco = 0.9m };
+            f.Insert();
+            Assert.Equal(f.ID, LinhasDaAba<lvFornecedor>(p).Cast<ProdutoFornecedor>().Single().ID);
+        }
+
+        /// <summary>J234: Car-park products (a meal menu keeps the car-park tab with its post-paid list).</summary>
+        [Fact]
+        public void J234_ParquePosPagoNaFichaDoMenu()
+        {
+            Produto p = NovoProduto(ProdutoTipos.MenuRefeicao);
+            var regra = new AcessoRegra(Sige3AppBase.Database) { Nome = "Parque " + p.Codigo };
+            regra.Insert();
+            var r = new ProdutoParquePos(Sige3AppBase.Database) { refProduto = p.ID, refRegra = regra.ID, Tempo = 60, Preco = 1m };
+            r.Insert();
+            Assert.Equal(r.ID, LinhasDaAba<lvParquePos>(p).Cast<ProdutoParquePos>().Single().ID);
+        }
+
+        /// <summary>J235: Prices per establishment and category (the category tab shows with prices by user class).</summary>
+        [Fact]
+        public void J235_PrecosPorEstabelecimentoECategoriaNaFichaDoProduto()
+        {
+            QuabeLor.Business.MioApplication.SIGE.Params.PrecoPorClasseUtilizador = true;
+            Produto p = NovoProduto();
+            var e = new ProdutoPrecoEstabelecimento(Sige3AppBase.Database) { refProduto = p.ID, Preco = 1.1m };
+            e.Insert();
+            var c = new ProdutoPrecoCategoria(Sige3AppBase.Database) { refProduto = p.ID, Preco = 1.3m };
+            c.Insert();
+            Assert.Equal(e.ID, LinhasDaAba<lvProdutoPrecoEstabelecimento>(p).Cast<ProdutoPrecoEstabelecimento>().Single().ID);
+            Assert.Equal(c.ID, LinhasDaAba<lvProdutoPrecoCategoria>(p).Cast<ProdutoPrecoCategoria>().Single().ID);
+            QuabeLor.Business.MioApplication.SIGE.Params.PrecoPorClasseUtilizador = false;
+        }
+
+        /// <summary>J236: Product restrictions.</summary>
+        [Fact]
+        public void J236_RestricoesNaFichaDoProduto()
+        {
+            Produto p = NovoProduto();
+            var r = new ProdutoRestricao(Sige3AppBase.Database) { refProduto = p.ID, Tipo = ProdutoRestricaoTipos.Escalao };
+            r.Insert();
+            Assert.Equal(r.ID, LinhasDaAba<lvProdutoRestricoes>(p).Cast<ProdutoRestricao>().Single().ID);
         }
     }
 }
