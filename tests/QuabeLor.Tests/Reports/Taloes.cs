@@ -57,6 +57,15 @@ namespace QuabeLor.Tests.Reports
             return Encoding.ASCII.GetString(b, 0, 4) == "%PDF";
         }
 
+        /// <summary>
+        /// The texts of a slip whose data its static Print keeps for every instance, printed once more.
+        /// </summary>
+        public static List<string> DeNovo(TicketList rpt, List<object> lista)
+        {
+            rpt.Print(lista);
+            return Textos(rpt.Draw);
+        }
+
         public static List<string> Textos(QuabeLor.Print.Tickets.Ticket draw)
         {
             var lista = (ImpressaoTicketsListaList)typeof(QuabeLor.Print.Tickets.Ticket)
