@@ -7,6 +7,7 @@ using QuabeLor.SIGE3.Reports.FechoCaixa2;
 using QuabeLor.SIGE3.Reports.Financeiros.Documentos.CashDro;
 using QuabeLor.SIGE3.Reports.Financeiros.SaldoCaixa;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Strings;
 using QuabeLor.Tests.Data;
 using Xunit;
 
@@ -19,14 +20,26 @@ namespace QuabeLor.Tests.Reports
         [Fact]
         public void NoChangeSlipOwesTheDifference()
         {
-            TestApp.Start();
             var settings = Taloes.ParaPdf("J034");
+            string nome = "TR" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var posto = new QuabeLor.Business.Config.RedeSIGE.Postos.Posto(Sige3AppBase.Database) { Nome = nome, IP = "127.0.0.9" };
+            Assert.True(posto.Insert() > 0);
+            var antes = Sige3AppBase.Info.Computer;
             var rpt = new PrintTroco(settings, false, new CashDroResult { Data = "05-03-2001", OperationID = 77, TotalIn = 20m, Total = 12.5m, TotalOut = 5m });
-            rpt.Print(new List<object>());
+            try
+            {
+                Sige3AppBase.MudarPosto(posto);
+                rpt.Print(new List<object>());
+            }
+            finally
+            {
+                Sige3AppBase.Info.Computer = antes;
+            }
 
             Assert.True(Taloes.EPdf(settings));
             var textos = Taloes.Textos(rpt.Draw);
             Assert.Contains("Troco não disponível", textos);
+            Assert.Contains(nome, textos);
             Assert.Contains("77", textos);
             Assert.Contains((12.5m).ToString("0.##") + " €", textos);
         }
@@ -75,6 +88,60 @@ namespace QuabeLor.Tests.Reports
             Assert.Contains(nome, textos);
             Assert.Contains("Caixa " + nome, textos);
             Assert.Contains(QuabeLor.MioConv.MoneyToStr(22.5m), textos);
+        }
+        static FechoCaixa NovoFecho(string nome, decimal valor)
+        {
+            var db = Sige3AppBase.Database;
+            var posto = new QuabeLor.Business.Config.RedeSIGE.Postos.Posto(db) { Nome = nome, IP = "127.0.0.9" };
+            Assert.True(posto.Insert() > 0);
+            var fc = new FechoCaixa(db) { Data = new DateTime(2001, 3, 5, 18, 0, 0), refPosto = posto.ID, OperadorNome = "Op " + nome, Valor = valor, Numero = 12 };
+            Assert.True(fc.Insert() > 0);
+            return fc;
+        }
+
+        /// <summary>
+        /// J028: the cash closing slip lists the closing's account movements; when they fall short of the closing's
+        /// value, an opening entry makes up the difference and the total is the closing's value.
+        /// </summary>
+        [Fact]
+        public void ClosingSlipAddsAnOpeningEntryUpToTheClosingValue()
+        {
+            TestApp.Start();
+            string nome = "FC" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var fc = NovoFecho(nome, 100m);
+            foreach (decimal v in new[] { 50m, 30m })
+                Assert.True(new PlanoCC(Sige3AppBase.Database) { refFechoCaixa = fc.ID, Valor = v, Descricao = "Mov " + v, Data = fc.Data }.Insert() > 0);
+
+            var settings = Taloes.ParaPdf("J028");
+            var rpt = new FechoCaixaTicket(settings, fc, false);
+            rpt.Print(fc.ContaCorrente.AsGeneric);
+
+            Assert.True(Taloes.EPdf(settings));
+            var textos = Taloes.Textos(rpt.Draw);
+            Assert.Contains("Mov 50", textos);
+            Assert.Contains("Mov 30", textos);
+            int abertura = textos.IndexOf(MioResources.LancamentoDeAbertura);
+            Assert.Equal(QuabeLor.MioConv.ToStr(20m), textos[abertura + 1]);
+            Assert.Equal(QuabeLor.MioConv.ToStr(100m), textos[textos.IndexOf("Total") + 1]);
+        }
+
+        /// <summary>J030: the social top-ups closing slip shows the closing's number, workstation and value.</summary>
+        [Fact]
+        public void SocialTopUpsClosingSlipShowsNumberAndValue()
+        {
+            TestApp.Start();
+            string nome = "CS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var fc = NovoFecho(nome, 45.5m);
+
+            var settings = Taloes.ParaPdf("J030");
+            var rpt = new QuabeLor.SIGE3.Reports.Financeiros.FechoCaixa.CarregamentoSocial.FechoCaixaPrint(settings, fc, false);
+            rpt.Print(new List<object>());
+
+            Assert.True(Taloes.EPdf(settings));
+            var textos = Taloes.Textos(rpt.Draw);
+            Assert.Contains(textos, t => t.EndsWith(": 12"));
+            Assert.Contains(textos, t => t.EndsWith(": " + nome));
+            Assert.Contains(fc.ValorAsStr, textos);
         }
     }
 }
