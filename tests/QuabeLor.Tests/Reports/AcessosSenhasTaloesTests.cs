@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using QuabeLor.Business;
+using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Business.Produtos.Refeicoes;
 using QuabeLor.Business.ControloAcessos.Results;
 using QuabeLor.Business.Senhas;
 using QuabeLor.Business.Utilizadores;
@@ -83,6 +86,26 @@ namespace QuabeLor.Tests.Reports
             var textos = Taloes.DeNovo(new PrintResumoSenha(Taloes.ParaPdf("J043b"), false, false), new List<object> { lote });
             Assert.Contains(textos, t => t.EndsWith(": 3"));
             Assert.Contains(MioResources.De + " 1 " + MioResources.A + " 3", textos);
+        }
+        /// <summary>J044: the meal-count slip of a canteen, period and day lists each product's booked meals and their total.</summary>
+        [Fact]
+        public void MealCountSlipListsProductsAndTheirTotal()
+        {
+            var settings = Taloes.ParaPdf("J044");
+            var db = Sige3AppBase.Database;
+            var lista = new RefeicaoEstatisticas2List(db)
+            {
+                new RefeicaoEstatistica2(db) { Produto = "Almoço", Marcadas = 40 },
+                new RefeicaoEstatistica2(db) { Produto = "Dieta", Marcadas = 3 },
+            };
+            var rpt = new frmImprimirEstatistica(settings, false, false, new Refeitorio(db) { Nome = "Refeitório A" }, new Periodo(db) { Nome = "Almoço" }, new DateTime(2001, 3, 5));
+            rpt.Print(lista.AsGeneric);
+
+            Assert.True(Taloes.EPdf(settings));
+            var textos = Taloes.Textos(rpt.Draw);
+            Assert.Contains("Refeitório A", textos);
+            Assert.Equal("40", textos[textos.IndexOf("Almoço", textos.IndexOf("Refeitório A") + 2) + 1]);
+            Assert.Equal("43", textos[textos.LastIndexOf(CalteviaResources.Total) + 1]);
         }
     }
 }
