@@ -10,7 +10,7 @@ using Xunit;
 namespace QuabeLor.Tests.Login
 {
     /// <summary>
-    /// The operator's login (MioApplication.Login, as 008's frmLogin calls it) against the operator seeded in db/.
+    /// J065: The operator's login (MioApplication.Login, as 008's frmLogin calls it) against the operator seeded in db/.
     /// </summary>
     public class LoginTests
     {

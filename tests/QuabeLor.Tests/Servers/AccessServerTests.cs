@@ -16,7 +16,7 @@ using Xunit;
 namespace QuabeLor.Tests.Servers
 {
     /// <summary>
-    /// The Access service's turnstile boards: a card read on a board of this workstation is answered from the access
+    /// J114: The Access service's turnstile boards: a card read on a board of this workstation is answered from the access
     /// rules of the board's point (let through or refused) and registered against the card's user.
     /// </summary>
     public class AccessServerTests

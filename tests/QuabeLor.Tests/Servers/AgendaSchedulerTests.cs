@@ -9,7 +9,7 @@ using Xunit;
 namespace QuabeLor.Tests.Servers
 {
     /// <summary>
-    /// The scheduler of the Schedule service: each pass runs the active tasks whose periodicity is due and records
+    /// J120: The scheduler of the Schedule service: each pass runs the active tasks whose periodicity is due and records
     /// the run (LastRun of the task and the periodicity, the outcome in Message).
     /// </summary>
     public class AgendaSchedulerTests

@@ -16,7 +16,7 @@ using Xunit;
 namespace QuabeLor.Tests.Servers
 {
     /// <summary>
-    /// The Canteens service's terminals: a card read on a canteen terminal of this workstation consumes the user's meal
+    /// J118: The Canteens service's terminals: a card read on a canteen terminal of this workstation consumes the user's meal
     /// marked for the canteen and period (let through), and refuses once the marked meal is used up.
     /// </summary>
     public class CanteensServerTests

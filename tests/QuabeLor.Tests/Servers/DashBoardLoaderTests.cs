@@ -18,7 +18,7 @@ using Xunit;
 namespace QuabeLor.Tests.Servers
 {
     /// <summary>
-    /// The dashboard cache task of the Schedule service (task key DashBoard): each set of figures of the workstation
+    /// J125: The dashboard cache task of the Schedule service (task key DashBoard): each set of figures of the workstation
     /// (accesses, top-ups, sales, stock, today's meals) is stored as JSON in the row of its type.
     /// </summary>
     public class DashBoardLoaderTests

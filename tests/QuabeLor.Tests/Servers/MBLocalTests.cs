@@ -8,6 +8,7 @@ namespace QuabeLor.Tests.Servers
 {
     // Run apart from the database tests (see build-and-test.sh).
     [Trait("Rede", "SOAP")]
+    /// <summary>J122: the MBLocal service's processing: movement files to the central Multibanco service, pending references to the bank at the scheduled time.</summary>
     public class MBLocalTests
     {
         // o endereço por omissão do cliente do serviço central (007): http://127.0.0.1:8731/MutibancoWebService.asmx

@@ -17,7 +17,7 @@ using Xunit;
 namespace QuabeLor.Tests.Servers
 {
     /// <summary>
-    /// The Vending service's machines: a card with its PIN gets the balance of its user's account, and a sale done
+    /// J115: The Vending service's machines: a card with its PIN gets the balance of its user's account, and a sale done
     /// at the machine becomes an integrated document of that account (debited) tagged with the machine.
     /// </summary>
     public class VendingServerTests

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace QuabeLor.Tests.Router
 {
+    /// <summary>J062: the connection router relays a frame to its destination workstation and answers an unknown one with an error.</summary>
     public class ConnectionRouterTests
     {
         [Fact]

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace QuabeLor.Tests.Router
 {
+    /// <summary>J061: the TalvoTor TCP server takes a client and its bytes.</summary>
     public class TalvoTorServerTests
     {
         [Fact]
