@@ -2,7 +2,8 @@
 // over TCP. It listens on 127.0.0.1 at the board's port, says it is an "mXSRabbit" board as soon as the service
 // connects ("d" frame), acknowledges every command of the service ("gsw") and, on Passar, sends a card read that
 // needs an answer (reader A, entry, the serial) and gives back the answer the service sent ("A", reader, direction,
-// '1' let through or '0' refused, HHMM). Frames: '%' index type(3) length(2) payload '?'.
+// '1' let through or '0' refused, HHMM). As a copier's board (006's mXSRabbitCopier), Pedir sends its card reads and
+// copies and gives back the service's menu. Frames: '%' index type(3) length(2) payload '?'.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -41,8 +42,18 @@ namespace QuabeLor.Stubs.Mxs
         /// <summary>A card passed on reader A (entry): the answer of the service, or null when none came.</summary>
         public string Passar(string serial, int ms = 10000)
         {
+            return Pedir("aA1" + serial, ms);
+        }
+
+        /// <summary>
+        /// A frame of the board (a copier's card read "aA1" serial "P", copy "c1" size colour, end "c0"): the answer of
+        /// the service, or null when none came.
+        /// </summary>
+        public string Pedir(string trama, int ms = 10000)
+        {
             lock (respostas) respostas.Clear();
-            Enviar("mxs", "aA1" + serial);
+            resposta.Reset();
+            Enviar("mxs", trama);
             if (!resposta.WaitOne(ms)) return null;
             lock (respostas) return respostas.Dequeue();
         }

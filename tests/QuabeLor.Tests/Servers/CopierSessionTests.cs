@@ -16,7 +16,7 @@ using Xunit;
 namespace QuabeLor.Tests.Servers
 {
     /// <summary>
-    /// J121: A user's session at a copier (as the Copiers service runs it): the credits are the default copies the balance
+    /// A user's session at a copier (as the Copiers service runs it): the credits are the default copies the balance
     /// pays, each copy is sold by the copier's product for its size and type, and the session ends in an integrated
     /// document that debits the account.
     /// </summary>
