@@ -7,11 +7,11 @@ runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.cons
 export MONO_IOMAP=all
 set +e
 # Three runs: once a SOAP client has been used, Mono's System.Web takes over the configuration system of the
-# AppDomain and the database tests no longer find their settings; so the SOAP tests run on their own, and the one
-# that needs both (Rede=UA, which opens the database first) in a run of its own.
+# AppDomain and the database tests no longer find their settings (System.Web's HttpUtility does the same); so the SOAP
+# tests run on their own, and those that need both (Rede=Web: the database is opened before any web client) in a third.
 : > /tmp/quabelor-tests.log
 rc=0
-for sel in "-notrait Rede=SOAP -notrait Rede=UA" "-trait Rede=SOAP" "-trait Rede=UA"; do
+for sel in "-notrait Rede=SOAP -notrait Rede=Web" "-trait Rede=SOAP" "-trait Rede=Web"; do
   (cd tests/QuabeLor.Tests/bin/Debug && xvfb-run -a mono "$runner" QuabeLor.Tests.dll -noshadow -parallel none $sel) 2>&1 | tee -a /tmp/quabelor-tests.log
   [ "${PIPESTATUS[0]}" = 0 ] || rc=1
 done

@@ -19,6 +19,6 @@ CREATE PROCEDURE corOperadorPosto_InsertTable(IN p_PC BIGINT, IN p_refOperador B
 CREATE PROCEDURE corOperadorPosto_Update(IN p_ID BIGINT, IN p_PC BIGINT, IN p_refOperador BIGINT, IN p_refPosto BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE corOperadorPosto SET `PC` = p_PC, `refOperador` = p_refOperador, `refPosto` = p_refPosto, `USR` = p_USR, `deleted` = p_deleted WHERE `ID` = p_ID //
 CREATE PROCEDURE corOperadorPosto_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE corOperadorPosto SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ID` = p_ID //
 CREATE PROCEDURE corOperadorPosto_Purge(IN p_ID BIGINT) DELETE FROM corOperadorPosto WHERE `ID` = p_ID //
-CREATE PROCEDURE corOperadorPosto_SelectRowByOperador(IN p_ID BIGINT) SELECT * FROM corOperadorPosto WHERE `ID` = p_ID AND deleted = 0 //
-CREATE PROCEDURE corOperadorPosto_SelectRowByPosto(IN p_ID BIGINT) SELECT * FROM corOperadorPosto WHERE `ID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE corOperadorPosto_SelectRowByOperador(IN p_ID BIGINT) SELECT * FROM corOperadorPosto WHERE `refOperador` = p_ID AND deleted = 0 //
+CREATE PROCEDURE corOperadorPosto_SelectRowByPosto(IN p_ID BIGINT) SELECT * FROM corOperadorPosto WHERE `refPosto` = p_ID AND deleted = 0 //
 DELIMITER ;

@@ -19,6 +19,6 @@ CREATE PROCEDURE tblAcessoLocalLotacao_InsertTable(IN p_PC BIGINT, IN p_refAcess
 CREATE PROCEDURE tblAcessoLocalLotacao_Update(IN p_ID BIGINT, IN p_PC BIGINT, IN p_refAcessoLocal BIGINT, IN p_refAcessoLotacao BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblAcessoLocalLotacao SET `PC` = p_PC, `refAcessoLocal` = p_refAcessoLocal, `refAcessoLotacao` = p_refAcessoLotacao, `USR` = p_USR, `deleted` = p_deleted WHERE `ID` = p_ID //
 CREATE PROCEDURE tblAcessoLocalLotacao_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblAcessoLocalLotacao SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ID` = p_ID //
 CREATE PROCEDURE tblAcessoLocalLotacao_Purge(IN p_ID BIGINT) DELETE FROM tblAcessoLocalLotacao WHERE `ID` = p_ID //
-CREATE PROCEDURE tblAcessoLocalLotacao_SelectRowByAcessoLocal(IN p_ID BIGINT) SELECT * FROM tblAcessoLocalLotacao WHERE `ID` = p_ID AND deleted = 0 //
-CREATE PROCEDURE tblAcessoLocalLotacao_SelectRowByAcessoLotacao(IN p_ID BIGINT) SELECT * FROM tblAcessoLocalLotacao WHERE `ID` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblAcessoLocalLotacao_SelectRowByAcessoLocal(IN p_ID BIGINT) SELECT * FROM tblAcessoLocalLotacao WHERE `refAcessoLocal` = p_ID AND deleted = 0 //
+CREATE PROCEDURE tblAcessoLocalLotacao_SelectRowByAcessoLotacao(IN p_ID BIGINT) SELECT * FROM tblAcessoLocalLotacao WHERE `refAcessoLotacao` = p_ID AND deleted = 0 //
 DELIMITER ;

@@ -19,5 +19,5 @@ CREATE PROCEDURE tblBusAutorizado_InsertTable(IN p_refBusPasse BIGINT, IN p_refB
 CREATE PROCEDURE tblBusAutorizado_Update(IN p_ID BIGINT, IN p_refBusPasse BIGINT, IN p_refBusAutorizadoTipo BIGINT, IN p_refUtilizadorGrupo BIGINT, IN p_refTurma BIGINT, IN p_Ano TEXT, IN p_deleted INT) UPDATE tblBusAutorizado SET `refBusPasse` = p_refBusPasse, `refBusAutorizadoTipo` = p_refBusAutorizadoTipo, `refUtilizadorGrupo` = p_refUtilizadorGrupo, `refTurma` = p_refTurma, `Ano` = p_Ano, `deleted` = p_deleted WHERE `ID` = p_ID //
 CREATE PROCEDURE tblBusAutorizado_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblBusAutorizado SET deleted = 1 WHERE `ID` = p_ID //
 CREATE PROCEDURE tblBusAutorizado_Purge(IN p_ID BIGINT) DELETE FROM tblBusAutorizado WHERE `ID` = p_ID //
-CREATE PROCEDURE tblBusAutorizado_SelectRowByPasse(IN p_id BIGINT) SELECT * FROM tblBusAutorizado WHERE `ID` = p_id AND deleted = 0 //
+CREATE PROCEDURE tblBusAutorizado_SelectRowByPasse(IN p_id BIGINT) SELECT * FROM tblBusAutorizado WHERE `refBusPasse` = p_id AND deleted = 0 //
 DELIMITER ;

@@ -59,7 +59,7 @@ namespace QuabeLor.Tests.Forms
             Assert.Equal("segredo", SecurityRGPD.DecryptData(Chave(xml, "DBPassword"), "sal", "PASSPHRASE_PLACEHOLDER", "SHA1", 2, 256));
         }
 
-        /// <summary>J002: the SIGE server address and port written by frmAppConfig beside the program.</summary>
+        /// <summary>J002, J070: the SIGE server address and port written by frmAppConfig beside the program (008's copy repeats 003's, which is built).</summary>
         [Fact]
         public void J002_EnderecoDoServidorSigeNoConfig()
         {

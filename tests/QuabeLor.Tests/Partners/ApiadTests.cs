@@ -17,6 +17,7 @@ namespace QuabeLor.Tests.Partners
     /// J072: APIAD REST user import: the directory's pages of changed users (read until an empty page) become users,
     /// found again by process number, with a group for their category.
     /// </summary>
+    [Trait("Rede", "Web")]
     public class ApiadTests
     {
         [Fact]

@@ -15,7 +15,7 @@ namespace QuabeLor.Tests.Servers
     /// with its student number and a card of that number; one without student or staff number is left out.
     /// </summary>
     // Run on its own (see build-and-test.sh): the database must be opened before the first SOAP client.
-    [Trait("Rede", "UA")]
+    [Trait("Rede", "Web")]
     public class ImportUsersUATests
     {
         [Fact]
