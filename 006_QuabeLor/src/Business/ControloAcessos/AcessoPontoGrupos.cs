@@ -22,5 +22,21 @@ namespace QuabeLor.Business.ControloAcessos
         {
             return new AcessoPontoGruposList(Database);
         }
+
+        /// <summary>
+        /// O nome do grupo de pontos, ou "".
+        /// </summary>
+        public string GrupoNome
+        {
+            get { var g = new AcessoPontoGrupo(Database); return refAcessoPontoGrupo != 0 && g.Select(refAcessoPontoGrupo) ? g.Nome : ""; }
+        }
+
+        /// <summary>
+        /// O nome do ponto de acesso, ou "".
+        /// </summary>
+        public string AcessoNome
+        {
+            get { var p = refAcessoPonto == 0 ? null : AcessoPonto.Select(Database, refAcessoPonto); return p == null ? "" : p.Nome; }
+        }
     }
 }
