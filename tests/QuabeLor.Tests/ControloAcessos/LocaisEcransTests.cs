@@ -25,6 +25,58 @@ namespace QuabeLor.Tests.ControloAcessos
             return p + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
+        /// <summary>Answers Yes to the next message box the code opens.</summary>
+        private static Timer ResponderSim()
+        {
+            var t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        f.DialogResult = DialogResult.Yes;
+                        t.Stop();
+                        return;
+                    }
+            };
+            t.Start();
+            return t;
+        }
+
+        /// <summary>J200: the locations screen lists a location; clearing its occupancy exits whoever is inside by its automatic exit point.</summary>
+        [Fact]
+        public void J200_LimparOcupacaoDoLocal()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var local = new AcessoLocal(db) { Nome = Nome("Ginasio ") };
+            Assert.True(local.Insert() > 0);
+            var ponto = new AcessoPonto(db) { Nome = Nome("Saida "), refAcessoLocal = local.ID };
+            var ut = new QuabeLor.Business.Utilizadores.Utilizador(db);
+            Assert.True(ponto.Insert() > 0 && ut.Insert() > 0);
+            local.refPontoAcessoSaidaAutomatica = ponto.ID;
+            Assert.True(local.Update());
+            var entrada = ut.Acessos.RegisterAccess(QuabeLor.Types.Enums2.AccessTypes.Entrada, DateTime.Today, DateTime.Now.AddHours(-1), ponto, "", "", true, default(QuabeLor.Types.Enums2.AccessValidation));
+
+            var lv = new QuabeLor.SIGE3.Gestor.Config.Locais.lvLocais();
+            lv.SetListMethod(() => ListViewer.GetAll<AcessoLocalList>());
+            lv.Refresh();
+            var lido = lv.List.Cast<AcessoLocal>().Single(l => l.ID == local.ID);
+            using (ResponderSim())
+                Assert.True((bool)typeof(QuabeLor.SIGE3.Gestor.Config.Locais.lvLocais).GetMethod("LimparCoupacao", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lv, new object[] { lido }));
+
+            var ultimo = new AcessoLocalUtilizadorList(db);
+            ultimo.SelectRowByUtilizadorLocal(ut.ID, local.ID);
+            Assert.Equal(QuabeLor.Types.Enums2.AccessTypes.Saida, ultimo.Single().Tipo);
+            Assert.Equal(0, UtilizadoresDentroList.GetAll().Single(d => d.ID == local.ID).UtilizadoresDentro);
+
+            var saida = new QuabeLor.Business.Utilizadores.UtilizadorAcesso(db);
+            Assert.True(saida.Select(ultimo.Single().ID));
+            Assert.Equal(ponto.ID, saida.refPontoAcesso);
+            saida.Purge();
+            entrada.Purge(); ut.Purge(); ponto.Purge(); local.Purge();
+        }
+
         /// <summary>J199: the door set up from an access point's command is saved as that point's door.</summary>
         [Fact]
         public void J199_PortaGravadaNoPontoDeAcesso()

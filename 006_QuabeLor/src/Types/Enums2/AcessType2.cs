@@ -39,6 +39,8 @@ namespace QuabeLor.Types.Enums2
         ForaHorario = 5,
         EntradaMacaco = 6,
         SaidaMacaco = 7,
-        SaidaVeiculoPonto = 12
+        SaidaVeiculoPonto = 12,
+        // a saída que o Gestor regista ao limpar a ocupação de um local
+        SaidaAutomatica = Saida
     }
 }

@@ -49,5 +49,30 @@ namespace QuabeLor.Business.Utilizadores.Acessos
             a.ID = a.Insert();
             return a;
         }
+
+        /// <summary>
+        /// Grava a saída automática (não manual, sem operador) do utilizador do local dado, pelo ponto dado.
+        /// </summary>
+        public UtilizadorAcesso RegisterAccessSaidaAuto(AccessTypes io, System.DateTime data, System.DateTime hora, QuabeLor.Business.ControloAcessos.AcessoPonto ponto,
+            AccessValidation validacao, QuabeLor.Business.ControloAcessos.AcessoLocal local)
+        {
+            var cartao = _utilizador.Cartao;
+            UtilizadorAcesso a = new UtilizadorAcesso(_utilizador.Database)
+            {
+                refUtilizador = _utilizador.ID,
+                refCartao = cartao == null ? 0 : cartao.ID,
+                InOut = io,
+                Data = data,
+                Hora = hora,
+                refLocal = local == null ? 0 : local.ID,
+                refPontoAcesso = ponto == null ? 0 : ponto.ID,
+                Manual = false,
+                TipoAcesso = validacao,
+                Motivo = QuabeLor.Strings.MioResources.SaidaAutomatica,
+                Obs = ""
+            };
+            a.ID = a.Insert();
+            return a;
+        }
     }
 }
