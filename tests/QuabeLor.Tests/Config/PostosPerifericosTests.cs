@@ -195,6 +195,27 @@ namespace QuabeLor.Tests.Config
             r.Purge(); app.Purge(); grupo.Purge(); posto.Purge();
         }
 
+        /// <summary>J226: the network neighbourhood lists this computer, grouped by kind, and reports the one chosen.</summary>
+        [Fact]
+        public void J226_VizinhancaDeRedeMostraEsteComputador()
+        {
+            var uc = new QuabeLor.Network.ucNetworkNeighborhood();
+            QuabeLor.Network.NetworkTerminal escolhido = default(QuabeLor.Network.NetworkTerminal);
+            uc.OnNNMachineSelected += t => escolhido = t;
+            uc.Init(true);
+            var lista = (System.Windows.Forms.ListView)typeof(QuabeLor.Network.ucNetworkNeighborhood).GetField("neighborList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(uc);
+            var item = lista.Items[0];
+            Assert.Equal(System.Net.Dns.GetHostName(), item.Text);
+            Assert.Equal(QuabeLor.Strings.MioResources.Tipo + ": PC", item.Group.Header);
+            using (var f = new System.Windows.Forms.Form())
+            {
+                f.Controls.Add(uc);
+                f.Show();
+                item.Selected = true;
+            }
+            Assert.Equal(System.Net.Dns.GetHostName(), escolhido.Name);
+        }
+
         /// <summary>J224: the copiers screen lists a copier with its address.</summary>
         [Fact]
         public void J224_Fotocopiadoras()

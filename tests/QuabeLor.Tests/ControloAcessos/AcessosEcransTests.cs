@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using QuabeLor.Business.Acessos;
 using QuabeLor.Business.Biometria;
@@ -167,6 +168,47 @@ namespace QuabeLor.Tests.ControloAcessos
             var placa = lv.List.Cast<PlacasDashboard>().Single(p => p.Tipo == 1 && p.ID == eth.ID);
             Assert.Equal(0, placa.Contador);
             eth.Purge();
+        }
+
+        /// <summary>J207: the terminals wizard gives the chosen group's users the chosen profile on the chosen terminal.</summary>
+        [Fact]
+        public void J207_AssistenteAtribuiPerfilNoTerminal()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var terminal = new BTerminal(db) { Nome = Nome("Bio "), IP = "127.0.0.1", TerminalID = 4242 };
+            var perfil = new BPerfilAcesso(db) { Nome = Nome("Perfil ") };
+            var grupo = new UtilizadorGrupo(db) { Nome = Nome("Grupo ") };
+            Assert.True(terminal.Insert() > 0 && perfil.Insert() > 0 && grupo.Insert() > 0);
+            var ut = new Utilizador(db);
+            Assert.True(ut.Insert() > 0);
+            var membro = new UtilizadorGrupos(db) { refUtilizador = ut.ID, refUtilizadorGrupo = grupo.ID };
+            Assert.True(membro.Insert() > 0);
+
+            var tipo = typeof(QuabeLor.SIGE3.Gestor.Biometria.GestaoTerminais.frmGestaoTerminaisWizard);
+            const BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var f = new QuabeLor.SIGE3.Gestor.Biometria.GestaoTerminais.frmGestaoTerminaisWizard())
+            {
+                f.Show();
+                void Escolher(string grelha, long id)
+                {
+                    var g = (DataGridView)tipo.GetField(grelha, bf).GetValue(f);
+                    g.ClearSelection();
+                    g.Rows.Cast<DataGridViewRow>().Single(r => ((QuabeLor.Data.IDBEntityBase)r.DataBoundItem).ID == id).Selected = true;
+                }
+                Escolher("gridTerminais", terminal.ID);
+                Escolher("gridPerfis", perfil.ID);
+                Escolher("gridGrupos", grupo.ID);
+                tipo.GetMethod("mioPageUtilizadores_ShowFromNext", bf).Invoke(f, new object[] { null, EventArgs.Empty });
+                Escolher("gridUtilizadores", ut.ID);
+                tipo.GetMethod("ActualizarUtilizadoresTerminais", bf).Invoke(f, null);
+            }
+            var dados = new BUtilizadorAcessoTerminalList(db);
+            dados.SelectRowByUtilizadorID(ut.ID);
+            var a = dados.Single();
+            Assert.Equal(new[] { terminal.ID, perfil.ID }, new[] { a.refTerminalID, a.refPerfilAcessoID });
+            Assert.True(ut.EnviaTerminal(terminal));
+            a.Purge(); membro.Purge(); ut.Purge(); grupo.Purge(); perfil.Purge(); terminal.Purge();
         }
 
         /// <summary>J208: the biometric messages screens list the message and the user's message.</summary>

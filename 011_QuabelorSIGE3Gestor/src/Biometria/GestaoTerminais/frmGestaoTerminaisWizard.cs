@@ -290,7 +290,7 @@ namespace QuabeLor.SIGE3.Gestor.Biometria.GestaoTerminais
                         _utlAcessoTerminal.InsertTemp();
                         _utlAcessoTerminal.deleted = QuabeLor.Data.Deleteds.Nao;
                         _utlAcessoTerminal.refUtilizadorID = listaUtilizadores[utl].UtilizadorID;
-                        _utlAcessoTerminal.refTerminalID = listaTerminais[xx].TerminalID;
+                        _utlAcessoTerminal.refTerminalID = listaTerminais[xx].ID;
                         _utlAcessoTerminal.refPerfilAcessoID = listaPerfis[zz].PerfilAcessoID;
                         if (!_utlAcessoTerminal.Update())
                             this.griderros.Rows.Add(new object[] { listaUtilizadores[utl].Nome, listaTerminais[xx].Nome,listaPerfis[zz].Nome });
