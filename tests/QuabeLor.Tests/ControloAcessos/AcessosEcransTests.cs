@@ -61,13 +61,15 @@ namespace QuabeLor.Tests.ControloAcessos
             a.Purge(); ut.Purge(); ponto.Purge(); local.Purge();
         }
 
-        /// <summary>J195: the car-park screen opens on the last seven days' entries still without exit.</summary>
+        /// <summary>J195: the car-park screen opens on the last seven days' entries still without exit, with the driver.</summary>
         [Fact]
         public void J195_ParqueAbreComAsEntradasPorSair()
         {
             TestApp.Start();
             var db = Sige3AppBase.Database;
-            var porSair = new AcessoParque(db) { Entrada = DateTime.Now.AddHours(-2) };
+            var ut = new Utilizador(db) { Nome = "Condutor", NomeCompleto = Nome("Condutor "), Processo = 4711 };
+            Assert.True(ut.Insert() > 0);
+            var porSair = new AcessoParque(db) { Entrada = DateTime.Now.AddHours(-2), refUtilizador = ut.ID };
             var saiu = new AcessoParque(db) { Entrada = DateTime.Now.AddHours(-3), Saida = DateTime.Now.AddHours(-1) };
             Assert.True(porSair.Insert() > 0 && saiu.Insert() > 0);
             using (var f = new QuabeLor.SIGE3.Gestor.Acessos.frmAcessoParque())
@@ -75,10 +77,11 @@ namespace QuabeLor.Tests.ControloAcessos
                 var lista = (ListViewer)f.Controls.Find("Lista", true).Single();
                 lista.Refresh();
                 var ids = lista.List.Cast<AcessoParque>().Select(p => p.ID).ToArray();
-                Assert.Contains(porSair.ID, ids);
                 Assert.DoesNotContain(saiu.ID, ids);
+                var linha = lista.List.Cast<AcessoParque>().Single(p => p.ID == porSair.ID);
+                Assert.Equal(new[] { porSair.Entrada.ToString("dd-MM-yyyy HH:mm"), "4711", ut.NomeCompleto }, new[] { linha.DataAsStr, linha.UtilizadorProcesso, linha.UtilizadorNome });
             }
-            porSair.Purge(); saiu.Purge();
+            porSair.Purge(); saiu.Purge(); ut.Purge();
         }
 
         /// <summary>J196: the access rules screen lists a new rule; the delete asks only when the rule is given to someone.</summary>
