@@ -43,20 +43,28 @@ namespace QuabeLor.Tests.ControloAcessos
             return t;
         }
 
-        /// <summary>J200: the locations screen lists a location; clearing its occupancy exits whoever is inside by its automatic exit point.</summary>
+        /// <summary>J200: the locations screen lists a location; clearing its occupancy exits whoever is inside by its
+        /// automatic exit point, and out of its parent location by the parent's.</summary>
         [Fact]
-        public void J200_LimparOcupacaoDoLocal()
+        public void J200_LimparOcupacaoDoLocalEDoPai()
         {
             TestApp.Start();
             var db = Sige3AppBase.Database;
-            var local = new AcessoLocal(db) { Nome = Nome("Ginasio ") };
+            var pai = new AcessoLocal(db) { Nome = Nome("Escola ") };
+            Assert.True(pai.Insert() > 0);
+            var local = new AcessoLocal(db) { Nome = Nome("Ginasio "), refParentLocalID = pai.ID };
             Assert.True(local.Insert() > 0);
-            var ponto = new AcessoPonto(db) { Nome = Nome("Saida "), refAcessoLocal = local.ID };
             var ut = new QuabeLor.Business.Utilizadores.Utilizador(db);
-            Assert.True(ponto.Insert() > 0 && ut.Insert() > 0);
-            local.refPontoAcessoSaidaAutomatica = ponto.ID;
-            Assert.True(local.Update());
-            var entrada = ut.Acessos.RegisterAccess(QuabeLor.Types.Enums2.AccessTypes.Entrada, DateTime.Today, DateTime.Now.AddHours(-1), ponto, "", "", true, default(QuabeLor.Types.Enums2.AccessValidation));
+            Assert.True(ut.Insert() > 0);
+            var entradas = new System.Collections.Generic.List<QuabeLor.Business.Utilizadores.UtilizadorAcesso>();
+            foreach (var l in new[] { pai, local })
+            {
+                var ponto = new AcessoPonto(db) { Nome = Nome("Saida "), refAcessoLocal = l.ID };
+                Assert.True(ponto.Insert() > 0);
+                l.refPontoAcessoSaidaAutomatica = ponto.ID;
+                Assert.True(l.Update());
+                entradas.Add(ut.Acessos.RegisterAccess(QuabeLor.Types.Enums2.AccessTypes.Entrada, DateTime.Today, DateTime.Now.AddHours(entradas.Count - 2), ponto, "", "", true, default(QuabeLor.Types.Enums2.AccessValidation)));
+            }
 
             var lv = new QuabeLor.SIGE3.Gestor.Config.Locais.lvLocais();
             lv.SetListMethod(() => ListViewer.GetAll<AcessoLocalList>());
@@ -65,16 +73,20 @@ namespace QuabeLor.Tests.ControloAcessos
             using (ResponderSim())
                 Assert.True((bool)typeof(QuabeLor.SIGE3.Gestor.Config.Locais.lvLocais).GetMethod("LimparCoupacao", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lv, new object[] { lido }));
 
-            var ultimo = new AcessoLocalUtilizadorList(db);
-            ultimo.SelectRowByUtilizadorLocal(ut.ID, local.ID);
-            Assert.Equal(QuabeLor.Types.Enums2.AccessTypes.Saida, ultimo.Single().Tipo);
-            Assert.Equal(0, UtilizadoresDentroList.GetAll().Single(d => d.ID == local.ID).UtilizadoresDentro);
-
-            var saida = new QuabeLor.Business.Utilizadores.UtilizadorAcesso(db);
-            Assert.True(saida.Select(ultimo.Single().ID));
-            Assert.Equal(ponto.ID, saida.refPontoAcesso);
-            saida.Purge();
-            entrada.Purge(); ut.Purge(); ponto.Purge(); local.Purge();
+            foreach (var l in new[] { local, pai })
+            {
+                var ultimo = new AcessoLocalUtilizadorList(db);
+                ultimo.SelectRowByUtilizadorLocal(ut.ID, l.ID);
+                Assert.Equal(QuabeLor.Types.Enums2.AccessTypes.Saida, ultimo.Single().Tipo);
+                Assert.Equal(0, UtilizadoresDentroList.GetAll().Single(d => d.ID == l.ID).UtilizadoresDentro);
+                var saida = new QuabeLor.Business.Utilizadores.UtilizadorAcesso(db);
+                Assert.True(saida.Select(ultimo.Single().ID));
+                Assert.Equal(l.refPontoAcessoSaidaAutomatica, saida.refPontoAcesso);
+                saida.Purge();
+                l.PontoSaidaAutomatica.Purge();
+            }
+            foreach (var e in entradas) e.Purge();
+            ut.Purge(); local.Purge(); pai.Purge();
         }
 
         /// <summary>J199: the door set up from an access point's command is saved as that point's door.</summary>
