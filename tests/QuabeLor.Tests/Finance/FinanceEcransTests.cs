@@ -1,0 +1,169 @@
+using System;
+using System.Collections;
+using System.Linq;
+using QuabeLor.Business;
+using QuabeLor.Business.CAES;
+using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.FechosCaixa;
+using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Planos;
+using QuabeLor.Business.Terceiros;
+using QuabeLor.Forms.NewForms;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using QuabeLor.Types.Enums;
+using QuabeLor.Types.Enums2;
+using Xunit;
+
+namespace QuabeLor.Tests.Finance
+{
+    /// <summary>
+    /// The Gestor's finance screens: accounts, current-account movements, transfers, clients, document types, CAE
+    /// codes and social top-ups, each list loaded from MariaDB as the menu or the tree loads it.
+    /// </summary>
+    public class FinanceEcransTests
+    {
+        private static T[] Abrir<T>(ListViewer lv, Func<IEnumerable> lista)
+        {
+            TestApp.Start();
+            lv.SetListMethod(lista);
+            lv.Refresh();
+            return lv.List.Cast<T>().ToArray();
+        }
+
+        private static string Novo(string p)
+        {
+            return p + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        private static Plano NovaConta(PlanoTipos tipo, bool dinamica = false)
+        {
+            var p = new Plano(Sige3AppBase.Database) { Codigo = "9" + Guid.NewGuid().ToString("N").Substring(0, 7), Nome = Novo("Conta "), Tipo = tipo, Dinamica = dinamica };
+            Assert.True(p.Insert() > 0);
+            return p;
+        }
+
+        private static TipoDocumentoSerie NovaSerie(TiposDocumento tipo)
+        {
+            var td = new TipoDocumento(Sige3AppBase.Database) { Codigo = "T" + Guid.NewGuid().ToString("N").Substring(0, 4), Nome = Novo("Tipo "), Tipo = tipo };
+            Assert.True(td.Insert() > 0);
+            var serie = new TipoDocumentoSerie(Sige3AppBase.Database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), refTipoDocumento = td.ID };
+            Assert.True(serie.Insert() > 0);
+            return serie;
+        }
+
+        /// <summary>J269: the chart of accounts by code, and the dynamic accounts' list only with the dynamic ones.</summary>
+        [Fact]
+        public void PlanoDeContasEContasDinamicas()
+        {
+            TestApp.Start();
+            var fixa = NovaConta(PlanoTipos.Caixa);
+            var dinamica = NovaConta(PlanoTipos.Caixa, true);
+            var todas = Abrir<Plano>(new QuabeLor.SIGE3.Gestor.Planos.lvPlano(), PlanoList.GetAllOrderByCodigo);
+            Assert.Equal(todas.Select(p => p.Codigo).OrderBy(c => c, StringComparer.Ordinal).ToArray(), todas.Select(p => p.Codigo).ToArray());
+            Assert.Contains(todas, p => p.ID == fixa.ID);
+            var dinamicas = Abrir<Plano>(new QuabeLor.SIGE3.Gestor.Planos.lvContaDinamica(), PlanoList.GetDinamicas);
+            Assert.Contains(dinamicas, p => p.ID == dinamica.ID);
+            Assert.DoesNotContain(dinamicas, p => p.ID == fixa.ID);
+        }
+
+        /// <summary>J270: an account's current-account movements of the period; a new movement takes the account.</summary>
+        [Fact]
+        public void MovimentosDaContaCorrente()
+        {
+            TestApp.Start();
+            var conta = NovaConta(PlanoTipos.Caixa);
+            var mov = new PlanoCC(Sige3AppBase.Database) { refPlano = conta.ID, Data = DateTime.Now.AddDays(-2), Descricao = "Saldo inicial", Valor = 12.5m, IsSaldoInicial = true };
+            Assert.True(mov.Insert() > 0);
+            var lv = new QuabeLor.SIGE3.Gestor.Planos.CC.lvPlanoCC { ParentObject = conta };
+            var lista = Abrir<PlanoCC>(lv, () => { var l = new PlanoCCList(Sige3AppBase.Database); l.SelectByPlanoPeriodo(conta, DateTime.Today.AddDays(-160), DateTime.Today.AddDays(1).AddSeconds(-1)); return l; });
+            Assert.Equal(12.5m, lista.Single().Valor);
+            Assert.Equal(conta.ID, ((PlanoCC)lv.CreateItem()).refPlano);
+        }
+
+        /// <summary>J271: a transfer between two cash accounts, in the series of the miscellaneous operations.</summary>
+        [Fact]
+        public void TransferenciaEntreCaixas()
+        {
+            TestApp.Start();
+            var contabilidade = QuabeLor.Business.MioApplication.SIGE.Params.Contabilidade;
+            var antes = contabilidade.Series;
+            var series = contabilidade.Series = new QuabeLor.Applications.Configs.StandartParametersClass.MioSerieParameters();
+            var origem = NovaConta(PlanoTipos.Caixa);
+            var destino = NovaConta(PlanoTipos.Caixa);
+            try
+            {
+                series.OperacoesDiversas = null;
+                Assert.Null(Documento.Transferencia(true, origem, destino, 10m));
+                series.OperacoesDiversas = NovaSerie(TiposDocumento.Venda_a_Dinheiro);
+                Assert.NotNull(Documento.Transferencia(true, origem, destino, 10m));
+                Assert.Equal(-10m, origem.Saldo);
+                Assert.Equal(10m, destino.Saldo);
+            }
+            finally
+            {
+                contabilidade.Series = antes;
+            }
+        }
+
+        /// <summary>J272: the tree's clients node lists the clients, not the suppliers.</summary>
+        [Fact]
+        public void Clientes()
+        {
+            TestApp.Start();
+            var cliente = new Terceiro(Sige3AppBase.Database) { Codigo = Novo("C"), Nome = Novo("Cliente "), Tipo = TerceiroTipos.Cliente, NIF = "123456789" };
+            var fornecedor = new Terceiro(Sige3AppBase.Database) { Codigo = Novo("F"), Nome = Novo("Fornecedor "), Tipo = TerceiroTipos.Fornecedor };
+            Assert.True(cliente.Insert() > 0 && fornecedor.Insert() > 0);
+            var lista = Abrir<Terceiro>(new QuabeLor.SIGE3.Gestor.Terceiros.lvTerceiro(), TerceiroList.GetClientes);
+            Assert.Equal("123456789", lista.Single(t => t.ID == cliente.ID).NIF);
+            Assert.DoesNotContain(lista, t => t.ID == fornecedor.ID);
+            cliente.Purge(); fornecedor.Purge();
+        }
+
+        /// <summary>J274: the document types' list of the menu, by name.</summary>
+        [Fact]
+        public void TiposDeDocumentoPorNome()
+        {
+            TestApp.Start();
+            var b = new TipoDocumento(Sige3AppBase.Database) { Codigo = "ZB", Nome = Novo("ZZ Tipo B "), Tipo = TiposDocumento.Factura };
+            var a = new TipoDocumento(Sige3AppBase.Database) { Codigo = "ZA", Nome = Novo("ZZ Tipo A "), Tipo = TiposDocumento.Factura };
+            Assert.True(b.Insert() > 0 && a.Insert() > 0);
+            var lista = Abrir<TipoDocumento>(new QuabeLor.SIGE3.Gestor.Documentos.Tipos.lvTipoDocumentos(), () => { var l = TipoDocumentoList.GetAll(); l.Sort("Nome"); return l; }).ToList();
+            Assert.True(lista.FindIndex(t => t.ID == a.ID) < lista.FindIndex(t => t.ID == b.ID));
+            a.Purge(); b.Purge();
+        }
+
+        /// <summary>J277: the CAE codes' list of the menu.</summary>
+        [Fact]
+        public void CodigosCAE()
+        {
+            TestApp.Start();
+            var cae = new CAE(Sige3AppBase.Database) { Codigo = "85310", Nome = Novo("Ensino ") };
+            Assert.True(cae.Insert() > 0);
+            var lista = Abrir<CAE>(new QuabeLor.SIGE3.Gestor.Documentos.CAES.lvCAE(), ListViewer.GetAll<CAEList>);
+            Assert.Equal("85310", lista.Single(c => c.ID == cae.ID).Codigo);
+            cae.Purge();
+        }
+
+        /// <summary>J280: the social top-ups' list holds only the documents of that type; their closings list the exits.</summary>
+        [Fact]
+        public void CarregamentosSociaisEFechos()
+        {
+            TestApp.Start();
+            var social = new Documento(Sige3AppBase.Database) { Descricao = Novo("Social "), refTipoDocumentoSerie = NovaSerie(TiposDocumento.CarregamentoSocial).ID, Data = DateTime.Now.AddMinutes(-5), DataVencimento = DateTime.Now };
+            var venda = new Documento(Sige3AppBase.Database) { Descricao = Novo("Venda "), refTipoDocumentoSerie = NovaSerie(TiposDocumento.Venda_a_Dinheiro).ID, Data = DateTime.Now.AddMinutes(-5), DataVencimento = DateTime.Now };
+            Assert.True(social.Insert() > 0 && venda.Insert() > 0);
+            var docs = Abrir<Documento>(new QuabeLor.SIGE3.Gestor.CarregamentosSocial.lvDocumento(), () => DocumentoList.GetByTipoInicioFim(Sige3AppBase.Database, TiposDocumento.CarregamentoSocial, DateTime.Now.AddDays(-360), DateTime.Now));
+            Assert.Contains(docs, d => d.ID == social.ID);
+            Assert.DoesNotContain(docs, d => d.ID == venda.ID);
+
+            var saida = new FechoCaixa(Sige3AppBase.Database) { Data = DateTime.Now.AddHours(-1), Tipo = FechoCaixaTipos.Saida, Valor = 40m };
+            var fecho = new FechoCaixa(Sige3AppBase.Database) { Data = DateTime.Now.AddHours(-1), Tipo = FechoCaixaTipos.FechoCaixa, Valor = 40m };
+            Assert.True(saida.Insert() > 0 && fecho.Insert() > 0);
+            var fechos = Abrir<FechoCaixa>(new QuabeLor.SIGE3.Gestor.CarregamentosSocial.lvFechoCaixa(), () => FechoCaixaList.GetByDatasPostoTipo(DateTime.Now.AddDays(-7), DateTime.Now, 0, FechoCaixaTipos.Saida));
+            Assert.Contains(fechos, f => f.ID == saida.ID);
+            Assert.DoesNotContain(fechos, f => f.ID == fecho.ID);
+            saida.Purge(); fecho.Purge();
+        }
+    }
+}
