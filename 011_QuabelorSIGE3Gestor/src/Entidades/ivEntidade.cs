@@ -10,6 +10,9 @@ using QuabeLor.Business.Entidades;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business;
 using QuabeLor.Business.Planos;
+using tblEntidade = QuabeLor.Data.Sige3.corEntidade;
+using Enums2 = QuabeLor.Types.Enums2;
+using ConfiguracaoSistema = SecurityNS.Securities.Sistema.ConfiguracaoSistema;
 
 namespace QuabeLor.SIGE3.Gestor.Entidades
 {

@@ -83,6 +83,27 @@ namespace QuabeLor.Tests.Admin
             p.Purge();
         }
 
+        /// <summary>J293: the entities' list of the menu shows the main one; its database password is kept ciphered, once.</summary>
+        [Fact]
+        public void EntidadesEPalavraPasseCifrada()
+        {
+            TestApp.Start();
+            NoMenu("~Entidades.lvEntidade.ShowAll");
+            var e = new QuabeLor.Business.Entidades.Entidade { Nome = Novo("Escola "), Principal = true, Server = "127.0.0.1", Password = "segredo" };
+            e.CheckEncript();
+            string cifrada = e.Password;
+            Assert.NotEqual("segredo", cifrada);
+            e.CheckEncript();
+            Assert.Equal(cifrada, e.Password);
+            Assert.Equal("segredo", SecurityRGPD.DecryptData(cifrada, TestApp.Instance.Ppass, "<passphrase>", "SHA1", 2, 256));
+            Assert.True(e.Insert() > 0);
+            var lista = Abrir<QuabeLor.Business.Entidades.Entidade>(new QuabeLor.SIGE3.Gestor.Entidades.lvEntidade(), ListViewer.GetAll<QuabeLor.Business.Entidades.EntidadeList>);
+            var lida = lista.Single(x => x.ID == e.ID);
+            Assert.True(lida.Principal);
+            Assert.Equal(cifrada, lida.Password);
+            e.Purge();
+        }
+
         /// <summary>J293: the Equitrac sectors' list of the menu.</summary>
         [Fact]
         public void SectoresEquitrac()

@@ -35,6 +35,14 @@ namespace QuabeLor.Data.Sige3
         public long USR { get; set; }
         public string Web { get; set; }
         public override Deleteds deleted { get; set; }
+        public string Server { get; set; }
+        public string DatabaseName { get; set; }
+        public string Username { get; set; }
+        public string Password { get; set; }
+        public int PortaDataServer { get; set; }
+        public bool Principal { get; set; }
+        public long refPlanoContrapartidaPrincipal { get; set; }
+        public long refPlanoContrapartida { get; set; }
         int global::QuabeLor.Business.IcorEntidade.deleted
         {
             get { return (int)deleted; }
@@ -60,6 +68,14 @@ namespace QuabeLor.Data.Sige3
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             Web = dr.IsDBNull(dr.GetOrdinal("Web")) ? null : dr.GetString(dr.GetOrdinal("Web"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            Server = dr.IsDBNull(dr.GetOrdinal("Server")) ? null : dr.GetString(dr.GetOrdinal("Server"));
+            DatabaseName = dr.IsDBNull(dr.GetOrdinal("DatabaseName")) ? null : dr.GetString(dr.GetOrdinal("DatabaseName"));
+            Username = dr.IsDBNull(dr.GetOrdinal("Username")) ? null : dr.GetString(dr.GetOrdinal("Username"));
+            Password = dr.IsDBNull(dr.GetOrdinal("Password")) ? null : dr.GetString(dr.GetOrdinal("Password"));
+            PortaDataServer = dr.GetInt32(dr.GetOrdinal("PortaDataServer"));
+            Principal = dr.GetBoolean(dr.GetOrdinal("Principal"));
+            refPlanoContrapartidaPrincipal = dr.GetInt64(dr.GetOrdinal("refPlanoContrapartidaPrincipal"));
+            refPlanoContrapartida = dr.GetInt64(dr.GetOrdinal("refPlanoContrapartida"));
             return true;
         }
 
@@ -82,6 +98,14 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(USR);
             Parameters.Add(Web);
             Parameters.Add((int)deleted);
+            Parameters.Add(Server);
+            Parameters.Add(DatabaseName);
+            Parameters.Add(Username);
+            Parameters.Add(Password);
+            Parameters.Add(PortaDataServer);
+            Parameters.Add(Principal);
+            Parameters.Add(refPlanoContrapartidaPrincipal);
+            Parameters.Add(refPlanoContrapartida);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -92,12 +116,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "CodigoPostal", "Email", "Fax", "Localidade", "Logo", "Morada", "MoradaFacturacao", "NIF", "Nome", "Pais", "PC", "Telefone", "USR", "Web", "deleted" });
+            propriedades.AddRange(new[] { "CodigoPostal", "Email", "Fax", "Localidade", "Logo", "Morada", "MoradaFacturacao", "NIF", "Nome", "Pais", "PC", "Telefone", "USR", "Web", "deleted", "Server", "DatabaseName", "Username", "Password", "PortaDataServer", "Principal", "refPlanoContrapartidaPrincipal", "refPlanoContrapartida" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(byte[]), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(long), typeof(string), typeof(long), typeof(string), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(byte[]), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(long), typeof(string), typeof(long), typeof(string), typeof(int), typeof(string), typeof(string), typeof(string), typeof(string), typeof(int), typeof(bool), typeof(long), typeof(long) });
         }
 
         public override string DisplayName
