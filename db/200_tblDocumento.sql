@@ -77,4 +77,5 @@ DELIMITER ;
 DELIMITER //
 CREATE PROCEDURE tblDocumento_SelectToExportZalreno(IN p_Status INT) SELECT d.* FROM tblDocumento d WHERE d.deleted = 0 AND d.Status = p_Status AND NOT EXISTS (SELECT 1 FROM tblDocumentoTransferido t WHERE t.refDocumento = d.DocumentoID AND t.deleted = 0) ORDER BY d.Data, d.DocumentoID //
 CREATE PROCEDURE tblDocumento_SelectVencidos(IN p_Limite DATETIME) SELECT d.* FROM tblDocumento d WHERE d.`refTerceiro` <> 0 AND d.`Status` = 30 AND d.`Extorno` = 0 AND d.`DataVencimento` <= p_Limite AND d.deleted = 0 ORDER BY d.`DataVencimento` //
+CREATE PROCEDURE tblDocumento_SelectRowBySerieDatas(IN p_Serie BIGINT, IN p_Inicio DATETIME(3), IN p_Fim DATETIME(3)) SELECT d.* FROM tblDocumento d WHERE d.`refTipoDocumentoSerie` = p_Serie AND d.`Data` BETWEEN p_Inicio AND p_Fim AND d.deleted = 0 ORDER BY d.`Num` //
 DELIMITER ;

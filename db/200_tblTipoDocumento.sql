@@ -22,4 +22,5 @@ CREATE PROCEDURE tblTipoDocumento_InsertTable(IN p_Codigo TEXT, IN p_Nome TEXT, 
 CREATE PROCEDURE tblTipoDocumento_Update(IN p_ID BIGINT, IN p_Codigo TEXT, IN p_Nome TEXT, IN p_PC BIGINT, IN p_QuantidadesNegativas TINYINT(1), IN p_TerceiroTipo INT, IN p_Tipo INT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblTipoDocumento SET `Codigo` = p_Codigo, `Nome` = p_Nome, `PC` = p_PC, `QuantidadesNegativas` = p_QuantidadesNegativas, `TerceiroTipo` = p_TerceiroTipo, `Tipo` = p_Tipo, `USR` = p_USR, `deleted` = p_deleted WHERE `TipoDocumentoID` = p_ID //
 CREATE PROCEDURE tblTipoDocumento_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblTipoDocumento SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `TipoDocumentoID` = p_ID //
 CREATE PROCEDURE tblTipoDocumento_Purge(IN p_ID BIGINT) DELETE FROM tblTipoDocumento WHERE `TipoDocumentoID` = p_ID //
+CREATE PROCEDURE tblTipoDocumento_SelectAllSemTipo(IN p_Tipo INT) SELECT * FROM tblTipoDocumento WHERE `Tipo` <> p_Tipo AND deleted = 0 //
 DELIMITER ;

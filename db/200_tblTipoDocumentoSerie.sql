@@ -32,4 +32,5 @@ DELIMITER //
 CREATE PROCEDURE tblTipoDocumentoSerie_GetNextNum(IN p_TipoDocumentoSerieID BIGINT) SELECT CAST(COALESCE(MAX(`Num`), 0) + 1 AS SIGNED) FROM tblDocumento WHERE `refTipoDocumentoSerie` = p_TipoDocumentoSerieID //
 CREATE PROCEDURE tblTipoDocumentoSerie_SelectRowByTipo(IN p_Tipo INT) SELECT s.* FROM tblTipoDocumentoSerie s JOIN tblTipoDocumento t ON t.`TipoDocumentoID` = s.`refTipoDocumento` WHERE t.`Tipo` = p_Tipo AND s.deleted = 0 AND t.deleted = 0 //
 CREATE PROCEDURE tblTipoDocumentoSerie_SelectByTipoDocumentoTipoActivo(IN p_Tipo INT, IN p_Data DATETIME(3)) SELECT s.* FROM tblTipoDocumentoSerie s JOIN tblTipoDocumento t ON t.`TipoDocumentoID` = s.`refTipoDocumento` WHERE t.`Tipo` = p_Tipo AND s.deleted = 0 AND t.deleted = 0 //
+CREATE PROCEDURE tblTipoDocumentoSerie_SelectByTipoDocumentoActivo(IN p_refTipoDocumento BIGINT, IN p_Data DATETIME(3)) SELECT s.* FROM tblTipoDocumentoSerie s WHERE s.`refTipoDocumento` = p_refTipoDocumento AND s.deleted = 0 //
 DELIMITER ;

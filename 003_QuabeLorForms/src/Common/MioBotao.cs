@@ -65,6 +65,7 @@ namespace QuabeLor.Forms.Common
 			ApenasTexto = Standard,
 			Normalize = Standard,
 			Image = Standard,
+			SoTexto = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.

@@ -165,5 +165,36 @@ namespace QuabeLor.Tests.Finance
             Assert.DoesNotContain(fechos, f => f.ID == fecho.ID);
             saida.Purge(); fecho.Purge();
         }
+
+        /// <summary>J278: the series' form lists the series' documents; a document is detached from its accounts and posted again.</summary>
+        [Fact]
+        public void DesintegrarEIntegrarDeNovoUmDocumentoDaSerie()
+        {
+            TestApp.Start();
+            var serie = NovaSerie(TiposDocumento.Venda_a_Dinheiro);
+            var caixa = NovaConta(PlanoTipos.Caixa);
+            var modo = new ModoPagamento(Sige3AppBase.Database) { Nome = "Numerário", TipoEnum = ModoPagamentoTipos.Dinheiro, refPlano = caixa.ID };
+            Assert.True(modo.Insert() > 0);
+            var doc = new Documento(Sige3AppBase.Database) { Descricao = Novo("Venda "), refTipoDocumentoSerie = serie.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
+            doc.AddLinha(0, "Menu", 1, 3.20m, 0.23, true);
+            doc.Pagamentos.Add(new DocumentoPagamento(Sige3AppBase.Database) { refModoPagamento = modo.ID, Valor = 3.20m, ValorEntregue = 3.20m, DataPagamento = DateTime.Now });
+            Assert.True(doc.InsertAndIntegrate(true).IsOk());
+            Assert.Equal(3.20m, caixa.Saldo);
+
+            using (var f = new QuabeLor.SIGE3.Facturacao.Forms.frmIntegrarDesintegrarSerie())
+            {
+                var cmb = (System.Windows.Forms.ComboBox)f.Controls.Find("cmbSerie", true).Single();
+                cmb.SelectedIndex = cmb.Items.Cast<QuabeLor.Forms.Databind.ComboItem>().ToList().FindIndex(c => (long)c.GetValue() == serie.ID);
+                var grid = (System.Windows.Forms.DataGridView)f.Controls.Find("gridDocumentos", true).Single();
+                Assert.Equal(doc.ID, grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => ((Documento)r.DataBoundItem).ID).Single());
+            }
+
+            var lido = Documento.GetByID(Sige3AppBase.Database, doc.ID);
+            Assert.True(lido.Desintegrar(true).IsOk());
+            Assert.Equal(0m, caixa.Saldo);
+            Assert.False(lido.Desintegrar(true).IsOk());
+            Assert.True(lido.IntegrarApenasContas(true).IsOk());
+            Assert.Equal(3.20m, caixa.Saldo);
+        }
     }
 }

@@ -403,6 +403,41 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
+        /// Desfaz a integração: apaga os movimentos de conta lançados pelo documento e volta a pô-lo aberto.
+        /// </summary>
+        public IntegracaoResult Desintegrar(bool TransStart)
+        {
+            if (DocumentoID == 0) return IntegracaoResult.DocumentoNull();
+            if (Status != DocumentoStatus.Integrado) return IntegracaoResult.Documento_NotIntegrado();
+            Database.StartTransactionIfStartedByMe(TransStart);
+            try
+            {
+                PlanoCCList movimentos = new PlanoCCList(Database);
+                movimentos.SelectByDocumento(this);
+                foreach (PlanoCC m in movimentos)
+                    m.Delete();
+                Status = DocumentoStatus.Aberto;
+                Update();
+                Database.CommitIfStartedByMe(TransStart);
+            }
+            catch (Exception ex)
+            {
+                Database.RollbackIfStartedByMe(TransStart);
+                Status = DocumentoStatus.Integrado;
+                return IntegracaoResult.Error(ex);
+            }
+            return IntegracaoResult.Ok();
+        }
+
+        /// <summary>
+        /// Integra só os movimentos de conta do documento (a integração lança apenas contas).
+        /// </summary>
+        public IntegracaoResult IntegrarApenasContas(bool TransStart)
+        {
+            return Integrar(TransStart);
+        }
+
+        /// <summary>
         /// Transfere valor da conta de origem para a de destino num documento da série de operações diversas
         /// (integrado: a linha debita a origem, o pagamento entra no destino). Null sem série configurada,
         /// sem contas ou se não gravou.

@@ -73,6 +73,22 @@ namespace QuabeLor.Business.Documentos
             return l;
         }
 
+        /// <summary>
+        /// Os documentos da série, por número.
+        /// </summary>
+        public void SelectBySerie(QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie serie)
+        {
+            SelectRowBySerie(serie.ID);
+        }
+
+        /// <summary>
+        /// Os documentos da série emitidos entre os dias dados (inclusive), por número.
+        /// </summary>
+        public void SelectBySerieDatas(QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie serie, DateTime inicio, DateTime fim)
+        {
+            LoadFromSP("tblDocumento_SelectRowBySerieDatas", serie.ID, inicio.Date, fim.Date.AddDays(1).AddTicks(-1));
+        }
+
         public void SelectByPeriodo(DatePeriod periodo)
         {
             SelectRowByPeriodo(periodo.Inicio, periodo.Fim);

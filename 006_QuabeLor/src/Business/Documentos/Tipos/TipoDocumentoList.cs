@@ -21,5 +21,13 @@ namespace QuabeLor.Business.Documentos.Tipos
             l.SelectAll();
             return l;
         }
+
+        /// <summary>
+        /// Os tipos de documento menos os de operações diversas.
+        /// </summary>
+        public void SelectAllSemOperacoesDiversas()
+        {
+            LoadFromSP("tblTipoDocumento_SelectAllSemTipo", (int)QuabeLor.Types.Enums2.TiposDocumento.Operacoes_Diversas);
+        }
     }
 }

@@ -41,5 +41,13 @@ namespace QuabeLor.Business.Documentos.Tipos
         {
             LoadFromSP("tblTipoDocumentoSerie_SelectByTipoDocumentoTipoActivo", (int)tipo, data);
         }
+
+        /// <summary>
+        /// As séries do tipo de documento dado em uso na data dada (em uso é não apagada).
+        /// </summary>
+        public void SelectByTipoDocumentoActivo(TipoDocumento tipoDocumento, DateTime data)
+        {
+            LoadFromSP("tblTipoDocumentoSerie_SelectByTipoDocumentoActivo", tipoDocumento.ID, data);
+        }
     }
 }

@@ -32,7 +32,7 @@ namespace QuabeLor.SIGE3.Facturacao.Forms
       if (sender != null)
       {
         var tdoc = new TipoDocumento(Sige3AppBase.Database);
-          tdoc.Select((long)cmbTipoDoc.SelectedItem.GetValue());
+          tdoc.Select((long)((ComboItem)cmbTipoDoc.SelectedItem).GetValue());
         var series = new TipoDocumentoSerieList(Sige3AppBase.Database);
           // Replaces the full series list from InitMe with only the series active today for the
           // chosen type.
@@ -189,7 +189,7 @@ namespace QuabeLor.SIGE3.Facturacao.Forms
       if (this.cmbSerie.SelectedItem == null) return;
 
       TipoDocumentoSerie serie = new TipoDocumentoSerie(Sige3AppBase.Database);
-      serie.Select((long)this.cmbSerie.SelectedItem.GetValue());
+      serie.Select((long)((ComboItem)this.cmbSerie.SelectedItem).GetValue());
 
       DocumentoList documentos = new DocumentoList(Sige3AppBase.Database);
       if(this.rbDatas.Checked)
