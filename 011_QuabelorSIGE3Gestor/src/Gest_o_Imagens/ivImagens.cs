@@ -1,6 +1,7 @@
 using QuabeLor.Types.Enums2;
 using QuabeLor.Security;
 using QuabeLor.Business.Images;
+using ImagemFoto = QuabeLor.Business.Images.Imagem;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Strings;

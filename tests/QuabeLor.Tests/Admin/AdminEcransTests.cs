@@ -274,5 +274,28 @@ namespace QuabeLor.Tests.Admin
                 Assert.Equal(aplicacoes.Count, cmb.Items.Count);
             }
         }
+
+        /// <summary>J305: the images of a kind, or of every kind; an image's record shows the picture.</summary>
+        [Fact]
+        public void ImagensPorTipo()
+        {
+            TestApp.Start();
+            var foto = new QuabeLor.Business.Images.Imagem { Nome = Novo("Foto "), Tipo = QuabeLor.Types.Enums2.ImageTipos.Foto, Image = new System.Drawing.Bitmap(4, 3) };
+            var portal = new QuabeLor.Business.Images.Imagem { Nome = Novo("Portal "), Tipo = QuabeLor.Types.Enums2.ImageTipos.Portal };
+            Assert.True(foto.Insert() > 0 && portal.Insert() > 0);
+            var fotos = Abrir<QuabeLor.Business.Images.Imagem>(new QuabeLor.SIGE3.Gestor.Gestão_Imagens.lvImagens(), () => QuabeLor.Business.Images.ImagemList.GetByTipo(QuabeLor.Types.Enums2.ImageTipos.Foto));
+            Assert.Contains(fotos, x => x.ID == foto.ID);
+            Assert.DoesNotContain(fotos, x => x.ID == portal.ID);
+            var todas = QuabeLor.Business.Images.ImagemList.GetByTipo(QuabeLor.Types.Enums2.ImageTipos.Todos);
+            Assert.Contains(todas, x => x.ID == portal.ID);
+
+            using (var iv = new QuabeLor.SIGE3.Gestor.Gestão_Imagens.ivImagens())
+            {
+                iv.Item = fotos.Single(x => x.ID == foto.ID);
+                var uc = (QuabeLor.Forms.NewForms.ucFileFoto)iv.Controls.Find("ucFileFoto1", true).Single();
+                Assert.Equal(new System.Drawing.Size(4, 3), uc.Imagem.Size);
+            }
+            foto.Purge(); portal.Purge();
+        }
     }
 }

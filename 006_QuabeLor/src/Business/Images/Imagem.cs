@@ -45,6 +45,14 @@ namespace QuabeLor.Business.Images
             return imagem.Insert() > 0 ? imagem.ID : 0;
         }
 
+        /// <summary>
+        /// A imagem como Bitmap (null sem bytes).
+        /// </summary>
+        public Bitmap GetImagem()
+        {
+            return Image as Bitmap;
+        }
+
         public new ImageTipos Tipo
         {
             get { return (ImageTipos)base.Tipo; }

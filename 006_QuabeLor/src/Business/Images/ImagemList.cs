@@ -32,7 +32,9 @@ namespace QuabeLor.Business.Images
         public static ImagemList SelectByTipo(Sige3Database database, ImageTipos tipo)
         {
             var list = new ImagemList(database);
-            list.SelectRowByTipo((int)tipo);
+            // Todos: as imagens de todos os tipos.
+            if (tipo == ImageTipos.Todos) list.SelectAll();
+            else list.SelectRowByTipo((int)tipo);
             return list;
         }
 

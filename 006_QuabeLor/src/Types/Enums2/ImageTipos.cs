@@ -14,6 +14,7 @@ namespace QuabeLor.Types.Enums2
         PRODUTOS = Produto, Produtos = Produto, UTILIZADORES = Utilizador, Utilizadores = Utilizador, ImagemPortal = Portal, Foto = 3, POSPagina = 4,
         User = Utilizador,
         PreInscricaos = 5,
+        Todos = -1,
         
     }
 }
