@@ -83,6 +83,27 @@ namespace QuabeLor.Tests.Admin
             p.Purge();
         }
 
+        /// <summary>J293: the entities' list of the menu shows the main one; its database password is kept ciphered, once.</summary>
+        [Fact]
+        public void EntidadesEPalavraPasseCifrada()
+        {
+            TestApp.Start();
+            NoMenu("~Entidades.lvEntidade.ShowAll");
+            var e = new QuabeLor.Business.Entidades.Entidade { Nome = Novo("Escola "), Principal = true, Server = "127.0.0.1", Password = "segredo" };
+            e.CheckEncript();
+            string cifrada = e.Password;
+            Assert.NotEqual("segredo", cifrada);
+            e.CheckEncript();
+            Assert.Equal(cifrada, e.Password);
+            Assert.Equal("segredo", SecurityRGPD.DecryptData(cifrada, TestApp.Instance.Ppass, "<passphrase>", "SHA1", 2, 256));
+            Assert.True(e.Insert() > 0);
+            var lista = Abrir<QuabeLor.Business.Entidades.Entidade>(new QuabeLor.SIGE3.Gestor.Entidades.lvEntidade(), ListViewer.GetAll<QuabeLor.Business.Entidades.EntidadeList>);
+            var lida = lista.Single(x => x.ID == e.ID);
+            Assert.True(lida.Principal);
+            Assert.Equal(cifrada, lida.Password);
+            e.Purge();
+        }
+
         /// <summary>J293: the Equitrac sectors' list of the menu.</summary>
         [Fact]
         public void SectoresEquitrac()
@@ -252,6 +273,29 @@ namespace QuabeLor.Tests.Admin
                 aplicacoes.SelectAll();
                 Assert.Equal(aplicacoes.Count, cmb.Items.Count);
             }
+        }
+
+        /// <summary>J305: the images of a kind, or of every kind; an image's record shows the picture.</summary>
+        [Fact]
+        public void ImagensPorTipo()
+        {
+            TestApp.Start();
+            var foto = new QuabeLor.Business.Images.Imagem { Nome = Novo("Foto "), Tipo = QuabeLor.Types.Enums2.ImageTipos.Foto, Image = new System.Drawing.Bitmap(4, 3) };
+            var portal = new QuabeLor.Business.Images.Imagem { Nome = Novo("Portal "), Tipo = QuabeLor.Types.Enums2.ImageTipos.Portal };
+            Assert.True(foto.Insert() > 0 && portal.Insert() > 0);
+            var fotos = Abrir<QuabeLor.Business.Images.Imagem>(new QuabeLor.SIGE3.Gestor.Gestão_Imagens.lvImagens(), () => QuabeLor.Business.Images.ImagemList.GetByTipo(QuabeLor.Types.Enums2.ImageTipos.Foto));
+            Assert.Contains(fotos, x => x.ID == foto.ID);
+            Assert.DoesNotContain(fotos, x => x.ID == portal.ID);
+            var todas = QuabeLor.Business.Images.ImagemList.GetByTipo(QuabeLor.Types.Enums2.ImageTipos.Todos);
+            Assert.Contains(todas, x => x.ID == portal.ID);
+
+            using (var iv = new QuabeLor.SIGE3.Gestor.Gestão_Imagens.ivImagens())
+            {
+                iv.Item = fotos.Single(x => x.ID == foto.ID);
+                var uc = (QuabeLor.Forms.NewForms.ucFileFoto)iv.Controls.Find("ucFileFoto1", true).Single();
+                Assert.Equal(new System.Drawing.Size(4, 3), uc.Imagem.Size);
+            }
+            foto.Purge(); portal.Purge();
         }
     }
 }
