@@ -121,5 +121,14 @@ namespace QuabeLor.Business.Mensagens2
         {
             return new MensagemOrigemList(Database);
         }
+
+        /// <summary>
+        /// O tipo da mensagem como número (a caixa dos tipos no ecrã da mensagem).
+        /// </summary>
+        public long refMensagemTipoAslng
+        {
+            get { return (long)refMensagemTipo; }
+            set { refMensagemTipo = (MensagemTipos)value; }
+        }
     }
 }
