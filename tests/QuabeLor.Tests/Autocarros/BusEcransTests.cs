@@ -192,5 +192,41 @@ namespace QuabeLor.Tests.Autocarros
             }));
             zona.Purge(); grupo.Purge(); camara.Purge();
         }
+        /// <summary>
+        /// J316: a pass's price for a bus period, added in the pass's periods list (011's copy of the old screen) and
+        /// listed with the period's name.
+        /// </summary>
+        [Fact]
+        public void J316_PrecoDoPassePorPeriodo()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var passe = new QuabeLor.Business.Produtos.Produto(db) { Descricao = Nome("Passe") };
+            var periodo = new BusPeriodo(db) { Nome = Nome("Periodo"), Activo = true, Inicio = new DateTime(2026, 9, 1), Fim = new DateTime(2026, 9, 30), VendaInicio = new DateTime(2026, 8, 20), VendaFim = new DateTime(2026, 9, 10) };
+            Assert.True(passe.Insert() > 0 && periodo.Insert() > 0);
+            var lista = new QuabeLor.SIGE3.Gestor.Produtos.Bus.lvBusPeriodoPasse { ParentObject = passe };
+            lista.SetListMethod(() => BusPeriodoPasseList.GetByProduto(passe));
+            Ecras.Correr(() => Dialog.ShowControl(lista),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Produtos.Bus.lvBusPeriodoPasse>(lv => Comando(lv, MioResources.Novo)),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Produtos.ivBusPeriodoPasse>(iv =>
+                {
+                    var cmb = Ecras.Campo<ComboBox>(iv, "cmbPeriodo");
+                    cmb.SelectedIndex = cmb.Items.Cast<object>().ToList().FindIndex(i => (i.GetType().GetProperty("Objecto").GetValue(i) as BusPeriodo)?.ID == periodo.ID);
+                    Ecras.Campo<NumericUpDown>(iv, "nudAbsoluto").Value = 12.5m;
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Produtos.Bus.lvBusPeriodoPasse>(lv =>
+                {
+                    var preco = lv.List.Cast<BusPeriodoPasse>().Single();
+                    Assert.Equal(periodo.Nome, Celula(lv, preco.ID, "BusPeriodoNome"));
+                    Assert.Equal(12.5m, preco.PrecoEscola);
+                    Ecras.Fechar(lv);
+                }));
+            foreach (BusPeriodoPasse p in BusPeriodoPasseList.GetByProduto(passe))
+                p.Purge();
+            periodo.Purge();
+            passe.Purge();
+        }
     }
 }

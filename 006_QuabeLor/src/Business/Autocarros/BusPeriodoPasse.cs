@@ -23,5 +23,17 @@ namespace QuabeLor.Business.Autocarros
         {
             return new BusPeriodoPasseList(Database);
         }
+
+        /// <summary>
+        /// O nome do periodo do preco.
+        /// </summary>
+        public string BusPeriodoNome
+        {
+            get
+            {
+                BusPeriodo p = new BusPeriodo(Database);
+                return refBusPeriodo != 0 && p.Select(refBusPeriodo) ? p.Nome : "";
+            }
+        }
     }
 }
