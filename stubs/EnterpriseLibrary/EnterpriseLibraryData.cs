@@ -156,6 +156,10 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 
         public DbCommand GetSqlStringCommand(string query)
         {
+            // SQL Server's "exec name arg, ..." is MariaDB's "CALL name(arg, ...)".
+            var exec = System.Text.RegularExpressions.Regex.Match(query, @"^\s*exec\s+(\w+)\s*(.*?)\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+            if (exec.Success)
+                query = "CALL " + exec.Groups[1].Value + "(" + exec.Groups[2].Value + ")";
             return new MySqlCommand(query);
         }
 
