@@ -38,9 +38,9 @@ namespace QuabeLor.Partners.EPA
                 CDB.Init("System.Data.SqlClient", constr);
 
                 RefeicaoEpaList list = new RefeicaoEpaList();
-                // Dates are passed as strings from the current culture's ToString, so the
+                // Dates are passed as quoted strings from the current culture's ToString, so the
                 // procedure must parse that format.
-                list.ExecuteProcedure(datai.ToString(), dataf.ToString());
+                list.ExecuteProcedure("'" + datai.ToString() + "'", "'" + dataf.ToString() + "'");
                 return true;
             }
             catch

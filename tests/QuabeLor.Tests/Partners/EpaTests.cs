@@ -65,5 +65,34 @@ namespace QuabeLor.Tests.Partners
             Assert.Single(TurmaUtilizadorList.GetByTurmaUtilizador(turma.ID, u.ID));
             Assert.Equal(u.ID, QuabeLor.Business.Cartoes.Cartao.GetBySerial("EPA" + id).refUtilizador);
         }
+
+        /// <summary>J080: EPA meal-assignment import: the EPA procedure is run for the period asked.</summary>
+        [Fact]
+        public void MealAssignmentProcedureRunsForThePeriod()
+        {
+            TestApp.Start();
+            using (var c = new MySqlConnection(Ligacao()))
+            {
+                c.Open();
+                new MySqlCommand("CREATE TABLE IF NOT EXISTS epa_atribuicoes (inicio VARCHAR(30), fim VARCHAR(30))", c).ExecuteNonQuery();
+                new MySqlCommand("CREATE OR REPLACE PROCEDURE SIGErefAtribuir(p_inicio VARCHAR(30), p_fim VARCHAR(30)) BEGIN INSERT INTO epa_atribuicoes VALUES (p_inicio, p_fim); SELECT NOW() AS data, 1 AS idRefeitorio, 'ok' AS mensagem; END", c).ExecuteNonQuery();
+                new MySqlCommand("DELETE FROM epa_atribuicoes", c).ExecuteNonQuery();
+            }
+            MioApplication.SIGE.Params.Integracoes.EPAConnectionString = Ligacao();
+            DateTime inicio = new DateTime(2026, 12, 14), fim = new DateTime(2026, 12, 18);
+
+            Assert.True(SyncEPA.RunRefeicoes(inicio, fim));
+
+            using (var c = new MySqlConnection(Ligacao()))
+            {
+                c.Open();
+                using (var r = new MySqlCommand("SELECT inicio, fim FROM epa_atribuicoes", c).ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal(inicio.ToString() + "|" + fim.ToString(), r.GetString(0) + "|" + r.GetString(1));
+                    Assert.False(r.Read());
+                }
+            }
+        }
     }
 }
