@@ -19,7 +19,7 @@ namespace QuabeLor.Partners.DRARAFEN
             String Url;
             try
             {
-                Url = "https://sige.example:2024/sige_ws.asmx";
+                Url = Properties.Settings.Default.QuabeLor_Partners_pt_sellarel_cloud_SIGE_WS;
                 SIGE_WS ws = new SIGE_WS();
                 ws.Url = Url;
                 ws.Credentials = new NetworkCredential(MioApplication.SIGE.Params.Integracoes.DrarafenUser, MioApplication.SIGE.Params.Integracoes.DrarafenPassword);

@@ -59,7 +59,7 @@ namespace QuabeLor.Partners.DRARAFEN
         public Result EnviarDocumentos()
         {
             int i = 0;
-            string url = "https://ws.example:2024/sige_ws.asmx";
+            string url = Properties.Settings.Default.QuabeLor_Partners_pt_sellarel_cloud_SIGE_WS;
 
             pt.sellarel.cloud.SIGE_WS svr = new pt.sellarel.cloud.SIGE_WS();
             svr.Url = url;
