@@ -33,7 +33,7 @@ namespace QuabeLor.Partners.IfThenPay
 
             var wsIFMB = new WsIfmb();
 
-            wsIFMB.Url = "https://www.ifthenpay.com/IfmbWS/WsIfmb.asmx";
+            wsIFMB.Url = Properties.Settings.Default.QuabeLor_Partners_IfThenPay_WsIfmb;
 
             DateTime ultimaSincrinizacao = new DateTime(1900, 1, 1);
 
