@@ -2,8 +2,9 @@
 // and, behind it, SQL Server's client (System.Data.SqlClient). Neither is served here, so this file holds only the
 // members the project calls and runs each call on MariaDB through MySqlConnector: stored procedures with their
 // parameters matched by position (names found once per procedure with MySqlCommandBuilder.DeriveParameters), readers,
-// scalars, non-queries with rows affected, transactions, and plain-text commands. A DataTable sent to a procedure
-// (SQL Server's table-valued parameter) becomes one call of that procedure per row.
+// scalars, non-queries with rows affected, transactions, and plain-text commands (SQL Server's "exec name args" runs as
+// "CALL name(args)"). A DataTable sent to a procedure (SQL Server's table-valued parameter) becomes one call of that
+// procedure per row.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
