@@ -2,8 +2,9 @@
 // and, behind it, SQL Server's client (System.Data.SqlClient). Neither is served here, so this file holds only the
 // members the project calls and runs each call on MariaDB through MySqlConnector: stored procedures with their
 // parameters matched by position (names found once per procedure with MySqlCommandBuilder.DeriveParameters), readers,
-// scalars, non-queries with rows affected, transactions, and plain-text commands. A DataTable sent to a procedure
-// (SQL Server's table-valued parameter) becomes one call of that procedure per row.
+// scalars, non-queries with rows affected, transactions, and plain-text commands (SQL Server's "exec name args" runs as
+// "CALL name(args)"). A DataTable sent to a procedure (SQL Server's table-valued parameter) becomes one call of that
+// procedure per row.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -156,6 +157,10 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 
         public DbCommand GetSqlStringCommand(string query)
         {
+            // SQL Server's "exec name arg, ..." is MariaDB's "CALL name(arg, ...)".
+            var exec = System.Text.RegularExpressions.Regex.Match(query, @"^\s*exec\s+(\w+)\s*(.*?)\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+            if (exec.Success)
+                query = "CALL " + exec.Groups[1].Value + "(" + exec.Groups[2].Value + ")";
             return new MySqlCommand(query);
         }
 
