@@ -2,9 +2,11 @@ using System;
 using System.Linq;
 using QuabeLor.Business.Bonificacoes;
 using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Pontos;
 using QuabeLor.Business.Utilizadores.Avencas.Periodicidade;
 using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.SIGE3.Gestor.Escalões;
 using QuabeLor.SIGE3.Gestor.Pontos.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.Periodicidade;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.Periodicidade.Periodos;
@@ -90,6 +92,16 @@ namespace QuabeLor.Tests.Users
             Assert.Equal(3, linhas[1].pontosDescontados);
             var total = Aberta<lvPontosUtilizador>(lvPontosUtilizador.ShowAll);
             Assert.Equal(7, Linhas<PontosUtilizador>(total).Single(p => p.refUtilizador == u.ID).Pontos);
+        }
+            /// <summary>J173: the escalões' list shows a new escalão.</summary>
+        [Fact]
+        public void EscaloesList()
+        {
+            TestApp.Start();
+            var e = new dbEscalao { Nome = Novo("Esc ") };
+            Assert.True(e.Insert() > 0);
+            var lv = Aberta<lvEscalao>(lvEscalao.ShowAll);
+            Assert.Contains(Linhas<dbEscalao>(lv), x => x.ID == e.ID && x.Nome == e.Nome);
         }
     }
 }

@@ -7,6 +7,9 @@ using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Disciplinas;
 using QuabeLor.Business.Horarios;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Contas;
+using QuabeLor.Business.UtilizadorInfos;
+using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Business.Utilizadores.MB;
 using QuabeLor.Business.Utilizadores.Suplementos;
 using QuabeLor.Business.Utilizadores.Suspensoes;
@@ -15,6 +18,7 @@ using QuabeLor.SIGE3.Gestor.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Acessos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Alunos.Suspensoes;
 using QuabeLor.SIGE3.Gestor.Utilizadores.ArtigosApoio;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Contas;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Regras;
 using QuabeLor.Sige3.ArtigosApoio;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Encomendas;
@@ -67,6 +71,44 @@ namespace QuabeLor.Tests.Utilizadores
             finally { Application.Idle -= idle; }
             Assert.NotNull(vista);
             return vista;
+        }
+
+        /// <summary>Runs mostrar, and once a form F is shown runs enquanto on it and closes it.</summary>
+        internal static void NoEcra<F>(Action mostrar, Action<F> enquanto) where F : Form
+        {
+            bool visto = false;
+            Exception erro = null;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Visible && f is F)
+                    {
+                        Application.Idle -= idle;
+                        visto = true;
+                        try { enquanto((F)f); }
+                        catch (Exception ex) { erro = ex; }
+                        f.Close();
+                        return;
+                    }
+            };
+            Application.Idle += idle;
+            try { mostrar(); }
+            finally { Application.Idle -= idle; }
+            Assert.True(visto);
+            if (erro != null)
+                throw new Exception(erro.Message, erro);
+        }
+
+        /// <summary>A form's designer field or private member, as its own handlers use it.</summary>
+        internal static T Campo<T>(object o, string nome)
+        {
+            return (T)o.GetType().GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(o);
+        }
+
+        internal static object Chamar(object o, string metodo, params object[] args)
+        {
+            return o.GetType().GetMethod(metodo, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(o, args);
         }
 
         internal static T[] Linhas<T>(QuabeLor.Forms.NewForms.ListViewer lv)
@@ -269,6 +311,63 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(d.Nome, Linhas<UtilizadorDisciplina>(lv)[0].DisplayName);
             var lp = Aberta<lvProfessorDisciplina>(() => lvProfessorDisciplina.ShowByUtilizador(prof));
             Assert.Equal(new[] { d.ID }, Linhas<Disciplina>(lp).Select(x => x.ID));
+        }
+            /// <summary>J128: the users' list of a group type shows the new student with his group; the record it opens is the user.</summary>
+        [Fact]
+        public void UsersListOpensTheUsersRecord()
+        {
+            TestApp.Start();
+            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            Assert.True(g.Insert() > 0);
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = UtilizadorTipos.Aluno };
+            u.Grupos.AddGrupo(g);
+            Assert.True(u.Insert() > 0);
+
+            var lv = Aberta<lvUtilizadores>(() => lvUtilizadores.ShowByGrupoTipo(Types.Enums2.UtilizadorGrupoTipos.Aluno));
+            var linha = Linhas<UtilizadorInfo>(lv).Single(i => i.UtilizadorID == u.ID);
+            Assert.Equal(g.Nome, linha.Grupo);
+            foreach (DataGridViewRow r in lv.Grid.Rows)
+                r.Selected = ((UtilizadorInfo)r.DataBoundItem).UtilizadorID == u.ID;
+            Assert.Equal(u.NomeCompleto, ((Utilizador)lv.GetEditingIten()).NomeCompleto);
+            lv.NodeObject = g;
+            var novo = (Utilizador)lv.CreateItem();
+            Assert.Equal(g.ID, novo.GruposDefault.ID);
+        }
+
+        /// <summary>J143: a user's accounts list; a new account is the user's.</summary>
+        [Fact]
+        public void AccountsOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var conta = new UtilizadorConta(Sige3AppBase.Database) { refUtilizador = u.ID, Tipo = ContaTipos.Normal };
+            Assert.True(conta.Insert() > 0);
+            var lv = Aberta<lvContas>(() => lvContas.ShowByUser(u));
+            Assert.Equal(new[] { conta.ID }, Linhas<UtilizadorConta>(lv).Select(c => c.ID));
+            Assert.Equal(u.ID, ((UtilizadorConta)lv.CreateItem()).refUtilizador);
+            Assert.Equal(DialogResult.Cancel, lvContas.ShowByUser(null));
+        }
+
+        /// <summary>J130: the advanced search finds a user by his mother's name.</summary>
+        [Fact]
+        public void AdvancedSearchByMothersName()
+        {
+            TestApp.Start();
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = UtilizadorTipos.Aluno };
+            string mae = Novo("Mae ");
+            u.Filiacao.Mae = mae + " Silva";
+            Assert.True(u.Insert() > 0);
+
+            UtilizadorList achados = null;
+            NoEcra<frmPesquisaEspecial>(() => new frmPesquisaEspecial().ShowDialog(), f =>
+            {
+                var campos = Campo<ComboBox>(f, "cbCampo");
+                campos.SelectedIndex = campos.Items.Cast<FiltroCampoUtilizador>().ToList().FindIndex(c => c.Nome == "Mãe");
+                Campo<TextBox>(f, "tbFiltro").Text = mae + "'";
+                Chamar(f, "btPesquisar_Click", null, EventArgs.Empty);
+                achados = (UtilizadorList)Campo<DataGridView>(f, "grid").DataSource;
+            });
+            Assert.Equal(new[] { u.ID }, achados.Select(x => x.ID));
         }
     }
 }

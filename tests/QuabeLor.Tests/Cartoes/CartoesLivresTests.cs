@@ -1,0 +1,46 @@
+using System.Linq;
+using QuabeLor.Business.Cartoes;
+using QuabeLor.Types.Enums2;
+using QuabeLor.SIGE3.Gestor.CartoesFree;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
+
+namespace QuabeLor.Tests.Cartoes
+{
+    /// <summary>
+    /// The free cards' lists that the Gestor's menu opens, on MariaDB.
+    /// </summary>
+    [Collection("Cartoes")]
+    public class CartoesLivresTests
+    {
+        /// <summary>J175: the free cards' list of a type holds the unassigned cards of that type only.</summary>
+        [Fact]
+        public void FreeCardsOfAType()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var u = NovoUtilizador();
+            long numero = CartaoList.DefaultCardNumber();
+            var livre = new Cartao(db) { CardNumber = numero, Tipo = (int)CartaoTipoEnum.Caixa, Estado = CartaoEstados.Stock };
+            var dado = new Cartao(db) { CardNumber = numero + 1, Tipo = (int)CartaoTipoEnum.Caixa, Estado = CartaoEstados.Normal, refUtilizador = u.ID };
+            var impressao = new Cartao(db) { CardNumber = numero + 2, Tipo = (int)CartaoTipoEnum.Impressao, Estado = CartaoEstados.Stock };
+            Assert.True(livre.Insert() > 0 && dado.Insert() > 0 && impressao.Insert() > 0);
+            try
+            {
+                var ids = Linhas<Cartao>(Aberta<lvCartoesFree>(() => lvCartoesFree.ShowByTipo(CartaoTipoEnum.Caixa))).Select(c => c.ID).ToList();
+                Assert.Contains(livre.ID, ids);
+                Assert.DoesNotContain(dado.ID, ids);
+                Assert.DoesNotContain(impressao.ID, ids);
+                ids = Linhas<Cartao>(Aberta<lvCartoesFree>(() => lvCartoesFree.ShowByTipo(CartaoTipoEnum.Impressao))).Select(c => c.ID).ToList();
+                Assert.Contains(impressao.ID, ids);
+                Assert.DoesNotContain(livre.ID, ids);
+            }
+            finally
+            {
+                livre.Purge(); dado.Purge(); impressao.Purge();
+            }
+        }
+    }
+}
