@@ -8,12 +8,14 @@ using QuabeLor.Business.Utilizadores.Avencas.Periodicidade;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.SIGE3.Gestor.Escalões;
 using QuabeLor.SIGE3.Gestor.Pontos.Utilizadores;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Escaloes.Requerimentos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.Periodicidade;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.Periodicidade.Periodos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Pontos;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Sige3.Users;
 using QuabeLor.Tests.Data;
 using Xunit;
 using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
@@ -102,6 +104,24 @@ namespace QuabeLor.Tests.Users
             Assert.True(e.Insert() > 0);
             var lv = Aberta<lvEscalao>(lvEscalao.ShowAll);
             Assert.Contains(Linhas<dbEscalao>(lv), x => x.ID == e.ID && x.Nome == e.Nome);
+        }
+            /// <summary>J155: the escalão requests' screen of a user lists only his requests.</summary>
+        [Fact]
+        public void EscalaoRequestsOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var r = new UtilizadorEscalaoRequerimento { refUtilizador = u.ID, Data = DateTime.Today, Validade = DateTime.Today.AddMonths(6) };
+            Assert.True(r.Insert() > 0);
+            Assert.True(new UtilizadorEscalaoRequerimento { refUtilizador = NovoUtilizador().ID, Data = DateTime.Today, Validade = DateTime.Today }.Insert() > 0);
+
+            long[] ids = null;
+            NoEcra<frmUtilizadorRequerimentos>(() => frmUtilizadorRequerimentos.Run(u), f =>
+            {
+                var uc = Campo<ucUtilizadorRequerimentos>(f, "ucUtilizadorEscalaoRequerimentos1");
+                ids = uc.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(x => ((UtilizadorEscalaoRequerimento)x.DataBoundItem).ID).ToArray();
+            });
+            Assert.Equal(new[] { r.ID }, ids);
         }
     }
 }

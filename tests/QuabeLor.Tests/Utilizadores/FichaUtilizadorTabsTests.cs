@@ -19,6 +19,7 @@ using QuabeLor.SIGE3.Gestor.Utilizadores.Acessos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Alunos.Suspensoes;
 using QuabeLor.SIGE3.Gestor.Utilizadores.ArtigosApoio;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Contas;
+using QuabeLor.SIGE3.Gestor.Utilizadores.PIN;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Regras;
 using QuabeLor.Sige3.ArtigosApoio;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Encomendas;
@@ -51,9 +52,10 @@ namespace QuabeLor.Tests.Utilizadores
         }
 
         /// <summary>Runs mostrar (a screen's Show...), and closes the dialog once its Lv has loaded; returns the Lv.</summary>
-        internal static Lv Aberta<Lv>(Func<DialogResult> mostrar) where Lv : Control
+        internal static Lv Aberta<Lv>(Func<DialogResult> mostrar, Action<Lv> enquanto = null) where Lv : Control
         {
             Lv vista = null;
+            Exception erro = null;
             EventHandler idle = null;
             idle = (s, e) =>
             {
@@ -62,6 +64,8 @@ namespace QuabeLor.Tests.Utilizadores
                     {
                         Application.Idle -= idle;
                         vista = f.Controls.OfType<Lv>().First();
+                        try { if (enquanto != null) enquanto(vista); }
+                        catch (Exception ex) { erro = ex; }
                         f.Close();
                         return;
                     }
@@ -70,6 +74,8 @@ namespace QuabeLor.Tests.Utilizadores
             try { mostrar(); }
             finally { Application.Idle -= idle; }
             Assert.NotNull(vista);
+            if (erro != null)
+                throw new Exception(erro.Message, erro);
             return vista;
         }
 
@@ -368,6 +374,28 @@ namespace QuabeLor.Tests.Utilizadores
                 achados = (UtilizadorList)Campo<DataGridView>(f, "grid").DataSource;
             });
             Assert.Equal(new[] { u.ID }, achados.Select(x => x.ID));
+        }
+            /// <summary>J156: a user's new PIN is saved hashed with his salt; a PIN of another length leaves the old one.</summary>
+        [Fact]
+        public void PinOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            u.Salt = Novo("sal");
+            Assert.True(u.Update());
+            Aberta<ivUtilizadorPin>(() => ivUtilizadorPin.Show(u), iv =>
+            {
+                Campo<TextBox>(iv, "txtPIN").Text = "4321";
+                Assert.True(iv.Save().Ok);
+            });
+            string pin = QuabeLor.Utils.Validacao.CalculateSha256("4321", u.Salt);
+            Assert.Equal(pin, Utilizador.GetByID(u.ID).Pin);
+            Aberta<ivUtilizadorPin>(() => ivUtilizadorPin.Show(Utilizador.GetByID(u.ID)), iv =>
+            {
+                Campo<TextBox>(iv, "txtPIN").Text = "12";
+                Assert.True(iv.Save().Ok);
+            });
+            Assert.Equal(pin, Utilizador.GetByID(u.ID).Pin);
         }
     }
 }
