@@ -18,7 +18,10 @@ using QuabeLor.SIGE3.Gestor.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Acessos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Alunos.Suspensoes;
 using QuabeLor.SIGE3.Gestor.Utilizadores.ArtigosApoio;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Biometria;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Contas;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Passes;
+using QuabeLor.Business.Pendentes.Vendas;
 using QuabeLor.SIGE3.Gestor.Utilizadores.PIN;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Regras;
 using QuabeLor.Sige3.ArtigosApoio;
@@ -396,6 +399,35 @@ namespace QuabeLor.Tests.Utilizadores
                 Assert.True(iv.Save().Ok);
             });
             Assert.Equal(pin, Utilizador.GetByID(u.ID).Pin);
+        }
+            /// <summary>J157: swapping both fingerprint templates of a user exchanges the readings of each finger.</summary>
+        [Fact]
+        public void SwappingBothFingerprintTemplates()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            u.FingerPrint = new byte[4 * 384];
+            for (int i = 0; i < u.FingerPrint.Length; i++)
+                u.FingerPrint[i] = (byte)(i / 384 + 1);
+            NoEcra<frmGestaoTemplates>(() => frmGestaoTemplates.Run(u), f =>
+            {
+                Campo<RadioButton>(f, "rTodos").Checked = true;
+                f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(new byte[] { 2, 1, 4, 3 }, Enumerable.Range(0, 4).Select(l => u.FingerPrint[l * 384]));
+        }
+
+        /// <summary>J152: a user's bus passes.</summary>
+        [Fact]
+        public void BusPassesOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var p = new VendaPendenteBUS { refUtilizador = u.ID, Quant = 10, Inicio = DateTime.Today, Fim = DateTime.Today.AddMonths(1), InicioActivo = true, FimActivo = true };
+            Assert.True(p.Insert() > 0);
+            Assert.True(new VendaPendenteBUS { refUtilizador = NovoUtilizador().ID, Quant = 1, Inicio = DateTime.Today, Fim = DateTime.Today }.Insert() > 0);
+            var lv = Aberta<lvUtilizadorPasses>(() => lvUtilizadorPasses.ShowByUser(u));
+            Assert.Equal(new[] { p.ID }, Linhas<VendaPendenteBUS>(lv).Select(x => x.ID));
         }
     }
 }
