@@ -4,6 +4,9 @@ using QuabeLor.Business.Bonificacoes;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Pontos;
+using QuabeLor.Business.Turmas;
+using QuabeLor.Business.Turmas.Ciclos;
+using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Business.Utilizadores.Avencas.Periodicidade;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.SIGE3.Gestor.Escalões;
@@ -14,9 +17,11 @@ using QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.Periodicidade.Periodos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Pontos;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Tools;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Users;
 using QuabeLor.Tests.Data;
+using System.Windows.Forms;
 using Xunit;
 using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
 
@@ -122,6 +127,45 @@ namespace QuabeLor.Tests.Users
                 ids = uc.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(x => ((UtilizadorEscalaoRequerimento)x.DataBoundItem).ID).ToArray();
             });
             Assert.Equal(new[] { r.ID }, ids);
+        }
+            /// <summary>J167: the subsidised balances' return lists the ticked account types of a cycle's students and inactivates them.</summary>
+        [Fact]
+        public void ReturnOfSubsidisedBalancesOfACycle()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var ciclo = new TurmaCiclo { Nome = Novo("Ciclo ") };
+            Assert.True(ciclo.Insert() > 0);
+            var turma = new Turma(db) { Nome = Novo("T "), AnoNome = "5", refCiclo = ciclo.ID, refAnoLectivo = Sige3AppBase.AnoLectivoID };
+            Assert.True(turma.Insert() > 0);
+            var u = NovoUtilizador();
+            Assert.True(new TurmaUtilizador(db) { refTurma = turma.ID, refUtilizador = u.ID }.Insert() > 0);
+            var subsidiada = new UtilizadorConta(db) { refUtilizador = u.ID, Tipo = ContaTipos.Subsidiada };
+            var livros = new UtilizadorConta(db) { refUtilizador = u.ID, Tipo = ContaTipos.Livros };
+            Assert.True(subsidiada.Insert() > 0 && livros.Insert() > 0);
+
+            long[] listadas = null;
+            NoEcra<frmRetornoContasSubsidiadasWizard>(frmRetornoContasSubsidiadasWizard.Run, f =>
+            {
+                Campo<RadioButton>(f, "rbOutras").Checked = true;
+                Campo<CheckBox>(f, "chkSubsidio").Checked = true;
+                Campo<CheckBox>(f, "chkManuais").Checked = false;
+                Campo<CheckBox>(f, "chkInativarContas").Checked = true;
+                Chamar(f, "mioPageCiclo_ShowFromNext", f, EventArgs.Empty);
+                var ciclos = Campo<DataGridView>(f, "gridCiclo");
+                foreach (DataGridViewRow r in ciclos.Rows)
+                    r.Selected = ((TurmaCiclo)r.DataBoundItem).ID == ciclo.ID;
+                Chamar(f, "mioPageGruposUts_ShowFromNext", f, EventArgs.Empty);
+                var contas = Campo<DataGridView>(f, "gridConta");
+                listadas = contas.Rows.Cast<DataGridViewRow>().Select(r => ((UtilizadorConta)r.DataBoundItem).ID).ToArray();
+                foreach (DataGridViewRow r in contas.Rows)
+                    r.Selected = true;
+                Chamar(f, "Processar");
+            });
+            Assert.Equal(new[] { subsidiada.ID }, listadas);
+            var lidas = UtilizadorContaList.GetByUser(u);
+            Assert.Equal(EstadoContaTipos.Inactiva, lidas.Single(c => c.ID == subsidiada.ID).Estado);
+            Assert.Equal(EstadoContaTipos.Activa, lidas.Single(c => c.ID == livros.ID).Estado);
         }
     }
 }
