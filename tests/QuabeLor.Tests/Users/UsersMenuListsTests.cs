@@ -3,6 +3,8 @@ using System.Linq;
 using QuabeLor.Business.Bonificacoes;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Escaloes;
+using QuabeLor.Business.Ferias;
+using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Pontos;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Turmas.Ciclos;
@@ -166,6 +168,30 @@ namespace QuabeLor.Tests.Users
             var lidas = UtilizadorContaList.GetByUser(u);
             Assert.Equal(EstadoContaTipos.Inactiva, lidas.Single(c => c.ID == subsidiada.ID).Estado);
             Assert.Equal(EstadoContaTipos.Activa, lidas.Single(c => c.ID == livros.ID).Estado);
+        }
+            /// <summary>J163: the bulk holiday-profile change gives the chosen profile to the chosen users only.</summary>
+        [Fact]
+        public void BulkHolidayProfileChange()
+        {
+            TestApp.Start();
+            var perfil = new FeriasPerfil { Nome = Novo("Ferias ") };
+            Assert.True(perfil.Insert() > 0);
+            var u = NovoUtilizador();
+            var outro = NovoUtilizador();
+            int mensagens = -1;
+            NoEcra<frmUtilizadorMultiPerfilFerias>(frmUtilizadorMultiPerfilFerias.Run, f =>
+            {
+                var uc = Campo<ucUtilizadorMultiPerfilFerias>(f, "ucUtilizadorMultiPerfilFerias1");
+                foreach (DataGridViewRow r in uc.PerfilFeriasGrid.Rows)
+                    r.Selected = ((FeriasPerfil)r.DataBoundItem).ID == perfil.ID;
+                var utilizadores = Campo<QuabeLor.SIGE3.Gestor.ucUtilizadores>(uc, "ucUtilizadores1");
+                foreach (DataGridViewRow r in utilizadores.Grid.Rows)
+                    r.Selected = ((Utilizador)r.DataBoundItem).ID == u.ID;
+                mensagens = Respondidas(() => Chamar(uc, "SetPerfisFeriasToUtilizadores"));
+            });
+            Assert.Equal(1, mensagens);
+            Assert.Equal(perfil.ID, Utilizador.GetByID(u.ID).refFeriasPerfil);
+            Assert.NotEqual(perfil.ID, Utilizador.GetByID(outro.ID).refFeriasPerfil);
         }
     }
 }

@@ -120,6 +120,25 @@ namespace QuabeLor.Tests.Utilizadores
             return o.GetType().GetMethod(metodo, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(o, args);
         }
 
+        /// <summary>Runs accao, answering (closing) each message box it shows; returns how many it showed.</summary>
+        internal static int Respondidas(Action accao)
+        {
+            int n = 0;
+            EventHandler idle = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Visible && f.GetType().Name == "MessageBoxForm")
+                    {
+                        n++;
+                        f.Close();
+                    }
+            };
+            Application.Idle += idle;
+            try { accao(); }
+            finally { Application.Idle -= idle; }
+            return n;
+        }
+
         internal static T[] Linhas<T>(QuabeLor.Forms.NewForms.ListViewer lv)
         {
             return lv.List.Cast<T>().ToArray();

@@ -10,7 +10,7 @@ using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
 {
-    public class frmUtilizadorMultiPerfilFerias : FormBase
+    public class frmUtilizadorMultiPerfilFerias : FormMioBase
     {
         private ucUtilizadorMultiPerfilFerias ucUtilizadorMultiPerfilFerias1;
         private System.ComponentModel.IContainer components = null;
