@@ -2,17 +2,28 @@ using System;
 using System.Linq;
 using QuabeLor.Business.Bonificacoes;
 using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Business.Escaloes;
+using QuabeLor.Business.Ferias;
+using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Pontos;
+using QuabeLor.Business.Turmas;
+using QuabeLor.Business.Turmas.Ciclos;
+using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Business.Utilizadores.Avencas.Periodicidade;
 using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.SIGE3.Gestor.Escalões;
 using QuabeLor.SIGE3.Gestor.Pontos.Utilizadores;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Escaloes.Requerimentos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.Periodicidade;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.Periodicidade.Periodos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Pontos;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Tools;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Sige3.Users;
 using QuabeLor.Tests.Data;
+using System.Windows.Forms;
 using Xunit;
 using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
 
@@ -90,6 +101,97 @@ namespace QuabeLor.Tests.Users
             Assert.Equal(3, linhas[1].pontosDescontados);
             var total = Aberta<lvPontosUtilizador>(lvPontosUtilizador.ShowAll);
             Assert.Equal(7, Linhas<PontosUtilizador>(total).Single(p => p.refUtilizador == u.ID).Pontos);
+        }
+            /// <summary>J173: the escalões' list shows a new escalão.</summary>
+        [Fact]
+        public void EscaloesList()
+        {
+            TestApp.Start();
+            var e = new dbEscalao { Nome = Novo("Esc ") };
+            Assert.True(e.Insert() > 0);
+            var lv = Aberta<lvEscalao>(lvEscalao.ShowAll);
+            Assert.Contains(Linhas<dbEscalao>(lv), x => x.ID == e.ID && x.Nome == e.Nome);
+        }
+            /// <summary>J155: the escalão requests' screen of a user lists only his requests.</summary>
+        [Fact]
+        public void EscalaoRequestsOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var r = new UtilizadorEscalaoRequerimento { refUtilizador = u.ID, Data = DateTime.Today, Validade = DateTime.Today.AddMonths(6) };
+            Assert.True(r.Insert() > 0);
+            Assert.True(new UtilizadorEscalaoRequerimento { refUtilizador = NovoUtilizador().ID, Data = DateTime.Today, Validade = DateTime.Today }.Insert() > 0);
+
+            long[] ids = null;
+            NoEcra<frmUtilizadorRequerimentos>(() => frmUtilizadorRequerimentos.Run(u), f =>
+            {
+                var uc = Campo<ucUtilizadorRequerimentos>(f, "ucUtilizadorEscalaoRequerimentos1");
+                ids = uc.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(x => ((UtilizadorEscalaoRequerimento)x.DataBoundItem).ID).ToArray();
+            });
+            Assert.Equal(new[] { r.ID }, ids);
+        }
+            /// <summary>J167: the subsidised balances' return lists the ticked account types of a cycle's students and inactivates them.</summary>
+        [Fact]
+        public void ReturnOfSubsidisedBalancesOfACycle()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var ciclo = new TurmaCiclo { Nome = Novo("Ciclo ") };
+            Assert.True(ciclo.Insert() > 0);
+            var turma = new Turma(db) { Nome = Novo("T "), AnoNome = "5", refCiclo = ciclo.ID, refAnoLectivo = Sige3AppBase.AnoLectivoID };
+            Assert.True(turma.Insert() > 0);
+            var u = NovoUtilizador();
+            Assert.True(new TurmaUtilizador(db) { refTurma = turma.ID, refUtilizador = u.ID }.Insert() > 0);
+            var subsidiada = new UtilizadorConta(db) { refUtilizador = u.ID, Tipo = ContaTipos.Subsidiada };
+            var livros = new UtilizadorConta(db) { refUtilizador = u.ID, Tipo = ContaTipos.Livros };
+            Assert.True(subsidiada.Insert() > 0 && livros.Insert() > 0);
+
+            long[] listadas = null;
+            NoEcra<frmRetornoContasSubsidiadasWizard>(frmRetornoContasSubsidiadasWizard.Run, f =>
+            {
+                Campo<RadioButton>(f, "rbOutras").Checked = true;
+                Campo<CheckBox>(f, "chkSubsidio").Checked = true;
+                Campo<CheckBox>(f, "chkManuais").Checked = false;
+                Campo<CheckBox>(f, "chkInativarContas").Checked = true;
+                Chamar(f, "mioPageCiclo_ShowFromNext", f, EventArgs.Empty);
+                var ciclos = Campo<DataGridView>(f, "gridCiclo");
+                foreach (DataGridViewRow r in ciclos.Rows)
+                    r.Selected = ((TurmaCiclo)r.DataBoundItem).ID == ciclo.ID;
+                Chamar(f, "mioPageGruposUts_ShowFromNext", f, EventArgs.Empty);
+                var contas = Campo<DataGridView>(f, "gridConta");
+                listadas = contas.Rows.Cast<DataGridViewRow>().Select(r => ((UtilizadorConta)r.DataBoundItem).ID).ToArray();
+                foreach (DataGridViewRow r in contas.Rows)
+                    r.Selected = true;
+                Chamar(f, "Processar");
+            });
+            Assert.Equal(new[] { subsidiada.ID }, listadas);
+            var lidas = UtilizadorContaList.GetByUser(u);
+            Assert.Equal(EstadoContaTipos.Inactiva, lidas.Single(c => c.ID == subsidiada.ID).Estado);
+            Assert.Equal(EstadoContaTipos.Activa, lidas.Single(c => c.ID == livros.ID).Estado);
+        }
+            /// <summary>J163: the bulk holiday-profile change gives the chosen profile to the chosen users only.</summary>
+        [Fact]
+        public void BulkHolidayProfileChange()
+        {
+            TestApp.Start();
+            var perfil = new FeriasPerfil { Nome = Novo("Ferias ") };
+            Assert.True(perfil.Insert() > 0);
+            var u = NovoUtilizador();
+            var outro = NovoUtilizador();
+            int mensagens = -1;
+            NoEcra<frmUtilizadorMultiPerfilFerias>(frmUtilizadorMultiPerfilFerias.Run, f =>
+            {
+                var uc = Campo<ucUtilizadorMultiPerfilFerias>(f, "ucUtilizadorMultiPerfilFerias1");
+                foreach (DataGridViewRow r in uc.PerfilFeriasGrid.Rows)
+                    r.Selected = ((FeriasPerfil)r.DataBoundItem).ID == perfil.ID;
+                var utilizadores = Campo<QuabeLor.SIGE3.Gestor.ucUtilizadores>(uc, "ucUtilizadores1");
+                foreach (DataGridViewRow r in utilizadores.Grid.Rows)
+                    r.Selected = ((Utilizador)r.DataBoundItem).ID == u.ID;
+                mensagens = Respondidas(() => Chamar(uc, "SetPerfisFeriasToUtilizadores"));
+            });
+            Assert.Equal(1, mensagens);
+            Assert.Equal(perfil.ID, Utilizador.GetByID(u.ID).refFeriasPerfil);
+            Assert.NotEqual(perfil.ID, Utilizador.GetByID(outro.ID).refFeriasPerfil);
         }
     }
 }

@@ -7,6 +7,9 @@ using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Disciplinas;
 using QuabeLor.Business.Horarios;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Contas;
+using QuabeLor.Business.UtilizadorInfos;
+using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Business.Utilizadores.MB;
 using QuabeLor.Business.Utilizadores.Suplementos;
 using QuabeLor.Business.Utilizadores.Suspensoes;
@@ -15,6 +18,11 @@ using QuabeLor.SIGE3.Gestor.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Acessos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Alunos.Suspensoes;
 using QuabeLor.SIGE3.Gestor.Utilizadores.ArtigosApoio;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Biometria;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Contas;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Passes;
+using QuabeLor.Business.Pendentes.Vendas;
+using QuabeLor.SIGE3.Gestor.Utilizadores.PIN;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Regras;
 using QuabeLor.Sige3.ArtigosApoio;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Encomendas;
@@ -47,9 +55,10 @@ namespace QuabeLor.Tests.Utilizadores
         }
 
         /// <summary>Runs mostrar (a screen's Show...), and closes the dialog once its Lv has loaded; returns the Lv.</summary>
-        internal static Lv Aberta<Lv>(Func<DialogResult> mostrar) where Lv : Control
+        internal static Lv Aberta<Lv>(Func<DialogResult> mostrar, Action<Lv> enquanto = null) where Lv : Control
         {
             Lv vista = null;
+            Exception erro = null;
             EventHandler idle = null;
             idle = (s, e) =>
             {
@@ -58,6 +67,8 @@ namespace QuabeLor.Tests.Utilizadores
                     {
                         Application.Idle -= idle;
                         vista = f.Controls.OfType<Lv>().First();
+                        try { if (enquanto != null) enquanto(vista); }
+                        catch (Exception ex) { erro = ex; }
                         f.Close();
                         return;
                     }
@@ -66,7 +77,66 @@ namespace QuabeLor.Tests.Utilizadores
             try { mostrar(); }
             finally { Application.Idle -= idle; }
             Assert.NotNull(vista);
+            if (erro != null)
+                throw new Exception(erro.Message, erro);
             return vista;
+        }
+
+        /// <summary>Runs mostrar, and once a form F is shown runs enquanto on it and closes it.</summary>
+        internal static void NoEcra<F>(Action mostrar, Action<F> enquanto) where F : Form
+        {
+            bool visto = false;
+            Exception erro = null;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Visible && f is F)
+                    {
+                        Application.Idle -= idle;
+                        visto = true;
+                        try { enquanto((F)f); }
+                        catch (Exception ex) { erro = ex; }
+                        f.Close();
+                        return;
+                    }
+            };
+            Application.Idle += idle;
+            try { mostrar(); }
+            finally { Application.Idle -= idle; }
+            Assert.True(visto);
+            if (erro != null)
+                throw new Exception(erro.Message, erro);
+        }
+
+        /// <summary>A form's designer field or private member, as its own handlers use it.</summary>
+        internal static T Campo<T>(object o, string nome)
+        {
+            return (T)o.GetType().GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(o);
+        }
+
+        internal static object Chamar(object o, string metodo, params object[] args)
+        {
+            return o.GetType().GetMethod(metodo, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(o, args);
+        }
+
+        /// <summary>Runs accao, answering (closing) each message box it shows; returns how many it showed.</summary>
+        internal static int Respondidas(Action accao)
+        {
+            int n = 0;
+            EventHandler idle = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.Visible && f.GetType().Name == "MessageBoxForm")
+                    {
+                        n++;
+                        f.Close();
+                    }
+            };
+            Application.Idle += idle;
+            try { accao(); }
+            finally { Application.Idle -= idle; }
+            return n;
         }
 
         internal static T[] Linhas<T>(QuabeLor.Forms.NewForms.ListViewer lv)
@@ -269,6 +339,114 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(d.Nome, Linhas<UtilizadorDisciplina>(lv)[0].DisplayName);
             var lp = Aberta<lvProfessorDisciplina>(() => lvProfessorDisciplina.ShowByUtilizador(prof));
             Assert.Equal(new[] { d.ID }, Linhas<Disciplina>(lp).Select(x => x.ID));
+        }
+            /// <summary>J128: the users' list of a group type shows the new student with his group; the record it opens is the user.</summary>
+        [Fact]
+        public void UsersListOpensTheUsersRecord()
+        {
+            TestApp.Start();
+            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            Assert.True(g.Insert() > 0);
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = UtilizadorTipos.Aluno };
+            u.Grupos.AddGrupo(g);
+            Assert.True(u.Insert() > 0);
+
+            var lv = Aberta<lvUtilizadores>(() => lvUtilizadores.ShowByGrupoTipo(Types.Enums2.UtilizadorGrupoTipos.Aluno));
+            var linha = Linhas<UtilizadorInfo>(lv).Single(i => i.UtilizadorID == u.ID);
+            Assert.Equal(g.Nome, linha.Grupo);
+            foreach (DataGridViewRow r in lv.Grid.Rows)
+                r.Selected = ((UtilizadorInfo)r.DataBoundItem).UtilizadorID == u.ID;
+            Assert.Equal(u.NomeCompleto, ((Utilizador)lv.GetEditingIten()).NomeCompleto);
+            lv.NodeObject = g;
+            var novo = (Utilizador)lv.CreateItem();
+            Assert.Equal(g.ID, novo.GruposDefault.ID);
+        }
+
+        /// <summary>J143: a user's accounts list; a new account is the user's.</summary>
+        [Fact]
+        public void AccountsOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var conta = new UtilizadorConta(Sige3AppBase.Database) { refUtilizador = u.ID, Tipo = ContaTipos.Normal };
+            Assert.True(conta.Insert() > 0);
+            var lv = Aberta<lvContas>(() => lvContas.ShowByUser(u));
+            Assert.Equal(new[] { conta.ID }, Linhas<UtilizadorConta>(lv).Select(c => c.ID));
+            Assert.Equal(u.ID, ((UtilizadorConta)lv.CreateItem()).refUtilizador);
+            Assert.Equal(DialogResult.Cancel, lvContas.ShowByUser(null));
+        }
+
+        /// <summary>J130: the advanced search finds a user by his mother's name.</summary>
+        [Fact]
+        public void AdvancedSearchByMothersName()
+        {
+            TestApp.Start();
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = UtilizadorTipos.Aluno };
+            string mae = Novo("Mae ");
+            u.Filiacao.Mae = mae + " Silva";
+            Assert.True(u.Insert() > 0);
+
+            UtilizadorList achados = null;
+            NoEcra<frmPesquisaEspecial>(() => new frmPesquisaEspecial().ShowDialog(), f =>
+            {
+                var campos = Campo<ComboBox>(f, "cbCampo");
+                campos.SelectedIndex = campos.Items.Cast<FiltroCampoUtilizador>().ToList().FindIndex(c => c.Nome == "Mãe");
+                Campo<TextBox>(f, "tbFiltro").Text = mae + "'";
+                Chamar(f, "btPesquisar_Click", null, EventArgs.Empty);
+                achados = (UtilizadorList)Campo<DataGridView>(f, "grid").DataSource;
+            });
+            Assert.Equal(new[] { u.ID }, achados.Select(x => x.ID));
+        }
+            /// <summary>J156: a user's new PIN is saved hashed with his salt; a PIN of another length leaves the old one.</summary>
+        [Fact]
+        public void PinOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            u.Salt = Novo("sal");
+            Assert.True(u.Update());
+            Aberta<ivUtilizadorPin>(() => ivUtilizadorPin.Show(u), iv =>
+            {
+                Campo<TextBox>(iv, "txtPIN").Text = "4321";
+                Assert.True(iv.Save().Ok);
+            });
+            string pin = QuabeLor.Utils.Validacao.CalculateSha256("4321", u.Salt);
+            Assert.Equal(pin, Utilizador.GetByID(u.ID).Pin);
+            Aberta<ivUtilizadorPin>(() => ivUtilizadorPin.Show(Utilizador.GetByID(u.ID)), iv =>
+            {
+                Campo<TextBox>(iv, "txtPIN").Text = "12";
+                Assert.True(iv.Save().Ok);
+            });
+            Assert.Equal(pin, Utilizador.GetByID(u.ID).Pin);
+        }
+            /// <summary>J157: swapping both fingerprint templates of a user exchanges the readings of each finger.</summary>
+        [Fact]
+        public void SwappingBothFingerprintTemplates()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            u.FingerPrint = new byte[4 * 384];
+            for (int i = 0; i < u.FingerPrint.Length; i++)
+                u.FingerPrint[i] = (byte)(i / 384 + 1);
+            NoEcra<frmGestaoTemplates>(() => frmGestaoTemplates.Run(u), f =>
+            {
+                Campo<RadioButton>(f, "rTodos").Checked = true;
+                f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(new byte[] { 2, 1, 4, 3 }, Enumerable.Range(0, 4).Select(l => u.FingerPrint[l * 384]));
+        }
+
+        /// <summary>J152: a user's bus passes.</summary>
+        [Fact]
+        public void BusPassesOfAUser()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var p = new VendaPendenteBUS { refUtilizador = u.ID, Quant = 10, Inicio = DateTime.Today, Fim = DateTime.Today.AddMonths(1), InicioActivo = true, FimActivo = true };
+            Assert.True(p.Insert() > 0);
+            Assert.True(new VendaPendenteBUS { refUtilizador = NovoUtilizador().ID, Quant = 1, Inicio = DateTime.Today, Fim = DateTime.Today }.Insert() > 0);
+            var lv = Aberta<lvUtilizadorPasses>(() => lvUtilizadorPasses.ShowByUser(u));
+            Assert.Equal(new[] { p.ID }, Linhas<VendaPendenteBUS>(lv).Select(x => x.ID));
         }
     }
 }
