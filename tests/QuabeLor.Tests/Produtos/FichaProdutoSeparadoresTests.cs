@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using QuabeLor.Business.Autocarros;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Produtos;
@@ -13,6 +14,7 @@ using QuabeLor.Business.Produtos.Fornecedores;
 using QuabeLor.Business.Produtos.Parques;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Produtos.Agendas;
+using QuabeLor.SIGE3.Gestor.Produtos.Bus;
 using QuabeLor.SIGE3.Gestor.Produtos.Compostos;
 using QuabeLor.SIGE3.Gestor.Produtos.Desconto;
 using QuabeLor.SIGE3.Gestor.Produtos.Escalões;
@@ -193,6 +195,22 @@ namespace QuabeLor.Tests.Produtos
             var r = new ProdutoRestricao(Sige3AppBase.Database) { refProduto = p.ID, Tipo = ProdutoRestricaoTipos.Escalao };
             r.Insert();
             Assert.Equal(r.ID, LinhasDaAba<lvProdutoRestricoes>(p).Cast<ProdutoRestricao>().Single().ID);
+        }
+
+        /// <summary>J237: Bus products (a pass's zones, discounts and pass periods, in the pass editor's tabs).</summary>
+        [Fact]
+        public void J237_ZonasDescontosEPeriodosNaFichaDoPasse()
+        {
+            var db = Sige3AppBase.Database;
+            Produto passe = NovoProduto(ProdutoTipos.Passe);
+            new BusProdutoZona(db) { refProduto = passe.ID, refGrupoZona = 7 }.Insert();
+            var d = new BusProdutoDesconto(db) { refProduto = passe.ID, Desconto = 0.5 };
+            d.Insert();
+            var pp = new BusPeriodoPasse(db) { refProduto = passe.ID, PrecoEscola = 30m, PrecoComparticipado = 15m };
+            pp.Insert();
+            Assert.Equal(7, LinhasDaAba<lvProdutoBusZona>(passe).Cast<BusProdutoZona>().Single().refGrupoZona);
+            Assert.Equal(d.ID, LinhasDaAba<lvBusProdutoDesconto>(passe).Cast<BusProdutoDesconto>().Single().ID);
+            Assert.Equal(pp.ID, LinhasDaAba<lvBusPeriodoPasse>(passe).Cast<BusPeriodoPasse>().Single().ID);
         }
     }
 }
