@@ -1,0 +1,68 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Produtos.Grupos;
+using QuabeLor.Business.UtilizadorInfos;
+using QuabeLor.SIGE3.Gestor.Produtos;
+using QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades;
+using QuabeLor.Sige3.Business;
+using Xunit;
+
+namespace QuabeLor.Tests.Produtos
+{
+    /// <summary>
+    /// The commands of the products list run on the rows chosen in it, on MariaDB.
+    /// </summary>
+    public class ProdutosComandosTests
+    {
+        private const BindingFlags Bf = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        /// <summary>Runs a screen's action, closing the message box it ends with as a user's OK does.</summary>
+        internal static void Responder(Action acao)
+        {
+            var abertas = Application.OpenForms.Cast<Form>().ToList();
+            var t = new Timer { Interval = 300 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !abertas.Contains(f)).ToList())
+                    f.Close();
+            };
+            t.Start();
+            try { acao(); }
+            finally { t.Dispose(); }
+        }
+
+        /// <summary>J238: Bulk product property changes (the chosen products are added to a group).</summary>
+        [Fact]
+        public void J238_ProdutosEscolhidosPassamAoGrupo()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var grupo = new ProdutoGrupo(db) { Nome = "Grupo " + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            grupo.Insert();
+            var p = new Produto(db) { Codigo = "G" + Guid.NewGuid().ToString("N").Substring(0, 8), Descricao = "Bolo" };
+            p.Insert();
+            using (var f = new Form())
+            {
+                var lv = new lvProdutos();
+                lv.SetListMethod(ProdutoInfoList.GetAll);
+                f.Controls.Add(lv);
+                f.Show();
+                lv.Refresh();
+                lv.Grid.ClearSelection();
+                lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((ProdutoInfo)r.DataBoundItem).ID == p.ID).Selected = true;
+                using (var frm = new frmProductsGroups(lv.Grid.SelectedRows))
+                {
+                    frm.Show();
+                    ((CheckBox)typeof(frmProductsGroups).GetField("chkGrupo", Bf).GetValue(frm)).Checked = true;
+                    var cmb = (ComboBox)typeof(frmProductsGroups).GetField("cmbGrupo", Bf).GetValue(frm);
+                    cmb.SelectedItem = cmb.Items.Cast<ProdutoGrupo>().Single(g => g.ID == grupo.ID);
+                    Responder(() => typeof(frmProductsGroups).GetMethod("botOK_Click", Bf).Invoke(frm, new object[] { null, EventArgs.Empty }));
+                }
+            }
+            Assert.Equal(new[] { grupo.ID }, Produto.GetByID(p.ID).Grupos.Select(g => g.ID));
+        }
+    }
+}
