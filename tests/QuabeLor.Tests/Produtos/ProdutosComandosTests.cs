@@ -4,6 +4,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Grupos;
+using QuabeLor.Business.Produtos.IOs;
+using QuabeLor.BusinessLayer.IOs;
 using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.SIGE3.Gestor.Produtos;
 using QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades;
@@ -63,6 +65,26 @@ namespace QuabeLor.Tests.Produtos
                 }
             }
             Assert.Equal(new[] { grupo.ID }, Produto.GetByID(p.ID).Grupos.Select(g => g.ID));
+        }
+
+        /// <summary>J242: Stock movements and count (the average cost is recalculated from the purchases since a date).</summary>
+        [Fact]
+        public void J242_PrecoMedioRecalculadoDasEntradas()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var p = new Produto(db) { Codigo = "M" + Guid.NewGuid().ToString("N").Substring(0, 8), Descricao = "Leite", ControlaStock = true };
+            p.Insert();
+            new ProdutoIO(db) { refProduto = p.ID, Tipo = ProdutoIOTipo.Entrada, Quant = 10, PrecoUnitario = 1m, Data = DateTime.Today.AddDays(-1) }.Insert();
+            new ProdutoIO(db) { refProduto = p.ID, Tipo = ProdutoIOTipo.Entrada, Quant = 30, PrecoUnitario = 2m, Data = DateTime.Today.AddDays(-1) }.Insert();
+            new ProdutoIO(db) { refProduto = p.ID, Tipo = ProdutoIOTipo.Entrada, Quant = 10, PrecoUnitario = 9m, Data = DateTime.Today.AddDays(-40) }.Insert();
+            using (var frm = new frmRecalcularPrecoMedio())
+            {
+                typeof(frmRecalcularPrecoMedio).GetField("Produtos", Bf).SetValue(frm, new ProdutoList(db) { p });
+                ((QuabeLor.Forms.NewForms.CommonControls.CDateTime)typeof(frmRecalcularPrecoMedio).GetField("dtpData", Bf).GetValue(frm)).Value = DateTime.Today.AddDays(-7);
+                Responder(() => typeof(frmRecalcularPrecoMedio).GetMethod("btnOk_Click", Bf).Invoke(frm, new object[] { null, EventArgs.Empty }));
+            }
+            Assert.Equal(1.75m, Produto.GetByID(p.ID).PrecoMedioCusto);
         }
     }
 }
