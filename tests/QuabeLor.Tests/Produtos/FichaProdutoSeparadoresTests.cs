@@ -57,18 +57,6 @@ namespace QuabeLor.Tests.Produtos
             return iv;
         }
 
-        /// <summary>The first list of type T among the screen's tabs.</summary>
-        private static T Aba<T>(Control c) where T : Control
-        {
-            foreach (Control x in c.Controls)
-            {
-                var t = x as T ?? Aba<T>(x);
-                if (t != null)
-                    return t;
-            }
-            return null;
-        }
-
         /// <summary>J227: Products (the tree's list; a product opens in its editor, a pass in the pass editor).</summary>
         [Fact]
         public void J227_ProdutoDaListaAbreNaSuaFicha()
@@ -87,7 +75,7 @@ namespace QuabeLor.Tests.Produtos
         {
             using (var f = new Form())
             {
-                var lv = Aba<T>(Abrir(p, f));
+                var lv = EcrasGestor.Procurar<T>(Abrir(p, f));
                 Assert.NotNull(lv);
                 return lv.List.Cast<object>().ToList();
             }

@@ -21,21 +21,6 @@ namespace QuabeLor.Tests.Produtos
     {
         private const BindingFlags Bf = BindingFlags.Instance | BindingFlags.NonPublic;
 
-        /// <summary>Runs a screen's action, closing the message box it ends with as a user's OK does.</summary>
-        internal static void Responder(Action acao)
-        {
-            var abertas = Application.OpenForms.Cast<Form>().ToList();
-            var t = new Timer { Interval = 300 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !abertas.Contains(f)).ToList())
-                    f.Close();
-            };
-            t.Start();
-            try { acao(); }
-            finally { t.Dispose(); }
-        }
-
         /// <summary>J238: Bulk product property changes (the chosen products are added to a group).</summary>
         [Fact]
         public void J238_ProdutosEscolhidosPassamAoGrupo()
@@ -61,7 +46,7 @@ namespace QuabeLor.Tests.Produtos
                     ((CheckBox)typeof(frmProductsGroups).GetField("chkGrupo", Bf).GetValue(frm)).Checked = true;
                     var cmb = (ComboBox)typeof(frmProductsGroups).GetField("cmbGrupo", Bf).GetValue(frm);
                     cmb.SelectedItem = cmb.Items.Cast<ProdutoGrupo>().Single(g => g.ID == grupo.ID);
-                    Responder(() => typeof(frmProductsGroups).GetMethod("botOK_Click", Bf).Invoke(frm, new object[] { null, EventArgs.Empty }));
+                    EcrasGestor.Responder(() => typeof(frmProductsGroups).GetMethod("botOK_Click", Bf).Invoke(frm, new object[] { null, EventArgs.Empty }));
                 }
             }
             Assert.Equal(new[] { grupo.ID }, Produto.GetByID(p.ID).Grupos.Select(g => g.ID));
@@ -82,7 +67,7 @@ namespace QuabeLor.Tests.Produtos
             {
                 typeof(frmRecalcularPrecoMedio).GetField("Produtos", Bf).SetValue(frm, new ProdutoList(db) { p });
                 ((QuabeLor.Forms.NewForms.CommonControls.CDateTime)typeof(frmRecalcularPrecoMedio).GetField("dtpData", Bf).GetValue(frm)).Value = DateTime.Today.AddDays(-7);
-                Responder(() => typeof(frmRecalcularPrecoMedio).GetMethod("btnOk_Click", Bf).Invoke(frm, new object[] { null, EventArgs.Empty }));
+                EcrasGestor.Responder(() => typeof(frmRecalcularPrecoMedio).GetMethod("btnOk_Click", Bf).Invoke(frm, new object[] { null, EventArgs.Empty }));
             }
             Assert.Equal(1.75m, Produto.GetByID(p.ID).PrecoMedioCusto);
         }
