@@ -12,6 +12,8 @@ using QuabeLor.Business.Produtos.Desconto;
 using QuabeLor.Business.Produtos.Escaloes;
 using QuabeLor.Business.Produtos.Fornecedores;
 using QuabeLor.Business.Produtos.Parques;
+using QuabeLor.Business.Produtos.PlanoProfiles;
+using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Produtos.Agendas;
 using QuabeLor.SIGE3.Gestor.Produtos.Bus;
@@ -20,6 +22,7 @@ using QuabeLor.SIGE3.Gestor.Produtos.Desconto;
 using QuabeLor.SIGE3.Gestor.Produtos.Escalões;
 using QuabeLor.SIGE3.Gestor.Produtos.Fornecedores;
 using QuabeLor.SIGE3.Gestor.Produtos.Parques;
+using QuabeLor.SIGE3.Gestor.Produtos.PlanoProfiles;
 using QuabeLor.SIGE3.Gestor.Produtos.PrecoEstabelecimento;
 using QuabeLor.SIGE3.Gestor.Produtos.Restricoes;
 using QuabeLor.Sige3.Utilizadores.Produtos;
@@ -199,6 +202,24 @@ namespace QuabeLor.Tests.Produtos
             Assert.Equal(7, LinhasDaAba<lvProdutoBusZona>(passe).Cast<BusProdutoZona>().Single().refGrupoZona);
             Assert.Equal(d.ID, LinhasDaAba<lvBusProdutoDesconto>(passe).Cast<BusProdutoDesconto>().Single().ID);
             Assert.Equal(pp.ID, LinhasDaAba<lvBusPeriodoPasse>(passe).Cast<BusPeriodoPasse>().Single().ID);
+        }
+
+        /// <summary>J247: Financial profiles of products (the product's profile is chosen among the clients' ones).</summary>
+        [Fact]
+        public void J247_PerfisFinanceirosDeClienteParaEscolherNaFicha()
+        {
+            var cliente = new PlanoProfile(Sige3AppBase.Database) { Nome = "Perfil", ContaTipoAsInt = (int)ContaTipos.Cliente };
+            cliente.Insert();
+            var subsidio = new PlanoProfile(Sige3AppBase.Database) { Nome = "Perfil", ContaTipoAsInt = (int)ContaTipos.Subsidio };
+            subsidio.Insert();
+            using (var f = new Form())
+            {
+                var iv = Abrir(NovoProduto(), f);
+                var bf = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var linhas = EcrasGestor.Listar<lvPlanoProfiles>(() => typeof(ivProdutos).GetMethod("btnPlanoProfile_Click", bf).Invoke(iv, new object[] { null, EventArgs.Empty })).Cast<PlanoProfile>();
+                Assert.Contains(linhas, x => x.ID == cliente.ID);
+                Assert.DoesNotContain(linhas, x => x.ID == subsidio.ID);
+            }
         }
     }
 }
