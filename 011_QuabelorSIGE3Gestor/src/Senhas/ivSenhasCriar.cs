@@ -139,7 +139,7 @@ namespace QuabeLor.SIGE3.Gestor.Senhas
         public PlanoList GetPlanos()
         {
             PlanoList LP = new PlanoList(Sige3AppBase.Database);
-            List<long> refs = MioApplication.SIGE.Params.Contabilidade.PlanoSenhas;
+            List<long> refs = ((QuabeLor.Business.Sige3ContabilidadeParameters)MioApplication.SIGE.Params.Contabilidade).PlanoSenhas;
             for (int i = 0; i < refs.Count; i++)
             {
                 Plano plano = Plano.GetByID(Sige3AppBase.Database, refs[i]);
