@@ -3,7 +3,10 @@ using System.Linq;
 using QuabeLor.Business.Bonificacoes;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.RefeicaoPenalizacaos;
+using QuabeLor.Business.SIGE3.Refeitorio;
+using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.SIGE3.Gestor.Agenda.Turnos;
 using QuabeLor.SIGE3.Gestor.Bonificacoes;
 using QuabeLor.SIGE3.Gestor.Refeicoes.Agenda;
 using QuabeLor.SIGE3.Gestor.Refeicoes.Ementas;
@@ -72,6 +75,18 @@ namespace QuabeLor.Tests.Canteen
             b.Insert();
             var lida = EcrasGestor.Listar<lvBonificacao>(() => lvBonificacao.ShowAll()).Cast<Bonificacao>().Single(x => x.ID == b.ID);
             Assert.Equal(b.Designacao, lida.Designacao);
+        }
+
+        /// <summary>J268: Canteen-delay agenda (a class's delay is shown under the class's name).</summary>
+        [Fact]
+        public void J268_AtrasoDaTurmaComONomeDaTurma()
+        {
+            var turma = new Turma(Sige3AppBase.Database) { Nome = Novo("5A") };
+            turma.Insert();
+            var atraso = new AgendaTurno(Sige3AppBase.Database) { refTurma = turma.ID, TempoAlmoco = 40, Sex = true };
+            atraso.Insert();
+            var lido = EcrasGestor.Listar<lvAgendaTurno>(() => lvAgendaTurno.ShowAll()).Cast<AgendaTurno>().Single(a => a.ID == atraso.ID);
+            Assert.Equal(turma.Nome, lido.Info1);
         }
     }
 }
