@@ -1,0 +1,51 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
+using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Produtos.Refeicoes;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Forms.SIGE3;
+using QuabeLor.SIGE3.Gestor.Refeicoes.RegistoRefeicoes;
+using QuabeLor.Sige3.Business;
+using Xunit;
+
+namespace QuabeLor.Tests.Canteen
+{
+    /// <summary>
+    /// The wizard that registers consumed meals for the chosen users, on MariaDB.
+    /// </summary>
+    public class RegistoConsumidasTests
+    {
+        /// <summary>J260: Register consumed meals (the chosen user's booked meal of a weekday in the range is consumed).</summary>
+        [Fact]
+        public void J260_RefeicaoMarcadaDoUtilizadorEscolhidoFicaConsumida()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var aluno = new Utilizador(db) { Codigo = nome, Nome = nome };
+            aluno.Insert();
+            var cantina = new Refeitorio(db) { Nome = nome };
+            cantina.Insert();
+            var periodo = new Periodo(db) { Nome = nome };
+            periodo.Insert();
+            var prato = new Produto(db) { Descricao = nome, Codigo = nome, PrecoBase = 2.5m };
+            prato.Insert();
+            var terca = new DateTime(2026, 4, 14);
+            new Refeicao(db) { refUtilizador = aluno.ID, Data = terca, refRefeitorio = cantina.ID, refPeriodo = periodo.ID, refProduto = prato.ProdutoID, RefeicoesMarcadas = 1, CustoRefeicao = 1.46m }.Insert();
+            using (var frm = new FrmRegistoReceicoesConsumidas { RefeitorioId = cantina.ID, PeriodoId = periodo.ID, ProdutoId = prato.ID, DataI = terca.AddDays(-1), DataF = terca.AddDays(5) })
+            {
+                frm.Show();
+                var bf = BindingFlags.Instance | BindingFlags.NonPublic;
+                var seletor = typeof(FrmRegistoReceicoesConsumidas).GetField("userSelector1", bf).GetValue(frm);
+                var grelha = (DataGridView)typeof(UserSelector).GetField("usersGrid1", bf).GetValue(seletor);
+                ((QuabeLor.Forms.NewForms.CommonControls.CDataGrid)grelha).List = new UtilizadorList(db) { aluno };
+                grelha.Rows[0].Selected = true;
+                Assert.Single(RefeicaoList.GetForConsumo(aluno.ID, terca, cantina.ID, periodo.ID, prato.ProdutoID));
+                typeof(FrmRegistoReceicoesConsumidas).GetMethod("StartDataProcessing", bf).Invoke(frm, null);
+            }
+            Assert.Empty(RefeicaoList.GetForConsumo(aluno.ID, terca, cantina.ID, periodo.ID, prato.ProdutoID));
+        }
+    }
+}
