@@ -193,6 +193,9 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             var e = SelectedItem as Entrada;
             if (e != null && e.Objecto is T)
                 return (T)e.Objecto;
+            // A combo given its list through DataSource holds the objects themselves.
+            if (SelectedItem is T)
+                return (T)SelectedItem;
             return default(T);
         }
 
