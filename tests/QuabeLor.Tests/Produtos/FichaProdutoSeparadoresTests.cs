@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using QuabeLor.Business.Autocarros;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Produtos;
@@ -11,13 +12,17 @@ using QuabeLor.Business.Produtos.Desconto;
 using QuabeLor.Business.Produtos.Escaloes;
 using QuabeLor.Business.Produtos.Fornecedores;
 using QuabeLor.Business.Produtos.Parques;
+using QuabeLor.Business.Produtos.PlanoProfiles;
+using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Produtos.Agendas;
+using QuabeLor.SIGE3.Gestor.Produtos.Bus;
 using QuabeLor.SIGE3.Gestor.Produtos.Compostos;
 using QuabeLor.SIGE3.Gestor.Produtos.Desconto;
 using QuabeLor.SIGE3.Gestor.Produtos.Escalões;
 using QuabeLor.SIGE3.Gestor.Produtos.Fornecedores;
 using QuabeLor.SIGE3.Gestor.Produtos.Parques;
+using QuabeLor.SIGE3.Gestor.Produtos.PlanoProfiles;
 using QuabeLor.SIGE3.Gestor.Produtos.PrecoEstabelecimento;
 using QuabeLor.SIGE3.Gestor.Produtos.Restricoes;
 using QuabeLor.Sige3.Utilizadores.Produtos;
@@ -55,18 +60,6 @@ namespace QuabeLor.Tests.Produtos
             return iv;
         }
 
-        /// <summary>The first list of type T among the screen's tabs.</summary>
-        private static T Aba<T>(Control c) where T : Control
-        {
-            foreach (Control x in c.Controls)
-            {
-                var t = x as T ?? Aba<T>(x);
-                if (t != null)
-                    return t;
-            }
-            return null;
-        }
-
         /// <summary>J227: Products (the tree's list; a product opens in its editor, a pass in the pass editor).</summary>
         [Fact]
         public void J227_ProdutoDaListaAbreNaSuaFicha()
@@ -85,7 +78,7 @@ namespace QuabeLor.Tests.Produtos
         {
             using (var f = new Form())
             {
-                var lv = Aba<T>(Abrir(p, f));
+                var lv = EcrasGestor.Procurar<T>(Abrir(p, f));
                 Assert.NotNull(lv);
                 return lv.List.Cast<object>().ToList();
             }
@@ -193,6 +186,40 @@ namespace QuabeLor.Tests.Produtos
             var r = new ProdutoRestricao(Sige3AppBase.Database) { refProduto = p.ID, Tipo = ProdutoRestricaoTipos.Escalao };
             r.Insert();
             Assert.Equal(r.ID, LinhasDaAba<lvProdutoRestricoes>(p).Cast<ProdutoRestricao>().Single().ID);
+        }
+
+        /// <summary>J237: Bus products (a pass's zones, discounts and pass periods, in the pass editor's tabs).</summary>
+        [Fact]
+        public void J237_ZonasDescontosEPeriodosNaFichaDoPasse()
+        {
+            var db = Sige3AppBase.Database;
+            Produto passe = NovoProduto(ProdutoTipos.Passe);
+            new BusProdutoZona(db) { refProduto = passe.ID, refGrupoZona = 7 }.Insert();
+            var d = new BusProdutoDesconto(db) { refProduto = passe.ID, Desconto = 0.5 };
+            d.Insert();
+            var pp = new BusPeriodoPasse(db) { refProduto = passe.ID, PrecoEscola = 30m, PrecoComparticipado = 15m };
+            pp.Insert();
+            Assert.Equal(7, LinhasDaAba<lvProdutoBusZona>(passe).Cast<BusProdutoZona>().Single().refGrupoZona);
+            Assert.Equal(d.ID, LinhasDaAba<lvBusProdutoDesconto>(passe).Cast<BusProdutoDesconto>().Single().ID);
+            Assert.Equal(pp.ID, LinhasDaAba<lvBusPeriodoPasse>(passe).Cast<BusPeriodoPasse>().Single().ID);
+        }
+
+        /// <summary>J247: Financial profiles of products (the product's profile is chosen among the clients' ones).</summary>
+        [Fact]
+        public void J247_PerfisFinanceirosDeClienteParaEscolherNaFicha()
+        {
+            var cliente = new PlanoProfile(Sige3AppBase.Database) { Nome = "Perfil", ContaTipoAsInt = (int)ContaTipos.Cliente };
+            cliente.Insert();
+            var subsidio = new PlanoProfile(Sige3AppBase.Database) { Nome = "Perfil", ContaTipoAsInt = (int)ContaTipos.Subsidio };
+            subsidio.Insert();
+            using (var f = new Form())
+            {
+                var iv = Abrir(NovoProduto(), f);
+                var bf = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var linhas = EcrasGestor.Listar<lvPlanoProfiles>(() => typeof(ivProdutos).GetMethod("btnPlanoProfile_Click", bf).Invoke(iv, new object[] { null, EventArgs.Empty })).Cast<PlanoProfile>();
+                Assert.Contains(linhas, x => x.ID == cliente.ID);
+                Assert.DoesNotContain(linhas, x => x.ID == subsidio.ID);
+            }
         }
     }
 }

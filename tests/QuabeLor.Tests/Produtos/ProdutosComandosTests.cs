@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Produtos.Grupos;
+using QuabeLor.Business.Produtos.IOs;
+using QuabeLor.BusinessLayer.IOs;
+using QuabeLor.Business.UtilizadorInfos;
+using QuabeLor.SIGE3.Gestor.Produtos;
+using QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades;
+using QuabeLor.Sige3.Business;
+using Xunit;
+
+namespace QuabeLor.Tests.Produtos
+{
+    /// <summary>
+    /// The commands of the products list run on the rows chosen in it, on MariaDB.
+    /// </summary>
+    public class ProdutosComandosTests
+    {
+        private const BindingFlags Bf = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        /// <summary>J238: Bulk product property changes (the chosen products are added to a group).</summary>
+        [Fact]
+        public void J238_ProdutosEscolhidosPassamAoGrupo()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var grupo = new ProdutoGrupo(db) { Nome = "Grupo " + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            grupo.Insert();
+            var p = new Produto(db) { Codigo = "G" + Guid.NewGuid().ToString("N").Substring(0, 8), Descricao = "Bolo" };
+            p.Insert();
+            using (var f = new Form())
+            {
+                var lv = new lvProdutos();
+                lv.SetListMethod(ProdutoInfoList.GetAll);
+                f.Controls.Add(lv);
+                f.Show();
+                lv.Refresh();
+                lv.Grid.ClearSelection();
+                lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((ProdutoInfo)r.DataBoundItem).ID == p.ID).Selected = true;
+                using (var frm = new frmProductsGroups(lv.Grid.SelectedRows))
+                {
+                    frm.Show();
+                    ((CheckBox)typeof(frmProductsGroups).GetField("chkGrupo", Bf).GetValue(frm)).Checked = true;
+                    var cmb = (ComboBox)typeof(frmProductsGroups).GetField("cmbGrupo", Bf).GetValue(frm);
+                    cmb.SelectedItem = cmb.Items.Cast<ProdutoGrupo>().Single(g => g.ID == grupo.ID);
+                    EcrasGestor.Responder(() => typeof(frmProductsGroups).GetMethod("botOK_Click", Bf).Invoke(frm, new object[] { null, EventArgs.Empty }));
+                }
+            }
+            Assert.Equal(new[] { grupo.ID }, Produto.GetByID(p.ID).Grupos.Select(g => g.ID));
+        }
+
+        /// <summary>J242: Stock movements and count (the average cost is recalculated from the purchases since a date).</summary>
+        [Fact]
+        public void J242_PrecoMedioRecalculadoDasEntradas()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var p = new Produto(db) { Codigo = "M" + Guid.NewGuid().ToString("N").Substring(0, 8), Descricao = "Leite", ControlaStock = true };
+            p.Insert();
+            new ProdutoIO(db) { refProduto = p.ID, Tipo = ProdutoIOTipo.Entrada, Quant = 10, PrecoUnitario = 1m, Data = DateTime.Today.AddDays(-1) }.Insert();
+            new ProdutoIO(db) { refProduto = p.ID, Tipo = ProdutoIOTipo.Entrada, Quant = 30, PrecoUnitario = 2m, Data = DateTime.Today.AddDays(-1) }.Insert();
+            new ProdutoIO(db) { refProduto = p.ID, Tipo = ProdutoIOTipo.Entrada, Quant = 10, PrecoUnitario = 9m, Data = DateTime.Today.AddDays(-40) }.Insert();
+            using (var frm = new frmRecalcularPrecoMedio())
+            {
+                typeof(frmRecalcularPrecoMedio).GetField("Produtos", Bf).SetValue(frm, new ProdutoList(db) { p });
+                ((QuabeLor.Forms.NewForms.CommonControls.CDateTime)typeof(frmRecalcularPrecoMedio).GetField("dtpData", Bf).GetValue(frm)).Value = DateTime.Today.AddDays(-7);
+                EcrasGestor.Responder(() => typeof(frmRecalcularPrecoMedio).GetMethod("btnOk_Click", Bf).Invoke(frm, new object[] { null, EventArgs.Empty }));
+            }
+            Assert.Equal(1.75m, Produto.GetByID(p.ID).PrecoMedioCusto);
+        }
+    }
+}
