@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Requisicoes;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.SIGE3.Reports.Financeiros.Documentos;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Strings;
 using Xunit;
 
 namespace QuabeLor.Tests.Reports
@@ -34,6 +36,49 @@ namespace QuabeLor.Tests.Reports
             Assert.Contains(textos, t => t.EndsWith(": Aluno requisição"));
             int linha = textos.IndexOf("Certificado de matrícula");
             Assert.Equal(QuabeLor.MioConv.MoneyToStr(3.5m), textos[linha + 1]);
+        }
+        class TalaoSuspensa : PrintTalaoVendaSuspensa
+        {
+            public TalaoSuspensa(QuabeLor.Print.ReportSettings settings, Documento doc) : base(settings, "Quabelor-" + doc.Descricao, false, false)
+            {
+                _doc = doc;
+            }
+        }
+
+        /// <summary>
+        /// J036: the suspended-sale slip lists article and description lines (a fuel line is left out), each article
+        /// with its pretax total, then the whole document's pretax total (the fuel line's too) and the observations' signature line.
+        /// </summary>
+        [Fact]
+        public void SuspendedSaleSlipListsArticlesAndThePretaxTotal()
+        {
+            var settings = Taloes.ParaPdf("J036");
+            var db = Sige3AppBase.Database;
+            var doc = new Documento(db) { Data = new DateTime(2001, 3, 5, 12, 0, 0), Obs = "Nome: Maria" };
+            Assert.True(doc.Insert() > 0);
+            foreach (var l in new[]
+            {
+                new DocumentoLinha(db) { Tipo = DocumentoLinhaTipos.Artigo, Descricao = "Caderno", Quant = 4, PrecoUnitario = 2.5m },
+                new DocumentoLinha(db) { Tipo = DocumentoLinhaTipos.ArtigoGasoleo, Descricao = "Gasóleo", Quant = 1, PrecoUnitario = 1m },
+                new DocumentoLinha(db) { Tipo = DocumentoLinhaTipos.Descricao, Descricao = "Entregar amanhã" },
+            })
+            {
+                l.refDocumento = doc.ID;
+                Assert.True(l.Insert() > 0);
+            }
+
+            var lido = new Documento(db);
+            Assert.True(lido.Select(doc.ID));
+            var rpt = new TalaoSuspensa(settings, lido);
+            rpt.Print(lido.Linhas.AsGeneric);
+
+            Assert.True(Taloes.EPdf(settings));
+            var textos = Taloes.Textos(rpt.Draw);
+            Assert.Equal(QuabeLor.CalteviaConv.ToStr(10m), textos[textos.IndexOf("Caderno") + 2]);
+            Assert.Contains("Entregar amanhã", textos);
+            Assert.DoesNotContain("Gasóleo", textos);
+            Assert.Equal(QuabeLor.CalteviaConv.ToStr(11m), textos[textos.IndexOf(CalteviaResources.Total, textos.IndexOf("Entregar amanhã")) + 1]);
+            Assert.Contains("(Maria)", textos);
         }
     }
 }

@@ -37,7 +37,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
         /// </summary>
         public Byte[] PrintPDF()
         {
-            int copias = 0;
+            copias = 0;
             if (_doc == null)
                 return null;
 
