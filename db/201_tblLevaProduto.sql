@@ -75,3 +75,11 @@ BEGIN
   ORDER BY DataCompra;
 END //
 DELIMITER ;
+
+-- The pick-ups of one document line (DocumentoLinha.EntregaIncrementalDetalhes).
+DELIMITER //
+CREATE PROCEDURE tblLevaProduto_SelectRowByLinha(IN pLinhaID BIGINT)
+BEGIN
+  SELECT * FROM tblLevaProduto WHERE LinhaID = pLinhaID AND deleted = 0 ORDER BY LevaProdutoID;
+END //
+DELIMITER ;

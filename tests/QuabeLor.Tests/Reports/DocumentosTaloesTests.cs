@@ -7,6 +7,7 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.SIGE3.Reports.Financeiros.Documentos;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
+using QuabeLor.Types.Enums;
 using Xunit;
 
 namespace QuabeLor.Tests.Reports
@@ -79,6 +80,43 @@ namespace QuabeLor.Tests.Reports
             Assert.DoesNotContain("Gasóleo", textos);
             Assert.Equal(QuabeLor.CalteviaConv.ToStr(11m), textos[textos.IndexOf(CalteviaResources.Total, textos.IndexOf("Entregar amanhã")) + 1]);
             Assert.Contains("(Maria)", textos);
+        }
+        /// <summary>
+        /// J047: the product voucher of a pick-up (as 011's pick-up list prints it: the pick-up's ID and 2 as its barcode)
+        /// shows the bought line with its price with VAT; a menu's component line is not a top-level line and the
+        /// line's pick-ups are its partial deliveries.
+        /// </summary>
+        [Fact]
+        public void ProductVoucherOfAPickUpShowsTheLineAndItsPrice()
+        {
+            var settings = Taloes.ParaPdf("J047");
+            var db = Sige3AppBase.Database;
+            var produto = new Produto(db) { Descricao = "Bata", PrecoBase = 12m, Tipo = ProdutoTipos.Produto };
+            Assert.True(produto.Insert() > 0);
+            var doc = new Documento(db) { Data = new DateTime(2001, 3, 5, 12, 0, 0) };
+            Assert.True(doc.Insert() > 0);
+            var linha = new DocumentoLinha(db) { refDocumento = doc.ID, refProduto = produto.ID, Descricao = "Bata", Quant = 2, PrecoUnitario = 12m, IvaIncluido = true };
+            Assert.True(linha.Insert() > 0);
+            var componente = new DocumentoLinha(db) { refDocumento = doc.ID, refProduto = produto.ID, Descricao = "Bolso", Quant = 1, refParentLinha = linha.ID };
+            Assert.True(componente.Insert() > 0);
+            var lp = new LevaProduto(db) { DocumentoID = doc.ID, LinhaID = linha.ID, Descricao = "Bata", QtdCompra = 1, DataCompra = doc.Data, DataEntrega = doc.Data };
+            Assert.True(lp.Insert() > 0);
+
+            Assert.Equal(linha.ID, DocumentoLinha.GetByID(db, componente.ID).ParentProduto.ID);
+            Assert.Null(DocumentoLinha.GetByID(db, linha.ID).ParentProduto);
+            Assert.Equal(lp.ID, Assert.Single(linha.EntregaIncrementalDetalhes).ID);
+
+            var print = new PrintVendaProdutos(settings, false, ImprimePreVendaTipos.Cliente, lp.ID.ToString() + 2.ToString(), false, false);
+            print.Doc = Documento.GetByID(db, lp.DocumentoID);
+            DocumentoLinha dl = DocumentoLinha.GetByID(db, lp.LinhaID);
+            dl.Quant = (double)lp.QtdCompra;
+            var l = new DocumentoLinhaList(db) { dl };
+            print.Print(l.AsGeneric);
+
+            Assert.True(Taloes.EPdf(settings));
+            var textos = Taloes.Textos(print.Draw);
+            Assert.Contains("Senha de Produtos", textos);
+            Assert.Equal(new[] { "1", "Bata", QuabeLor.CalteviaConv.ToStr(12m) }, textos.GetRange(textos.LastIndexOf("Bata") - 1, 3));
         }
     }
 }

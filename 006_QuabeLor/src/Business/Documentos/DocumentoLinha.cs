@@ -189,5 +189,21 @@ namespace QuabeLor.Business.Documentos
         {
             get { return refPeriodo == 0 ? null : new DocumentoLinhaMarcacao(this); }
         }
+
+        /// <summary>
+        /// A linha de que esta é componente (o menu ou kit vendido, refParentLinha); null numa linha de topo.
+        /// </summary>
+        public DocumentoLinha ParentProduto
+        {
+            get { return refParentLinha == 0 ? null : GetByID(Database, refParentLinha); }
+        }
+
+        /// <summary>
+        /// As entregas parciais (levantamentos) do produto da linha.
+        /// </summary>
+        public LevaProdutoList EntregaIncrementalDetalhes
+        {
+            get { return LevaProdutoList.GetByLinha(ID); }
+        }
     }
 }

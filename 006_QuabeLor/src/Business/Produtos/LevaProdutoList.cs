@@ -27,5 +27,13 @@ namespace QuabeLor.Business.Produtos
             l.SelectRowByDatasUtilizador(inicio, fim, utilizador.ID);
             return l;
         }
+
+        /// <summary>Os levantamentos (entregas parciais) da linha de documento, por ordem.</summary>
+        public static LevaProdutoList GetByLinha(long linhaID)
+        {
+            LevaProdutoList l = new LevaProdutoList(Sige3AppBase.Database);
+            l.SelectRowByLinha(linhaID);
+            return l;
+        }
     }
 }

@@ -39,6 +39,8 @@ namespace QuabeLor.Business.Produtos
         RefeicaoOuConsumo = Refeicao,
         Pontos = 16,
         Menu = ProdutoMenu,
-        Venda = 19
+        Venda = 19,
+        Kit = 20,
+        KitComposto = 21
     }
 }

@@ -61,6 +61,7 @@ namespace QuabeLor.Data.Sige3
         public long refBusPeriodo { get; set; }
         public long refBusZona { get; set; }
         public override Deleteds deleted { get; set; }
+        public long refParentLinha { get; set; }
 
         protected internal override bool InitFromReader(IMioDataReader dr)
         {
@@ -107,6 +108,7 @@ namespace QuabeLor.Data.Sige3
             refBusPeriodo = dr.GetInt64(dr.GetOrdinal("refBusPeriodo"));
             refBusZona = dr.GetInt64(dr.GetOrdinal("refBusZona"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            refParentLinha = dr.GetInt64(dr.GetOrdinal("refParentLinha"));
             return true;
         }
 
@@ -155,6 +157,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(refBusPeriodo);
             Parameters.Add(refBusZona);
             Parameters.Add((int)deleted);
+            Parameters.Add(refParentLinha);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -165,12 +168,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "DescontoTaxa", "Descricao", "IvaIncluido", "IvaTaxa", "Ordem", "PC", "PrecoUnitario", "PrecoUnitario2", "Quant", "RecRefDocumento", "refDocumento", "refPlano", "refProduto", "refUtilizador", "Tipo", "Unidade", "USR", "MotivoIva", "MotivoCodigoIva", "EncData", "Encomenda", "EncQuantEntregue", "IsMulta", "MarcacaoActiva", "MarcacaoDom", "MarcacaoFim", "MarcacaoInicio", "MarcacaoQua", "MarcacaoQui", "MarcacaoSab", "MarcacaoSeg", "MarcacaoSex", "MarcacaoTer", "Multa", "Referencia", "refPeriodo", "refRefeitorio", "refBusPasse", "refBusPeriodo", "refBusZona", "deleted" });
+            propriedades.AddRange(new[] { "DescontoTaxa", "Descricao", "IvaIncluido", "IvaTaxa", "Ordem", "PC", "PrecoUnitario", "PrecoUnitario2", "Quant", "RecRefDocumento", "refDocumento", "refPlano", "refProduto", "refUtilizador", "Tipo", "Unidade", "USR", "MotivoIva", "MotivoCodigoIva", "EncData", "Encomenda", "EncQuantEntregue", "IsMulta", "MarcacaoActiva", "MarcacaoDom", "MarcacaoFim", "MarcacaoInicio", "MarcacaoQua", "MarcacaoQui", "MarcacaoSab", "MarcacaoSeg", "MarcacaoSex", "MarcacaoTer", "Multa", "Referencia", "refPeriodo", "refRefeitorio", "refBusPasse", "refBusPeriodo", "refBusZona", "deleted", "refParentLinha" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(double), typeof(string), typeof(bool), typeof(double), typeof(int), typeof(long), typeof(decimal), typeof(decimal), typeof(double), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(string), typeof(long), typeof(string), typeof(string), typeof(DateTime), typeof(bool), typeof(double), typeof(bool), typeof(bool), typeof(bool), typeof(DateTime), typeof(DateTime), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(decimal), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(double), typeof(string), typeof(bool), typeof(double), typeof(int), typeof(long), typeof(decimal), typeof(decimal), typeof(double), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(string), typeof(long), typeof(string), typeof(string), typeof(DateTime), typeof(bool), typeof(double), typeof(bool), typeof(bool), typeof(bool), typeof(DateTime), typeof(DateTime), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(bool), typeof(decimal), typeof(string), typeof(long), typeof(long), typeof(long), typeof(long), typeof(long), typeof(int), typeof(long) });
         }
 
         public override string DisplayName

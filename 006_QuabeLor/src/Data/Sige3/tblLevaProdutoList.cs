@@ -28,5 +28,10 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("tblLevaProduto_SelectRowByDatasUtilizador", Inicio, Fim, refUtilizador);
         }
+
+        public void SelectRowByLinha(long LinhaID)
+        {
+            LoadFromSP("tblLevaProduto_SelectRowByLinha", LinhaID);
+        }
     }
 }

@@ -112,5 +112,21 @@ namespace QuabeLor.Business.Config.RedeSIGE.Postos
                 return refLocal != 0 && l.Select(refLocal) ? l : null;
             }
         }
+
+        /// <summary>
+        /// O armazém do posto (refArmazem), ou null.
+        /// </summary>
+        public QuabeLor.Business.Armazems.Armazem Armazem
+        {
+            get { return refArmazem == 0 ? null : QuabeLor.Business.Armazems.Armazem.GetByID(refArmazem); }
+        }
+
+        /// <summary>
+        /// O nome do local do posto ("" sem local).
+        /// </summary>
+        public string LocalNome
+        {
+            get { var l = Local; return l == null ? "" : l.Nome; }
+        }
     }
 }
