@@ -24,6 +24,29 @@ namespace QuabeLor.Tests.Reports
             return paginas;
         }
 
+        /// <summary>
+        /// The pages a report that prints straight to its printer (PrintDocument.Print) draws, each on an A4 bitmap: its
+        /// own PrintPage handler is called as Print calls it, while it asks for more pages (at most 5).
+        /// </summary>
+        public static int Folhas(object relatorio, string handler = "pd_PrintPage")
+        {
+            var h = relatorio.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            int paginas = 0;
+            System.Drawing.Printing.PrintPageEventArgs e;
+            do
+            {
+                using (var bmp = new Bitmap(827, 1169))
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    var r = new Rectangle(0, 0, 827, 1169);
+                    e = new System.Drawing.Printing.PrintPageEventArgs(g, r, r, null);
+                    h.Invoke(relatorio, new object[] { null, e });
+                }
+                paginas++;
+            } while (e.HasMorePages && paginas < 5);
+            return paginas;
+        }
+
         /// <summary>How many pixels of the page are not white (what was drawn on it).</summary>
         public static int Tinta(Image pagina)
         {

@@ -1,0 +1,33 @@
+using System;
+using System.Linq;
+using QuabeLor.Business.Ocorrencias;
+using QuabeLor.SIGE3.Reports.Ocorrencias;
+using QuabeLor.Sige3.Business;
+using Xunit;
+
+namespace QuabeLor.Tests.Reports
+{
+    /// <summary>
+    /// J056: the incident sheet (PrintOcorrencia, as ivOcorrencia prints it) is one page; observations that no longer
+    /// fit under the incident's fields go alone to a second page.
+    /// </summary>
+    [Collection("Sem paralelo")]
+    public class OcorrenciaFolhaTests
+    {
+        [Fact]
+        public void LongObservationsGoToASecondPage()
+        {
+            Taloes.Preparar();
+            var db = Sige3AppBase.Database;
+            int Folhas(string obs)
+            {
+                var oc = new Ocorrencia(db) { Numero = 7, Local = "Recreio", DataRegisto = new DateTime(2001, 3, 5), Descricao = "Empurrão no recreio.", Obs = obs };
+                Assert.True(oc.Insert() > 0);
+                return A4.Folhas(new PrintOcorrencia(null, Ocorrencia.GetByID(db, oc.ID)));
+            }
+
+            Assert.Equal(1, Folhas("Os pais foram avisados."));
+            Assert.Equal(2, Folhas(string.Join(" ", Enumerable.Repeat("Os pais foram avisados e vieram à escola.", 100))));
+        }
+    }
+}
