@@ -143,5 +143,35 @@ namespace QuabeLor.Tests.Reports
             Assert.Contains(textos, t => t.EndsWith(": " + nome));
             Assert.Contains(fc.ValorAsStr, textos);
         }
+        /// <summary>
+        /// J031: the multi-entity closing summary gives each entity's total, its sales and top-ups by payment mode,
+        /// and the total of all entities.
+        /// </summary>
+        [Fact]
+        public void MultiEntitySummaryTotalsEachEntityAndAll()
+        {
+            var settings = Taloes.ParaPdf("J031");
+            var db = Sige3AppBase.Database;
+            var a = new FechoMultiEntidade(new QuabeLor.Business.Entidades.Entidade(db) { Nome = "Escola A" });
+            a.Vendas.Add(new ResumoPagamentoEntidade { ModoPagamento = "Numerário", Total = 12.5m });
+            a.Vendas.Add(new ResumoPagamentoEntidade { ModoPagamento = "Multibanco", Total = 7.5m });
+            a.Carregamentos.Add(new ResumoPagamentoEntidade { ModoPagamento = "Numerário", Total = 5m });
+            var b = new FechoMultiEntidade(new QuabeLor.Business.Entidades.Entidade(db) { Nome = "Escola B" });
+            b.Vendas.Add(new ResumoPagamentoEntidade { ModoPagamento = "Numerário", Total = 3m });
+            var lista = new FechoMultiEntidadeList { a, b };
+
+            var rpt = new QuabeLor.SIGE3.Reports.Financeiros.FechoCaixa.FechoCaixaResumoMultiEntidadeTicket(settings, lista, false);
+            rpt.Print(new List<object> { a, b });
+
+            Assert.True(Taloes.EPdf(settings));
+            var textos = Taloes.Textos(rpt.Draw);
+            string Depois(string texto, int desde) => textos[textos.IndexOf(texto, desde) + 1];
+            int entA = textos.IndexOf(MioResources.Entidade + " Escola A");
+            Assert.Equal(25m.ToStr(), Depois(MioResources.Total, entA));
+            Assert.Equal(20m.ToStr(), Depois(MioResources.Total, textos.IndexOf(MioResources.Vendas, entA)));
+            Assert.Equal(5m.ToStr(), Depois(MioResources.Total, textos.IndexOf(MioResources.Carregamentos, entA)));
+            Assert.Equal(3m.ToStr(), Depois(MioResources.Total, textos.IndexOf(MioResources.Entidade + " Escola B")));
+            Assert.Equal(28m.ToStr(), textos[textos.LastIndexOf(MioResources.Total) + 1]);
+        }
     }
 }
