@@ -22,4 +22,5 @@ CREATE PROCEDURE corConfigParam_Update(IN p_ID BIGINT, IN p_Chave TEXT, IN p_PC 
 CREATE PROCEDURE corConfigParam_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE corConfigParam SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `ConfigParamID` = p_ID //
 CREATE PROCEDURE corConfigParam_Purge(IN p_ID BIGINT) DELETE FROM corConfigParam WHERE `ConfigParamID` = p_ID //
 CREATE PROCEDURE corConfigParam_SelectByChave(IN p_Chave TEXT) SELECT * FROM corConfigParam WHERE `Chave` = p_Chave AND deleted = 0 //
+CREATE PROCEDURE corConfigParam_SelectByChavePosto(IN p_Chave TEXT, IN p_refPosto BIGINT) SELECT * FROM corConfigParam WHERE `Chave` = p_Chave AND `refPosto` = p_refPosto AND deleted = 0 //
 DELIMITER ;

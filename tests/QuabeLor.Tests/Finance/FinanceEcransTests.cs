@@ -196,5 +196,25 @@ namespace QuabeLor.Tests.Finance
             Assert.True(lido.IntegrarApenasContas(true).IsOk());
             Assert.Equal(3.20m, caixa.Saldo);
         }
+
+        /// <summary>J275: a document's payments list; a new payment takes what is still owed and keeps its bank.</summary>
+        [Fact]
+        public void PagamentosDoDocumento()
+        {
+            TestApp.Start();
+            var doc = new Documento(Sige3AppBase.Database) { Descricao = Novo("Factura "), refTipoDocumentoSerie = NovaSerie(TiposDocumento.Factura).ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
+            doc.Pagamentos.Add(new DocumentoPagamento(Sige3AppBase.Database) { Valor = 30m, ValorEntregue = 30m, DataPagamento = DateTime.Now, NumeroCheque = "123", refBanco = 7 });
+            doc.Pagamentos.Add(new DocumentoPagamento(Sige3AppBase.Database) { Valor = 50m, ValorEntregue = 50m, DataPagamento = DateTime.Now });
+            Assert.True(doc.Insert() > 0);
+            var lido = Documento.GetByID(Sige3AppBase.Database, doc.ID);
+            Assert.Equal(7, lido.Pagamentos.Single(p => p.NumeroCheque == "123").refBanco);
+
+            var lv = new QuabeLor.SIGE3.Gestor.Documentos.DocumentosPagamento.lvDocumentoModoPagamento { ParentObject = lido, _Total = 100m, BloquearAlteracao = true };
+            Assert.Equal(2, Abrir<DocumentoPagamento>(lv, () => lido.Pagamentos).Length);
+            var novo = (DocumentoPagamento)lv.CreateItem();
+            Assert.Equal(20m, novo.ValorEntregue);
+            Assert.Equal(doc.ID, novo.refDocumento);
+            Assert.True(novo.BloquearAlteracao && novo.New);
+        }
     }
 }

@@ -27,6 +27,16 @@ namespace QuabeLor.Business.Documentos
             return new DocumentoPagamentoList(Database);
         }
 
+        /// <summary>
+        /// O pagamento ainda não foi juntado aos pagamentos do documento (o seu registo passa-o a false ao juntá-lo).
+        /// </summary>
+        public bool New { get; set; } = true;
+
+        /// <summary>
+        /// O pagamento não pode ficar sem modo definido (a lista dos pagamentos que o cria assim o diz).
+        /// </summary>
+        public bool BloquearAlteracao { get; set; }
+
         public ModoPagamento Modo
         {
             get

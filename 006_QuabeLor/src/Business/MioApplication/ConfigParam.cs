@@ -33,6 +33,14 @@ namespace QuabeLor.Business
         }
 
         /// <summary>
+        /// O valor lido como número inteiro (0 se não o é).
+        /// </summary>
+        public long AsLong
+        {
+            get { long v; return long.TryParse(Valor, out v) ? v : 0; }
+        }
+
+        /// <summary>
         /// Relê da base de dados os valores dos parâmetros da aplicação em curso (depois de os alterar).
         /// </summary>
         public static void Refresh()

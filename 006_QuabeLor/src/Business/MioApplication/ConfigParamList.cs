@@ -17,6 +17,16 @@ namespace QuabeLor.Business
         /// <summary>
         /// O primeiro valor guardado com a chave dada (null se não há nenhum).
         /// </summary>
+        /// <summary>
+        /// O valor guardado com a chave dada para o posto dado (um parâmetro vazio se não há nenhum).
+        /// </summary>
+        public static ConfigParam GetByChavePosto(string chave, long refPosto)
+        {
+            var list = new ConfigParamList(Sige3AppBase.Database);
+            list.LoadFromSP("corConfigParam_SelectByChavePosto", chave, refPosto);
+            return list.Count > 0 ? list[0] : new ConfigParam(Sige3AppBase.Database) { Chave = chave, refPosto = refPosto };
+        }
+
         public static ConfigParam GetByChave(string chave)
         {
             var list = new ConfigParamList(Sige3AppBase.Database);

@@ -32,6 +32,7 @@ namespace QuabeLor.Data.Sige3
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
+        public long refBanco { get; set; }
 
         public override long ID
         {
@@ -55,6 +56,7 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            refBanco = dr.GetInt64(dr.GetOrdinal("refBanco"));
             return true;
         }
 
@@ -74,6 +76,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
+            Parameters.Add(refBanco);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -84,12 +87,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refDocumento", "refModoPagamento", "refPlano", "Valor", "ValorEntregue", "Troco", "DataPagamento", "NumeroCheque", "Banco", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refDocumento", "refModoPagamento", "refPlano", "Valor", "ValorEntregue", "Troco", "DataPagamento", "NumeroCheque", "Banco", "PC", "USR", "deleted", "refBanco" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(decimal), typeof(decimal), typeof(decimal), typeof(DateTime), typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(decimal), typeof(decimal), typeof(decimal), typeof(DateTime), typeof(string), typeof(string), typeof(long), typeof(long), typeof(int), typeof(long) });
         }
 
         public override string DisplayName

@@ -23,6 +23,10 @@ namespace QuabeLor.Types.Enums
         Mapp,
         Dinheiro = Numerario,
         Transferencia = TransferenciaBancaria,
-        CartaoDebitoCreditoMultibanco = Multibanco
+        CartaoDebitoCreditoMultibanco = Multibanco,
+        NaoDefinido = 16,
+        Uniforme = 17,
+        FundoDeManeio = 18,
+        Acerto = 19
     }
 }

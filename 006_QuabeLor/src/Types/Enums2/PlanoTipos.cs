@@ -23,6 +23,7 @@ namespace QuabeLor.Types.Enums2
         Banco = Bancario, ContaBancaria = Bancario, Subsidiado = VendaSubsidiada,
         Caixas = Caixa,
         CONTA_CAIXA_ONLY = Caixa,
-        ModoPagamento = Caixa
+        ModoPagamento = Caixa,
+        AgregadoFactMecanica = 7123
     }
 }

@@ -250,6 +250,8 @@ namespace QuabeLor.Types.Enums2
         // Saída fiscal (documento de saída de um sistema certificado) e a sua variante sem faturação por digitação.
         SaidaFiscal = 176,
         NaoFaturarDigitacaoSaidaFiscal = 177,
+        DescargaStock = 222,
+        DescargaStockEntrada = 223,
 
     }
 }

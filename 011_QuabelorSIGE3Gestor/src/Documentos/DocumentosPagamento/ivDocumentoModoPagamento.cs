@@ -112,7 +112,7 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.DocumentosPagamento
 					MostraContaBancaria(false);
 					break;
 				case ModoPagamentoTipos.Multibanco:
-				case ModoPagamentoTipos.MBWAY:
+				case ModoPagamentoTipos.MBWay:
 					EscondeCaixas();
 					MostraTPA(true);
 					MostraContaBancaria(false);
@@ -253,7 +253,7 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.DocumentosPagamento
 					}
 						Item.refPlano = MioApplication.SIGE.Facturacao.Params.PlanoTicket.ID;
 					break;
-				case ModoPagamentoTipos.MBWAY:
+				case ModoPagamentoTipos.MBWay:
 				case ModoPagamentoTipos.Multibanco:
 					if (Item.Total < Item.ValorEntregue)
 					{
@@ -281,11 +281,11 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.DocumentosPagamento
 					Item.refBanco = banco.BancoID;
 					// Falls back to this computer's posto when the document has no posto or is a
 					// stock discharge.
-					Item.refPlano = Config.ConfigParamList.GetByChavePosto("PlanoCaixa", 
+					Item.refPlano = QuabeLor.Business.ConfigParamList.GetByChavePosto("PlanoCaixa", 
 						(isDescargaDocumento || (ParentObject as Documento).Posto == null ? Sige3AppBase.Info.Computer : (ParentObject as Documento).Posto).ID).AsLong;
 					break;
 				default:
-					Item.refPlano = Config.ConfigParamList.GetByChavePosto("PlanoCaixa",
+					Item.refPlano = QuabeLor.Business.ConfigParamList.GetByChavePosto("PlanoCaixa",
 						(isDescargaDocumento || (ParentObject as Documento).Posto == null ? Sige3AppBase.Info.Computer : (ParentObject as Documento).Posto).ID).AsLong;
 					break;
 			}
