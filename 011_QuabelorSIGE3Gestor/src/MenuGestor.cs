@@ -256,6 +256,13 @@ namespace QuabeLor.SIGE3.Gestor
             { "Sistema", "@NoticiasAppUnicard", null, "~InfoPortal.lvPortalInformacao.ShowAll" },
             { "Sistema", "Export Fotos", null, "Quabelor.SIGE3.Gestor.App.Forms.frmExportFotos.Run" },
             { "Sistema", "@Pedido_de_documentos", "ComprasVendasCarregamentos.PIRequisicoesEstado", "~Requisicoes.lvRequisicao.ShowAll" },
+            { "Financeiro", "Processo de Faturação", null, "QuabeLor.SIGE3.Facturacao.Forms.frmIntegrarDesintegrarSerie.Run" },
+            { "Relatórios", "@EsconderRelatorios", "Relatorios.RelatorioAssinaturas", "~Config.lvEscondeRelatorios.ShowAll" },
+            { "Sistema", "Agenda Tordelio", null, "~Agenda.Tordelio.lvTordelioAgendas.ShowAll" },
+            { "Sistema", "Agenda TR2000", null, "~Agenda.TR2000.lvTR2000Agendas.ShowAll" },
+            { "Sistema", "Agenda Multibanco", null, "~Agenda.Multibanco.lvMBAgendas.ShowAll" },
+            { "Sistema", "Agenda Pontos", null, "~Agenda.Pontos.lvPontosAgendas.ShowAll" },
+            { "Sistema", "Agenda Quiosque Venda", null, "~Agenda.QuiosqueVenda.lvQuiosqueVenda.ShowAll" },
         };
 
         /// <summary>

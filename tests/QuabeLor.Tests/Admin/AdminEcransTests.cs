@@ -44,6 +44,7 @@ namespace QuabeLor.Tests.Admin
 
         private static void NoMenu(string entrada)
         {
+            TestApp.Start();
             Assert.NotNull(MenuGestor.GetEntrada(entrada));
         }
 
@@ -186,7 +187,7 @@ namespace QuabeLor.Tests.Admin
         [Fact]
         public void RelatoriosEscondidos()
         {
-            TestApp.Start();
+            NoMenu("~Config.lvEscondeRelatorios.ShowAll");
             var r = new Relatorio(Sige3AppBase.Database) { Nome = Novo("Relatorio ") };
             Assert.True(r.Insert() > 0);
             var e = new EscondeRelatorios { refRelatorio = r.ID };
@@ -228,6 +229,8 @@ namespace QuabeLor.Tests.Admin
         public void AgendasDeProcessamentoPorTipo()
         {
             TestApp.Start();
+            foreach (var e in new[] { "Tordelio.lvTordelioAgendas", "TR2000.lvTR2000Agendas", "Multibanco.lvMBAgendas", "Pontos.lvPontosAgendas", "QuiosqueVenda.lvQuiosqueVenda" })
+                NoMenu("~Agenda." + e + ".ShowAll");
             var tr = new Agendas { Tipo = AgendaTipos.TR2000, HoraLeitura = DateTime.Today.AddHours(7) };
             var mb = new Agendas { Tipo = AgendaTipos.MB, HoraLeitura = DateTime.Today.AddHours(8) };
             Assert.True(tr.Insert() > 0 && mb.Insert() > 0);

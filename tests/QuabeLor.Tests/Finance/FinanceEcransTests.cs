@@ -171,6 +171,7 @@ namespace QuabeLor.Tests.Finance
         public void DesintegrarEIntegrarDeNovoUmDocumentoDaSerie()
         {
             TestApp.Start();
+            Assert.NotNull(QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("QuabeLor.SIGE3.Facturacao.Forms.frmIntegrarDesintegrarSerie.Run"));
             var serie = NovaSerie(TiposDocumento.Venda_a_Dinheiro);
             var caixa = NovaConta(PlanoTipos.Caixa);
             var modo = new ModoPagamento(Sige3AppBase.Database) { Nome = "Numerário", TipoEnum = ModoPagamentoTipos.Dinheiro, refPlano = caixa.ID };
