@@ -46,7 +46,7 @@ namespace QuabeLor.Autocarros.Paragems
             txtDesignacao.Bind(Item, "Designacao");
             BusZonaList l = new BusZonaList(Sige3AppBase.Database);
             l.SelectAll();
-            lb.InitLists(Item.Zonas.AsGeneric, l.AsGeneric, "Nome", "ID");
+            lb.InitLists(Item.Zonas.AsGeneric, l.AsGeneric, "Designacao", "ID");
         }
 
         public override Result Save()

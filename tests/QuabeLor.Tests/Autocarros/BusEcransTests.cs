@@ -102,6 +102,37 @@ namespace QuabeLor.Tests.Autocarros
             gravada.Purge();
         }
 
+        /// <summary>
+        /// The stop's zones, edited in its screen: the zones moved to the chosen side, and only they, stay linked after
+        /// OK; each zone is shown by its name.
+        /// </summary>
+        [Fact]
+        public void ParagemFicaSoNasZonasEscolhidas()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var norte = new BusZona(db) { Designacao = Nome("Norte") };
+            var sul = new BusZona(db) { Designacao = Nome("Sul") };
+            var paragem = new BusParagem(db) { Designacao = Nome("Paragem") };
+            Assert.True(norte.Insert() > 0 && sul.Insert() > 0 && paragem.Insert() > 0);
+            Assert.True(new BusZonaParagem(db) { refZona = norte.ID, refParagem = paragem.ID }.Insert() > 0);
+            Ecras.Correr(() => ItemViewer.ShowForm(new ivBusParagens(), paragem, null, "", false), Ecras.Em<ivBusParagens>(iv =>
+            {
+                var lb = Ecras.Campo<QuabeLor.Forms.Common.MioListBoxChoose>(iv, "lb");
+                ListBox escolhidas = Ecras.Campo<ListBox>(lb, "lbEscolhidos"), outras = Ecras.Campo<ListBox>(lb, "lbDisponiveis");
+                Assert.Equal(norte.Designacao, escolhidas.GetItemText(escolhidas.Items[0]));
+                escolhidas.SelectedIndex = 0;
+                Ecras.Campo<FlowLayoutPanel>(lb, "botoes").Controls.Cast<Button>().Single(b => b.Text == ">").PerformClick();
+                outras.SelectedIndex = outras.Items.Cast<BusZona>().ToList().FindIndex(z => z.ID == sul.ID);
+                Ecras.Campo<FlowLayoutPanel>(lb, "botoes").Controls.Cast<Button>().Single(b => b.Text == "<").PerformClick();
+                Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+            }));
+            var lida = new BusParagem(db);
+            Assert.True(lida.Select(paragem.ID));
+            Assert.Equal(sul.ID, lida.Zonas.Cast<BusZona>().Single().ID);
+            paragem.Purge(); norte.Purge(); sul.Purge();
+        }
+
         /// <summary>J312: the periods list shows each period with its dates and whether it is active.</summary>
         [Fact]
         public void J312_PeriodosListados()
