@@ -99,9 +99,8 @@ namespace QuabeLor.SIGE3.Mensagens.Interface
                 comunicadoToolStripMenuItem.Enabled = false;
             }
 
-            // The "Informação" menu item is enabled by, and creates, the Resposta type. Change
-            // this check and its click handler together.
-            if (possveis.IndexOf(MensagemTipos.Resposta) != -1)
+            // The "Informação" menu item is enabled by, and creates, the Informacao type.
+            if (possveis.IndexOf(MensagemTipos.Informacao) != -1)
             {
                 informacaoToolStripMenuItem.Enabled = true;
             }
@@ -243,7 +242,7 @@ namespace QuabeLor.SIGE3.Mensagens.Interface
 
         private void informacaoToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            frmMensagemOrigem.Insert(MensagemTipos.Resposta);
+            frmMensagemOrigem.Insert(MensagemTipos.Informacao);
         }
 
         private void tsimprimir_Click(object sender, EventArgs e)

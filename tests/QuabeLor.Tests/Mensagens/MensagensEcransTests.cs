@@ -89,6 +89,45 @@ namespace QuabeLor.Tests.Mensagens
         }
 
         /// <summary>
+        /// The inbox's Informação item follows the rules' Informativa, like the sent list's, and writes an Informacao
+        /// message.
+        /// </summary>
+        [Fact]
+        public void InformacaoDaCaixaDeEntradaSegueARegraInformativa()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string codigo = Guid.NewGuid().ToString("N").Substring(0, 10);
+            var eu = NovoUtilizador(codigo);
+            var op = new Operador(db) { refUtilizador = eu.ID, usern = "op" + codigo };
+            var regra = new MensagemRegraEnvio(db) { Nome = "Info " + codigo, Informativa = true };
+            Assert.True(op.Insert() > 0 && regra.Insert() > 0);
+            Assert.True(new MensagemRegraEnvioRemetente(db) { refMensagemRegraEnvio = regra.ID, refUtente = eu.ID }.Insert() > 0);
+            var antes = MioApplicationBase.Info.Operator;
+            MioApplication.SetOperador2(op);
+            try
+            {
+                var inbox = new ucListaMensagens();
+                var item = (ToolStripMenuItem)typeof(ucListaMensagens).GetField("informacaoToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(inbox);
+                Assert.True(item.Enabled);
+                Ecras.Correr(() => item.PerformClick(), Ecras.Em<frmMensagemOrigem>(f =>
+                {
+                    Controlo(f, "tbAssunto").Text = "Aviso " + codigo;
+                    f.ValidateChildren();
+                    Ecras.Clicar(f, () => ((Button)Controlo(f, "mioBotao2")).PerformClick());
+                }));
+            }
+            finally
+            {
+                MioApplicationBase.Info.Operator = antes;
+                regra.Purge();
+            }
+            var enviadas = new MensagemOrigemList(db);
+            enviadas.SelectEnviadasByRemetente(eu.ID);
+            Assert.Equal(MensagemTipos.Informacao, Assert.Single(enviadas).refMensagemTipo);
+        }
+
+        /// <summary>
         /// J008: the students' and guardians' messaging permissions: each Run edits the one settings record, and OK
         /// keeps the box the operator ticked.
         /// </summary>
