@@ -15,11 +15,12 @@ using Xunit;
 namespace QuabeLor.Tests.Partners
 {
     /// <summary>
-    /// J085: Winga students and classes import: a student the Winga records list (read through the Winga DLL's
-    /// stand-in) and chosen on the wizard becomes a pupil of its establishment, in its year's class.
+    /// The Winga (Truncatura) imports, reading the Winga records through the DLL's stand-in (XML files in a folder).
     /// </summary>
     public class WingaTests
     {
+        /// <summary>J085: Winga students and classes import: a student the Winga records list and chosen on the
+        /// wizard becomes a pupil of its establishment, in its year's class.</summary>
         [Fact]
         public void ChosenWingaStudentBecomesPupilInItsClass()
         {
@@ -48,6 +49,51 @@ namespace QuabeLor.Tests.Partners
                 Assert.Equal(escola.ID, turma.refEstablecimento);
                 Assert.Equal(misi + " 8 - B" + misi, turma.ExternalID);
                 Assert.Single(QuabeLor.Business.Turmas.TurmaUtilizadorList.GetByTurmaUtilizador(turma.ID, u.ID));
+            }
+            finally
+            {
+                Directory.Delete(pasta, true);
+            }
+        }
+
+        /// <summary>J086: Winga grades and absences import: the first-term grade and the absences of a pupil's
+        /// subject are written for the current school year.</summary>
+        [Fact]
+        public void FirstTermGradeAndAbsencesOfAPupilAreWritten()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            int n = 500000 + (int)(DateTime.Now.Ticks % 99999);
+            var u = new Utilizador(db) { Nome = "Sara Lopes", Processo = n, Tipo = UtilizadorTipos.Aluno };
+            u.UtilizadorAnoLectivo.UsaAcessoEscolar = true;
+            u.Insert();
+            string pasta = Path.Combine(Path.GetTempPath(), "wingan_" + n);
+            Directory.CreateDirectory(pasta);
+            var alunos = new clAlunos();
+            alunos.ListaAlunos.Add(new subclAluno { NUMERO = n, NOME = "Sara Lopes", Ano = "9", Turma = "A" });
+            using (var f = File.Create(Path.Combine(pasta, "Alunos_R.xml")))
+                new XmlSerializer(typeof(clAlunos)).Serialize(f, alunos);
+            var notas = new clNotasFaltasD();
+            notas.ListaNotasFaltasD.Add(new subclNotasFaltasD { Numero = n, Disciplina = "Geografia " + n, P1 = "4", FI = "2", FJ = "1", Ano = "9", Turma = "A" });
+            using (var f = File.Create(Path.Combine(pasta, "NotasD_" + n + ".xml")))
+                new XmlSerializer(typeof(clNotasFaltasD)).Serialize(f, notas);
+            const BindingFlags bf = BindingFlags.Instance | BindingFlags.NonPublic;
+            try
+            {
+                var iw = new ImportWinga(pasta);
+                TruncAluno aluno = iw.GetListaAlunos().Single();
+                using (var frm = new frmImportWingaNotasFaltas())
+                {
+                    typeof(frmImportWingaNotasFaltas).GetField("iw", bf).SetValue(frm, iw);
+                    ((System.Windows.Forms.CheckBox)typeof(frmImportWingaNotasFaltas).GetField("chk1P", bf).GetValue(frm)).Checked = true;
+                    Assert.True((bool)typeof(frmImportWingaNotasFaltas).GetMethod("ImportUser2", bf).Invoke(frm, new object[] { aluno }));
+                }
+
+                var disciplina = QuabeLor.Business.Disciplinas.Disciplina.GetOrInsertByExternalID(db, "Geografia " + n, "Geografia " + n, "Geografia " + n);
+                var periodo = QuabeLor.Business.NotasFaltas.NotasPeriodoList.GetOrCreateByNumero(QuabeLor.Types.Enums.TipoRegimes.Diurno, "1");
+                var nota = QuabeLor.Business.NotasFaltas.NotasUtilizadorList.GetByUtilizadorAnoLectivoPeriodoImport(u.ID, QuabeLor.Business.NotasFaltas.AnoLectivo.GetLastActivo().Ano, disciplina.ID, periodo.ID);
+                Assert.NotEqual(0, nota.ID);
+                Assert.Equal("4|2|1", nota.Nota + "|" + nota.FaltasInjustificadas + "|" + nota.FaltasJustificadas);
             }
             finally
             {
