@@ -10,22 +10,16 @@ using QuabeLor.Data;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Exportacoes;
 using QuabeLor.Business.Planos;
-using QuabeLor.Sige3.Business.BancosMovimentos;
 using QuabeLor.Types.Enums2;
-using QuabeLor.Business.Bancos;
 using QuabeLor.Business.CentroCustos;
 using QuabeLor.Business.Terceiros;
-using QuabeLor.Business.PropertiesNS;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Documentos.Recibos;
-using MioFormsControls;
-using Sige3.Resources;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.SIGE3;
 using System.IO;
 using QuabeLor.Business;
-using QuabeLor.Business.Documentos.Tpas;
 
 namespace QuabeLor.Partners.SAP_Assiduidades
 {
@@ -365,7 +359,7 @@ namespace QuabeLor.Partners.SAP_Assiduidades
                             if(l.Tipo == DocumentoLinhaTipos.Oferta)
                             {
                                 plano = "7280000000";
-                                if (d.IsExtorno())
+                                if (d.IsExtorno)
                                     valorlinha = MioConv.Arredondamento(-l.PrecoUnitario, 2);
                                 else
                                     valorlinha = MioConv.Arredondamento(l.PrecoUnitario, 2);

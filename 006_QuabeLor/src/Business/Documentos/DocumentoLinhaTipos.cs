@@ -64,6 +64,9 @@ namespace QuabeLor.Business.Documentos
         Prestacao = 41,
         Depreciacao = 42,
         Conta_Corrente = 43,
-        Encargo = 44
+        Encargo = 44,
+        // A linha de total e a linha de oferta, que o ficheiro diário de documentos para o SAP distingue (valores novos).
+        Total = 45,
+        Oferta = 46
     }
 }

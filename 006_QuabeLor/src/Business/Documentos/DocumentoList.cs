@@ -87,5 +87,21 @@ namespace QuabeLor.Business.Documentos
             LoadFromSP("tblDocumento_SelectVencidos", Sige3AppBase.Now.Date.AddDays(-diasAtraso));
             RemoveAll(d => d.GetPorPagarEcludingExtornos() <= 0);
         }
+
+        /// <summary>
+        /// Os documentos integrados ainda não transferidos que têm alguma linha com valor, por data.
+        /// </summary>
+        public void SelectByNotTransferidosRecibosComValor()
+        {
+            LoadFromSP("tblDocumento_SelectByNotTransferidosComValor", (int)DocumentoStatus.Integrado);
+        }
+
+        /// <summary>
+        /// A posição do primeiro documento do dia de data (-1 se não houver nenhum).
+        /// </summary>
+        public int IndexOfData(DateTime data)
+        {
+            return FindIndex(d => d.Data.Date == data.Date);
+        }
     }
 }

@@ -23,6 +23,8 @@ namespace QuabeLor.Types.Enums2
         Banco = Bancario, ContaBancaria = Bancario, Subsidiado = VendaSubsidiada,
         Caixas = Caixa,
         CONTA_CAIXA_ONLY = Caixa,
-        ModoPagamento = Caixa
+        ModoPagamento = Caixa,
+        // A conta dos pagamentos por cartão (valor novo).
+        Cartao = 13
     }
 }

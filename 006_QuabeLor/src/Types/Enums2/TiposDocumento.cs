@@ -250,6 +250,23 @@ namespace QuabeLor.Types.Enums2
         // Saída fiscal (documento de saída de um sistema certificado) e a sua variante sem faturação por digitação.
         SaidaFiscal = 176,
         NaoFaturarDigitacaoSaidaFiscal = 177,
+        // Os nomes dos tipos no ficheiro diário de documentos para o SAP: os que já existem com outro nome, e os
+        // restantes com valores novos a partir de 340.
+        ReciboVenda = ReciboDeVenda,
+        ReciboCompra = ReciboDeCompra,
+        Consumo = ConsumoMenus,
+        ConsumoAnulacao = AnulacaoConsumoMenus,
+        NotaCreditoSimplificada = 340,
+        ExtornoLancamento = 341,
+        Transferencia = 342,
+        TPa = 343,
+        TPaAutomatica = 344,
+        ReciboFornecedor = 345,
+        ReciboAVencimento = 346,
+        NotaDebitoRefaturacao = 347,
+        NotaDebitoRefaturacaoServicos = 348,
+        FaturaSimplificada176 = 349,
+        ExtornoFactura = 350,
 
     }
 }
