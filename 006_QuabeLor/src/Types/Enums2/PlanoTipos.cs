@@ -24,6 +24,8 @@ namespace QuabeLor.Types.Enums2
         Caixas = Caixa,
         CONTA_CAIXA_ONLY = Caixa,
         ModoPagamento = Caixa,
-        AgregadoFactMecanica = 7123
+        AgregadoFactMecanica = 7123,
+        // A conta dos pagamentos por cartão (valor novo).
+        Cartao = 13
     }
 }
