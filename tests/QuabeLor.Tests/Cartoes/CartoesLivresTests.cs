@@ -1,6 +1,9 @@
 using System.Linq;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Types.Enums2;
+using System;
+using System.Windows.Forms;
+using QuabeLor.SIGE3.Gestor.Cartoes;
 using QuabeLor.SIGE3.Gestor.CartoesFree;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
@@ -10,7 +13,7 @@ using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
 namespace QuabeLor.Tests.Cartoes
 {
     /// <summary>
-    /// The free cards' lists that the Gestor's menu opens, on MariaDB.
+    /// The cards' states screen and the free cards' lists that the Gestor's menu opens, on MariaDB.
     /// </summary>
     [Collection("Cartoes")]
     public class CartoesLivresTests
@@ -40,6 +43,38 @@ namespace QuabeLor.Tests.Cartoes
             finally
             {
                 livre.Purge(); dado.Purge(); impressao.Purge();
+            }
+        }
+            /// <summary>J175: activating a blocked card in the card states' screen blocks the holder's other cards.</summary>
+        [Fact]
+        public void ActivatingABlockedCardBlocksTheHoldersOtherCards()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var u = NovoUtilizador();
+            long numero = CartaoList.DefaultCardNumber();
+            var bloqueado = new Cartao(db) { CardNumber = numero, Tipo = CartaoTipo.Default, Estado = CartaoEstados.Bloqueado, refUtilizador = u.ID };
+            var outro = new Cartao(db) { CardNumber = numero + 1, Tipo = CartaoTipo.Default, Estado = CartaoEstados.Normal, refUtilizador = u.ID };
+            Assert.True(bloqueado.Insert() > 0 && outro.Insert() > 0);
+            try
+            {
+                NoEcra<frmGestaoCartoes>(() => frmGestaoCartoes.Run(), f =>
+                {
+                    Campo<ComboBox>(f, "cBoxEstado").SelectedItem = CartaoEstados.Bloqueado;
+                    var lista = Campo<QuabeLor.Forms.NewForms.ListViewer>(f, "ListViewerCartoes");
+                    lista.Refresh();
+                    foreach (DataGridViewRow r in lista.Grid.Rows)
+                        r.Selected = ((Cartao)r.DataBoundItem).ID == bloqueado.ID;
+                    Chamar(f, "page_ShowFromNext", f, EventArgs.Empty);
+                    Campo<RadioButton>(f, "mioRBtn4_AtivarCartoes").Checked = true;
+                    Chamar(f, "Page6_Fim_ShowFromNext", f, EventArgs.Empty);
+                });
+                Assert.Equal(CartaoEstados.Normal, Cartao.GetByID(bloqueado.ID).Estado);
+                Assert.Equal(CartaoEstados.Bloqueado, Cartao.GetByID(outro.ID).Estado);
+            }
+            finally
+            {
+                bloqueado.Purge(); outro.Purge();
             }
         }
     }
