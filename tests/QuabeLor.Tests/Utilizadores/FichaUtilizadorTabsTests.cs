@@ -448,5 +448,32 @@ namespace QuabeLor.Tests.Utilizadores
             var lv = Aberta<lvUtilizadorPasses>(() => lvUtilizadorPasses.ShowByUser(u));
             Assert.Equal(new[] { p.ID }, Linhas<VendaPendenteBUS>(lv).Select(x => x.ID));
         }
+            /// <summary>J129: the users' list's bulk access editor gives the chosen users the free-exit property.</summary>
+        [Fact]
+        public void BulkChangeOfUsersAccessProperties()
+        {
+            TestApp.Start();
+            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            Assert.True(g.Insert() > 0);
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = UtilizadorTipos.Aluno };
+            u.Grupos.AddGrupo(g);
+            Assert.True(u.Insert() > 0);
+            var lv = Aberta<lvUtilizadores>(() => lvUtilizadores.ShowByGrupoTipo(Types.Enums2.UtilizadorGrupoTipos.Aluno), l =>
+            {
+                foreach (DataGridViewRow r in l.Grid.Rows)
+                    r.Selected = ((UtilizadorInfo)r.DataBoundItem).UtilizadorID == u.ID;
+            });
+            Assert.Equal(1, lv.Grid.SelectedRows.Count);
+            int mensagens = -1;
+            NoEcra<UserPropertyEditorAcessos>(() => new UserPropertyEditorAcessos(lv.Grid.SelectedRows).ShowDialog(), f =>
+            {
+                var pe = Campo<QuabeLor.Forms.PropertyEditor.PropertyEditor>(f, "chkSaidaLivre");
+                pe.Active = true;
+                Campo<CheckBox>(pe, "chkValue").Checked = true;
+                mensagens = Respondidas(() => Chamar(f, "DoOk"));
+            });
+            Assert.Equal(1, mensagens);
+            Assert.True(Utilizador.GetByID(u.ID).UtilizadorAnoLectivo.AcessoLivre);
+        }
     }
 }
