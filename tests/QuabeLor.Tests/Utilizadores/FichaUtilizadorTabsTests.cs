@@ -14,6 +14,7 @@ using QuabeLor.Business.Utilizadores.MB;
 using QuabeLor.Business.Utilizadores.Suplementos;
 using QuabeLor.Business.Utilizadores.Suspensoes;
 using QuabeLor.SIGE3.Gestor.Adultos;
+using QuabeLor.SIGE3.Gestor.Carregamentos;
 using QuabeLor.SIGE3.Gestor.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Acessos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Alunos.Suspensoes;
@@ -474,6 +475,24 @@ namespace QuabeLor.Tests.Utilizadores
             });
             Assert.Equal(1, mensagens);
             Assert.True(Utilizador.GetByID(u.ID).UtilizadorAnoLectivo.AcessoLivre);
+        }
+            /// <summary>J144: the cash top-up screen shows the account's holder; topping up an account without a ledger account is refused with one message.</summary>
+        [Fact]
+        public void CashTopUpOfAnAccountWithoutLedgerAccountIsRefused()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var conta = new UtilizadorConta(Sige3AppBase.Database) { refUtilizador = u.ID, Tipo = ContaTipos.Normal };
+            Assert.True(conta.Insert() > 0);
+            int mensagens = -1;
+            Aberta<ivCarregamento>(() => ivCarregamento.CarregarConta(conta), iv =>
+            {
+                Assert.Equal(u.Nome, Campo<Label>(iv, "lblUserName").Text);
+                Campo<NumericUpDown>(iv, "nttValor").Value = 5;
+                mensagens = Respondidas(() => iv.Save());
+            });
+            Assert.Equal(1, mensagens);
+            Assert.Equal(0m, UtilizadorContaList.GetByUser(u).Single().Saldo);
         }
     }
 }
