@@ -18,7 +18,7 @@ namespace QuabeLor.Tests.Cartoes
     [Collection("Cartoes")]
     public class CartoesLivresTests
     {
-        /// <summary>J175: the free cards' list of a type holds the unassigned cards of that type only.</summary>
+        /// <summary>J175: the free cards' list of a type holds the unassigned cards of that type only, named by their type.</summary>
         [Fact]
         public void FreeCardsOfAType()
         {
@@ -29,7 +29,9 @@ namespace QuabeLor.Tests.Cartoes
             var livre = new Cartao(db) { CardNumber = numero, Tipo = (int)CartaoTipoEnum.Caixa, Estado = CartaoEstados.Stock };
             var dado = new Cartao(db) { CardNumber = numero + 1, Tipo = (int)CartaoTipoEnum.Caixa, Estado = CartaoEstados.Normal, refUtilizador = u.ID };
             var impressao = new Cartao(db) { CardNumber = numero + 2, Tipo = (int)CartaoTipoEnum.Impressao, Estado = CartaoEstados.Stock };
-            Assert.True(livre.Insert() > 0 && dado.Insert() > 0 && impressao.Insert() > 0);
+            var tipo = new CartaoTipo(db) { Nome = "Substituicao " + numero, Tipo = 9000 + (int)(numero % 1000) };
+            var doTipo = new Cartao(db) { CardNumber = numero + 3, Tipo = tipo.Tipo, Estado = CartaoEstados.Stock };
+            Assert.True(livre.Insert() > 0 && dado.Insert() > 0 && impressao.Insert() > 0 && tipo.Insert() > 0 && doTipo.Insert() > 0);
             try
             {
                 var ids = Linhas<Cartao>(Aberta<lvCartoesFree>(() => lvCartoesFree.ShowByTipo(CartaoTipoEnum.Caixa))).Select(c => c.ID).ToList();
@@ -39,10 +41,12 @@ namespace QuabeLor.Tests.Cartoes
                 ids = Linhas<Cartao>(Aberta<lvCartoesFree>(() => lvCartoesFree.ShowByTipo(CartaoTipoEnum.Impressao))).Select(c => c.ID).ToList();
                 Assert.Contains(impressao.ID, ids);
                 Assert.DoesNotContain(livre.ID, ids);
+                var lv = Aberta<lvCartoesFree>(() => QuabeLor.Forms.NewForms.ListViewer.Show<lvCartoesFree, int>(p => CartaoList.GetByTipo(p), tipo.Tipo, null));
+                Assert.Equal(tipo.Nome, lv.Grid.Rows[0].Cells["TipoNome"].Value);
             }
             finally
             {
-                livre.Purge(); dado.Purge(); impressao.Purge();
+                livre.Purge(); dado.Purge(); impressao.Purge(); doTipo.Purge(); tipo.Purge();
             }
         }
             /// <summary>J175: activating a blocked card in the card states' screen blocks the holder's other cards.</summary>

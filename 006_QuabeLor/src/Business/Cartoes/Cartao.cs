@@ -42,6 +42,18 @@ namespace QuabeLor.Business.Cartoes
         }
 
         /// <summary>
+        /// O nome do tipo do cartão (tblCartaoTipo com o mesmo Tipo), como nas listas de cartões.
+        /// </summary>
+        public string TipoNome
+        {
+            get
+            {
+                CartaoTipo t = CartaoTipoList.SelectAll(Database).Find(x => x.Tipo == Tipo);
+                return t == null ? "" : t.Nome;
+            }
+        }
+
+        /// <summary>
         /// Sem utilizador atribuído.
         /// </summary>
         public bool IsFree
