@@ -1,6 +1,9 @@
 using System.Linq;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Types.Enums2;
+using System;
+using System.Windows.Forms;
+using QuabeLor.SIGE3.Gestor.Cartoes;
 using QuabeLor.SIGE3.Gestor.CartoesFree;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
@@ -10,12 +13,12 @@ using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
 namespace QuabeLor.Tests.Cartoes
 {
     /// <summary>
-    /// The free cards' lists that the Gestor's menu opens, on MariaDB.
+    /// The cards' states screen and the free cards' lists that the Gestor's menu opens, on MariaDB.
     /// </summary>
     [Collection("Cartoes")]
     public class CartoesLivresTests
     {
-        /// <summary>J175: the free cards' list of a type holds the unassigned cards of that type only.</summary>
+        /// <summary>J175: the free cards' list of a type holds the unassigned cards of that type only, named by their type.</summary>
         [Fact]
         public void FreeCardsOfAType()
         {
@@ -26,7 +29,9 @@ namespace QuabeLor.Tests.Cartoes
             var livre = new Cartao(db) { CardNumber = numero, Tipo = (int)CartaoTipoEnum.Caixa, Estado = CartaoEstados.Stock };
             var dado = new Cartao(db) { CardNumber = numero + 1, Tipo = (int)CartaoTipoEnum.Caixa, Estado = CartaoEstados.Normal, refUtilizador = u.ID };
             var impressao = new Cartao(db) { CardNumber = numero + 2, Tipo = (int)CartaoTipoEnum.Impressao, Estado = CartaoEstados.Stock };
-            Assert.True(livre.Insert() > 0 && dado.Insert() > 0 && impressao.Insert() > 0);
+            var tipo = new CartaoTipo(db) { Nome = "Substituicao " + numero, Tipo = 9000 + (int)(numero % 1000) };
+            var doTipo = new Cartao(db) { CardNumber = numero + 3, Tipo = tipo.Tipo, Estado = CartaoEstados.Stock };
+            Assert.True(livre.Insert() > 0 && dado.Insert() > 0 && impressao.Insert() > 0 && tipo.Insert() > 0 && doTipo.Insert() > 0);
             try
             {
                 var ids = Linhas<Cartao>(Aberta<lvCartoesFree>(() => lvCartoesFree.ShowByTipo(CartaoTipoEnum.Caixa))).Select(c => c.ID).ToList();
@@ -36,10 +41,44 @@ namespace QuabeLor.Tests.Cartoes
                 ids = Linhas<Cartao>(Aberta<lvCartoesFree>(() => lvCartoesFree.ShowByTipo(CartaoTipoEnum.Impressao))).Select(c => c.ID).ToList();
                 Assert.Contains(impressao.ID, ids);
                 Assert.DoesNotContain(livre.ID, ids);
+                var lv = Aberta<lvCartoesFree>(() => QuabeLor.Forms.NewForms.ListViewer.Show<lvCartoesFree, int>(p => CartaoList.GetByTipo(p), tipo.Tipo, null));
+                Assert.Equal(tipo.Nome, lv.Grid.Rows[0].Cells["TipoNome"].Value);
             }
             finally
             {
-                livre.Purge(); dado.Purge(); impressao.Purge();
+                livre.Purge(); dado.Purge(); impressao.Purge(); doTipo.Purge(); tipo.Purge();
+            }
+        }
+            /// <summary>J175: activating a blocked card in the card states' screen blocks the holder's other cards.</summary>
+        [Fact]
+        public void ActivatingABlockedCardBlocksTheHoldersOtherCards()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var u = NovoUtilizador();
+            long numero = CartaoList.DefaultCardNumber();
+            var bloqueado = new Cartao(db) { CardNumber = numero, Tipo = CartaoTipo.Default, Estado = CartaoEstados.Bloqueado, refUtilizador = u.ID };
+            var outro = new Cartao(db) { CardNumber = numero + 1, Tipo = CartaoTipo.Default, Estado = CartaoEstados.Normal, refUtilizador = u.ID };
+            Assert.True(bloqueado.Insert() > 0 && outro.Insert() > 0);
+            try
+            {
+                NoEcra<frmGestaoCartoes>(() => frmGestaoCartoes.Run(), f =>
+                {
+                    Campo<ComboBox>(f, "cBoxEstado").SelectedItem = CartaoEstados.Bloqueado;
+                    var lista = Campo<QuabeLor.Forms.NewForms.ListViewer>(f, "ListViewerCartoes");
+                    lista.Refresh();
+                    foreach (DataGridViewRow r in lista.Grid.Rows)
+                        r.Selected = ((Cartao)r.DataBoundItem).ID == bloqueado.ID;
+                    Chamar(f, "page_ShowFromNext", f, EventArgs.Empty);
+                    Campo<RadioButton>(f, "mioRBtn4_AtivarCartoes").Checked = true;
+                    Chamar(f, "Page6_Fim_ShowFromNext", f, EventArgs.Empty);
+                });
+                Assert.Equal(CartaoEstados.Normal, Cartao.GetByID(bloqueado.ID).Estado);
+                Assert.Equal(CartaoEstados.Bloqueado, Cartao.GetByID(outro.ID).Estado);
+            }
+            finally
+            {
+                bloqueado.Purge(); outro.Purge();
             }
         }
     }

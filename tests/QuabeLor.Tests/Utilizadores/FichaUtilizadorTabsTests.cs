@@ -14,6 +14,7 @@ using QuabeLor.Business.Utilizadores.MB;
 using QuabeLor.Business.Utilizadores.Suplementos;
 using QuabeLor.Business.Utilizadores.Suspensoes;
 using QuabeLor.SIGE3.Gestor.Adultos;
+using QuabeLor.SIGE3.Gestor.Carregamentos;
 using QuabeLor.SIGE3.Gestor.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Acessos;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Alunos.Suspensoes;
@@ -447,6 +448,51 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.True(new VendaPendenteBUS { refUtilizador = NovoUtilizador().ID, Quant = 1, Inicio = DateTime.Today, Fim = DateTime.Today }.Insert() > 0);
             var lv = Aberta<lvUtilizadorPasses>(() => lvUtilizadorPasses.ShowByUser(u));
             Assert.Equal(new[] { p.ID }, Linhas<VendaPendenteBUS>(lv).Select(x => x.ID));
+        }
+            /// <summary>J129: the users' list's bulk access editor gives the chosen users the free-exit property.</summary>
+        [Fact]
+        public void BulkChangeOfUsersAccessProperties()
+        {
+            TestApp.Start();
+            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            Assert.True(g.Insert() > 0);
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = UtilizadorTipos.Aluno };
+            u.Grupos.AddGrupo(g);
+            Assert.True(u.Insert() > 0);
+            var lv = Aberta<lvUtilizadores>(() => lvUtilizadores.ShowByGrupoTipo(Types.Enums2.UtilizadorGrupoTipos.Aluno), l =>
+            {
+                foreach (DataGridViewRow r in l.Grid.Rows)
+                    r.Selected = ((UtilizadorInfo)r.DataBoundItem).UtilizadorID == u.ID;
+            });
+            Assert.Equal(1, lv.Grid.SelectedRows.Count);
+            int mensagens = -1;
+            NoEcra<UserPropertyEditorAcessos>(() => new UserPropertyEditorAcessos(lv.Grid.SelectedRows).ShowDialog(), f =>
+            {
+                var pe = Campo<QuabeLor.Forms.PropertyEditor.PropertyEditor>(f, "chkSaidaLivre");
+                pe.Active = true;
+                Campo<CheckBox>(pe, "chkValue").Checked = true;
+                mensagens = Respondidas(() => Chamar(f, "DoOk"));
+            });
+            Assert.Equal(1, mensagens);
+            Assert.True(Utilizador.GetByID(u.ID).UtilizadorAnoLectivo.AcessoLivre);
+        }
+            /// <summary>J144: the cash top-up screen shows the account's holder; topping up an account without a ledger account is refused with one message.</summary>
+        [Fact]
+        public void CashTopUpOfAnAccountWithoutLedgerAccountIsRefused()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var conta = new UtilizadorConta(Sige3AppBase.Database) { refUtilizador = u.ID, Tipo = ContaTipos.Normal };
+            Assert.True(conta.Insert() > 0);
+            int mensagens = -1;
+            Aberta<ivCarregamento>(() => ivCarregamento.CarregarConta(conta), iv =>
+            {
+                Assert.Equal(u.Nome, Campo<Label>(iv, "lblUserName").Text);
+                Campo<NumericUpDown>(iv, "nttValor").Value = 5;
+                mensagens = Respondidas(() => iv.Save());
+            });
+            Assert.Equal(1, mensagens);
+            Assert.Equal(0m, UtilizadorContaList.GetByUser(u).Single().Saldo);
         }
     }
 }
