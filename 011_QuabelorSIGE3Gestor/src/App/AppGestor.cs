@@ -4,11 +4,14 @@ using System.Windows.Forms;
 using QuabeLor.Applications;
 using QuabeLor.Applications.Configs;
 using QuabeLor.Applications.Infos;
+using QuabeLor.Business.RelatorioContextos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Forms.SIGE3;
 using QuabeLor.Licences;
 using QuabeLor.Net.Frames;
+using QuabeLor.Relatorios.Classes;
+using QuabeLor.SIGE3.Reports.FormFilter;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types.Enums2;
 
@@ -160,6 +163,9 @@ namespace QuabeLor.SIGE3.Gestor
 
         public void DuringSplash()
         {
+            // The "Relatórios" menu of the record screens (ItemViewer): the reports marked for the screen, run from it.
+            ReportsBusiness.GetReportsByLocal = RelatorioContextoList.GetByLocal;
+            ReportsBusiness.ShowRelatorio = frmReports.Run;
         }
 
         /// <summary>

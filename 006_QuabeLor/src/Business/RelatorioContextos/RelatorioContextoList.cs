@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using QuabeLor.Business.RelatorioLocals;
+using QuabeLor.Business.Relatorios;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 
@@ -13,6 +16,20 @@ namespace QuabeLor.Business.RelatorioContextos
 
         public RelatorioContextoList(Sige3Database database) : base(database)
         {
+        }
+
+        /// <summary>
+        /// Os relatórios marcados para o ecrã (o local com esse nome), como o menu "Relatórios" de um ItemViewer os pede
+        /// (ReportsBusiness.GetReportsByLocal); vazia sem local.
+        /// </summary>
+        public static IList<IRelatorioContexto> GetByLocal(string local)
+        {
+            var locais = new RelatorioLocalList(Sige3AppBase.Database);
+            locais.SelectAll();
+            RelatorioLocal l = locais.Find(x => x.Local == local);
+            var lista = new RelatorioContextoList(Sige3AppBase.Database);
+            if (l != null) lista.SelectByRelatorioLocal(l.ID);
+            return lista.ConvertAll(c => (IRelatorioContexto)c);
         }
     }
 }
