@@ -107,5 +107,22 @@ namespace QuabeLor.Tests.Reports
             Assert.Equal("40", textos[textos.IndexOf("Almoço", textos.IndexOf("Refeitório A") + 2) + 1]);
             Assert.Equal("43", textos[textos.LastIndexOf(CalteviaResources.Total) + 1]);
         }
+        /// <summary>J053: the queue-number slip of a registration shows its number and the person who took it.</summary>
+        [Fact]
+        public void QueueNumberSlipShowsTheNumberAndThePerson()
+        {
+            var settings = Taloes.ParaPdf("J053");
+            var ut = NovoUtilizador("Encarregado fila");
+            var registo = new RegistoAtendimento(Sige3AppBase.Database) { Numero = 57, DataRegisto = new DateTime(2001, 3, 5, 9, 15, 0), refUtilizador = ut.ID };
+            Assert.True(registo.Insert() > 0);
+            var lido = new RegistoAtendimento(Sige3AppBase.Database);
+            Assert.True(lido.Select(registo.ID));
+            PrintSenhaAtendimento.Print(lido, settings);
+
+            Assert.True(Taloes.EPdf(settings));
+            var textos = Taloes.DeNovo(new PrintSenhaAtendimento(Taloes.ParaPdf("J053b"), false, false), new List<object>());
+            Assert.Contains("57", textos);
+            Assert.Contains(MioResources.Nome + ":Encarregado fila", textos);
+        }
     }
 }
