@@ -40,6 +40,7 @@ namespace QuabeLor.Tests.Users
         public void UserGroupsList()
         {
             TestApp.Start();
+            Assert.True(QuabeLor.Business.MioApplication.Login(Utilizador.GetByCodigo("gestor"), "Gestor.2026"));
             var g = new UtilizadorGrupo { Nome = Novo("Grupo ") };
             Assert.True(g.Insert() > 0);
             var lv = Aberta<lvGrupos>(lvGrupos.ShowAll);
