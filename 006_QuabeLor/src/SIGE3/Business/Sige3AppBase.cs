@@ -34,6 +34,15 @@ namespace QuabeLor.Sige3.Business
             };
         }
 
+        /// <summary>
+        /// A aplicação que não abre a sua base de dados (IMioAppDatabase) trabalha com a do SIGE3 (Instance.Database).
+        /// </summary>
+        protected Sige3AppBase()
+        {
+            if (base.Database == null)
+                base._database = Database;
+        }
+
         /// <summary>A aplicação SIGE3 em curso (null quando a aplicação em curso não o é).</summary>
         public new static Sige3AppBase Instance
         {
