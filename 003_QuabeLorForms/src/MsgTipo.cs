@@ -45,6 +45,7 @@ namespace QuabeLor.Forms
         ok = Sucesso,
         msgInformacao = Informacao,
         Normal = Informacao,
-        Validation = Aviso
+        Validation = Aviso,
+        Err = Erro
     }
 }

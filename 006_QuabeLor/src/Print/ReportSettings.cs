@@ -18,6 +18,13 @@ namespace QuabeLor.Print
         bool _preview = false;
 
         /// <summary>
+        /// The default printer's settings, without preview.
+        /// </summary>
+        public ReportSettings() : this(null, false)
+        {
+        }
+
+        /// <summary>
         /// Constructor for a titled report with a form icon; SerieID stays 0.
         /// </summary>
         public ReportSettings(PrinterSettings settings, bool preview, string Title, System.Drawing.Icon formIcon, SettingsTipos tipos = SettingsTipos.Nenhum)

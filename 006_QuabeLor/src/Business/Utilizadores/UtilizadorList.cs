@@ -39,6 +39,15 @@ namespace QuabeLor.Business.Utilizadores
             LoadFromSP("tblUtilizador_SelectRowAll1", AnoLectivoID);
         }
 
+        /// <summary>
+        /// Todos os utilizadores não apagados, por nome.
+        /// </summary>
+        public void SelectAllByNome()
+        {
+            SelectAll();
+            Sort((a, b) => string.Compare(a.Nome, b.Nome, StringComparison.CurrentCulture));
+        }
+
         public static UtilizadorList SelectAll(Sige3Database database)
         {
             UtilizadorList list = new UtilizadorList(database);

@@ -20,11 +20,11 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Levantamentos
         public lvLevantamentoProdutos()
         {
             this.InitializeComponent();
-            this.Icon = Resources.produto;
+            this.Icon = QuabeLor.Resources.Properties.Resources.produto;
             this.Title = MioResources.LevantamentoProdutos;
             this.HideAll();
 
-            this.AddCommand<LevaProduto>(MioResources.Imprimir, Resources.imprimir_carta, Imprimir, "", "");
+            this.AddCommand<LevaProduto>(MioResources.Imprimir, QuabeLor.Resources.Properties.Resources.imprimir_carta, Imprimir, "", "");
             Action = Securities.ComprasVendasCarregamentos.LevantamentoProdutos;
         }
 
