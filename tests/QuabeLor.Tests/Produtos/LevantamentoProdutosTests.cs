@@ -13,11 +13,11 @@ namespace QuabeLor.Tests.Produtos
     /// <summary>The product pick-ups screen, opened from the Gestor's menu, on MariaDB.</summary>
     public class LevantamentoProdutosTests
     {
-        private static LevaProduto Levantamento(Utilizador u)
+        private static LevaProduto Levantamento(Utilizador u, int diasAntes = 0)
         {
             var db = Sige3AppBase.Database;
             Assert.True(u.Insert() > 0);
-            var lp = new LevaProduto(db) { refUtilizador = u.ID, Descricao = "Bata", QtdCompra = 1, DataCompra = Sige3AppBase.Now, DataEntrega = Sige3AppBase.Now };
+            var lp = new LevaProduto(db) { refUtilizador = u.ID, Descricao = "Bata", QtdCompra = 1, DataCompra = Sige3AppBase.Now.AddDays(-diasAntes), DataEntrega = Sige3AppBase.Now };
             Assert.True(lp.Insert() > 0);
             return lp;
         }
@@ -44,6 +44,36 @@ namespace QuabeLor.Tests.Produtos
                 linhas = lv.List.Cast<object>().ToArray();
             });
             Assert.Equal(lp.ID, Assert.IsType<LevaProduto>(Assert.Single(linhas)).ID);
+        }
+    
+        /// <summary>
+        /// An end date before the start moves the start to that day's beginning; "all users" (the entry without ID)
+        /// lists every user's pick-ups of the range.
+        /// </summary>
+        [Fact]
+        public void FimAntesDoInicioPuxaOInicioETodosListaTodos()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            var a = Levantamento(new Utilizador(Sige3AppBase.Database) { Nome = "A" }, 3);
+            var b = Levantamento(new Utilizador(Sige3AppBase.Database) { Nome = "B" }, 3);
+            var hoje = Levantamento(new Utilizador(Sige3AppBase.Database) { Nome = "C" });
+            DateTime fim = Sige3AppBase.Now.Date.AddDays(-2).AddSeconds(-1), inicio = DateTime.MinValue;
+            long[] ids = null;
+            EcrasGestor.Responder(() => frmLevantamentoProdutos.Run(), f =>
+            {
+                var combo = EcrasGestor.Procurar<CComboBox>(f);
+                for (int i = 0; combo.GetSelected<Utilizador>().ID != 0; i++)
+                    combo.SelectedIndex = i;
+                ((CDateTime)f.Controls["dtFim"]).Value = fim;
+                inicio = ((CDateTime)f.Controls["dtInicio"]).Value;
+                var lv = EcrasGestor.Procurar<lvLevantamentoProdutos>(f);
+                lv.Refresh();
+                ids = lv.List.Cast<LevaProduto>().Select(l => l.ID).ToArray();
+            });
+            Assert.Equal(fim.Date, inicio);
+            Assert.Contains(a.ID, ids);
+            Assert.Contains(b.ID, ids);
+            Assert.DoesNotContain(hoje.ID, ids);
         }
     }
 }
