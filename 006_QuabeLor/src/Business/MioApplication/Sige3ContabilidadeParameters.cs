@@ -31,7 +31,7 @@ namespace QuabeLor.Business
         protected override IDBEntityBase AbstractClientePublico { get { return _ClientePublico; } set { _ClientePublico = value; } }
 
         [ParameterDescription("Prefixo da Conta de Cliente")]
-        public string ContaClientePrefix { get { return _ContaClientePrefix; } set { _ContaClientePrefix = value ?? ""; } }
+        public override string ContaClientePrefix { get { return _ContaClientePrefix; } set { _ContaClientePrefix = value ?? ""; } }
 
         [ParameterDescription("Texto das facturas com NIB")]
         public string Facturas_com_NIB { get { return _Facturas_com_NIB; } set { _Facturas_com_NIB = value ?? ""; } }

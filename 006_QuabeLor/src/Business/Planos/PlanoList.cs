@@ -84,6 +84,29 @@ namespace QuabeLor.Business.Planos
             SelectRowByUtilizador(utilizador.ID);
         }
 
+        public static PlanoList SelectAll(Sige3Database database)
+        {
+            PlanoList l = new PlanoList(database);
+            l.SelectAll();
+            return l;
+        }
+
+        /// <summary>
+        /// A conta da lista com o código; não havendo, uma nova com o código, nome e tipo, acrescentada à lista
+        /// (e gravada, se gravar).
+        /// </summary>
+        public Plano GetForcedCodigo(bool gravar, string codigo, string nome, QuabeLor.Types.Enums2.PlanoTipos tipo)
+        {
+            Plano plano = Find(p => p.Codigo == codigo);
+            if (plano != null)
+                return plano;
+            plano = new Plano(Database) { Codigo = codigo, Nome = nome, Tipo = tipo };
+            if (gravar)
+                plano.Insert();
+            Add(plano);
+            return plano;
+        }
+
         public static PlanoList GetAll()
         {
             PlanoList l = new PlanoList(Sige3AppBase.Database);

@@ -112,6 +112,22 @@ namespace QuabeLor.Business.Terceiros
         }
 
         /// <summary>
+        /// Um código de conta novo sob o prefixo: o prefixo seguido do maior número que as contas com esse prefixo
+        /// têm a seguir a ele, mais um.
+        /// </summary>
+        public static string GetCodigo(string prefix)
+        {
+            long max = 0;
+            foreach (Plano p in PlanoList.GetAll())
+            {
+                long n;
+                if (p.Codigo != null && p.Codigo.StartsWith(prefix) && long.TryParse(p.Codigo.Substring(prefix.Length), out n) && n > max)
+                    max = n;
+            }
+            return prefix + (max + 1).ToString();
+        }
+
+        /// <summary>
         /// Cria (e grava, se gravar) o terceiro cliente de um utilizador, com os dados dele, e liga o utilizador a ele.
         /// </summary>
         public static Terceiro NewFromUtilizador(bool gravar, Utilizador ut)
@@ -130,6 +146,7 @@ namespace QuabeLor.Business.Terceiros
             {
                 ut.refTerceiro = t.ID;
                 ut.Update();
+                TerceiroDependente.SetDependente(t, ut, 100);
             }
             return t;
         }

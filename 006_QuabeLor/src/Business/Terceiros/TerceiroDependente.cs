@@ -34,6 +34,19 @@ namespace QuabeLor.Business.Terceiros
             set { Percentagem = value / 100; }
         }
 
+        /// <summary>
+        /// Liga (e grava) o utilizador ao terceiro, com a parte dada em percentagem.
+        /// </summary>
+        public static TerceiroDependente SetDependente(Terceiro terceiro, Utilizador utilizador, decimal percent)
+        {
+            TerceiroDependente d = new TerceiroDependente(utilizador.Database);
+            d.refTerceiro = terceiro.ID;
+            d.refUtilizador = utilizador.ID;
+            d.Percentagem100 = percent;
+            d.Insert();
+            return d;
+        }
+
         public Terceiro Terceiro
         {
             get { return refTerceiro == 0 ? null : Terceiro.GetByID(refTerceiro); }

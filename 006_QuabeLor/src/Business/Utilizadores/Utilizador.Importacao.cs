@@ -17,20 +17,20 @@ namespace QuabeLor.Business.Utilizadores
             get { return this; }
         }
 
-        UtilizadorList _dependentes;
+        QuabeLor.Business.Terceiros.TerceiroDependenteList _dependentes;
 
         /// <summary>
-        /// Os utilizadores que dependem do mesmo terceiro (refTerceiro) que este, ele incluído; nenhum sem terceiro.
+        /// As ligações do utilizador aos terceiros de que depende (quem lhe paga e em que parte).
         /// </summary>
-        public UtilizadorList Dependentes
+        public QuabeLor.Business.Terceiros.TerceiroDependenteList Dependentes
         {
             get
             {
                 if (_dependentes == null)
                 {
-                    _dependentes = new UtilizadorList(Database);
-                    if (refTerceiro != 0)
-                        _dependentes.SelectRowByTerceiro(refTerceiro);
+                    _dependentes = new QuabeLor.Business.Terceiros.TerceiroDependenteList(Database);
+                    if (ID != 0)
+                        _dependentes.SelectByUtilizador(ID);
                 }
                 return _dependentes;
             }

@@ -219,6 +219,16 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// A selecção de todos os alunos.
+        /// </summary>
+        public static UilizadorMegaGroup MegaGroupSoAlunos()
+        {
+            UilizadorMegaGroup grupo = new UilizadorMegaGroup();
+            grupo.Utilizadores.AddRange(GetByTipo(UtilizadorTipos.Aluno));
+            return grupo;
+        }
+
+        /// <summary>
         /// A selecção dos utilizadores dos escalões dados inscritos no ano lectivo corrente.
         /// </summary>
         public static UilizadorMegaGroup MegaGroupByEscalao(QuabeLor.Business.Escaloes.EscalaoList escaloes)

@@ -369,7 +369,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
                         if (ckEmail.Checked && confEmail != null && !string.IsNullOrEmpty(u.Email))
                         {
                             if (!string.IsNullOrEmpty(tmpEEString) || !string.IsNullOrEmpty(tmpString))
-                                ExportarPDFUtilizador(u, tmpEEString, tmpString, TempPath);
+                                ExportarPDFUtilizador(u, tmpString, tmpEEString, TempPath);
                         }
 
                         u.UpdateRow();

@@ -153,6 +153,8 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
             StandartParameterClass.OnCreateInstance = CreateObject;
         }
 
+        public abstract string ContaClientePrefix { get; set; }
+
         private bool _ModosPagamentoActivos;
         [ParameterDescription("Modos de pagamento activos")]
         public bool ModosPagamentoActivos { get { return _ModosPagamentoActivos; } set { _ModosPagamentoActivos = value; } }

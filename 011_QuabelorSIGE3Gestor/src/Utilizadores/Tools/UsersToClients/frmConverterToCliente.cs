@@ -12,6 +12,7 @@ using QuabeLor.Forms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types;
 using DataGridViewRow = System.Windows.Forms.DataGridViewRow;
+using Enums2 = QuabeLor.Types.Enums2;
 using MioResources = QuabeLor.Strings.MioResources;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools.UsersToClients

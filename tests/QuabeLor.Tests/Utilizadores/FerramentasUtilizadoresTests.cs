@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QuabeLor.Business.Planos;
+using QuabeLor.Business.Terceiros;
+using QuabeLor.Business.Terceiros.CondicoesPagamentos;
+using QuabeLor.Business.Turmas;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Forms.NewForms.CommonControls;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Tools;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Tools.UsersToClients;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
+
+namespace QuabeLor.Tests.Utilizadores
+{
+    /// <summary>
+    /// The Gestor's bulk tools over users (PINs, users made clients), each opened through its own Run under a
+    /// windows application, as the Gestor's menu opens them.
+    /// </summary>
+    public class FerramentasUtilizadoresTests
+    {
+        /// <summary>The test application as a windows application, as the Gestor is (its screens pump the message loop).</summary>
+        private class AppJanelas : TestApp, QuabeLor.Applications.IMioAppForms
+        {
+            public Form GetFormSplash() { return null; }
+            public Form GetFormMain() { return null; }
+            public Form GetFormLogin() { return null; }
+            public void DuringSplash() { }
+            public bool ShowError(string Message, bool Continue) { return false; }
+            public string SecurityName { get { return ""; } }
+        }
+
+        private static void ComoGestor(Action accao)
+        {
+            var app = typeof(QuabeLor.Applications.MioApplicationBase).GetField("_app", BindingFlags.Static | BindingFlags.NonPublic);
+            var antes = TestApp.Start();
+            app.SetValue(null, new AppJanelas());
+            try { accao(); }
+            finally { app.SetValue(null, antes); }
+        }
+
+        /// <summary>J161: Bulk PIN assignment (the chosen user's PIN becomes his birth day and month, kept hashed with his salt).</summary>
+        [Fact]
+        public void J161_PinDaDataDeNascimento()
+        {
+            ComoGestor(() =>
+            {
+                var u = NovoUtilizador();
+                u.DataNascimento = new DateTime(2015, 3, 5);
+                Assert.True(u.Update());
+                NoEcra<frmAtrubuicaoPin>(() => frmAtrubuicaoPin.Run(), f =>
+                {
+                    var grelha = Campo<CDataGrid>(Campo<QuabeLor.Forms.SIGE3.UserSelector>(f, "UserSelector"), "usersGrid1");
+                    grelha.List = new UtilizadorList(Sige3AppBase.Database) { u };
+                    grelha.Rows[0].Selected = true;
+                    Campo<CRadioButton>(f, "cRadioButton2").Checked = true;
+                    Chamar(f, "ProgressBarPage_ShowFromNext", f, EventArgs.Empty);
+                });
+                var gravado = Utilizador.GetByID(u.ID);
+                Assert.Equal(QuabeLor.Utils.Validacao.CalculateSha256("0503", gravado.Salt), gravado.Pin);
+                Assert.True(string.IsNullOrEmpty(gravado.AcesoWeb));
+            });
+        }
+
+        /// <summary>J165: Convert users to clients (a student of a class this year, with no payer, gets a client of his own
+        /// with a client account under the configured prefix, paying all of him).</summary>
+        [Fact]
+        public void J165_AlunoPassaACliente()
+        {
+            ComoGestor(() =>
+            {
+                var db = Sige3AppBase.Database;
+                var condicoes = new CondicaoPagamentoList(db);
+                condicoes.SelectAll();
+                if (condicoes.Count == 0)
+                    Assert.True(new CondicaoPagamento(db) { Codigo = "PP", Nome = "Pronto pagamento" }.Insert() > 0);
+                var u = NovoUtilizador();
+                Assert.True(u.GetUtilizadorAnoLectivo(Sige3AppBase.AnoLectivoID).Insert() > 0);
+                var turma = new Turma(db) { Nome = Novo("T "), refAnoLectivo = Sige3AppBase.AnoLectivoID };
+                Assert.True(turma.Insert() > 0);
+                Assert.True(new TurmaUtilizador(db) { refTurma = turma.ID, refUtilizador = u.ID }.Insert() > 0);
+
+                NoEcra<frmConverterToCliente>(() => frmConverterToCliente.Run(), f =>
+                {
+                    var grelha = Campo<CDataGrid>(f, "cDataGrid1");
+                    var fim = DateTime.Now.AddSeconds(180);
+                    while (!(grelha.DataSource is System.Collections.Generic.List<Utilizador>) || !Campo<CButton>(f, "cButton1").Enabled)
+                    {
+                        Assert.True(DateTime.Now < fim);
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    grelha.ClearSelection();
+                    grelha.Rows.Cast<DataGridViewRow>().Single(r => ((Utilizador)r.DataBoundItem).ID == u.ID).Selected = true;
+                    Assert.Equal(1, Respondidas(() => Chamar(f, "cButton1_Click", f, EventArgs.Empty)));
+                    Assert.DoesNotContain((System.Collections.Generic.List<Utilizador>)grelha.DataSource, x => x.ID == u.ID);
+                });
+
+                var dependente = TerceiroDependenteList.GetByUser(u).Single();
+                Assert.Equal(1m, dependente.Percentagem);
+                var cliente = dependente.Terceiro;
+                Assert.Equal(u.Nome, cliente.Nome);
+                Assert.Equal(u.Codigo, cliente.Codigo);
+                Plano conta = cliente.Conta;
+                Assert.Equal(QuabeLor.Types.Enums2.PlanoTipos.Cliente, conta.Tipo);
+                Assert.Equal(u.Nome, conta.Nome);
+                Assert.StartsWith(QuabeLor.Business.MioApplication.SIGE.Params.Contabilidade.ContaClientePrefix, conta.Codigo);
+            });
+        }
+    }
+}
