@@ -15,6 +15,10 @@ namespace QuabeLor.Forms
         /// <summary>
         /// Botão Não, escolhido por omissão.
         /// </summary>
-        NoDef = 16
+        NoDef = 16,
+        /// <summary>
+        /// Botões Abortar, Repetir e Ignorar.
+        /// </summary>
+        Abort = 32
     }
 }

@@ -23,6 +23,7 @@ namespace QuabeLor.Forms
                 b = (bots & MsgBots.Cancel) != 0 ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo;
             else
                 b = (bots & MsgBots.Cancel) != 0 ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK;
+            if ((bots & MsgBots.Abort) != 0) b = MessageBoxButtons.AbortRetryIgnore;
             MessageBoxIcon i;
             switch (tipo)
             {

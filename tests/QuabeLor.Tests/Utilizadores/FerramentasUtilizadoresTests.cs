@@ -2,10 +2,12 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Planos;
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Business.Terceiros.CondicoesPagamentos;
 using QuabeLor.Business.Turmas;
+using QuabeLor.Business.Turmas.Ciclos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Tools;
@@ -110,6 +112,34 @@ namespace QuabeLor.Tests.Utilizadores
                 Assert.Equal(u.Nome, conta.Nome);
                 Assert.StartsWith(QuabeLor.Business.MioApplication.SIGE.Params.Contabilidade.ContaClientePrefix, conta.Codigo);
             });
+        }
+
+        /// <summary>A subsidised top-up's setting (cycle, tier, amount) takes the students of that tier in a class of that
+        /// cycle this year, each with the setting's amount and tier name.</summary>
+        [Fact]
+        public void CarregamentoSubsidiadoPorCicloEEscalao()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var ciclo = new TurmaCiclo(db) { Nome = Novo("Ciclo ") };
+            var escalao = new dbEscalao(db) { Nome = Novo("Esc ") };
+            Assert.True(ciclo.Insert() > 0 && escalao.Insert() > 0);
+            var turma = new Turma(db) { Nome = Novo("T "), refCiclo = ciclo.ID, refAnoLectivo = Sige3AppBase.AnoLectivoID };
+            Assert.True(turma.Insert() > 0);
+            var doEscalao = NovoUtilizador();
+            var outro = NovoUtilizador();
+            doEscalao.refEscalao = escalao.ID;
+            Assert.True(doEscalao.Update());
+            foreach (var u in new[] { doEscalao, outro })
+                Assert.True(new TurmaUtilizador(db) { refTurma = turma.ID, refUtilizador = u.ID }.Insert() > 0);
+
+            var config = new CarregamentoSubsidioList { new CarregamentoSubsidio { refCiclo = ciclo.ID, refEscalao = escalao.ID, Valor = 7.5m } };
+            var lista = (CarregamentoUtilizadoresList)typeof(CarregamentoUtilizadoresList)
+                .GetMethod("GetList", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { config });
+            var linha = Assert.Single(lista);
+            Assert.Equal(doEscalao.ID, linha.ut.ID);
+            Assert.Equal(7.5m, linha.Valor);
+            Assert.Equal(escalao.Nome, linha.Escalao);
         }
     }
 }

@@ -59,6 +59,11 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblUtilizador_SelectRowByTipo", Tipo);
         }
 
+        public void SelectRowByCicloEscalao(long refCiclo, long refEscalao, long refAnoLectivo)
+        {
+            LoadFromSP("tblUtilizador_SelectRowByCicloEscalao", refCiclo, refEscalao, refAnoLectivo);
+        }
+
         public void SelectRowByNotTipo(int Tipo)
         {
             LoadFromSP("tblUtilizador_SelectRowByNotTipo", Tipo);

@@ -10,6 +10,8 @@ using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
 {
+    using Resources = QuabeLor.Resources.Properties.Resources;
+
     public partial class ivCarregamentoCSubsidiada : QuabeLor.Forms.NewForms.ItemViewer
     {
         public ivCarregamentoCSubsidiada()

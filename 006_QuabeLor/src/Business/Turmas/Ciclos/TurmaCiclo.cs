@@ -31,7 +31,12 @@ namespace QuabeLor.Business.Turmas.Ciclos
 
         public static TurmaCiclo GetByID(long id)
         {
-            TurmaCiclo ciclo = new TurmaCiclo(Sige3AppBase.Database);
+            return GetByID(Sige3AppBase.Database, id);
+        }
+
+        public static TurmaCiclo GetByID(Sige3Database database, long id)
+        {
+            TurmaCiclo ciclo = new TurmaCiclo(database);
             return ciclo.Select(id) ? ciclo : null;
         }
 
