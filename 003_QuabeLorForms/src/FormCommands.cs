@@ -32,6 +32,15 @@ namespace QuabeLor.Forms
                 _Testers[key] = tester;
         }
 
+        /// <summary>
+        /// The action that the command of the key was set with (Nenhum if none).
+        /// </summary>
+        public ActionType GetActionType(string key)
+        {
+            ActionType a;
+            return _Actions.TryGetValue(key, out a) ? a : ActionType.Nenhum;
+        }
+
         public void AddTester(string key, EventHandlerCommandTester tester)
         {
             _Testers[key] = tester;

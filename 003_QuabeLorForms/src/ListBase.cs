@@ -156,7 +156,8 @@ namespace QuabeLor.Forms
             Back = 7,
             Simples,
             Default,
-            List
+            List,
+            Search
         }
 
         private ViewTypes _viewType;
@@ -728,7 +729,10 @@ namespace QuabeLor.Forms
             Ler = visualizar,
             MenuNew = inserir,
             Lista = none,
-            Controlo = none
+            Controlo = none,
+            Action_Bar = inserir,
+            Action = editar,
+            Action_Delete = eliminar
         }
 
         MioPanel _panel_botoes;

@@ -178,6 +178,7 @@ namespace QuabeLor.Forms.Common
 			Nenhum = none,
 			SemCor = none,
 			DEFAULT = none,
+			Buscar = Search,
 		}
 		#region SECURITY
 

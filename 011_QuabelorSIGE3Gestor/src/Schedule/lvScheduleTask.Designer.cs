@@ -115,7 +115,7 @@ namespace QuabeLor.SIGE3.Gestor.Schedule
             try
             {
 
-                MethodInfo info = typeof(Agenda).GetMethod(task.Chave, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                MethodInfo info = typeof(QuabeLor.Servers.Shedules.Agenda).GetMethod(task.Chave, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
                 if (info != null)
                 {

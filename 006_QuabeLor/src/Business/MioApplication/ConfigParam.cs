@@ -40,6 +40,42 @@ namespace QuabeLor.Business
             get { long v; return long.TryParse(Valor, out v) ? v : 0; }
         }
 
+        string _postoNome;
+        /// <summary>
+        /// O nome do posto a que o valor se aplica ("" se se aplica a todos).
+        /// </summary>
+        public string PostoNome
+        {
+            get
+            {
+                if (_postoNome == null)
+                {
+                    var posto = refPosto == 0 ? null : QuabeLor.Business.Config.RedeSIGE.Postos.Posto.GetByID(Database, refPosto);
+                    _postoNome = posto == null ? "" : posto.Nome;
+                }
+                return _postoNome;
+            }
+            set { _postoNome = value; }
+        }
+
+        string _aplicacaoNome;
+        /// <summary>
+        /// O nome da aplicação a que o valor se aplica ("" se é geral).
+        /// </summary>
+        public string AplicacaoNome
+        {
+            get
+            {
+                if (_aplicacaoNome == null)
+                {
+                    var app = refApp == 0 ? null : QuabeLor.Business.Config.Aplicacoes.Aplicacao.GetByID(Database, refApp);
+                    _aplicacaoNome = app == null ? "" : app.Nome;
+                }
+                return _aplicacaoNome;
+            }
+            set { _aplicacaoNome = value; }
+        }
+
         /// <summary>
         /// Relê da base de dados os valores dos parâmetros da aplicação em curso (depois de os alterar).
         /// </summary>

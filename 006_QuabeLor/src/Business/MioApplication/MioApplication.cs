@@ -184,6 +184,14 @@ namespace QuabeLor.Business
                 {
                     get { return (Sige3POSParameters)MioApplication.Params.POS; }
                 }
+
+                /// <summary>
+                /// O modo do posto de venda.
+                /// </summary>
+                public enum Modos
+                {
+                    NaoAssociado
+                }
             }
 
             public static class Sistema

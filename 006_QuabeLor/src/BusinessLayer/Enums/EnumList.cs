@@ -66,6 +66,10 @@ namespace QuabeLor.BusinessLayer.Enums
         public static List<object> EnumUniflowKeyTipos { get { return Lista<UniflowKeyTipos>(); } }
         public static List<object> ImprimePreVendaTipos { get { return Lista<Types.Enums.ImprimePreVendaTipos>(); } }
         public static List<object> FuncionamentoSistemaTipos { get { return Lista<Types.Enums.FuncionamentoSistemaTipos>(); } }
+        public static List<object> POSModos { get { return Lista<Business.MioApplication.SIGE.POS.Modos>(); } }
+        public static List<object> RefeitorioModos { get { return Lista<BusinessLayer.RefeitorioModos>(); } }
+        public static List<object> GridUtilizadorTipos { get { return Lista<Types.Enums.GridUtilizadorTipos>(); } }
+        public static List<object> ParamGroups { get { return Lista<QuabeLor.Business.Config.Params.ParamGroups>(); } }
         public static List<object> PINRegraAtribuicao { get { return Lista<Types.Enums.PINRegraAtribuicao>(); } }
         public static List<object> ParqueProdutoTipos { get { return Lista<Types.Enums.ParqueProdutoTipos>(); } }
 

@@ -17,6 +17,7 @@ namespace QuabeLor.Types.Enums
         // o cliente é um estabelecimento servido por ele
         Interno = Central, Backoffice = Central, Partilhado = Central, MultiSchool = Central, Externo = Cliente, MultiEstabelecimento = Central, PorEstabelecimento = Central, COM_ENTIDADES = Central,
         SchoolServer = Privado,
-        Tortara = 6
+        Tortara = 6,
+        SomenteLinux
     }
 }

@@ -8,6 +8,7 @@ namespace QuabeLor.Types.Enums
         SemPIN,
         CartaoCidadao,
         Contribuinte,
-        DataNascimento
+        DataNascimento,
+        Gerado
     }
 }

@@ -6,6 +6,7 @@ namespace QuabeLor.Types.Enums
    public enum UniflowKeyTipos
    {
        Processo,
-       Serial
+       Serial,
+       CartaoVeda
    }
 }

@@ -269,6 +269,7 @@ namespace QuabeLor.Types.Enums2
         NotaDebitoRefaturacaoServicos = 348,
         FaturaSimplificada176 = 349,
         ExtornoFactura = 350,
+        Nenhum = 0,
 
     }
 }

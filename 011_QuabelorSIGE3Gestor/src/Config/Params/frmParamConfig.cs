@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Params
 {
-    public class frmParamConfig : FormBase
+    public class frmParamConfig : FormMioBase
     {
         #region Initializations
         private ucParamConfig ucParamConfig1;
@@ -22,7 +22,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
             // Must follow InitializeComponent, because the control's size is taken from the form's
             // size set there.
             this.InitConfigParam();
-            this.TraslateForm();
+            QuabeLor.Forms.FormBases.FormsTranslator.TranslateControls(this);
             // Set after TraslateForm, so this caption is the final one.
             btnFechar.Text = MioResources.Ok;
             this.Text = MioResources.Parametros + " - " + MioResources.Configuracao;

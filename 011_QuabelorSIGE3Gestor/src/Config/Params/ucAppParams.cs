@@ -8,7 +8,7 @@ using QuabeLor.Types.Enums2;
 using QuabeLor.Business;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Data;
-using QuabeLor.SIGE.Config.Params;
+using QuabeLor.Business.Config.Params;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Config.Operadores;
 using QuabeLor.Business;
@@ -89,9 +89,9 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
 
             // Command ids "01", "02" and "03" must match the ids given to Menu_Add_Item in
             // InitMenu, or the menu items and commands will not be tied together.
-            this.Form.Commands.Set("01", ActionType.Insert, new EventHandlerCommand(Execute));
-            this.Form.Commands.Set("02", ActionType.Update, new EventHandlerCommand(Execute));
-            this.Form.Commands.Set("03", ActionType.Delete, new EventHandlerCommand(Execute));
+            this.Form.Commands.Set("01", ActionType.Insert, new EventHandlerCommand(Execute), null);
+            this.Form.Commands.Set("02", ActionType.Update, new EventHandlerCommand(Execute), null);
+            this.Form.Commands.Set("03", ActionType.Delete, new EventHandlerCommand(Execute), null);
             this.Form.Commands.NewControl(this);
             this.Form.Commands.RunTester();
         }
@@ -118,9 +118,9 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
             lista = _list;
             LoadGrid();
 
-            this.Form.Commands.Set("01", ActionType.Insert, new EventHandlerCommand(Execute));
-            this.Form.Commands.Set("02", ActionType.Update, new EventHandlerCommand(Execute));
-            this.Form.Commands.Set("03", ActionType.Delete, new EventHandlerCommand(Execute));
+            this.Form.Commands.Set("01", ActionType.Insert, new EventHandlerCommand(Execute), null);
+            this.Form.Commands.Set("02", ActionType.Update, new EventHandlerCommand(Execute), null);
+            this.Form.Commands.Set("03", ActionType.Delete, new EventHandlerCommand(Execute), null);
             this.Form.Commands.NewControl(this);
             this.Form.Commands.RunTester();
         }
@@ -240,7 +240,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
                     for (int i = 0; i < _lista.Count; i++)
                         if (MioConv.ToInt(value) == ((EnumItem)_lista[i]).Value)
                             return ((EnumItem)_lista[i]).Nome;
-                    return QuabeLor.SIGE.POS.Modos.NaoAssociado.ToString();
+                    return QuabeLor.Business.MioApplication.SIGE.POS.Modos.NaoAssociado.ToString();
                 case DataTypes.InputModos:
                     _lista = EnumList.EnumUniflowKeyTipos;
                     for (int i = 0; i < _lista.Count; i++)
@@ -433,7 +433,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
         }
         private string GetTipoPlataformaPagamentos(int p)
         {
-            return ((QuabeLor.PlataformaMB.PlataformaPagamentosTipos)p).ToString();
+            return ((QuabeLor.Types.Enums2.PlataformaPagamentosTipos)p).ToString();
         }
 
         /// <summary>
@@ -960,8 +960,8 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
                 actionType = (sender as MioBotao).ActionType;
             else if (sender is ToolStripDropDownItem)
                 actionType = (ActionType)(sender as ToolStripDropDownItem).Tag;
-            else if (sender is Command)
-                actionType = (sender as Command).ActionType;
+            else if (sender is FormCommands)
+                actionType = (sender as FormCommands).GetActionType((string)tag);
 
             switch (actionType)
             {

@@ -29,7 +29,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            QuabeLor.SIGE.Config.Params.ParamRow paramRow1 = new QuabeLor.SIGE.Config.Params.ParamRow();
+            QuabeLor.Business.Config.Params.ParamRow paramRow1 = new QuabeLor.Business.Config.Params.ParamRow();
             this.gbGrupos = new QuabeLor.Forms.Containers.MioGroupBox();
             this.lParamDescricao = new QuabeLor.Forms.Common.MioLabel();
             this.mioGroupBox2 = new QuabeLor.Forms.Containers.MioGroupBox();

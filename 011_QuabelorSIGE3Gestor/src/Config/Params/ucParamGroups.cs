@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeLor.Forms;
-using QuabeLor.SIGE;
-using QuabeLor.SIGE.Config.Params;
+using QuabeLor.Business.Config.Params;
 using QuabeLor.Strings;
 using QuabeLor.BusinessLayer.Enums;
 

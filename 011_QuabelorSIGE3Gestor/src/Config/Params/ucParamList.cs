@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using QuabeLor.Forms;
-using QuabeLor.SIGE.Config.Params;
+using QuabeLor.Business.Config.Params;
 using QuabeLor.Strings;
 
 namespace QuabeLor.SIGE3.Gestor.Config.Params

@@ -25,5 +25,10 @@ namespace QuabeLor.Business.Config.Aplicacoes
         {
             SelectByPosto(posto.ID);
         }
+
+        public void SelectByTipo(QuabeLor.Types.Enums2.AplicacaoTipos tipo)
+        {
+            SelectByTipo((int)tipo);
+        }
     }
 }

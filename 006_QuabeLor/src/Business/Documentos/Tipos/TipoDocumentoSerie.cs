@@ -66,6 +66,14 @@ namespace QuabeLor.Business.Documentos.Tipos
         }
 
         /// <summary>
+        /// Nome do tipo de documento e da série.
+        /// </summary>
+        public string TipoNomeSerieNome
+        {
+            get { return TipoDocumento == null ? Nome : TipoDocumento.Nome + " - " + Nome; }
+        }
+
+        /// <summary>
         /// O número de cópias que a série imprime (0: o das impressões).
         /// </summary>
         public int GetCopias()

@@ -29,7 +29,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
         ContaArtigosApoio = Artigos_de_apoio,
         Global = 40,
         Tabela1 = 41,
-        Tabela4 = 44
+        Tabela4 = 44, Consumitions = Normal
 
 	}
 }

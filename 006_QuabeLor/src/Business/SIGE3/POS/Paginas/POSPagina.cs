@@ -12,6 +12,18 @@ namespace QuabeLor.Business.SIGE3.POS.Paginas
     [Serializable]
     public class POSPagina : tblPOSPagina
     {
+        // As páginas próprias do POS, que não estão em tblPOSPagina.
+        public const long PaginaRefeicoesID = -1;
+        public const string NomePaginaRefeicoes = "Refeições";
+        public const long PaginaAutocarrosID = -2;
+        public const string NomePaginaAutocarros = "Autocarros";
+        public const long PaginaParquePosID = -3;
+        public const string NomePaginaParquePos = "Parque (pós-pago)";
+        public const long PaginaParquePreID = -4;
+        public const string NomePaginaParquePre = "Parque (pré-pago)";
+        public const long PaginaMenuEmentasID = -5;
+        public const string NomePaginaMenuEmentas = "Menu de ementas";
+
         public POSPagina() : base(Sige3AppBase.Database)
         {
         }

@@ -1,0 +1,10 @@
+namespace QuabeLor.Business.Multibanco.Enums
+{
+    /// <summary>
+    /// O tipo das referências Multibanco geradas.
+    /// </summary>
+    public enum ReferenciaTipos
+    {
+        Standard
+    }
+}

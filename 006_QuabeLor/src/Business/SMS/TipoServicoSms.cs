@@ -1,0 +1,10 @@
+namespace QuabeLor.Business.SMS
+{
+    /// <summary>
+    /// O serviço de envio de SMS.
+    /// </summary>
+    public enum TipoServicoSms
+    {
+
+    }
+}

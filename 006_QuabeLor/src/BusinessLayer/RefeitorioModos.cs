@@ -1,0 +1,10 @@
+namespace QuabeLor.BusinessLayer
+{
+    /// <summary>
+    /// O modo de funcionamento do refeitório.
+    /// </summary>
+    public enum RefeitorioModos
+    {
+        Normal
+    }
+}

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QuabeLor.Business;
+using QuabeLor.Business.Config.Params;
+using QuabeLor.Business.Salas;
+using QuabeLor.SIGE3.Gestor;
+using QuabeLor.SIGE3.Gestor.Config.Params;
+using QuabeLor.SIGE3.Gestor.Schedule;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Produtos;
+using QuabeLor.Types.Enums;
+using Xunit;
+
+namespace QuabeLor.Tests.Admin
+{
+    /// <summary>
+    /// The parameters' configuration (the catalogue's tree and the values kept in corConfigParam) and the scheduler
+    /// tasks that open it.
+    /// </summary>
+    public class ParametrosTests
+    {
+        private const BindingFlags Bf = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        /// <summary>The test application as a windows application, as the Gestor is.</summary>
+        private class AppJanelas : QuabeLor.Tests.Data.TestApp, QuabeLor.Applications.IMioAppForms
+        {
+            public Form GetFormSplash() { return null; }
+            public Form GetFormMain() { return null; }
+            public Form GetFormLogin() { return null; }
+            public void DuringSplash() { }
+            public bool ShowError(string Message, bool Continue) { return false; }
+            public string SecurityName { get { return ""; } }
+        }
+
+        private static void ComJanelas(Action acao)
+        {
+            var app = typeof(QuabeLor.Applications.MioApplicationBase).GetField("_app", BindingFlags.Static | BindingFlags.NonPublic);
+            var antes = QuabeLor.Tests.Data.TestApp.Start();
+            app.SetValue(null, new AppJanelas());
+            try { acao(); }
+            finally { app.SetValue(null, antes); }
+        }
+
+        private static object Campo(object o, string nome)
+        {
+            return o.GetType().GetField(nome, Bf).GetValue(o);
+        }
+
+        /// <summary>The parameters' nodes of the configuration's tree.</summary>
+        private static IEnumerable<TreeNode> Parametros(Control c)
+        {
+            return EcrasGestor.Procurar<TreeView>(c).Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>());
+        }
+
+        /// <summary>J291: Parameters (a value typed in the configuration is kept in corConfigParam and read by the program).</summary>
+        [Fact]
+        public void J291_ValorGravadoELidoPelosParametros()
+        {
+            const string chave = "Sige3Parameters.Gestor.HorarioInicio";
+            ComJanelas(() =>
+            {
+                Assert.NotNull(MenuGestor.GetEntrada("~Config.Params.frmParamConfig.Run"));
+                using (var frm = new frmParamConfig())
+                {
+                    var uc = (ucParamConfig)Campo(frm, "ucParamConfig1");
+                    uc.Init();
+                    frm.Show();
+                    var no = Parametros(uc).Single(n => ((ParamRow)n.Tag).Chave == chave);
+                    typeof(ucParamConfig).GetMethod("TreeNodeSelected", Bf).Invoke(uc, new object[] { no });
+                    var valores = Campo(uc, "ucAppParams1");
+                    EcrasGestor.Responder(() => typeof(ucAppParams).GetMethod("Execute", Bf).Invoke(valores, new object[] { new ToolStripMenuItem { Tag = ActionType.Insert }, null }), f =>
+                    {
+                        if (!(f is frmAppParam)) return;
+                        ((ComboBox)Campo(f, "cbAplicacao")).SelectedIndex = 0;
+                        ((TextBox)Campo(f, "tbValor")).Text = "7";
+                        typeof(frmAppParam).GetMethod("btnOk_Click", Bf).Invoke(f, new object[] { null, EventArgs.Empty });
+                    });
+                }
+                var gravado = ConfigParamList.GetByChave(chave);
+                try
+                {
+                    Assert.Equal("7", gravado.Valor);
+                    Assert.Equal(7, Sige3Config.LoadParameters(Sige3AppBase.Database).Gestor.HorarioInicio);
+                }
+                finally { gravado.Purge(); }
+            });
+        }
+
+        /// <summary>J302: Scheduler tasks (a task's parameters open in the configuration, only those its process names).</summary>
+        [Fact]
+        public void J302_TarefaAbreOsSeusParametros()
+        {
+            ComJanelas(() =>
+            {
+                Assert.NotNull(MenuGestor.GetEntrada("~Schedule.lvScheduleTask.ShowAll"));
+                var tarefa = new ScheduleTasks(Sige3AppBase.Database) { Chave = "ImportacaoE360" };
+                string[] chaves = null;
+                object ok = null;
+                EcrasGestor.Responder(() => ok = typeof(lvScheduleTask).GetMethod("ShowParameters", Bf).Invoke(new lvScheduleTask(), new object[] { tarefa }),
+                    f => { if (f is frmParamConfig) chaves = Parametros(f).Select(n => ((ParamRow)n.Tag).Chave).ToArray(); });
+                Assert.Equal(true, ok);
+                Assert.Equal(5, chaves.Length);
+                Assert.Contains("Sige3Parameters.Integracoes.UrlE360", chaves);
+            });
+        }
+    }
+}
