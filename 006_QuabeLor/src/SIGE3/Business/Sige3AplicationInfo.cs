@@ -6,8 +6,8 @@ namespace QuabeLor.Sige3.Business
 {
     /// <summary>
     /// Os dados da aplicação SIGE3 em curso; o operador é o Operador em sessão (o que o login pôs em
-    /// MioApplicationBase.Info.Operator, lido pelo seu ID); antes de alguém entrar, um Operador vazio (ID 0), como o
-    /// OperatorBase por omissão.
+    /// MioApplicationBase.Info.Operator, lido pelo seu ID); antes de alguém entrar (ou quando o seu registo já não existe),
+    /// um Operador vazio, como o OperatorBase por omissão.
     /// </summary>
     public class Sige3AplicationInfo : MioAplicationInfo
     {
@@ -25,7 +25,7 @@ namespace QuabeLor.Sige3.Business
                 if (op == null)
                     return null;
                 if (_operador == null || _operador.ID != op.ID)
-                    _operador = op as Operador ?? (op.ID == 0 ? new Operador(Sige3AppBase.Database) { usern = op.Nome } : Operador.GetByID(op.ID));
+                    _operador = op as Operador ?? (op.ID == 0 ? null : Operador.GetByID(op.ID)) ?? new Operador(Sige3AppBase.Database) { usern = op.Nome };
                 return _operador;
             }
         }
