@@ -1,6 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
+using QuabeLor.Business.Images;
+using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
+using QuabeLor.Types.Enums2;
 
 namespace QuabeLor.SIGE3.Gestor
 {
@@ -22,6 +25,16 @@ namespace QuabeLor.SIGE3.Gestor
                 using (Bitmap bmp = new Bitmap(dlg.FileName))
                     return new Bitmap(bmp);
             }
+        }
+
+        /// <summary>
+        /// A imagem que o operador escolhe das imagens do tipo dado guardadas na base de dados (lista de imagens); a
+        /// actual quando cancela.
+        /// </summary>
+        public static Imagem getImagesFromDB(Imagem actual, ImageTipos tipo)
+        {
+            Imagem escolhida = ListViewer.ShowSelect<frmImagems, Imagem>(ImagemList.GetByTipo(tipo), false, MioResources.Imagens);
+            return escolhida ?? actual;
         }
     }
 }

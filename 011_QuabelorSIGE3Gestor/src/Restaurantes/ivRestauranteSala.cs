@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using QuabeLor.Business.Images;
+using ImagemFoto = QuabeLor.Business.Images.Imagem;
 using QuabeLor.Business.Restaurantes;
 using QuabeLor.Forms;
 using QuabeLor.Forms.Common;
@@ -115,7 +116,7 @@ namespace QuabeLor.SIGE3.Gestor.Restaurantes
                 // The existing photo record is reused when the room already has one. Otherwise a
                 // new record is created.
                 if (Item.Imagem != null)
-                    fotoDB = Item.Imagem.Foto;
+                    fotoDB = Item.Imagem;
 
                 if (fotoDB == null)
                     fotoDB = new ImagemFoto(Sige3AppBase.Database);

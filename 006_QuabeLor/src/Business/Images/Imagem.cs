@@ -53,6 +53,14 @@ namespace QuabeLor.Business.Images
             return Image as Bitmap;
         }
 
+        /// <summary>
+        /// Guarda o bitmap como a imagem (ver Image).
+        /// </summary>
+        public void SetImagem(Bitmap value)
+        {
+            Image = value;
+        }
+
         public new ImageTipos Tipo
         {
             get { return (ImageTipos)base.Tipo; }

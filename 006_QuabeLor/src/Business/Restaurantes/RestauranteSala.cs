@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Images;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -22,6 +23,26 @@ namespace QuabeLor.Business.Restaurantes
         public override IDBEntityListBase GetListInstance()
         {
             return new RestauranteSalaList(Database);
+        }
+
+        private Imagem _Imagem;
+
+        /// <summary>
+        /// A imagem do botão da sala (refImagem).
+        /// </summary>
+        public Imagem Imagem
+        {
+            get
+            {
+                if (refImagem == 0) return null;
+                if (_Imagem == null || _Imagem.ID != refImagem) _Imagem = Imagem.GetByID(refImagem);
+                return _Imagem;
+            }
+            set
+            {
+                _Imagem = value;
+                refImagem = value == null ? 0 : value.ID;
+            }
         }
 
         /// <summary>

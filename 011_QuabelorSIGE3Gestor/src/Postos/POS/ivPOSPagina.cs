@@ -8,6 +8,7 @@ using QuabeLor.Forms.Common;
 using QuabeLor.Business.SIGE3.POS.Paginas;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Business.Images;
+using ImagemFoto = QuabeLor.Business.Images.Imagem;
 using QuabeLor.Types.Enums2;
 using QuabeLor.Business;
 using System.Drawing;
@@ -182,7 +183,7 @@ namespace QuabeLor.SIGE3.Gestor.Postos.POS
                 // An existing ImagemFoto is reused so that UpdateOrInsert updates its row. A new
                 // one is created only when the page has none.
                 if(Item.Imagem != null)
-                    imFoto = Item.Imagem.Foto;
+                    imFoto = Item.Imagem;
 
                 if(imFoto == null)
                     imFoto = new ImagemFoto(Sige3AppBase.Database);
