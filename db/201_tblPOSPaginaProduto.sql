@@ -21,4 +21,5 @@ CREATE PROCEDURE tblPOSPaginaProduto_Update(IN p_ID BIGINT, IN p_refPOSPagina BI
 CREATE PROCEDURE tblPOSPaginaProduto_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblPOSPaginaProduto SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `POSPaginaProdutoID` = p_ID //
 CREATE PROCEDURE tblPOSPaginaProduto_Purge(IN p_ID BIGINT) DELETE FROM tblPOSPaginaProduto WHERE `POSPaginaProdutoID` = p_ID //
 CREATE PROCEDURE tblPOSPaginaProduto_SelectRowByProduto(IN p_ProdutoID BIGINT) SELECT * FROM tblPOSPaginaProduto WHERE `refProduto` = p_ProdutoID AND deleted = 0 //
+CREATE PROCEDURE tblPOSPaginaProduto_SelectRowByPOSPagina(IN p_refPOSPagina BIGINT) SELECT * FROM tblPOSPaginaProduto WHERE `refPOSPagina` = p_refPOSPagina AND deleted = 0 ORDER BY `Ordem` //
 DELIMITER ;

@@ -66,6 +66,7 @@ namespace QuabeLor.Forms.Common
 			Normalize = Standard,
 			Image = Standard,
 			SoTexto = Standard,
+			Transparente = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.

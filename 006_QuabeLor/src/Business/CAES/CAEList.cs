@@ -17,5 +17,16 @@ namespace QuabeLor.Business.CAES
         public CAEList(Sige3Database database) : base(database)
         {
         }
+
+        /// <summary>
+        /// Todos os CAE, com um CAE vazio à cabeça (nenhum).
+        /// </summary>
+        public static CAEList GetAllWithDefaultNone()
+        {
+            CAEList list = new CAEList(Sige3AppBase.Database);
+            list.SelectAll();
+            list.Insert(0, new CAE(Sige3AppBase.Database));
+            return list;
+        }
     }
 }

@@ -8,6 +8,25 @@ namespace QuabeLor.Business.Produtos
     [Serializable]
     public class ProdutoList : tblProdutoList<Produto>
     {
+        /// <summary>
+        /// Tira da lista os produtos do tipo dado.
+        /// </summary>
+        public void ExcludeByTipo(ProdutoTipos tipo)
+        {
+            RemoveAll(p => p.Tipo == tipo);
+        }
+
+        /// <summary>
+        /// Os produtos de uma lista genérica (outros objectos são ignorados).
+        /// </summary>
+        public static ProdutoList FromGeneric(Sige3Database database, System.Collections.Generic.IEnumerable<object> items)
+        {
+            ProdutoList list = new ProdutoList(database);
+            foreach (object o in items)
+                if (o is Produto) list.Add((Produto)o);
+            return list;
+        }
+
         public ProdutoList() : base(Sige3AppBase.Database)
         {
         }

@@ -41,6 +41,11 @@ namespace QuabeLor.Business.Produtos
         Menu = ProdutoMenu,
         Venda = 19,
         Kit = 20,
-        KitComposto = 21
+        KitComposto = 21,
+        Modificador = 22,
+        Opcional = 23,
+        Serie = 24,
+        AuxiliarFabrico = 25,
+        MateriaPrimaConsumo = 26
     }
 }

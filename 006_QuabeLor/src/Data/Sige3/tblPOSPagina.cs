@@ -25,6 +25,12 @@ namespace QuabeLor.Data.Sige3
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
+        public int Cor { get; set; }
+        public long refImagem { get; set; }
+        public long refCentroCusto { get; set; }
+        public long refCAE { get; set; }
+        public bool VisivelSigePortal { get; set; }
+        public long refEntidade { get; set; }
 
         public override long ID
         {
@@ -41,6 +47,12 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            Cor = dr.GetInt32(dr.GetOrdinal("Cor"));
+            refImagem = dr.GetInt64(dr.GetOrdinal("refImagem"));
+            refCentroCusto = dr.GetInt64(dr.GetOrdinal("refCentroCusto"));
+            refCAE = dr.GetInt64(dr.GetOrdinal("refCAE"));
+            VisivelSigePortal = dr.GetBoolean(dr.GetOrdinal("VisivelSigePortal"));
+            refEntidade = dr.GetInt64(dr.GetOrdinal("refEntidade"));
             return true;
         }
 
@@ -53,6 +65,12 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
+            Parameters.Add(Cor);
+            Parameters.Add(refImagem);
+            Parameters.Add(refCentroCusto);
+            Parameters.Add(refCAE);
+            Parameters.Add(VisivelSigePortal);
+            Parameters.Add(refEntidade);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -63,12 +81,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "TextoBotao", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "TextoBotao", "PC", "USR", "deleted", "Cor", "refImagem", "refCentroCusto", "refCAE", "VisivelSigePortal", "refEntidade" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(int), typeof(int), typeof(long), typeof(long), typeof(long), typeof(bool), typeof(long) });
         }
 
         public override string DisplayName

@@ -20,6 +20,11 @@ namespace QuabeLor.Data.Sige3
             return item;
         }
 
+        public void SelectRowByPOSPagina(long refPOSPagina)
+        {
+            LoadFromSP("tblPOSPaginaProduto_SelectRowByPOSPagina", refPOSPagina);
+        }
+
         public void SelectRowByProduto(long ProdutoID)
         {
             LoadFromSP("tblPOSPaginaProduto_SelectRowByProduto", ProdutoID);

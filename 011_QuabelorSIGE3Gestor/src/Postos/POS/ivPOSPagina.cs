@@ -143,7 +143,7 @@ namespace QuabeLor.SIGE3.Gestor.Postos.POS
             // no cost centre.
             finalList.Insert(0, new QuabeLor.Business.CentroCustos.CentroCusto(Sige3AppBase.Database));
 
-            var cbCCList = cCentroCusto.Bind<QuabeLor.Business.CentroCustos.CentroCustoList>(Item, "refCentroCusto", finalList);
+            cCentroCusto.Bind<QuabeLor.Business.CentroCustos.CentroCustoList>(Item, "refCentroCusto", finalList);
             tbTextoBotao.Bind(Item, "TextoBotao");
             this.cbCAE.Bind(Item, "refCAE", QuabeLor.Business.CAES.CAEList.GetAllWithDefaultNone());
             InitProperties();

@@ -23,5 +23,22 @@ namespace QuabeLor.Business.SIGE3.POS.Paginas
         {
             return new POSPaginaProdutoList(Database);
         }
+
+        /// <summary>
+        /// O produto colocado (refProduto).
+        /// </summary>
+        public Produtos.Produto Produto
+        {
+            get { return refProduto == 0 ? null : Produtos.Produto.GetByID(Database, refProduto); }
+        }
+
+        public string ProdutoNome
+        {
+            get
+            {
+                Produtos.Produto p = Produto;
+                return p == null ? "" : p.Descricao;
+            }
+        }
     }
 }

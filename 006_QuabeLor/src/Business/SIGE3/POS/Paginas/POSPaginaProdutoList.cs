@@ -17,6 +17,14 @@ namespace QuabeLor.Business.SIGE3.POS.Paginas
         }
 
         /// <summary>
+        /// Os produtos da página, pela ordem.
+        /// </summary>
+        public void SelectByPOSPagina(POSPagina pagina)
+        {
+            SelectRowByPOSPagina(pagina == null ? 0 : pagina.ID);
+        }
+
+        /// <summary>
         /// As colocações do produto nas páginas do POS.
         /// </summary>
         public void SelectByPOSProduto(Produto produto)
