@@ -179,6 +179,7 @@ namespace QuabeLor.Forms.Common
 			Nenhum = none,
 			SemCor = none,
 			DEFAULT = none,
+			gray = none,
 		}
 		#region SECURITY
 

@@ -1,10 +1,27 @@
+using System.Collections.Generic;
 using QuabeLor.Business.Images;
+using QuabeLor.Data.Sige3;
+using QuabeLor.Types.Enums2;
 
 namespace QuabeLor.Business.Utilizadores
 {
     public partial class Utilizador
     {
         Imagem _imagem;
+
+        static Dictionary<long, Imagem> _fotos;
+
+        /// <summary>
+        /// Lê de uma vez as fotografias (imagens do tipo Foto): daí em diante a Imagem de cada utilizador vem delas,
+        /// sem ir à base de dados por cada um (as outras continuam a ser lidas uma a uma).
+        /// </summary>
+        public static void LoadFotoList(Sige3Database database)
+        {
+            Dictionary<long, Imagem> fotos = new Dictionary<long, Imagem>();
+            foreach (Imagem i in ImagemList.SelectByTipo(database, ImageTipos.Foto))
+                fotos[i.ID] = i;
+            _fotos = fotos;
+        }
 
         /// <summary>
         /// A fotografia do utilizador (refImagem); atribuí-la muda refImagem, gravado com o utilizador.
@@ -14,7 +31,7 @@ namespace QuabeLor.Business.Utilizadores
             get
             {
                 if (_imagem == null || _imagem.ID != refImagem)
-                    _imagem = refImagem == 0 ? null : Imagem.GetByID(refImagem);
+                    _imagem = refImagem == 0 ? null : _fotos != null && _fotos.ContainsKey(refImagem) ? _fotos[refImagem] : Imagem.GetByID(refImagem);
                 return _imagem;
             }
             set

@@ -11,6 +11,14 @@ namespace QuabeLor.Business.Utilizadores
     /// </summary>
     public partial class UtilizadorList
     {
+        /// <summary>
+        /// Ordena a lista pelo número de processo.
+        /// </summary>
+        public void SortByProcesso()
+        {
+            Sort((a, b) => a.Processo.CompareTo(b.Processo));
+        }
+
         public void SelectByGrupo(UtilizadorGrupo grupo)
         {
             SelectRowByGrupo(grupo == null ? 0 : grupo.ID);

@@ -114,7 +114,7 @@ namespace Quabelor.SIGE3.Gestor.App.Forms
             {
                 // Users without an image never move the bar, so it is filled here.
                 calteviaProgressBar1.Value = calteviaProgressBar1.Maximum;
-                MsgBox.Go(MsgTipo.FormErrors, QuabeLor.Strings.CalteviaResources.ExportacaoConcluida + ".", MsgBots.Ok);
+                MsgBox.Go(MsgTipo.Erro, QuabeLor.Strings.CalteviaResources.ExportacaoConcluida + ".", MsgBots.Ok);
                 Close();
             }
             else
@@ -129,7 +129,7 @@ namespace Quabelor.SIGE3.Gestor.App.Forms
                 return;
             if (imagem.Foto == null)
                 return;
-            Bitmap bmp = imagem.Foto.GetImagem();
+            Bitmap bmp = imagem.GetImagem();
             if (bmp == null)
                 return;
             bmp.Save(Path.Combine(f.Folder, Name + ".jpg"));
@@ -147,7 +147,7 @@ namespace Quabelor.SIGE3.Gestor.App.Forms
         }
         private void ShowError(Exception ex)
         {
-            MsgBox.Go(MsgTipo.ComErro, QuabeLor.Strings.CalteviaResources.ErroAExportarFoto+": " + ex.ToString(), MsgBots.Ok);
+            MsgBox.Go(MsgTipo.Erro, QuabeLor.Strings.CalteviaResources.ErroAExportarFoto+": " + ex.ToString(), MsgBots.Ok);
         }
 
         protected override void Dispose(bool disposing)
@@ -210,7 +210,7 @@ namespace Quabelor.SIGE3.Gestor.App.Forms
             this.btnExportar.CommandKey = "";
             this.btnExportar.DefaultButton = false;
             this.btnExportar.Enabled2 = true;
-            this.btnExportar.Formato = QuabeLor.Forms.Common.CalteviaBotao.Formatos.normal;
+            this.btnExportar.Formato = QuabeLor.Forms.Common.CalteviaBotao.Formatos.Normal;
             this.btnExportar.Hash = null;
             this.btnExportar.Icone = null;
             this.btnExportar.IconKey = null;
