@@ -40,7 +40,7 @@ namespace QuabeLor.Tests.Config
             try
             {
                 var db = Sige3AppBase.Database;
-                var foto = new Imagem(db) { Nome = "foto", Tipo = QuabeLor.Types.Enums2.ImageTipos.Foto, Image = new System.Drawing.Bitmap(6, 4) };
+                var foto = new Imagem(db) { Nome = "foto", Tipo = QuabeLor.Types.Enums2.ImageTipos.Utilizador, Image = new System.Drawing.Bitmap(6, 4) };
                 Assert.True(foto.Insert() > 0);
                 var aluno = new Utilizador(db) { Nome = "Aluno", Processo = 900000 + new Random().Next(99999), refImagem = foto.ID };
                 Assert.True(aluno.Insert() > 0);

@@ -12,13 +12,13 @@ namespace QuabeLor.Business.Utilizadores
         static Dictionary<long, Imagem> _fotos;
 
         /// <summary>
-        /// Lê de uma vez as fotografias (imagens do tipo Foto): daí em diante a Imagem de cada utilizador vem delas,
+        /// Lê de uma vez as fotografias dos utilizadores (imagens do tipo Utilizador): daí em diante a Imagem de cada utilizador vem delas,
         /// sem ir à base de dados por cada um (as outras continuam a ser lidas uma a uma).
         /// </summary>
         public static void LoadFotoList(Sige3Database database)
         {
             Dictionary<long, Imagem> fotos = new Dictionary<long, Imagem>();
-            foreach (Imagem i in ImagemList.SelectByTipo(database, ImageTipos.Foto))
+            foreach (Imagem i in ImagemList.SelectByTipo(database, ImageTipos.Utilizador))
                 fotos[i.ID] = i;
             _fotos = fotos;
         }
