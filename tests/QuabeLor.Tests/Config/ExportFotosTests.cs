@@ -44,6 +44,7 @@ namespace QuabeLor.Tests.Config
                 Assert.True(foto.Insert() > 0);
                 var aluno = new Utilizador(db) { Nome = "Aluno", Processo = 900000 + new Random().Next(99999), refImagem = foto.ID };
                 Assert.True(aluno.Insert() > 0);
+                Assert.Equal(typeof(frmExportFotos), QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("Quabelor.SIGE3.Gestor.App.Forms.frmExportFotos.Run").DeclaringType);
                 using (var frm = new frmExportFotos())
                 {
                     frm.Show();

@@ -25,7 +25,8 @@ namespace QuabeLor.Tests.Config
             var sala = new RestauranteSala(db) { refRestaurante = r.ID, TextoBotao = "Sala 1", Sigla = "S1", MaxMesas = 4 };
             Assert.True(sala.Insert() > 0);
 
-            Assert.Contains(EcrasGestor.Listar<lvRestaurante>(() => lvRestaurante.ShowAll()), x => ((Restaurante)x).ID == r.ID);
+            var entrada = QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Restaurantes.lvRestaurante.ShowAll");
+            Assert.Contains(EcrasGestor.Listar<lvRestaurante>(() => entrada.Invoke(null, null)), x => ((Restaurante)x).ID == r.ID);
             Assert.Equal(new[] { sala.ID }, EcrasGestor.Listar<lvRestauranteSala>(() => lvRestauranteSala.ShowByRestaurante(r)).Select(x => ((RestauranteSala)x).ID));
 
             using (var iv = new ivRestauranteSala())
