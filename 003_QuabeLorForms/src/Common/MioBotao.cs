@@ -66,6 +66,8 @@ namespace QuabeLor.Forms.Common
 			Normalize = Standard,
 			Image = Standard,
 			SoTexto = Standard,
+			Menu = Standard,
+			Texto_e_Imagem = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.

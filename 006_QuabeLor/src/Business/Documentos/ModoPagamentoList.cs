@@ -2,6 +2,7 @@ using System;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types.Enums;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
 
 namespace QuabeLor.Business.Documentos
 {
@@ -31,6 +32,18 @@ namespace QuabeLor.Business.Documentos
         {
             ModoPagamentoList l = GetAll();
             l.RemoveAll(m => m.TipoEnum == ModoPagamentoTipos.DebitoDirectoMensal || m.TipoEnum == ModoPagamentoTipos.DebitoDirectoTrimestral);
+            return l;
+        }
+
+        /// <summary>
+        /// Os modos de pagamento do posto actual (os que a configuração do posto lhe associa).
+        /// </summary>
+        public static ModoPagamentoList GetAllFilterPosto()
+        {
+            ModoPagamentoList l = GetAll();
+            PostoModoPagamentoList posto = new PostoModoPagamentoList(l.Database);
+            posto.SelectRowByPosto(MioApplication.PostoID);
+            l.RemoveAll(m => !posto.Exists(p => p.refModoPagamento == m.ID));
             return l;
         }
     }

@@ -27,6 +27,11 @@ namespace QuabeLor.Types.Enums
         NaoDefinido = 16,
         Uniforme = 17,
         FundoDeManeio = 18,
-        Acerto = 19
+        Acerto = 19,
+        Visa = 20,
+        BancoBCP = 21,
+        BancoBPI = 22,
+        BancoStandardBank = 23,
+        Credito = 24
     }
 }

@@ -269,6 +269,8 @@ namespace QuabeLor.Types.Enums2
         NotaDebitoRefaturacaoServicos = 348,
         FaturaSimplificada176 = 349,
         ExtornoFactura = 350,
+        NotaCreditoTicket = 351,
+        FacturaTicket = 352,
 
     }
 }
