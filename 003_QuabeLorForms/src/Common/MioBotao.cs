@@ -67,6 +67,8 @@ namespace QuabeLor.Forms.Common
 			Image = Standard,
 			SoTexto = Standard,
 			Transparente = Standard,
+			Menu = Standard,
+			Texto_e_Imagem = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.

@@ -270,6 +270,8 @@ namespace QuabeLor.Types.Enums2
         FaturaSimplificada176 = 349,
         ExtornoFactura = 350,
         Nenhum = 0,
+        NotaCreditoTicket = 351,
+        FacturaTicket = 352,
 
     }
 }
