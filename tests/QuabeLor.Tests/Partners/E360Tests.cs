@@ -32,7 +32,7 @@ namespace QuabeLor.Tests.Partners
             var escola = new Establecimento(db) { Nome = "Escola E360 " + misi, IDMISI = misi };
             escola.Insert();
             if (QuabeLor.Business.Config.Escola.Get() == null)
-                new QuabeLor.Business.Config.Escola(db) { CodigoEscolar = "170000" }.Insert();
+                new QuabeLor.Business.Config.Escola(db) { Nome = "Escola", CodigoEscolar = "170000" }.Insert();
             System.Func<object, string, string, string> soap = (o, nome, ns) =>
             {
                 var w = new StringWriter();
