@@ -3,8 +3,8 @@
 // members the project calls and runs each call on MariaDB through MySqlConnector: stored procedures with their
 // parameters matched by position (names found once per procedure with MySqlCommandBuilder.DeriveParameters), readers,
 // scalars, non-queries with rows affected, transactions, and plain-text commands (SQL Server's "exec name args" runs as
-// "CALL name(args)"). A DataTable sent to a procedure (SQL Server's table-valued parameter) becomes one call of that
-// procedure per row.
+// "CALL name(args)", [name] as `name`, "SELECT TOP n ..." as "SELECT ... LIMIT n", @@IDENTITY as a decimal). A DataTable
+// sent to a procedure (SQL Server's table-valued parameter) becomes one call of that procedure per row.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -161,6 +161,10 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
             var exec = System.Text.RegularExpressions.Regex.Match(query, @"^\s*exec\s+(\w+)\s*(.*?)\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
             if (exec.Success)
                 query = "CALL " + exec.Groups[1].Value + "(" + exec.Groups[2].Value + ")";
+            // SQL Server's [name] is MariaDB's `name`, its @@IDENTITY is numeric, and "SELECT TOP n ..." is "SELECT ... LIMIT n".
+            query = System.Text.RegularExpressions.Regex.Replace(query, @"\[(\w+)\]", "`$1`");
+            query = query.Replace("@@IDENTITY", "CAST(@@IDENTITY AS DECIMAL(38))");
+            query = System.Text.RegularExpressions.Regex.Replace(query, @"^\s*SELECT\s+TOP\s+(\d+)\s+(.*?)\s*$", "SELECT $2 LIMIT $1", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
             return new MySqlCommand(query);
         }
 

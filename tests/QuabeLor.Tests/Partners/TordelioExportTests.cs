@@ -1,0 +1,73 @@
+using System;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MySqlConnector;
+using QuabeLor.Business;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Partners.tordelio;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using Xunit;
+
+namespace QuabeLor.Tests.Partners
+{
+    /// <summary>
+    /// The TordeLio export (SQL Server; here tables of the test database stand in for it).
+    /// </summary>
+    public class TordelioExportTests
+    {
+        static string Ligacao()
+        {
+            var s = ConfigurationManager.AppSettings;
+            return "Server=" + s["DBserver"] + ";Database=" + s["DBdatabase"] + ";User ID=" + s["DBUserID"] + ";Password=" + s["DBPassword"];
+        }
+
+        /// <summary>J105: TordeLio export: a new guardian lands in SIGEAlunos keyed "1" + process number, as an insert
+        /// with its postal code cut to four digits and the extension.</summary>
+        [Fact]
+        public void NewGuardianIsExportedToSigeAlunos()
+        {
+            TestApp.Start();
+            using (var c = new MySqlConnection(Ligacao()))
+            {
+                c.Open();
+                foreach (var t in new[] {
+                    "SIGEAlunos (N_Processo VARCHAR(20), Nome VARCHAR(100), NIF VARCHAR(20), MoradaL1 VARCHAR(200), MoradaL2 VARCHAR(200), CodPostal VARCHAR(20), Localidade VARCHAR(100), Estabelecimento VARCHAR(100), Telefone VARCHAR(30), Operacao VARCHAR(10), DataCriacao DATETIME, Importado TINYINT(1), ID INT AUTO_INCREMENT PRIMARY KEY)",
+                    "EntidadeReferenciaSIGE (tipo INT, descricao VARCHAR(100), eliminado TINYINT(1), referenciaSIGE INT, dataCriacao DATETIME)",
+                    "EntidadeRecibo (reciboID INT, codigoPOS VARCHAR(20), valor DECIMAL(18,2), login VARCHAR(50), data DATETIME, codigoTerceiro VARCHAR(20), descricaoTerceiro VARCHAR(100), tipoRecibo VARCHAR(5), dataCriacao DATETIME, dataImportacao DATETIME, Erro VARCHAR(255), descricaoPOS VARCHAR(100), TipoConta INT)",
+                    "EntidadeReciboLinha (linhaid INT, reciboid INT, codigoProduto VARCHAR(50), descricaoProduto VARCHAR(200), quantidade DECIMAL(18,3), valorUnitario DECIMAL(18,4), valorTotal DECIMAL(18,2))",
+                    "EntidadeRegistoAssiduidade (codigoTerceiro VARCHAR(20), dataOcorrencia DATETIME, registoAssiduidadeID INT)" })
+                    new MySqlCommand("CREATE TABLE IF NOT EXISTS " + t, c).ExecuteNonQuery();
+            }
+            long processo = new Random().Next(100000, 999999);
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = "TLE" + processo, Nome = "Enc " + processo, NomeCompleto = "Encarregado " + processo, Tipo = UtilizadorTipos.AlunoEncarregado,
+                Processo = processo, CodigoPostal = "12345", CodigoPostalExtencao = "678" };
+            Assert.True(u.Insert() > 0);
+            MioApplication.SIGE.Params.Integracoes.ConectTordeLio = Ligacao();
+
+            var fecha = new Timer { Interval = 100 };
+            fecha.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null) box.Close();
+            };
+            fecha.Start();
+            using (var frm = new frmExportTordeLio())
+            {
+                frm.Show();
+                typeof(frmExportTordeLio).GetMethod("mioBotExportar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+            }
+            fecha.Dispose();
+
+            using (var c = new MySqlConnection(Ligacao()))
+            {
+                c.Open();
+                var q = new MySqlCommand("SELECT CONCAT(Nome, '|', CodPostal, '|', Operacao) FROM SIGEAlunos WHERE N_Processo = @p", c);
+                q.Parameters.AddWithValue("@p", "1" + processo);
+                Assert.Equal("Encarregado " + processo + "|1234-678|insert", q.ExecuteScalar());
+            }
+        }
+    }
+}
