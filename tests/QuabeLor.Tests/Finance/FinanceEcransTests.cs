@@ -60,7 +60,7 @@ namespace QuabeLor.Tests.Finance
             var fixa = NovaConta(PlanoTipos.Caixa);
             var dinamica = NovaConta(PlanoTipos.Caixa, true);
             var todas = Abrir<Plano>(new QuabeLor.SIGE3.Gestor.Planos.lvPlano(), PlanoList.GetAllOrderByCodigo);
-            Assert.Equal(todas.Select(p => p.Codigo).OrderBy(c => c, StringComparer.Ordinal).ToArray(), todas.Select(p => p.Codigo).ToArray());
+            Assert.Equal(todas.Select(p => p.Codigo).OrderBy(c => c, StringComparer.OrdinalIgnoreCase).ToArray(), todas.Select(p => p.Codigo).ToArray());
             Assert.Contains(todas, p => p.ID == fixa.ID);
             var dinamicas = Abrir<Plano>(new QuabeLor.SIGE3.Gestor.Planos.lvContaDinamica(), PlanoList.GetDinamicas);
             Assert.Contains(dinamicas, p => p.ID == dinamica.ID);

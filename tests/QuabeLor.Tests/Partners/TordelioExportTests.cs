@@ -41,6 +41,12 @@ namespace QuabeLor.Tests.Partners
                     "EntidadeRegistoAssiduidade (codigoTerceiro VARCHAR(20), dataOcorrencia DATETIME, registoAssiduidadeID INT)" })
                     new MySqlCommand("CREATE TABLE IF NOT EXISTS " + t, c).ExecuteNonQuery();
             }
+            // The previous export's time (LastExportAlunos), as after an earlier run: only guardians changed since are sent.
+            var cpl = new ConfigParamList(Sige3AppBase.Database);
+            cpl.SelectByChave("LastExportAlunos");
+            var ultima = cpl.FirstOrDefault() ?? new ConfigParam(Sige3AppBase.Database) { Chave = "LastExportAlunos" };
+            ultima.Valor = Sige3AppBase.Now.AddSeconds(-1).ToString();
+            if (ultima.ID == 0) ultima.Insert(); else ultima.Update();
             long processo = new Random().Next(100000, 999999);
             var u = new Utilizador(Sige3AppBase.Database) { Codigo = "TLE" + processo, Nome = "Enc " + processo, NomeCompleto = "Encarregado " + processo, Tipo = UtilizadorTipos.AlunoEncarregado,
                 Processo = processo, CodigoPostal = "12345", CodigoPostalExtencao = "678" };
