@@ -8,7 +8,7 @@ namespace QuabeLor.Forms
 {
     /// <summary>
     /// Comandos de um FormMioBase por chave. NewControl liga os MioBotao (CommandKey) e os itens de
-    /// menu (Tag com a chave) do controlo; RunTester activa cada um conforme o teste do seu comando.
+    /// menu (Tag com a chave, ou o texto "texto@chave") do controlo; RunTester activa cada um conforme o teste do seu comando.
     /// Um comando registado com um tipo de acção só corre se o operador tiver essa permissão.
     /// </summary>
     public class FormCommands
@@ -69,11 +69,16 @@ namespace QuabeLor.Forms
             }
             if (control is ToolStrip)
                 foreach (ToolStripItem i in (control as ToolStrip).Items)
+                {
+                    // sem Tag, a chave é o que segue "@" no texto do item (a forma "texto@chave")
+                    if (!(i.Tag is string) && i.Text != null && i.Text.Contains("@"))
+                        i.Tag = i.Text.Substring(i.Text.LastIndexOf('@') + 1);
                     if (i.Tag is string)
                     {
                         _Itens.Add(i);
                         i.Click += (s, e) => Execute((s as ToolStripItem).Tag as string, ActionType.View);
                     }
+                }
             foreach (Control c in control.Controls)
                 NewControl(c);
         }

@@ -203,11 +203,12 @@ namespace QuabeLor.Business.Relatorios
         private bool _noError = true;
 
         /// <summary>
-        /// Lê de novo o relatório da base de dados; NoError diz se a leitura correu bem.
+        /// Volta a ver se o relatório se lê da base de dados (NoError). Os grupos, desenhos e campos lêem-se de novo a
+        /// cada uso; os valores do próprio relatório, que o desenhador muda antes de guardar, ficam.
         /// </summary>
         public void Refresh()
         {
-            _noError = Select(ID);
+            _noError = new Relatorio(Database).Select(ID);
         }
 
         public override bool NoError

@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using QuabeLor.Business.Relatorios;
+using QuabeLor.Business.Relatorios.Campos;
+using QuabeLor.Business.Relatorios.Enums;
+using QuabeLor.Business.Relatorios.Fontes;
+using QuabeLor.Business.Relatorios.Grupos;
+using QuabeLor.Business.Relatorios.Querys;
+using QuabeLor.SIGE3.Reports.Desenhos.Base;
+using QuabeLor.SIGE3.Reports.Desenhos.UserControls;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
+using Xunit;
+
+namespace QuabeLor.Tests.Reports
+{
+    /// <summary>
+    /// J015: the report designer (as ucRelatorios' design command runs it, on the default printer: the null printer of
+    /// stubs/Impressora) previews the report, applies a footer chosen in its panel and saves it with Ok.
+    /// </summary>
+    [Collection("Sem paralelo")]
+    public class DesenhoRelatorioTests
+    {
+        [Fact]
+        public void TheDesignerPreviewsTheReportAndSavesTheFooterApplied()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = "D" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var query = new Query(db) { Nome = nome, QuerySQL = "SELECT 1 AS ID, 'Alfa' AS Nome" };
+            var fonte = new Fonte(db) { Nome = "Arial", TamanhoLetra = 10 };
+            Assert.True(query.Insert() > 0 && fonte.Insert() > 0);
+            var rel = new Relatorio(db) { Nome = nome, NumeroRelatorio = 9, refRelatorioQuery = query.ID, TipoRodape = RodapeTipos.Normal };
+            Assert.True(rel.Insert() > 0);
+            var grupo = new Grupo(db) { refRelatorio = rel.ID, Nivel = 0, TipoGrupo = GrupoTipos.Sem_Agrupamento };
+            Assert.True(grupo.Insert() > 0);
+            Assert.True(new Campo(db) { refGrupo = grupo.ID, Designacao = "Nome", IndexQuery = 1, Tamanho = 40, refFont = fonte.ID, refFontLinha = fonte.ID, Visivel = true }.Insert() > 0);
+
+            PrintPreviewControl preview = null;
+            Ecras.Correr(() => frmDesenhoRelatorio.Run(Relatorio.GetByID(db, rel.ID)),
+                Ecras.Em<frmFilterDesign>(f => Ecras.Fechar(f, DialogResult.OK)),
+                Ecras.Em<frmDesenhoRelatorio>(f =>
+                {
+                    preview = Ecras.Campo<PrintPreviewControl>(f, "ppcdesign");
+                    Ecras.Campo<ToolStripButton>(f, "tsRodape").PerformClick();
+                    var rodape = (ucRodape)Ecras.Achar(f, typeof(ucRodape));
+                    rodape.ClearSelection();
+                    rodape.Rows.Cast<DataGridViewRow>().First(r => ((QuabeLor.BusinessLayer.Enums.EnumItem)r.DataBoundItem).Value == (int)RodapeTipos.Morada).Selected = true;
+                    Ecras.Campo<Button>(f, "btAplicar").PerformClick();
+                    Ecras.Campo<Button>(f, "botOk").PerformClick();
+                }));
+
+            Assert.NotNull(preview.Document);
+            Assert.Equal(RodapeTipos.Morada, Relatorio.GetByID(db, rel.ID).TipoRodape);
+        }
+    }
+}
