@@ -85,7 +85,8 @@ namespace QuabeLor.Forms.Wizard
                 Fechar(DialogResult.OK);
                 return;
             }
-            Pages[_Index + 1].OnShowFromBeforeNext();
+            if (actual != null)
+                actual.OnShowFromBeforeNext();
             Mostrar(_Index + 1);
             Page.OnShowFromNext();
         }
@@ -95,7 +96,8 @@ namespace QuabeLor.Forms.Wizard
             var actual = Page;
             if (actual != null && !actual.OnCloseFromNext())
                 return;
-            page.OnShowFromBeforeNext();
+            if (actual != null)
+                actual.OnShowFromBeforeNext();
             Mostrar(Pages.IndexOf(page));
             page.OnShowFromNext();
         }

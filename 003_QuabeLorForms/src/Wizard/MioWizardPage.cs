@@ -5,7 +5,8 @@ namespace QuabeLor.Forms.Wizard
 {
     /// <summary>
     /// Página de um MioWizard. Os eventos avisam quando se chega à página (por Seguinte ou Anterior)
-    /// e quando se sai dela por Seguinte (CloseFromNext pode impedir a saída).
+    /// e quando se sai dela por Seguinte (CloseFromNext pode impedir a saída; ShowFromBeforeNext vem depois,
+    /// antes de se mostrar a página seguinte).
     /// </summary>
     public class MioWizardPage : Panel
     {

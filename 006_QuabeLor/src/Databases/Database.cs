@@ -138,6 +138,9 @@ namespace QuabeLor.Databases
         {
             if (Connection.State == ConnectionState.Closed)
                 Connection.Open();
+            // The reader a Query or GetAll left open holds the shared connection; it is closed before the next command.
+            if (activeReader != null && !activeReader.IsClosed)
+                activeReader.Close();
             DbCommand cmd = Provider.CreateCommand();
             cmd.CommandText = query;
             cmd.CommandType = CommandType.Text;

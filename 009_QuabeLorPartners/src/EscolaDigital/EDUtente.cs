@@ -67,6 +67,12 @@ namespace QuabeLor.Partners.EscolaDigital
         {
             get { return this.GetField<bool>(__Activo); }
         }
+        public const string __N_Func = "n_func";
+        [Column]
+        public string N_Func
+        {
+            get { return this.GetField<string>(__N_Func); }
+        }
 
         #endregion
 
