@@ -162,6 +162,14 @@ namespace QuabeLor.Forms.NewForms
             return Tools.AddCommand(parent, name, icon, method, key);
         }
 
+        public Command<T> AddCommand<T>(ToolStripDropDown parent, string name, Icon icon, Func<bool, T> method, bool itemCommand, string key = "") where T : class
+        {
+            var c = Tools.AddCommand(parent, name, icon, method, key);
+            c.ItemCommand = itemCommand;
+            c.KEY = key;
+            return c;
+        }
+
         public Command<T> AddDialogCommand<T>(string name, Icon icon, Func<DialogResult, T> method, string key = "", string toolTip = "") where T : class
         {
             return Tools.AddDialogCommand(name, icon, method, key, toolTip);

@@ -173,7 +173,7 @@ namespace QuabeLor.SIGE3.Gestor.Contabilidade
             this.mioBotao3.TabIndex = 2;
             this.mioBotao3.Text = "Cancelar";
             this.mioBotao3.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.mioBotao3.Tipo = MioBotao.Tipos.CANCEL;
+            this.mioBotao3.Tipo = MioBotao.Tipos.Cancel;
             this.mioBotao3.UseVisualStyleBackColor = true;
             // 
             // mioGroupBox2

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Strings;
 using QuabeLor;
+using QuabeLor.Data;
 
 namespace QuabeLor.SIGE3.Gestor.Contabilidade
 {
@@ -43,8 +44,8 @@ namespace QuabeLor.SIGE3.Gestor.Contabilidade
             dConfigurações.DropDown = dropConfig;
             // The configuration commands pass false here, and their handlers ignore the ContabProc
             // they receive.
-            this.AddCommand(dropConfig, MioResources.Configurar, global::QuabeLor.Resources.Resources.GetIcon("icon_configurar"), this.Configurar, false, Securities.Financeiro.Processamentos.ProcessContabConfig.ActionName);
-            this.AddCommand(dropConfig, MioResources.ConfigurarConta, global::QuabeLor.Resources.Resources.GetIcon("icon_configurar"), this.ConfiguraConta, false, Securities.Financeiro.Processamentos.ProcessContabConfig.ActionName);
+            this.AddCommand<ContabProc>(dropConfig, MioResources.Configurar, global::QuabeLor.Resources.Resources.GetIcon("icon_configurar"), this.Configurar, false, Securities.Financeiro.Processamentos.ProcessContabConfig.ActionName);
+            this.AddCommand<ContabProc>(dropConfig, MioResources.ConfigurarConta, global::QuabeLor.Resources.Resources.GetIcon("icon_configurar"), this.ConfiguraConta, false, Securities.Financeiro.Processamentos.ProcessContabConfig.ActionName);
             this.Tools.Items.Add(dConfigurações);
 
             var dDocumentos = new ToolStripDropDownButton();
@@ -53,13 +54,13 @@ namespace QuabeLor.SIGE3.Gestor.Contabilidade
             var dropDoc = new ToolStripDropDown();
             dDocumentos.DropDown = dropDoc;
             // These pass true, and their handlers hand the received run to the document viewers.
-            this.AddCommand(dropDoc, MioResources.Doc_Incluidos, global::QuabeLor.Resources.Resources.GetIcon("documento"), this.DocsIncluidos, true, Securities.Financeiro.Processamentos.ProcessContabilistico.ActionName);
-            this.AddCommand(dropDoc, MioResources.Doc_Ignorados, global::QuabeLor.Resources.Resources.GetIcon("documento"), this.DocsIgnorados, true, Securities.Financeiro.Processamentos.ProcessContabilistico.ActionName);
+            this.AddCommand<ContabProc>(dropDoc, MioResources.Doc_Incluidos, global::QuabeLor.Resources.Resources.GetIcon("documento"), this.DocsIncluidos, true, Securities.Financeiro.Processamentos.ProcessContabilistico.ActionName);
+            this.AddCommand<ContabProc>(dropDoc, MioResources.Doc_Ignorados, global::QuabeLor.Resources.Resources.GetIcon("documento"), this.DocsIgnorados, true, Securities.Financeiro.Processamentos.ProcessContabilistico.ActionName);
 
-            this.AddCommand(MioResources.ImprimirDocumento, global::QuabeLor.Resources.Resources.GetIcon("icon_imprimir"), this.Imprimir, true, Securities.Financeiro.Processamentos.ProcessContabImprimir.ActionName);
+            this.AddCommand<ContabProc>(MioResources.ImprimirDocumento, global::QuabeLor.Resources.Resources.GetIcon("icon_imprimir"), this.Imprimir, true, Securities.Financeiro.Processamentos.ProcessContabImprimir.ActionName);
             // This command goes straight onto the toolbar instead of into the Documentos
             // drop-down.
-            this.AddCommand(MioResources.Series_para_ignorar, global::QuabeLor.Resources.Resources.GetIcon("icon_imprimir"), this.SeriesParaIgnorar, false, Securities.Financeiro.Processamentos.ProcessContabConfig.ActionName);
+            this.AddCommand<ContabProc>(MioResources.Series_para_ignorar, global::QuabeLor.Resources.Resources.GetIcon("icon_imprimir"), this.SeriesParaIgnorar, false, Securities.Financeiro.Processamentos.ProcessContabConfig.ActionName);
             this.Tools.Items.Add(dDocumentos);
         }
 

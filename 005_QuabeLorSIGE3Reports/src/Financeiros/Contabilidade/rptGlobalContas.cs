@@ -11,6 +11,7 @@ using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Config;
 
 using QuabeLor.Business.Licences;
+using QuabeLor.Business.Contabilidade.Processamento;
 
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.Contabilidade
