@@ -21,5 +21,15 @@ namespace QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos
             l.LoadFromSP("tblTipoDocumentoSeriePostoAplicacao_SelectRowByData", data, (int)tipo);
             return l;
         }
+
+        /// <summary>
+        /// Todas as configurações do tipo dado, em vigor ou não.
+        /// </summary>
+        public static TipoDocumentoSeriePostoAplicacaoList GetByTipo(TipoConfiguracaoSerie tipo)
+        {
+            TipoDocumentoSeriePostoAplicacaoList l = new TipoDocumentoSeriePostoAplicacaoList(Sige3AppBase.Database);
+            l.LoadFromSP("tblTipoDocumentoSeriePostoAplicacao_SelectRowByTipo", (int)tipo);
+            return l;
+        }
     }
 }

@@ -272,6 +272,31 @@ namespace QuabeLor.Types.Enums2
         Nenhum = 0,
         NotaCreditoTicket = 351,
         FacturaTicket = 352,
+        // Os tipos cujas séries a configuração das séries oferece: os que já existem com outro nome, e os restantes
+        // com valores novos a partir de 400.
+        EncomendaClientes = ENCOMENDACLIENTE,
+        AcertoStock = 400,
+        ActvidadeServicoExterno = 401,
+        CertificadoDesempenho = 402,
+        CertificadoFiabilidade = 403,
+        ConsultaInternaCompras = 404,
+        ConsultaMercado = 405,
+        Diversos = 406,
+        DocComercial = 407,
+        EncomendaCRM = 408,
+        EntradaInventario = 409,
+        FacturaCompraCartao = 410,
+        FacturaFactoring = 411,
+        FacturaVenda = 412,
+        FacturacaoInventario = 413,
+        FichaRemessa = 414,
+        FichaTransporte = 415,
+        FolhaObra = 416,
+        FolhaTrabalhoPapel = 417,
+        OrcamentoSeguro = 418,
+        PagamentoRecebimento = 419,
+        RequisicaoMateriaHumanos = 420,
+        TransferenciaDepositos = 421,
 
     }
 }

@@ -39,7 +39,7 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.Series
         {
             InitializeComponent();
             Title = MioResources.ConfigSerie_;
-            Icon = Resources.icon_configurar;
+            Icon = QuabeLor.Resources.Properties.Resources.icon_configurar;
             cmbTipo.SelectionChangeCommitted += new EventHandler(cmbTipo_SelectionChangeCommitted);
         }
         void cmbTipo_SelectionChangeCommitted(object sender, EventArgs e)
