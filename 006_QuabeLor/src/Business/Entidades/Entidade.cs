@@ -12,7 +12,7 @@ namespace QuabeLor.Business.Entidades
     /// Entidade (empresa) que usa o sistema.
     /// </summary>
     [Serializable]
-    public class Entidade : corEntidade
+    public class Entidade : corEntidade, QuabeLor.Applications.Infos.IEntidadeBase
     {
         public Entidade() : base(Sige3AppBase.Database)
         {

@@ -12,6 +12,7 @@ namespace QuabeLor.Sige3.Business
     public class Sige3AplicationInfo : MioAplicationInfo
     {
         private Operador _operador;
+        private IEntidadeBase _entidade;
 
         public Sige3AplicationInfo(MioApplicationBase app) : base(app)
         {
@@ -28,6 +29,21 @@ namespace QuabeLor.Sige3.Business
                     _operador = op as Operador ?? (op.ID == 0 ? null : Operador.GetByID(op.ID)) ?? new Operador(Sige3AppBase.Database) { usern = op.Nome };
                 return _operador;
             }
+        }
+
+        /// <summary>
+        /// A entidade com que se trabalha (a escolhida no login, Sige3AppBase.MudarEntidade); sem nenhuma, a vazia
+        /// por omissão.
+        /// </summary>
+        public new IEntidadeBase EntidadeBase
+        {
+            get { return base.EntidadeBase; }
+            set { _entidade = value; base.EntidadeBase = value; }
+        }
+
+        protected override IEntidadeBase GetEntidadeBase()
+        {
+            return _entidade ?? base.GetEntidadeBase();
         }
     }
 }

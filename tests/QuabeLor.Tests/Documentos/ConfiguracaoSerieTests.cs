@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using QuabeLor.Business.Config.Aplicacoes;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
+using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Entidades;
+using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
+using QuabeLor.SIGE3.Gestor.Documentos.Series;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Produtos;
+using QuabeLor.Types.Enums;
+using QuabeLor.Types.Enums2;
+using Xunit;
+
+namespace QuabeLor.Tests.Documentos
+{
+    /// <summary>
+    /// The series configuration screen of the Gestor's menu, on MariaDB.
+    /// </summary>
+    public class ConfiguracaoSerieTests
+    {
+        private static T Campo<T>(Control c, string nome) where T : Control
+        {
+            return (T)c.Controls.Find(nome, true).Single();
+        }
+
+        /// <summary>J274: on a kind's node of the menu's series screen, New offers the series of the kind's document type
+        /// and company; the series chosen for a station and an application is saved and listed under the kind.</summary>
+        [Fact]
+        public void J274_SerieDoTipoNumPostoENumaAplicacao()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var entidade = new Entidade(db) { Nome = "Entidade " + nome };
+            entidade.Insert();
+            var td = new TipoDocumento(db) { Codigo = "ND", Nome = "Nota de débito " + nome, Tipo = TiposDocumento.NotaDebito };
+            td.Insert();
+            long estabelecimento = Sige3AppBase.Info.Computer == null ? 0 : Sige3AppBase.Info.Computer.refEstablecimento;
+            var serie = new TipoDocumentoSerie(db) { Codigo = nome, Nome = "ND " + nome, refTipoDocumento = td.ID, refEntidade = entidade.ID, refEstablecimento = estabelecimento };
+            serie.Insert();
+            var deOutra = new TipoDocumentoSerie(db) { Codigo = nome + "X", Nome = "ND X " + nome, refTipoDocumento = td.ID, refEntidade = entidade.ID + 1000 };
+            deOutra.Insert();
+            var posto = new Posto(db) { Nome = "PC" + nome };
+            posto.Insert();
+            var aplicacao = new Aplicacao(db) { Nome = "Gestor " + nome, Tipo = (int)AplicacaoTipos.Gestor };
+            aplicacao.Insert();
+
+            List<long> oferecidas = null, listadas = null;
+            var antes = Sige3AppBase.Info.EntidadeBase;
+            Sige3AppBase.MudarEntidade(entidade);
+            try
+            {
+                EcrasGestor.Responder(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Documentos.Series.frmConfiguracaoSerie.ShowAll").Invoke(null, null), f =>
+                {
+                    var lv = EcrasGestor.Procurar<lvTipoDocumentoSeriePostoAplicacao>(f);
+                    var tree = EcrasGestor.Procurar<TreeView>(f);
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => Equals(n.Tag, TipoConfiguracaoSerie.ND));
+                    EcrasGestor.Responder(() => lv.btnAcrescentar.PerformClick(), g =>
+                    {
+                        var iv = EcrasGestor.Procurar<ivTipoDocumentoSeriePostoAplicacao>(g);
+                        if (iv == null)
+                            return;
+                        var cmbSerie = Campo<ComboBox>(iv, "cmbSerie");
+                        oferecidas = cmbSerie.Items.Cast<object>().Select(i => (long)i.GetType().GetProperty("Valor").GetValue(i)).ToList();
+                        Campo<ComboBox>(iv, "cmbPosto").SelectedValue = posto.ID;
+                        Campo<ComboBox>(iv, "cmbAplicacao").SelectedValue = aplicacao.ID;
+                        cmbSerie.SelectedValue = serie.ID;
+                        Campo<Button>(iv, "btnOk").PerformClick();
+                    });
+                    listadas = lv.List.Cast<TipoDocumentoSeriePostoAplicacao>().Select(c => c.refTipoDocumentoSerie).ToList();
+                });
+            }
+            finally
+            {
+                Sige3AppBase.Info.EntidadeBase = antes;
+            }
+
+            Assert.Equal(new[] { serie.ID }, oferecidas);
+            var gravada = TipoDocumentoSeriePostoAplicacaoList.GetByTipo(TipoConfiguracaoSerie.ND).Single(c => c.refTipoDocumentoSerie == serie.ID);
+            Assert.Equal(posto.ID, gravada.refPosto);
+            Assert.Equal(aplicacao.ID, gravada.refAplicacao);
+            Assert.Contains(serie.ID, listadas);
+            gravada.Purge();
+        }
+    }
+}
