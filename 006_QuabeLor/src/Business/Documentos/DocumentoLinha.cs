@@ -183,6 +183,14 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
+        /// A descrição do produto da linha; numa linha sem produto, a da linha.
+        /// </summary>
+        public string ProdutoDescricao
+        {
+            get { return Produto == null ? Descricao : Produto.Descricao; }
+        }
+
+        /// <summary>
         /// A marcação da linha (o período e o início marcados); null numa linha sem período.
         /// </summary>
         public DocumentoLinhaMarcacao Marcacao

@@ -16,7 +16,8 @@ namespace QuabeLor.Business.Licences
     public enum Regioes
     {
         PT = RegiaoTipos.PORTUGAL,
-        AO = RegiaoTipos.ANGOLA
+        AO = RegiaoTipos.ANGOLA,
+        BRA_BRASIL = 2
     }
 
     /// <summary>
