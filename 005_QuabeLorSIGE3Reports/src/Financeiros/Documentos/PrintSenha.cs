@@ -14,6 +14,8 @@ using QuabeLor.Business.Config;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Seguranca;
 using QuabeLor.Business.Produtos.Refeicoes;
+using RefeicaoHistorico = QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacao;
+using RefeicaoHistoricoList = QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacaoList;
 
 namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 {
@@ -141,7 +143,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             }
             // Region 3 shows a rectification line using the description; the other regions show
             // the document number.
-            if (Licences.Licenca.Regiao == 3)
+            if (Business.Licences.Licenca.Regiao == 3)
                 draw.TextL(0, xx, 3, "Rectificação de " + _doc.Descricao);
             else
                 draw.TextL(0, xx, 3, MioResources.Referente_a + " Nº " + _doc.NumAsStr);

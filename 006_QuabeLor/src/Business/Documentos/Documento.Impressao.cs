@@ -162,6 +162,14 @@ namespace QuabeLor.Business.Documentos
             get { return Math.Abs(Linhas.Where(l => l.Tipo == DocumentoLinhaTipos.Adiantamento).Sum(l => l.TotalComIva)); }
         }
 
+        /// <summary>
+        /// A classe do utilizador gravada no documento; null sem classe.
+        /// </summary>
+        public QuabeLor.Business.Utilizadores.UtilizadorClasse UtilizadorClasse
+        {
+            get { return refUtilizadorClasse == 0 ? null : QuabeLor.Business.Utilizadores.UtilizadorClasse.Select(Database, refUtilizadorClasse); }
+        }
+
         public string UtilizadorClasseNome
         {
             get

@@ -199,6 +199,25 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
+        /// O dia marcado na linha (o início da marcação).
+        /// </summary>
+        public DateTime Data
+        {
+            get { return MarcacaoInicio; }
+        }
+
+        /// <summary>
+        /// O primeiro registo do histórico das refeições ligado a esta linha (a marcação que a linha vendeu); null
+        /// quando não há.
+        /// </summary>
+        public QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacao GetMarcacaoHistorico()
+        {
+            QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacaoList l = new QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacaoList(Database);
+            l.SelectByDocumentoLinha(ID);
+            return l.Count > 0 ? l[0] : null;
+        }
+
+        /// <summary>
         /// A linha de que esta é componente (o menu ou kit vendido, refParentLinha); null numa linha de topo.
         /// </summary>
         public DocumentoLinha ParentProduto

@@ -21,6 +21,14 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblRefeicaoMarcacao_SelectByRefeicao", refUtilizador, Data, refRefeitorio, refPeriodo, refProduto);
         }
 
+        /// <summary>
+        /// Os registos ligados à linha de documento dada, pela ordem em que foram gravados.
+        /// </summary>
+        public void SelectByDocumentoLinha(long refDocumentoLinha)
+        {
+            LoadFromSP("tblRefeicaoMarcacao_SelectByDocumentoLinha", refDocumentoLinha);
+        }
+
         protected override T CreateItem(Sige3Database database)
         {
             T item = new T();

@@ -49,6 +49,29 @@ namespace QuabeLor.Business.Produtos.Refeicoes
             }
         }
 
+        public QuabeLor.Business.Escaloes.dbEscalao Escalao
+        {
+            get { return refEscalao == 0 ? null : QuabeLor.Business.Escaloes.dbEscalao.GetByID(Database, refEscalao); }
+        }
+
+        public string ProdutoNome
+        {
+            get
+            {
+                Produto produto = refProduto == 0 ? null : Produto.GetByID(Database, refProduto);
+                return produto == null ? "" : produto.Descricao;
+            }
+        }
+
+        public QuabeLor.Business.Utilizadores.Utilizador Utilizador
+        {
+            get
+            {
+                QuabeLor.Business.Utilizadores.Utilizador ut = new QuabeLor.Business.Utilizadores.Utilizador(Database);
+                return refUtilizador != 0 && ut.Select(refUtilizador) ? ut : null;
+            }
+        }
+
         public string PeriodoNome
         {
             get

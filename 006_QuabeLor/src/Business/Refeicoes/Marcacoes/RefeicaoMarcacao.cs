@@ -40,6 +40,19 @@ namespace QuabeLor.Business.Refeicoes.Marcacoes
         }
 
         /// <summary>
+        /// A refeição do registo: a do utilizador para o mesmo dia, refeitório, período e produto; null quando não há.
+        /// </summary>
+        public Refeicao Refeicao
+        {
+            get
+            {
+                RefeicaoList l = new RefeicaoList(Database);
+                l.SelectByUtilizadorDiaRefeitorioPeriodo(refUtilizador, Data, refRefeitorio, refPeriodo);
+                return l.Find(r => r.refProduto == refProduto);
+            }
+        }
+
+        /// <summary>
         /// Um registo do tipo dado para a refeição r (o seu utilizador, dia, refeitório, período, produto, escalão e
         /// classe), de quant refeições.
         /// </summary>
