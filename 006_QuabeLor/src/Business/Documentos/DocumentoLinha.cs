@@ -183,11 +183,38 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
+        /// A descrição do produto da linha; numa linha sem produto, a da linha.
+        /// </summary>
+        public string ProdutoDescricao
+        {
+            get { return Produto == null ? Descricao : Produto.Descricao; }
+        }
+
+        /// <summary>
         /// A marcação da linha (o período e o início marcados); null numa linha sem período.
         /// </summary>
         public DocumentoLinhaMarcacao Marcacao
         {
             get { return refPeriodo == 0 ? null : new DocumentoLinhaMarcacao(this); }
+        }
+
+        /// <summary>
+        /// O dia marcado na linha (o início da marcação).
+        /// </summary>
+        public DateTime Data
+        {
+            get { return MarcacaoInicio; }
+        }
+
+        /// <summary>
+        /// O primeiro registo do histórico das refeições ligado a esta linha (a marcação que a linha vendeu); null
+        /// quando não há.
+        /// </summary>
+        public QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacao GetMarcacaoHistorico()
+        {
+            QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacaoList l = new QuabeLor.Business.Refeicoes.Marcacoes.RefeicaoMarcacaoList(Database);
+            l.SelectByDocumentoLinha(ID);
+            return l.Count > 0 ? l[0] : null;
         }
 
         /// <summary>
