@@ -25,6 +25,16 @@ namespace QuabeLor
             return new EntradaProdutoDocumentoList(Database);
         }
 
+        public EntradaProdutoTipoDocumento EntradaProdutoTipoDocumento
+        {
+            get
+            {
+                if (refTipoDocumento == 0) return null;
+                EntradaProdutoTipoDocumento t = new EntradaProdutoTipoDocumento(Database);
+                return t.Select(refTipoDocumento) ? t : null;
+            }
+        }
+
         public string TipoDocumentoNome
         {
             get

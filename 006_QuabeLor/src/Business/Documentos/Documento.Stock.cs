@@ -24,49 +24,51 @@ namespace QuabeLor.Business.Documentos
             DataVencimento = data;
         }
 
+        private DateTime? _DataMovimentos;
+        private string _DescricaoMovimentos;
+
         /// <summary>
-        /// Grava e integra o documento e escreve, no armazém refArmazem, um movimento de stock por cada linha de
-        /// produto com tipo de movimento (DocumentoLinha.ProdutoIOTipo), à data dada (null: a do documento) e com a
-        /// descrição dada (null: a da linha). Tudo na mesma transacção.
+        /// Grava e integra o documento; a integração escreve, no armazém refArmazem, um movimento de stock por cada
+        /// linha de produto com tipo de movimento (DocumentoLinha.ProdutoIOTipo), à data dada (null: a do documento)
+        /// e com a descrição dada (null: a da linha). Tudo na mesma transacção.
         /// </summary>
         public InsertAndIntegrateResult InsertAndIntegrate(bool TransStart, DateTime? dataMovimentos, string descricaoMovimentos)
         {
-            bool started = TransStart && !Database.IsInTransaction;
-            Database.StartTransactionIfStartedByMe(started);
+            _DataMovimentos = dataMovimentos;
+            _DescricaoMovimentos = descricaoMovimentos;
             try
             {
-                InsertAndIntegrateResult r = InsertAndIntegrate(false);
-                if (!r.IsOk())
-                {
-                    Database.RollbackIfStartedByMe(started);
-                    return r;
-                }
-                foreach (DocumentoLinha l in Linhas)
-                {
-                    if (l.refProduto == 0 || l.ProdutoIOTipo == ProdutoIOTipo.Nenhum) continue;
-                    ProdutoIO io = new ProdutoIO(Database);
-                    io.refProduto = l.refProduto;
-                    io.refArmazem = refArmazem;
-                    io.refDocumentoLinha = l.ID;
-                    io.Tipo = l.ProdutoIOTipo;
-                    io.Quant = l.Quant;
-                    io.PrecoUnitario = l.PrecoUnitario;
-                    io.Data = dataMovimentos ?? Data;
-                    io.Descricao = descricaoMovimentos ?? l.Descricao;
-                    if (io.Insert() <= 0)
-                    {
-                        Database.RollbackIfStartedByMe(started);
-                        return new InsertAndIntegrateResult(true, IntegracaoResult.ErrorMessage(io.ErrorMsg()), this as ItblDocumento);
-                    }
-                }
-                Database.CommitIfStartedByMe(started);
-                return r;
+                return InsertAndIntegrate(TransStart);
             }
-            catch (Exception ex)
+            finally
             {
-                Database.RollbackIfStartedByMe(started);
-                return new InsertAndIntegrateResult(false, IntegracaoResult.Error(ex), this as ItblDocumento);
+                _DataMovimentos = null;
+                _DescricaoMovimentos = null;
             }
+        }
+
+        /// <summary>
+        /// Escreve os movimentos de stock das linhas de produto com tipo de movimento (ao integrar); devolve o erro
+        /// do movimento que não gravou, null se todos gravaram.
+        /// </summary>
+        private string MovimentarStock()
+        {
+            foreach (DocumentoLinha l in Linhas)
+            {
+                if (l.refProduto == 0 || l.ProdutoIOTipo == ProdutoIOTipo.Nenhum) continue;
+                ProdutoIO io = new ProdutoIO(Database);
+                io.refProduto = l.refProduto;
+                io.refArmazem = refArmazem;
+                io.refDocumentoLinha = l.ID;
+                io.Tipo = l.ProdutoIOTipo;
+                io.Quant = l.Quant;
+                io.PrecoUnitario = l.PrecoUnitario;
+                io.Data = _DataMovimentos ?? Data;
+                io.Descricao = _DescricaoMovimentos ?? l.Descricao;
+                if (io.Insert() <= 0)
+                    return io.ErrorMsg();
+            }
+            return null;
         }
     }
 }

@@ -132,6 +132,11 @@ namespace QuabeLor.Business.Documentos
                 }
                 return _Serie;
             }
+            set
+            {
+                _Serie = value;
+                refTipoDocumentoSerie = value == null ? 0 : value.ID;
+            }
         }
 
         public string SerieNome
@@ -208,9 +213,15 @@ namespace QuabeLor.Business.Documentos
         #endregion
 
         #region Totais
+        private decimal? _Total;
+
+        /// <summary>
+        /// O total do documento: o das linhas, ou o que lhe foi dado (a requisição a fornecedor guarda-o).
+        /// </summary>
         public decimal Total
         {
-            get { return Linhas.TotalComIva; }
+            get { return _Total ?? Linhas.TotalComIva; }
+            set { _Total = value; }
         }
 
         public decimal TotalComIva
@@ -331,6 +342,17 @@ namespace QuabeLor.Business.Documentos
                         return 0;
                     }
                 }
+                // O documento do fornecedor de uma entrada de produtos grava-se com ela.
+                if (_EntradaProdutoDetalhe != null && _EntradaProdutoDetalhe.ID == 0)
+                {
+                    _EntradaProdutoDetalhe.refDocumento = DocumentoID;
+                    if (_EntradaProdutoDetalhe.Insert() == 0)
+                    {
+                        Database.RollbackIfStartedByMe(TransStart);
+                        DocumentoID = 0;
+                        return 0;
+                    }
+                }
                 Database.CommitIfStartedByMe(TransStart);
                 return DocumentoID;
             }
@@ -390,6 +412,13 @@ namespace QuabeLor.Business.Documentos
                         return IntegracaoResult.Linha_PlanoNull();
                     }
                     plano.Movimentar(p.Valor, InvoiceNo, DocumentoID);
+                }
+                string erroStock = MovimentarStock();
+                if (erroStock != null)
+                {
+                    Database.RollbackIfStartedByMe(TransStart);
+                    Status = DocumentoStatus.Aberto;
+                    return IntegracaoResult.ErrorMessage(erroStock);
                 }
                 Database.CommitIfStartedByMe(TransStart);
             }

@@ -93,6 +93,15 @@ namespace QuabeLor.Business.Documentos
             LoadFromSP("tblDocumentoLinha_SelectByProdutoEntreDatas", produto.ID, inicio, fim);
         }
 
+        /// <summary>A quantidade que as linhas da lista têm do produto da linha dada.</summary>
+        public double GetQtdByProduto(DocumentoLinha linha)
+        {
+            double quant = 0;
+            foreach (DocumentoLinha l in this)
+                if (l.refProduto == linha.refProduto) quant += l.Quant;
+            return quant;
+        }
+
         public decimal TotalComIva
         {
             get { return this.Sum(l => l.TotalComIva); }

@@ -67,6 +67,10 @@ namespace QuabeLor.Business.Documentos
         Encargo = 44,
         // A linha de total e a linha de oferta, que o ficheiro diário de documentos para o SAP distingue (valores novos).
         Total = 45,
-        Oferta = 46
+        Oferta = 46,
+        // As grelhas de linhas dos documentos (DocumentGrid): linhas de entrada de produtos, linhas sem tipo, todos os tipos.
+        EntradaProdutos = 47,
+        Empty = 48,
+        All = 49
     }
 }

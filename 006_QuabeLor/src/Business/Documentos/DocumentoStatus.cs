@@ -16,6 +16,10 @@ namespace QuabeLor.Business.Documentos
         Facturado = 60,
         Preparacao = 70,
         /// <summary>
+        /// A requisição a fornecedor gravada, à espera da entrada dos produtos.
+        /// </summary>
+        DocumentoPendente = 80,
+        /// <summary>
         /// Fechado é o documento integrado.
         /// </summary>
         Fechado = Integrado,

@@ -70,6 +70,7 @@ namespace QuabeLor.Business.Documentos
         public decimal TotalDescontoFinanceiro { get; private set; }
         public decimal TotalComIva { get; private set; }
         public decimal Total1ComIva { get { return TotalComIva; } }
+        public string Total1SemIvaAsStr { get { return MioConv.MoneyToStr(_Iva.Sum(i => i.Incidencia)); } }
 
         public decimal GetTotalIvaGuardado()
         {

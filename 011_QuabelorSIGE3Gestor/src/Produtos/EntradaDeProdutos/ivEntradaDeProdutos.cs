@@ -43,10 +43,10 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos {
 
             this.Title = MioResources.EntradaDeProdutos;
 
-            var c = AddCommand(MioResources.Produtos, Resources.produto, p => ShowProdutos(), "", "");
+            var c = AddCommand<object>(MioResources.Produtos, QuabeLor.Resources.Properties.Resources.produto, p => ShowProdutos(), "", "");
             c.ItemCommand = false;
 
-            var f = AddCommand(MioResources.Fornecedores, Resources.Fornecedores, p => ShowFornecedores(), "", "");
+            var f = AddCommand<object>(MioResources.Fornecedores, QuabeLor.Resources.Properties.Resources.Fornecedores, p => ShowFornecedores(), "", "");
             f.ItemCommand = false;
 
             Linhas.AutoGenerateColumns = false;
@@ -83,14 +83,14 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos {
         /// </summary>
         void AddCommandLinha(string name, Icon icon, Sub methdod, Func<bool> teste = null, string key = "", ButtonSize size = ButtonSize.Medium, Func<bool> visivel = null) {
             if (visivel != null)
-                ToolsLinha.AddCommand(name, icon, p => {
+                ToolsLinha.AddCommand<object>(name, icon, p => {
                     methdod();
                     return true;
                 },
-                p => false && teste(), key, size, visible: p => visivel()).ItemCommand = false;
+                p => false && teste(), key, size, visivel: p => visivel()).ItemCommand = false;
 
             else
-                ToolsLinha.AddCommand(name, icon, p => {
+                ToolsLinha.AddCommand<object>(name, icon, p => {
                     methdod();
                     return true;
                 },
@@ -98,8 +98,8 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos {
         }
 
         public void InitCommands() {
-            AddCommandLinha("Inserir Linha", Resources.icon_linha_add, InsertLine);
-            AddCommandLinha("Apagar", Resources.delete, DeleteLine);
+            AddCommandLinha("Inserir Linha", QuabeLor.Resources.Properties.Resources.icon_linha_add, InsertLine);
+            AddCommandLinha("Apagar", QuabeLor.Resources.Properties.Resources.delete, DeleteLine);
         }
 
         private void InsertLine() {
@@ -136,7 +136,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos {
         void UpdateTotais() {
             // With no document bound, the labels keep their previous text.
             if (Item == null) return;
-            lblTotal.Text = Item.TotalComIva;
+            lblTotal.Text = Item.TotalComIva.MoneyToStr();
             lblTotalSemIva.Text = Item.Totais.Total1SemIvaAsStr;
         }
 

@@ -25,8 +25,8 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
         {
             InitializeComponent();
             SetViewerType<ivEntradaDeProdutos>();
-            AddCommand<Documento>(MioResources.Imprimir, Resources.icon_imprimir, ImprimirDoc, true);
-            cmd = AddCommand<object>(MioResources.Entrada, Resources.icon_exportar, DarEntrada);
+            AddCommand<Documento>(MioResources.Imprimir, QuabeLor.Resources.Properties.Resources.icon_imprimir, ImprimirDoc, true);
+            cmd = AddCommand<object>(MioResources.Entrada, QuabeLor.Resources.Properties.Resources.icon_exportar, DarEntrada);
         }
 
         /// <summary>
@@ -51,8 +51,8 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
         {
             if (!commandsAdded)
             {
-                AddCommand<Documento>(MioResources.ConverterParaEntrada, Resources.adicionar_artigo, ConverterParaEntrada, PodeConverter);
-                AddCommand<Documento>(MioResources.EntradaDeProdutos, Resources.documento, VerEntrada, PodeVerEntradasConverter);
+                AddCommand<Documento>(MioResources.ConverterParaEntrada, QuabeLor.Resources.Properties.Resources.adicionar_artigo, ConverterParaEntrada, PodeConverter);
+                AddCommand<Documento>(MioResources.EntradaDeProdutos, QuabeLor.Resources.Properties.Resources.documento, VerEntrada, PodeVerEntradasConverter);
                 commandsAdded = true;
             }
 
@@ -157,13 +157,13 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
         {
             InitializeComponent();
             SetViewerType<ivEntradaDeProdutos>();
-            AddCommand<Documento>(MioResources.Imprimir, Resources.icon_imprimir, ImprimirDoc, true);
+            AddCommand<Documento>(MioResources.Imprimir, QuabeLor.Resources.Properties.Resources.icon_imprimir, ImprimirDoc, true);
 
             if (tcs == TipoConfiguracaoSerie.RequisicoesAFornecedores)
             {
                 AddCommandsRequisicao();
             }
-            else AddCommand<object>(MioResources.Entrada, Resources.icon_exportar, DarEntrada);
+            else AddCommand<object>(MioResources.Entrada, QuabeLor.Resources.Properties.Resources.icon_exportar, DarEntrada);
         }
 
         protected override void DataBind()

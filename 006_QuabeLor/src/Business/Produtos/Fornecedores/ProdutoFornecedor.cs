@@ -31,6 +31,18 @@ namespace QuabeLor.Business.Produtos.Fornecedores
             set { refTerceiro = value == null ? 0 : value.ID; }
         }
 
+        public long refFornecedor
+        {
+            get { return refTerceiro; }
+            set { refTerceiro = value; }
+        }
+
+        public Produto Produto
+        {
+            get { return refProduto == 0 ? null : Produto.GetByID(refProduto); }
+            set { refProduto = value == null ? 0 : value.ID; }
+        }
+
         public string FornecedorNome
         {
             get { return Fornecedor == null ? "" : Fornecedor.DisplayName; }

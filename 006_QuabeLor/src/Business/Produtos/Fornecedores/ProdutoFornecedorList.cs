@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Terceiros;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 
@@ -19,6 +20,15 @@ namespace QuabeLor.Business.Produtos.Fornecedores
         {
             ProdutoFornecedorList l = new ProdutoFornecedorList(Sige3AppBase.Database);
             if (produto != null) l.SelectRowByProduto(produto.ID);
+            return l;
+        }
+
+        /// <summary>Os produtos que o fornecedor fornece.</summary>
+        public static ProdutoFornecedorList GetByFornecedor(Terceiro fornecedor)
+        {
+            ProdutoFornecedorList l = new ProdutoFornecedorList(Sige3AppBase.Database);
+            l.SelectAll();
+            l.RemoveAll(p => fornecedor == null || p.refTerceiro != fornecedor.ID);
             return l;
         }
     }
