@@ -18,25 +18,25 @@ namespace QuabeLor.Forms.NewForms.Documentos
     {
         private Documento _Documento;
         private ProdutoList _Produtos;
-        private BindingSource _Linhas = new BindingSource();
+        private bool _APreencher;
         private DataGridViewComboBoxColumn colProduto;
-        private DataGridViewTextBoxColumn colIva;
+        private DataGridViewTextBoxColumn colDescricao, colQuant, colPreco, colIva, colTotal;
 
         public event Sub TotaisChange;
 
         public DocumentGrid()
         {
-            _Linhas.AddingNew += (s, e) => e.NewObject = NovaLinha();
-            colProduto = new DataGridViewComboBoxColumn { DataPropertyName = "refProduto", HeaderText = MioResources.Produto, DisplayMember = "Descricao", ValueMember = "ID", FillWeight = 40 };
-            Columns.Add(colProduto);
-            Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Descricao", HeaderText = MioResources.Descricao, FillWeight = 40 });
-            Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Quant", HeaderText = MioResources.Quantidade, FillWeight = 10 });
-            Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "PrecoUnitario", HeaderText = MioResources.PrecoUnitario, FillWeight = 10 });
-            colIva = new DataGridViewTextBoxColumn { DataPropertyName = "IvaTaxa", HeaderText = MioResources.IVA, FillWeight = 10, Visible = false };
-            Columns.Add(colIva);
-            Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "TotalComIva", HeaderText = MioResources.Total, FillWeight = 10, ReadOnly = true });
+            colProduto = new DataGridViewComboBoxColumn { HeaderText = MioResources.Produto, DisplayMember = "Descricao", ValueMember = "ID", ValueType = typeof(long), FillWeight = 40 };
+            colDescricao = new DataGridViewTextBoxColumn { HeaderText = MioResources.Descricao, FillWeight = 40 };
+            colQuant = new DataGridViewTextBoxColumn { HeaderText = MioResources.Quantidade, ValueType = typeof(double), FillWeight = 10 };
+            colPreco = new DataGridViewTextBoxColumn { HeaderText = MioResources.PrecoUnitario, ValueType = typeof(decimal), FillWeight = 10 };
+            colIva = new DataGridViewTextBoxColumn { HeaderText = MioResources.IVA, ValueType = typeof(double), FillWeight = 10, Visible = false };
+            colTotal = new DataGridViewTextBoxColumn { HeaderText = MioResources.Total, ValueType = typeof(decimal), FillWeight = 10, ReadOnly = true };
+            Columns.AddRange(new DataGridViewColumn[] { colProduto, colDescricao, colQuant, colPreco, colIva, colTotal });
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             CellValueChanged += DocumentGrid_CellValueChanged;
+            UserAddedRow += DocumentGrid_UserAddedRow;
+            UserDeletingRow += (s, e) => RemoverLinha(e.Row);
             DataError += (s, e) => e.ThrowException = false;
         }
 
@@ -50,7 +50,7 @@ namespace QuabeLor.Forms.NewForms.Documentos
         /// <summary>O tipo das linhas que a grelha acrescenta.</summary>
         public DocumentoLinhaTipos TipoDeLinhas { get; set; }
 
-        /// <summary>O documento cujas linhas a grelha mostra e edita.</summary>
+        /// <summary>O documento cujas linhas a grelha mostra e edita (uma fila por linha).</summary>
         public new Documento DataSource
         {
             get { return _Documento; }
@@ -58,25 +58,28 @@ namespace QuabeLor.Forms.NewForms.Documentos
             {
                 _Documento = value;
                 if (colProduto.DataSource == null) FilterProdutosByFornecedor(null);
-                _Linhas.DataSource = value == null ? null : value.Linhas;
-                base.DataSource = value == null ? null : _Linhas;
+                Rows.Clear();
+                if (value != null)
+                    foreach (DocumentoLinha l in value.Linhas)
+                        Mostrar(Rows[Rows.Add()], l);
             }
         }
 
         /// <summary>
         /// Os produtos que as linhas podem escolher: os do fornecedor dado, ou todos (null).
         /// </summary>
-        public virtual void FilterProdutosByFornecedor(Terceiro fornecedor)
+        public void FilterProdutosByFornecedor(Terceiro fornecedor)
         {
+            ProdutoList produtos;
             if (fornecedor == null)
-                _Produtos = ProdutoList.GetAll();
+                produtos = ProdutoList.GetAll();
             else
             {
-                _Produtos = new ProdutoList(Sige3AppBase.Database);
+                produtos = new ProdutoList(Sige3AppBase.Database);
                 foreach (ProdutoFornecedor pf in ProdutoFornecedorList.GetByFornecedor(fornecedor))
-                    if (pf.Produto != null) _Produtos.Add(pf.Produto);
+                    if (pf.Produto != null) produtos.Add(pf.Produto);
             }
-            MostrarProdutos(_Produtos);
+            MostrarProdutos(produtos);
         }
 
         /// <summary>Os produtos que as linhas podem escolher (e os que as linhas já têm).</summary>
@@ -94,7 +97,11 @@ namespace QuabeLor.Forms.NewForms.Documentos
         public void AddLine()
         {
             if (_Documento == null) return;
-            _Linhas.Add(NovaLinha());
+            DocumentoLinha l = NovaLinha();
+            _Documento.Linhas.Add(l);
+            int i = Rows.Add();
+            Mostrar(Rows[i], l);
+            CurrentCell = Rows[i].Cells[0];
             OnTotaisChange();
         }
 
@@ -102,7 +109,16 @@ namespace QuabeLor.Forms.NewForms.Documentos
         public void DeleteCurent()
         {
             if (_Documento == null || CurrentRow == null || CurrentRow.IsNewRow) return;
-            _Linhas.RemoveAt(CurrentRow.Index);
+            DataGridViewRow r = CurrentRow;
+            RemoverLinha(r);
+            Rows.Remove(r);
+        }
+
+        private void RemoverLinha(DataGridViewRow r)
+        {
+            DocumentoLinha l = r.Tag as DocumentoLinha;
+            if (_Documento == null || l == null) return;
+            _Documento.Linhas.Remove(l);
             OnTotaisChange();
         }
 
@@ -114,6 +130,62 @@ namespace QuabeLor.Forms.NewForms.Documentos
             l.IvaIncluido = true;
             l.Ordem = _Documento.Linhas.Count + 1;
             return l;
+        }
+
+        /// <summary>A fila que o operador começa a escrever (a de "nova linha") passa a ser uma linha do documento.</summary>
+        private void DocumentGrid_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            if (_Documento == null || e.Row.Index < 1) return;
+            DataGridViewRow r = Rows[e.Row.Index - 1];
+            if (r.Tag != null) return;
+            DocumentoLinha l = NovaLinha();
+            _Documento.Linhas.Add(l);
+            r.Tag = l;
+            Ler(r, l);
+            Mostrar(r, l);
+        }
+
+        private void Mostrar(DataGridViewRow r, DocumentoLinha l)
+        {
+            _APreencher = true;
+            try
+            {
+                r.Tag = l;
+                r.Cells[colProduto.Index].Value = l.refProduto == 0 ? null : (object)l.refProduto;
+                r.Cells[colDescricao.Index].Value = l.Descricao;
+                r.Cells[colQuant.Index].Value = l.Quant;
+                r.Cells[colPreco.Index].Value = l.PrecoUnitario;
+                r.Cells[colIva.Index].Value = l.IvaTaxa;
+                r.Cells[colTotal.Index].Value = l.TotalComIva;
+            }
+            finally
+            {
+                _APreencher = false;
+            }
+        }
+
+        /// <summary>Passa para a linha os valores que a fila tem.</summary>
+        private void Ler(DataGridViewRow r, DocumentoLinha l)
+        {
+            object produto = r.Cells[colProduto.Index].Value;
+            long refProduto = produto == null || produto is DBNull ? 0 : Convert.ToInt64(produto);
+            if (refProduto != l.refProduto)
+            {
+                l.refProduto = refProduto;
+                PreencherProduto(l);
+                return;
+            }
+            l.Descricao = Convert.ToString(r.Cells[colDescricao.Index].Value);
+            l.Quant = Numero<double>(r.Cells[colQuant.Index].Value, l.Quant);
+            l.PrecoUnitario = Numero<decimal>(r.Cells[colPreco.Index].Value, l.PrecoUnitario);
+            l.IvaTaxa = Numero<double>(r.Cells[colIva.Index].Value, l.IvaTaxa);
+        }
+
+        private static T Numero<T>(object valor, T antes)
+        {
+            if (valor == null || valor is DBNull) return antes;
+            try { return (T)Convert.ChangeType(valor, typeof(T)); }
+            catch (FormatException) { return antes; }
         }
 
         /// <summary>
@@ -137,11 +209,12 @@ namespace QuabeLor.Forms.NewForms.Documentos
 
         private void DocumentGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= Rows.Count) return;
-            DocumentoLinha l = Rows[e.RowIndex].DataBoundItem as DocumentoLinha;
+            if (_APreencher || e.RowIndex < 0 || e.RowIndex >= Rows.Count) return;
+            DataGridViewRow r = Rows[e.RowIndex];
+            DocumentoLinha l = r.Tag as DocumentoLinha;
             if (l == null) return;
-            if (Columns[e.ColumnIndex] == colProduto) PreencherProduto(l);
-            InvalidateRow(e.RowIndex);
+            Ler(r, l);
+            Mostrar(r, l);
             OnTotaisChange();
         }
 

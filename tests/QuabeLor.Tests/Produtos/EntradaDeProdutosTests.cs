@@ -1,0 +1,84 @@
+using System;
+using QuabeLor.Business.Armazems;
+using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Produtos.Fornecedores;
+using QuabeLor.Business.Terceiros;
+using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
+using QuabeLor.BusinessLayer.IOs;
+using QuabeLor.Forms.NewForms.CommonControls;
+using QuabeLor.Forms.NewForms.Documentos;
+using QuabeLor.SIGE3.Gestor;
+using QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums;
+using QuabeLor.Types.Enums2;
+using Xunit;
+
+namespace QuabeLor.Tests.Produtos
+{
+    /// <summary>The goods entry screen, opened from the Gestor's menu, on MariaDB.</summary>
+    public class EntradaDeProdutosTests
+    {
+        private static void Serie(TipoConfiguracaoSerie tipo)
+        {
+            var db = Sige3AppBase.Database;
+            var td = new TipoDocumento(db) { Codigo = "NE", Nome = tipo.ToString(), Tipo = TiposDocumento.Nota_de_Entrada };
+            td.Insert();
+            var serie = new TipoDocumentoSerie(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série", refTipoDocumento = td.ID };
+            serie.Insert();
+            new TipoDocumentoSeriePostoAplicacao(db) { Tipo = tipo, Data = DateTime.Now.AddSeconds(-1), refTipoDocumentoSerie = serie.ID }.Insert();
+        }
+
+        private static void Escolher<T>(CComboBox combo, long id) where T : QuabeLor.Data.IDBEntityBase
+        {
+            for (int i = 0; combo.GetSelected<T>() == null || combo.GetSelected<T>().ID != id; i++)
+                combo.SelectedIndex = i;
+        }
+
+        /// <summary>J244: Goods in (a purchase entered on the screen saves its document and raises the stock).</summary>
+        [Fact]
+        public void J244_CompraGravaODocumentoEAumentaOStock()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            var db = Sige3AppBase.Database;
+            Serie(TipoConfiguracaoSerie.EntradaProdutos);
+            Serie(TipoConfiguracaoSerie.TipoDocumentoRequisicoFornecedos);
+            var armazem = new Armazem(db) { Nome = "Economato" };
+            armazem.Insert();
+            var fornecedor = new Terceiro(db) { Nome = "Fornecedor " + Guid.NewGuid().ToString("N").Substring(0, 6), Tipo = TerceiroTipos.Fornecedor };
+            fornecedor.Insert();
+            var produto = new Produto(db) { Codigo = "E" + Guid.NewGuid().ToString("N").Substring(0, 8), Descricao = "Arroz", ControlaStock = true, PrecoCusto = 2 };
+            produto.Insert();
+            new ProdutoFornecedor(db) { refProduto = produto.ID, refTerceiro = fornecedor.ID, Preco = 2 }.Insert();
+            var tipo = new EntradaProdutoTipoDocumento(db) { Nome = "Factura", Tipo = ProdutoIOTipo.Entrada };
+            tipo.Insert();
+
+            QuabeLor.Result gravou = null;
+            long id = 0;
+            var entrada = MenuGestor.GetEntrada("~Produtos.EntradaDeProdutos.ivEntradaDeProdutos.New");
+            EcrasGestor.Responder(() => entrada.Invoke(null, null), f =>
+            {
+                var iv = EcrasGestor.Procurar<ivEntradaDeProdutos>(f);
+                if (iv == null) return;
+                Escolher<Terceiro>((CComboBox)f.Controls.Find("cmbFornecedor", true)[0], fornecedor.ID);
+                Escolher<Armazem>((CComboBox)f.Controls.Find("cmbArmazem", true)[0], armazem.ID);
+                Escolher<EntradaProdutoTipoDocumento>((CComboBox)f.Controls.Find("cmbTipoDocumento", true)[0], tipo.ID);
+                var grelha = EcrasGestor.Procurar<DocumentGrid>(f);
+                grelha.AddLine();
+                grelha.Rows[0].Cells[0].Value = produto.ID;
+                grelha.Rows[0].Cells[2].Value = 12.0;
+                gravou = iv.Save();
+                id = iv.Item.ID;
+            });
+
+            Assert.True(gravou.Ok, gravou.Message);
+            var doc = Documento.GetByID(db, id);
+            Assert.Equal(fornecedor.ID, doc.refTerceiro);
+            Assert.Equal(produto.ID, Assert.Single(doc.Linhas).refProduto);
+            Assert.Equal(tipo.ID, doc.EntradaProdutoDetalhe.refTipoDocumento);
+            Assert.Equal(12, produto.GetStockByArmazem(armazem.ID));
+        }
+    }
+}
