@@ -1,3 +1,7 @@
+using System;
+using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Utilizadores.Contas;
+
 namespace QuabeLor.Business.Documentos
 {
     public partial class Documento
@@ -8,6 +12,14 @@ namespace QuabeLor.Business.Documentos
         public void LinhasRefresh()
         {
             _Linhas = null;
+        }
+
+        /// <summary>
+        /// Preenche o documento de uma venda na conta dada, ao seu utilizador.
+        /// </summary>
+        public void FillUtilizador(TipoDocumentoSerie serie, DateTime data, UtilizadorConta conta)
+        {
+            FillUtilizador(serie, data, conta == null ? null : conta.Utilizador, conta, null);
         }
     }
 }

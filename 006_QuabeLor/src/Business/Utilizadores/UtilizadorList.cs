@@ -104,6 +104,18 @@ namespace QuabeLor.Business.Utilizadores
         /// <summary>
         /// Os professores e os funcionários.
         /// </summary>
+        /// <summary>Os utilizadores com conta de auto consumo.</summary>
+        public static UtilizadorList SelectByAutoConsumo()
+        {
+            var contas = new QuabeLor.Business.Utilizadores.Contas.UtilizadorContaList(Sige3AppBase.Database);
+            contas.SelectAll();
+            UtilizadorList list = new UtilizadorList(Sige3AppBase.Database);
+            foreach (var c in contas)
+                if (c.Tipo == QuabeLor.Business.Utilizadores.Contas.ContaTipos.AutoConsumo && c.Utilizador != null && !list.Exists(u => u.ID == c.refUtilizador))
+                    list.Add(c.Utilizador);
+            return list;
+        }
+
         public static UtilizadorList GetAllProfessoresFuncionarios()
         {
             UtilizadorList list = GetByTipo(UtilizadorTipos.Professor);

@@ -269,7 +269,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
         }
         private void UpdateTotais()
         {
-            this.lblTotal.Text = this.Item.TotalComIva;
+            this.lblTotal.Text = MioConv.MoneyToStr(this.Item.TotalComIva);
             this.lblTotalSemIva.Text = this.Item.Totais.Total1SemIvaAsStr;
         }
 

@@ -132,7 +132,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
 
         private void UpdateTotais()
         {
-            lblTotal.Text = Item.TotalComIva;
+            lblTotal.Text = MioConv.MoneyToStr(Item.TotalComIva);
             lblTotalSemIva.Text = Item.Totais.Total1SemIvaAsStr;
         }
 
