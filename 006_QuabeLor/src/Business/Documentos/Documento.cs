@@ -342,16 +342,11 @@ namespace QuabeLor.Business.Documentos
                         return 0;
                     }
                 }
-                // O documento do fornecedor de uma entrada de produtos grava-se com ela.
-                if (_EntradaProdutoDetalhe != null && _EntradaProdutoDetalhe.ID == 0)
+                if (!InsertDetalhes())
                 {
-                    _EntradaProdutoDetalhe.refDocumento = DocumentoID;
-                    if (_EntradaProdutoDetalhe.Insert() == 0)
-                    {
-                        Database.RollbackIfStartedByMe(TransStart);
-                        DocumentoID = 0;
-                        return 0;
-                    }
+                    Database.RollbackIfStartedByMe(TransStart);
+                    DocumentoID = 0;
+                    return 0;
                 }
                 Database.CommitIfStartedByMe(TransStart);
                 return DocumentoID;

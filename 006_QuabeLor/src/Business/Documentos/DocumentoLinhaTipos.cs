@@ -71,6 +71,8 @@ namespace QuabeLor.Business.Documentos
         // As grelhas de linhas dos documentos (DocumentGrid): linhas de entrada de produtos, linhas sem tipo, todos os tipos.
         EntradaProdutos = 47,
         Empty = 48,
-        All = 49
+        All = 49,
+        // A linha de um documento que não mexe no stock (factura manual).
+        NoMovementDocument = 50
     }
 }

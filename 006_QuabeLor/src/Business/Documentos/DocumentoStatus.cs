@@ -20,6 +20,10 @@ namespace QuabeLor.Business.Documentos
         /// </summary>
         DocumentoPendente = 80,
         /// <summary>
+        /// O documento enviado para a nuvem (integrado lá).
+        /// </summary>
+        SendedToCloud = 90,
+        /// <summary>
         /// Fechado é o documento integrado.
         /// </summary>
         Fechado = Integrado,

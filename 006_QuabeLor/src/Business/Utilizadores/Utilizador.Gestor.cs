@@ -99,6 +99,9 @@ namespace QuabeLor.Business.Utilizadores
             return conta;
         }
 
+        /// <summary>A conta normal (corrente) do utilizador; null se não a tem.</summary>
+        public UtilizadorConta GetConta() { return ContaList.Find(c => c.Tipo == ContaTipos.Normal); }
+
         public UtilizadorConta GetForcedContaSubsidiada(bool refresh) { return GetForcedConta(ContaTipos.Subsidiada, refresh); }
         public UtilizadorConta GetForcedContaLivros(bool refresh) { return GetForcedConta(ContaTipos.Livros, refresh); }
         public UtilizadorConta GetForcedContaVisitasEstudo(bool refresh) { return GetForcedConta(ContaTipos.VisitasEstudo, refresh); }

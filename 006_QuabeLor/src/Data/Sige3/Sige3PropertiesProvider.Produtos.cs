@@ -37,5 +37,13 @@ namespace QuabeLor.Data.Sige3
         {
             GetFromSP("RecalculaPrecoMedioAuto", produtoID, data);
         }
+
+        /// <summary>
+        /// Outro documento manual (não o documentoID) tem a chave dada: o mesmo documento em papel já foi registado.
+        /// </summary>
+        public bool ExisteDocumentoManual(string hashControl, long documentoID)
+        {
+            return Convert.ToInt32(GetFromSP("ExisteDocumentoManual", hashControl, documentoID)) > 0;
+        }
     }
 }

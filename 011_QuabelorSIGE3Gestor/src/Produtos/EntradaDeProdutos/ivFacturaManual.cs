@@ -58,7 +58,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
             Action = Securities.ComprasVendasCarregamentos.Produtos.EntradaProdutosEntrada;
             Title = MioResources.FacturaManual;
 
-            var c = AddCommand<object>(MioResources.Produtos, Resources.produto, p => ShowProdutos());
+            var c = AddCommand<object>(MioResources.Produtos, QuabeLor.Resources.Properties.Resources.produto, p => ShowProdutos());
             c.ItemCommand = false;
             Linhas.AutoGenerateColumns = false;
             Linhas.AllowUserToAddRows = true;

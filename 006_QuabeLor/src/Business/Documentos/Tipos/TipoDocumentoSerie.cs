@@ -26,6 +26,12 @@ namespace QuabeLor.Business.Documentos.Tipos
             return new TipoDocumentoSerieList(Database);
         }
 
+        public static TipoDocumentoSerie GetByID(Sige3Database database, long id)
+        {
+            TipoDocumentoSerie s = new TipoDocumentoSerie(database);
+            return s.Select(id) ? s : null;
+        }
+
         public static TipoDocumentoSerie GetByID(long id)
         {
             TipoDocumentoSerie s = new TipoDocumentoSerie(Sige3AppBase.Database);
