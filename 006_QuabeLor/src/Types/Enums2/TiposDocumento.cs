@@ -272,6 +272,8 @@ namespace QuabeLor.Types.Enums2
         Nenhum = 0,
         NotaCreditoTicket = 351,
         FacturaTicket = 352,
+        // A entrada de produtos (automática) é a nota de entrada.
+        EntradaProdutos = Nota_de_Entrada,
 
     }
 }

@@ -30,7 +30,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
         private CComboBox cmbTipoDocumento;
         private CLabel cLabel4;
         private CLabel cLabel3;
-        private EntradasAutoGrid Linhas;
+        private QuabeLor.Forms.SIGE3.EntradasAuto.EntradasAutoGrid Linhas;
         private CCheckBox cCheckBox1;
         private CComboBox cmbArmazem;
         private CLabel cLabel7;

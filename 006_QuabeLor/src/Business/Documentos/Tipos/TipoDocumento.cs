@@ -36,6 +36,23 @@ namespace QuabeLor.Business.Documentos.Tipos
             get { return base.Tipo; }
         }
 
+        public new TerceiroTipos TerceiroTipo
+        {
+            get { return (TerceiroTipos)base.TerceiroTipo; }
+            set { base.TerceiroTipo = (int)value; }
+        }
+
+        /// <summary>As séries do tipo de documento.</summary>
+        public TipoDocumentoSerieList Series
+        {
+            get
+            {
+                TipoDocumentoSerieList l = new TipoDocumentoSerieList(Database);
+                if (ID != 0) l.SelectRowByTipoDocumento(ID);
+                return l;
+            }
+        }
+
         public TiposDocumento TipoDocumentoTipo
         {
             get { return Tipo; }

@@ -49,6 +49,11 @@ namespace QuabeLor.Business.Documentos.Tipos
                 }
                 return _TipoDocumento;
             }
+            set
+            {
+                _TipoDocumento = value;
+                refTipoDocumento = value == null ? 0 : value.ID;
+            }
         }
 
         /// <summary>
