@@ -8,6 +8,15 @@ namespace QuabeLor.Business.Documentos
     {
         private QuabeLor.Business.Documentos.DocumentoManual _Manual;
 
+        /// <summary>Os totais do documento mudaram (uma grelha editou as suas linhas).</summary>
+        [field: NonSerialized]
+        public event Sub OnTotaisChanged;
+
+        public void RaiseOnTotaisChanged()
+        {
+            if (OnTotaisChanged != null) OnTotaisChanged();
+        }
+
         /// <summary>
         /// Larga as linhas em memória: a próxima leitura de Linhas volta a lê-las da base de dados.
         /// </summary>

@@ -50,6 +50,17 @@ namespace QuabeLor.Business.Documentos
                 }
                 return _Produto;
             }
+            set
+            {
+                _Produto = value;
+                refProduto = value == null ? 0 : value.ID;
+            }
+        }
+
+        /// <summary>A descrição da linha já não é a do seu produto.</summary>
+        public bool DescricaoChanged
+        {
+            get { return Produto != null && Descricao != Produto.Descricao; }
         }
 
         /// <summary>
@@ -75,7 +86,7 @@ namespace QuabeLor.Business.Documentos
                 }
                 return _Documento;
             }
-            internal set { _Documento = value; }
+            set { _Documento = value; }
         }
 
         /// <summary>
@@ -112,6 +123,11 @@ namespace QuabeLor.Business.Documentos
         public decimal Total1SemIva
         {
             get { return TotalSemIva; }
+        }
+
+        public decimal Total1ComIva
+        {
+            get { return TotalComIva; }
         }
 
         /// <summary>
@@ -170,6 +186,11 @@ namespace QuabeLor.Business.Documentos
         public decimal PrecoSemIva
         {
             get { return IvaIncluido ? Math.Round(PrecoUnitario / (1 + (decimal)IvaTaxa), 2) : PrecoUnitario; }
+        }
+
+        public string DescontoTaxa100Str
+        {
+            get { return Math.Round(DescontoTaxa * 100, 2).ToString(); }
         }
 
         public string IvaTaxa100AsStr

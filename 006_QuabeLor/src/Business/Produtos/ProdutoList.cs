@@ -146,6 +146,12 @@ namespace QuabeLor.Business.Produtos
             SelectRowByGrupo(grupo.ID);
         }
 
+        /// <summary>A posição do produto com o código dado (-1 se nenhum).</summary>
+        public int IndexByCodigo(string codigo)
+        {
+            return FindIndex(p => p.Codigo == codigo);
+        }
+
         public void SortByDescricao()
         {
             OrderByNome(this);

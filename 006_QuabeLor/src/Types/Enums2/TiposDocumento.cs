@@ -274,6 +274,17 @@ namespace QuabeLor.Types.Enums2
         FacturaTicket = 352,
         // A entrada de produtos (automática) é a nota de entrada.
         EntradaProdutos = Nota_de_Entrada,
+        // Os tipos que a grelha dos documentos distingue: outras grafias dos que existem, e os restantes com valores
+        // novos a partir de 353.
+        ReciboAdiantamento = Reciboadiantamento,
+        CreditNoteService = NotaDeCreditoServicos,
+        ContratoServiços = 353,
+        PropostaServiços = 354,
+        ReciboServicos = 355,
+        LotService_Bills_Factor = 356,
+        ServiceReceipt = 357,
+        DescontoFinanceiro = 358,
+        CreditNoteLotService = 359,
 
     }
 }
