@@ -16,6 +16,14 @@ namespace QuabeLor.Business.Documentos
         Facturado = 60,
         Preparacao = 70,
         /// <summary>
+        /// A requisição a fornecedor gravada, à espera da entrada dos produtos.
+        /// </summary>
+        DocumentoPendente = 80,
+        /// <summary>
+        /// O documento enviado para a nuvem (integrado lá).
+        /// </summary>
+        SendedToCloud = 90,
+        /// <summary>
         /// Fechado é o documento integrado.
         /// </summary>
         Fechado = Integrado,
