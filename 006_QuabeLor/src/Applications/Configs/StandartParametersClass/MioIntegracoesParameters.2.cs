@@ -24,6 +24,7 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         private string _CodigoAgrupamento = "";
         private string _ConectStringSIGES = "";
         private string _ConectTordeLio = "";
+        private string _ConectSigeExport = "";
         private string _ConectTr2000 = "";
         private string _DrarafenAplicacao = "";
         private string _DrarafenEmpresa = "";
@@ -96,6 +97,9 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
 
         [ParameterDescription("TordeLio - Ligação")]
         public string ConectTordeLio { get { return _ConectTordeLio; } set { _ConectTordeLio = value ?? ""; } }
+
+        [ParameterDescription("Ligação BDSigeExport")]
+        public string ConectSigeExport { get { return _ConectSigeExport; } set { _ConectSigeExport = value ?? ""; } }
 
         [ParameterDescription("Tempo Real 2000 - Ligação")]
         public string ConectTr2000 { get { return _ConectTr2000; } set { _ConectTr2000 = value ?? ""; } }
