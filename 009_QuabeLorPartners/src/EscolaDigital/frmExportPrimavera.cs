@@ -128,7 +128,7 @@ namespace QuabeLor.Partners.EscolaDigital {
             this.nudAno.BeginInit();
             this.mioWizard1.SuspendLayout();
             this.mioWizardPage2.SuspendLayout();
-            this.Grid.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Grid)).BeginInit();
             this.mioWizardPage3.SuspendLayout();
             base.SuspendLayout();
             this.mioWizardPage1.Controls.Add(this.chkClientes);
@@ -319,7 +319,7 @@ namespace QuabeLor.Partners.EscolaDigital {
             this.nudAno.EndInit();
             this.mioWizard1.ResumeLayout(false);
             this.mioWizardPage2.ResumeLayout(false);
-            this.Grid.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Grid)).EndInit();
             this.mioWizardPage3.ResumeLayout(false);
             this.mioWizardPage3.PerformLayout();
             base.ResumeLayout(false);

@@ -122,7 +122,7 @@ namespace QuabeLor.Partners.ExpPrimavera
             ws.Url = Url;
             var lista = ws.ListaCentrosCusto(UtilizadorAut, PasswordAut, ano);
 
-            var Result = QuabeLor.Business.Result.NewOk();
+            var Result = QuabeLor.Result.NewOk();
             foreach (var item in lista)
             {
                 var cc1 = new CentroCustoList(Sige3AppBase.Database);

@@ -15,6 +15,11 @@ namespace QuabeLor.Business.CentroCustos
         {
         }
 
+        public void SelectByCodigo(string codigo)
+        {
+            LoadFromSP("tblCentroCusto_SelectRowByCodigo", codigo);
+        }
+
         public static CentroCustoList SelectAll(Sige3Database database)
         {
             CentroCustoList l = new CentroCustoList(database);

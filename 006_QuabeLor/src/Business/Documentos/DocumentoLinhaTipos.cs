@@ -67,6 +67,8 @@ namespace QuabeLor.Business.Documentos
         Encargo = 44,
         // A linha de total e a linha de oferta, que o ficheiro diário de documentos para o SAP distingue (valores novos).
         Total = 45,
-        Oferta = 46
+        Oferta = 46,
+        // A linha de adiantamento ou restituição que a exportação para o Primavera distingue (valor novo).
+        Servico = 47
     }
 }

@@ -36,6 +36,12 @@ namespace QuabeLor.Business.Documentos
         /// <summary>
         /// Os documentos integrados ainda não transferidos para o sistema externo (sem DocumentoTransferido), por data.
         /// </summary>
+        /// <summary>Os documentos integrados ainda não enviados ao Primavera (DocumentoPrimavera).</summary>
+        public void SelectToPrimaveraMais()
+        {
+            LoadFromSP("tblDocumento_SelectToPrimaveraMais", (int)DocumentoStatus.Integrado);
+        }
+
         public void SelectToExportZalreno()
         {
             LoadFromSP("tblDocumento_SelectToExportZalreno", (int)DocumentoStatus.Integrado);

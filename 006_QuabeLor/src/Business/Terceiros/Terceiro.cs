@@ -68,6 +68,11 @@ namespace QuabeLor.Business.Terceiros
             set { refPlano = value == null ? 0 : value.ID; }
         }
 
+        public QuabeLor.Business.Documentos.ModoPagamento ModoPagamentoPorDefeito
+        {
+            get { return refModoPagamentoPorDefeito == 0 ? null : QuabeLor.Business.Documentos.ModoPagamento.GetByID(refModoPagamentoPorDefeito); }
+        }
+
         public CondicaoPagamento CondicaoPagamento
         {
             get

@@ -19,6 +19,14 @@ namespace QuabeLor.Business.Terceiros
         {
         }
 
+        /// <summary>Os terceiros alterados depois de desde.</summary>
+        public static TerceiroList SelectByUpdate(Sige3Database database, DateTime desde)
+        {
+            TerceiroList list = new TerceiroList(database);
+            list.LoadFromSP("tblTerceiro_GetUpdates", desde);
+            return list;
+        }
+
         public static TerceiroList GetAll()
         {
             TerceiroList list = new TerceiroList(Sige3AppBase.Database);

@@ -23,6 +23,13 @@ namespace QuabeLor.Business.Utilizadores
         /// <summary>
         /// Os utilizadores gravados, alterados ou apagados depois de desde (os apagados também).
         /// </summary>
+        public static UtilizadorList SelectByUpdate(Sige3Database database, DateTime desde)
+        {
+            UtilizadorList list = new UtilizadorList(database);
+            list.SelectByUPD(desde);
+            return list;
+        }
+
         public void SelectByUPD(DateTime desde)
         {
             LoadFromSP("tblUtilizador_SelectRowByUPD", desde);

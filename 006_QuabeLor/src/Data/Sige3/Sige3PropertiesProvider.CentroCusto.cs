@@ -14,5 +14,16 @@ namespace QuabeLor.Data.Sige3
             if (r == null || r is DBNull) return 0L;
             return Convert.ToInt64(r);
         }
+
+        /// <summary>
+        /// A conta analítica (um centro de custo, um long) de uma linha: a do produto ou do utilizador, como
+        /// GetCentroCusto, senão a do posto, senão 0.
+        /// </summary>
+        public object GetContaAnalitica(long refUtilizador, long refProduto, long refPosto)
+        {
+            object r = GetFromSP("GetContaAnalitica", refUtilizador, refProduto, refPosto);
+            if (r == null || r is DBNull) return 0L;
+            return Convert.ToInt64(r);
+        }
     }
 }

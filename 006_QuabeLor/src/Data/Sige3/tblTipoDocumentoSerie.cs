@@ -28,6 +28,7 @@ namespace QuabeLor.Data.Sige3
         public bool Manual { get; set; }
         public string CodigoValidacao { get; set; }
         public int Copias { get; set; }
+        public long refEstablecimento { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -48,6 +49,7 @@ namespace QuabeLor.Data.Sige3
             Manual = dr.GetBoolean(dr.GetOrdinal("Manual"));
             CodigoValidacao = dr.IsDBNull(dr.GetOrdinal("CodigoValidacao")) ? null : dr.GetString(dr.GetOrdinal("CodigoValidacao"));
             Copias = dr.GetInt32(dr.GetOrdinal("Copias"));
+            refEstablecimento = dr.GetInt64(dr.GetOrdinal("refEstablecimento"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -64,6 +66,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(Manual);
             Parameters.Add(CodigoValidacao);
             Parameters.Add(Copias);
+            Parameters.Add(refEstablecimento);
             Parameters.Add((int)deleted);
         }
 
@@ -75,12 +78,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Codigo", "Nome", "PC", "refTipoDocumento", "Sigla", "Demo", "Manual", "CodigoValidacao", "Copias", "deleted" });
+            propriedades.AddRange(new[] { "Codigo", "Nome", "PC", "refTipoDocumento", "Sigla", "Demo", "Manual", "CodigoValidacao", "Copias", "refEstablecimento", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(string), typeof(bool), typeof(bool), typeof(string), typeof(int), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(string), typeof(bool), typeof(bool), typeof(string), typeof(int), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

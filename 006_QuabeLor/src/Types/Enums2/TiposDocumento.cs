@@ -272,6 +272,17 @@ namespace QuabeLor.Types.Enums2
         Nenhum = 0,
         NotaCreditoTicket = 351,
         FacturaTicket = 352,
+        // Os nomes dos tipos na exportação para o Primavera: a fatura simplificada e o recibo de adiantamento com outro
+        // nome, e os restantes com valores novos a partir de 360.
+        FaturaDC = FacturaSimplificada,
+        DocumentoPagamento = Reciboadiantamento,
+        Credito = 360,
+        NormativoRestituicao = 361,
+        ReciboRestituicao = 362,
+        NormativoAdiantamentoCarrega = 363,
+        NormativoRestituicaoMedida = 364,
+        ReciboNumerarioExtorno = 365,
+        ReciboCarregaExtorno = 366,
 
     }
 }

@@ -21,6 +21,11 @@ namespace QuabeLor.Business.Taxes.IVA
         /// <summary>
         /// Todas as taxas não apagadas.
         /// </summary>
+        public void SelectByTax(double taxa)
+        {
+            SelectRowByTax(taxa);
+        }
+
         public static IvaList SelectAll(Sige3Database database)
         {
             var list = new IvaList(database);

@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using QuabeLor.Business;
+using QuabeLor.Business.CentroCustos;
+using QuabeLor.Business.Entidades;
+using QuabeLor.Business.Terceiros;
+using QuabeLor.Partners.EscolaDigital;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Stubs.Primavera;
+using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
+using QuabeLor.Tests.Router;
+using QuabeLor.Types.Enums2;
+using Xunit;
+
+namespace QuabeLor.Tests.Partners
+{
+    /// <summary>
+    /// The Primavera ERP export (its web service: the stand-in stubs/Primavera).
+    /// </summary>
+    // Run on its own (see build-and-test.sh): the database must be opened before the first SOAP client.
+    [Trait("Rede", "Web")]
+    public class ExportPrimaveraTests
+    {
+        static readonly XNamespace tns = "http://tempuri.org/";
+
+        /// <summary>J096: Primavera ERP export: the wizard sends a changed client as entity "C" coded by its
+        /// establishment and number, with its postal code as NNNN-NNN, and takes in Primavera's cost centres.</summary>
+        [Fact]
+        public void ClientIsSentAndCostCentresTakenIn()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            int n = new Random().Next(10000, 99999);
+            var est = new Establecimento(db) { Nome = "Escola " + n, Numero = 7 };
+            est.Insert();
+            var cliente = new Terceiro(db) { Codigo = n.ToString(), Nome = "Cliente " + n, Tipo = TerceiroTipos.Cliente, refEstablecimento = est.ID,
+                NIF = "501234560", Morada = "Rua Nova 1", CodigoPostal = "1000001", Localidade = "Lisboa" };
+            cliente.Insert();
+            var integracoes = MioApplication.SIGE.Params.Integracoes;
+            using (var prim = new ServicoPrimavera(Portas.Livre()))
+            {
+                prim.CentrosCusto.Add(new KeyValuePair<string, string>("CC" + n, "Cantina " + n));
+                integracoes.PrimaveraURL = prim.Url;
+                using (var frm = new frmExportPrimavera())
+                {
+                    frm.Show();
+                    Ecras.Campo<CheckBox>(frm, "chkClientes").Checked = true;
+                    Ecras.Campo<CheckBox>(frm, "chkCentroCusto").Checked = true;
+                    frm.Export();
+                }
+                XElement e = prim.Recebidos.Single(x => x.Name.LocalName == "CriaEntidade" && (string)x.Element(tns + "nome") == cliente.Nome);
+                Assert.Equal("7" + n.ToString("00000") + "|C|1000-001|501234560",
+                    string.Join("|", new[] { "entidade", "tipoEntidade", "codigoPostal", "nif" }.Select(c => (string)e.Element(tns + c))));
+            }
+            var cc = new CentroCustoList(db);
+            cc.SelectByCodigo("CC" + n);
+            Assert.Equal("Cantina " + n, cc.Single().Descricao);
+        }
+    }
+}
