@@ -364,9 +364,8 @@ namespace QuabeLor.Partners.ExpPrimavera
             TipoDocumentoSerieList series_sige;
             var estabelecimentos = EstablecimentoList.GetAll();
 
-            // These four arrays are matched by index. tipos_doc has twelve entries while the other
-            // three have eleven, so the loop will run off the end of the shorter arrays; keep all
-            // four the same length when adding a type.
+            // These four arrays are matched by index; keep all four the same length when adding a
+            // type.
             var tipos_doc = new TiposDocumento[] {
                             TiposDocumento.Fatura
                             ,TiposDocumento.FaturaDC
@@ -383,14 +382,14 @@ namespace QuabeLor.Partners.ExpPrimavera
                             };
 
             // Module of each type on the remote side: "V" for sales documents, "M" for the others.
-            var tipos_doc_prim = new string[] { "V", "V", "V", "V", "M", "M", "M", "M", "M", "M", "M" };
-            var tipos_doc_prim_n = new string[] { "01", "02", "03", "04", "01", "05", "05", "06", "06", "06", "29" };
+            var tipos_doc_prim = new string[] { "V", "V", "V", "V", "M", "M", "M", "M", "M", "M", "M", "M" };
+            var tipos_doc_prim_n = new string[] { "01", "02", "03", "04", "01", "05", "05", "06", "06", "06", "29", "29" };
 
             var nomes = new string[] { "Fatura", "Fatura Simplificada",
                         "Nota de Crédito","Nota de Débito","Recibo" ,
                         "Adiantamento (Entrega em Numerario Extorno)" ,"Adiantamento (Carregamento)",
                         "Restituição (Recibo Extorno)","Restituição (Carregamento Extorno)","Restituição (Entrega em Numerario)",
-                        "Restituição as clientes"
+                        "Restituição as clientes", "Adiantamento (Normativo)"
                         };
 
 

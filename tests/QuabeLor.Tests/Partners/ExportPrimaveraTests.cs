@@ -27,8 +27,9 @@ namespace QuabeLor.Tests.Partners
     {
         static readonly XNamespace tns = "http://tempuri.org/";
 
-        /// <summary>J096: Primavera ERP export: the wizard sends a changed client as entity "C" coded by its
-        /// establishment and number, with its postal code as NNNN-NNN, and takes in Primavera's cost centres.</summary>
+        /// <summary>J096: Primavera ERP export: the wizard checks the series of every document type, sends a changed
+        /// client as entity "C" coded by its establishment and number, with its postal code as NNNN-NNN, and takes in
+        /// Primavera's cost centres.</summary>
         [Fact]
         public void ClientIsSentAndCostCentresTakenIn()
         {
@@ -48,6 +49,7 @@ namespace QuabeLor.Tests.Partners
                 using (var frm = new frmExportPrimavera())
                 {
                     frm.Show();
+                    Ecras.Campo<CheckBox>(frm, "chkSeries").Checked = true;
                     Ecras.Campo<CheckBox>(frm, "chkClientes").Checked = true;
                     Ecras.Campo<CheckBox>(frm, "chkCentroCusto").Checked = true;
                     frm.Export();
