@@ -73,6 +73,8 @@ namespace QuabeLor.Business.Documentos
         Empty = 48,
         All = 49,
         // A linha de um documento que não mexe no stock (factura manual).
-        NoMovementDocument = 50
+        NoMovementDocument = 50,
+        // A linha de adiantamento ou restituição que a exportação para o Primavera distingue (valor novo).
+        Servico = 51
     }
 }

@@ -310,6 +310,17 @@ namespace QuabeLor.Types.Enums2
         ServiceReceipt = 357,
         DescontoFinanceiro = 358,
         CreditNoteLotService = 359,
+        // Os nomes dos tipos na exportação para o Primavera: a fatura simplificada e o recibo de adiantamento com outro
+        // nome, e os restantes com valores novos a partir de 360.
+        FaturaDC = FacturaSimplificada,
+        DocumentoPagamento = Reciboadiantamento,
+        Credito = 360,
+        NormativoRestituicao = 361,
+        ReciboRestituicao = 362,
+        NormativoAdiantamentoCarrega = 363,
+        NormativoRestituicaoMedida = 364,
+        ReciboNumerarioExtorno = 365,
+        ReciboCarregaExtorno = 366,
 
     }
 }
