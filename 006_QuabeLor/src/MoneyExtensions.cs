@@ -15,6 +15,11 @@ namespace QuabeLor
             return MioConv.ToStr(value);
         }
 
+        public static string ToStr(this int value)
+        {
+            return MioConv.ToStr(value);
+        }
+
         public static decimal StrToMoney(this string money)
         {
             return MioConv.StrToMoney(money);

@@ -18,6 +18,7 @@ using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Planos;
 using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.Recibos;
 
 
 #endregion

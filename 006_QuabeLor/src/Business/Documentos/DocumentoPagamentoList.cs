@@ -46,5 +46,13 @@ namespace QuabeLor.Business.Documentos
                 e.ValorPago += valor < 0 ? -Math.Abs(p.Valor) : p.Valor;
             }
         }
+
+        /// <summary>
+        /// O mesmo que Adiciona, para o resumo por modo de pagamento do talão de total do fecho de caixa.
+        /// </summary>
+        public void AdicionaFC(Documento doc, DocumentoPagamentoList pagamentos, decimal valor)
+        {
+            Adiciona(doc, pagamentos, valor);
+        }
     }
 }

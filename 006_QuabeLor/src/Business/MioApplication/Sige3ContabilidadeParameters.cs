@@ -37,7 +37,7 @@ namespace QuabeLor.Business
         public string Facturas_com_NIB { get { return _Facturas_com_NIB; } set { _Facturas_com_NIB = value ?? ""; } }
 
         [ParameterDescription("Fecho de caixa com saco de segurança (duas cópias)")]
-        public bool FechoCaixa_Safebag { get { return _FechoCaixa_Safebag; } set { _FechoCaixa_Safebag = value; } }
+        public override bool FechoCaixa_Safebag { get { return _FechoCaixa_Safebag; } set { _FechoCaixa_Safebag = value; } }
 
         [ParameterDescription("Modos de pagamento activos")]
         public bool ModosPagamentoActivos { get { return _ModosPagamentoActivos; } set { _ModosPagamentoActivos = value; } }

@@ -42,7 +42,7 @@ namespace QuabeLor.Business
         private string _PrinterDefaultName = "";
         private string _UrlCarregamentoAPI = "";
         private List<long> _POSEscondeEntidades = new List<long>();
-        private List<QuabeLor.Types.Enums2.TiposDocumento> _FechoDeCaixaInformacaoTipoDocumento = new List<QuabeLor.Types.Enums2.TiposDocumento>();
+        private List<long> _FechoDeCaixaInformacaoTipoDocumento = new List<long>();
 
         [ParameterDescription("Imprimir os talões em A4")]
         public bool PrintTicketA4 { get { return _PrintTicketA4; } set { _PrintTicketA4 = value; } }
@@ -145,7 +145,7 @@ namespace QuabeLor.Business
         /// <summary>
         /// Fecho de caixa - os tipos de documento detalhados.
         /// </summary>
-        public List<QuabeLor.Types.Enums2.TiposDocumento> FechoDeCaixaInformacaoTipoDocumento { get { return _FechoDeCaixaInformacaoTipoDocumento; } }
+        public List<long> FechoDeCaixaInformacaoTipoDocumento { get { return _FechoDeCaixaInformacaoTipoDocumento; } }
 
         public override object CreateObject(Type type)
         {

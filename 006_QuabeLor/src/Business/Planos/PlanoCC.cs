@@ -70,6 +70,9 @@ namespace QuabeLor.Business.Planos
             get { return Valor > 0 ? Valor : 0; }
         }
 
+        /// <summary>Movimento que o valor de fecho do talão de total do fecho de caixa deixa de fora (não é gravado).</summary>
+        public bool Igonar { get; set; }
+
         /// <summary>O saldo da conta depois deste movimento (dado pela lista que o carregou por período).</summary>
         public decimal Saldo { get; set; }
 

@@ -45,6 +45,11 @@ namespace QuabeLor.Data.Sige3
             LoadFromSP("tblDocumento_SelectRowByPeriodo", Inicio, Fim);
         }
 
+        public void SelectRowByPeriodoPosto(DateTime Inicio, DateTime Fim, long PostoID)
+        {
+            LoadFromSP("tblDocumento_SelectRowByPeriodoPosto", Inicio, Fim, PostoID);
+        }
+
         public void SelectRowByPeriodoSubsidiada(DateTime Inicio, System.DateTime Fim)
         {
             LoadFromSP("tblDocumento_SelectRowByPeriodoSubsidiada", Inicio, Fim);

@@ -26,6 +26,8 @@ namespace QuabeLor.Types.Enums2
         ModoPagamento = Caixa,
         AgregadoFactMecanica = 7123,
         // A conta dos pagamentos por cartão (valor novo).
-        Cartao = 13
+        Cartao = 13,
+        // A conta do cofre, para onde se deposita o dinheiro das caixas (valor novo).
+        CofreCaixa = 14
     }
 }

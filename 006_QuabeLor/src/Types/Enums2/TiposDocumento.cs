@@ -272,6 +272,22 @@ namespace QuabeLor.Types.Enums2
         Nenhum = 0,
         NotaCreditoTicket = 351,
         FacturaTicket = 352,
+        // Os nomes dos tipos no talão de total do fecho de caixa: os que já existem com outro nome, e os restantes
+        // com valores novos a partir de 400.
+        ReciboAdiantamento = Reciboadiantamento,
+        EntregaNumerario = Entrega_em_Numerario,
+        SociCarregamento = Carregamento,
+        TalaoTicket = Ticket,
+        FaturaOnline = 400,
+        ReciboOnline = 401,
+        EntregaNumerarioOnline = 402,
+        SociCarregamentoOnline = 403,
+        DividaOnline = 404,
+        NotaDebitoFornecedor = 405,
+        ItemEntrada = 406,
+        PedidoCompra = 407,
+        FaturaRetalho = 408,
+        NotaCreditoFornecedor = 409,
 
     }
 }

@@ -155,6 +155,8 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
 
         public abstract string ContaClientePrefix { get; set; }
 
+        public abstract bool FechoCaixa_Safebag { get; set; }
+
         private bool _ModosPagamentoActivos;
         [ParameterDescription("Modos de pagamento activos")]
         public bool ModosPagamentoActivos { get { return _ModosPagamentoActivos; } set { _ModosPagamentoActivos = value; } }

@@ -64,6 +64,24 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
             get { return Posto == null ? "" : Posto.Nome; }
         }
 
+        public string PlanoNome
+        {
+            get { return Plano == null ? "" : Plano.Nome; }
+        }
+
+        public string TipoAsStr
+        {
+            get { return QuabeLor.EnumT.ToString(Tipo); }
+        }
+
+        /// <summary>
+        /// O valor do registo, seja qual for o tipo (fecho, abertura ou saída).
+        /// </summary>
+        public string ValorGeralAsStr
+        {
+            get { return MioConv.MoneyToStr(Valor); }
+        }
+
         /// <summary>
         /// Os movimentos da conta de caixa que o fecho fechou.
         /// </summary>

@@ -23,6 +23,14 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
         }
 
         /// <summary>
+        /// A abertura da caixa que o fecho dado fecha: a última abertura da mesma conta de caixa até à data do fecho.
+        /// </summary>
+        public void GetAbertura(long fechoCaixaID)
+        {
+            LoadFromSP("tblFechoCaixa_GetAbertura", fechoCaixaID);
+        }
+
+        /// <summary>
         /// Os registos do tipo dado entre as datas, do posto dado (de todos com 0).
         /// </summary>
         public static FechoCaixaList GetByDatasPostoTipo(DateTime inicio, DateTime fim, long postoID, FechoCaixaTipos tipo)

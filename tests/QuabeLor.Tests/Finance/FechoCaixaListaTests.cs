@@ -1,0 +1,129 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using QuabeLor.Business;
+using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.FechosCaixa;
+using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Planos;
+using QuabeLor.Business.Produtos;
+using QuabeLor.SIGE3.Gestor;
+using QuabeLor.SIGE3.Gestor.Fecho_Caixa;
+using QuabeLor.SIGE3.Reports.FechoCaixa2;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Strings;
+using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
+using QuabeLor.Tests.Reports;
+using QuabeLor.Types.Enums;
+using QuabeLor.Types.Enums2;
+using Xunit;
+
+namespace QuabeLor.Tests.Finance
+{
+    /// <summary>
+    /// The cash closings' list (J279) opened from its menu entry, and the closing total slip (J028) it prints, with
+    /// the closing's sales from MariaDB.
+    /// </summary>
+    [Collection("Sem paralelo")]
+    public class FechoCaixaListaTests
+    {
+        /// <summary>A cash sale of two coffees (0.60) and a notebook (2.50), then the closing of its cash account at a workstation.</summary>
+        static FechoCaixa Fechar()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var cafe = new Produto(db) { Descricao = "Café " + nome };
+            var caderno = new Produto(db) { Descricao = "Caderno " + nome };
+            Assert.True(cafe.Insert() > 0 && caderno.Insert() > 0);
+            var td = new TipoDocumento(db) { Codigo = "VD", Nome = "Venda", Tipo = TiposDocumento.Venda_a_Dinheiro };
+            td.Insert();
+            var serie = new TipoDocumentoSerie(db) { Codigo = nome, refTipoDocumento = td.ID };
+            serie.Insert();
+            var caixa = new Plano(db) { Codigo = "11" + nome, Nome = "Caixa " + nome, Tipo = PlanoTipos.Caixa };
+            caixa.Insert();
+            var modo = new ModoPagamento(db) { Nome = "Numerário " + nome, TipoEnum = ModoPagamentoTipos.Dinheiro, refPlano = caixa.ID };
+            modo.Insert();
+            var doc = new Documento(db) { refTipoDocumentoSerie = serie.ID, Data = DateTime.Now.AddMinutes(-1), DataVencimento = DateTime.Now };
+            doc.AddLinha(cafe.ID, cafe.Descricao, 2, 0.60m, 0.23, true);
+            doc.AddLinha(caderno.ID, caderno.Descricao, 1, 2.50m, 0.23, true);
+            doc.Pagamentos.Add(new DocumentoPagamento(db) { refModoPagamento = modo.ID, Valor = 3.70m, ValorEntregue = 3.70m, DataPagamento = DateTime.Now });
+            Assert.True(doc.InsertAndIntegrate(true).IsOk());
+            var posto = new QuabeLor.Business.Config.RedeSIGE.Postos.Posto(db) { Nome = "Posto " + nome, IP = "127.0.0.9" };
+            Assert.True(posto.Insert() > 0);
+            FechoCaixaResult res = FechoCaixa.Executa(true, caixa, 0, caixa.Saldo, DateTime.Now, null, null, false, "", posto);
+            Assert.True(res.Ok, res.ToString());
+            return res.FechoCaixa;
+        }
+
+        /// <summary>J279: the menu's cash closings list shows the closing, and its Imprimir command prints the closing's slip.</summary>
+        [Fact]
+        public void J279_ListaDeFechosImprimeOTalao()
+        {
+            var fc = Fechar();
+            Taloes.Preparar();
+            var store = QuabeLor.SIGE3.Reports.ExtensionMethods.GetPdfStore();
+            store.Clear();
+            // The slip goes through the printer driver (the OPOS path is Windows' own), kept as PDF here.
+            var gestor = MioApplication.SIGE.Gestor.Params;
+            bool driver = gestor.UtilizaDriverPOS;
+            gestor.UtilizaDriverPOS = true;
+            QuabeLor.SIGE3.Reports.ExtensionMethods.SetForcePrintPdf(true);
+            try
+            {
+                var entrada = MenuGestor.GetEntrada("~Fecho_Caixa.lvFechoCaixa.ShowAll");
+                Ecras.Correr(() => entrada.Invoke(null, null),
+                    Ecras.Em<lvFechoCaixa>(lv =>
+                    {
+                        var linha = lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((FechoCaixa)r.DataBoundItem).ID == fc.ID);
+                        lv.Grid.CurrentCell = linha.Cells["Data"];
+                        Assert.Equal(fc.ValorGeralAsStr, Convert.ToString(linha.Cells["ValorGeralAsStr"].FormattedValue));
+                        lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == MioResources.Imprimir).PerformClick();
+                        Ecras.Fechar(lv);
+                    }));
+            }
+            finally
+            {
+                QuabeLor.SIGE3.Reports.ExtensionMethods.SetForcePrintPdf(false);
+                gestor.UtilizaDriverPOS = driver;
+            }
+            Assert.Single(store);
+        }
+
+        /// <summary>
+        /// J028: the closing total slip gives the closing's value, its payment modes and its sales by product with the
+        /// quantity sold.
+        /// </summary>
+        [Fact]
+        public void J028_TalaoDeTotalDoFecho()
+        {
+            var fc = Fechar();
+            var pos = MioApplication.SIGE.POS.Params;
+            bool modos = pos.FechoCaixaResumoModoPagamento, produtos = pos.FechoDeCaixaInformacaoProduto;
+            pos.FechoCaixaResumoModoPagamento = pos.FechoDeCaixaInformacaoProduto = true;
+            pos.FechoDeCaixaInformacaoTipoDocumento.Add((long)TiposDocumento.Venda_a_Dinheiro);
+            try
+            {
+                var settings = Taloes.ParaPdf("J028T");
+                var rpt = new FechoCaixaTotalTicket(settings, fc, false);
+                rpt.CalcularTotais();
+                rpt.Print(new System.Collections.Generic.List<object>());
+
+                Assert.True(Taloes.EPdf(settings));
+                var textos = Taloes.Textos(rpt.Draw);
+                string Depois(string t) => textos[textos.FindIndex(x => x.StartsWith(t)) + 1];
+                Assert.Equal(3.70m.ToStr(), Depois(MioResources.Valor_de_fecho));
+                Assert.Equal(3.70m.ToStr(), Depois("Numerário "));
+                Assert.Equal("2", Depois("Café "));
+                Assert.Equal(1.20m.ToStr(), textos[textos.FindIndex(x => x.StartsWith("Café ")) + 2]);
+            }
+            finally
+            {
+                pos.FechoCaixaResumoModoPagamento = modos;
+                pos.FechoDeCaixaInformacaoProduto = produtos;
+                pos.FechoDeCaixaInformacaoTipoDocumento.Remove((long)TiposDocumento.Venda_a_Dinheiro);
+            }
+        }
+    }
+}
