@@ -35,5 +35,23 @@ namespace QuabeLor.Business.Biometria
             l.LoadFromSP("BTerminalInfo_SelectByUtilizador", utilizador.ID);
             return l;
         }
+
+        /// <summary>
+        /// O mesmo que GetbyUtilizadorFiltered (a lista do utilizador aberta da sua ficha).
+        /// </summary>
+        public static IList GetbyUtilizador(Utilizador utilizador)
+        {
+            return GetbyUtilizadorFiltered(utilizador);
+        }
+
+        /// <summary>
+        /// O estado de cada utilizador transferido para o terminal (o da última transferência), por nome do utilizador.
+        /// </summary>
+        public static IList GetbyTerminal(BTerminal terminal)
+        {
+            var l = new BTerminalInfoList(Sige3AppBase.Database);
+            l.LoadFromSP("BTerminalInfo_SelectByTerminal", terminal.ID);
+            return l;
+        }
     }
 }
