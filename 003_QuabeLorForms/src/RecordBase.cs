@@ -26,6 +26,7 @@ namespace QuabeLor.Forms
             toInsert = Insert,
             InsertTemp = Insert,
             BindFormToDataFill = Normal,
+            New = Insert,
         }
 
         public UpdateTypes UpdateType { get; set; }

@@ -81,7 +81,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Parques
             form.ProdutoParquePos.refProduto = prod.ProdutoID;
             if (form.ShowDialog() != DialogResult.OK && form.ProdutoParquePos.Delete())
                 return null;
-            form.ProdutoParquePos.deleted = Deleteds.NaoEliminados;
+            form.ProdutoParquePos.deleted = Deleteds.NotDeleted;
             form.ProdutoParquePos.Update();
             return form.ProdutoParquePos;            
         }
