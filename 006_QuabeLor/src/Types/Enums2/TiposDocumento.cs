@@ -321,6 +321,21 @@ namespace QuabeLor.Types.Enums2
         NormativoRestituicaoMedida = 364,
         ReciboNumerarioExtorno = 365,
         ReciboCarregaExtorno = 366,
+        // Os nomes dos tipos no talão de total do fecho de caixa: os que já existem com outro nome, e os restantes
+        // com valores novos a partir de 430.
+        EntregaNumerario = Entrega_em_Numerario,
+        SociCarregamento = Carregamento,
+        TalaoTicket = Ticket,
+        FaturaOnline = 430,
+        ReciboOnline = 431,
+        EntregaNumerarioOnline = 432,
+        SociCarregamentoOnline = 433,
+        DividaOnline = 434,
+        NotaDebitoFornecedor = 435,
+        ItemEntrada = 436,
+        PedidoCompra = 437,
+        FaturaRetalho = 438,
+        NotaCreditoFornecedor = 439,
 
     }
 }
