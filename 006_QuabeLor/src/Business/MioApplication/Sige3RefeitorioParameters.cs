@@ -31,5 +31,20 @@ namespace QuabeLor.Business
 
         [ParameterDescription("Informa o aniversário do utilizador")]
         public bool InformaAniversario { get { return _InformaAniversario; } set { _InformaAniversario = value; } }
+
+        private QuabeLor.Business.ControloAcessos.AcessoLocal _LocalParaContarPermanencia;
+
+        [ParameterDescription("Penalizações - Local onde se conta a permanência")]
+        public QuabeLor.Business.ControloAcessos.AcessoLocal LocalParaContarPermanencia { get { return _LocalParaContarPermanencia; } set { _LocalParaContarPermanencia = value; } }
+
+        private int _TempoMinimoDePermanecia;
+
+        [ParameterDescription("Penalizações - Tempo mínimo de permanência (minutos)")]
+        public int TempoMinimoDePermanecia { get { return _TempoMinimoDePermanecia; } set { _TempoMinimoDePermanecia = value; } }
+
+        private QuabeLor.Business.Escaloes.dbEscalao _EscalaoPenalizacao;
+
+        [ParameterDescription("Penalizações - Escalão dos utilizadores penalizados")]
+        public QuabeLor.Business.Escaloes.dbEscalao EscalaoPenalizacao { get { return _EscalaoPenalizacao; } set { _EscalaoPenalizacao = value; } }
     }
 }

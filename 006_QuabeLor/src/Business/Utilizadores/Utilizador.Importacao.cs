@@ -118,5 +118,17 @@ namespace QuabeLor.Business.Utilizadores
             get { return refEscalao == 0 ? null : dbEscalao.GetByID(Database, refEscalao); }
             set { SetEscalao(value); }
         }
+
+        /// <summary>
+        /// O escalão das refeições do dia dt: o escalão alternativo do ano lectivo nos seus dias da semana, senão o
+        /// escalão do utilizador (null sem escalão).
+        /// </summary>
+        public dbEscalao GetEscalaoRefeicao(System.DateTime dt)
+        {
+            UtilizadorAnoLectivo ua = UtilizadorAnoLectivo;
+            if (ua != null && ua.refEscalao2 != 0 && new WeekBool(ua.Escalao2Dom, ua.Escalao2Seg, ua.Escalao2Ter, ua.Escalao2Qua, ua.Escalao2Qui, ua.Escalao2Sex, ua.Escalao2Sab).IsOn(dt))
+                return dbEscalao.GetByID(Database, ua.refEscalao2);
+            return EscalaoPrincipal;
+        }
     }
 }

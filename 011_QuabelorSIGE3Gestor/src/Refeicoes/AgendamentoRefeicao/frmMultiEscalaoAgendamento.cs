@@ -187,9 +187,9 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.AgendamentoRefeicao
                 DataGridViewColumn dgvc = null;
                 foreach (DataGridColumn col in cols)
                 {
-                    if (col.ColumnType == DataGridColumn.ColumnTypes.Bitmap || col.ColumnType == DataGridColumn.ColumnTypes.Icon)
+                    if (col.ColumnType == DataGridColumn.ColumnTypes.Image || col.ColumnType == DataGridColumn.ColumnTypes.Icon)
                     {
-                        dgvc = new DataGridViewImageColumn(col.ColumnType == DataGridColumn.ColumnTypes.Bitmap);
+                        dgvc = new DataGridViewImageColumn(col.ColumnType == DataGridColumn.ColumnTypes.Image);
                     }
                     else if (col.ColumnType == DataGridColumn.ColumnTypes.Boolean)
                     {
@@ -216,7 +216,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.AgendamentoRefeicao
         {
             cbProduto.ValueMember = "Descricao";
             cbProduto.DisplayMember = "Descricao";
-            cbProduto.DataSource = ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.Refeições);
+            cbProduto.DataSource = ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.Refeicao);
         }
 
         internal void InitPeriodos()

@@ -59,6 +59,14 @@ namespace QuabeLor.Business.Produtos.Refeicoes
         }
 
         /// <summary>
+        /// As refeições do utilizador no dia da data (de qualquer refeitório, período e produto).
+        /// </summary>
+        public void SelectByUtilizadorData(IDBEntityBase utilizador, DateTime data)
+        {
+            LoadFromSP("tblRefeicao_SelectByUtilizadorData", utilizador.ID, data);
+        }
+
+        /// <summary>
         /// A primeira marcação com refeições marcadas ainda por consumir, ou null.
         /// </summary>
         public Refeicao GetFirstMarcadaLivre()

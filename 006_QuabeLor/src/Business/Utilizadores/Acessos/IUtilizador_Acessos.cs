@@ -16,5 +16,10 @@ namespace QuabeLor.Business.Utilizadores.Acessos
 		/// Grava a saída automática do utilizador do local dado, pelo ponto de saída automática do local.
 		/// </summary>
 		UtilizadorAcesso RegisterAccessSaidaAuto(QuabeLor.Types.Enums2.AccessTypes io, System.DateTime data, System.DateTime hora, QuabeLor.Business.ControloAcessos.AcessoPonto ponto, QuabeLor.Types.Enums2.AccessValidation validacao, QuabeLor.Business.ControloAcessos.AcessoLocal local);
+
+		/// <summary>
+		/// Os segundos que o utilizador esteve no local no dia da data (de cada entrada válida à saída que a segue).
+		/// </summary>
+		int TempoDePermanencia(Utilizador ut, QuabeLor.Business.ControloAcessos.AcessoLocal local, System.DateTime data);
 	}
 }

@@ -74,5 +74,30 @@ namespace QuabeLor.Business.Utilizadores.Acessos
             a.ID = a.Insert();
             return a;
         }
+
+        /// <summary>
+        /// Os segundos que o utilizador esteve no local no dia da data: de cada entrada válida no local à saída
+        /// válida que a segue (uma entrada sem saída não conta).
+        /// </summary>
+        public int TempoDePermanencia(Utilizador ut, QuabeLor.Business.ControloAcessos.AcessoLocal local, System.DateTime data)
+        {
+            var l = new UtilizadorAcessoList(ut.Database);
+            l.SelectRowByUtilizadorPeriodo(ut.ID, data.Date, data.Date.AddDays(1).AddSeconds(-1));
+            double segundos = 0;
+            System.TimeSpan? entrada = null;
+            foreach (UtilizadorAcesso a in l)
+            {
+                if (a.TipoAcesso != AccessValidation.Valido || local == null || a.refLocal != local.ID)
+                    continue;
+                if (a.InOut == AccessTypes.Entrada)
+                    entrada = a.Hora.TimeOfDay;
+                else if (a.InOut == AccessTypes.Saida && entrada != null)
+                {
+                    segundos += (a.Hora.TimeOfDay - entrada.Value).TotalSeconds;
+                    entrada = null;
+                }
+            }
+            return (int)segundos;
+        }
     }
 }

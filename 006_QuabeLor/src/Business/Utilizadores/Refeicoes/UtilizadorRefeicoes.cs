@@ -38,6 +38,28 @@ namespace QuabeLor.Business.Utilizadores.Refeicoes
         }
 
         /// <summary>
+        /// As marcações do utilizador no dia da data com refeições por consumir (nem consumidas nem anuladas), do refeitório e período dados (null:
+        /// de qualquer um).
+        /// </summary>
+        public RefeicaoList GetParaConsumo(DateTime data, Refeitorio refeitorio, Periodo periodo)
+        {
+            RefeicaoList l = new RefeicaoList(_ut.Database);
+            l.SelectByUtilizadorData(_ut, data);
+            l.RemoveAll(r => r.Saldo - r.RefeicoesAnuladas <= 0 || (refeitorio != null && r.refRefeitorio != refeitorio.ID) || (periodo != null && r.refPeriodo != periodo.ID));
+            return l;
+        }
+
+        /// <summary>
+        /// Se o utilizador consumiu alguma refeição no dia da data.
+        /// </summary>
+        public bool Consumiu(DateTime data)
+        {
+            RefeicaoList l = new RefeicaoList(_ut.Database);
+            l.SelectByUtilizadorData(_ut, data);
+            return l.Exists(r => r.RefeicoesConsumidas > 0);
+        }
+
+        /// <summary>
         /// Consumo pedido por um leitor do refeitório à hora dt: o período é o que contém a hora; nos refeitórios, pela
         /// ordem da lista, a primeira marcação do dia e período com refeições por consumir fica com mais uma consumida.
         /// Sem marcação, regista dá o consumo sem marcação (OKSemMarcacao, nenhuma marcação muda); senão

@@ -1,13 +1,17 @@
 using System;
+using System.Collections.Generic;
 using QuabeLor.Business;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Refeicoes;
+using QuabeLor.Business.Refeicoes;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Types.Enums;
 
 namespace QuabeLor.Sige3.Gestor
 {
@@ -47,6 +51,42 @@ namespace QuabeLor.Sige3.Gestor
                 }
             }
             return consumidas;
+        }
+
+        /// <summary>
+        /// Marca (vende) uma refeição do produto no período a cada dia de datas, nos refeitórios dados, debitando a conta
+        /// do utilizador: documentos da série de venda de refeições (docInterno: da série de documentos internos). Todos os dias ou nenhum (com TransStart, numa transacção); Marcadas é o número de dias marcados.
+        /// </summary>
+        public static RefeicaoVendaResult CompraRefeicaoPeriodo(bool TransStart, Utilizador ut, Produto produto, RefeitorioList refeitorios, Periodo periodo,
+            List<DateTime> datas, bool testaSaldo, bool forcaMulta, bool docInterno)
+        {
+            if (ut == null) return RefeicaoVendaResult.UtilizadorNull();
+            TipoDocumentoSerie serie = MioApplication.SIGE.Params.Serie.GetSerie(Sige3AppBase.Now,
+                docInterno ? TipoConfiguracaoSerie.DocumentoInterno : TipoConfiguracaoSerie.VendaRefeicoes, null);
+            Sige3AppBase.Database.StartTransactionIfStartedByMe(TransStart);
+            try
+            {
+                RefeicaoVendaResult res = RefeicaoVendaResult.Ok();
+                int marcadas = 0;
+                foreach (DateTime data in datas)
+                {
+                    res = new ProdutoRefeicao(data, refeitorios, periodo, produto, null, null, 0).SellTicket(false, serie, ut.Conta, refeitorios, 1,
+                        testaSaldo, false, true, null, null, null, forcaMulta, null);
+                    if (!res.IsOk())
+                    {
+                        Sige3AppBase.Database.RollbackIfStartedByMe(TransStart);
+                        return res;
+                    }
+                    marcadas += res.Marcadas;
+                }
+                Sige3AppBase.Database.CommitIfStartedByMe(TransStart);
+                return RefeicaoVendaResult.Ok(res.Documento, marcadas);
+            }
+            catch (Exception ex)
+            {
+                Sige3AppBase.Database.RollbackIfStartedByMe(TransStart);
+                return RefeicaoVendaResult.Error(ex);
+            }
         }
 
         /// <summary>
