@@ -25,7 +25,7 @@ using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
 namespace QuabeLor.Tests.Canteen
 {
     /// <summary>
-    /// The bulk meal booking by tier, opened through its Run as the Gestor's menu opens it, on MariaDB.
+    /// The bulk meal booking by tier, opened through its entry in the Gestor's menu, on MariaDB.
     /// </summary>
     public class MultiEscalaoAgendamentoTests
     {
@@ -80,7 +80,7 @@ namespace QuabeLor.Tests.Canteen
                 while (segunda.DayOfWeek != DayOfWeek.Monday)
                     segunda = segunda.AddDays(1);
 
-                NoEcra<frmMultiEscalaoAgendamento>(() => frmMultiEscalaoAgendamento.Run(), f =>
+                NoEcra<frmMultiEscalaoAgendamento>(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Refeicoes.AgendamentoRefeicao.frmMultiEscalaoAgendamento.Run").Invoke(null, null), f =>
                 {
                     var grelha = Campo<CDataGrid>(Campo<QuabeLor.Forms.SIGE3.UserSelector>(f, "userSelector1"), "usersGrid1");
                     grelha.List = new UtilizadorList(db) { u };

@@ -19,7 +19,7 @@ using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
 namespace QuabeLor.Tests.Canteen
 {
     /// <summary>
-    /// The weekly meal-penalty processing, run through its wizard as the Gestor's menu opens it, on MariaDB.
+    /// The weekly meal-penalty processing, run through its wizard from its entry in the Gestor's menu, on MariaDB.
     /// </summary>
     public class ProcessamentoPenalizacaoTests
     {
@@ -57,7 +57,7 @@ namespace QuabeLor.Tests.Canteen
             p.EscalaoPenalizacao = escalao;
             try
             {
-                NoEcra<frmProcessamentoPenalizacao>(() => frmProcessamentoPenalizacao.Run(), f =>
+                NoEcra<frmProcessamentoPenalizacao>(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Refeicoes.Penalizacao.frmProcessamentoPenalizacao.Run").Invoke(null, null), f =>
                 {
                     var grelha = Campo<CDataGrid>(Campo<QuabeLor.Forms.SIGE3.UserSelector>(f, "UserSelector"), "usersGrid1");
                     grelha.List = new UtilizadorList(db) { aluno };

@@ -18,7 +18,7 @@ using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
 namespace QuabeLor.Tests.Utilizadores
 {
     /// <summary>
-    /// The bulk alternative-tier wizard, opened through its Run as the Gestor's menu opens it, on MariaDB.
+    /// The bulk alternative-tier wizard, opened through its entry in the Gestor's menu, on MariaDB.
     /// </summary>
     public class MultiEscalaoAlternativoTests
     {
@@ -54,7 +54,7 @@ namespace QuabeLor.Tests.Utilizadores
                 var escalao = new dbEscalao(db) { Nome = Novo("B ") };
                 Assert.True(escalao.Insert() > 0);
 
-                NoEcra<frmMultiEscalaoAlternativo>(() => frmMultiEscalaoAlternativo.Run(), f =>
+                NoEcra<frmMultiEscalaoAlternativo>(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Escalões.EscaloesAlternativos.frmMultiEscalaoAlternativo.Run").Invoke(null, null), f =>
                 {
                     var grelha = Campo<CDataGrid>(Campo<QuabeLor.Forms.SIGE3.UserSelector>(f, "userSelector1"), "usersGrid1");
                     grelha.List = new UtilizadorList(db) { u };
