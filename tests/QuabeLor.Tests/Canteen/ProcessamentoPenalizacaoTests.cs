@@ -51,10 +51,10 @@ namespace QuabeLor.Tests.Canteen
             Assert.True(marcada.Insert() > 0);
 
             var p = QuabeLor.Business.MioApplication.SIGE.Refeitorio.Params;
-            var antes = Tuple.Create(p.LocalParaContarPermanencia, p.TempoMinimoDePermanecia, p.EscalaoPenalizacao);
-            p.LocalParaContarPermanencia = local;
+            var antes = Tuple.Create(p.LocalParaContarPermanenciaID, p.TempoMinimoDePermanecia, p.EscalaoPenalizacaoID);
+            p.LocalParaContarPermanenciaID = local.ID;
             p.TempoMinimoDePermanecia = 30;
-            p.EscalaoPenalizacao = escalao;
+            p.EscalaoPenalizacaoID = escalao.ID;
             try
             {
                 NoEcra<frmProcessamentoPenalizacao>(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Refeicoes.Penalizacao.frmProcessamentoPenalizacao.Run").Invoke(null, null), f =>
@@ -72,9 +72,9 @@ namespace QuabeLor.Tests.Canteen
             }
             finally
             {
-                p.LocalParaContarPermanencia = antes.Item1;
+                p.LocalParaContarPermanenciaID = antes.Item1;
                 p.TempoMinimoDePermanecia = antes.Item2;
-                p.EscalaoPenalizacao = antes.Item3;
+                p.EscalaoPenalizacaoID = antes.Item3;
             }
 
             Assert.Equal(new[] { segunda.AddDays(14) }, RefeicaoPenalizacaoList.GetByUtilizador(aluno).Select(x => x.Data.Date));

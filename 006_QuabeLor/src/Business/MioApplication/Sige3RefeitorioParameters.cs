@@ -32,19 +32,39 @@ namespace QuabeLor.Business
         [ParameterDescription("Informa o aniversário do utilizador")]
         public bool InformaAniversario { get { return _InformaAniversario; } set { _InformaAniversario = value; } }
 
-        private QuabeLor.Business.ControloAcessos.AcessoLocal _LocalParaContarPermanencia;
+        private long _LocalParaContarPermanenciaID;
 
         [ParameterDescription("Penalizações - Local onde se conta a permanência")]
-        public QuabeLor.Business.ControloAcessos.AcessoLocal LocalParaContarPermanencia { get { return _LocalParaContarPermanencia; } set { _LocalParaContarPermanencia = value; } }
+        public long LocalParaContarPermanenciaID { get { return _LocalParaContarPermanenciaID; } set { _LocalParaContarPermanenciaID = value; } }
+
+        /// <summary>
+        /// O local de LocalParaContarPermanenciaID (null se não houver); só de leitura, não é guardado.
+        /// </summary>
+        public QuabeLor.Business.ControloAcessos.AcessoLocal LocalParaContarPermanencia
+        {
+            get
+            {
+                var local = new QuabeLor.Business.ControloAcessos.AcessoLocal(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+                return _LocalParaContarPermanenciaID != 0 && local.Select(_LocalParaContarPermanenciaID) ? local : null;
+            }
+        }
 
         private int _TempoMinimoDePermanecia;
 
         [ParameterDescription("Penalizações - Tempo mínimo de permanência (minutos)")]
         public int TempoMinimoDePermanecia { get { return _TempoMinimoDePermanecia; } set { _TempoMinimoDePermanecia = value; } }
 
-        private QuabeLor.Business.Escaloes.dbEscalao _EscalaoPenalizacao;
+        private long _EscalaoPenalizacaoID;
 
         [ParameterDescription("Penalizações - Escalão dos utilizadores penalizados")]
-        public QuabeLor.Business.Escaloes.dbEscalao EscalaoPenalizacao { get { return _EscalaoPenalizacao; } set { _EscalaoPenalizacao = value; } }
+        public long EscalaoPenalizacaoID { get { return _EscalaoPenalizacaoID; } set { _EscalaoPenalizacaoID = value; } }
+
+        /// <summary>
+        /// O escalão de EscalaoPenalizacaoID (null se não houver); só de leitura, não é guardado.
+        /// </summary>
+        public QuabeLor.Business.Escaloes.dbEscalao EscalaoPenalizacao
+        {
+            get { return _EscalaoPenalizacaoID == 0 ? null : QuabeLor.Business.Escaloes.dbEscalao.GetByID(_EscalaoPenalizacaoID); }
+        }
     }
 }
