@@ -242,7 +242,8 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
 
                 doc.Linhas.AddNormal(CalteviaApplication.SIGE.Params.Documento.ProdutoPreinscricaoVD, 1, CalteviaApplication.SIGE.Params.Documento.ProdutoPreinscricaoVD.GetBusiness().GetPrecoProduto(null, null, 0));
                 doc.IsFacturaRecibo = true;
-                doc.Pagamentos.Add(recebimento);
+                if (recebimento != null)
+                    doc.Pagamentos.Add(recebimento);
 
                 // The document and its receipt are created in one transaction. A failure in either
                 // rolls both back.

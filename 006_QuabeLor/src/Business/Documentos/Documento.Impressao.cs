@@ -145,13 +145,19 @@ namespace QuabeLor.Business.Documentos
             return ConfigDocs.TemIva;
         }
 
+        private bool _IsFacturaRecibo;
+
+        /// <summary>
+        /// Documento de tipo factura-recibo, ou marcado como tal (uma venda liquidada na data, com o seu recibo).
+        /// </summary>
         public bool IsFacturaRecibo
         {
             get
             {
                 TiposDocumento t = TipoDocumentoTipo;
-                return t == TiposDocumento.FACTURARECIBO || t == TiposDocumento.FactRecibo || t == TiposDocumento.FactRecibosSimp;
+                return _IsFacturaRecibo || t == TiposDocumento.FACTURARECIBO || t == TiposDocumento.FactRecibo || t == TiposDocumento.FactRecibosSimp;
             }
+            set { _IsFacturaRecibo = value; }
         }
 
         /// <summary>

@@ -32,6 +32,18 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
+        /// Preenche os dados do comprador de uma venda ao terceiro dado (o cliente público): o nome, a morada e o
+        /// NIF são os dados ao documento, não os do terceiro.
+        /// </summary>
+        public void FillInformacaoVenda(QuabeLor.Business.Terceiros.Terceiro terceiro, string nome, string morada, string nif)
+        {
+            Terceiro = terceiro;
+            Nome = nome;
+            Morada = morada;
+            NIF = nif;
+        }
+
+        /// <summary>
         /// O documento já foi estornado (tem estornos).
         /// </summary>
         public bool IsExtornado()

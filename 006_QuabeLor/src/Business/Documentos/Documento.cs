@@ -478,6 +478,17 @@ namespace QuabeLor.Business.Documentos
             return doc.InsertAndIntegrate(TransStart).IsOk() ? doc : null;
         }
 
+        /// <summary>
+        /// Regista o recibo da factura-recibo gravada: o documento é o recibo de si próprio e paga o seu total (o
+        /// recebimento já vai nos pagamentos do documento).
+        /// </summary>
+        public static IntegracaoResult CreateRecibo(Documento doc, DocumentoPagamento recebimento)
+        {
+            if (doc == null || doc.DocumentoID == 0) return IntegracaoResult.DocumentoNull();
+            var recibo = new QuabeLor.Business.Documentos.Recibos.DocumentoRecibo(doc.Database) { refDocumento = doc.DocumentoID, refRecibo = doc.DocumentoID, Valor = doc.TotalComIva };
+            return recibo.Insert() > 0 ? IntegracaoResult.Ok() : IntegracaoResult.ErrorMessage(recibo.ErrorMsg());
+        }
+
         public InsertAndIntegrateResult InsertAndIntegrate(bool TransStart)
         {
             Database.StartTransactionIfStartedByMe(TransStart);

@@ -346,6 +346,14 @@ namespace QuabeLor.Business.Produtos
         }
 
         /// <summary>
+        /// As regras de venda do produto (o preço a cobrar).
+        /// </summary>
+        public ProdutoBusiness GetBusiness()
+        {
+            return new ProdutoBusiness(this);
+        }
+
+        /// <summary>
         /// Os grupos a que o produto pertence.
         /// </summary>
         public ProdutoGrupoList Grupos
