@@ -69,6 +69,7 @@ namespace QuabeLor.Forms.Common
 			Transparente = Standard,
 			Menu = Standard,
 			Texto_e_Imagem = Standard,
+			Erro = Standard,
 		}
 		/// <summary>
 		/// Button type, associates some keywords with default button translations, and default icons for the button.

@@ -80,6 +80,10 @@ namespace QuabeLor.Data
         /// <summary>
         /// Foi apagado (nome usado por quem testa um registo gravado com InsertTemp)
         /// </summary>
-        Yes = Deleted
+        Yes = Deleted,
+        /// <summary>
+        /// Não foi apagado (nome usado pelo assistente da licença)
+        /// </summary>
+        NotDelete = Ok
 	}
 }

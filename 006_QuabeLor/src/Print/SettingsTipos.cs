@@ -46,6 +46,10 @@ namespace QuabeLor.Print
 		/// Impressão de um documento de caixa (fecho de caixa) sem escala forçada
 		/// </summary>
 		Transacao = 13,
-		Normal = Nenhum
+		Normal = Nenhum,
+		/// <summary>
+		/// Impressão normal em papel A4 (o pedido de activação da licença)
+		/// </summary>
+		NormalPapelA4 = ForceA4
 	}
 }

@@ -746,7 +746,7 @@ namespace Quabelor.Licence
       /// </summary>
       private void ListarDadosCliente()
       {
-         Escola escola = Escola.Get(Sige3AppBase.Database);
+         Escola escola = Escola.Get();
          if (escola != null)
          {
             mioTxtNomeEscola.Text = escola.Nome;

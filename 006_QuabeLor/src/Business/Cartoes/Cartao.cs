@@ -161,6 +161,11 @@ namespace QuabeLor.Business.Cartoes
             return Update();
         }
 
+        /// <summary>
+        /// O hash do registo (CalculateHash) que lhe atribui quem o recalcula; a tabela não tem coluna para ele.
+        /// </summary>
+        public string HASH { get; set; }
+
         public bool Bloquear()
         {
             Estado = CartaoEstados.Bloqueado;

@@ -77,6 +77,19 @@ namespace QuabeLor.Business
         }
 
         /// <summary>
+        /// O hash do registo (CalculateHash) que lhe atribui quem o recalcula; a tabela não tem coluna para ele.
+        /// </summary>
+        public string HASH { get; set; }
+
+        /// <summary>
+        /// Grava o valor com a chave das tabelas protegidas; como nos cartões, sem hash guardado a chave não entra.
+        /// </summary>
+        public bool Update(string chave)
+        {
+            return Update();
+        }
+
+        /// <summary>
         /// Relê da base de dados os valores dos parâmetros da aplicação em curso (depois de os alterar).
         /// </summary>
         public static void Refresh()

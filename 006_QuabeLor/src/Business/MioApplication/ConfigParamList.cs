@@ -27,6 +27,22 @@ namespace QuabeLor.Business
             return list.Count > 0 ? list[0] : new ConfigParam(Sige3AppBase.Database) { Chave = chave, refPosto = refPosto };
         }
 
+        /// <summary>
+        /// Todas as linhas, também as apagadas.
+        /// </summary>
+        public void SelectRowAll2()
+        {
+            SelectAllIncludingDeleteds();
+        }
+
+        /// <summary>
+        /// Todas as linhas não apagadas.
+        /// </summary>
+        public void SelectRowAll1()
+        {
+            SelectAll();
+        }
+
         public static ConfigParam GetByChave(string chave)
         {
             var list = new ConfigParamList(Sige3AppBase.Database);

@@ -65,7 +65,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Licencas
             miolbActualizacao.Text = Licenca.GetValidade();
 
             // Any system type other than UNICARD is shown as SIGE3.
-            if (chaveUtil.TipoSistema == (int)QuabeLor.Types.TipoSistemas.UNICARD)
+            if (chaveUtil.TipoSistema == (int)QuabeLor.Licences.SistemaTipos.Unicard)
                 ltipoSistema.Text = QuabeLor.Strings.MioResources.UNICARD;
             else
                 ltipoSistema.Text = QuabeLor.Strings.MioResources.SIGE3;

@@ -13,6 +13,11 @@ namespace QuabeLor.Forms.SIGE3.Licensa
         public override int TempoDuplaPassagem { get { return 0; } }
 
         /// <summary>
+        /// Arrancada pelo assistente da licença (frmLicenca), que lhe dá a ligação à base de dados.
+        /// </summary>
+        public bool IsLicencaApp { get; set; }
+
+        /// <summary>
         /// A aplicação da licença só lê e grava a licença: não pede ligação a nenhum posto.
         /// </summary>
         public override QuabeLor.Net.Frames.ConnectConnectionResponse GetConnectPermission(string NomeMaquina, int aplicacaotipo, long operador, long EntidadeID)
