@@ -402,7 +402,7 @@ namespace QuabeLor.Partners.JPM
         {
             int ano1, ano2;
 
-            string s1 = t1.AnoNome;
+            string s1 = t1.AnoNome ?? "";
             ano1 = CalteviaConv.ToInt(s1);
 
             if (ano1 == 0)
@@ -410,7 +410,7 @@ namespace QuabeLor.Partners.JPM
 
             string tn1 = t1.Nome;
 
-            string s2 = t2.AnoNome;
+            string s2 = t2.AnoNome ?? "";
             ano2 = CalteviaConv.ToInt(s2);
 
             if (ano2 == 0)
