@@ -16,6 +16,16 @@ namespace QuabeLor.Business.Biometria
         }
 
         /// <summary>
+        /// As datas do terminal (pelo número do terminal, como o serviço as grava), sem gravar nada.
+        /// </summary>
+        public static System.Collections.IList SelectByTerminal(BTerminal terminal)
+        {
+            var l = new BActualizarList(terminal.Database);
+            l.LoadFromSP("tblBActualizar_SelectByTerminal", terminal.TerminalID);
+            return l;
+        }
+
+        /// <summary>
         /// As datas do terminal; a primeira vez, um registo novo (todas as datas em 1900) é gravado.
         /// </summary>
         public static BActualizar GetByTerminal(long terminal)

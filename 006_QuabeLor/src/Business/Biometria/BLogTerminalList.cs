@@ -16,6 +16,16 @@ namespace QuabeLor.Business.Biometria
         }
 
         /// <summary>
+        /// As mudanças de estado da ligação ao terminal, as mais recentes primeiro.
+        /// </summary>
+        public static System.Collections.IList GetByTerminal(BTerminal terminal)
+        {
+            var l = new BLogTerminalList(terminal.Database);
+            l.LoadFromSP("tblBLogTerminal_SelectByTerminal", terminal.ID);
+            return l;
+        }
+
+        /// <summary>
         /// O último estado registado da ligação ao terminal (falso sem registos).
         /// </summary>
         public static bool GetState(Sige3Database database, long terminal)

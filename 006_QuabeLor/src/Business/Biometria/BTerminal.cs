@@ -107,6 +107,20 @@ namespace QuabeLor.Business.Biometria
             get { return refAcessoPonto == 0 ? null : AcessoPonto.Select(Database, refAcessoPonto); }
         }
 
+        /// <summary>
+        /// Os terminais biométricos estão licenciados: há uma chave válida do Gestor (Licenca.Check) e o seu número de
+        /// licenças (0: sem limite) cobre os terminais registados, mais um quando novo. Sem chave válida, nunca.
+        /// </summary>
+        public static bool ValidarLicenca(bool novo)
+        {
+            int licencas;
+            if (!QuabeLor.Business.Licences.Licenca.Check(QuabeLor.Types.Enums2.AplicacaoTipos.Gestor, out licencas).IsOk())
+                return false;
+            if (licencas == 0)
+                return true;
+            return BTerminalList.SelectAll(QuabeLor.Sige3.Business.Sige3AppBase.Database).Count + (novo ? 1 : 0) <= licencas;
+        }
+
         public static BTerminal GetByID(Sige3Database database, long id)
         {
             BTerminal t = new BTerminal(database);

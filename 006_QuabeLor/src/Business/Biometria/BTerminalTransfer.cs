@@ -109,6 +109,22 @@ namespace QuabeLor.Business.Biometria
             return terminal == null ? null : Insert(terminal.ID, 0, tipo, true);
         }
 
+        /// <summary>
+        /// Pede ao terminal que ligue (abrir) ou desligue o relé (porta) dado, até df; a máscara leva a porta na metade
+        /// alta e o estado (1: ligar) na baixa, como o serviço a lê.
+        /// </summary>
+        public static BTerminalTransfer AddPorta(long terminal, int porta, bool abrir, DateTime df)
+        {
+            BTerminalTransfer t = new BTerminalTransfer(Sige3AppBase.Database);
+            t.refTerminal = terminal;
+            t.Tipo = TransferTipos.AbrirPorta;
+            t.Prioritario = true;
+            t.data = Sige3AppBase.Now;
+            t.df = df;
+            t.mascara = ((porta & 0xFFFF) << 16) | (abrir ? 1 : 0);
+            return t.Insert() > 0 ? t : null;
+        }
+
         public static BTerminalTransfer AddReset(long terminal)
         {
             return Insert(terminal, 0, TransferTipos.ResetarTerminal, true);

@@ -15,6 +15,16 @@ namespace QuabeLor.Business.Biometria
         }
 
         /// <summary>
+        /// Todas as operações pedidas para o terminal, as mais recentes primeiro.
+        /// </summary>
+        public static System.Collections.IList GetByTerminal(BTerminal terminal)
+        {
+            var l = new BTerminalTransferList(terminal.Database);
+            l.LoadFromSP("tblBTerminalTransfer_SelectByTerminal", terminal.ID);
+            return l;
+        }
+
+        /// <summary>
         /// As operações prioritárias ainda por transferir, pela ordem em que foram pedidas.
         /// </summary>
         public void SelectRowByPrioritario()

@@ -80,6 +80,16 @@ namespace QuabeLor.Business.Licences
         /// </summary>
         public static LicencaResult Check(AplicacaoTipos aplicacao)
         {
+            int numeroLicencas;
+            return Check(aplicacao, out numeroLicencas);
+        }
+
+        /// <summary>
+        /// Como Check, com o número de licenças da chave de utilização que passa (0: sem limite; 0 quando nenhuma passa).
+        /// </summary>
+        public static LicencaResult Check(AplicacaoTipos aplicacao, out int numeroLicencas)
+        {
+            numeroLicencas = 0;
             var chaves = new LicencaChaveList(Sige3AppBase.Database);
             chaves.SelectAll();
             var result = new LicencaResult(LicencaResult.Results.ChaveActivacaoInvalida);
@@ -100,6 +110,7 @@ namespace QuabeLor.Business.Licences
                     result = new LicencaResult(LicencaResult.Results.ValidadeExpirada);
                     continue;
                 }
+                numeroLicencas = utilizacao.NumeroLicencas;
                 return new LicencaResult(LicencaResult.Results.Ok);
             }
             return result;
