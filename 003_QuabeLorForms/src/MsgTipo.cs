@@ -46,6 +46,7 @@ namespace QuabeLor.Forms
         msgInformacao = Informacao,
         Normal = Informacao,
         Validation = Aviso,
-        Err = Erro
+        Err = Erro,
+        Erro2 = Erro
     }
 }

@@ -6,6 +6,19 @@ namespace QuabeLor.Business.Utilizadores
     public partial class Utilizador
     {
         /// <summary>
+        /// Apaga as impressões digitais registadas do utilizador com este ID (a impressão passou a outro).
+        /// </summary>
+        public static bool ClearFPI(long id)
+        {
+            Utilizador u = GetByID(id);
+            if (u == null)
+                return false;
+            u.FingerPrint = null;
+            u.FingerPrintNumber = 0;
+            return u.Update();
+        }
+
+        /// <summary>
         /// As mensagens pessoais do utilizador nos terminais biométricos.
         /// </summary>
         public BMensagemUtilizadorList GetMensagemBiometria()

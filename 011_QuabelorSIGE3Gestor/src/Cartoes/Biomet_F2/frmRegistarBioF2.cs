@@ -71,18 +71,18 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.Biomet_F2
 
 			_emprocessamento = true;
 
-			if (((Periferico)sender).Tipo == Applications.Hard.Periferico.Tipos.FingerPrintReader || ((Periferico)sender).Tipo == Applications.Hard.Periferico.Tipos.FingerPrintReader2)
+			if (((Periferico)sender).Tipo == HardwareTipos.Biomet_F2 || ((Periferico)sender).Tipo == HardwareTipos.Biomet_F3)
 			{
-				pbFoto.Image = ((Card)card).SerialImage;
-				lbInfoQualidade.Text = ((Card)card).Qualidadevalor + " (" + ((Card)card).QualidadeFinger + ")";
+				pbFoto.Image = ((Card)card).Imagem;
+				lbInfoQualidade.Text = ((Card)card).Qualidade + " (" + ((Card)card).QualidadeFinger + ")";
 
 				if (MioApplication.Params.NmaxRegistoBiometrico)
 				{
 					if (tempprovisorio == null)
 					{
 						tempprovisorio = new byte[48 * 8];
-						Array.Copy(((Card)card).Serialbytes, 0, tempprovisorio, 0, 48 * 8);
-						qualidade = ((Card)card).Qualidadevalor;
+						Array.Copy(((Card)card).BioSerial, 0, tempprovisorio, 0, 48 * 8);
+						qualidade = ((Card)card).Qualidade;
 					}
 					else
 					{
@@ -90,7 +90,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.Biomet_F2
 						// slot. It overwrites that slot only when its quality is higher.
 						factorcorrecao--;
 
-						if (((Card)card).Qualidadevalor <= qualidade)
+						if (((Card)card).Qualidade <= qualidade)
 						{
 							ignorartemplate = true;
 						}
@@ -109,12 +109,12 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.Biomet_F2
 				}
 
 				if (!ignorartemplate)
-					Array.Copy(((Card)card).Serialbytes, 0, template, (index + factorcorrecao) * 48 * 8, 48 * 8);
+					Array.Copy(((Card)card).BioSerial, 0, template, (index + factorcorrecao) * 48 * 8, 48 * 8);
 
 				if (index % 2 != 0)
 				{
 					Array.Copy(template, (index + factorcorrecao) * 48 * 8, compara, 0, 48 * 8);
-					if (!((Periferico)sender).CompareFingerPrint(compara, ((Card)card).Serialbytes))
+					if (!((Periferico)sender).CompareFingerPrint(compara, ((Card)card).BioSerial))
 					{
 						MsgBox.Go(MsgTipo.Erro, MioResources.AsImpressoesNaoCoincidem, MsgBots.Ok);
 
@@ -135,7 +135,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.Biomet_F2
 				}
 				else
 				{
-					Array.Copy(((Card)card).Serialbytes, 0, compara, 0, 48 * 8);
+					Array.Copy(((Card)card).BioSerial, 0, compara, 0, 48 * 8);
 				}
 
 				index++;
@@ -232,20 +232,20 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.Biomet_F2
 
 			// Disconnect runs on both outcomes, so the handler is always removed once the dialog
 			// closes.
-			MioApplicationBase.Hardware.CardReaders.Connect(new EventConnect(form.cardreaded));
+			MioApplicationBase.Hardware.CardReaders.Connect(new CardReaders.EventConnect(form.cardreaded));
 
 			form.numerodedos = dedos;
 			form.Utilizador = c;
 
 			if (form.ShowDialog() == DialogResult.OK)
 			{
-				MioApplicationBase.Hardware.CardReaders.Disconnect(new EventConnect(form.cardreaded));
+				MioApplicationBase.Hardware.CardReaders.Disconnect(new CardReaders.EventConnect(form.cardreaded));
 				
 				return true;
 			}
 			else
 			{
-				MioApplicationBase.Hardware.CardReaders.Disconnect(new EventConnect(form.cardreaded));
+				MioApplicationBase.Hardware.CardReaders.Disconnect(new CardReaders.EventConnect(form.cardreaded));
 				
 				return false;
 			}
