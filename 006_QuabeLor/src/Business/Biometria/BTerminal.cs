@@ -85,6 +85,39 @@ namespace QuabeLor.Business.Biometria
             }
         }
 
+        public string TipoAsStr
+        {
+            get { return Tipo.ToString(); }
+        }
+
+        /// <summary>
+        /// Ligado, como o serviço da biometria o deixou no estado do terminal.
+        /// </summary>
+        public bool Online
+        {
+            get { var info = BTerminalInfo2List.SelectByTerminal(this); return info != null && info.Online; }
+        }
+
+        /// <summary>
+        /// A configuração do terminal (grupos de acesso, horários) foi enviada.
+        /// </summary>
+        public bool Atualizado
+        {
+            get { var info = BTerminalInfo2List.SelectByTerminal(this); return info != null && info.Enviado != 0; }
+        }
+
+        /// <summary>
+        /// Até quando o serviço já leu os registos de acessos do terminal (1900 enquanto nunca leu).
+        /// </summary>
+        public DateTime LastLogPull
+        {
+            get
+            {
+                var l = BActualizarList.SelectByTerminal(this);
+                return l.Count > 0 ? ((BActualizar)l[0]).LogAcessoUPD : new DateTime(1900, 1, 1);
+            }
+        }
+
         public int TipoAsInt
         {
             get { return base.Tipo; }
