@@ -85,6 +85,39 @@ namespace QuabeLor.Business.Biometria
             }
         }
 
+        public string TipoAsStr
+        {
+            get { return Tipo.ToString(); }
+        }
+
+        /// <summary>
+        /// Ligado, como o serviço da biometria o deixou no estado do terminal.
+        /// </summary>
+        public bool Online
+        {
+            get { var info = BTerminalInfo2List.SelectByTerminal(this); return info != null && info.Online; }
+        }
+
+        /// <summary>
+        /// A configuração do terminal (grupos de acesso, horários) foi enviada.
+        /// </summary>
+        public bool Atualizado
+        {
+            get { var info = BTerminalInfo2List.SelectByTerminal(this); return info != null && info.Enviado != 0; }
+        }
+
+        /// <summary>
+        /// Até quando o serviço já leu os registos de acessos do terminal (1900 enquanto nunca leu).
+        /// </summary>
+        public DateTime LastLogPull
+        {
+            get
+            {
+                var l = BActualizarList.SelectByTerminal(this);
+                return l.Count > 0 ? ((BActualizar)l[0]).LogAcessoUPD : new DateTime(1900, 1, 1);
+            }
+        }
+
         public int TipoAsInt
         {
             get { return base.Tipo; }
@@ -105,6 +138,20 @@ namespace QuabeLor.Business.Biometria
         public AcessoPonto AcessoPonto
         {
             get { return refAcessoPonto == 0 ? null : AcessoPonto.Select(Database, refAcessoPonto); }
+        }
+
+        /// <summary>
+        /// Os terminais biométricos estão licenciados: há uma chave válida do Gestor (Licenca.Check) e o seu número de
+        /// licenças (0: sem limite) cobre os terminais registados, mais um quando novo. Sem chave válida, nunca.
+        /// </summary>
+        public static bool ValidarLicenca(bool novo)
+        {
+            int licencas;
+            if (!QuabeLor.Business.Licences.Licenca.Check(QuabeLor.Types.Enums2.AplicacaoTipos.Gestor, out licencas).IsOk())
+                return false;
+            if (licencas == 0)
+                return true;
+            return BTerminalList.SelectAll(QuabeLor.Sige3.Business.Sige3AppBase.Database).Count + (novo ? 1 : 0) <= licencas;
         }
 
         public static BTerminal GetByID(Sige3Database database, long id)
