@@ -284,6 +284,7 @@ namespace QuabeLor.Partners.TempoReal2000
                 v20.time = v20list[i].time;
                 v20.offline = v20list[i].offline;
                 v20.SiteName = v20list[i].SiteName;
+                if (MioApplication.SIGE.Params.Integracoes.TR2000.CodEmpresa != 0) v20.CompanyId = v20list[i].CompanyId;
 
                 v20.Insert();
 

@@ -38,7 +38,7 @@ namespace QuabeLor.Tests.Partners
 
         /// <summary>J110: TempoReal 2000: a profile saved in its set-up shows in the menu's list; the export screen
         /// (SQL mode) writes the profile's changed user to TABUTI, its access point to UnitStatus and the user's
-        /// authorised entry at that point to V20Records (code 7).</summary>
+        /// authorised entry at that point to V20Records (code 7, with the company code).</summary>
         [Fact]
         public void J110_ExportaPerfilParaTempoReal2000Sql()
         {
@@ -120,7 +120,7 @@ namespace QuabeLor.Tests.Partners
                 };
                 Assert.Equal("TR " + n + "|" + n + "|" + n, ler("SELECT CONCAT(NOMUTI, '|', LOGUTI, '|', ALTUTI) FROM TABUTI WHERE CODUTI = @n"));
                 Assert.Equal("Porta TR " + n, ler("SELECT Location FROM UnitStatus WHERE SerialNo = @p"));
-                Assert.Equal(ontem.AddHours(8).AddMinutes(30).AddSeconds(15).ToString("yyyy-MM-dd HH:mm:ss") + "|7|" + porta.ID, ler("SELECT CONCAT(time, '|', code, '|', machineID) FROM V20Records WHERE pin = @n"));
+                Assert.Equal(ontem.AddHours(8).AddMinutes(30).AddSeconds(15).ToString("yyyy-MM-dd HH:mm:ss") + "|7|" + porta.ID + "|1", ler("SELECT CONCAT(time, '|', code, '|', machineID, '|', CompanyId) FROM V20Records WHERE pin = @n"));
             }
         }
     }
