@@ -61,7 +61,9 @@ namespace QuabeLor.Tests.Finance
         {
             TestApp.Start();
             var database = Sige3AppBase.Database;
-            var serie = new TipoDocumentoSerie(database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série" };
+            var td = new TipoDocumento(database) { Codigo = "FT", Nome = "Factura", Tipo = TiposDocumento.Fatura };
+            td.Insert();
+            var serie = new TipoDocumentoSerie(database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série", refTipoDocumento = td.ID };
             serie.Insert();
             var ignorar = new ContabilidadeSerieParaIgnorar(database) { refTipoDocumentoSerie = serie.ID };
             ignorar.Insert();
