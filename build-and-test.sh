@@ -3,6 +3,9 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build QuabeLor.slnx -v q -clp:NoSummary -nologo
+# The CAN service's serial network test opens a pseudo-terminal as its COM port: Mono sets the port's modem lines,
+# which a pseudo-terminal refuses, so the test runs get stubs/Can/ptysinais.c preloaded (it changes nothing else).
+gcc -shared -fPIC -O2 -o tests/QuabeLor.Tests/bin/ptysinais.so stubs/Can/ptysinais.c -ldl
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 export MONO_IOMAP=all
 set +e
@@ -12,7 +15,7 @@ set +e
 : > /tmp/quabelor-tests.log
 rc=0
 for sel in "-notrait Rede=SOAP -notrait Rede=Web" "-trait Rede=SOAP" "-trait Rede=Web"; do
-  (cd tests/QuabeLor.Tests/bin/Debug && xvfb-run -a mono "$runner" QuabeLor.Tests.dll -noshadow -parallel none $sel) 2>&1 | tee -a /tmp/quabelor-tests.log
+  (cd tests/QuabeLor.Tests/bin/Debug && xvfb-run -a env LD_PRELOAD="$PWD/../ptysinais.so" mono "$runner" QuabeLor.Tests.dll -noshadow -parallel none $sel) 2>&1 | tee -a /tmp/quabelor-tests.log
   [ "${PIPESTATUS[0]}" = 0 ] || rc=1
 done
 set -e

@@ -5,7 +5,8 @@ namespace QuabeLor.Hardware.SerialCom
 {
     /// <summary>
     /// Porta de série com tramas de texto entre um byte de início e um de fim. Não usa eventos da
-    /// porta: quem a usa chama TryRead, que levanta OnFrame com cada trama completa.
+    /// porta: TryRead, chamado por quem a usa e por um temporizador de 50 ms enquanto está aberta (as
+    /// placas enviam as leituras de cartões sem lhes ser pedido), levanta OnFrame com cada trama completa.
     /// </summary>
     public class SerialFrame2
     {
@@ -20,6 +21,7 @@ namespace QuabeLor.Hardware.SerialCom
         private readonly byte _eof;
         private readonly StringBuilder _buffer = new StringBuilder();
         private bool _inFrame;
+        private System.Timers.Timer timerRead;
 
         public SerialFrame2(string port, SerialPortSettings settings, byte sof, byte eof)
         {
@@ -31,11 +33,18 @@ namespace QuabeLor.Hardware.SerialCom
         public void Open()
         {
             if (!sp.IsOpen) sp.Open();
+            if (timerRead == null)
+            {
+                timerRead = new System.Timers.Timer(50) { AutoReset = false };
+                timerRead.Elapsed += timerRead_Elapsed;
+            }
+            timerRead.Enabled = true;
             Debug("Open " + sp.PortName);
         }
 
         public void Close()
         {
+            if (timerRead != null) timerRead.Enabled = false;
             if (sp.IsOpen) sp.Close();
             Debug("Close " + sp.PortName);
         }
@@ -50,10 +59,23 @@ namespace QuabeLor.Hardware.SerialCom
             sp.Write(msg, 0, msg.Length);
         }
 
+        private void timerRead_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
+        {
+            try
+            {
+                TryRead();
+            }
+            catch (Exception ex)
+            {
+                Debug("TryRead: " + ex.Message);
+            }
+            timerRead.Enabled = sp.IsOpen;
+        }
+
         public void TryRead()
         {
-            if (!sp.IsOpen) return;
-            while (sp.BytesToRead > 0)
+            lock (_buffer)
+            while (sp.IsOpen && sp.BytesToRead > 0)
             {
                 int b = sp.ReadByte();
                 if (b == _sof)

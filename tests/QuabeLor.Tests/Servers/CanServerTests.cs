@@ -1,0 +1,96 @@
+using System;
+using QuabeLor.Applications;
+using QuabeLor.Business;
+using QuabeLor.Business.Cartoes;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
+using QuabeLor.Business.Config.RedeSIGE.RedesCan;
+using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Hardware;
+using QuabeLor.Servers.Can;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Stubs.Can;
+using QuabeLor.Tests.Data;
+using QuabeLor.Types.Enums2;
+using Xunit;
+
+namespace QuabeLor.Tests.Servers
+{
+    /// <summary>
+    /// J117: The CAN service's serial networks: a card read at a board of this workstation's CAN network is answered
+    /// from the access rules of the board's point (let through or refused) and registered against the card's user.
+    /// </summary>
+    public class CanServerTests
+    {
+        [Fact]
+        public void BoardLetsThroughTheCardWithARuleAndRefusesTheOthers()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            byte[] bytes = Guid.NewGuid().ToByteArray();
+            byte[] lido = { bytes[0], bytes[1], bytes[2], bytes[3], bytes[4] };
+            string serial = BitConverter.ToString(lido).Replace("-", "");
+            var ut = new Utilizador(db) { Codigo = serial, Nome = "Aluno " + serial };
+            ut.Insert();
+            var cartao = new Cartao(db) { CardNumber = CartaoList.DefaultCardNumber(), Serial = serial, refUtilizador = ut.ID, Estado = CartaoEstados.Activo };
+            cartao.Insert();
+            var porta = new AcessoPonto(db) { Nome = "Porta " + serial };
+            porta.Insert();
+            var perfil = new AcessoRegraTimeProfile(db) { Nome = "Sempre" };
+            perfil.Insert();
+            var horario = new AcessoRegraTime(db)
+            {
+                refAcessoTimeProfile = perfil.ID, DowSeg = true, DowTer = true, DowQua = true, DowQui = true, DowSex = true, DowSab = true, DowDom = true,
+                HoraInicio = new DateTime(1900, 1, 1, 0, 0, 0), HoraFim = new DateTime(1900, 1, 1, 23, 59, 59)
+            };
+            horario.Insert();
+            var regra = new AcessoRegra(db) { Nome = "Entrada " + serial };
+            regra.Insert();
+            var ligacao = new AcessoRegraProfiles(db) { refAcessoRegra = regra.ID, refAcessoPonto = porta.ID, refAcessoRegraTimeProfile = perfil.ID };
+            ligacao.Insert();
+            var atribuida = new AcessoRegraUtilizador(db) { refAcessoRegra = regra.ID, refUtilizador = ut.ID };
+            atribuida.Insert();
+            var posto = new Posto(db) { Nome = "Posto " + serial };
+            posto.Insert();
+            var antes = MioApplicationBase.Info.Computer;
+            using (var placa = new PlacaCan())
+            {
+                var rede = new RedeCan(db) { Nome = "CAN " + serial, Tipo = CanNetTypes.Serial, SerialPorta = placa.Porta, NetID = 1, refPosto = posto.ID };
+                rede.Insert();
+                var leitor = new RedeCanCard(db) { refRedeCan = rede.ID, CardID = 2, Modelo = CanCardTypes.Mxs_V, Modo = CanCardModes.Acessos, LerNCartao = TipoLeituraCartoes.N_Codificado };
+                leitor.Insert();
+                leitor.refAcessoPonto = porta.ID;
+                leitor.AcessoTerminal.Insert();
+                CanLocal can = null;
+                try
+                {
+                    // the service's start (InitAll) on this workstation
+                    MioApplicationBase.Info.Computer = posto;
+                    can = new CanLocal(new Servico());
+                    can.Start();
+
+                    // the first read loads the rules and procedures: a longer wait than the board's default
+                    string ok = placa.Passar(1, 2, lido, 60000);
+                    Assert.StartsWith("1002ac1", ok);
+                    string recusado = placa.Passar(1, 2, new byte[] { 1, 2, 3 }, 60000);
+                    Assert.StartsWith("1002ac0", recusado);
+
+                    var registos = new UtilizadorAcessoList(db);
+                    registos.SelectRowByUtilizador(ut.ID);
+                    UtilizadorAcesso registo = Assert.Single(registos);
+                    Assert.Equal(AccessValidation.Valido, registo.TipoAcesso);
+                    Assert.Equal(porta.ID, registo.refPontoAcesso);
+                    registo.Purge();
+                }
+                finally
+                {
+                    if (can != null) can.Stop();
+                    MioApplicationBase.Info.Computer = antes;
+                    leitor.AcessoTerminal.Purge(); leitor.Purge(); rede.Purge();
+                    atribuida.Purge(); ligacao.Purge(); regra.Purge(); horario.Purge(); perfil.Purge();
+                    porta.Purge(); cartao.Purge(); ut.Purge(); posto.Purge();
+                }
+            }
+        }
+    }
+}
