@@ -491,6 +491,8 @@ namespace QuabeLor.Partners.DCS
 
         protected override void Dispose(bool disposing)
         {
+            // The progress handler writes to this form's grids: it goes with the form.
+            QuabeLor.DTS.ImportEvents.ProgressEvent -= ImportEvents_ProgressEvent;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -188,6 +188,8 @@ namespace QuabeLor.Partners.DCS
             {
                 MsgBox.Go(MsgTipo.Error, ex.Message, MsgBots.Ok);
             }
+            // The handler writes to this form's grid: it goes once the import is over.
+            ImportEvents.ProgressEvent -= ImportEvents_ProgressEvent;
             // Next is re-enabled whether or not the import succeeded, so the wizard can always be
             // closed.
             calteviaWizard1.NextEnabled = true;
@@ -313,6 +315,7 @@ namespace QuabeLor.Partners.DCS
             {
                 MsgBox.Go(MsgTipo.Error, ex.Message, MsgBots.Ok);
             }
+            ImportEvents.ProgressEvent -= ImportEvents_ProgressEvent;
             calteviaWizard1.NextEnabled = true;
         }
 

@@ -224,6 +224,8 @@ namespace QuabeLor.Partners.DCS
             {
                 MsgBox.Go(MsgTipo.Erro, ex.Message, MsgBots.Ok);
             }
+            // The handler writes to this form's grid: it goes once the import is over.
+            DTS.ImportEvents.ProgressEvent -= ImportEvents_ProgressEvent;
             // Next is enabled whether the import succeeded or was caught as an error.
             mioWizard1.NextEnabled = true;
         }

@@ -121,6 +121,8 @@ namespace QuabeLor.Partners.DCS
                 // below even after a failure.
                 MsgBox.Go(MsgTipo.Critico, ex.Message , MsgBots.Ok);
             }
+            // The handler writes to this form's grid: it goes once the import is over.
+            ImportEvents.ProgressEvent -= ImportEvents_ProgressEvent;
             this.mioWizard1.NextEnabled = true;
         }
 
@@ -229,6 +231,7 @@ namespace QuabeLor.Partners.DCS
             {
                 MsgBox.Go(MsgTipo.Critico , ex.Message , MsgBots.Ok);
             }
+            ImportEvents.ProgressEvent -= ImportEvents_ProgressEvent;
             mioWizard1.NextEnabled = true;
         }
 

@@ -103,6 +103,8 @@ namespace QuabeLor.Tests.Partners
                     Ecras.Campo<DataGridView>(f, "GridImport").Rows.Cast<DataGridViewRow>()).Select(r => r.Cells[0].Value));
             }
             Directory.Delete(pasta, true);
+            // the closed screen no longer takes the progress of later imports
+            QuabeLor.DTS.ImportEvents.ReportProgress("", 0);
 
             var ana = Utilizador.GetByProcessoTipo(p, (int)UtilizadorTipos.Alunos);
             Assert.True(ana != null, log);
