@@ -31,7 +31,8 @@ namespace QuabeLor.Tests.Partners
             string maquina = "RVM" + id;
             var caixa = new Plano(db) { Codigo = "11" + id, Nome = "Caixa REAP", Tipo = PlanoTipos.Caixa };
             caixa.Insert();
-            Assert.True(FechoCaixa.ExecutaAbertura(true, caixa, DateTime.Now, null, 0).Ok);
+            var abertura = FechoCaixa.ExecutaAbertura(true, caixa, DateTime.Now, null, 0);
+            Assert.True(abertura.Ok, abertura.ErrorMessage);
             var modo = new ModoPagamento(db) { Codigo = "RVM", Nome = "Máquina de reciclagem" };
             modo.Insert();
             var td = new TipoDocumento(db) { Codigo = "CR", Nome = "Carregamento", Tipo = TiposDocumento.Carregamento };
