@@ -3,19 +3,23 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build QuabeLor.slnx -v q -clp:NoSummary -nologo
-# The CAN service's serial network test opens a pseudo-terminal as its COM port: Mono sets the port's modem lines,
-# which a pseudo-terminal refuses, so the test runs get stubs/Can/ptysinais.c preloaded (it changes nothing else).
+# The CAN service's serial network test (Rede=Serie) opens a pseudo-terminal as its COM port: Mono sets the port's
+# modem lines, which a pseudo-terminal refuses, so that run alone gets stubs/Can/ptysinais.c preloaded.
 gcc -shared -fPIC -O2 -o tests/QuabeLor.Tests/bin/ptysinais.so stubs/Can/ptysinais.c -ldl
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 export MONO_IOMAP=all
 set +e
-# Three runs: once a SOAP client has been used, Mono's System.Web takes over the configuration system of the
+# Beside that serial run, three runs: once a SOAP client has been used, Mono's System.Web takes over the configuration system of the
 # AppDomain and the database tests no longer find their settings (System.Web's HttpUtility does the same); so the SOAP
 # tests run on their own, and those that need both (Rede=Web: the database is opened before any web client) in a third.
 : > /tmp/quabelor-tests.log
 rc=0
-for sel in "-notrait Rede=SOAP -notrait Rede=Web" "-trait Rede=SOAP" "-trait Rede=Web"; do
-  (cd tests/QuabeLor.Tests/bin/Debug && xvfb-run -a env LD_PRELOAD="$PWD/../ptysinais.so" mono "$runner" QuabeLor.Tests.dll -noshadow -parallel none $sel) 2>&1 | tee -a /tmp/quabelor-tests.log
+# The partner integrations' tests run in a process of their own: after the screens' tests in one process, one of them
+# (REAP, BRATERIA or TordeLio) now and then found its data missing, for a reason not found yet.
+local="-notrait Rede=SOAP -notrait Rede=Web -notrait Rede=Serie"
+for sel in "$local -nonamespace QuabeLor.Tests.Partners" "$local -namespace QuabeLor.Tests.Partners" "-trait Rede=SOAP" "-trait Rede=Web" "-trait Rede=Serie"; do
+  pre=""; [ "$sel" = "-trait Rede=Serie" ] && pre="$PWD/tests/QuabeLor.Tests/bin/ptysinais.so"
+  (cd tests/QuabeLor.Tests/bin/Debug && xvfb-run -a env LD_PRELOAD="$pre" mono "$runner" QuabeLor.Tests.dll -noshadow -parallel none $sel) 2>&1 | tee -a /tmp/quabelor-tests.log
   [ "${PIPESTATUS[0]}" = 0 ] || rc=1
 done
 set -e

@@ -20,6 +20,7 @@ namespace QuabeLor.Tests.Servers
     /// J117: The CAN service's serial networks: a card read at a board of this workstation's CAN network is answered
     /// from the access rules of the board's point (let through or refused) and registered against the card's user.
     /// </summary>
+    [Trait("Rede", "Serie")]
     public class CanServerTests
     {
         [Fact]
