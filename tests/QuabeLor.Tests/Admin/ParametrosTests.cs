@@ -89,6 +89,21 @@ namespace QuabeLor.Tests.Admin
             });
         }
 
+        /// <summary>A stored accounting parameter reaches the code that reads it as MioContabilidadeParameters (slips, top-ups, pre-enrolment sale).</summary>
+        [Fact]
+        public void ParametroDeContabilidadeGravadoChegaAQuemOLe()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            var gravado = new ConfigParam(Sige3AppBase.Database) { Chave = "Sige3Parameters.Contabilidade.ModosPagamentoActivos", Valor = "True" };
+            Assert.True(gravado.Insert() > 0);
+            try
+            {
+                QuabeLor.Applications.Configs.StandartParametersClass.MioContabilidadeParameters lidos = Sige3Config.LoadParameters(Sige3AppBase.Database).Contabilidade;
+                Assert.True(lidos.ModosPagamentoActivos);
+            }
+            finally { gravado.Purge(); }
+        }
+
         /// <summary>J302: Scheduler tasks (a task's parameters open in the configuration, only those its process names).</summary>
         [Fact]
         public void J302_TarefaAbreOsSeusParametros()

@@ -78,6 +78,10 @@ namespace QuabeLor.Tests.Produtos
             Assert.Equal(fornecedor.ID, doc.refTerceiro);
             Assert.Equal(produto.ID, Assert.Single(doc.Linhas).refProduto);
             Assert.Equal(tipo.ID, doc.EntradaProdutoDetalhe.refTipoDocumento);
+            Assert.Equal(armazem.ID, doc.refArmazem);
+            Assert.Equal(12, produto.GetStockByArmazem(armazem.ID));
+            // The series' re-integration (frmIntegrarDesintegrarSerie) posts the accounts again, not the stock.
+            Assert.True(doc.Desintegrar(true).IsOk() && doc.IntegrarApenasContas(true).IsOk());
             Assert.Equal(12, produto.GetStockByArmazem(armazem.ID));
         }
     }

@@ -9,12 +9,6 @@ namespace QuabeLor.Business.Documentos
     public partial class Documento
     {
         /// <summary>
-        /// O armazém cujo stock as linhas do documento movem: os movimentos (tblProdutoIO) que InsertAndIntegrate
-        /// escreve guardam-no, o documento não.
-        /// </summary>
-        public long refArmazem { get; set; }
-
-        /// <summary>
         /// Prepara um documento de operações diversas (sem utilizador nem terceiro) da série, à data.
         /// </summary>
         public void FillOperacoesDiversas(TipoDocumentoSerie serie, DateTime data)

@@ -408,7 +408,7 @@ namespace QuabeLor.Business.Documentos
                     }
                     plano.Movimentar(p.Valor, InvoiceNo, DocumentoID);
                 }
-                string erroStock = MovimentarStock();
+                string erroStock = _ApenasContas ? null : MovimentarStock();
                 if (erroStock != null)
                 {
                     Database.RollbackIfStartedByMe(TransStart);
@@ -453,12 +453,22 @@ namespace QuabeLor.Business.Documentos
             return IntegracaoResult.Ok();
         }
 
+        private bool _ApenasContas;
+
         /// <summary>
-        /// Integra só os movimentos de conta do documento (a integração lança apenas contas).
+        /// Integra só os movimentos de conta do documento: os de stock, que Desintegrar deixa, não se repetem.
         /// </summary>
         public IntegracaoResult IntegrarApenasContas(bool TransStart)
         {
-            return Integrar(TransStart);
+            _ApenasContas = true;
+            try
+            {
+                return Integrar(TransStart);
+            }
+            finally
+            {
+                _ApenasContas = false;
+            }
         }
 
         /// <summary>

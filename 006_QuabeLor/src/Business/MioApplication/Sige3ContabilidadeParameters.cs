@@ -28,19 +28,21 @@ namespace QuabeLor.Business
 
         protected override IDBEntityBase AbstractCaixa { get { return _Caixa; } set { _Caixa = value; } }
 
+        protected override IDBEntityBase AbstractSerieImpressaoSemIva { get { return SerieImpressaoSemIva; } }
+
         protected override IDBEntityBase AbstractClientePublico { get { return _ClientePublico; } set { _ClientePublico = value; } }
 
         [ParameterDescription("Prefixo da Conta de Cliente")]
         public override string ContaClientePrefix { get { return _ContaClientePrefix; } set { _ContaClientePrefix = value ?? ""; } }
 
         [ParameterDescription("Texto das facturas com NIB")]
-        public string Facturas_com_NIB { get { return _Facturas_com_NIB; } set { _Facturas_com_NIB = value ?? ""; } }
+        public override string Facturas_com_NIB { get { return _Facturas_com_NIB; } set { _Facturas_com_NIB = value ?? ""; } }
 
         [ParameterDescription("Fecho de caixa com saco de segurança (duas cópias)")]
         public override bool FechoCaixa_Safebag { get { return _FechoCaixa_Safebag; } set { _FechoCaixa_Safebag = value; } }
 
         [ParameterDescription("Modos de pagamento activos")]
-        public bool ModosPagamentoActivos { get { return _ModosPagamentoActivos; } set { _ModosPagamentoActivos = value; } }
+        public override bool ModosPagamentoActivos { get { return _ModosPagamentoActivos; } set { _ModosPagamentoActivos = value; } }
 
         [ParameterDescription("Validar o NIF")]
         public bool ValidaNIF { get { return _ValidaNIF; } set { _ValidaNIF = value; } }
@@ -53,6 +55,6 @@ namespace QuabeLor.Business
         private TipoDocumentoSerie _SerieImpressaoSemIva;
 
         [ParameterDescription("Série impressa sem IVA")]
-        public TipoDocumentoSerie SerieImpressaoSemIva { get { return _SerieImpressaoSemIva; } set { _SerieImpressaoSemIva = value; } }
+        public new TipoDocumentoSerie SerieImpressaoSemIva { get { return _SerieImpressaoSemIva; } set { _SerieImpressaoSemIva = value; } }
     }
 }

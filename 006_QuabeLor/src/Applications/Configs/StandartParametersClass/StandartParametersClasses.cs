@@ -157,17 +157,13 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
 
         public abstract bool FechoCaixa_Safebag { get; set; }
 
-        private bool _ModosPagamentoActivos;
-        [ParameterDescription("Modos de pagamento activos")]
-        public bool ModosPagamentoActivos { get { return _ModosPagamentoActivos; } set { _ModosPagamentoActivos = value; } }
+        public abstract bool ModosPagamentoActivos { get; set; }
 
-        private QuabeLor.Data.IDBEntityBase _SerieImpressaoSemIva;
-        [ParameterDescription("Série impressa com os preços sem IVA")]
-        public QuabeLor.Data.IDBEntityBase SerieImpressaoSemIva { get { return _SerieImpressaoSemIva; } set { _SerieImpressaoSemIva = value; } }
+        public QuabeLor.Data.IDBEntityBase SerieImpressaoSemIva { get { return AbstractSerieImpressaoSemIva; } }
 
-        private string _Facturas_com_NIB = "";
-        [ParameterDescription("Texto do NIB impresso nas facturas")]
-        public string Facturas_com_NIB { get { return _Facturas_com_NIB; } set { _Facturas_com_NIB = value ?? ""; } }
+        protected abstract QuabeLor.Data.IDBEntityBase AbstractSerieImpressaoSemIva { get; }
+
+        public abstract string Facturas_com_NIB { get; set; }
 
         /// <summary>
         /// Derived classes decide the storage and entity type. The abstract properties carry only
