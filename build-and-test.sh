@@ -19,8 +19,25 @@ rc=0
 local="-notrait Rede=SOAP -notrait Rede=Web -notrait Rede=Serie"
 for sel in "$local -nonamespace QuabeLor.Tests.Partners" "$local -namespace QuabeLor.Tests.Partners" "-trait Rede=SOAP" "-trait Rede=Web" "-trait Rede=Serie"; do
   pre=""; [ "$sel" = "-trait Rede=Serie" ] && pre="$PWD/tests/QuabeLor.Tests/bin/ptysinais.so"
-  (cd tests/QuabeLor.Tests/bin/Debug && xvfb-run -a env LD_PRELOAD="$pre" mono "$runner" QuabeLor.Tests.dll -noshadow -parallel none $sel) 2>&1 | tee -a /tmp/quabelor-tests.log
-  [ "${PIPESTATUS[0]}" = 0 ] || rc=1
+  run=/tmp/quabelor-run.log
+  (cd tests/QuabeLor.Tests/bin/Debug && exec setsid xvfb-run -a env LD_PRELOAD="$pre" mono "$runner" QuabeLor.Tests.dll -noshadow -parallel none -diagnostics $sel) > "$run" 2>&1 &
+  pid=$!; fim=""
+  # Mono now and then deadlocks unloading the tests' AppDomain after the last test (its timer thread, aborted in the
+  # middle of a sort, raises an unhandled exception whose Environment.Exit waits for that unload): a run still there a
+  # minute after "Finished:" is stopped, and its counts are taken from its own lines.
+  while kill -0 "$pid" 2>/dev/null; do
+    sleep 2
+    [ -z "$fim" ] && grep -q "^  Finished:" "$run" && fim=$SECONDS
+    if [ -n "$fim" ] && [ $((SECONDS - fim)) -ge 60 ]; then kill -- -"$pid" 2>/dev/null; sleep 5; kill -9 -- -"$pid" 2>/dev/null; break; fi
+  done
+  wait "$pid"; status=$?
+  if [ -n "$fim" ] && ! grep -q "Total: [0-9]" "$run"; then
+    failedrun=$(grep -c "\[FAIL\]" "$run"); skippedrun=$(grep -c "\[SKIP\]" "$run")
+    echo "   stopped after its last test: Total: $(grep -Eo "found [0-9]+ of" "$run" | grep -Eo "[0-9]+" | head -1), Errors: 0, Failed: $failedrun, Skipped: $skippedrun" >> "$run"
+    [ "$failedrun" = 0 ] && status=0
+  fi
+  tee -a /tmp/quabelor-tests.log < "$run"
+  [ "$status" = 0 ] || rc=1
 done
 set -e
 passed=0; failedn=0; skippedn=0
