@@ -60,11 +60,16 @@ namespace QuabeLor.Tests.Partners
                 if (box != null) box.Close();
             };
             fecha.Start();
+            // The export logs its error and carries on (Mono drops the event log): kept to show it if the row is missing.
+            var registo = new System.Text.StringBuilder();
+            QuabeLor.Applications.MioApplicationBase.EventDebug guardar = m => registo.AppendLine(m);
+            QuabeLor.Applications.MioApplicationBase.OnDebug += guardar;
             using (var frm = new frmExportTordeLio())
             {
                 frm.Show();
                 typeof(frmExportTordeLio).GetMethod("mioBotExportar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
             }
+            QuabeLor.Applications.MioApplicationBase.OnDebug -= guardar;
             fecha.Dispose();
 
             using (var c = new MySqlConnection(Ligacao()))
@@ -72,7 +77,8 @@ namespace QuabeLor.Tests.Partners
                 c.Open();
                 var q = new MySqlCommand("SELECT CONCAT(Nome, '|', CodPostal, '|', Operacao) FROM SIGEAlunos WHERE N_Processo = @p", c);
                 q.Parameters.AddWithValue("@p", "1" + processo);
-                Assert.Equal("Encarregado " + processo + "|1234-678|insert", q.ExecuteScalar());
+                var linha = q.ExecuteScalar() as string;
+                Assert.True("Encarregado " + processo + "|1234-678|insert" == linha, "SIGEAlunos: " + linha + "; log: " + registo);
             }
         }
     }
