@@ -29,10 +29,13 @@ namespace QuabeLor.Forms
             }
         }
 
-        /// <summary>Corre a acção no fio do controlo (ver FormMioBase.SafeInvoke).</summary>
+        /// <summary>Corre a acção no fio do controlo.</summary>
         public static void SafeInvoke(Control control, System.Action action)
         {
-            FormMioBase.SafeInvoke(control, action);
+            if (control.InvokeRequired)
+                control.Invoke(action);
+            else
+                action();
         }
     }
 }

@@ -46,14 +46,5 @@ namespace QuabeLor.Forms
             _Shortcuts.FormKeyUp(ref e);
             base.OnKeyUp(e);
         }
-
-        /// <summary>Corre a acção no fio do controlo.</summary>
-        public static void SafeInvoke(Control control, System.Action action)
-        {
-            if (control.InvokeRequired)
-                control.Invoke(action);
-            else
-                action();
-        }
     }
 }
