@@ -12,6 +12,7 @@ using QuabeLor.SIGE3.Gestor.Schedule;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Produtos;
 using QuabeLor.Types.Enums;
+using QuabeLor.Tests.Data;
 using Xunit;
 
 namespace QuabeLor.Tests.Admin
@@ -23,17 +24,6 @@ namespace QuabeLor.Tests.Admin
     public class ParametrosTests
     {
         private const BindingFlags Bf = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        /// <summary>The test application as a windows application, as the Gestor is.</summary>
-        private class AppJanelas : QuabeLor.Tests.Data.TestApp, QuabeLor.Applications.IMioAppForms
-        {
-            public Form GetFormSplash() { return null; }
-            public Form GetFormMain() { return null; }
-            public Form GetFormLogin() { return null; }
-            public void DuringSplash() { }
-            public bool ShowError(string Message, bool Continue) { return false; }
-            public string SecurityName { get { return ""; } }
-        }
 
         private static void ComJanelas(Action acao)
         {

@@ -19,6 +19,7 @@ using QuabeLor.SIGE3.Gestor.Refeicoes.AgendamentoRefeicao;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
+using QuabeLor.Tests.Data;
 using Xunit;
 using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
 
@@ -29,17 +30,6 @@ namespace QuabeLor.Tests.Canteen
     /// </summary>
     public class MultiEscalaoAgendamentoTests
     {
-        /// <summary>The test application as a windows application, as the Gestor is (its screens pump the message loop).</summary>
-        private class AppJanelas : QuabeLor.Tests.Data.TestApp, QuabeLor.Applications.IMioAppForms
-        {
-            public Form GetFormSplash() { return null; }
-            public Form GetFormMain() { return null; }
-            public Form GetFormLogin() { return null; }
-            public void DuringSplash() { }
-            public bool ShowError(string Message, bool Continue) { return false; }
-            public string SecurityName { get { return ""; } }
-        }
-
         private static T Escolher<T>(MioComboBox cb, long id) where T : QuabeLor.Data.IDBEntityBase
         {
             return ((IEnumerable)cb.DataSource).Cast<T>().Single(x => x.ID == id);

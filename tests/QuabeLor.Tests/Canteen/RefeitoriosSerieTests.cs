@@ -8,6 +8,7 @@ using QuabeLor.SIGE3.Gestor.Refeicoes.RefeitoriosSerie;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Utilizadores.Refeitorios;
 using QuabeLor.Tests.Produtos;
+using QuabeLor.Tests.Data;
 using Xunit;
 
 namespace QuabeLor.Tests.Canteen
@@ -18,17 +19,6 @@ namespace QuabeLor.Tests.Canteen
     public class RefeitoriosSerieTests
     {
         private const BindingFlags Bf = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        /// <summary>The test application as a windows application, as the Gestor is (its screens pump the message loop).</summary>
-        private class AppJanelas : QuabeLor.Tests.Data.TestApp, QuabeLor.Applications.IMioAppForms
-        {
-            public Form GetFormSplash() { return null; }
-            public Form GetFormMain() { return null; }
-            public Form GetFormLogin() { return null; }
-            public void DuringSplash() { }
-            public bool ShowError(string Message, bool Continue) { return false; }
-            public string SecurityName { get { return ""; } }
-        }
 
         private static object Campo(object o, string nome)
         {

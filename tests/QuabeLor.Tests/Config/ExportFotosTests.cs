@@ -6,6 +6,7 @@ using QuabeLor.Business.Images;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Produtos;
+using QuabeLor.Tests.Data;
 using Xunit;
 
 namespace QuabeLor.Tests.Config
@@ -16,17 +17,6 @@ namespace QuabeLor.Tests.Config
     public class ExportFotosTests
     {
         private const BindingFlags Bf = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        /// <summary>The test application as a windows application, as the Gestor is (the export pumps the message loop).</summary>
-        private class AppJanelas : QuabeLor.Tests.Data.TestApp, QuabeLor.Applications.IMioAppForms
-        {
-            public System.Windows.Forms.Form GetFormSplash() { return null; }
-            public System.Windows.Forms.Form GetFormMain() { return null; }
-            public System.Windows.Forms.Form GetFormLogin() { return null; }
-            public void DuringSplash() { }
-            public bool ShowError(string Message, bool Continue) { return false; }
-            public string SecurityName { get { return ""; } }
-        }
 
         /// <summary>J306: Import / export photos: the export writes a user's photo as a .jpg named by the process number.</summary>
         [Fact]

@@ -52,4 +52,15 @@ namespace QuabeLor.Tests.Data
         public override void SetEntidadeIfNull2() { }
         public override string GetEntidadeActualIDToStr() { return ""; }
     }
+
+    /// <summary>The test application as a windows application, as the Gestor is (its screens pump the message loop).</summary>
+    internal class AppJanelas : TestApp, IMioAppForms
+    {
+        public System.Windows.Forms.Form GetFormSplash() { return null; }
+        public System.Windows.Forms.Form GetFormMain() { return null; }
+        public System.Windows.Forms.Form GetFormLogin() { return null; }
+        public void DuringSplash() { }
+        public bool ShowError(string Message, bool Continue) { return false; }
+        public string SecurityName { get { return ""; } }
+    }
 }

@@ -22,17 +22,6 @@ namespace QuabeLor.Tests.Finance
     /// </summary>
     public class TicketsTests
     {
-        /// <summary>The test application as a windows application, as the Gestor is (its screens pump the message loop).</summary>
-        private class AppJanelas : TestApp, IMioAppForms
-        {
-            public Form GetFormSplash() { return null; }
-            public Form GetFormMain() { return null; }
-            public Form GetFormLogin() { return null; }
-            public void DuringSplash() { }
-            public bool ShowError(string Message, bool Continue) { return false; }
-            public string SecurityName { get { return ""; } }
-        }
-
         /// <summary>J275: a ticket's cash payment saved from its record (the amount still owed, the cash account) settles the ticket and is listed.</summary>
         [Fact]
         public void J275_PagamentoDoTicketGravadoELiquidado()

@@ -30,17 +30,6 @@ namespace QuabeLor.Tests.Partners
             return "Server=" + s["DBserver"] + ";Database=" + s["DBdatabase"] + ";User ID=" + s["DBUserID"] + ";Password=" + s["DBPassword"];
         }
 
-        /// <summary>The test application as a windows application, as the Gestor is (the export pumps the message loop).</summary>
-        private class AppJanelas : TestApp, QuabeLor.Applications.IMioAppForms
-        {
-            public Form GetFormSplash() { return null; }
-            public Form GetFormMain() { return null; }
-            public Form GetFormLogin() { return null; }
-            public void DuringSplash() { }
-            public bool ShowError(string Message, bool Continue) { return false; }
-            public string SecurityName { get { return ""; } }
-        }
-
         /// <summary>J097: Primavera PFPQLT staging export runs: a new run from the list sends an invoice with its line
         /// and customer to the staging tables, writes the run's history and shows as a new run in the list.</summary>
         [Fact]

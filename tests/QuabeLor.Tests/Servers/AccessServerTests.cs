@@ -27,26 +27,9 @@ namespace QuabeLor.Tests.Servers
             TestApp.Start();
             var db = Sige3AppBase.Database;
             string serial = "S" + Guid.NewGuid().ToString("N").Substring(0, 9);
-            var ut = new Utilizador(db) { Codigo = serial, Nome = "Aluno " + serial };
-            ut.Insert();
-            var cartao = new Cartao(db) { CardNumber = CartaoList.DefaultCardNumber(), Serial = serial, refUtilizador = ut.ID, Estado = CartaoEstados.Activo };
-            cartao.Insert();
-            var porta = new AcessoPonto(db) { Nome = "Torniquete " + serial };
-            porta.Insert();
-            var perfil = new AcessoRegraTimeProfile(db) { Nome = "Sempre" };
-            perfil.Insert();
-            var horario = new AcessoRegraTime(db)
-            {
-                refAcessoTimeProfile = perfil.ID, DowSeg = true, DowTer = true, DowQua = true, DowQui = true, DowSex = true, DowSab = true, DowDom = true,
-                HoraInicio = new DateTime(1900, 1, 1, 0, 0, 0), HoraFim = new DateTime(1900, 1, 1, 23, 59, 59)
-            };
-            horario.Insert();
-            var regra = new AcessoRegra(db) { Nome = "Entrada " + serial };
-            regra.Insert();
-            var ligacao = new AcessoRegraProfiles(db) { refAcessoRegra = regra.ID, refAcessoPonto = porta.ID, refAcessoRegraTimeProfile = perfil.ID };
-            ligacao.Insert();
-            var atribuida = new AcessoRegraUtilizador(db) { refAcessoRegra = regra.ID, refUtilizador = ut.ID };
-            atribuida.Insert();
+            Utilizador ut;
+            AcessoPonto porta;
+            Action apagar = PontoComEntrada(serial, "Torniquete " + serial, out ut, out porta);
             using (var placa = new PlacaMxs(0))
             {
                 var rede = new RedeEthernet(db)
@@ -79,10 +62,43 @@ namespace QuabeLor.Tests.Servers
                 {
                     torniquetes.Close();
                     rede.Purge();
-                    atribuida.Purge(); ligacao.Purge(); regra.Purge(); horario.Purge(); perfil.Purge();
-                    porta.Purge(); cartao.Purge(); ut.Purge();
+                    apagar();
                 }
             }
+        }
+
+        /// <summary>A user with an active card of this serial, let in at all hours at a new access point by a rule; gives
+        /// what removes them.</summary>
+        internal static Action PontoComEntrada(string serial, string nomePonto, out Utilizador ut, out AcessoPonto porta)
+        {
+            var db = Sige3AppBase.Database;
+            ut = new Utilizador(db) { Codigo = serial, Nome = "Aluno " + serial };
+            ut.Insert();
+            var cartao = new Cartao(db) { CardNumber = CartaoList.DefaultCardNumber(), Serial = serial, refUtilizador = ut.ID, Estado = CartaoEstados.Activo };
+            cartao.Insert();
+            porta = new AcessoPonto(db) { Nome = nomePonto };
+            porta.Insert();
+            var perfil = new AcessoRegraTimeProfile(db) { Nome = "Sempre" };
+            perfil.Insert();
+            var horario = new AcessoRegraTime(db)
+            {
+                refAcessoTimeProfile = perfil.ID, DowSeg = true, DowTer = true, DowQua = true, DowQui = true, DowSex = true, DowSab = true, DowDom = true,
+                HoraInicio = new DateTime(1900, 1, 1, 0, 0, 0), HoraFim = new DateTime(1900, 1, 1, 23, 59, 59)
+            };
+            horario.Insert();
+            var regra = new AcessoRegra(db) { Nome = "Entrada " + serial };
+            regra.Insert();
+            var ligacao = new AcessoRegraProfiles(db) { refAcessoRegra = regra.ID, refAcessoPonto = porta.ID, refAcessoRegraTimeProfile = perfil.ID };
+            ligacao.Insert();
+            var atribuida = new AcessoRegraUtilizador(db) { refAcessoRegra = regra.ID, refUtilizador = ut.ID };
+            atribuida.Insert();
+            Utilizador u = ut;
+            AcessoPonto p = porta;
+            return () =>
+            {
+                atribuida.Purge(); ligacao.Purge(); regra.Purge(); horario.Purge(); perfil.Purge();
+                p.Purge(); cartao.Purge(); u.Purge();
+            };
         }
     }
 }

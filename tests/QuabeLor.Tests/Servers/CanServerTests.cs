@@ -31,26 +31,9 @@ namespace QuabeLor.Tests.Servers
             byte[] bytes = Guid.NewGuid().ToByteArray();
             byte[] lido = { bytes[0], bytes[1], bytes[2], bytes[3], bytes[4] };
             string serial = BitConverter.ToString(lido).Replace("-", "");
-            var ut = new Utilizador(db) { Codigo = serial, Nome = "Aluno " + serial };
-            ut.Insert();
-            var cartao = new Cartao(db) { CardNumber = CartaoList.DefaultCardNumber(), Serial = serial, refUtilizador = ut.ID, Estado = CartaoEstados.Activo };
-            cartao.Insert();
-            var porta = new AcessoPonto(db) { Nome = "Porta " + serial };
-            porta.Insert();
-            var perfil = new AcessoRegraTimeProfile(db) { Nome = "Sempre" };
-            perfil.Insert();
-            var horario = new AcessoRegraTime(db)
-            {
-                refAcessoTimeProfile = perfil.ID, DowSeg = true, DowTer = true, DowQua = true, DowQui = true, DowSex = true, DowSab = true, DowDom = true,
-                HoraInicio = new DateTime(1900, 1, 1, 0, 0, 0), HoraFim = new DateTime(1900, 1, 1, 23, 59, 59)
-            };
-            horario.Insert();
-            var regra = new AcessoRegra(db) { Nome = "Entrada " + serial };
-            regra.Insert();
-            var ligacao = new AcessoRegraProfiles(db) { refAcessoRegra = regra.ID, refAcessoPonto = porta.ID, refAcessoRegraTimeProfile = perfil.ID };
-            ligacao.Insert();
-            var atribuida = new AcessoRegraUtilizador(db) { refAcessoRegra = regra.ID, refUtilizador = ut.ID };
-            atribuida.Insert();
+            Utilizador ut;
+            AcessoPonto porta;
+            Action apagar = AccessServerTests.PontoComEntrada(serial, "Porta " + serial, out ut, out porta);
             var posto = new Posto(db) { Nome = "Posto " + serial };
             posto.Insert();
             var antes = MioApplicationBase.Info.Computer;
@@ -88,8 +71,7 @@ namespace QuabeLor.Tests.Servers
                     if (can != null) can.Stop();
                     MioApplicationBase.Info.Computer = antes;
                     leitor.AcessoTerminal.Purge(); leitor.Purge(); rede.Purge();
-                    atribuida.Purge(); ligacao.Purge(); regra.Purge(); horario.Purge(); perfil.Purge();
-                    porta.Purge(); cartao.Purge(); ut.Purge(); posto.Purge();
+                    apagar(); posto.Purge();
                 }
             }
         }

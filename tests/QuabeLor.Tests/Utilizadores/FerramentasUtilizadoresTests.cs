@@ -25,17 +25,6 @@ namespace QuabeLor.Tests.Utilizadores
     /// </summary>
     public class FerramentasUtilizadoresTests
     {
-        /// <summary>The test application as a windows application, as the Gestor is (its screens pump the message loop).</summary>
-        private class AppJanelas : TestApp, QuabeLor.Applications.IMioAppForms
-        {
-            public Form GetFormSplash() { return null; }
-            public Form GetFormMain() { return null; }
-            public Form GetFormLogin() { return null; }
-            public void DuringSplash() { }
-            public bool ShowError(string Message, bool Continue) { return false; }
-            public string SecurityName { get { return ""; } }
-        }
-
         private static void ComoGestor(Action accao)
         {
             var app = typeof(QuabeLor.Applications.MioApplicationBase).GetField("_app", BindingFlags.Static | BindingFlags.NonPublic);

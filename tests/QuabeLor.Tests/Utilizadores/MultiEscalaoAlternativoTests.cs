@@ -12,6 +12,7 @@ using QuabeLor.Forms.Wizard;
 using QuabeLor.SIGE3.Gestor.Escalões.EscaloesAlternativos;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Types.Enums2;
+using QuabeLor.Tests.Data;
 using Xunit;
 using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
 
@@ -22,17 +23,6 @@ namespace QuabeLor.Tests.Utilizadores
     /// </summary>
     public class MultiEscalaoAlternativoTests
     {
-        /// <summary>The test application as a windows application, as the Gestor is (its screens pump the message loop).</summary>
-        private class AppJanelas : QuabeLor.Tests.Data.TestApp, QuabeLor.Applications.IMioAppForms
-        {
-            public Form GetFormSplash() { return null; }
-            public Form GetFormMain() { return null; }
-            public Form GetFormLogin() { return null; }
-            public void DuringSplash() { }
-            public bool ShowError(string Message, bool Continue) { return false; }
-            public string SecurityName { get { return ""; } }
-        }
-
         /// <summary>J173: Bulk alternative tier (the chosen user gets the tier, on the weekdays his timetable keeps him at
         /// school over the lunch period: Tuesday with classes before and after lunch, not Wednesday with a morning only).</summary>
         [Fact]
