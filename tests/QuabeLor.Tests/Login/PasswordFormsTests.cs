@@ -63,6 +63,27 @@ namespace QuabeLor.Tests.Login
             }
         }
 
+        /// <summary>J066: the operator's expired PIN at login (frmLogin's PinOperador) is replaced by the new one.</summary>
+        [Fact]
+        public void PinDoOperadorExpiradoEAlterado()
+        {
+            TestApp.Start();
+            Utilizador ut = NovoUtilizador("Aluno.2020");
+            try
+            {
+                string pin = new string('7', QuabeLor.Business.MioApplication.Params.NumeroAlgarismosPin);
+                using (var frm = new frmPinExpirado(GestaoPinTipos.PinOperador, ut))
+                    Ok(frm, "tPinDepois", pin, "tPinRepeticao", pin);
+                Utilizador lido = Utilizador.GetByID(ut.ID);
+                Assert.Equal(Validacao.CalculateSha256(pin, lido.Salt), lido.Pin);
+                Assert.True(lido.DataAlteracaoPin > DateTime.Today.AddDays(-1));
+            }
+            finally
+            {
+                ut.Delete();
+            }
+        }
+
         /// <summary>J067: an operator sets a new password, checked against the old one and its repetition.</summary>
         [Fact]
         public void OperadorMudaAPassword()

@@ -38,10 +38,16 @@ namespace QuabeLor.Tests.Servers
                     Modo = CanCardModes.Acessos, LerNCartao = TipoLeituraCartoes.N_Codificado, refAcessoPonto = porta.ID
                 };
                 rede.Insert();
+                // a room board that lets in by the class list (mode 9) is this service's too
+                var salas = new RedeEthernet(db) { Nome = "Sala", IP = "127.0.0.1", Porto = placa.Porto + 1, refPosto = MioApplication.PostoID, Modo = CanCardModes.ControloSalasLista };
+                salas.Insert();
                 var torniquetes = new Torniquetes(new Servico());
+                salas.Purge();
                 try
                 {
                     Assert.Contains(torniquetes, t => t.GetRedeID() == rede.ID);
+                    Assert.Contains(torniquetes, t => t.GetRedeID() == salas.ID);
+                    torniquetes.RemoveAll(t => t.GetRedeID() == salas.ID);
                     torniquetes.Open();
                     Assert.True(placa.EsperarLigacao(10000));
 
