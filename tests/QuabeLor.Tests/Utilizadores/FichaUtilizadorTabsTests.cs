@@ -293,10 +293,14 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(aluno.ID, novo.refUtilizadorAcompanhado);
             novo.refUtilizadorAcompanhante = adulto.ID;
             novo.DataValidade = DateTime.Today.AddYears(1);
+            var parentesco = new QuabeLor.Business.Parentescos.Parentesco { Nome = Novo("Tio ") };
+            Assert.True(parentesco.Insert() > 0);
+            novo.refParentesco = parentesco.ID;
             Assert.True(novo.Insert() > 0);
 
             lv = Aberta<lvAdultosAutorizados>(() => lvAdultosAutorizados.ShowByUser(aluno));
             Assert.Equal(adulto.Nome, Linhas<AcessosAcompanhados>(lv).Single().UtilizadorAcompanhanteNome);
+            Assert.Equal(parentesco.Nome, lv.Grid.Rows[0].Cells["ParentescoNome"].Value);
             lv = Aberta<lvAdultosAutorizados>(() => lvAdultosAutorizados.ShowByUser(adulto));
             Assert.Equal(aluno.Nome, Linhas<AcessosAcompanhados>(lv).Single().UtilizadorAcompanhadoNome);
             Assert.Equal(adulto.ID, ((AcessosAcompanhados)lv.CreateItem()).refUtilizadorAcompanhante);

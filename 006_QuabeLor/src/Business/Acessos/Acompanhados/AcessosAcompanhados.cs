@@ -55,6 +55,15 @@ namespace QuabeLor.Business.Acessos.Acompanhados
             }
         }
 
+        public string ParentescoNome
+        {
+            get
+            {
+                Parentescos.Parentesco p = new Parentescos.Parentesco(Database);
+                return refParentesco != 0 && p.Select(refParentesco) ? p.Nome : "";
+            }
+        }
+
         public string UtilizadorAcompanhanteBI
         {
             get
