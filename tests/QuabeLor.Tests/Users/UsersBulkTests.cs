@@ -66,8 +66,13 @@ namespace QuabeLor.Tests.Users
             var db = Sige3AppBase.Database;
             var u = NovoAluno();
             long produto = DateTime.Now.Ticks % 100000000;
-            var a = new UtilizadorAvenca(db) { refUtilizador = u.ID, refProduto = produto, Inicio = new DateTime(2025, 9, 1), Quant = 1 };
+            var periodicidade = new QuabeLor.Business.Utilizadores.Avencas.Periodicidade.AvencaPeriodicidade(db) { Nome = Novo("P ") };
+            Assert.True(periodicidade.Insert() > 0);
+            var a = new UtilizadorAvenca(db) { refUtilizador = u.ID, refProduto = produto, Inicio = new DateTime(2025, 9, 1), Quant = 1, refAvencaPeriodicidade = periodicidade.ID, UsaPrecoProprio = true, PrecoProprio = 12.5m };
             Assert.True(a.Insert() > 0);
+            var lv = QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests.Aberta<QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.lvAvencas>(() => QuabeLor.SIGE3.Gestor.Utilizadores.Avencas.lvAvencas.ShowByUser(u));
+            Assert.Equal(periodicidade.Nome, lv.Grid.Rows[0].Cells["PeriodicidadeNome"].Value);
+            Assert.Equal(QuabeLor.MioConv.MoneyToStr(12.5m), lv.Grid.Rows[0].Cells["PrecoAsStr"].Value);
 
             var nova = a.Clone();
             nova.Inicio = a.Inicio.AddYears(1);
@@ -77,7 +82,7 @@ namespace QuabeLor.Tests.Users
             Assert.Equal(2, doUtilizador.Count);
             Assert.Equal(77, u.Avencas.Single(x => x.ID == nova.ID).refAnoLectivo);
 
-            var filtro = new UtilizadorAvenca(db) { Utilizador = u, refProduto = produto, Inicio = new DateTime(2026, 9, 1) };
+            var filtro = new UtilizadorAvenca(db) { Utilizador = u, refProduto = produto, refAvencaPeriodicidade = periodicidade.ID, Inicio = new DateTime(2026, 9, 1) };
             var encontradas = new UtilizadorAvencaList(db);
             encontradas.SelectByUtilizadorAvenca(filtro);
             Assert.Equal(new[] { nova.ID }, encontradas.Select(x => x.ID));
@@ -85,7 +90,7 @@ namespace QuabeLor.Tests.Users
             encontradas.SelectByUtilizadorAvenca(filtro);
             Assert.Empty(encontradas);
 
-            a.Purge(); nova.Purge(); u.Purge();
+            a.Purge(); nova.Purge(); u.Purge(); periodicidade.Purge();
         }
     
         [Fact]

@@ -76,6 +76,20 @@ namespace QuabeLor.Business.Utilizadores.Avencas
             get { return UsaPrecoProprio ? PrecoProprio : (Produto == null ? 0 : Produto.PrecoComIva); }
         }
 
+        public string PrecoAsStr
+        {
+            get { return MioConv.MoneyToStr(Preco); }
+        }
+
+        public string PeriodicidadeNome
+        {
+            get
+            {
+                Periodicidade.AvencaPeriodicidade p = new Periodicidade.AvencaPeriodicidade(Database);
+                return refAvencaPeriodicidade != 0 && p.Select(refAvencaPeriodicidade) ? p.Nome : "";
+            }
+        }
+
         public string InicioAsString
         {
             get { return MioConv.DateToStr(Inicio); }
