@@ -143,11 +143,14 @@ namespace QuabeLor.Tests.Users
             Assert.True(turma.Insert() > 0);
             var u = NovoUtilizador();
             Assert.True(new TurmaUtilizador(db) { refTurma = turma.ID, refUtilizador = u.ID }.Insert() > 0);
-            var subsidiada = new UtilizadorConta(db) { refUtilizador = u.ID, Tipo = ContaTipos.Subsidiada };
+            var plano = new QuabeLor.Business.Planos.Plano(db) { Codigo = Novo("P"), Nome = Novo("Conta ") };
+            Assert.True(plano.Insert() > 0);
+            var subsidiada = new UtilizadorConta(db) { refUtilizador = u.ID, Tipo = ContaTipos.Subsidiada, refPlano = plano.ID };
             var livros = new UtilizadorConta(db) { refUtilizador = u.ID, Tipo = ContaTipos.Livros };
             Assert.True(subsidiada.Insert() > 0 && livros.Insert() > 0);
 
             long[] listadas = null;
+            object codigo = null, saldo = null;
             NoEcra<frmRetornoContasSubsidiadasWizard>(frmRetornoContasSubsidiadasWizard.Run, f =>
             {
                 Campo<RadioButton>(f, "rbOutras").Checked = true;
@@ -161,11 +164,15 @@ namespace QuabeLor.Tests.Users
                 Chamar(f, "mioPageGruposUts_ShowFromNext", f, EventArgs.Empty);
                 var contas = Campo<DataGridView>(f, "gridConta");
                 listadas = contas.Rows.Cast<DataGridViewRow>().Select(r => ((UtilizadorConta)r.DataBoundItem).ID).ToArray();
+                codigo = contas.Rows[0].Cells["Código"].Value;
+                saldo = contas.Rows[0].Cells["Saldo"].Value;
                 foreach (DataGridViewRow r in contas.Rows)
                     r.Selected = true;
                 Chamar(f, "Processar");
             });
             Assert.Equal(new[] { subsidiada.ID }, listadas);
+            Assert.Equal(plano.Codigo, codigo);
+            Assert.Equal(0m, saldo);
             var lidas = UtilizadorContaList.GetByUser(u);
             Assert.Equal(EstadoContaTipos.Inactiva, lidas.Single(c => c.ID == subsidiada.ID).Estado);
             Assert.Equal(EstadoContaTipos.Activa, lidas.Single(c => c.ID == livros.ID).Estado);

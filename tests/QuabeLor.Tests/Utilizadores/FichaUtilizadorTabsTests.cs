@@ -373,10 +373,17 @@ namespace QuabeLor.Tests.Utilizadores
         {
             TestApp.Start();
             var u = NovoUtilizador();
-            var conta = new UtilizadorConta(Sige3AppBase.Database) { refUtilizador = u.ID, Tipo = ContaTipos.Normal };
+            var plano = new QuabeLor.Business.Planos.Plano(Sige3AppBase.Database) { Codigo = Novo("P"), Nome = Novo("Conta ") };
+            Assert.True(plano.Insert() > 0);
+            var conta = new UtilizadorConta(Sige3AppBase.Database) { refUtilizador = u.ID, Tipo = ContaTipos.Normal, refPlano = plano.ID };
             Assert.True(conta.Insert() > 0);
             var lv = Aberta<lvContas>(() => lvContas.ShowByUser(u));
             Assert.Equal(new[] { conta.ID }, Linhas<UtilizadorConta>(lv).Select(c => c.ID));
+            Assert.Equal(plano.Codigo, lv.Grid.Rows[0].Cells["PlanoCodigo"].Value);
+            Assert.Equal(QuabeLor.Strings.MioResources.Nao, lv.Grid.Rows[0].Cells["SubstituidaAsStr"].Value);
+            Assert.True(new QuabeLor.BusinessLayer.Database.SubstituicaoPlano { refPlanoOrigem = plano.ID }.Insert() > 0);
+            lv = Aberta<lvContas>(() => lvContas.ShowByUser(u));
+            Assert.Equal(QuabeLor.Strings.MioResources.Sim, lv.Grid.Rows[0].Cells["SubstituidaAsStr"].Value);
             Assert.Equal(u.ID, ((UtilizadorConta)lv.CreateItem()).refUtilizador);
             Assert.Equal(DialogResult.Cancel, lvContas.ShowByUser(null));
         }

@@ -60,6 +60,19 @@ namespace QuabeLor.Business.Utilizadores.Contas
             get { Plano p = Plano; return p == null ? "" : p.Nome; }
         }
 
+        public string PlanoCodigo
+        {
+            get { Plano p = Plano; return p == null ? "" : p.Codigo; }
+        }
+
+        /// <summary>
+        /// O plano da conta foi substituído por outro (Sim/Não).
+        /// </summary>
+        public string SubstituidaAsStr
+        {
+            get { Plano p = Plano; return p != null && p.Substituida ? QuabeLor.Strings.MioResources.Sim : QuabeLor.Strings.MioResources.Nao; }
+        }
+
         /// <summary>
         /// O saldo da conta como os chamadores o lêem: negativo quando a conta tem crédito (o talão e as máquinas de
         /// vending mostram -Saldo), o simétrico do saldo do plano (onde um carregamento credita); 0 sem plano.
@@ -67,6 +80,14 @@ namespace QuabeLor.Business.Utilizadores.Contas
         public decimal Saldo
         {
             get { Plano p = Plano; return p == null ? 0 : -p.Saldo; }
+        }
+
+        /// <summary>
+        /// O saldo com o sinal do plano (positivo quando a conta tem crédito): -Saldo.
+        /// </summary>
+        public decimal SaldoInv
+        {
+            get { return -Saldo; }
         }
 
         public string SaldoAsStr
