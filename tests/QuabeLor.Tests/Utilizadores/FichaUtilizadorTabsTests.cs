@@ -314,14 +314,19 @@ namespace QuabeLor.Tests.Utilizadores
             var u = NovoUtilizador();
             var p = new QuabeLor.Business.Produtos.Produto(Sige3AppBase.Database) { Codigo = Novo("A"), Descricao = Novo("Manual ") };
             Assert.True(p.Insert() > 0);
-            var a = new ArtigoApoio { refUtilizador = u.ID, refProduto = p.ID, refAnoLectivo = 1, Descricao = p.Descricao, Quant = 1, Inicio = DateTime.Today };
+            var a = new ArtigoApoio { refUtilizador = u.ID, refProduto = p.ID, refAnoLectivo = 1, Descricao = p.Descricao, Quant = 1, Inicio = DateTime.Today, Periodicidade = Periodicidades.Mensal };
             Assert.True(a.Insert() > 0);
             var repetido = a.Clone();
             Assert.Equal(0, repetido.Insert());
             Assert.Equal(ArtigoApoio.Errors.ExisteUtilizadorProduto, repetido.Error);
+            var venda = new QuabeLor.Business.Documentos.Documento(Sige3AppBase.Database) { Data = DateTime.Now, Status = QuabeLor.Business.Documentos.DocumentoStatus.Integrado, refUtilizador = u.ID, refUtilizadorConta = u.GetForcedContaArtigosApoio().ID };
+            venda.AddLinha(p.ID, p.Descricao, 2, 1, 0, true);
+            Assert.True(venda.Insert() > 0);
 
             var lv = Aberta<lvArtigosApoio>(() => lvArtigosApoio.ShowByUser(u));
             Assert.Equal(new[] { p.Descricao }, Linhas<ArtigoApoio>(lv).Select(l => l.Descricao));
+            Assert.Equal(QuabeLor.EnumT.ToString(Periodicidades.Mensal), lv.Grid.Rows[0].Cells["PeriodicidadeAsStr"].Value);
+            Assert.Equal(2.0, lv.Grid.Rows[0].Cells["QuantidadeConsumida"].Value);
         }
 
         /// <summary>J134: a teacher's disciplines, on his own list and as the teacher's disciplines.</summary>

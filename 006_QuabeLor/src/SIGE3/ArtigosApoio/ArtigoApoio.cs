@@ -47,6 +47,24 @@ namespace QuabeLor.Sige3.ArtigosApoio
             set { base.Periodicidade = value; }
         }
 
+        public string PeriodicidadeAsStr
+        {
+            get { return EnumT.ToString(Periodicidade); }
+        }
+
+        /// <summary>
+        /// A quantidade do produto vendida ao utilizador na sua conta de artigos de apoio durante a validade do artigo
+        /// (de Inicio até Fim, quando FimActive): as linhas de venda dos seus documentos integrados, sem estornos.
+        /// </summary>
+        public double QuantidadeConsumida
+        {
+            get
+            {
+                object ret = db.ExecuteScalar("tblUtilizadorArtigosApoio_GetQuantidadeConsumida", new object[] { refUtilizador, refProduto, (int)QuabeLor.Business.Utilizadores.Contas.ContaTipos.Artigos_de_apoio, Inicio, Fim, FimActive });
+                return ret == null || ret is DBNull ? 0 : Convert.ToDouble(ret);
+            }
+        }
+
         public Utilizador Utilizador
         {
             get { return Utilizador.GetByID(refUtilizador); }
