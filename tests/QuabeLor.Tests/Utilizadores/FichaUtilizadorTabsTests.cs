@@ -357,13 +357,20 @@ namespace QuabeLor.Tests.Utilizadores
             TestApp.Start();
             var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
             Assert.True(g.Insert() > 0);
-            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = UtilizadorTipos.Aluno };
+            var escalao = new QuabeLor.Business.Escaloes.dbEscalao(Sige3AppBase.Database) { Nome = Novo("Escalao ") };
+            Assert.True(escalao.Insert() > 0);
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = UtilizadorTipos.Aluno, refEscalao = escalao.ID };
             u.Grupos.AddGrupo(g);
             Assert.True(u.Insert() > 0);
+            var cartao = new QuabeLor.Business.Cartoes.Cartao(Sige3AppBase.Database) { CardNumber = QuabeLor.Business.Cartoes.CartaoList.DefaultCardNumber(), refUtilizador = u.ID, Estado = Types.Enums2.CartaoEstados.Activo };
+            Assert.True(cartao.Insert() > 0);
 
             var lv = Aberta<lvUtilizadores>(() => lvUtilizadores.ShowByGrupoTipo(Types.Enums2.UtilizadorGrupoTipos.Aluno));
             var linha = Linhas<UtilizadorInfo>(lv).Single(i => i.UtilizadorID == u.ID);
             Assert.Equal(g.Nome, linha.Grupo);
+            var celulas = lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((UtilizadorInfo)r.DataBoundItem).UtilizadorID == u.ID).Cells;
+            Assert.Equal(cartao.CardNumber, celulas["CardNumber"].Value);
+            Assert.Equal(escalao.Nome, celulas["Escalao"].Value);
             foreach (DataGridViewRow r in lv.Grid.Rows)
                 r.Selected = ((UtilizadorInfo)r.DataBoundItem).UtilizadorID == u.ID;
             Assert.Equal(u.NomeCompleto, ((Utilizador)lv.GetEditingIten()).NomeCompleto);

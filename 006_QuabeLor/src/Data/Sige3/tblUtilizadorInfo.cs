@@ -28,6 +28,8 @@ namespace QuabeLor.Data.Sige3
         public global::QuabeLor.Business.Utilizadores.UtilizadorEstados Estado { get; set; }
         public string Grupo { get; set; }
         public string TerceiroCodigo { get; set; }
+        public long CardNumber { get; set; }
+        public string Escalao { get; set; }
         public override Deleteds deleted { get; set; }
 
         public override long ID
@@ -48,6 +50,8 @@ namespace QuabeLor.Data.Sige3
             Estado = (global::QuabeLor.Business.Utilizadores.UtilizadorEstados)dr.GetInt32(dr.GetOrdinal("Estado"));
             Grupo = dr.IsDBNull(dr.GetOrdinal("Grupo")) ? null : dr.GetString(dr.GetOrdinal("Grupo"));
             TerceiroCodigo = dr.IsDBNull(dr.GetOrdinal("TerceiroCodigo")) ? null : dr.GetString(dr.GetOrdinal("TerceiroCodigo"));
+            CardNumber = dr.GetInt64(dr.GetOrdinal("CardNumber"));
+            Escalao = dr.IsDBNull(dr.GetOrdinal("Escalao")) ? null : dr.GetString(dr.GetOrdinal("Escalao"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
             return true;
         }
@@ -63,6 +67,8 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add((int)Estado);
             Parameters.Add(Grupo);
             Parameters.Add(TerceiroCodigo);
+            Parameters.Add(CardNumber);
+            Parameters.Add(Escalao);
             Parameters.Add((int)deleted);
         }
 
@@ -74,12 +80,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Codigo", "Processo", "Nome", "NomeCompleto", "BI", "Tipo", "Estado", "Grupo", "TerceiroCodigo", "deleted" });
+            propriedades.AddRange(new[] { "Codigo", "Processo", "Nome", "NomeCompleto", "BI", "Tipo", "Estado", "Grupo", "TerceiroCodigo", "CardNumber", "Escalao", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(string), typeof(string), typeof(string), typeof(int), typeof(int), typeof(string), typeof(string), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(string), typeof(string), typeof(string), typeof(int), typeof(int), typeof(string), typeof(string), typeof(long), typeof(string), typeof(int) });
         }
 
         public override string DisplayName
