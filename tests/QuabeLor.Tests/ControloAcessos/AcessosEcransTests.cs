@@ -106,7 +106,15 @@ namespace QuabeLor.Tests.ControloAcessos
             Assert.True(perfil.Insert() > 0 && turno.Insert() > 0);
             Assert.Contains(Abrir<QuabeLor.SIGE3.Gestor.Acessos.Times.lvAcessoRegraTimeProfiles, AcessoRegraTimeProfileList, AcessoRegraTimeProfile>(), p => p.ID == perfil.ID);
             Assert.Contains(Abrir<QuabeLor.SIGE3.Gestor.Acessos.Times.lvRelogioPontoTurno, RelogioTurnoList, RelogioTurno>(), t => t.ID == turno.ID && t.Nome == turno.Nome);
-            perfil.Purge(); turno.Purge();
+            var horario = new AcessoRegraTime(db) { refAcessoTimeProfile = perfil.ID, HoraInicio = new DateTime(2000, 1, 1, 8, 30, 0), HoraFim = new DateTime(2000, 1, 1, 17, 0, 0), DowSeg = true, DowSex = true };
+            Assert.True(horario.Insert() > 0);
+            var lv = QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests.Aberta<QuabeLor.SIGE3.Gestor.Acessos.Times.Horarios.lvAcessoRegraTime>(() => QuabeLor.SIGE3.Gestor.Acessos.Times.Horarios.lvAcessoRegraTime.ShowByProfile(perfil));
+            var celulas = lv.Grid.Rows[0].Cells;
+            Assert.Equal("08:30", celulas["InicioAsStr"].Value);
+            Assert.Equal("17:00", celulas["FimAsStr"].Value);
+            var nomes = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat;
+            Assert.Equal(nomes.GetAbbreviatedDayName(DayOfWeek.Monday) + ", " + nomes.GetAbbreviatedDayName(DayOfWeek.Friday), celulas["Dias"].Value);
+            horario.Purge(); perfil.Purge(); turno.Purge();
         }
 
         /// <summary>J198: the occupancy limits screen lists a group's limit under the group's name.</summary>

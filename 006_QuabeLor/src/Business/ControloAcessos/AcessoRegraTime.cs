@@ -23,6 +23,31 @@ namespace QuabeLor.Business.ControloAcessos
             return new AcessoRegraTimeList(Database);
         }
 
+        public string InicioAsStr
+        {
+            get { return HoraInicio.ToString("HH:mm"); }
+        }
+
+        public string FimAsStr
+        {
+            get { return HoraFim.ToString("HH:mm"); }
+        }
+
+        /// <summary>
+        /// Os dias da semana marcados, de segunda a domingo, abreviados e separados por vírgulas.
+        /// </summary>
+        public string Dias
+        {
+            get
+            {
+                var dias = new System.Collections.Generic.List<string>();
+                for (int i = 1; i <= 7; i++)
+                    if (ValeNoDia((DayOfWeek)(i % 7)))
+                        dias.Add(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAbbreviatedDayName((DayOfWeek)(i % 7)));
+                return string.Join(", ", dias);
+            }
+        }
+
         public bool ValeNoDia(DayOfWeek dia)
         {
             switch (dia)
