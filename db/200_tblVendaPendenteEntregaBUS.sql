@@ -16,4 +16,5 @@ CREATE PROCEDURE tblVendaPendenteEntregaBUS_InsertTable(IN p_refVendaPendenteBUS
 CREATE PROCEDURE tblVendaPendenteEntregaBUS_Update(IN p_ID BIGINT, IN p_refVendaPendenteBUS BIGINT, IN p_Quant DOUBLE, IN p_deleted INT) UPDATE tblVendaPendenteEntregaBUS SET `refVendaPendenteBUS` = p_refVendaPendenteBUS, `Quant` = p_Quant, `deleted` = p_deleted WHERE `VendaPendenteEntregaBUSID` = p_ID //
 CREATE PROCEDURE tblVendaPendenteEntregaBUS_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblVendaPendenteEntregaBUS SET deleted = 1 WHERE `VendaPendenteEntregaBUSID` = p_ID //
 CREATE PROCEDURE tblVendaPendenteEntregaBUS_Purge(IN p_ID BIGINT) DELETE FROM tblVendaPendenteEntregaBUS WHERE `VendaPendenteEntregaBUSID` = p_ID //
+CREATE PROCEDURE tblVendaPendenteEntregaBUS_GetTotalByVendaPendenteBUS(IN p_refVendaPendenteBUS BIGINT) SELECT COALESCE(SUM(`Quant`), 0) FROM tblVendaPendenteEntregaBUS WHERE `refVendaPendenteBUS` = p_refVendaPendenteBUS AND deleted = 0 //
 DELIMITER ;

@@ -466,11 +466,25 @@ namespace QuabeLor.Tests.Utilizadores
         {
             TestApp.Start();
             var u = NovoUtilizador();
-            var p = new VendaPendenteBUS { refUtilizador = u.ID, Quant = 10, Inicio = DateTime.Today, Fim = DateTime.Today.AddMonths(1), InicioActivo = true, FimActivo = true };
+            var zona = new QuabeLor.Business.Autocarros.BusZona { Designacao = Novo("Zona ") };
+            var produto = new QuabeLor.Business.Produtos.Produto(Sige3AppBase.Database) { Codigo = Novo("P"), Descricao = Novo("Passe ") };
+            Assert.True(zona.Insert() > 0 && produto.Insert() > 0);
+            var venda = new QuabeLor.Business.Documentos.Documento(Sige3AppBase.Database) { Data = DateTime.Today, refUtilizador = u.ID };
+            venda.AddLinha(produto.ID, produto.Descricao, 1, 20, 0, true);
+            Assert.True(venda.Insert() > 0);
+            var p = new VendaPendenteBUS { refUtilizador = u.ID, Quant = 10, Inicio = DateTime.Today, Fim = DateTime.Today.AddMonths(1), InicioActivo = true, FimActivo = true, refBusZona = zona.ID, refDocumentoLinha = venda.Linhas[0].ID };
             Assert.True(p.Insert() > 0);
+            Sige3AppBase.Database.MioDatabase.ExecuteScalar("tblVendaPendenteEntregaBUS_Insert", p.ID, 3.0, 0);
             Assert.True(new VendaPendenteBUS { refUtilizador = NovoUtilizador().ID, Quant = 1, Inicio = DateTime.Today, Fim = DateTime.Today }.Insert() > 0);
             var lv = Aberta<lvUtilizadorPasses>(() => lvUtilizadorPasses.ShowByUser(u));
             Assert.Equal(new[] { p.ID }, Linhas<VendaPendenteBUS>(lv).Select(x => x.ID));
+            var celulas = lv.Grid.Rows[0].Cells;
+            Assert.Equal(produto.Descricao, celulas["NomeProduto"].Value);
+            Assert.Equal(QuabeLor.MioConv.DateToStr(p.Inicio), celulas["InicioStr"].Value);
+            Assert.Equal(QuabeLor.MioConv.DateToStr(p.Fim), celulas["FimStr"].Value);
+            Assert.Equal(10.0, celulas["Quantidade"].Value);
+            Assert.Equal(3.0, celulas["QuantidadeUsada"].Value);
+            Assert.Equal(zona.Designacao, celulas["ZonaCompra"].Value);
         }
             /// <summary>J129: the users' list's bulk access editor gives the chosen users the free-exit property.</summary>
         [Fact]
