@@ -150,12 +150,20 @@ namespace QuabeLor.Tests.Finance
         public void CarregamentosSociaisEFechos()
         {
             TestApp.Start();
-            var social = new Documento(Sige3AppBase.Database) { Descricao = Novo("Social "), refTipoDocumentoSerie = NovaSerie(TiposDocumento.CarregamentoSocial).ID, Data = DateTime.Now.AddMinutes(-5), DataVencimento = DateTime.Now };
+            var aluno = QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests.NovoUtilizador();
+            aluno.Processo = 4280;
+            Assert.True(aluno.Update());
+            var social = new Documento(Sige3AppBase.Database) { Descricao = Novo("Social "), refTipoDocumentoSerie = NovaSerie(TiposDocumento.CarregamentoSocial).ID, Data = DateTime.Now.AddMinutes(-5), DataVencimento = DateTime.Now, refUtilizador = aluno.ID };
             var venda = new Documento(Sige3AppBase.Database) { Descricao = Novo("Venda "), refTipoDocumentoSerie = NovaSerie(TiposDocumento.Venda_a_Dinheiro).ID, Data = DateTime.Now.AddMinutes(-5), DataVencimento = DateTime.Now };
             Assert.True(social.Insert() > 0 && venda.Insert() > 0);
-            var docs = Abrir<Documento>(new QuabeLor.SIGE3.Gestor.CarregamentosSocial.lvDocumento(), () => DocumentoList.GetByTipoInicioFim(Sige3AppBase.Database, TiposDocumento.CarregamentoSocial, DateTime.Now.AddDays(-360), DateTime.Now));
+            var lv = new QuabeLor.SIGE3.Gestor.CarregamentosSocial.lvDocumento();
+            lv.CreateControl();
+            var docs = Abrir<Documento>(lv, () => DocumentoList.GetByTipoInicioFim(Sige3AppBase.Database, TiposDocumento.CarregamentoSocial, DateTime.Now.AddDays(-360), DateTime.Now));
             Assert.Contains(docs, d => d.ID == social.ID);
             Assert.DoesNotContain(docs, d => d.ID == venda.ID);
+            var linha = lv.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((Documento)r.DataBoundItem).ID == social.ID);
+            Assert.Equal("4280", Convert.ToString(linha.Cells["PropProcessoEntidade"].Value));
+            Assert.Equal(aluno.Nome, linha.Cells["PropNomeEntidade"].Value);
 
             var saida = new FechoCaixa(Sige3AppBase.Database) { Data = DateTime.Now.AddHours(-1), Tipo = FechoCaixaTipos.Saida, Valor = 40m };
             var fecho = new FechoCaixa(Sige3AppBase.Database) { Data = DateTime.Now.AddHours(-1), Tipo = FechoCaixaTipos.FechoCaixa, Valor = 40m };

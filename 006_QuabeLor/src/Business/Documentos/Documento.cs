@@ -169,6 +169,22 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
+        /// O número de processo do utilizador do documento (vazio sem utilizador).
+        /// </summary>
+        public string PropProcessoEntidade
+        {
+            get { Utilizador u = Utilizador; return u == null ? "" : u.Processo.ToString(); }
+        }
+
+        /// <summary>
+        /// O nome do utilizador do documento; sem utilizador, o nome escrito no documento.
+        /// </summary>
+        public string PropNomeEntidade
+        {
+            get { Utilizador u = Utilizador; return u == null ? Nome : u.Nome; }
+        }
+
+        /// <summary>
         /// A conta do utilizador a que o documento se refere.
         /// </summary>
         public UtilizadorConta Conta
