@@ -212,14 +212,20 @@ namespace QuabeLor.Tests.Finance
         {
             TestApp.Start();
             var doc = new Documento(Sige3AppBase.Database) { Descricao = Novo("Factura "), refTipoDocumentoSerie = NovaSerie(TiposDocumento.Factura).ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
-            doc.Pagamentos.Add(new DocumentoPagamento(Sige3AppBase.Database) { Valor = 30m, ValorEntregue = 30m, DataPagamento = DateTime.Now, NumeroCheque = "123", refBanco = 7 });
+            var banco = new Banco(Sige3AppBase.Database) { Nome = Novo("Banco ") };
+            Assert.True(banco.Insert() > 0);
+            doc.Pagamentos.Add(new DocumentoPagamento(Sige3AppBase.Database) { Valor = 30m, ValorEntregue = 30m, DataPagamento = DateTime.Now, NumeroCheque = "123", refBanco = banco.ID });
             doc.Pagamentos.Add(new DocumentoPagamento(Sige3AppBase.Database) { Valor = 50m, ValorEntregue = 50m, DataPagamento = DateTime.Now });
             Assert.True(doc.Insert() > 0);
             var lido = Documento.GetByID(Sige3AppBase.Database, doc.ID);
-            Assert.Equal(7, lido.Pagamentos.Single(p => p.NumeroCheque == "123").refBanco);
+            Assert.Equal(banco.ID, lido.Pagamentos.Single(p => p.NumeroCheque == "123").refBanco);
 
             var lv = new QuabeLor.SIGE3.Gestor.Documentos.DocumentosPagamento.lvDocumentoModoPagamento { ParentObject = lido, _Total = 100m, BloquearAlteracao = true };
+            lv.CreateControl();
             Assert.Equal(2, Abrir<DocumentoPagamento>(lv, () => lido.Pagamentos).Length);
+            var cheque = lv.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((DocumentoPagamento)r.DataBoundItem).NumeroCheque == "123");
+            Assert.Equal(banco.Nome, cheque.Cells["BancoNome"].Value);
+            Assert.Equal(QuabeLor.MioConv.MoneyToStr(30m), cheque.Cells["ValorAsString"].Value);
             var novo = (DocumentoPagamento)lv.CreateItem();
             Assert.Equal(20m, novo.ValorEntregue);
             Assert.Equal(doc.ID, novo.refDocumento);

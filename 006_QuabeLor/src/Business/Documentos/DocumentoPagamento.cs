@@ -113,6 +113,19 @@ namespace QuabeLor.Business.Documentos
         }
 
         /// <summary>
+        /// O nome do banco: o do banco escolhido na ficha do pagamento (refBanco), senão o guardado em Banco.
+        /// </summary>
+        public string BancoNome
+        {
+            get { Banco b = new Banco(Database); return refBanco != 0 && b.Select(refBanco) ? b.Nome : (Banco ?? ""); }
+        }
+
+        public string ValorAsString
+        {
+            get { return MioConv.MoneyToStr(Valor); }
+        }
+
+        /// <summary>
         /// O valor acumulado neste modo de pagamento num resumo por modo (DocumentoPagamentoList.Adiciona); não se
         /// grava.
         /// </summary>
