@@ -48,8 +48,17 @@ namespace QuabeLor.Tests.Products
             var bar = new Armazem(db) { Nome = "Bar", refEstablecimento = escola.ID };
             bar.Insert();
             new Armazem(db) { Nome = "Outro" }.Insert();
-            var linhas = EcrasGestor.Listar<lvArmazem>(() => lvArmazem.ShowByEstablecimento(escola));
+            System.Collections.Generic.List<object> linhas = null;
+            object estabelecimento = null;
+            EcrasGestor.Responder(() => lvArmazem.ShowByEstablecimento(escola), f =>
+            {
+                var lv = EcrasGestor.Procurar<lvArmazem>(f);
+                if (lv == null || linhas != null) return;
+                linhas = lv.List.Cast<object>().ToList();
+                estabelecimento = lv.Grid.Rows[0].Cells["EntidadeNome"].Value;
+            });
             Assert.Equal(new[] { bar.ID }, linhas.Cast<Armazem>().Select(a => a.ID));
+            Assert.Equal(escola.Nome, estabelecimento);
         }
 
         /// <summary>J250: VAT rates.</summary>

@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Entidades;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -28,6 +29,18 @@ namespace QuabeLor.Business.Armazems
         {
             Armazem a = new Armazem(Sige3AppBase.Database);
             return a.Select(id) ? a : null;
+        }
+
+        /// <summary>
+        /// O nome do estabelecimento do armazém (vazio sem ele).
+        /// </summary>
+        public string EntidadeNome
+        {
+            get
+            {
+                Establecimento e = refEstablecimento > 0 ? Establecimento.GetByID(refEstablecimento) : null;
+                return e == null ? "" : e.Nome;
+            }
         }
 
         public override string ToString()
