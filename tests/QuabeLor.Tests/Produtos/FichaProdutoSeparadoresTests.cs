@@ -148,7 +148,13 @@ namespace QuabeLor.Tests.Produtos
             Produto p = NovoProduto();
             var f = new ProdutoFornecedor(Sige3AppBase.Database) { refProduto = p.ID, Preco = 0.9m };
             f.Insert();
-            Assert.Equal(f.ID, LinhasDaAba<lvFornecedor>(p).Cast<ProdutoFornecedor>().Single().ID);
+            using (var fm = new Form())
+            {
+                var lv = EcrasGestor.Procurar<lvFornecedor>(Abrir(p, fm));
+                Assert.Equal(f.ID, lv.List.Cast<ProdutoFornecedor>().Single().ID);
+                ((TabControl)lv.Parent.Parent).SelectedTab = (TabPage)lv.Parent;
+                Assert.Equal(QuabeLor.MioConv.MoneyToStr(0.9m), lv.Grid.Rows[0].Cells["PrecoAsStr"].Value);
+            }
         }
 
         /// <summary>J234: Car-park products (a meal menu keeps the car-park tab with its post-paid list).</summary>

@@ -47,5 +47,10 @@ namespace QuabeLor.Business.Produtos.Fornecedores
         {
             get { return Fornecedor == null ? "" : Fornecedor.DisplayName; }
         }
+
+        public string PrecoAsStr
+        {
+            get { return MioConv.MoneyToStr(Preco); }
+        }
     }
 }
