@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Business.Familias;
 using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Produtos.Grupos;
 using QuabeLor.Business.Produtos.IRS;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Sige3.Business;
@@ -11,7 +12,7 @@ using Xunit;
 namespace QuabeLor.Tests.Products
 {
     /// <summary>
-    /// Product lists reached from the menu: price tables (J248), families (J239) and IRS sectors (J249), each loaded
+    /// Product lists reached from the menu: price tables (J248), families and groups (J239) and IRS sectors (J249), each loaded
     /// from MariaDB by its list screen as ShowAll loads it; a price table without a name is not saved.
     /// </summary>
     public class ListasProdutosTests
@@ -41,6 +42,10 @@ namespace QuabeLor.Tests.Products
             Assert.Contains(lvT.Grid.Rows.Cast<DataGridViewRow>(), r => ((TabelaPreco)r.DataBoundItem).ID == tabela.ID);
             var lvF = Carregar(new QuabeLor.SIGE3.Gestor.Produtos.Familias.lvFamilia(), () => { var l = new FamiliaList(); l.SelectAll(); return l; });
             Assert.Contains(lvF.Grid.Rows.Cast<DataGridViewRow>(), r => ((Familia)r.DataBoundItem).ID == familia.ID);
+            var grupo = new ProdutoGrupo(database) { Nome = "Grupo " + cod, Tipo = ProdutoGrupoTipos.Passaportes };
+            grupo.Insert();
+            var lvG = Carregar(new QuabeLor.SIGE3.Gestor.Produtos.Grupos.lvProdutoGrupo(), () => { var l = new ProdutoGrupoList(); l.SelectAll(); return l; });
+            Assert.Equal("Passaportes", lvG.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((ProdutoGrupo)r.DataBoundItem).ID == grupo.ID).Cells["TipoAsStr"].Value);
             var lvS = Carregar(new QuabeLor.SIGE3.Gestor.Produtos.IRS.lvSectorIRS(), () => { var l = new SectorIRSList(); l.SelectAll(); return l; });
             Assert.Contains(lvS.Grid.Rows.Cast<DataGridViewRow>(), r => ((SectorIRS)r.DataBoundItem).ID == sector.ID);
 

@@ -30,6 +30,11 @@ namespace QuabeLor.Business.Produtos.Grupos
             set { base.Tipo = (int)value; }
         }
 
+        public string TipoAsStr
+        {
+            get { return EnumT.ToString(Tipo); }
+        }
+
         public static ProdutoGrupo GetByID(long id)
         {
             ProdutoGrupo g = new ProdutoGrupo(Sige3AppBase.Database);
