@@ -32,14 +32,31 @@ namespace QuabeLor.Tests.Products
             lote.Insert();
             lote.CriarSenhas(new Senha(Sige3AppBase.Database) { Valor = 2.5m, DataInicio = DateTime.Today, DataFim = DateTime.Today.AddDays(1) });
             System.Collections.Generic.List<Senha> linhas = null;
+            object[] celulas = null;
             EcrasGestor.Responder(() => frmSenhas.Run(), f =>
             {
                 Escolher(f, "cTipo", SenhaTipos.Normal);
                 Escolher(f, "cEstado", SenhaEstados.Gravada);
                 typeof(frmSenhas).GetMethod("btnPesquisar_Click", Bf).Invoke(f, new object[] { null, EventArgs.Empty });
-                linhas = EcrasGestor.Procurar<lvSenhasListar>(f).List.Cast<Senha>().Where(x => x.refSenhaProcessamento == lote.ID).ToList();
+                var lv = EcrasGestor.Procurar<lvSenhasListar>(f);
+                linhas = lv.List.Cast<Senha>().Where(x => x.refSenhaProcessamento == lote.ID).ToList();
+                var linha = lv.Grid.Rows.Cast<DataGridViewRow>().First(r => ((Senha)r.DataBoundItem).refSenhaProcessamento == lote.ID);
+                celulas = new[] { linha.Cells["DataEmissaoAsStr"].Value, linha.Cells["DataEstadoAsStr"].Value };
             });
             Assert.Equal(new[] { 1, 2 }, linhas.Select(s => (int)s.SerieNum).OrderBy(n => n));
+            string hoje = QuabeLor.MioConv.DateToStr(DateTime.Today);
+            Assert.Equal(new object[] { hoje, hoje }, celulas);
+
+            // The batches' list: issued today, both tickets still unused.
+            object[] doLote = null;
+            EcrasGestor.Responder(() => lvSenhaProcessamentoListar.ShowAll(), f =>
+            {
+                var lv = EcrasGestor.Procurar<lvSenhaProcessamentoListar>(f);
+                if (lv == null || doLote != null) return;
+                var linha = lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((SenhaProcessamento)r.DataBoundItem).ID == lote.ID);
+                doLote = new[] { linha.Cells["DataEmissaoAsStr"].Value, linha.Cells["TotalLivres"].Value };
+            });
+            Assert.Equal(new object[] { hoje, 2 }, doLote);
         }
 
         /// <summary>A batch for an association is not saved without its plan.</summary>

@@ -38,6 +38,23 @@ namespace QuabeLor.Business.Senhas
         }
 
         /// <summary>
+        /// O dia em que a senha foi emitida: o do seu lote.
+        /// </summary>
+        public string DataEmissaoAsStr
+        {
+            get { SenhaProcessamento p = new SenhaProcessamento(Database); return refSenhaProcessamento != 0 && p.Select(refSenhaProcessamento) ? p.DataEmissaoAsStr : ""; }
+        }
+
+        /// <summary>
+        /// O dia em que a senha passou ao estado em que está: a sua última gravação (UPD), pois só a mudança de estado
+        /// a grava de novo.
+        /// </summary>
+        public string DataEstadoAsStr
+        {
+            get { return MioConv.DateToStr(UPD); }
+        }
+
+        /// <summary>
         /// A senha serve no dia: o dia está no seu período e não foi anulada nem substituída por reimpressão.
         /// </summary>
         public bool IsValido(DateTime dia)

@@ -47,6 +47,31 @@ namespace QuabeLor.Business.Senhas
             get { return Tipo.ToString(); }
         }
 
+        /// <summary>
+        /// O dia em que o lote foi emitido (Data, que a gravação do lote novo preenche); vazio sem ele.
+        /// </summary>
+        public string DataEmissaoAsStr
+        {
+            get { return Data <= new DateTime(1900, 1, 1) ? "" : MioConv.DateToStr(Data); }
+        }
+
+        /// <summary>
+        /// Quantas senhas do lote estão ainda por usar.
+        /// </summary>
+        public int TotalLivres
+        {
+            get { return PorUsar.Count; }
+        }
+
+        /// <summary>
+        /// Grava o lote novo com a data de emissão de hoje, quando não traz outra.
+        /// </summary>
+        public override long Insert()
+        {
+            if (Data <= new DateTime(1900, 1, 1)) Data = Database.GetNow();
+            return base.Insert();
+        }
+
         public Plano Plano
         {
             get { return refPlano == 0 ? null : Plano.GetByID(Database, refPlano); }
