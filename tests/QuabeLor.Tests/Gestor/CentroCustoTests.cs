@@ -1,11 +1,15 @@
 using System;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using MySqlConnector;
 using QuabeLor.Business.CentroCustos;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Sige3.Business;
+using QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores;
 using QuabeLor.SIGE3.Gestor.CentroCustos.Processamentos;
 using QuabeLor.Tests.Data;
 using Xunit;
@@ -46,7 +50,19 @@ namespace QuabeLor.Tests.Gestor
             new CentroCustoProdutos(db) { refCentroCusto = b.ID, refProduto = prato.ID, PercentagemValor = 60 }.Insert();
             var aluno = new Utilizador(db) { Codigo = nome, Nome = "Aluno " + nome, Tipo = UtilizadorTipos.Aluno };
             aluno.Insert();
-            new CentroCustoUtilizadores(db) { refcentrocusto = u.ID, refUTilizador = aluno.ID, Tipo = QuabeLor.Types.Enums2.TiposCentroCusto.Utilizador, PercentagemValor = 100 }.Insert();
+            var doAluno = new CentroCustoUtilizadores(db) { refcentrocusto = u.ID, refUTilizador = aluno.ID, Tipo = QuabeLor.Types.Enums2.TiposCentroCusto.Utilizador, PercentagemValor = 100 };
+            doAluno.Insert();
+            var grupo = new UtilizadorGrupo(db) { Nome = "Grupo " + nome };
+            grupo.Insert();
+            var doGrupo = new CentroCustoUtilizadores(db) { refcentrocusto = a.ID, refUtilizadorGrupo = grupo.ID, Tipo = QuabeLor.Types.Enums2.TiposCentroCusto.Grupo, PercentagemValor = 100 };
+            doGrupo.Insert();
+            // The classification list names the user of a user's row and the group of a group's row.
+            QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests.Aberta<lvCentroCustoutilizadores>(() => lvCentroCustoutilizadores.ShowAll(), lv =>
+                {
+                    System.Func<CentroCustoUtilizadores, DataGridViewRow> linha = c => lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((CentroCustoUtilizadores)r.DataBoundItem).ID == c.ID);
+                    Assert.Equal(aluno.Nome, linha(doAluno).Cells["UtilizadorNome"].Value);
+                    Assert.Equal(grupo.Nome, linha(doGrupo).Cells["NomeGrupo"].Value);
+                });
             var doc = new Documento(db) { refUtilizador = aluno.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
             var comProduto = doc.AddLinha(prato.ID, "Prato", 1, 250m, 0, true);
             var semCentro = doc.AddLinha(0, "Outro", 1, 10m, 0, true);

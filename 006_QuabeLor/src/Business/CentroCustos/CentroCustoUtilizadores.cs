@@ -75,5 +75,29 @@ namespace QuabeLor.Business.CentroCustos
         {
             get { UtilizadorGrupo g = refUtilizadorGrupo == 0 ? null : UtilizadorGrupo.GetByID(refUtilizadorGrupo); return g == null ? "" : g.Nome; }
         }
+
+        public string UtilizadorNome
+        {
+            get { return UtilizadorAsStr; }
+        }
+
+        /// <summary>
+        /// O nome do grupo a que a linha se aplica, conforme o Tipo: turma, ano, ciclo ou grupo de utilizadores (vazio
+        /// para um utilizador).
+        /// </summary>
+        public string NomeGrupo
+        {
+            get
+            {
+                switch (Tipo)
+                {
+                    case TiposCentroCusto.Turma: return TurmaAsStr;
+                    case TiposCentroCusto.Ano: return AnoAsStr;
+                    case TiposCentroCusto.Ciclo: return TurmaCicloAsStr;
+                    case TiposCentroCusto.Grupo: return GrupoAsStr;
+                    default: return "";
+                }
+            }
+        }
     }
 }
