@@ -10,7 +10,8 @@ CREATE TABLE tblGrupo (
   `PC` BIGINT NOT NULL DEFAULT 0,
   `UPD` DATETIME(3) NOT NULL DEFAULT CURRENT_TIMESTAMP(3) ON UPDATE CURRENT_TIMESTAMP(3),
   `USR` BIGINT NOT NULL DEFAULT 0,
-  `deleted` INT NOT NULL DEFAULT 0
+  `deleted` INT NOT NULL DEFAULT 0,
+  `Designacao` TEXT NULL
 );
 DELIMITER //
 CREATE PROCEDURE tblGrupo_Select(IN p_ID BIGINT) SELECT * FROM tblGrupo WHERE `GrupoID` = p_ID AND deleted = 0 //
@@ -18,9 +19,9 @@ CREATE PROCEDURE tblGrupo_SelectIncludingDeleteds(IN p_ID BIGINT) SELECT * FROM 
 CREATE PROCEDURE tblGrupo_SelectAll() SELECT * FROM tblGrupo WHERE deleted = 0 //
 CREATE PROCEDURE tblGrupo_SelectAllIncludingDeleteds() SELECT * FROM tblGrupo //
 CREATE PROCEDURE tblGrupo_GetUpdates(IN p_UPD DATETIME(3)) SELECT * FROM tblGrupo WHERE UPD > p_UPD //
-CREATE PROCEDURE tblGrupo_Insert(IN p_refRelatorio BIGINT, IN p_TipoGrupoAsInt INT, IN p_PosicaoX INT, IN p_Nivel INT, IN p_ForcaQuebraPagina TINYINT(1), IN p_Altura INT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblGrupo (`refRelatorio`, `TipoGrupoAsInt`, `PosicaoX`, `Nivel`, `ForcaQuebraPagina`, `Altura`, `PC`, `USR`, `deleted`) VALUES (p_refRelatorio, p_TipoGrupoAsInt, p_PosicaoX, p_Nivel, p_ForcaQuebraPagina, p_Altura, p_PC, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
-CREATE PROCEDURE tblGrupo_InsertTable(IN p_refRelatorio BIGINT, IN p_TipoGrupoAsInt INT, IN p_PosicaoX INT, IN p_Nivel INT, IN p_ForcaQuebraPagina TINYINT(1), IN p_Altura INT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) BEGIN INSERT INTO tblGrupo (`refRelatorio`, `TipoGrupoAsInt`, `PosicaoX`, `Nivel`, `ForcaQuebraPagina`, `Altura`, `PC`, `USR`, `deleted`) VALUES (p_refRelatorio, p_TipoGrupoAsInt, p_PosicaoX, p_Nivel, p_ForcaQuebraPagina, p_Altura, p_PC, p_USR, p_deleted); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
-CREATE PROCEDURE tblGrupo_Update(IN p_ID BIGINT, IN p_refRelatorio BIGINT, IN p_TipoGrupoAsInt INT, IN p_PosicaoX INT, IN p_Nivel INT, IN p_ForcaQuebraPagina TINYINT(1), IN p_Altura INT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT) UPDATE tblGrupo SET `refRelatorio` = p_refRelatorio, `TipoGrupoAsInt` = p_TipoGrupoAsInt, `PosicaoX` = p_PosicaoX, `Nivel` = p_Nivel, `ForcaQuebraPagina` = p_ForcaQuebraPagina, `Altura` = p_Altura, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted WHERE `GrupoID` = p_ID //
+CREATE PROCEDURE tblGrupo_Insert(IN p_refRelatorio BIGINT, IN p_TipoGrupoAsInt INT, IN p_PosicaoX INT, IN p_Nivel INT, IN p_ForcaQuebraPagina TINYINT(1), IN p_Altura INT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT, IN p_Designacao TEXT) BEGIN INSERT INTO tblGrupo (`refRelatorio`, `TipoGrupoAsInt`, `PosicaoX`, `Nivel`, `ForcaQuebraPagina`, `Altura`, `PC`, `USR`, `deleted`, `Designacao`) VALUES (p_refRelatorio, p_TipoGrupoAsInt, p_PosicaoX, p_Nivel, p_ForcaQuebraPagina, p_Altura, p_PC, p_USR, p_deleted, p_Designacao); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblGrupo_InsertTable(IN p_refRelatorio BIGINT, IN p_TipoGrupoAsInt INT, IN p_PosicaoX INT, IN p_Nivel INT, IN p_ForcaQuebraPagina TINYINT(1), IN p_Altura INT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT, IN p_Designacao TEXT) BEGIN INSERT INTO tblGrupo (`refRelatorio`, `TipoGrupoAsInt`, `PosicaoX`, `Nivel`, `ForcaQuebraPagina`, `Altura`, `PC`, `USR`, `deleted`, `Designacao`) VALUES (p_refRelatorio, p_TipoGrupoAsInt, p_PosicaoX, p_Nivel, p_ForcaQuebraPagina, p_Altura, p_PC, p_USR, p_deleted, p_Designacao); SELECT CAST(LAST_INSERT_ID() AS SIGNED); END //
+CREATE PROCEDURE tblGrupo_Update(IN p_ID BIGINT, IN p_refRelatorio BIGINT, IN p_TipoGrupoAsInt INT, IN p_PosicaoX INT, IN p_Nivel INT, IN p_ForcaQuebraPagina TINYINT(1), IN p_Altura INT, IN p_PC BIGINT, IN p_USR BIGINT, IN p_deleted INT, IN p_Designacao TEXT) UPDATE tblGrupo SET `refRelatorio` = p_refRelatorio, `TipoGrupoAsInt` = p_TipoGrupoAsInt, `PosicaoX` = p_PosicaoX, `Nivel` = p_Nivel, `ForcaQuebraPagina` = p_ForcaQuebraPagina, `Altura` = p_Altura, `PC` = p_PC, `USR` = p_USR, `deleted` = p_deleted, `Designacao` = p_Designacao WHERE `GrupoID` = p_ID //
 CREATE PROCEDURE tblGrupo_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblGrupo SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `GrupoID` = p_ID //
 CREATE PROCEDURE tblGrupo_Purge(IN p_ID BIGINT) DELETE FROM tblGrupo WHERE `GrupoID` = p_ID //
 CREATE PROCEDURE tblGrupo_SelectByrefRelatorio(IN p_refRelatorio BIGINT) SELECT * FROM tblGrupo WHERE `refRelatorio` = p_refRelatorio AND deleted = 0 ORDER BY `Nivel` //

@@ -29,6 +29,7 @@ namespace QuabeLor.Data.Sige3
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
+        public string Designacao { get; set; }
 
         public override long ID
         {
@@ -49,6 +50,7 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            Designacao = dr.IsDBNull(dr.GetOrdinal("Designacao")) ? null : dr.GetString(dr.GetOrdinal("Designacao"));
             return true;
         }
 
@@ -65,6 +67,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
+            Parameters.Add(Designacao);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -75,12 +78,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refRelatorio", "TipoGrupoAsInt", "PosicaoX", "Nivel", "ForcaQuebraPagina", "Altura", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refRelatorio", "TipoGrupoAsInt", "PosicaoX", "Nivel", "ForcaQuebraPagina", "Altura", "PC", "USR", "deleted", "Designacao" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(int), typeof(int), typeof(int), typeof(bool), typeof(int), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(int), typeof(int), typeof(int), typeof(bool), typeof(int), typeof(long), typeof(long), typeof(int), typeof(string) });
         }
 
         public override string DisplayName
