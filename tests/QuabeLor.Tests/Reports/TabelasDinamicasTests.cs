@@ -80,5 +80,29 @@ namespace QuabeLor.Tests.Reports
                 form.Dispose();
             }
         }
+
+        /// <summary>J017: the dynamic tables added to a new report through the designer's dialog, each named there, take
+        /// the levels the print engine walks, 0 first and then 1.</summary>
+        [Fact]
+        public void TablesAddedToANewReportStartAtLevelZero()
+        {
+            TestApp.Start();
+            var rel = new Relatorio(Sige3AppBase.Database) { Nome = "TD" + Guid.NewGuid().ToString("N").Substring(0, 8) };
+            Assert.True(rel.Insert() > 0);
+            Grupo Nova(string designacao)
+            {
+                Grupo g = null;
+                Utilizadores.FichaUtilizadorTabsTests.NoEcra<frmTabelaDinamica>(() => g = frmTabelaDinamica.Insert(rel), f =>
+                {
+                    f.Controls.Find("tbDesignacao", true).Single().Text = designacao;
+                    f.ValidateChildren();
+                    f.DialogResult = DialogResult.OK;
+                });
+                return g;
+            }
+            Assert.Equal(0, Nova("Alunos").Nivel);
+            Assert.Equal(1, Nova("Turmas").Nivel);
+            Assert.Equal(new[] { "0 Alunos", "1 Turmas" }, rel.Grupos.Select(g => g.Nivel + " " + g.Designacao));
+        }
     }
 }

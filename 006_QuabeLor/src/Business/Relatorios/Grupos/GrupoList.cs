@@ -29,11 +29,12 @@ namespace QuabeLor.Business.Relatorios.Grupos
         }
 
         /// <summary>
-        /// O nível de um grupo novo do relatório: um abaixo do mais fundo.
+        /// O nível de um grupo novo do relatório: 0 no primeiro (o motor de impressão começa no 0), depois um abaixo do
+        /// mais fundo.
         /// </summary>
         public static int GetNextLevel(Relatorio r)
         {
-            return r.NivelMax + 1;
+            return r.Grupos.Count == 0 ? 0 : r.NivelMax + 1;
         }
 
         /// <summary>
