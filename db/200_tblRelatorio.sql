@@ -35,6 +35,6 @@ CREATE PROCEDURE tblRelatorio_Purge(IN p_ID BIGINT) DELETE FROM tblRelatorio WHE
 CREATE PROCEDURE tblRelatorio_SelectByGrupoRelatorioID(IN p_refGrupoRelatorio BIGINT) SELECT * FROM tblRelatorio WHERE `refGrupoRelatorio` = p_refGrupoRelatorio AND deleted = 0 //
 CREATE PROCEDURE tblRelatorio_SelectByRelatorioPai(IN p_refRelatorioPai BIGINT) SELECT * FROM tblRelatorio WHERE `refRelatorioPai` = p_refRelatorioPai AND deleted = 0 //
 CREATE PROCEDURE tblRelatorio_SelectByTipo(IN p_TipoAsInt INT) SELECT * FROM tblRelatorio WHERE `TipoAsInt` = p_TipoAsInt AND deleted = 0 //
--- p_TipoRelatorioAsInt: FinalRelatorioTipos da instalação; os relatórios All (0) servem todas
-CREATE PROCEDURE tblRelatorio_SelectRowByGrupoRelatorioNotSub(IN p_refGrupoRelatorio BIGINT, IN p_TipoRelatorioAsInt INT) SELECT * FROM tblRelatorio WHERE `refGrupoRelatorio` = p_refGrupoRelatorio AND `TipoRelatorioAsInt` IN (0, p_TipoRelatorioAsInt) AND `refRelatorioPai` = 0 AND deleted = 0 ORDER BY `NumeroRelatorio` //
+-- p_TipoRelatorioAsInt: FinalRelatorioTipos da instalação; os relatórios All (0) servem todas; os escondidos (tblEscondeRelatorios) ficam de fora
+CREATE PROCEDURE tblRelatorio_SelectRowByGrupoRelatorioNotSub(IN p_refGrupoRelatorio BIGINT, IN p_TipoRelatorioAsInt INT) SELECT * FROM tblRelatorio WHERE `refGrupoRelatorio` = p_refGrupoRelatorio AND `TipoRelatorioAsInt` IN (0, p_TipoRelatorioAsInt) AND `refRelatorioPai` = 0 AND deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblEscondeRelatorios e WHERE e.`refRelatorio` = tblRelatorio.`RelatorioID` AND e.deleted = 0) ORDER BY `NumeroRelatorio` //
 DELIMITER ;

@@ -11,7 +11,7 @@ namespace QuabeLor.Tests.Relatorios
 {
     /// <summary>
     /// The report catalogue's lists (J010, as frmReports loads them): report groups with a report not hidden,
-    /// and the main reports of a group for the installation's kind (reports for all kinds always listed).
+    /// and the main reports of a group for the installation's kind (reports for all kinds always listed), less the hidden ones.
     /// </summary>
     public class RelatorioCatalogoTests
     {
@@ -31,7 +31,10 @@ namespace QuabeLor.Tests.Relatorios
             var unicard = new Relatorio(db) { Nome = nome + "3", refGrupoRelatorio = visivel.ID, TipoRelatorio = FinalRelatorioTipos.Unicard };
             var oculto = new Relatorio(db) { Nome = nome + "4", refGrupoRelatorio = escondido.ID };
             Assert.True(todos.Insert() > 0 && sige.Insert() > 0 && unicard.Insert() > 0 && oculto.Insert() > 0);
+            var ocultoNoVisivel = new Relatorio(db) { Nome = nome + "5", refGrupoRelatorio = visivel.ID, TipoRelatorio = FinalRelatorioTipos.All };
+            Assert.True(ocultoNoVisivel.Insert() > 0);
             Assert.True(new EscondeRelatorios(db) { refRelatorio = oculto.ID }.Insert() > 0);
+            Assert.True(new EscondeRelatorios(db) { refRelatorio = ocultoNoVisivel.ID }.Insert() > 0);
 
             var grupos = new GrupoRelatorioList(db);
             grupos.SelectRowByVisiveis();
