@@ -163,7 +163,8 @@ namespace QuabeLor.Tests.Mensagens
 
         /// <summary>
         /// J009: a sending rule made in its screen (questions, from a group picked in the users' picker, to another
-        /// group) lets the group's members send questions to that other group only.
+        /// group) lets the group's members send questions to that other group only. A class picked as a second origin
+        /// lets the class's students send them too.
         /// </summary>
         [Fact]
         public void J009_RegraDeEnvioFeitaNoEcra()
@@ -179,11 +180,15 @@ namespace QuabeLor.Tests.Mensagens
             var pai = new Utilizador(db) { Codigo = codigo + "p", Nome = "Pai " + codigo, Tipo = UtilizadorTipos.Funcionario };
             pai.Grupos.AddGrupo(pais);
             Assert.True(professor.Insert() > 0 && pai.Insert() > 0);
+            var ano = new QuabeLor.Business.NotasFaltas.Ano(db) { Nome = "Ano " + codigo };
+            Assert.True(ano.Insert() > 0);
+            var turma = new QuabeLor.Business.Turmas.Turma(db) { Nome = "T " + codigo, refAnoLectivo = Sige3AppBase.AnoLectivoID, Ano = ano };
+            Assert.True(turma.Insert() > 0);
 
-            System.Func<UtilizadorGrupo, Ecras.Passo> escolher = g => Ecras.Em<QuabeLor.Forms.SIGE3.UsersTree>(tree =>
+            System.Func<QuabeLor.Data.IDBEntityBase, Ecras.Passo> escolher = g => Ecras.Em<QuabeLor.Forms.SIGE3.UsersTree>(tree =>
             {
                 var nos = tree.Nodes.Cast<TreeNode>().SelectMany(Todos);
-                nos.First(n => n.Tag is UtilizadorGrupo && ((UtilizadorGrupo)n.Tag).ID == g.ID).Checked = true;
+                nos.First(n => n.Tag != null && n.Tag.GetType() == g.GetType() && ((QuabeLor.Data.IDBEntityBase)n.Tag).ID == g.ID).Checked = true;
                 Ecras.Fechar(tree, DialogResult.OK);
             });
             var regra = new MensagemRegraEnvio(db);
@@ -195,6 +200,8 @@ namespace QuabeLor.Tests.Mensagens
                     Ecras.Clicar(iv, () => ((Button)Controlo(iv, "butAddOrigem")).PerformClick());
                 }),
                 escolher(professores),
+                Ecras.Em<ivMensagemRegraEnvio>(iv => Ecras.Clicar(iv, () => ((Button)Controlo(iv, "butAddOrigem")).PerformClick())),
+                escolher(turma),
                 Ecras.Em<ivMensagemRegraEnvio>(iv => Ecras.Clicar(iv, () => ((Button)Controlo(iv, "butAddDestino")).PerformClick())),
                 escolher(pais),
                 Ecras.Em<ivMensagemRegraEnvio>(iv =>
@@ -213,6 +220,12 @@ namespace QuabeLor.Tests.Mensagens
                 var paraQuem = MensagemRegraEnvioDestinatarioList.GetUtilizadoresComPermissaoEnvio(db, lido, MensagemTipos.Pergunta);
                 Assert.Equal(pais.ID, Assert.Single(paraQuem.Grupos.Cast<UtilizadorGrupo>()).ID);
                 Assert.Empty(paraQuem.Utilizadores);
+
+                // A student put in the class after the rule was made (picking a class with students selects them in
+                // the picker's grid, and the screen then adds them one by one) sends questions through the class.
+                var aluno = NovoUtilizador(codigo + "a");
+                Assert.True(new QuabeLor.Business.Turmas.TurmaUtilizador(db) { refTurma = turma.ID, refUtilizador = aluno.ID }.Insert() > 0);
+                Assert.Contains(MensagemTipos.Pergunta, MensagemRegraEnvioRemetenteList.GetTiposPossiveisEnviar(db, Utilizador.GetByID(aluno.ID)));
             }
             finally
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Data.Sige3;
@@ -39,19 +40,33 @@ namespace QuabeLor.Business.Mensagens2
         }
 
         /// <summary>
-        /// As regras cuja origem e o utilizador ou um dos seus grupos.
+        /// As regras cuja origem e o utilizador, um dos seus grupos, uma das suas turmas ou o ano de uma delas.
         /// </summary>
         internal static List<MensagemRegraEnvio> GetRegrasDe(Sige3Database database, Utilizador user)
         {
             var regras = new List<MensagemRegraEnvio>();
             var origens = new MensagemRegraEnvioRemetenteList(database);
             origens.SelectAll();
+            AnoList anos = null;
             foreach (MensagemRegraEnvioRemetente o in origens)
             {
                 bool doUtilizador = o.refUtente != 0 && o.refUtente == user.ID;
                 bool doGrupo = o.refGrupo != 0 && user.Grupos.Exists(g => g.ID == o.refGrupo);
+                bool daTurma = o.refTurma != 0 && user.Turmas.Exists(t => t.ID == o.refTurma);
+                bool doAno = false;
+                if (!string.IsNullOrEmpty(o.refAno))
+                {
+                    if (anos == null)
+                    {
+                        anos = new AnoList(database);
+                        anos.SelectAll();
+                    }
+                    // O ano e guardado pelo nome.
+                    Ano a = anos.Find(x => x.Nome == o.refAno);
+                    doAno = a != null && user.Turmas.Exists(t => t.refAno == a.ID);
+                }
                 var regra = new MensagemRegraEnvio(database);
-                if ((doUtilizador || doGrupo) && !regras.Exists(r => r.ID == o.refMensagemRegraEnvio) && regra.Select(o.refMensagemRegraEnvio))
+                if ((doUtilizador || doGrupo || daTurma || doAno) && !regras.Exists(r => r.ID == o.refMensagemRegraEnvio) && regra.Select(o.refMensagemRegraEnvio))
                     regras.Add(regra);
             }
             return regras;
