@@ -54,6 +54,7 @@ namespace QuabeLor.Tests.Mensagens
                 DataGridView gInbox = Grid(inbox), gEnviadas = Grid(enviadas);
                 Assert.Equal("Para mim " + codigo, ((MensagemDestino)Assert.Single(gInbox.Rows.Cast<DataGridViewRow>()).DataBoundItem).Assunto);
                 Assert.Equal(enviada.ID, ((MensagemOrigem)Assert.Single(gEnviadas.Rows.Cast<DataGridViewRow>()).DataBoundItem).ID);
+                Assert.Equal(((MensagemOrigem)gEnviadas.Rows[0].DataBoundItem).DataEnvio, gEnviadas.Rows[0].Cells["Recebido"].Value);
 
                 gEnviadas.Rows[0].Selected = true;
                 typeof(ucListaMensagensEnviadas).GetMethod("tsapagar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(enviadas, new object[] { null, EventArgs.Empty });

@@ -60,6 +60,14 @@ namespace QuabeLor.Business.Mensagens2
         }
 
         /// <summary>
+        /// A coluna "Enviado" da lista de enviadas: a data de envio (como MensagemDestino.Recebido na de recebidas).
+        /// </summary>
+        public DateTime Recebido
+        {
+            get { return DataEnvio; }
+        }
+
+        /// <summary>
         /// O campo "Para:" da mensagem impressa.
         /// </summary>
         public string NomePara
