@@ -2,23 +2,28 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Business.Relatorios;
+using QuabeLor.Business.Relatorios.Business;
 using QuabeLor.Business.Relatorios.Campos;
+using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Business.Relatorios.Fontes;
 using QuabeLor.Business.Relatorios.Grupos;
 using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.SIGE3.Reports.Desenhos.Base;
+using QuabeLor.SIGE3.Reports.Desenhos.Design.DFormatacao;
 using QuabeLor.SIGE3.Reports.Desenhos.UserControls;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
 using QuabeLor.Tests.Forms;
+using QuabeLor.Tests.Utilizadores;
 using Xunit;
 
 namespace QuabeLor.Tests.Reports
 {
     /// <summary>
     /// J015: the report designer (as ucRelatorios' design command runs it, on the default printer: the null printer of
-    /// stubs/Impressora) previews the report, applies a footer chosen in its panel and saves it with Ok.
+    /// stubs/Impressora) previews the report, applies a footer chosen in its panel and saves it with Ok. Its formats
+    /// window lists the report's own filter-field formats, and one of them is edited there.
     /// </summary>
     [Collection("Sem paralelo")]
     public class DesenhoRelatorioTests
@@ -37,10 +42,29 @@ namespace QuabeLor.Tests.Reports
             var grupo = new Grupo(db) { refRelatorio = rel.ID, Nivel = 0, TipoGrupo = GrupoTipos.Sem_Agrupamento };
             Assert.True(grupo.Insert() > 0);
             Assert.True(new Campo(db) { refGrupo = grupo.ID, Designacao = "Nome", IndexQuery = 1, Tamanho = 40, refFont = fonte.ID, refFontLinha = fonte.ID, Visivel = true }.Insert() > 0);
+            var outro = new Relatorio(db) { Nome = nome + "b" };
+            var formato = new Formatacao(db) { CampoFiltro = "Nome", Format = "0" };
+            var formatoOutro = new Formatacao(db) { CampoFiltro = "Nome", Format = "0" };
+            Assert.True(outro.Insert() > 0 && formato.Insert() > 0 && formatoOutro.Insert() > 0);
+            Assert.True(new Desenho(db) { refRelatorio = rel.ID, Tipo = DesenhoTipos.FormatacaoFiltro, refID = formato.ID }.Insert() > 0);
+            Assert.True(new Desenho(db) { refRelatorio = outro.ID, Tipo = DesenhoTipos.FormatacaoFiltro, refID = formatoOutro.ID }.Insert() > 0);
 
             PrintPreviewControl preview = null;
             Ecras.Correr(() => frmDesenhoRelatorio.Run(Relatorio.GetByID(db, rel.ID)),
                 Ecras.Em<frmFilterDesign>(f => Ecras.Fechar(f, DialogResult.OK)),
+                Ecras.Em<frmDesenhoRelatorio>(f => Ecras.Clicar(f, () => Ecras.Campo<ToolStripButton>(f, "tsAdicionaFormatacao").PerformClick())),
+                Ecras.Em<ucDesignFormatacoes>(uc =>
+                {
+                    Assert.Equal(new[] { formato.ID }, uc.Grid.Rows.Cast<DataGridViewRow>().Select(r => ((Formatacao)r.DataBoundItem).ID));
+                    uc.Grid.Rows[0].Selected = true;
+                    Ecras.Clicar(uc, () => FichaUtilizadorTabsTests.Chamar(uc, "Edit", null, null));
+                }),
+                Ecras.Em<frmDesignFormatacao>(f =>
+                {
+                    Ecras.Campo<TextBox>(f, "tbFormat").Text = "0.00";
+                    f.AcceptButton.PerformClick();
+                }),
+                Ecras.Em<ucDesignFormatacoes>(uc => Ecras.Fechar(uc)),
                 Ecras.Em<frmDesenhoRelatorio>(f =>
                 {
                     preview = Ecras.Campo<PrintPreviewControl>(f, "ppcdesign");
@@ -54,6 +78,9 @@ namespace QuabeLor.Tests.Reports
 
             Assert.NotNull(preview.Document);
             Assert.Equal(RodapeTipos.Morada, Relatorio.GetByID(db, rel.ID).TipoRodape);
+            var lido = new Formatacao(db);
+            Assert.True(lido.Select(formato.ID));
+            Assert.Equal("0.00", lido.Format);
         }
     }
 }

@@ -27,6 +27,8 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.DFormatacao
             frmDesignFormatacoes form = new frmDesignFormatacoes();
             form.ucDesignFormatacoes1.Relatorio = r;
             form.ucDesignFormatacoes1.Init(form, null);
+            if (r != null)
+                form.ucDesignFormatacoes1.FilterByRelatorio(r);
             form.ucDesignFormatacoes1.OnOk += new QuabeLor.Forms.Event(form.Close);
             form.ShowDialog();
         }
