@@ -17,6 +17,7 @@ using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
@@ -92,6 +93,13 @@ namespace QuabeLor.Tests.ControloAcessos
             var regra = new AcessoRegra(Sige3AppBase.Database) { Nome = Nome("Regra ") };
             Assert.True(regra.Insert() > 0);
             Assert.Contains(Abrir<QuabeLor.SIGE3.Gestor.Acessos.Regras.lvAcessoRegra, AcessoRegraList, AcessoRegra>(), r => r.ID == regra.ID && r.Nome == regra.Nome);
+            // The rule's record opens from the list and saves the chosen level.
+            Ecras.Correr(() => new QuabeLor.SIGE3.Gestor.Acessos.Regras.lvAcessoRegra().Edit(regra), Ecras.Em<QuabeLor.SIGE3.Gestor.Acessos.Regras.ivAcessoRegra>(iv =>
+            {
+                Ecras.Campo<ComboBox>(iv, "ccbxNivel").SelectedValue = (int)QuabeLor.Types.Enums.NivelTipos.Prioritario;
+                Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+            }));
+            Assert.Equal((int)QuabeLor.Types.Enums.NivelTipos.Prioritario, AcessoRegra.GetByID(Sige3AppBase.Database, regra.ID).Nivel);
             regra.Purge();
         }
 

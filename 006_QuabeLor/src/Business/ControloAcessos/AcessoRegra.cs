@@ -30,6 +30,15 @@ namespace QuabeLor.Business.ControloAcessos
         }
 
         /// <summary>
+        /// O nível (NivelTipos) da regra, como inteiro: a coluna Nivel.
+        /// </summary>
+        public int NivelAsInt
+        {
+            get { return Nivel; }
+            set { Nivel = value; }
+        }
+
+        /// <summary>
         /// Ligações da regra aos pontos e perfis horários.
         /// </summary>
         public AcessoRegraProfilesList Profiles
