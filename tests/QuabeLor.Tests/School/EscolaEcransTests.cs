@@ -15,6 +15,7 @@ using QuabeLor.Business.Utilizadores.Horarios;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.School
@@ -124,7 +125,18 @@ namespace QuabeLor.Tests.School
             var salas = Abrir<Sala>(new QuabeLor.SIGE3.Gestor.Salas.lvSalas(), () => SalaList.GetAll().FindAll(p => p.refSalaBloco == bloco.ID));
             Assert.Equal(new[] { dentro.ID }, salas.Select(s => s.ID).ToArray());
             Assert.Contains(Abrir<SalaBloco>(new QuabeLor.SIGE3.Gestor.Salas.Blocos.lvBlocos(), ListViewer.GetAll<SalaBlocoList>), b => b.ID == bloco.ID);
-            dentro.Purge(); fora.Purge(); bloco.Purge();
+            // The block's record opens from its list and keeps the access local chosen for it.
+            var local = new QuabeLor.Business.ControloAcessos.AcessoLocal(Sige3AppBase.Database) { Nome = Novo("Local ") };
+            Assert.True(local.Insert() > 0);
+            Ecras.Correr(() => new QuabeLor.SIGE3.Gestor.Salas.Blocos.lvBlocos().Edit(bloco), Ecras.Em<QuabeLor.SIGE3.Gestor.Salas.Blocos.ivBlocos>(iv =>
+            {
+                Ecras.Campo<ComboBox>(iv, "cbLocal").SelectedValue = local.ID;
+                Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+            }));
+            var lido = new SalaBloco(Sige3AppBase.Database);
+            Assert.True(lido.Select(bloco.ID));
+            Assert.Equal(local.ID, lido.refAcessoLocal);
+            dentro.Purge(); fora.Purge(); bloco.Purge(); local.Purge();
         }
 
         /// <summary>J183: the school years' list of the menu.</summary>

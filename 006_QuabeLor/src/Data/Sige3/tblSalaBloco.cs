@@ -24,6 +24,7 @@ namespace QuabeLor.Data.Sige3
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
+        public long refAcessoLocal { get; set; }
 
         public override long ID
         {
@@ -40,6 +41,7 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            refAcessoLocal = dr.GetInt64(dr.GetOrdinal("refAcessoLocal"));
             return true;
         }
 
@@ -52,6 +54,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
+            Parameters.Add(refAcessoLocal);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -62,12 +65,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "ExternalID", "Nome", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "ExternalID", "Nome", "PC", "USR", "deleted", "refAcessoLocal" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(long), typeof(int), typeof(long) });
         }
 
         public override string DisplayName
