@@ -1,10 +1,13 @@
 using System;
+using System.Windows.Forms;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.SIGE3.Gestor.Cartoes;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
@@ -53,6 +56,18 @@ namespace QuabeLor.Tests.Cartoes
                 Assert.Contains(UtilizadorInfoList.GetComCartaoByTipo(UtilizadorGrupoTipos.aluno), u => u.UtilizadorID == ut.ID);
                 Assert.DoesNotContain(UtilizadorInfoList.GetComCartaoByTipo(UtilizadorGrupoTipos.professor), u => u.UtilizadorID == ut.ID);
                 Assert.Single(UtilizadorInfoList.GetByGrupoTurma(grupo.ID));
+
+                // The card's record, as the list's Edit opens it, keeps the card-only pass of the terminals; the
+                // record gives a card without establishment the default one, so the school has one.
+                var escola = new QuabeLor.Business.Entidades.Establecimento(db) { Nome = nome };
+                Assert.True(escola.Insert() > 0);
+                Ecras.Correr(() => new lvCartoes().Edit(Cartao.GetByID(dele.ID)), Ecras.Em<ivCartoes>(iv =>
+                {
+                    Ecras.Campo<CheckBox>(iv, "ckBypasscard").Checked = true;
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }));
+                Assert.Equal(1, Cartao.GetByID(dele.ID).BCartaoTipo);
+                escola.Purge();
             }
             finally
             {

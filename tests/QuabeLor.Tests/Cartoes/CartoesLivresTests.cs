@@ -69,6 +69,7 @@ namespace QuabeLor.Tests.Cartoes
                     lista.Refresh();
                     foreach (DataGridViewRow r in lista.Grid.Rows)
                         r.Selected = ((Cartao)r.DataBoundItem).ID == bloqueado.ID;
+                    Assert.Equal(u.NomeCompleto, lista.Grid.SelectedRows[0].Cells["UtilizadorNome"].Value);
                     Chamar(f, "page_ShowFromNext", f, EventArgs.Empty);
                     Campo<RadioButton>(f, "mioRBtn4_AtivarCartoes").Checked = true;
                     Chamar(f, "Page6_Fim_ShowFromNext", f, EventArgs.Empty);

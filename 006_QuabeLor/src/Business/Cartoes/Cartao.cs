@@ -113,6 +113,14 @@ namespace QuabeLor.Business.Cartoes
             }
         }
 
+        /// <summary>
+        /// O nome do titular nas listas de cartões: o nome completo (UtilizadorNomeCompleto).
+        /// </summary>
+        public string UtilizadorNome
+        {
+            get { return UtilizadorNomeCompleto; }
+        }
+
         public string UtilizadorProcessoStr
         {
             get
@@ -129,6 +137,15 @@ namespace QuabeLor.Business.Cartoes
                 Utilizador u = GetUtilizador();
                 return u == null ? "" : u.GrupoNome;
             }
+        }
+
+        /// <summary>
+        /// Nos terminais biométricos o cartão passa sem impressão digital (BCartaoTipo 1, o cartão "bypass").
+        /// </summary>
+        public bool BypassCard
+        {
+            get { return BCartaoTipo == 1; }
+            set { BCartaoTipo = value ? 1 : 0; }
         }
 
         public string DataEmissaoAsStr
