@@ -62,7 +62,7 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
             _infoinscrever.refAnoEscolar = PIUtilizador.refAnoEscolaridade;
 
             CAnoLecivo.Bind<AnoLectivoList>(_infoinscrever, "refAnoLectivo");
-            cAno.Bind<AnoLectivoList>(_infoinscrever, "refAnoEscolar");
+            cAno.Bind<AnoList>(_infoinscrever, "refAnoEscolar");
 
             txtUtilizador.Bind(Item, "Nome");
             txtNContrib.Bind(Item, "NContribuinte");

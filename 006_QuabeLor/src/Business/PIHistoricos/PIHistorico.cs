@@ -53,6 +53,12 @@ namespace QuabeLor.Business.PIHistoricos
             get { return Estado.ToString(); }
         }
 
+        public int EstadoAsInt
+        {
+            get { return (int)Estado; }
+            set { Estado = (QuabeLor.Business.PreInscricoes.PIEstados)value; }
+        }
+
         /// <summary>
         /// Apaga (marca como apagado) o passo com este ID.
         /// </summary>
