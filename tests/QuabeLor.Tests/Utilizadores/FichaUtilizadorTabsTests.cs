@@ -512,6 +512,21 @@ namespace QuabeLor.Tests.Utilizadores
             });
             Assert.Equal(1, mensagens);
             Assert.True(Utilizador.GetByID(u.ID).UtilizadorAnoLectivo.AcessoLivre);
+
+            // The meals editor gives them the lunch-hour exit (kept in the school year) and multiple meals.
+            NoEcra<UserPropertyEditorRefeicoes>(() => new UserPropertyEditorRefeicoes(lv.Grid.SelectedRows).ShowDialog(), f =>
+            {
+                foreach (var nome in new[] { "chkSaidaHoraAlmoco", "cmbRefeicoesMultiplas" })
+                {
+                    var pe = Forms.Ecras.Campo<QuabeLor.Forms.PropertyEditor.PropertyEditor>(f, nome);
+                    pe.Active = true;
+                    Campo<CheckBox>(pe, "chkValue").Checked = true;
+                }
+                mensagens = Respondidas(() => Forms.Ecras.Campo<Button>(f, "botOK").PerformClick());
+            });
+            Assert.Equal(1, mensagens);
+            Assert.True(Utilizador.GetByID(u.ID).UtilizadorAnoLectivo.AcessoAlmoco);
+            Assert.True(Utilizador.GetByID(u.ID).RefeicoesMultiplas);
         }
             /// <summary>J144: the cash top-up screen shows the account's holder; topping up an account without a ledger account is refused with one message.</summary>
         [Fact]

@@ -21,6 +21,34 @@ namespace QuabeLor.Business.Utilizadores
             }
         }
 
+        /// <summary>
+        /// O escalão alternativo e as autorizações de saída do utilizador no ano lectivo activo (UtilizadorAnoLectivo),
+        /// como os escreve o editor de várias fichas das refeições.
+        /// </summary>
+        public long refEscalao2
+        {
+            get { return UtilizadorAnoLectivo.refEscalao2; }
+            set { UtilizadorAnoLectivo.refEscalao2 = value; }
+        }
+
+        public bool AcessoLivre
+        {
+            get { return UtilizadorAnoLectivo.AcessoLivre; }
+            set { UtilizadorAnoLectivo.AcessoLivre = value; }
+        }
+
+        public bool AcessoAlmoco
+        {
+            get { return UtilizadorAnoLectivo.AcessoAlmoco; }
+            set { UtilizadorAnoLectivo.AcessoAlmoco = value; }
+        }
+
+        public bool AcessoFuros
+        {
+            get { return UtilizadorAnoLectivo.AcessoFuros; }
+            set { UtilizadorAnoLectivo.AcessoFuros = value; }
+        }
+
         void GravarAnoLectivo()
         {
             if (_utilizadorAnoLectivo == null || ID == 0)
