@@ -9,7 +9,9 @@ using QuabeLor.BusinessLayer.IOs;
 using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.SIGE3.Gestor.Produtos;
 using QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades;
+using QuabeLor.SIGE3.Gestor.Produtos.IO;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.Produtos
@@ -70,6 +72,34 @@ namespace QuabeLor.Tests.Produtos
                 EcrasGestor.Responder(() => typeof(frmRecalcularPrecoMedio).GetMethod("btnOk_Click", Bf).Invoke(frm, new object[] { null, EventArgs.Empty }));
             }
             Assert.Equal(1.75m, Produto.GetByID(p.ID).PrecoMedioCusto);
+
+            // A sale out of stock is stored with a positive quantity (the type gives the sign): its record shows it
+            // positive and saves the quantity typed; the product's movement list shows it as an exit.
+            var armazem = new QuabeLor.Business.Armazems.Armazem(db) { Nome = "Armazém " + p.Codigo };
+            armazem.Insert();
+            new ProdutoIO(db) { refProduto = p.ID, refArmazem = armazem.ID, Tipo = ProdutoIOTipo.Entrada, Quant = 10, Data = DateTime.Today.AddDays(-1) }.Insert();
+            var saida = new ProdutoIO(db) { refProduto = p.ID, refArmazem = armazem.ID, Tipo = ProdutoIOTipo.Saida, Quant = 2, Data = DateTime.Today };
+            saida.Insert();
+            using (var f = new Form())
+            {
+                var lv = new lvProdutoIO(p);
+                lv.SetListMethod(() => { var l = new ProdutoIOList(db); l.SelectRowByProdutoDatas(p.ID, DateTime.Today, DateTime.Today.AddDays(1)); return l; });
+                f.Controls.Add(lv);
+                f.Show();
+                Ecras.Correr(() => lv.Edit(saida), Ecras.Em<ivProdutoIO>(iv =>
+                {
+                    var nud = Ecras.Campo<NumericUpDown>(iv, "nudQuantidade");
+                    Assert.Equal(2m, nud.Value);
+                    nud.Value = 3;
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }));
+                var lido = new ProdutoIO(db);
+                Assert.True(lido.Select(saida.ID));
+                Assert.Equal(3, lido.Quant);
+                lv.Refresh();
+                Assert.Equal((-3.0).ToString(), lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((ProdutoIO)r.DataBoundItem).ID == saida.ID).Cells["QuantAsString"].FormattedValue);
+            }
         }
     }
 }

@@ -87,5 +87,23 @@ namespace QuabeLor.Business.Produtos.IOs
                 }
             }
         }
+
+        /// <summary>
+        /// A quantidade sem sinal, como a ficha do movimento a mostra e a recebe: o tipo dá o sentido (uma saída
+        /// guarda-se positiva); nas operações diversas e nos acertos, guardados com sinal, o sinal guardado fica.
+        /// </summary>
+        public double PositiveQuant
+        {
+            get { return Math.Abs(Quant); }
+            set { Quant = Quant < 0 ? -value : value; }
+        }
+
+        /// <summary>
+        /// A quantidade com o sentido do movimento no stock (uma saída de 3 dá "-3").
+        /// </summary>
+        public string QuantAsString
+        {
+            get { return (Sinal < 0 ? -Quant : Quant).ToString(); }
+        }
     }
 }
