@@ -50,8 +50,20 @@ namespace QuabeLor.Tests.Produtos
                     cmb.SelectedItem = cmb.Items.Cast<ProdutoGrupo>().Single(g => g.ID == grupo.ID);
                     EcrasGestor.Responder(() => typeof(frmProductsGroups).GetMethod("botOK_Click", Bf).Invoke(frm, new object[] { null, EventArgs.Empty }));
                 }
+                // The properties editor gives the chosen products the subsidy type picked in it.
+                lv.Grid.ClearSelection();
+                lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((ProdutoInfo)r.DataBoundItem).ID == p.ID).Selected = true;
+                using (var frm = new frmProdutosPropertyEditor(lv.Grid.SelectedRows))
+                {
+                    frm.Show();
+                    var pe = Ecras.Campo<QuabeLor.Forms.PropertyEditor.PropertyEditor>(frm, "pTipoSubsidio");
+                    pe.Active = true;
+                    Ecras.Campo<ComboBox>(pe, "cmbValue").SelectedIndex = QuabeLor.BusinessLayer.Enums.EnumList.ProdutoSubsidioTipos.FindIndex(x => ((QuabeLor.BusinessLayer.Enums.EnumItem)x).Value == (int)ProdutoSubsidioTipos.PrecoCusto);
+                    EcrasGestor.Responder(() => Ecras.Campo<Button>(frm, "btnOk").PerformClick());
+                }
             }
             Assert.Equal(new[] { grupo.ID }, Produto.GetByID(p.ID).Grupos.Select(g => g.ID));
+            Assert.Equal(ProdutoSubsidioTipos.PrecoCusto, Produto.GetByID(p.ID).SubsidioTotal);
         }
 
         /// <summary>J242: Stock movements and count (the average cost is recalculated from the purchases since a date).</summary>

@@ -125,6 +125,12 @@ namespace QuabeLor.Business.Produtos
             set { base.SubsidioTotal = (int)value; }
         }
 
+        public int SubsidioTotalAsInt
+        {
+            get { return base.SubsidioTotal; }
+            set { base.SubsidioTotal = value; }
+        }
+
         public new RestricaoTipos RestricaoDefault
         {
             get { return (RestricaoTipos)base.RestricaoDefault; }
