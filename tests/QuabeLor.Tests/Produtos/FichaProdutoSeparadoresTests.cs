@@ -30,6 +30,9 @@ using QuabeLor.Business.UtilizadorInfos;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.SIGE3.Gestor.Produtos;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Forms.NewForms.CommonControls;
+using QuabeLor.Tests.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.Produtos
@@ -129,6 +132,31 @@ namespace QuabeLor.Tests.Produtos
             var d = new ProdutoDesconto(Sige3AppBase.Database) { refProduto = p.ID, Tipo = ProdutoDescontoTipos.Escalao, Desconto = 0.5 };
             d.Insert();
             Assert.Equal(d.ID, LinhasDaAba<lvProdutoDesconto>(p).Cast<ProdutoDesconto>().Single().ID);
+            // The discount's record, opened from the product's discounts list, gives it to a group; the list names the group.
+            // (Two groups: the combo shows the first one before any choice.)
+            new UtilizadorGrupo(Sige3AppBase.Database) { Nome = "AA Grupo " + p.Codigo }.Insert();
+            var grupo = new UtilizadorGrupo(Sige3AppBase.Database) { Nome = "ZZ Grupo " + p.Codigo };
+            grupo.Insert();
+            using (var f = new Form())
+            {
+                var lv = new lvProdutoDesconto { ParentObject = p };
+                lv.SetListMethod(() => ProdutoDescontoList.GetByProduto(p));
+                f.Controls.Add(lv);
+                f.Show();
+                lv.Refresh();
+                Ecras.Correr(() => lv.Edit(lv.List.Cast<ProdutoDesconto>().Single()), Ecras.Em<ivProdutoDesconto>(iv =>
+                {
+                    Ecras.Campo<ComboBox>(iv, "cmbTipo").SelectedValue = (int)ProdutoDescontoTipos.Grupo;
+                    Ecras.Campo<ComboBox>(iv, "cmbGrupo").SelectedValue = grupo.ID;
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }));
+                var lido = ProdutoDescontoList.GetByProduto(p).Single();
+                Assert.Equal(ProdutoDescontoTipos.Grupo, lido.Tipo);
+                Assert.Equal(grupo.ID, lido.refUtilizadorGrupo);
+                lv.Refresh();
+                Assert.Equal(grupo.Nome, lv.Grid.Rows[0].Cells["Destinatario"].FormattedValue);
+            }
         }
 
         /// <summary>J232: Product prices per escalão.</summary>

@@ -1,5 +1,10 @@
 using System;
+using QuabeLor.Business.Escaloes;
+using QuabeLor.Business.NotasFaltas;
+using QuabeLor.Business.Turmas;
+using QuabeLor.Business.Turmas.Ciclos;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -30,6 +35,38 @@ namespace QuabeLor.Business.Produtos.Desconto
         {
             get { return (ProdutoDescontoTipos)base.Tipo; }
             set { base.Tipo = (int)value; }
+        }
+
+        public int TipoAsInt
+        {
+            get { return base.Tipo; }
+            set { base.Tipo = value; }
+        }
+
+        /// <summary>
+        /// O nome do destinatário que o tipo diz (utilizador, grupo, escalão, ciclo, ano, turma ou classe), vazio sem ele.
+        /// </summary>
+        public string Destinatario
+        {
+            get
+            {
+                switch (Tipo)
+                {
+                    case ProdutoDescontoTipos.Utilizador: return Nome(new Utilizador(Database), refUtilizador);
+                    case ProdutoDescontoTipos.Grupo: return Nome(new UtilizadorGrupo(Database), refUtilizadorGrupo);
+                    case ProdutoDescontoTipos.Escalao: return Nome(new dbEscalao(Database), refEscalao);
+                    case ProdutoDescontoTipos.Ciclo: return Nome(new TurmaCiclo(Database), refCiclo);
+                    case ProdutoDescontoTipos.Ano: return Nome(new Ano(Database), refAno);
+                    case ProdutoDescontoTipos.Turma: return Nome(new Turma(Database), refTurma);
+                    case ProdutoDescontoTipos.UtilizadorClasse: return Nome(new UtilizadorClasse(Database), refUtilizadorClasse);
+                    default: return "";
+                }
+            }
+        }
+
+        private static string Nome(IDBEntityBase registo, long id)
+        {
+            return id != 0 && registo.Select(id) ? registo.DisplayName : "";
         }
 
         public Utilizador Utilizador
