@@ -62,6 +62,14 @@ namespace QuabeLor.Business.Produtos.PlanoProfiles
             get { return Codigo(refPlanoVendaIva); }
         }
 
+        /// <summary>
+        /// Código da conta das devoluções das vendas.
+        /// </summary>
+        public string CodPlanoVendaDev
+        {
+            get { return Codigo(refPlanoVendaDev); }
+        }
+
         public override string ToString()
         {
             return Nome;
