@@ -13,7 +13,9 @@ using QuabeLor.SIGE3.Gestor.Refeicoes.Ementas;
 using QuabeLor.SIGE3.Gestor.Refeicoes.Penalizacao;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Refeicoes;
+using QuabeLor.Tests.Forms;
 using QuabeLor.Tests.Produtos;
+using System.Windows.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.Canteen
@@ -75,6 +77,34 @@ namespace QuabeLor.Tests.Canteen
             b.Insert();
             var lida = EcrasGestor.Listar<lvBonificacao>(() => lvBonificacao.ShowAll()).Cast<Bonificacao>().Single(x => x.ID == b.ID);
             Assert.Equal(b.Designacao, lida.Designacao);
+
+            // The campaign's catalogue entry and discount, opened from their lists, keep the meal period (and the
+            // discount its product) chosen in them.
+            var periodo = new QuabeLor.Business.Produtos.Refeicoes.Periodo(Sige3AppBase.Database) { Nome = Novo("Almoço ") };
+            periodo.Insert();
+            var bolo = new Produto(Sige3AppBase.Database) { Codigo = Novo("P"), Descricao = "Bolo" };
+            bolo.Insert();
+            var catalogo = new BonificacaoCatalogo(Sige3AppBase.Database) { refBonificacao = b.ID, refProduto = bolo.ID, Pontos = 10 };
+            catalogo.Insert();
+            var desconto = new BonificacaoDesconto(Sige3AppBase.Database) { refBonificacao = b.ID, Pontos = 20, Desconto = 5 };
+            desconto.Insert();
+            Ecras.Correr(() => new lvBonificacaoCatalogo { ParentObject = b }.Edit(catalogo), Ecras.Em<ivBonificacaoCatalogo>(iv =>
+            {
+                Ecras.Campo<ComboBox>(iv, "cPeriodo").SelectedValue = periodo.ID;
+                iv.FindForm().ValidateChildren();
+                Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+            }));
+            Assert.Equal(periodo.ID, BonificacaoCatalogoList.GetbyBonificacao(b).Single().refPeriodo);
+            Ecras.Correr(() => new lvBonificacaoDesconto { ParentObject = b }.Edit(desconto), Ecras.Em<ivBonificacaoDesconto>(iv =>
+            {
+                Ecras.Campo<ComboBox>(iv, "cProduto").SelectedValue = bolo.ID;
+                Ecras.Campo<ComboBox>(iv, "cPeriodo").SelectedValue = periodo.ID;
+                iv.FindForm().ValidateChildren();
+                Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+            }));
+            var lido = BonificacaoDescontoList.GetbyBonificacao(b).Single();
+            Assert.Equal(bolo.ID, lido.refProduto);
+            Assert.Equal(periodo.ID, lido.refPeriodo);
         }
 
         /// <summary>J268: Canteen-delay agenda (a class's delay is shown under the class's name).</summary>

@@ -21,6 +21,7 @@ namespace QuabeLor.Data.Sige3
         public long BonificacaoCatalogoID { get; set; }
         public long refBonificacao { get; set; }
         public long refProduto { get; set; }
+        public long refPeriodo { get; set; }
         public int Pontos { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
@@ -38,6 +39,7 @@ namespace QuabeLor.Data.Sige3
             BonificacaoCatalogoID = dr.GetInt64(dr.GetOrdinal("BonificacaoCatalogoID"));
             refBonificacao = dr.GetInt64(dr.GetOrdinal("refBonificacao"));
             refProduto = dr.GetInt64(dr.GetOrdinal("refProduto"));
+            refPeriodo = dr.GetInt64(dr.GetOrdinal("refPeriodo"));
             Pontos = dr.GetInt32(dr.GetOrdinal("Pontos"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
@@ -52,6 +54,7 @@ namespace QuabeLor.Data.Sige3
             USR = Database.GetUSR();
             Parameters.Add(refBonificacao);
             Parameters.Add(refProduto);
+            Parameters.Add(refPeriodo);
             Parameters.Add(Pontos);
             Parameters.Add(PC);
             Parameters.Add(USR);
@@ -66,12 +69,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refBonificacao", "refProduto", "Pontos", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refBonificacao", "refProduto", "refPeriodo", "Pontos", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(int), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(int), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

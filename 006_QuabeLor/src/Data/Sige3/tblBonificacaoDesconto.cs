@@ -20,6 +20,8 @@ namespace QuabeLor.Data.Sige3
 
         public long BonificacaoDescontoID { get; set; }
         public long refBonificacao { get; set; }
+        public long refProduto { get; set; }
+        public long refPeriodo { get; set; }
         public int Pontos { get; set; }
         public decimal Desconto { get; set; }
         public long PC { get; set; }
@@ -37,6 +39,8 @@ namespace QuabeLor.Data.Sige3
         {
             BonificacaoDescontoID = dr.GetInt64(dr.GetOrdinal("BonificacaoDescontoID"));
             refBonificacao = dr.GetInt64(dr.GetOrdinal("refBonificacao"));
+            refProduto = dr.GetInt64(dr.GetOrdinal("refProduto"));
+            refPeriodo = dr.GetInt64(dr.GetOrdinal("refPeriodo"));
             Pontos = dr.GetInt32(dr.GetOrdinal("Pontos"));
             Desconto = dr.GetDecimal(dr.GetOrdinal("Desconto"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
@@ -51,6 +55,8 @@ namespace QuabeLor.Data.Sige3
             PC = Database.GetPC();
             USR = Database.GetUSR();
             Parameters.Add(refBonificacao);
+            Parameters.Add(refProduto);
+            Parameters.Add(refPeriodo);
             Parameters.Add(Pontos);
             Parameters.Add(Desconto);
             Parameters.Add(PC);
@@ -66,12 +72,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "refBonificacao", "Pontos", "Desconto", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "refBonificacao", "refProduto", "refPeriodo", "Pontos", "Desconto", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(long), typeof(int), typeof(decimal), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(long), typeof(long), typeof(long), typeof(int), typeof(decimal), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName
