@@ -1,6 +1,10 @@
+using System.Windows.Forms;
 using QuabeLor.Business.Config;
+using QuabeLor.Business.Entidades;
+using QuabeLor.SIGE3.Gestor.Config.Entidades;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
@@ -30,6 +34,17 @@ namespace QuabeLor.Tests.Config
             Assert.Equal(TipoOperacoesDD.B2B, lida.DebitoDirecto.TipoOperacao);
             Assert.Equal("E123", lida.Codigo);
             Assert.Equal(4, lida.Image.Width);
+
+            // An establishment's record, opened from its list, keeps the SQL server name typed in it.
+            var est = new Establecimento(Sige3AppBase.Database) { Nome = "Estabelecimento", Numero = 90 };
+            Assert.True(est.Insert() > 0);
+            Ecras.Correr(() => new lvEstablecimento().Edit(est), Ecras.Em<ivEstablecimento>(iv =>
+            {
+                Ecras.Campo<TextBox>(iv, "txtNomeServidor").Text = "servidor-escola";
+                iv.FindForm().ValidateChildren();
+                Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+            }));
+            Assert.Equal("servidor-escola", Establecimento.GetByID(est.ID).ServerName);
         }
     }
 }

@@ -24,6 +24,7 @@ namespace QuabeLor.Data.Sige3
         public int IDMISI { get; set; }
         public long refRefeitorioDefault { get; set; }
         public bool Defeito { get; set; }
+        public string ServerName { get; set; }
         public long PC { get; set; }
         public DateTime UPD { get; set; }
         public long USR { get; set; }
@@ -43,6 +44,7 @@ namespace QuabeLor.Data.Sige3
             IDMISI = dr.GetInt32(dr.GetOrdinal("IDMISI"));
             refRefeitorioDefault = dr.GetInt64(dr.GetOrdinal("refRefeitorioDefault"));
             Defeito = dr.GetBoolean(dr.GetOrdinal("Defeito"));
+            ServerName = dr.IsDBNull(dr.GetOrdinal("ServerName")) ? null : dr.GetString(dr.GetOrdinal("ServerName"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
@@ -59,6 +61,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(IDMISI);
             Parameters.Add(refRefeitorioDefault);
             Parameters.Add(Defeito);
+            Parameters.Add(ServerName);
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
@@ -72,12 +75,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "Numero", "IDMISI", "refRefeitorioDefault", "Defeito", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "Numero", "IDMISI", "refRefeitorioDefault", "Defeito", "ServerName", "PC", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(int), typeof(int), typeof(long), typeof(bool), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(int), typeof(int), typeof(long), typeof(bool), typeof(string), typeof(long), typeof(long), typeof(int) });
         }
 
         public override string DisplayName
