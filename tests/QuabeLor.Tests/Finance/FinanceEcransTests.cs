@@ -11,6 +11,7 @@ using QuabeLor.Business.Terceiros;
 using QuabeLor.Forms.NewForms;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 using Xunit;
@@ -130,7 +131,19 @@ namespace QuabeLor.Tests.Finance
             Assert.True(b.Insert() > 0 && a.Insert() > 0);
             var lista = Abrir<TipoDocumento>(new QuabeLor.SIGE3.Gestor.Documentos.Tipos.lvTipoDocumentos(), () => { var l = TipoDocumentoList.GetAll(); l.Sort("Nome"); return l; }).ToList();
             Assert.True(lista.FindIndex(t => t.ID == a.ID) < lista.FindIndex(t => t.ID == b.ID));
-            a.Purge(); b.Purge();
+            // A type's record, opened from the list, keeps its default number of copies; a series of the type
+            // without a number of its own prints that many.
+            Ecras.Correr(() => new QuabeLor.SIGE3.Gestor.Documentos.Tipos.lvTipoDocumentos().Edit(a), Ecras.Em<QuabeLor.SIGE3.Gestor.Documentos.Tipos.ivTipoDocumentos>(iv =>
+            {
+                Ecras.Campo<System.Windows.Forms.NumericUpDown>(iv, "nudCopias").Value = 3;
+                iv.FindForm().ValidateChildren();
+                Ecras.Clicar(iv, () => Ecras.Campo<System.Windows.Forms.Button>(iv, "btnOk").PerformClick());
+            }));
+            Assert.Equal(3, TipoDocumento.GetByID(a.ID).NumeroCopiasDefeito);
+            var serie = new TipoDocumentoSerie(Sige3AppBase.Database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), refTipoDocumento = a.ID };
+            Assert.True(serie.Insert() > 0);
+            Assert.Equal(3, serie.GetCopias());
+            serie.Purge(); a.Purge(); b.Purge();
         }
 
         /// <summary>J277: the CAE codes' list of the menu.</summary>

@@ -20,6 +20,7 @@ namespace QuabeLor.Data.Sige3
 
         public string Codigo { get; set; }
         public string Nome { get; set; }
+        public int NumeroCopiasDefeito { get; set; }
         public long PC { get; set; }
         public bool QuantidadesNegativas { get; set; }
         public int TerceiroTipo { get; set; }
@@ -44,6 +45,7 @@ namespace QuabeLor.Data.Sige3
         {
             Codigo = dr.IsDBNull(dr.GetOrdinal("Codigo")) ? null : dr.GetString(dr.GetOrdinal("Codigo"));
             Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
+            NumeroCopiasDefeito = dr.GetInt32(dr.GetOrdinal("NumeroCopiasDefeito"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
             QuantidadesNegativas = dr.GetBoolean(dr.GetOrdinal("QuantidadesNegativas"));
             TerceiroTipo = dr.GetInt32(dr.GetOrdinal("TerceiroTipo"));
@@ -61,6 +63,7 @@ namespace QuabeLor.Data.Sige3
             USR = Database.GetUSR();
             Parameters.Add(Codigo);
             Parameters.Add(Nome);
+            Parameters.Add(NumeroCopiasDefeito);
             Parameters.Add(PC);
             Parameters.Add(QuantidadesNegativas);
             Parameters.Add(TerceiroTipo);
@@ -77,12 +80,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Codigo", "Nome", "PC", "QuantidadesNegativas", "TerceiroTipo", "Tipo", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Codigo", "Nome", "NumeroCopiasDefeito", "PC", "QuantidadesNegativas", "TerceiroTipo", "Tipo", "USR", "deleted" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(long), typeof(bool), typeof(int), typeof(int), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(string), typeof(int), typeof(long), typeof(bool), typeof(int), typeof(int), typeof(long), typeof(int) });
         }
 
         public override string DisplayName

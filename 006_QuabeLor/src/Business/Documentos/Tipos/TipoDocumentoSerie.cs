@@ -85,11 +85,12 @@ namespace QuabeLor.Business.Documentos.Tipos
         }
 
         /// <summary>
-        /// O número de cópias que a série imprime (0: o das impressões).
+        /// O número de cópias que a série imprime: o seu, senão o do tipo de documento (NumeroCopiasDefeito);
+        /// 0: o das impressões.
         /// </summary>
         public int GetCopias()
         {
-            return Copias;
+            return Copias != 0 || TipoDocumento == null ? Copias : TipoDocumento.NumeroCopiasDefeito;
         }
     }
 }
