@@ -1,14 +1,18 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using QuabeLor.Business.Relatorios;
+using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Business.Relatorios.Filters;
 using QuabeLor.Business.Relatorios.FiltroSubReport;
 using QuabeLor.Business.Relatorios.Querys;
+using QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports;
 using QuabeLor.SIGE3.Reports.Querys.FiltrosExtra;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
 using Xunit;
+using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
 
 namespace QuabeLor.Tests.Relatorios
 {
@@ -38,6 +42,20 @@ namespace QuabeLor.Tests.Relatorios
             Assert.Equal(pai.ID, Relatorio.GetByID(database, filho.ID).RelatorioPai.ID);
             Assert.Null(pai.RelatorioPai);
             Assert.False(new SubRelatorio(database).CanUpdate());
+
+            // the designer's sub-report record keeps the vertical position typed on it
+            var desenho = new Desenho(database) { refRelatorio = pai.ID, Tipo = DesenhoTipos.subRelatorio, refID = filho.ID };
+            Assert.True(desenho.Insert() > 0);
+            var editado = Relatorio.GetByID(database, filho.ID);
+            NoEcra<frmSubRelatorio>(() => frmSubRelatorio.Update(ref editado, ref desenho, pai), f =>
+            {
+                f.Controls.Find("tbPosicaoY", true).Single().Text = "35";
+                f.ValidateChildren();
+                f.DialogResult = DialogResult.OK;
+            });
+            editado = Relatorio.GetByID(database, filho.ID);
+            NoEcra<frmSubRelatorio>(() => frmSubRelatorio.Update(ref editado, ref desenho, pai),
+                f => Assert.Equal("35", f.Controls.Find("tbPosicaoY", true).Single().Text));
         }
 
         [Fact]

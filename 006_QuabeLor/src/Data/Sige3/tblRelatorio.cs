@@ -38,6 +38,7 @@ namespace QuabeLor.Data.Sige3
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
+        public int PosicaoY { get; set; }
 
         public override long ID
         {
@@ -67,6 +68,7 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            PosicaoY = dr.GetInt32(dr.GetOrdinal("PosicaoY"));
             return true;
         }
 
@@ -92,6 +94,7 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
+            Parameters.Add(PosicaoY);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -102,12 +105,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Nome", "NumeroRelatorio", "VersaoRelatorio", "PosicaoX", "refGrupoRelatorio", "refRelatorioQuery", "refRelatorioPai", "TipoAsInt", "TipoCabecalhoPaginaAsInt", "TipoCaberecalhoRelatorioAsInt", "TipoLocalAsInt", "TipoRelatorioAsInt", "TipoRodapeAsInt", "IsLandscape", "UsaAnoLectivo", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Nome", "NumeroRelatorio", "VersaoRelatorio", "PosicaoX", "refGrupoRelatorio", "refRelatorioQuery", "refRelatorioPai", "TipoAsInt", "TipoCabecalhoPaginaAsInt", "TipoCaberecalhoRelatorioAsInt", "TipoLocalAsInt", "TipoRelatorioAsInt", "TipoRodapeAsInt", "IsLandscape", "UsaAnoLectivo", "PC", "USR", "deleted", "PosicaoY" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(int), typeof(int), typeof(int), typeof(long), typeof(long), typeof(long), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(int), typeof(int), typeof(int), typeof(long), typeof(long), typeof(long), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(bool), typeof(bool), typeof(long), typeof(long), typeof(int), typeof(int) });
         }
 
         public override string DisplayName
