@@ -8,6 +8,7 @@ using QuabeLor.Business.Relatorios.Filters;
 using QuabeLor.Business.Relatorios.FiltroSubReport;
 using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports;
+using QuabeLor.SIGE3.Reports.Filtros;
 using QuabeLor.SIGE3.Reports.Querys.FiltrosExtra;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
@@ -71,6 +72,21 @@ namespace QuabeLor.Tests.Relatorios
             var lido = Filtro.GetByID(database, filtro.ID);
             Assert.True(lido.Obrigatorio);
             Assert.Equal(FiltroTipos.Opcional, lido.Tipo);
+
+            // the filter's record keeps the comment and the header typed on it
+            NoEcra<frmFiltro>(() => frmFiltro.Update(ref lido), f =>
+            {
+                f.Controls.Find("tbComentario", true).Single().Text = "Só turmas activas";
+                f.Controls.Find("tbCabecalho", true).Single().Text = "Turma:";
+                f.ValidateChildren();
+                f.DialogResult = DialogResult.OK;
+            });
+            lido = Filtro.GetByID(database, filtro.ID);
+            NoEcra<frmFiltro>(() => frmFiltro.Update(ref lido), f =>
+            {
+                Assert.Equal("Só turmas activas", f.Controls.Find("tbComentario", true).Single().Text);
+                Assert.Equal("Turma:", f.Controls.Find("tbCabecalho", true).Single().Text);
+            });
 
             // a new extra filter made from the query's list belongs to that query
             var lista = new frmQueryFiltroExtras { ParentObject = query };

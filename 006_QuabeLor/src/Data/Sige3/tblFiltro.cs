@@ -33,6 +33,8 @@ namespace QuabeLor.Data.Sige3
         public DateTime UPD { get; set; }
         public long USR { get; set; }
         public override Deleteds deleted { get; set; }
+        public string ComentarioFiltro { get; set; }
+        public string CabecalhoFiltro { get; set; }
 
         public override long ID
         {
@@ -57,6 +59,8 @@ namespace QuabeLor.Data.Sige3
             UPD = dr.GetDateTime(dr.GetOrdinal("UPD"));
             USR = dr.GetInt64(dr.GetOrdinal("USR"));
             deleted = (Deleteds)dr.GetInt32(dr.GetOrdinal("deleted"));
+            ComentarioFiltro = dr.IsDBNull(dr.GetOrdinal("ComentarioFiltro")) ? null : dr.GetString(dr.GetOrdinal("ComentarioFiltro"));
+            CabecalhoFiltro = dr.IsDBNull(dr.GetOrdinal("CabecalhoFiltro")) ? null : dr.GetString(dr.GetOrdinal("CabecalhoFiltro"));
             return true;
         }
 
@@ -77,6 +81,8 @@ namespace QuabeLor.Data.Sige3
             Parameters.Add(PC);
             Parameters.Add(USR);
             Parameters.Add((int)deleted);
+            Parameters.Add(ComentarioFiltro);
+            Parameters.Add(CabecalhoFiltro);
         }
 
         protected internal override void FillParametersUpdate(List<object> Parameters)
@@ -87,12 +93,12 @@ namespace QuabeLor.Data.Sige3
 
         protected internal override void FillProperties(List<string> propriedades)
         {
-            propriedades.AddRange(new[] { "Titulo", "refFiltroQuery", "IndexFiltroQuery", "IndexFiltroDisplay", "ApresentaFiltro", "MostraCampoFiltro", "MultiSeleccao", "TipoAsInt", "TipoDataAsInt", "Obrigatorio", "PC", "USR", "deleted" });
+            propriedades.AddRange(new[] { "Titulo", "refFiltroQuery", "IndexFiltroQuery", "IndexFiltroDisplay", "ApresentaFiltro", "MostraCampoFiltro", "MultiSeleccao", "TipoAsInt", "TipoDataAsInt", "Obrigatorio", "PC", "USR", "deleted", "ComentarioFiltro", "CabecalhoFiltro" });
         }
 
         protected internal override void FillTypes(List<Type> tipos)
         {
-            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(int), typeof(int), typeof(bool), typeof(bool), typeof(bool), typeof(int), typeof(int), typeof(bool), typeof(long), typeof(long), typeof(int) });
+            tipos.AddRange(new[] { typeof(string), typeof(long), typeof(int), typeof(int), typeof(bool), typeof(bool), typeof(bool), typeof(int), typeof(int), typeof(bool), typeof(long), typeof(long), typeof(int), typeof(string), typeof(string) });
         }
 
         public override string DisplayName
