@@ -10,8 +10,10 @@ using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports;
 using QuabeLor.SIGE3.Reports.Filtros;
 using QuabeLor.SIGE3.Reports.Querys.FiltrosExtra;
+using QuabeLor.SIGE3.Reports.RelatorioBase.RelatoriosExtra;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using Xunit;
 using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
 
@@ -103,6 +105,14 @@ namespace QuabeLor.Tests.Relatorios
             Assert.Equal(new[] { "Turma" }, oferecidos.Select(e => e.Nome).ToArray());
             Assert.Equal(filtro.Titulo, oferecidos[0].FiltroNome);
             Assert.Empty(QueryFiltroExtraList.SelectByRelatorio(database, new Relatorio(database) { Nome = nome }));
+
+            // the report's extra (attached) reports are listed by the name of their query
+            Assert.True(new RelatorioExtra(database) { refRelatorio = rel.ID, refQuery = query.ID }.Insert() > 0);
+            NoEcra<frmRelatorioExtras>(() => frmRelatorioExtras.Run(rel), f =>
+            {
+                var lista = (ucRelatorioExtras)Ecras.Achar(f, typeof(ucRelatorioExtras));
+                Assert.Equal(nome, lista.Grid.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+            });
         }
     }
 }

@@ -31,6 +31,18 @@ namespace QuabeLor.Business.Relatorios
             get { return refQuery == 0 ? null : Query.GetByID(Database, refQuery); }
         }
 
+        /// <summary>
+        /// O nome da consulta extra, como a lista (ucRelatorioExtras) o mostra.
+        /// </summary>
+        public string Nome
+        {
+            get
+            {
+                var q = Query;
+                return q == null ? "" : q.Nome;
+            }
+        }
+
         public RelatorioExtra Clone()
         {
             return (RelatorioExtra)MemberwiseClone();
