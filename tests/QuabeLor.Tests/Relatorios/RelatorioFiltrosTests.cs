@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using QuabeLor.Business.RelatorioContextos;
 using QuabeLor.Business.RelatorioLocals;
 using QuabeLor.Business.Relatorios;
@@ -7,9 +8,12 @@ using QuabeLor.Business.Relatorios.Assinaturas;
 using QuabeLor.Business.Relatorios.Filters;
 using QuabeLor.Business.Relatorios.GrupoRelatorios;
 using QuabeLor.Business.Relatorios.RelatoriosCliente;
+using QuabeLor.Forms.NewForms;
+using QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
 using Xunit;
+using static QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests;
 
 namespace QuabeLor.Tests.Relatorios
 {
@@ -78,6 +82,15 @@ namespace QuabeLor.Tests.Relatorios
             Assert.Equal(new[] { "O Director - Ana Silva", tesoureiro.Titulo }, assinaturas.Select(a => a.TituloNome).ToArray());
             Assert.Equal("", assinaturas[1].AssinaturaDescricao.Nome);
             Assert.Contains(AssinaturaList.GetAll(), a => a.ID == director.ID);
+
+            // the name typed on a signature block's record is printed under its line
+            Aberta<ivAssinaturas>(() => ItemViewer.ShowForm<ivAssinaturas>(tesoureiro), iv =>
+            {
+                Campo<TextBox>(iv, "tbNome").Text = "Rui Costa";
+                iv.FindForm().ValidateChildren();
+                Assert.True(iv.Save().Ok);
+            });
+            Assert.Equal(tesoureiro.Titulo + " - Rui Costa", Relatorio.GetByID(database, rel.ID).GetAssinaturas()[1].TituloNome);
         }
 
         [Fact]

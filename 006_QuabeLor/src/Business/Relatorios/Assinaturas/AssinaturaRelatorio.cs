@@ -31,7 +31,7 @@ namespace QuabeLor.Business.Relatorios.Assinaturas
 
         /// <summary>
         /// Título e nome a imprimir: os personalizados da chave do bloco (AssinaturaCustom), senão o
-        /// título do bloco sem nome.
+        /// título e o nome do próprio bloco.
         /// </summary>
         public IAssinaturaDescricao AssinaturaDescricao
         {
@@ -41,7 +41,7 @@ namespace QuabeLor.Business.Relatorios.Assinaturas
                 if (a == null) return null;
                 var custom = AssinaturaCustomList.GetByChave(Database, a.Chave);
                 if (custom != null) return custom;
-                return new AssinaturaCustom(Database) { Chave = a.Chave, Titulo = a.Titulo, Nome = "" };
+                return new AssinaturaCustom(Database) { Chave = a.Chave, Titulo = a.Titulo, Nome = a.Nome ?? "" };
             }
         }
 
