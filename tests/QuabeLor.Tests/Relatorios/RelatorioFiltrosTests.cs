@@ -9,6 +9,7 @@ using QuabeLor.Business.Relatorios.Filters;
 using QuabeLor.Business.Relatorios.GrupoRelatorios;
 using QuabeLor.Business.Relatorios.RelatoriosCliente;
 using QuabeLor.Forms.NewForms;
+using QuabeLor.SIGE3.Reports.Contexto;
 using QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
@@ -118,6 +119,18 @@ namespace QuabeLor.Tests.Relatorios
             Assert.Equal(pasta.Nome, ic.Grupo);
             Assert.Equal(4321, ic.Numero);
             Assert.False(new RelatorioContexto(database) { refRelatorio = rel.ID }.CanUpdate());
+
+            // the contexts' list shows each context's screen and filter
+            var filtro = new Filtro(database) { Titulo = nome + " turma" };
+            Assert.True(filtro.Insert() > 0);
+            lido.refFiltro = filtro.ID;
+            Assert.True(lido.Update());
+            Aberta<lvRelatoriosContexto>(() => lvRelatoriosContexto.ShowAll(), lv =>
+            {
+                var linha = lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((RelatorioContexto)r.DataBoundItem).ID == contexto.ID);
+                Assert.Equal("ivUtilizadores", linha.Cells["Local"].FormattedValue);
+                Assert.Equal(filtro.Titulo, linha.Cells["Filtro"].FormattedValue);
+            });
         }
     }
 }

@@ -37,9 +37,22 @@ namespace QuabeLor.Business.RelatorioContextos
             get { return refRelatorioLocal == 0 ? null : new RelatorioLocalList(Database).GetByID(refRelatorioLocal); }
         }
 
+        /// <summary>
+        /// O local, como a lista (lvRelatoriosContexto) o mostra.
+        /// </summary>
+        public RelatorioLocal Local
+        {
+            get { return RelatorioLocal; }
+        }
+
         public FiltroGrupo FiltroGrupo
         {
             get { return refFiltroGrupo == 0 ? null : FiltroGrupo.GetByID(Database, refFiltroGrupo); }
+        }
+
+        public Filtro Filtro
+        {
+            get { return refFiltro == 0 ? null : Filtro.GetByID(Database, refFiltro); }
         }
 
         public string Contexto
