@@ -13,6 +13,7 @@ using QuabeLor.Business.Produtos.Escaloes;
 using QuabeLor.Business.Produtos.Fornecedores;
 using QuabeLor.Business.Produtos.Parques;
 using QuabeLor.Business.Produtos.PlanoProfiles;
+using QuabeLor.Business.Terceiros;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Produtos.Agendas;
@@ -33,6 +34,7 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Tests.Forms;
+using QuabeLor.Types.Enums2;
 using Xunit;
 
 namespace QuabeLor.Tests.Produtos
@@ -183,6 +185,18 @@ namespace QuabeLor.Tests.Produtos
                 ((TabControl)lv.Parent.Parent).SelectedTab = (TabPage)lv.Parent;
                 Assert.Equal(QuabeLor.MioConv.MoneyToStr(0.9m), lv.Grid.Rows[0].Cells["PrecoAsStr"].Value);
             }
+
+            // the supplier's picker (ivFornecedor's, in Fornecedor mode) shows each supplier's kind in its Tipo column
+            var t = new Terceiro(Sige3AppBase.Database) { Codigo = p.Codigo, Nome = "Fornecedor " + p.Codigo, Tipo = TerceiroTipos.Fornecedor };
+            Assert.True(t.Insert() > 0);
+            object tipo = null;
+            Ecras.Correr(() => new frmUserPicker(UserPickerControl.PickerTipo.Fornecedor).ShowDialog(), Ecras.Em<frmUserPicker>(u =>
+            {
+                var linha = Ecras.Campo<DataGridView>(u, "grid").Rows.Cast<DataGridViewRow>().Single(r => ((Terceiro)r.DataBoundItem).ID == t.ID);
+                tipo = linha.Cells[2].FormattedValue;
+                Ecras.Fechar(u);
+            }));
+            Assert.Equal(TerceiroTipos.Fornecedor.ToString(), tipo);
         }
 
         /// <summary>J234: Car-park products (a meal menu keeps the car-park tab with its post-paid list).</summary>

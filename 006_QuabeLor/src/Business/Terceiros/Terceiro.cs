@@ -38,6 +38,14 @@ namespace QuabeLor.Business.Terceiros
         }
 
         /// <summary>
+        /// O tipo do terceiro, na coluna Tipo do frmUserPicker onde um utilizador mostra o seu grupo.
+        /// </summary>
+        public string GrupoNome
+        {
+            get { return Tipo.ToString(); }
+        }
+
+        /// <summary>
         /// Os utilizadores ligados a este terceiro (refTerceiro).
         /// </summary>
         public UtilizadorList Dependentes
