@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using QuabeLor.Business.ActividadeNivels;
 using QuabeLor.Business.Actividades;
 using QuabeLor.Business.ActividadeTurmas;
 using QuabeLor.Business.NotasFaltas;
@@ -7,7 +8,9 @@ using QuabeLor.Business.UtilizadorIncricaoActividades;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.SIGE3.Gestor.Actividades;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.School
@@ -76,6 +79,52 @@ namespace QuabeLor.Tests.School
                 u2.Filiacao.Purge(); u2.Purge();
                 turma.Purge();
                 ano.Purge();
+            }
+        }
+
+        /// <summary>J187: an enrolment record (ivUtilizadorInscricaoActividade, opened from the enrolments list) offers the
+        /// classes of its activity's level, and a class picked there shows its timetable.</summary>
+        [Fact]
+        public void TurmaEscolhidaNaInscricaoMostraOHorario()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var a = new Actividade { Nome = Novo("Natação ") };
+            Assert.True(a.Insert() > 0);
+            var nivel = new ActividadeNivel(db) { Nome = Novo("Nível "), refActividade = a.ID };
+            Assert.True(nivel.Insert() > 0);
+            var turma = new ActividadeTurma(db) { Nome = Novo("Turma "), refNivel = nivel.ID };
+            Assert.True(turma.Insert() > 0);
+            var aula = new QuabeLor.Business.ActividadeTurmaHorarios.ActividadeTurmaHorario(db) { refActividadeTurma = turma.ID,
+                HoraInicio = new DateTime(1900, 1, 1, 10, 0, 0), HoraFim = new DateTime(1900, 1, 1, 11, 0, 0) };
+            Assert.True(aula.Insert() > 0);
+            var inscricao = new UtilizadorInscricaoActividade(db) { refActividade = a.ID, refActividadeTurma = turma.ID };
+            string horario = null;
+            try
+            {
+                using (var f = new System.Windows.Forms.Form())
+                {
+                    var lv = new lvUtilizadorInscricaoActividade();
+                    f.Controls.Add(lv);
+                    f.Show();
+                    Ecras.Correr(() => lv.Edit(inscricao), Ecras.Em<ivUtilizadorInscricaoActividade>(iv =>
+                    {
+                        var cmb = Ecras.Campo<CComboBox>(iv, "cmbTurma");
+                        cmb.SelectedIndex = -1;
+                        cmb.SelectedItem = turma;
+                        horario = Ecras.Campo<CLabel>(iv, "lInfoHorario").Text;
+                        Ecras.Fechar(iv);
+                    }));
+                }
+                Assert.NotEqual("", turma.HorarioAsStr);
+                Assert.Equal(turma.HorarioAsStr, horario);
+            }
+            finally
+            {
+                aula.Purge();
+                turma.Purge();
+                nivel.Purge();
+                a.Purge();
             }
         }
     }

@@ -188,9 +188,19 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             SetItens(itens, null, null);
         }
 
+        /// <summary>
+        /// O objecto escolhido (o registo ou o valor do enum da lista ligada), como os ecrãs o lêem; a entrada vazia e os
+        /// itens dados por DataSource tal como estão.
+        /// </summary>
+        public new object SelectedItem
+        {
+            get { var e = base.SelectedItem as Entrada; return e != null && e.Objecto != null ? e.Objecto : base.SelectedItem; }
+            set { base.SelectedItem = value; }
+        }
+
         public T GetSelected<T>()
         {
-            var e = SelectedItem as Entrada;
+            var e = base.SelectedItem as Entrada;
             if (e != null && e.Objecto is T)
                 return (T)e.Objecto;
             // A combo given its list through DataSource holds the objects themselves.
