@@ -527,6 +527,16 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(1, mensagens);
             Assert.True(Utilizador.GetByID(u.ID).UtilizadorAnoLectivo.AcessoAlmoco);
             Assert.True(Utilizador.GetByID(u.ID).RefeicoesMultiplas);
+
+            // The configurations editor sets their state.
+            NoEcra<UserPropertyEditorConfiguracoes>(() => new UserPropertyEditorConfiguracoes(lv.Grid.SelectedRows).ShowDialog(), f =>
+            {
+                var pe = Campo<QuabeLor.Forms.PropertyEditor.PropertyEditor>(f, "cmbEstado");
+                pe.Active = true;
+                Campo<ComboBox>(pe, "cmbValue").SelectedIndex = QuabeLor.BusinessLayer.Enums.EnumList.UtilizadorEstados.FindIndex(e => ((dynamic)e).Value == (int)UtilizadorEstados.Inactivo);
+                mensagens = Respondidas(() => Chamar(f, "DoOk"));
+            });
+            Assert.Equal(UtilizadorEstados.Inactivo, Utilizador.GetByID(u.ID).Estado);
         }
             /// <summary>J144: the cash top-up screen shows the account's holder; topping up an account without a ledger account is refused with one message.</summary>
         [Fact]

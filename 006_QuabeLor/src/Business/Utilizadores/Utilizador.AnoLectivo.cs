@@ -31,6 +31,16 @@ namespace QuabeLor.Business.Utilizadores
             set { UtilizadorAnoLectivo.refEscalao2 = value; }
         }
 
+        /// <summary>
+        /// O estabelecimento do utilizador no ano lectivo activo (o editor de várias fichas das configurações escreve-o
+        /// no registo do ano e depois no utilizador).
+        /// </summary>
+        public long refEstabelecimento
+        {
+            get { return UtilizadorAnoLectivo.refEstabelecimento; }
+            set { UtilizadorAnoLectivo.refEstabelecimento = value; }
+        }
+
         public bool AcessoLivre
         {
             get { return UtilizadorAnoLectivo.AcessoLivre; }

@@ -11,6 +11,12 @@ namespace QuabeLor.Business.Utilizadores
             set { Tipo = (UtilizadorTipos)value; }
         }
 
+        public int EstadoAsInt
+        {
+            get { return (int)Estado; }
+            set { Estado = (UtilizadorEstados)value; }
+        }
+
         /// <summary>
         /// As compras do utilizador requerem autorização (a coluna RequerAutorizacao).
         /// </summary>
