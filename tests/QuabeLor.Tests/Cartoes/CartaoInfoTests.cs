@@ -67,6 +67,34 @@ namespace QuabeLor.Tests.Cartoes
                     Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
                 }));
                 Assert.Equal(1, Cartao.GetByID(dele.ID).BCartaoTipo);
+
+                // The cards' properties editor (lvCartoes' command on the chosen rows), in back-office mode, gives them a school.
+                var parametros = QuabeLor.Business.MioApplication.Params;
+                var modo = parametros.ModoFuncionamentoSistema;
+                parametros.ModoFuncionamentoSistema = QuabeLor.Types.Enums.FuncionamentoSistemaTipos.Backoffice;
+                try
+                {
+                    using (var lista = new Form())
+                    {
+                        var grelha = new DataGridView { Dock = DockStyle.Fill, DataSource = CartaoInfoList.GetByUser(ut) };
+                        lista.Controls.Add(grelha);
+                        lista.Show();
+                        grelha.Rows[0].Selected = true;
+                        Utilizadores.FichaUtilizadorTabsTests.NoEcra<QuabeLor.SIGE3.Gestor.Utilizadores.CartoesPropertyEditor>(
+                            () => new QuabeLor.SIGE3.Gestor.Utilizadores.CartoesPropertyEditor(grelha.SelectedRows).ShowDialog(), f =>
+                        {
+                            var pe = Ecras.Campo<QuabeLor.Forms.PropertyEditor.PropertyEditor>(f, "cmbEstabelecimento");
+                            pe.Active = true;
+                            Ecras.Campo<ComboBox>(pe, "cmbValue").SelectedIndex = QuabeLor.Business.Entidades.EstablecimentoList.GetAll().FindIndex(e => e.ID == escola.ID);
+                            Utilizadores.FichaUtilizadorTabsTests.Respondidas(() => Utilizadores.FichaUtilizadorTabsTests.Chamar(f, "DoOk"));
+                        });
+                    }
+                }
+                finally
+                {
+                    parametros.ModoFuncionamentoSistema = modo;
+                }
+                Assert.Equal(escola.ID, Cartao.GetByID(dele.ID).refEstablecimento);
                 escola.Purge();
             }
             finally
