@@ -185,8 +185,16 @@ namespace QuabeLor.Tests.Users
             var perfil = new FeriasPerfil { Nome = Novo("Ferias ") };
             Assert.True(perfil.Insert() > 0);
             var u = NovoUtilizador();
+            var escalao = new dbEscalao(Sige3AppBase.Database) { Nome = Novo("Escalao ") };
+            Assert.True(escalao.Insert() > 0);
+            var escola = new QuabeLor.Business.Entidades.Entidade(Sige3AppBase.Database) { Nome = Novo("Escola ") };
+            Assert.True(escola.Insert() > 0);
+            u.refEscalao = escalao.ID;
+            u.refEstabelecimento = escola.ID;
+            Assert.True(u.UpdateRow());
             var outro = NovoUtilizador();
             int mensagens = -1;
+            DataGridViewCellCollection celulas = null;
             NoEcra<frmUtilizadorMultiPerfilFerias>(frmUtilizadorMultiPerfilFerias.Run, f =>
             {
                 var uc = Campo<ucUtilizadorMultiPerfilFerias>(f, "ucUtilizadorMultiPerfilFerias1");
@@ -195,8 +203,13 @@ namespace QuabeLor.Tests.Users
                 var utilizadores = Campo<QuabeLor.SIGE3.Gestor.ucUtilizadores>(uc, "ucUtilizadores1");
                 foreach (DataGridViewRow r in utilizadores.Grid.Rows)
                     r.Selected = ((Utilizador)r.DataBoundItem).ID == u.ID;
+                // The users' grid shows each user's level and school (school layout).
+                celulas = utilizadores.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((Utilizador)r.DataBoundItem).ID == u.ID).Cells;
+                Assert.Equal(escalao.Nome, celulas.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "EscalaoNome").Value);
+                Assert.Equal(escola.Nome, celulas.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "EntidadeNome").Value);
                 mensagens = Respondidas(() => Chamar(uc, "SetPerfisFeriasToUtilizadores"));
             });
+            Assert.NotNull(celulas);
             Assert.Equal(1, mensagens);
             Assert.Equal(perfil.ID, Utilizador.GetByID(u.ID).refFeriasPerfil);
             Assert.NotEqual(perfil.ID, Utilizador.GetByID(outro.ID).refFeriasPerfil);

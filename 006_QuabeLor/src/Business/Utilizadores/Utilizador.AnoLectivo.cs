@@ -41,6 +41,19 @@ namespace QuabeLor.Business.Utilizadores
             set { UtilizadorAnoLectivo.refEstabelecimento = value; }
         }
 
+        /// <summary>
+        /// O nome do estabelecimento (entidade) do utilizador no ano lectivo activo, como o mostram as listas.
+        /// </summary>
+        public string EntidadeNome
+        {
+            get
+            {
+                if (refEstabelecimento == 0) return "";
+                QuabeLor.Business.Entidades.Entidade e = new QuabeLor.Business.Entidades.Entidade(Database);
+                return e.Select(refEstabelecimento) ? e.Nome : "";
+            }
+        }
+
         public bool AcessoLivre
         {
             get { return UtilizadorAnoLectivo.AcessoLivre; }

@@ -119,6 +119,11 @@ namespace QuabeLor.Business.Utilizadores
             set { SetEscalao(value); }
         }
 
+        public string EscalaoNome
+        {
+            get { dbEscalao e = EscalaoPrincipal; return e == null ? "" : e.Nome; }
+        }
+
         /// <summary>
         /// O escalão das refeições do dia dt: o escalão alternativo do ano lectivo nos seus dias da semana, senão o
         /// escalão do utilizador (null sem escalão).

@@ -11,5 +11,10 @@ namespace QuabeLor.Business.Utilizadores
         {
             get { return refTerceiro == 0 ? null : Terceiro.GetByID(refTerceiro); }
         }
+
+        public string TerceiroCodigo
+        {
+            get { Terceiro t = Terceiro; return t == null ? "" : t.Codigo; }
+        }
     }
 }

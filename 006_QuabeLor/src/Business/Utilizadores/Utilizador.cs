@@ -134,6 +134,14 @@ namespace QuabeLor.Business.Utilizadores
             get { return PrimeiroGrupo == null ? "" : PrimeiroGrupo.Nome; }
         }
 
+        /// <summary>
+        /// O nome do (primeiro) grupo, como o pede a lista de quem está dentro (GrupoNome).
+        /// </summary>
+        public string Grupo
+        {
+            get { return GrupoNome; }
+        }
+
         public bool IsInGrupo(long grupoID)
         {
             return Grupos.IndexOfID(grupoID) >= 0;
