@@ -70,6 +70,8 @@ namespace QuabeLor.Tests.Utilizadores
                 if (condicoes.Count == 0)
                     Assert.True(new CondicaoPagamento(db) { Codigo = "PP", Nome = "Pronto pagamento" }.Insert() > 0);
                 var u = NovoUtilizador();
+                u.Processo = 4242;
+                Assert.True(u.UpdateRow());
                 Assert.True(u.GetUtilizadorAnoLectivo(Sige3AppBase.AnoLectivoID).Insert() > 0);
                 var turma = new Turma(db) { Nome = Novo("T "), refAnoLectivo = Sige3AppBase.AnoLectivoID };
                 Assert.True(turma.Insert() > 0);
@@ -87,6 +89,7 @@ namespace QuabeLor.Tests.Utilizadores
                     }
                     grelha.ClearSelection();
                     grelha.Rows.Cast<DataGridViewRow>().Single(r => ((Utilizador)r.DataBoundItem).ID == u.ID).Selected = true;
+                    Assert.Equal("4242", grelha.Rows.Cast<DataGridViewRow>().Single(r => ((Utilizador)r.DataBoundItem).ID == u.ID).Cells["Processo"].Value);
                     Assert.Equal(1, Respondidas(() => Chamar(f, "cButton1_Click", f, EventArgs.Empty)));
                     Assert.DoesNotContain((System.Collections.Generic.List<Utilizador>)grelha.DataSource, x => x.ID == u.ID);
                 });

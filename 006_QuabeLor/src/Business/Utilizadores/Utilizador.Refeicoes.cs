@@ -32,5 +32,10 @@ namespace QuabeLor.Business.Utilizadores
         {
             get { return Processo == 0 ? "" : Processo.ToString(); }
         }
+
+        public string ProcessoAsStr
+        {
+            get { return ProcessoAsString; }
+        }
     }
 }
