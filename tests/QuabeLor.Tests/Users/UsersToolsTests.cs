@@ -180,6 +180,22 @@ namespace QuabeLor.Tests.Users
                 Assert.Contains(linhas, r => r.ID == regra.ID);
             }
             regra.Purge();
+
+            // The vacancies screen shows each vacancy's school year and grade.
+            var grau = new Ano(Sige3AppBase.Database) { Nome = Novo("Ano ") };
+            Assert.True(grau.Insert() > 0);
+            var vagas = new PIVagas(Sige3AppBase.Database) { refAnoLectivo = Sige3AppBase.AnoLectivoID, refAno = grau.ID, Vagas = 25 };
+            Assert.True(vagas.Insert() > 0);
+            using (var frm = new FormMioBase())
+            using (var uc = new ucPIVagass())
+            {
+                frm.Controls.Add(uc);
+                uc.Init(frm, null);
+                var celulas = uc.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((PIVagas)r.DataBoundItem).ID == vagas.ID).Cells;
+                Assert.Equal(AnoLectivo.GetByID(Sige3AppBase.Database, Sige3AppBase.AnoLectivoID).Nome, celulas.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "AnoLectivoNome").Value);
+                Assert.Equal(grau.Nome, celulas.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "AnoNome").Value);
+            }
+            vagas.Purge(); grau.Purge();
         }
             [Fact]
         public void VectorBasesScreenOfAUserShowsOnlyHisValues()

@@ -37,6 +37,16 @@ namespace QuabeLor.Business.ControloAcessos
             set { refAcessoLotacao = value == null ? 0 : value.ID; }
         }
 
+        public string LocalNome
+        {
+            get
+            {
+                if (refAcessoLocal == 0) return "";
+                AcessoLocal l = new AcessoLocal(Database);
+                return l.Select(refAcessoLocal) ? l.Nome : "";
+            }
+        }
+
         /// <summary>
         /// Uma cópia (mesmas colunas e ID), para editar sem mexer no original.
         /// </summary>

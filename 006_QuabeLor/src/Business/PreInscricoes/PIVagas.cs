@@ -24,6 +24,16 @@ namespace QuabeLor.Business.PreInscricoes
             return new PIVagasList(Database);
         }
 
+        public string AnoLectivoNome
+        {
+            get { QuabeLor.Business.NotasFaltas.AnoLectivo a = refAnoLectivo == 0 ? null : QuabeLor.Business.NotasFaltas.AnoLectivo.GetByID(Database, refAnoLectivo); return a == null ? "" : a.Nome; }
+        }
+
+        public string AnoNome
+        {
+            get { QuabeLor.Business.NotasFaltas.Ano a = refAno == 0 ? null : QuabeLor.Business.NotasFaltas.Ano.GetByID(Database, refAno); return a == null ? "" : a.DisplayName; }
+        }
+
         /// <summary>
         /// Cópia para edição (os ecrãs editam a cópia e só a gravam no fim).
         /// </summary>
