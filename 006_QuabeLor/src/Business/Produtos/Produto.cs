@@ -196,6 +196,32 @@ namespace QuabeLor.Business.Produtos
             }
         }
 
+        /// <summary>O stock no armazém deste posto, como o dá ProdutoInfo nas listas de produtos.</summary>
+        public double StockDisplay
+        {
+            get
+            {
+                long armazem = Sige3AppBase.Info == null || Sige3AppBase.Info.Computer == null ? 0 : Sige3AppBase.Info.Computer.refArmazem;
+                return GetStockByArmazem(armazem);
+            }
+        }
+
+        public double StockGeralDisplay
+        {
+            get { return Stock; }
+        }
+
+        public string PrecoBaseAsStr
+        {
+            get { return MioConv.MoneyToStr(PrecoBase); }
+        }
+
+        /// <summary>O (primeiro) grupo do produto.</summary>
+        public string GrupoNome
+        {
+            get { ProdutoGrupoList l = Grupos; return l.Count == 0 ? "" : l[0].Nome; }
+        }
+
         private ProdutoAlergenicos _Alergenicos;
 
         public ProdutoAlergenicos Alergenicos
