@@ -92,7 +92,7 @@ namespace QuabeLor.Business.Produtos
             }
         }
 
-        private static string Nome(IDBEntityBase e, long id)
+        internal static string Nome(IDBEntityBase e, long id)
         {
             return id != 0 && e.Select(id) ? e.DisplayName : "";
         }

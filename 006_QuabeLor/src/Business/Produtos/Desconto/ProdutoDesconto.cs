@@ -52,21 +52,16 @@ namespace QuabeLor.Business.Produtos.Desconto
             {
                 switch (Tipo)
                 {
-                    case ProdutoDescontoTipos.Utilizador: return Nome(new Utilizador(Database), refUtilizador);
-                    case ProdutoDescontoTipos.Grupo: return Nome(new UtilizadorGrupo(Database), refUtilizadorGrupo);
-                    case ProdutoDescontoTipos.Escalao: return Nome(new dbEscalao(Database), refEscalao);
-                    case ProdutoDescontoTipos.Ciclo: return Nome(new TurmaCiclo(Database), refCiclo);
-                    case ProdutoDescontoTipos.Ano: return Nome(new Ano(Database), refAno);
-                    case ProdutoDescontoTipos.Turma: return Nome(new Turma(Database), refTurma);
-                    case ProdutoDescontoTipos.UtilizadorClasse: return Nome(new UtilizadorClasse(Database), refUtilizadorClasse);
+                    case ProdutoDescontoTipos.Utilizador: return ProdutoRestricao.Nome(new Utilizador(Database), refUtilizador);
+                    case ProdutoDescontoTipos.Grupo: return ProdutoRestricao.Nome(new UtilizadorGrupo(Database), refUtilizadorGrupo);
+                    case ProdutoDescontoTipos.Escalao: return ProdutoRestricao.Nome(new dbEscalao(Database), refEscalao);
+                    case ProdutoDescontoTipos.Ciclo: return ProdutoRestricao.Nome(new TurmaCiclo(Database), refCiclo);
+                    case ProdutoDescontoTipos.Ano: return ProdutoRestricao.Nome(new Ano(Database), refAno);
+                    case ProdutoDescontoTipos.Turma: return ProdutoRestricao.Nome(new Turma(Database), refTurma);
+                    case ProdutoDescontoTipos.UtilizadorClasse: return ProdutoRestricao.Nome(new UtilizadorClasse(Database), refUtilizadorClasse);
                     default: return "";
                 }
             }
-        }
-
-        private static string Nome(IDBEntityBase registo, long id)
-        {
-            return id != 0 && registo.Select(id) ? registo.DisplayName : "";
         }
 
         public Utilizador Utilizador
