@@ -6,6 +6,10 @@ dotnet build QuabeLor.slnx -v q -clp:NoSummary -nologo
 # The CAN service's serial network test (Rede=Serie) opens a pseudo-terminal as its COM port: Mono sets the port's
 # modem lines, which a pseudo-terminal refuses, so that run alone gets stubs/Can/ptysinais.c preloaded.
 gcc -shared -fPIC -O2 -o tests/QuabeLor.Tests/bin/ptysinais.so stubs/Can/ptysinais.c -ldl
+# The Windows print spooler's stand-in (stubs/Impressora/winspool.c: each slip to a CUPS printer), which QuabeLor.dll.config
+# maps winspool.drv to, beside each program that prints slips: the Gestor, the services' host and the tests.
+gcc -shared -fPIC -O2 -o 006_QuabeLor/bin/libwinspool.so stubs/Impressora/winspool.c -lcups
+for d in 011_QuabelorSIGE3Gestor 010_QuabeLorServers/Host tests/QuabeLor.Tests; do cp 006_QuabeLor/bin/libwinspool.so $d/bin/Debug/; done
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 export MONO_IOMAP=all
 set +e

@@ -65,7 +65,7 @@ namespace QuabeLor.Tests.Finance
             Taloes.Preparar();
             var store = QuabeLor.SIGE3.Reports.ExtensionMethods.GetPdfStore();
             store.Clear();
-            // The slip goes through the printer driver (the OPOS path is Windows' own), kept as PDF here.
+            // The slip goes through the printer driver, kept as PDF here to be read.
             var gestor = MioApplication.SIGE.Gestor.Params;
             bool driver = gestor.UtilizaDriverPOS;
             gestor.UtilizaDriverPOS = true;

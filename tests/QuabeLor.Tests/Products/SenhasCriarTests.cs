@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using QuabeLor.Business.Senhas;
 using QuabeLor.SIGE3.Gestor.Senhas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Produtos;
+using QuabeLor.Tests.Reports;
 using Xunit;
 
 namespace QuabeLor.Tests.Products
@@ -57,6 +61,45 @@ namespace QuabeLor.Tests.Products
                 doLote = new[] { linha.Cells["DataEmissaoAsStr"].Value, linha.Cells["TotalLivres"].Value };
             });
             Assert.Equal(new object[] { hoje, 2 }, doLote);
+        }
+
+        /// <summary>The ids of the jobs that the printers (CUPS) have completed.</summary>
+        private static List<int> Trabalhos()
+        {
+            var info = new ProcessStartInfo("lpstat", "-W completed -o") { RedirectStandardOutput = true, UseShellExecute = false };
+            using (var p = Process.Start(info))
+            {
+                string s = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return Regex.Matches(s, @"^\S+-(\d+)\s", RegexOptions.Multiline).Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).ToList();
+            }
+        }
+
+        /// <summary>
+        /// J042/J043: a saved batch prints each voucher and the batch's summary on the slip printer (the system's
+        /// default, the null printer of stubs/Impressora), through the raw commands of OPOSTicketList and the print
+        /// spooler (stubs/Impressora/winspool.c): each slip is two jobs, its code page when the printer is opened and
+        /// then its commands.
+        /// </summary>
+        [Fact]
+        public void J042_J043_LoteGravadoImprimeAsSenhasEOResumo()
+        {
+            Taloes.Preparar();
+            int antes = Trabalhos().DefaultIfEmpty(0).Max();
+            var lote = new SenhaProcessamento(Sige3AppBase.Database) { Nome = "Visita " + Guid.NewGuid().ToString("N").Substring(0, 6), TotalSenhas = 2 };
+            var iv = new ivSenhasCriar { Item = lote };
+            iv.Senha.Valor = 2.5m;
+            iv.Senha.DataInicio = DateTime.Today;
+            using (var f = new Form())
+            {
+                f.Controls.Add(iv);
+                f.Show();
+                Assert.True(iv.Save().Ok);
+            }
+            var fim = DateTime.Now.AddSeconds(20);
+            while (Trabalhos().Count(t => t > antes) < 6 && DateTime.Now < fim)
+                System.Threading.Thread.Sleep(250);
+            Assert.Equal(6, Trabalhos().Count(t => t > antes));
         }
 
         /// <summary>A batch for an association is not saved without its plan.</summary>

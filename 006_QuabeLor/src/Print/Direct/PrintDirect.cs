@@ -23,11 +23,12 @@ namespace QuabeLor.Print.Direct
         public static extern long StartPagePrinter(IntPtr hPrinter);
 
         /// <summary>
-        /// WritePrinter is marshalled as Ansi, so each character becomes one byte and the length
-        /// given in characters equals the byte count for single byte commands.
+        /// WritePrinter takes the bytes of the commands, one byte a character in Windows-1252 (the
+        /// code page the slips select with ESC t 16). A string marshalled as Ansi gave that on
+        /// Windows, but Mono marshals it as UTF-8 and ends it at its first NUL, which the commands hold.
         /// </summary>
         [DllImport("winspool.drv", EntryPoint="WritePrinter", CharSet=CharSet.Ansi, ExactSpelling=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
-        public static extern long WritePrinter(IntPtr hPrinter, string data, Int32 buf, ref Int32 pcWritten);
+        public static extern long WritePrinter(IntPtr hPrinter, byte[] data, Int32 buf, ref Int32 pcWritten);
 
         [DllImport("winspool.drv", EntryPoint="EndPagePrinter", CharSet=CharSet.Unicode, ExactSpelling=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
         public static extern long EndPagePrinter(IntPtr hPrinter);
@@ -56,7 +57,8 @@ namespace QuabeLor.Print.Direct
             StartDocPrinter(ptrPrinter, 1, ref DI);
             StartPagePrinter(ptrPrinter);
             // dwWritten receives the number of bytes actually written but is not read afterwards.
-            WritePrinter(ptrPrinter, PCL5Commands, PCL5Commands.Length, ref dwWritten);
+            byte[] bytes = Encoding.GetEncoding(1252).GetBytes(PCL5Commands);
+            WritePrinter(ptrPrinter, bytes, bytes.Length, ref dwWritten);
             EndPagePrinter(ptrPrinter);
             EndDocPrinter(ptrPrinter);
             ClosePrinter(ptrPrinter);
