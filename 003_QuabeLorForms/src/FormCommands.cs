@@ -22,6 +22,7 @@ namespace QuabeLor.Forms
         public void Set(string key, EventHandlerCommand handler)
         {
             _Handlers[key] = handler;
+            Testar(key);
         }
 
         public void Set(string key, ActionType actionType, EventHandlerCommand handler, EventHandlerCommandTester tester)
@@ -30,6 +31,7 @@ namespace QuabeLor.Forms
             _Actions[key] = actionType;
             if (tester != null)
                 _Testers[key] = tester;
+            Testar(key);
         }
 
         /// <summary>
@@ -44,6 +46,7 @@ namespace QuabeLor.Forms
         public void AddTester(string key, EventHandlerCommandTester tester)
         {
             _Testers[key] = tester;
+            Testar(key);
         }
 
         public void RemoveAll()
@@ -90,6 +93,20 @@ namespace QuabeLor.Forms
                 b.Enabled = CanRun((b as MioBotao).CommandKey);
             foreach (var i in _Itens)
                 i.Enabled = CanRun(i.Tag as string);
+        }
+
+        /// <summary>
+        /// Um comando registado depois de NewControl e RunTester (frmDesenhoRelatorio liga a barra e só depois
+        /// regista os comandos) activa logo os botões e itens da sua chave.
+        /// </summary>
+        private void Testar(string key)
+        {
+            foreach (var b in _Botoes)
+                if ((b as MioBotao).CommandKey == key)
+                    b.Enabled = CanRun(key);
+            foreach (var i in _Itens)
+                if (i.Tag as string == key)
+                    i.Enabled = CanRun(key);
         }
 
         private bool CanRun(string key)

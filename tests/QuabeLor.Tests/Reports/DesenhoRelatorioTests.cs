@@ -22,8 +22,8 @@ namespace QuabeLor.Tests.Reports
 {
     /// <summary>
     /// J015: the report designer (as ucRelatorios' design command runs it, on the default printer: the null printer of
-    /// stubs/Impressora) previews the report, applies a footer chosen in its panel and saves it with Ok. Its formats
-    /// window lists the report's own filter-field formats, and one of them is edited there.
+    /// stubs/Impressora) previews the report with its tools enabled, applies a footer chosen in its panel and saves it
+    /// with Ok. Its formats window lists the report's own filter-field formats, and one of them is edited there.
     /// </summary>
     [Collection("Sem paralelo")]
     public class DesenhoRelatorioTests
@@ -52,7 +52,14 @@ namespace QuabeLor.Tests.Reports
             PrintPreviewControl preview = null;
             Ecras.Correr(() => frmDesenhoRelatorio.Run(Relatorio.GetByID(db, rel.ID)),
                 Ecras.Em<frmFilterDesign>(f => Ecras.Fechar(f, DialogResult.OK)),
-                Ecras.Em<frmDesenhoRelatorio>(f => Ecras.Clicar(f, () => Ecras.Campo<ToolStripButton>(f, "tsAdicionaFormatacao").PerformClick())),
+                Ecras.Em<frmDesenhoRelatorio>(f =>
+                {
+                    // The tools whose commands the designer registers once shown ("1" to "7" but the report type's
+                    // "3") are enabled.
+                    Assert.Equal(new[] { "tsCabecalhoRelatorio", "tsCabecalhoPagina", "tsRodape", "tsGrupo", "tsAdicionaDesenhos", "tsAdicionaFormatacao" },
+                        Ecras.Campo<ToolStrip>(f, "toolbox1").Items.OfType<ToolStripButton>().Where(b => b.Enabled).Select(b => b.Name));
+                    Ecras.Clicar(f, () => Ecras.Campo<ToolStripButton>(f, "tsAdicionaFormatacao").PerformClick());
+                }),
                 Ecras.Em<ucDesignFormatacoes>(uc =>
                 {
                     Assert.Equal(new[] { formato.ID }, uc.Grid.Rows.Cast<DataGridViewRow>().Select(r => ((Formatacao)r.DataBoundItem).ID));
