@@ -7,29 +7,14 @@ namespace QuabeLor.SIGE3.Gestor
 {
     /// <summary>
     /// O posto e a aplicação do Gestor, lidos da base de dados: a aplicação do tipo do Gestor (corAplicacao; sem ela,
-    /// "aplicação sem licença") e o posto registado com o nome deste computador (corPosto; sem ele, "terminal sem
-    /// acesso"). A permissão de ligação é o Gestor estar registado nesse posto (corPostoAplicacao).
+    /// "aplicação sem licença") e o posto registado com o nome deste computador (corPosto, lido por Sige3AplicationInfo
+    /// como nos serviços; sem ele, "terminal sem acesso"). A permissão de ligação é o Gestor estar registado nesse
+    /// posto (corPostoAplicacao).
     /// </summary>
     public class GestorInfo : Sige3AplicationInfo
     {
         public GestorInfo(MioApplicationBase app) : base(app)
         {
-        }
-
-        protected override IComputerBase GetComputer()
-        {
-            IMioDatabase db = Sige3AppBase.Database.MioDatabase;
-            IMioDataReader r = db.ExecuteReader("corPosto_SelectRowByNome", ComputerName);
-            try
-            {
-                if (!r.Read())
-                    return null;
-                return new ComputerBase { ID = (long)r["PostoID"], Nome = (string)r["Nome"], IP = r["IP"] as string };
-            }
-            finally
-            {
-                db.Close(r);
-            }
         }
 
         protected override IApplicationBase GetApplication()

@@ -1,4 +1,6 @@
+using System.Net;
 using QuabeLor.Applications;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Licences;
 using QuabeLor.Net.Frames;
 using QuabeLor.Sige3.Business;
@@ -14,6 +16,19 @@ namespace QuabeLor.Tests.Data
         public static TestApp Start()
         {
             return (MioApplicationBase.Instance as TestApp) ?? new TestApp();
+        }
+
+        /// <summary>This machine's posto as an installation registers it (db/900_seed_gestor.sql): the corPosto row named
+        /// as the machine, added when missing.</summary>
+        public static Posto PostoDestaMaquina()
+        {
+            Posto p = Posto.GetByNome(Database, Dns.GetHostName());
+            if (p == null)
+            {
+                p = new Posto(Database) { Nome = Dns.GetHostName(), Descricao = "Posto do Gestor", IP = "127.0.0.1" };
+                p.Insert();
+            }
+            return p;
         }
 
         public override string Ppass { get { return ""; } }

@@ -16,8 +16,9 @@ using Xunit;
 namespace QuabeLor.Tests.Servers
 {
     /// <summary>
-    /// J114: The Access service's turnstile boards: a card read on a board of this workstation is answered from the access
-    /// rules of the board's point (let through or refused) and registered against the card's user.
+    /// J114: The Access service's turnstile boards: a card read on a board of this workstation (the posto named as the
+    /// machine) is answered from the access rules of the board's point (let through or refused) and registered against
+    /// the card's user.
     /// </summary>
     public class AccessServerTests
     {
@@ -30,16 +31,17 @@ namespace QuabeLor.Tests.Servers
             Utilizador ut;
             AcessoPonto porta;
             Action apagar = PontoComEntrada(serial, "Torniquete " + serial, out ut, out porta);
+            long posto = TestApp.PostoDestaMaquina().ID;
             using (var placa = new PlacaMxs(0))
             {
                 var rede = new RedeEthernet(db)
                 {
-                    Nome = "Torniquete", IP = "127.0.0.1", Porto = placa.Porto, refPosto = MioApplication.PostoID,
+                    Nome = "Torniquete", IP = "127.0.0.1", Porto = placa.Porto, refPosto = posto,
                     Modo = CanCardModes.Acessos, LerNCartao = TipoLeituraCartoes.N_Codificado, refAcessoPonto = porta.ID
                 };
                 rede.Insert();
                 // a room board that lets in by the class list (mode 9) is this service's too
-                var salas = new RedeEthernet(db) { Nome = "Sala", IP = "127.0.0.1", Porto = placa.Porto + 1, refPosto = MioApplication.PostoID, Modo = CanCardModes.ControloSalasLista };
+                var salas = new RedeEthernet(db) { Nome = "Sala", IP = "127.0.0.1", Porto = placa.Porto + 1, refPosto = posto, Modo = CanCardModes.ControloSalasLista };
                 salas.Insert();
                 var torniquetes = new Torniquetes(new Servico());
                 salas.Purge();

@@ -17,8 +17,9 @@ using Xunit;
 namespace QuabeLor.Tests.Servers
 {
     /// <summary>
-    /// J117: The CAN service's serial networks: a card read at a board of this workstation's CAN network is answered
-    /// from the access rules of the board's point (let through or refused) and registered against the card's user.
+    /// J117: The CAN service's serial networks: a card read at a board of this workstation's CAN network (the posto named
+    /// as the machine) is answered from the access rules of the board's point (let through or refused) and registered
+    /// against the card's user.
     /// </summary>
     [Trait("Rede", "Serie")]
     public class CanServerTests
@@ -34,9 +35,7 @@ namespace QuabeLor.Tests.Servers
             Utilizador ut;
             AcessoPonto porta;
             Action apagar = AccessServerTests.PontoComEntrada(serial, "Porta " + serial, out ut, out porta);
-            var posto = new Posto(db) { Nome = "Posto " + serial };
-            posto.Insert();
-            var antes = MioApplicationBase.Info.Computer;
+            var posto = TestApp.PostoDestaMaquina();
             using (var placa = new PlacaCan())
             {
                 var rede = new RedeCan(db) { Nome = "CAN " + serial, Tipo = CanNetTypes.Serial, SerialPorta = placa.Porta, NetID = 1, refPosto = posto.ID };
@@ -49,7 +48,6 @@ namespace QuabeLor.Tests.Servers
                 try
                 {
                     // the service's start (InitAll) on this workstation
-                    MioApplicationBase.Info.Computer = posto;
                     can = new CanLocal(new Servico());
                     can.Start();
 
@@ -69,9 +67,8 @@ namespace QuabeLor.Tests.Servers
                 finally
                 {
                     if (can != null) can.Stop();
-                    MioApplicationBase.Info.Computer = antes;
                     leitor.AcessoTerminal.Purge(); leitor.Purge(); rede.Purge();
-                    apagar(); posto.Purge();
+                    apagar();
                 }
             }
         }

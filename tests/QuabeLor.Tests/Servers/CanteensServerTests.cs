@@ -37,11 +37,12 @@ namespace QuabeLor.Tests.Servers
             periodo.Insert();
             var refeicao = new Refeicao(db) { refUtilizador = ut.ID, DataRefeicao = Sige3AppBase.Now.Date, refRefeitorio = refeitorio.ID, refPeriodo = periodo.ID, RefeicoesMarcadas = 1 };
             refeicao.Insert();
+            long posto = TestApp.PostoDestaMaquina().ID;
             using (var placa = new PlacaMxs(0))
             {
                 var rede = new RedeEthernet(db)
                 {
-                    Nome = "Refeitório", IP = "127.0.0.1", Porto = placa.Porto, refPosto = MioApplication.PostoID,
+                    Nome = "Refeitório", IP = "127.0.0.1", Porto = placa.Porto, refPosto = posto,
                     Modo = CanCardModes.Refeitorio, LerNCartao = TipoLeituraCartoes.N_Codificado, refRefeitorio = refeitorio.ID
                 };
                 rede.Insert();

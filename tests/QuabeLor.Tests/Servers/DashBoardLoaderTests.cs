@@ -19,7 +19,8 @@ namespace QuabeLor.Tests.Servers
 {
     /// <summary>
     /// J125: The dashboard cache task of the Schedule service (task key DashBoard): each set of figures of the workstation
-    /// (accesses, top-ups, sales, stock, today's meals) is stored as JSON in the row of its type.
+    /// (the posto named as the machine: accesses, top-ups, sales, stock, today's meals) is stored as JSON in the row of
+    /// its type.
     /// </summary>
     public class DashBoardLoaderTests
     {
@@ -36,8 +37,12 @@ namespace QuabeLor.Tests.Servers
             est.Insert();
             var local = new AcessoLocal(db) { Nome = nome };
             local.Insert();
-            var posto = new Posto(db) { Nome = nome, refEstablecimento = est.ID, refLocal = local.ID };
-            posto.Insert();
+            // this machine's posto, of the establishment and place whose figures the task gathers
+            var posto = TestApp.PostoDestaMaquina();
+            long estAntes = posto.refEstablecimento, localAntes = posto.refLocal;
+            posto.refEstablecimento = est.ID;
+            posto.refLocal = local.ID;
+            posto.Update();
             var cantina = new Refeitorio(db) { Nome = nome };
             cantina.Insert();
             var prato = new Produto(db) { Descricao = "Prato " + nome, Codigo = nome };
@@ -52,8 +57,8 @@ namespace QuabeLor.Tests.Servers
                 Inicio = Sige3AppBase.Now.Date, LastRun = Sige3AppBase.Now.AddMinutes(-10)
             };
             p.Insert();
-            var antes = MioApplicationBase.Info.Computer;
-            MioApplicationBase.Info.Computer = posto;
+            // the service finds its posto when it starts: one read before the posto got its establishment is read again
+            MioApplicationBase.Info.Computer = null;
             try
             {
                 new Agenda().Correr();
@@ -72,8 +77,11 @@ namespace QuabeLor.Tests.Servers
             }
             finally
             {
-                MioApplicationBase.Info.Computer = antes;
-                p.Purge(); task.Purge(); marcada.Purge(); prato.Purge(); cantina.Purge(); posto.Purge(); local.Purge(); est.Purge();
+                posto.refEstablecimento = estAntes;
+                posto.refLocal = localAntes;
+                posto.Update();
+                MioApplicationBase.Info.Computer = null;
+                p.Purge(); task.Purge(); marcada.Purge(); prato.Purge(); cantina.Purge(); local.Purge(); est.Purge();
                 if (ano != null) ano.Purge();
             }
         }

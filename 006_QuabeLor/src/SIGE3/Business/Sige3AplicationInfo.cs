@@ -1,13 +1,15 @@
 using QuabeLor.Applications;
 using QuabeLor.Applications.Infos;
 using QuabeLor.Business.Config.Operadores;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
 
 namespace QuabeLor.Sige3.Business
 {
     /// <summary>
     /// Os dados da aplicação SIGE3 em curso; o operador é o Operador em sessão (o que o login pôs em
     /// MioApplicationBase.Info.Operator, lido pelo seu ID); antes de alguém entrar (ou quando o seu registo já não existe),
-    /// um Operador vazio, como o OperatorBase por omissão.
+    /// um Operador vazio, como o OperatorBase por omissão. O computador é o posto registado com o nome desta máquina
+    /// (corPosto), no Gestor e em cada serviço; null quando não está registado.
     /// </summary>
     public class Sige3AplicationInfo : MioAplicationInfo
     {
@@ -39,6 +41,11 @@ namespace QuabeLor.Sige3.Business
         {
             get { return base.EntidadeBase; }
             set { _entidade = value; base.EntidadeBase = value; }
+        }
+
+        protected override IComputerBase GetComputer()
+        {
+            return Posto.GetByNome(Sige3AppBase.Database, ComputerName);
         }
 
         protected override IEntidadeBase GetEntidadeBase()
