@@ -1,86 +1,87 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
 using System.Threading;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
+using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Data;
 using TalvoTor;
 using Xunit;
 
 namespace QuabeLor.Tests.Router
 {
-    /// <summary>J062: the connection router relays a frame to its destination workstation and answers an unknown one with an error.</summary>
+    /// <summary>
+    /// J062: the connection router that the TalvoTor program starts on the services' RouterServerPort: a service's
+    /// notification (RouterClient.Send to a posto) reaches the router client of the posto's address, and that client's
+    /// acknowledgement comes back to the service, while the router posts the access to RouterPostUrl, where nothing
+    /// answers; a frame to an address no client has is answered with the error frame.
+    /// </summary>
     public class ConnectionRouterTests
     {
         [Fact]
-        public void AFrameReachesItsDestinationClientAndIsAcknowledged()
+        public void ANotificationReachesItsPostoAndIsAcknowledgedAndAnUnknownAddressGetsTheError()
         {
-            int port = Portas.Livre();
-            ConnectionRouter router = new ConnectionRouter(port, "");
-            router.Start();
-            ConnectionRouterClient origem = new ConnectionRouterClient("127.0.0.1", "127.0.0.1", port);
-            ConnectionRouterClient destino = new ConnectionRouterClient("127.0.0.1", "127.0.0.1", port);
-            string recebida = null;
-            ManualResetEvent chegou = new ManualResetEvent(false), confirmada = new ManualResetEvent(false);
-            destino.OnFrameRecived = f =>
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                "../../../../006_QuabeLor/TalvoTor/bin/Debug/TalvoTor.exe"));
+            int porta = int.Parse(ConfigurationManager.OpenExeConfiguration(exe).AppSettings.Settings["RouterServerPort"].Value);
+            // the posto shows the access point (a peripheral at it), so the router posts the access for it
+            Posto posto = TestApp.PostoDestaMaquina();
+            var ponto = new AcessoPonto(db) { Nome = "Router " + Guid.NewGuid().ToString("N").Substring(0, 8) };
+            ponto.Insert();
+            var hw = new PostoHardware(db) { refPosto = posto.ID, refAcessoPonto = ponto.ID };
+            hw.Insert();
+            var info = new ProcessStartInfo("mono", "\"" + exe + "\"")
             {
+                WorkingDirectory = Path.GetDirectoryName(exe), UseShellExecute = false, RedirectStandardInput = true
+            };
+            var estacao = new ConnectionRouterClient("127.0.0.1", "127.0.0.1", porta);
+            var servico = new Refeitório.SigeServer.RouterClient();
+            string recebida = null;
+            ErrorFrame erro = null;
+            ManualResetEvent chegou = new ManualResetEvent(false), confirmada = new ManualResetEvent(false), recusada = new ManualResetEvent(false);
+            estacao.OnFrameRecived = f =>
+            {
+                if (f.IsError) { erro = f as ErrorFrame; recusada.Set(); return; }
                 if (f.IsReponse) return;
                 recebida = f.Frame;
                 chegou.Set();
-                destino.SendAck(f);
+                estacao.SendAck(f);
             };
-            origem.OnFrameRecived = f =>
+            servico.OnFrame += f => { if (f == AckFrame.Acknolage) confirmada.Set(); };
+            using (var p = Process.Start(info))
             {
-                if (f.IsReponse && f.Frame == AckFrame.Acknolage) confirmada.Set();
-            };
-            try
-            {
-                Assert.True(origem.Connect());
-                Assert.True(destino.Connect());
-                Assert.True(EsperarClientes(router, 2));
-                Assert.True(origem.Send(new ConnectionFrame("127.0.0.1", "T42;abrir")));
-                Assert.True(chegou.WaitOne(5000));
-                Assert.Equal("T42;abrir", recebida);
-                Assert.True(confirmada.WaitOne(5000));
-            }
-            finally
-            {
-                origem.Stop();
-                destino.Stop();
-                router.Stop();
-            }
-        }
+                try
+                {
+                    bool ligada = false;
+                    for (int i = 0; i < 100 && !(ligada = estacao.Connect()); i++)
+                        Thread.Sleep(200);
+                    Assert.True(ligada);
+                    servico.Open();
 
-        [Fact]
-        public void AFrameToAnUnknownDestinationIsAnsweredWithAnError()
-        {
-            int port = Portas.Livre();
-            ConnectionRouter router = new ConnectionRouter(port, "");
-            router.Start();
-            ConnectionRouterClient origem = new ConnectionRouterClient("127.0.0.1", "127.0.0.1", port);
-            ErrorFrame erro = null;
-            ManualResetEvent chegou = new ManualResetEvent(false);
-            origem.OnFrameRecived = f =>
-            {
-                erro = f as ErrorFrame;
-                chegou.Set();
-            };
-            try
-            {
-                Assert.True(origem.Connect());
-                Assert.True(EsperarClientes(router, 1));
-                origem.Send(new ConnectionFrame("127.0.0.254", "T1"));
-                Assert.True(chegou.WaitOne(5000));
-                Assert.NotNull(erro);
-                Assert.Equal(ErrorFrame.ClientNotConnected, erro.Error);
-            }
-            finally
-            {
-                origem.Stop();
-                router.Stop();
-            }
-        }
+                    // an access let through, as the Access service sends it: "A" result|date|time|user|type|point
+                    string acesso = "A1|" + DateTime.Now.ToString("dd/MM/yyyy|HH:mm:ss") + "|1|1|" + ponto.ID;
+                    Assert.True(servico.Send(posto, acesso));
+                    Assert.True(chegou.WaitOne(10000));
+                    Assert.Equal(acesso, recebida);
+                    Assert.True(confirmada.WaitOne(10000));
 
-        private static bool EsperarClientes(ConnectionRouter router, int n)
-        {
-            for (int i = 0; i < 50 && router.Clientes.Count < n; i++)
-                Thread.Sleep(100);
-            return router.Clientes.Count >= n;
+                    estacao.Send(new ConnectionFrame("127.0.0.254", "X1"));
+                    Assert.True(recusada.WaitOne(10000));
+                    Assert.Equal(ErrorFrame.ClientNotConnected, erro.Error);
+                }
+                finally
+                {
+                    servico.Close();
+                    estacao.Stop();
+                    p.Kill();
+                    hw.Purge();
+                    ponto.Purge();
+                }
+            }
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Refeitório.SigeServer
 {
     /// <summary>
     /// The services' link to the workstations: a client of the router (TalvoTor's ConnectionRouter; keys RouterServer
-    /// and RouterServerPort of the .config, 127.0.0.1 and 33 by default) that sends each notification to the
+    /// and RouterServerPort of the .config, 127.0.0.1 and 1504 by default) that sends each notification to the
     /// workstation's address (Posto.IP) and hands on the frames the workstations send to this service.
     /// </summary>
     public class RouterClient
@@ -23,7 +23,7 @@ namespace Refeitório.SigeServer
             string server = ConfigurationManager.AppSettings["RouterServer"];
             if (string.IsNullOrEmpty(server)) server = "127.0.0.1";
             int port;
-            if (!int.TryParse(ConfigurationManager.AppSettings["RouterServerPort"], out port)) port = 33;
+            if (!int.TryParse(ConfigurationManager.AppSettings["RouterServerPort"], out port)) port = 1504;
 
             _client = new ConnectionRouterClient(EnderecoLocal(server, port), server, port);
             _client.OnFrameRecived = f => { if (OnFrame != null && !f.IsError) OnFrame(f.Frame); };
