@@ -5,8 +5,10 @@ using System.IO;
 using System.Threading;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Business.ControloAcessos.Results;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Types.Enums2;
 using TalvoTor;
 using Xunit;
 
@@ -62,8 +64,8 @@ namespace QuabeLor.Tests.Router
                     Assert.True(ligada);
                     servico.Open();
 
-                    // an access let through, as the Access service sends it: "A" result|date|time|user|type|point
-                    string acesso = "A1|" + DateTime.Now.ToString("dd/MM/yyyy|HH:mm:ss") + "|1|1|" + ponto.ID;
+                    // an access let through at the point, as the Access service sends it
+                    string acesso = "A" + new AccessResults(AccessResults.Results.Ok, Sige3AppBase.Now, null, AccessTypes.Entrada, ponto, SemaforoTipos.Nenhum).ToFrame();
                     Assert.True(servico.Send(posto, acesso));
                     Assert.True(chegou.WaitOne(10000));
                     Assert.Equal(acesso, recebida);

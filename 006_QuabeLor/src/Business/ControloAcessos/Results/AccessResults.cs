@@ -184,14 +184,15 @@ namespace QuabeLor.Business.ControloAcessos.Results
         }
 
         /// <summary>
-        /// Campos separados por '|': resultado, data e hora, utilizador, número do cartão, sentido, ponto de acesso,
-        /// permitido e motivo.
+        /// Campos separados por '|', como o router (TalvoTor.ConnectionRouter) os lê (ParsedFrame e, depois do ID da
+        /// chamada, ParsedFrameChamadaAcompanhada): resultado, data, hora, utilizador, sentido, ponto de acesso, cartão e
+        /// manual ("1").
         /// </summary>
         public string ToFrame()
         {
-            return (int)_result + "|" + MioConv.DateTimeToStr(Data) + "|" + (Ut == null ? 0 : Ut.ID) + "|"
-                + (Cartao == null ? 0 : Cartao.CardNumber) + "|" + (int)AccessTypes + "|" + (AcessoPonto == null ? 0 : AcessoPonto.ID) + "|"
-                + Permit + "|" + Motivo;
+            return (int)_result + "|" + MioConv.DateToStr(Data) + "|" + MioConv.TimeToStr(Data) + "|" + (Ut == null ? 0 : Ut.ID) + "|"
+                + (int)AccessTypes + "|" + (AcessoPonto == null ? 0 : AcessoPonto.ID) + "|" + (Cartao == null ? 0 : Cartao.ID) + "|"
+                + (Manual ? "1" : "0");
         }
 
         public AccessResults Clone()
