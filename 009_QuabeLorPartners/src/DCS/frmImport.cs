@@ -296,9 +296,10 @@ namespace QuabeLor.Partners.DCS
             bl.AllowNew = false;
             GridDCSvsSIGE.DataSource = bl;
             cmbTurmasDCS.DataSource = null;
-            cmbTurmasDCS.DataSource = ListaDCS;
-            // DisplayMember is set after binding, so each item is shown by this property.
+            // DisplayMember is set before binding: set after binding an emptied list (the last class paired), it
+            // selects an item that is not there.
             cmbTurmasDCS.DisplayMember = "Display";
+            cmbTurmasDCS.DataSource = ListaDCS;
             cmbTurmasSIGE.DataSource = null;
             cmbTurmasSIGE.DataSource = ListaSige;
             cmbTurmasSIGE.DisplayMember = "NomeAno";

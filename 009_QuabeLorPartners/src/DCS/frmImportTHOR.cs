@@ -208,14 +208,15 @@ namespace QuabeLor.Partners.DCS
             GridDCSvsSIGE.DataSource = list;
             
             // Reassigning the same list object would not refresh the combo, so it is set to null
-            // first.
+            // first. DisplayMember is set before binding: set after binding an emptied list (its last class paired),
+            // it selects an item that is not there.
             cmbTurmasDCS.DataSource = null;
-            cmbTurmasDCS.DataSource = ListaDCS;
             cmbTurmasDCS.DisplayMember = "Descritivo";
+            cmbTurmasDCS.DataSource = ListaDCS;
 
             cmbTurmasSIGE.DataSource = null;
-            cmbTurmasSIGE.DataSource = ListaSige;
             cmbTurmasSIGE.DisplayMember = "NomeAno";
+            cmbTurmasSIGE.DataSource = ListaSige;
 
 
         }

@@ -1,18 +1,22 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Utilizadores.Horarios;
+using QuabeLor.Forms.NewForms.CommonControls;
+using QuabeLor.Forms.Wizard;
 using QuabeLor.Partners.DCS;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
 {
     /// <summary>
     /// DCS timetable import (J074): the export's files give subjects, rooms, classes, teachers, periods and slots;
-    /// the slots of a class paired with a SIGE class become its timetable.
+    /// the slots of a class paired with a SIGE class on the import screen become its timetable.
     /// </summary>
     public class DcsTests
     {
@@ -35,10 +39,24 @@ namespace QuabeLor.Tests.Partners
                 Assert.Equal(DCS.EnumVersao.v12, DCS.CheckForFiles(pasta));
                 var turma = new Turma(Sige3AppBase.Database) { Nome = "Turma SIGE " + k };
                 turma.Insert();
-                var dcs = new DCS(pasta, DCS.EnumVersao.v12, false, false, VersaoTipo.V2);
-                dcs.Load();
-                dcs.DcsToSigeTurmasMap.Add(new TurmasSIGEToDcs(turma, dcs.Turmas.Single()));
-                dcs.Import();
+                // The menu's entry: the folder, Seguinte, the export's only class paired with the SIGE class
+                // (Acrescentar: pairing the last class threw in the combo's rebinding), Seguinte imports.
+                Ecras.Correr(() => DCS.ShowImport(), Ecras.Em<CalteviaWizard>(w =>
+                {
+                    var f = w.FindForm();
+                    Ecras.Campo<CComboBox>(f, "cVersao").SelectedItem = VersaoTipo.V2;
+                    Ecras.Campo<TextBox>(f, "txtFolder").Text = pasta;
+                    w.Next();
+                    var dcsTurmas = Ecras.Campo<ComboBox>(f, "cmbTurmasDCS");
+                    var sigeTurmas = Ecras.Campo<ComboBox>(f, "cmbTurmasSIGE");
+                    Assert.Equal(1, dcsTurmas.Items.Count);
+                    dcsTurmas.SelectedIndex = 0;
+                    sigeTurmas.SelectedIndex = Ecras.Campo<TurmaList>(f, "ListaSige").FindIndex(t => t.ID == turma.ID);
+                    Ecras.Campo<Button>(f, "bntAdd").PerformClick();
+                    Assert.Equal(0, dcsTurmas.Items.Count);
+                    w.Next();
+                    Ecras.Fechar(w, DialogResult.OK);
+                }));
 
                 Horario h = HorarioList.GetByTurma(turma).Single();
                 Assert.Equal("H" + k, h.ExternalID);

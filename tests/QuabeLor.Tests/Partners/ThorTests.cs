@@ -1,12 +1,15 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Horarios;
+using QuabeLor.Forms.Wizard;
 using QuabeLor.Partners.THOR;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
@@ -51,6 +54,54 @@ namespace QuabeLor.Tests.Partners
                 Assert.Equal("Z" + k, salas.Single().Bloco.Nome);
                 Assert.Single(HorarioList.GetBySala(salas.Single().ID));
                 Assert.Equal("Prof " + k, Utilizador.GetByExternalID("P" + k).Nome);
+            }
+            finally
+            {
+                Directory.Delete(pasta, true);
+            }
+        }
+
+        /// <summary>The THOR entry of the menu (frmImportTHOR) reads the export through the DCS reader (.FMM files
+        /// without a header): the export's only class is paired with a SIGE class (Acrescentar: pairing the last class
+        /// threw in the combos' rebinding), and Seguinte imports its slot as that class's timetable.</summary>
+        [Fact]
+        public void ScreenPairsTheLastClassAndImportsItsSlotIntoTheSigeClass()
+        {
+            TestApp.Start();
+            string k = Guid.NewGuid().ToString("N").Substring(0, 6);
+            string pasta = Path.Combine(Path.GetTempPath(), "thorecra_" + k);
+            Directory.CreateDirectory(pasta);
+            Action<string, string> ficheiro = (nome, linha) => File.WriteAllText(Path.Combine(pasta, nome + ".FMM"), linha + "\r\n");
+            ficheiro("quabelor_disciplinas", "M" + k + "|HIS|História|-16776961|3|0");
+            ficheiro("quabelor_salas", "S" + k + "|S3|Sala " + k + "|25|Normal|Z" + k);
+            ficheiro("quabelor_turmas", "T" + k + "|9C|Turma " + k + "|9");
+            ficheiro("quabelor_profs", "P" + k + "|Professor " + k + "|Prof " + k + "|PR|||||" + "|" + (500000 + DateTime.Now.Ticks % 99999) + "||");
+            ficheiro("quabelor_tempos", "5|4|11:00|11:50");
+            ficheiro("quabelor_horarios", "H" + k + "|T" + k + "|P" + k + "|M" + k + "|S" + k + "|5");
+            try
+            {
+                var turma = new Turma(Sige3AppBase.Database) { Nome = "Turma SIGE " + k };
+                turma.Insert();
+                Ecras.Correr(() => THOR.ShowImport(), Ecras.Em<MioWizard>(w =>
+                {
+                    var f = w.FindForm();
+                    Ecras.Campo<TextBox>(f, "txtFolder").Text = pasta;
+                    w.Next();
+                    var thorTurmas = Ecras.Campo<ComboBox>(f, "cmbTurmasDCS");
+                    Assert.Equal(1, thorTurmas.Items.Count);
+                    thorTurmas.SelectedIndex = 0;
+                    Ecras.Campo<ComboBox>(f, "cmbTurmasSIGE").SelectedIndex = Ecras.Campo<TurmaList>(f, "ListaSige").FindIndex(t => t.ID == turma.ID);
+                    Ecras.Campo<Button>(f, "bntAdd").PerformClick();
+                    Assert.Equal(0, thorTurmas.Items.Count);
+                    w.Next();
+                    Ecras.Fechar(w, DialogResult.OK);
+                }));
+
+                Horario h = HorarioList.GetByTurma(turma).Single();
+                Assert.Equal("H" + k, h.ExternalID);
+                Assert.Equal(4, h.DiaDaSemanaAsInt);
+                Assert.Equal("11:00-11:50", h.Inicio.ToString("HH:mm") + "-" + h.Fim.ToString("HH:mm"));
+                Assert.Equal("História", h.Disciplina.Nome);
             }
             finally
             {
