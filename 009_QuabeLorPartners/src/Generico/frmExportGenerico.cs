@@ -317,9 +317,9 @@ namespace QuabeLor.Partners.Generico
         {
             string directoryName = "";
             int length = 0;
-            // The directory is everything before the last backslash. A path with none leaves it
-            // empty, which Directory.Exists rejects, so the dialog is shown instead.
-            if ((this._CaminhoFicheiro != null) && ((length = this._CaminhoFicheiro.LastIndexOf('\\')) > -1))
+            // The directory is everything before the last directory separator (a backslash on Windows). A path with
+            // none leaves it empty, which Directory.Exists rejects, so the dialog is shown instead.
+            if ((this._CaminhoFicheiro != null) && ((length = this._CaminhoFicheiro.LastIndexOf(Path.DirectorySeparatorChar)) > -1))
             {
                 directoryName = this._CaminhoFicheiro.Substring(0, length);
             }
