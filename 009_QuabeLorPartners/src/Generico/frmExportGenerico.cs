@@ -425,7 +425,11 @@ namespace QuabeLor.Partners.Generico
             this.mioDgvPropriedades.AllowUserToResizeColumns = false;
             foreach (string[] propriedade in this.UserPropsList)
             {
-                this.mioDgvPropriedades.Rows.Add(new object[] { propriedade[1], "" });
+                // The row gets its cells' values before it joins the grid: added with Rows.Add(values), Mono raises
+                // CellValueChanged for its first cell while the second is still empty.
+                DataGridViewRow linha = new DataGridViewRow();
+                linha.CreateCells(this.mioDgvPropriedades, propriedade[1], "");
+                this.mioDgvPropriedades.Rows.Add(linha);
             }
         }
 
@@ -695,9 +699,9 @@ namespace QuabeLor.Partners.Generico
             this._Seleccao = this.userSelector1.Seleccao;
             if (this._Seleccao.IsEmpty)
             {
-                // perfil is left null here. mioWzdExportPage2_ShowFromNext creates a new one when
-                // it finds null.
-                this.perfil = null;
+                // A fresh, empty profile: going back to the users' page raises its ShowFromBack, not the
+                // ShowFromNext that would make one.
+                this.perfil = new PerfilExportacao();
                 this.mioWzdExport.BackTo(this.mioWzdExportPage2);
             }
             else

@@ -2,12 +2,17 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Forms.NewForms.CommonControls;
+using QuabeLor.Forms.SIGE3;
+using QuabeLor.Forms.Wizard;
 using QuabeLor.Partners.Generico;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
@@ -52,8 +57,10 @@ namespace QuabeLor.Tests.Partners
             }
         }
 
-        /// <summary>J107: Generic CSV user export: the profile's fields of each user, quoted text and the card
-        /// number, under a header of the profile's export names.</summary>
+        /// <summary>J107: Generic CSV user export, through its menu's wizard: Seguinte with no user is refused ("Escolha pelo
+        /// menos um utilizador"); with the user chosen, Seguinte lists the user's fields (adding their rows threw in
+        /// CellValueChanged, and after the refusal the profile was gone), two of them get export names, and Seguinte asks
+        /// for the file and writes each user's fields, quoted text and the card number, under those names.</summary>
         [Fact]
         public void ProfileFieldsOfTheUsersAreWrittenUnderTheirExportNames()
         {
@@ -65,25 +72,39 @@ namespace QuabeLor.Tests.Partners
             c.Insert();
             string pasta = Path.Combine(Path.GetTempPath(), "genexp_" + n);
             Directory.CreateDirectory(pasta);
-            string ficheiro = pasta + "\\utilizadores.csv";
+            string ficheiro = Path.Combine(pasta, "utilizadores.csv");
+            string aviso = null;
             try
             {
-                using (var frm = new frmExportGenerico())
-                {
-                    var perfil = (PerfilExportacao)typeof(frmExportGenerico).GetField("perfil", bf).GetValue(frm);
-                    perfil.ActualizaCampos(new CamposExportacao { CampoUtilizador = "Nome", NomeExportacao = "Nome do aluno" });
-                    perfil.ActualizaCampos(new CamposExportacao { CampoUtilizador = "NumCartao", NomeExportacao = "Cartao" });
-                    typeof(frmExportGenerico).GetField("_CaminhoFicheiro", bf).SetValue(frm, ficheiro);
-                    var lista = new UtilizadorList(Sige3AppBase.Database) { Utilizador.GetByProcessoTipo(n, 0) };
-                    frm.ExportaUtilizadores(lista);
-                }
+                Ecras.Correr(frmExportGenerico.Run,
+                    Ecras.Em<MioWizard>(w => Ecras.Clicar(w, () => w.Next())),
+                    Ecras.Em<Form>(box => { aviso = box.GetType().Name; box.Close(); }),
+                    Ecras.Em<MioWizard>(w =>
+                    {
+                        var f = w.FindForm();
+                        var grelha = Ecras.Campo<CDataGrid>(Ecras.Campo<UserSelector>(f, "userSelector1"), "usersGrid1");
+                        grelha.List = new UtilizadorList(Sige3AppBase.Database) { Utilizador.GetByProcessoTipo(n, 0) };
+                        grelha.Rows[0].Selected = true;
+                        w.Next();
+                        var campos = Ecras.Campo<System.Collections.Generic.List<string[]>>(f, "UserPropsList");
+                        var propriedades = Ecras.Campo<DataGridView>(f, "mioDgvPropriedades");
+                        propriedades[1, campos.FindIndex(p => p[0] == "Nome")].Value = "Nome do aluno";
+                        propriedades[1, campos.FindIndex(p => p[0] == "NumCartao")].Value = "Cartao";
+                        Ecras.Clicar(w, () => w.Next());
+                    }),
+                    Ecras.Em<Form>(dialogo =>
+                    {
+                        Ecras.Achar(dialogo, typeof(ComboBox)).Parent.Controls.OfType<ComboBox>().Single(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = ficheiro;
+                        dialogo.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    }),
+                    Ecras.Em<MioWizard>(w => Ecras.Fechar(w, DialogResult.OK)));
+                Assert.Equal("MessageBoxForm", aviso);
                 string[] linhas = File.ReadAllLines(ficheiro);
                 Assert.Equal(new[] { "Nome do aluno;Cartao;", "\"Marta Lopes\";" + c.CardNumber + ";" }, linhas);
             }
             finally
             {
                 Directory.Delete(pasta, true);
-                File.Delete(ficheiro);
             }
         }
     }
