@@ -182,10 +182,13 @@ namespace QuabeLor.Forms.NewForms
             get { return Grid.CurrentRow == null ? null : Grid.CurrentRow.DataBoundItem; }
             set
             {
-                // Uma lista dada (ShowForm) passa a ser a lista mostrada.
+                // Uma lista dada (ShowForm) passa a ser a lista mostrada; uma função que a lê (lvCartoes.ShowByUser), o
+                // método que a lê.
                 var lista = value as IEnumerable;
                 if (lista != null)
                     _ListMethod = () => lista;
+                else if (value is System.Func<IEnumerable>)
+                    _ListMethod = () => ((System.Func<IEnumerable>)value)();
             }
         }
 

@@ -14,7 +14,8 @@ using Xunit;
 namespace QuabeLor.Tests.Cartoes
 {
     /// <summary>
-    /// The rows of the card lists (J174): free cards, a user's cards and the cards of a group, with the holder's name.
+    /// The rows of the card lists (J174): free cards, a user's cards (also in his cards' screen) and the cards of a group,
+    /// with the holder's name.
     /// </summary>
     [Collection("Cartoes")]
     public class CartaoInfoTests
@@ -42,6 +43,11 @@ namespace QuabeLor.Tests.Cartoes
                 Assert.Equal(ut.NomeCompleto, doUtilizador[0].NomeCompleto);
                 Assert.Equal(grupo.Nome, doUtilizador[0].Grupo);
                 Assert.Equal(dele.ID, doUtilizador[0].Cartao.ID);
+                // The user's cards (lvCartoes.ShowByUser, from his record) list his active card; no free card is offered.
+                lvCartoes osSeus = null;
+                Assert.Equal(0, Utilizadores.FichaUtilizadorTabsTests.Respondidas(() =>
+                    osSeus = Utilizadores.FichaUtilizadorTabsTests.Aberta<lvCartoes>(() => lvCartoes.ShowByUser(ut))));
+                Assert.Equal(dele.ID, Assert.Single(Utilizadores.FichaUtilizadorTabsTests.Linhas<CartaoInfo>(osSeus)).CartaoID);
 
                 var livres = CartaoInfoList.GetByGrupoTurma(0, 0, 0, 0, 0, 0, false, true);
                 Assert.Contains(livres, c => c.CartaoID == livre.ID);

@@ -21,7 +21,9 @@ namespace QuabeLor.Types.Enums2
         /// Estado inactivo
         /// </summary>
         Inactivo = 3,
-        Activo = Normal, Valido = Normal, Inativo = Inactivo, Desativo = Inactivo,
+        // The names the other parts use. Valido is a requested card not yet activated: a user's card list leaves it out,
+        // and the card requests' history activates it or, its request deleted, removes it.
+        Activo = Normal, Valido = Pedido, Inativo = Inactivo, Desativo = Inactivo,
         Visitante = 4, Stock = 5, Retido = 6, Anulado = 7, Eliminado = 8, PorEntregar = 9, Inutilizado = 10, ControloAcesso = 11,
         NaoDefinido = -1, Aberto = Normal
     }
