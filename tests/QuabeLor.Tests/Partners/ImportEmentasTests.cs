@@ -1,20 +1,27 @@
 using System;
+using System.Collections;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Refeicoes;
+using QuabeLor.Forms.NewForms.CommonControls;
+using QuabeLor.Forms.Wizard;
 using QuabeLor.Partners.ImportacaoEmentas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Refeicoes;
+using QuabeLor.Strings;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
 {
     /// <summary>
-    /// Menus import from .xls (J092): each day block gives an agenda day per dish line, its dishes kept once as menu
-    /// entries.
+    /// Menus import from .xls (J092), through its wizard: each day block gives an agenda day per dish line, its dishes kept
+    /// once as menu entries, and the wizard tells how many it imported.
     /// </summary>
     public class ImportEmentasTests
     {
@@ -52,9 +59,32 @@ namespace QuabeLor.Tests.Partners
             try
             {
                 var segunda = new DateTime(2026, 12, 14);
-                var imp = new ImportEmentas { FilePath = ficheiro, Inicio = segunda, Periodo = periodo, Refeitorio = cantina, ProdutoNormal = normal, ProdutoDieta = dieta, Regra = regra };
-                Assert.True(imp.Import().Ok);
-                Assert.Equal(2, imp.EmentasImportadas);
+                // The menu's wizard: the file, the first Monday, the period, canteen, dishes' products and rule, then
+                // Seguinte imports and tells how many menus it imported.
+                string mensagem = null;
+                Ecras.Correr(() => frmImportarEmentas.Run(), Ecras.Em<MioWizard>(w =>
+                {
+                    var f = w.FindForm();
+                    Action<string, long> escolher = (combo, id) =>
+                    {
+                        var cb = Ecras.Campo<CComboBox>(f, combo);
+                        cb.SelectedItem = ((IEnumerable)cb.DataSource).Cast<QuabeLor.Data.IDBEntityBase>().Single(x => x.ID == id);
+                    };
+                    escolher("cmbPeriodo", periodo.ID);
+                    escolher("cmbRefeitorio", cantina.ID);
+                    escolher("cmbPratoNornal", normal.ID);
+                    escolher("cmbPratodieta", dieta.ID);
+                    escolher("cmbVegetariano", normal.ID);
+                    escolher("cmbExtra", normal.ID);
+                    escolher("cmbRegra", regra.ID);
+                    Ecras.Campo<CDateTime>(f, "dtpInicio").Value = segunda;
+                    Ecras.Campo<CTextBox>(f, "txtCaminho").Text = ficheiro;
+                    Assert.True(w.NextEnabled);
+                    w.Next();
+                    mensagem = Ecras.Campo<CLabel>(f, "lblMessage").Text;
+                    Ecras.Fechar(w, DialogResult.OK);
+                }));
+                Assert.Equal(MioResources.ImportacaoConcluida + " - 2 ementas importadas", mensagem);
 
                 var agenda = new RefeicaoAgendaList(db);
                 agenda.SelectAll();
