@@ -97,6 +97,48 @@ namespace QuabeLor.Tests.Login
             }
         }
 
+        /// <summary>The operator that the login puts in session is the administrator or the supplier's entry by its login
+        /// (usern), as its record is, not by its user's name: an operator whose user is named "Admin" is neither.</summary>
+        [Fact]
+        public void OperatorInSessionIsAdminByItsLoginNotByItsUsersName()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            System.Func<string, string, QuabeLor.Business.Config.Operadores.Operador> operador = (nome, login) =>
+            {
+                var ut = new Utilizador(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 10), Nome = nome, NomeCompleto = nome };
+                ut.Salt = Validacao.GenerateSalt();
+                ut.Password = Validacao.CalculateSha256("Operador.2026", ut.Salt);
+                Assert.True(ut.Insert() > 0);
+                var op = new QuabeLor.Business.Config.Operadores.Operador(db) { usern = login, refUtilizador = ut.ID };
+                Assert.True(op.Insert() > 0);
+                return op;
+            };
+            var comum = operador("Admin", "op" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            var admin = operador("Administrador", "admin");
+            try
+            {
+                Assert.True(MioApplication.Login(Utilizador.GetByID(comum.refUtilizador), "Operador.2026"));
+                Assert.Equal("Admin", MioApplicationBase.Info.Operator.Nome);
+                Assert.False(MioApplicationBase.Info.Operator.IsAdmin);
+                Assert.False(Sige3AppBase.Info.Operator.IsAdmin);
+
+                Assert.True(MioApplication.Login(Utilizador.GetByID(admin.refUtilizador), "Operador.2026"));
+                Assert.True(MioApplicationBase.Info.Operator.IsAdmin);
+                Assert.False(MioApplicationBase.Info.Operator.IsQuabeLor);
+                Assert.True(Sige3AppBase.Info.Operator.IsAdmin);
+            }
+            finally
+            {
+                MioApplicationBase.Info.Operator = new QuabeLor.Applications.Infos.OperatorBase();
+                foreach (var op in new[] { comum, admin })
+                {
+                    Utilizador.GetByID(op.refUtilizador).Purge();
+                    op.Purge();
+                }
+            }
+        }
+
         [Fact]
         public void NewPasswordsMeetTheOperatorAndUserRules()
         {

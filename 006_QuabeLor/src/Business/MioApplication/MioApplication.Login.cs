@@ -61,7 +61,7 @@ namespace QuabeLor.Business
         {
             if (op == null || MioApplicationBase.Info == null)
                 return;
-            MioApplicationBase.Info.Operator = new OperatorBase { ID = op.ID, Nome = op.Nome, refUtilizador = op.refUtilizador };
+            MioApplicationBase.Info.Operator = new OperatorBase { ID = op.ID, Nome = op.Nome, refUtilizador = op.refUtilizador, Login = op.usern };
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace QuabeLor.Sige3.Business
     /// <summary>
     /// Os dados da aplicação SIGE3 em curso; o operador é o Operador em sessão (o que o login pôs em
     /// MioApplicationBase.Info.Operator, lido pelo seu ID); antes de alguém entrar (ou quando o seu registo já não existe),
-    /// um Operador vazio, como o OperatorBase por omissão.
+    /// um Operador sem registo com o nome e o login que o login pôs em sessão (vazios, como o OperatorBase por omissão).
     /// </summary>
     public class Sige3AplicationInfo : MioAplicationInfo
     {
@@ -26,7 +26,7 @@ namespace QuabeLor.Sige3.Business
                 if (op == null)
                     return null;
                 if (_operador == null || _operador.ID != op.ID)
-                    _operador = op as Operador ?? (op.ID == 0 ? null : Operador.GetByID(op.ID)) ?? new Operador(Sige3AppBase.Database) { usern = op.Nome };
+                    _operador = op as Operador ?? (op.ID == 0 ? null : Operador.GetByID(op.ID)) ?? new Operador(Sige3AppBase.Database) { usern = op is OperatorBase ? ((OperatorBase)op).Login : null, Nome = op.Nome };
                 return _operador;
             }
         }

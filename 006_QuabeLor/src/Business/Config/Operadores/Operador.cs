@@ -154,13 +154,13 @@ namespace QuabeLor.Business.Config.Operadores
         /// <summary>A entrada interna do administrador (usern "admin").</summary>
         public bool IsAdmin
         {
-            get { return string.Equals(usern, "admin", StringComparison.OrdinalIgnoreCase); }
+            get { return QuabeLor.Applications.Infos.OperatorBase.IsLoginAdmin(usern); }
         }
 
         /// <summary>A entrada de assistência do fornecedor (usern "quabelor").</summary>
         public bool IsQuabeLor
         {
-            get { return string.Equals(usern, "quabelor", StringComparison.OrdinalIgnoreCase); }
+            get { return QuabeLor.Applications.Infos.OperatorBase.IsLoginQuabeLor(usern); }
         }
 
         /// <summary>
