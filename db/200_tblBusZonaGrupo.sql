@@ -18,4 +18,5 @@ CREATE PROCEDURE tblBusZonaGrupo_Update(IN p_ID BIGINT, IN p_Nome TEXT, IN p_Pre
 CREATE PROCEDURE tblBusZonaGrupo_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblBusZonaGrupo SET deleted = 1 WHERE `ID` = p_ID //
 CREATE PROCEDURE tblBusZonaGrupo_Purge(IN p_ID BIGINT) DELETE FROM tblBusZonaGrupo WHERE `ID` = p_ID //
 CREATE PROCEDURE tblBusZonaGrupo_SelectRowByZona(IN p_id BIGINT) SELECT * FROM tblBusZonaGrupo WHERE `ID` = p_id AND deleted = 0 //
+CREATE PROCEDURE tblBusZonaGrupo_SelectRowByZonaProduto(IN p_id BIGINT, IN p_produtoid BIGINT) SELECT g.* FROM tblBusZonaGrupo g WHERE g.deleted = 0 AND EXISTS (SELECT 1 FROM tblBusZonaGrupoZona z WHERE z.refZonaGrupo = g.ID AND z.refZona = p_id AND z.deleted = 0) AND EXISTS (SELECT 1 FROM tblBusProdutoZona p WHERE p.refGrupoZona = g.ID AND p.refProduto = p_produtoid AND p.deleted = 0) //
 DELIMITER ;

@@ -20,4 +20,5 @@ CREATE PROCEDURE tblUtilizadorProdutoPreco_Update(IN p_ID BIGINT, IN p_refUtiliz
 CREATE PROCEDURE tblUtilizadorProdutoPreco_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblUtilizadorProdutoPreco SET deleted = 1 WHERE `UtilizadorProdutoPrecoID` = p_ID //
 CREATE PROCEDURE tblUtilizadorProdutoPreco_Purge(IN p_ID BIGINT) DELETE FROM tblUtilizadorProdutoPreco WHERE `UtilizadorProdutoPrecoID` = p_ID //
 CREATE PROCEDURE tblUtilizadorProdutoPreco_SelectRowByProduto(IN p_ProdutoID BIGINT) SELECT * FROM tblUtilizadorProdutoPreco WHERE `refProduto` = p_ProdutoID AND deleted = 0 //
+CREATE PROCEDURE tblUtilizadorProdutoPreco_SelectRowByUtilizador(IN p_UtilizadorID BIGINT) SELECT * FROM tblUtilizadorProdutoPreco WHERE `refUtilizador` = p_UtilizadorID AND deleted = 0 //
 DELIMITER ;

@@ -221,6 +221,21 @@ namespace QuabeLor.Tests.Autocarros
                 Assert.Equal(2.5m.ToString("0.00"), Celula(lv, grupo.ID, "PrecoEscolaAsStr"));
                 Ecras.Fechar(lv);
             }));
+            // A pass is priced by its buyer's zone group: the groups of the pass (BusProdutoZona) that hold his zone, and
+            // among them the one with his zone, as BusPeriodoPasseBusinessBase.GetPreco reads them through his rules.
+            var passe = new QuabeLor.Business.Produtos.Produto(db) { Descricao = Nome("Passe"), Tipo = QuabeLor.Business.Produtos.ProdutoTipos.Passe };
+            var outroGrupo = new BusZonaGrupo(db) { Nome = Nome("Grupo"), PrecoEscola = 4m };
+            Assert.True(passe.Insert() > 0 && outroGrupo.Insert() > 0);
+            var ligacoes = new[] { new BusProdutoZona(db) { refProduto = passe.ID, refGrupoZona = grupo.ID }, new BusProdutoZona(db) { refProduto = passe.ID, refGrupoZona = outroGrupo.ID } };
+            Assert.All(ligacoes, l => Assert.True(l.Insert() > 0));
+            var aluno = new QuabeLor.Business.Utilizadores.Utilizador(db) { Nome = Nome("Aluno"), refBusZona = zona.ID };
+            Assert.True(aluno.Insert() > 0);
+            var regras = QuabeLor.Business.Utilizadores.Utilizador.GetByID(aluno.ID).GetBusiness();
+            var grupos = regras.GetBusZonaGrupos(Como<QuabeLor.Business.ItblProduto>.Ver(passe));
+            Assert.Equal(1, grupos.Count);
+            Assert.Equal(2.5m, ((QuabeLor.Business.Autocarros.Data.ItblBusZonaGrupo)grupos[grupos.IndexOfZona(regras.GetBusZona())]).PrecoEscola);
+            foreach (var l in ligacoes) l.Purge();
+            aluno.Purge(); passe.Purge(); outroGrupo.Purge();
             zona.Purge(); grupo.Purge(); camara.Purge();
         }
         /// <summary>

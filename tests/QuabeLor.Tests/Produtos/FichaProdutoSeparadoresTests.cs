@@ -33,6 +33,7 @@ using QuabeLor.SIGE3.Gestor.Produtos;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Forms.NewForms.CommonControls;
+using QuabeLor.Tests.Data;
 using QuabeLor.Tests.Forms;
 using QuabeLor.Types.Enums2;
 using Xunit;
@@ -110,6 +111,10 @@ namespace QuabeLor.Tests.Produtos
             var linha = LinhasDaAba<lvUtilizadorProdutoPreco>(p).Cast<UtilizadorProdutoPreco>().Single();
             Assert.Equal(u.ID, linha.refUtilizador);
             Assert.Equal(0.5m, linha.Preco);
+            // Sold to him, the product costs him the price of his table (ProdutoBusinessBase.GetPrecoProduto, through
+            // his rules' GetProdutosPreco), not its base price.
+            var regras = new QuabeLor.Business.Produtos.ProdutoBusinessBase(Como<QuabeLor.Business.ItblProduto>.Ver(p));
+            Assert.Equal(0.5m, regras.GetPrecoProduto(null, Utilizador.GetByID(u.ID), 0).Valor);
         }
 
         /// <summary>J230: Composite products (the components of a product).</summary>

@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Autocarros.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 
@@ -8,7 +9,7 @@ namespace QuabeLor.Business.Autocarros
     /// Lista dos grupos de zonas.
     /// </summary>
     [Serializable]
-    public class BusZonaGrupoList : tblBusZonaGrupoList<BusZonaGrupo>
+    public class BusZonaGrupoList : tblBusZonaGrupoList<BusZonaGrupo>, ItblBusZonaGrupoList
     {
         public BusZonaGrupoList() : base(Sige3AppBase.Database)
         {
@@ -16,6 +17,16 @@ namespace QuabeLor.Business.Autocarros
 
         public BusZonaGrupoList(Sige3Database database) : base(database)
         {
+        }
+
+        /// <summary>
+        /// A posição do primeiro grupo da lista que tem a zona dada (as ligações de tblBusZonaGrupoZona); -1 sem nenhum.
+        /// </summary>
+        public int IndexOfZona(ItblBusZona zona)
+        {
+            var ligacoes = new BusZonaGrupoZonaList(_Database);
+            ligacoes.SelectByrefZona(zona.ID);
+            return FindIndex(g => ligacoes.Exists(l => l.refZonaGrupo == g.ID));
         }
     }
 }

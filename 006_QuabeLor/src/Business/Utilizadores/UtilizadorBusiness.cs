@@ -12,9 +12,9 @@ using QuabeLor.Business.Utilizadores.ProdutosPreco;
 namespace QuabeLor.Business.Utilizadores
 {
     /// <summary>
-    /// As regras de UtilizadorBusinessBase sobre um Utilizador: grupos, turmas, zona, escalão, classe e turno lidos da BD.
-    /// Documentos, grupos de zona e preços por utilizador esperam que as suas entidades implementem os contratos
-    /// ItblDocumento, ItblBusZonaGrupoList e ItblUtilizadorProdutoPrecoList.
+    /// As regras de UtilizadorBusinessBase sobre um Utilizador: grupos, turmas, zona, grupos de zona, escalão, classe,
+    /// turno e a sua tabela de preços, lidos da BD. Um documento novo (NewDocumento, que nada chama) espera que Documento
+    /// implemente ItblDocumento, com as suas linhas (ItblDocumentoLinhaList) e regras (DocumentoBusinessBase).
     /// </summary>
     public class UtilizadorBusiness : UtilizadorBusinessBase
     {
@@ -59,7 +59,7 @@ namespace QuabeLor.Business.Utilizadores
 
         public override ItblBusZonaGrupoList NewZonaList()
         {
-            throw new NotSupportedException("BusZonaGrupoList não implementa ItblBusZonaGrupoList");
+            return new BusZonaGrupoList(Utilizador.Database);
         }
 
         public override ItblUtilizadorContaList GetContas()
@@ -74,7 +74,7 @@ namespace QuabeLor.Business.Utilizadores
 
         public override UtilizadorProdutoPrecoBusinessBase GetUtilizadorProdutoPrecoBusiness()
         {
-            throw new NotSupportedException("UtilizadorProdutoPrecoList não implementa ItblUtilizadorProdutoPrecoList");
+            return new UtilizadorProdutoPrecoBusiness(Utilizador);
         }
     }
 }

@@ -24,5 +24,10 @@ namespace QuabeLor.Data.Sige3
         {
             LoadFromSP("tblUtilizadorProdutoPreco_SelectRowByProduto", ProdutoID);
         }
+
+        public void SelectRowByUtilizador(long UtilizadorID)
+        {
+            LoadFromSP("tblUtilizadorProdutoPreco_SelectRowByUtilizador", UtilizadorID);
+        }
     }
 }

@@ -1,12 +1,13 @@
 using System;
 using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Utilizadores.ProdutosPreco;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Sige3.Utilizadores.Produtos
 {
     [Serializable]
-    public class UtilizadorProdutoPrecoList : tblUtilizadorProdutoPrecoList<UtilizadorProdutoPreco>
+    public class UtilizadorProdutoPrecoList : tblUtilizadorProdutoPrecoList<UtilizadorProdutoPreco>, ItblUtilizadorProdutoPrecoList
     {
         public UtilizadorProdutoPrecoList() : base(Sige3AppBase.Database)
         {
