@@ -110,10 +110,11 @@ namespace QuabeLor.Forms.NewForms
             return control.Enabled;
         }
 
+        /// <summary>O comando do botão dado, ou o próprio comando (a barra do registo do utilizador passa-o).</summary>
         protected ICommand GetCommand(object sender)
         {
             var item = sender as ToolStripItem;
-            return item == null ? null : item.Tag as ICommand;
+            return item == null ? sender as ICommand : item.Tag as ICommand;
         }
 
         protected virtual void EventHandler(object sender, EventArgs e)

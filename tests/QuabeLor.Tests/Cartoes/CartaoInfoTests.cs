@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.UtilizadorInfos;
@@ -20,6 +21,16 @@ namespace QuabeLor.Tests.Cartoes
     [Collection("Cartoes")]
     public class CartaoInfoTests
     {
+        private static System.Collections.Generic.IEnumerable<Control> Todos(Control c)
+        {
+            return new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(Todos));
+        }
+
+        private static System.Collections.Generic.IEnumerable<ToolStripItem> Itens(ToolStripItemCollection itens)
+        {
+            return itens.OfType<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem ? Itens(((ToolStripDropDownItem)i).DropDownItems) : new ToolStripItem[0]));
+        }
+
         [Fact]
         public void CardRowsFollowTheHolderAndTheGroup()
         {
@@ -43,11 +54,19 @@ namespace QuabeLor.Tests.Cartoes
                 Assert.Equal(ut.NomeCompleto, doUtilizador[0].NomeCompleto);
                 Assert.Equal(grupo.Nome, doUtilizador[0].Grupo);
                 Assert.Equal(dele.ID, doUtilizador[0].Cartao.ID);
-                // The user's cards (lvCartoes.ShowByUser, from his record) list his active card; no free card is offered.
-                lvCartoes osSeus = null;
-                Assert.Equal(0, Utilizadores.FichaUtilizadorTabsTests.Respondidas(() =>
-                    osSeus = Utilizadores.FichaUtilizadorTabsTests.Aberta<lvCartoes>(() => lvCartoes.ShowByUser(ut))));
-                Assert.Equal(dele.ID, Assert.Single(Utilizadores.FichaUtilizadorTabsTests.Linhas<CartaoInfo>(osSeus)).CartaoID);
+                // The user's record (opened from the users' list) lists his cards with its ribbon's Cartão > Cartões
+                // (lvCartoes.ShowByUser): his active card, and no free card is offered.
+                CartaoInfo[] osSeus = null;
+                Utilizadores.FichaUtilizadorTabsTests.NoEcra<QuabeLor.Forms.NewForms.Dialog>(() => new QuabeLor.SIGE3.Gestor.Utilizadores.lvUtilizadores().Edit(Utilizador.GetByID(ut.ID)), f =>
+                {
+                    var cartoes = Todos(f).OfType<ToolStrip>().SelectMany(t => Itens(t.Items))
+                        .First(i => i.Text == QuabeLor.Strings.MioResources.Cartoes && !(i is ToolStripDropDownButton));
+                    lvCartoes lista = null;
+                    Assert.Equal(0, Utilizadores.FichaUtilizadorTabsTests.Respondidas(() =>
+                        lista = Utilizadores.FichaUtilizadorTabsTests.Aberta<lvCartoes>(() => { cartoes.PerformClick(); return DialogResult.OK; })));
+                    osSeus = Utilizadores.FichaUtilizadorTabsTests.Linhas<CartaoInfo>(lista);
+                });
+                Assert.Equal(dele.ID, Assert.Single(osSeus).CartaoID);
 
                 var livres = CartaoInfoList.GetByGrupoTurma(0, 0, 0, 0, 0, 0, false, true);
                 Assert.Contains(livres, c => c.CartaoID == livre.ID);
