@@ -59,6 +59,14 @@ namespace QuabeLor.Data
             Parameters = new List<Object>();
             Properties = new List<string>();
             Types = new List<System.Type>();
+            // Sem base de dados dada, a da aplicação em curso (como DBEntityBase(null)); quem a dá depois
+            // (DBEntityBase(dbs), as listas, CreateDatabase) substitui-a.
+            if (MioApplicationBase.Instance != null && MioApplicationBase.Instance.Database is DB)
+            {
+                _Database = (DB)MioApplicationBase.Instance.Database;
+                if (db == null)
+                    db = _Database.MioDatabase;
+            }
         }
 
         /// <summary>

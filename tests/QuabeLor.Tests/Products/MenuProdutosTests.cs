@@ -11,6 +11,7 @@ using QuabeLor.SIGE3.Gestor.Distritos;
 using QuabeLor.SIGE3.Gestor.Iva;
 using QuabeLor.SIGE3.Gestor.Produtos.Periodos.Turnos;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Tests.Forms;
 using QuabeLor.Tests.Produtos;
 using Xunit;
 
@@ -61,13 +62,31 @@ namespace QuabeLor.Tests.Products
             Assert.Equal(escola.Nome, estabelecimento);
         }
 
-        /// <summary>J250: VAT rates.</summary>
+        /// <summary>
+        /// J250: VAT rates; a rate added through the list's Novo (a new Iva, made as the list makes its items) is saved
+        /// by its record and listed.
+        /// </summary>
         [Fact]
         public void J250_TaxasDeIvaDoMenu()
         {
             var iva = new Iva(Sige3AppBase.Database) { Nome = Novo("Taxa "), Taxa = 0.06 };
             iva.Insert();
             Assert.Equal(0.06, EcrasGestor.Listar<lvIva>(() => lvIva.ShowAll()).Cast<Iva>().Single(i => i.ID == iva.ID).Taxa);
+
+            string nome = Novo("Taxa nova ");
+            Ecras.Correr(() => lvIva.ShowAll(),
+                Ecras.Em<lvIva>(lv => Ecras.Clicar(lv, () => lv.Tools.Items.Cast<System.Windows.Forms.ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo).PerformClick())),
+                Ecras.Em<ivIva>(iv =>
+                {
+                    Ecras.Campo<System.Windows.Forms.TextBox>(iv, "txtNome").Text = nome;
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<System.Windows.Forms.Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<lvIva>(lv =>
+                {
+                    Assert.Contains(lv.List.Cast<Iva>(), i => i.Nome == nome);
+                    Ecras.Fechar(lv);
+                }));
         }
 
         /// <summary>J255: Deposit schedules (caução) of products.</summary>
