@@ -242,7 +242,7 @@ namespace QuabeLor.Tests.Autocarros
                 Ecras.Em<QuabeLor.SIGE3.Gestor.Produtos.ivBusPeriodoPasse>(iv =>
                 {
                     var cmb = Ecras.Campo<ComboBox>(iv, "cmbPeriodo");
-                    cmb.SelectedIndex = cmb.Items.Cast<object>().ToList().FindIndex(i => (i.GetType().GetProperty("Objecto").GetValue(i) as BusPeriodo)?.ID == periodo.ID);
+                    cmb.SelectedItem = periodo;
                     Ecras.Campo<NumericUpDown>(iv, "nudAbsoluto").Value = 12.5m;
                     iv.FindForm().ValidateChildren();
                     Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());

@@ -44,6 +44,27 @@ namespace QuabeLor.Tests.Canteen
             var minhas = EcrasGestor.Listar<lvRefeicaoAgenda>(() => lvRefeicaoAgenda.ShowAll()).Cast<RefeicaoAgenda>().Where(a => a.refProduto == almoco.ID).ToList();
             Assert.Equal(new[] { nova.ID, antiga.ID }, minhas.Select(a => a.ID));
             Assert.Equal("Almoço", minhas[0].ProdutoNome);
+
+            // An exception of the agenda, added through its list's Novo: the tier combo (bound to the tiers by
+            // EscalaoID, showing their names) and the rule combo give the exception its tier and rule.
+            var escalao = new QuabeLor.Business.Escaloes.dbEscalao(db) { Nome = Novo("Escalão ") };
+            escalao.Insert();
+            var regra = new QuabeLor.Sige3.Refeicoes.RefeicaoRegra(db) { Nome = Novo("Regra ") };
+            regra.Insert();
+            Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.Restricoes.lvRefeicaoAgendaExcepcao.ShowbyRefeicaoAgenda(nova),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.Restricoes.lvRefeicaoAgendaExcepcao>(lv => Ecras.Clicar(lv, () => lv.NewItem(lv.CreateItem()))),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.Restricoes.ivRefeicaoAgendaExcepcao>(iv =>
+                {
+                    var cmb = Ecras.Campo<ComboBox>(iv, "cmbEscalao");
+                    cmb.SelectedIndex = cmb.FindStringExact(escalao.Nome);
+                    Ecras.Campo<ComboBox>(iv, "cmbRegra").SelectedItem = regra;
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.Restricoes.lvRefeicaoAgendaExcepcao>(lv => Ecras.Fechar(lv)));
+            var excepcao = QuabeLor.Sige3.Refeicoes.Agendas.RefeicaoAgendaExcepcaoList.GetByAgenda(nova).Cast<QuabeLor.Sige3.Refeicoes.Agendas.RefeicaoAgendaExcepcao>().Single();
+            Assert.Equal(escalao.ID, excepcao.refEscalao);
+            Assert.Equal(regra.ID, excepcao.refRefeicaoRegra);
         }
 
         /// <summary>J262: Dish menus (ementas).</summary>

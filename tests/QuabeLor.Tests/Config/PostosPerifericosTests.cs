@@ -85,7 +85,11 @@ namespace QuabeLor.Tests.Config
             pa.Purge(); app.Purge(); posto.Purge();
         }
 
-        /// <summary>J214: a station's hardware list holds its peripherals.</summary>
+        /// <summary>
+        /// J214: a station's hardware list holds its peripherals; in a peripheral's record, choosing its type (an
+        /// entry of the type combo, read by the screen as an EnumData) names the address box for that type, and the
+        /// type is saved.
+        /// </summary>
         [Fact]
         public void J214_HardwareDoPosto()
         {
@@ -93,8 +97,17 @@ namespace QuabeLor.Tests.Config
             var posto = NovoPosto();
             var hw = new PostoHardware { refPosto = posto.ID, Porta = "COM1" };
             Assert.True(hw.Insert() > 0);
-            var lidos = DoPosto<PostoHardware>(new QuabeLor.SIGE3.Gestor.Postos.Hardware.lvHardware(), posto, () => PostoHardwareList.GetByPosto(posto), x => x.refPosto);
+            var lv = new QuabeLor.SIGE3.Gestor.Postos.Hardware.lvHardware();
+            var lidos = DoPosto<PostoHardware>(lv, posto, () => PostoHardwareList.GetByPosto(posto), x => x.refPosto);
             Assert.Equal("COM1", lidos.Single().Porta);
+            QuabeLor.Tests.Forms.Ecras.Correr(() => lv.Edit(lidos.Single()), QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Postos.Hardware.ivHardware>(iv =>
+            {
+                var tipo = QuabeLor.Tests.Forms.Ecras.Campo<System.Windows.Forms.ComboBox>(iv, "cmbTipo");
+                tipo.SelectedIndex = tipo.FindStringExact(QuabeLor.EnumT.ToString(QuabeLor.Hardware.HardwareTipos.TF_VIRTUAL_IP));
+                Assert.Equal(QuabeLor.Strings.MioResources.IP, QuabeLor.Tests.Forms.Ecras.Campo<System.Windows.Forms.Control>(iv, "cLabel2").Text);
+                QuabeLor.Tests.Forms.Ecras.Clicar(iv, () => QuabeLor.Tests.Forms.Ecras.Campo<System.Windows.Forms.Button>(iv, "btnOk").PerformClick());
+            }));
+            Assert.Equal((int)QuabeLor.Hardware.HardwareTipos.TF_VIRTUAL_IP, (int)PostoHardwareList.GetByPosto(posto).Single().Tipo);
             hw.Purge(); posto.Purge();
         }
 

@@ -65,7 +65,7 @@ namespace QuabeLor.Tests.Documentos
                         if (iv == null)
                             return;
                         var cmbSerie = Campo<ComboBox>(iv, "cmbSerie");
-                        oferecidas = cmbSerie.Items.Cast<object>().Select(i => (long)i.GetType().GetProperty("Valor").GetValue(i)).ToList();
+                        oferecidas = cmbSerie.Items.OfType<QuabeLor.Data.IDBEntityBase>().Select(i => i.ID).ToList();
                         Campo<ComboBox>(iv, "cmbPosto").SelectedValue = posto.ID;
                         Campo<ComboBox>(iv, "cmbAplicacao").SelectedValue = aplicacao.ID;
                         cmbSerie.SelectedValue = serie.ID;

@@ -268,21 +268,27 @@ namespace QuabeLor.Tests.Produtos
                 Assert.Contains(linhas, x => x.ID == cliente.ID);
                 Assert.DoesNotContain(linhas, x => x.ID == subsidio.ID);
             }
-            // The profile's record, opened from the list, shows the code of its returns account and saves the profile
-            // with it. (The account is of no sales type: the screen's account boxes cannot yet search the sales combos.)
-            var devolucoes = new QuabeLor.Business.Planos.Plano(Sige3AppBase.Database) { Codigo = "9" + Guid.NewGuid().ToString("N").Substring(0, 7), Nome = "Devoluções" };
+            // The profile's record, opened from the list, shows the code of its returns account (a sales account, so
+            // the code box finds it among the sales combo's accounts); a sales account's code typed in the sales box
+            // chooses that account, and the profile is saved with both.
+            var devolucoes = new QuabeLor.Business.Planos.Plano(Sige3AppBase.Database) { Codigo = "9" + Guid.NewGuid().ToString("N").Substring(0, 7), Nome = "Devoluções", Tipo = QuabeLor.Types.Enums2.PlanoTipos.Venda };
             devolucoes.Insert();
+            var vendas = new QuabeLor.Business.Planos.Plano(Sige3AppBase.Database) { Codigo = "8" + Guid.NewGuid().ToString("N").Substring(0, 7), Nome = "Vendas", Tipo = QuabeLor.Types.Enums2.PlanoTipos.Venda };
+            vendas.Insert();
             cliente.refPlanoVendaDev = devolucoes.ID;
             cliente.Update();
             Ecras.Correr(() => new lvPlanoProfiles().Edit(PlanoProfile.GetByID(cliente.ID)), Ecras.Em<ivPlanoProfiles>(iv =>
             {
                 Assert.Equal(devolucoes.Codigo, Ecras.Campo<TextBox>(iv, "txtDevolucoes").Text);
+                Assert.Equal(devolucoes.ID, ((QuabeLor.Business.Planos.Plano)Ecras.Campo<CComboBoxSpeed>(iv, "cmbDevolucoes").ComboBox.SelectedItem).ID);
+                Ecras.Campo<TextBox>(iv, "txtVendas").Text = vendas.Codigo;
                 Ecras.Campo<TextBox>(iv, "txtNome").Text = "Perfil com devoluções";
                 iv.FindForm().ValidateChildren();
                 Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
             }));
             Assert.Equal("Perfil com devoluções", PlanoProfile.GetByID(cliente.ID).Nome);
             Assert.Equal(devolucoes.ID, PlanoProfile.GetByID(cliente.ID).refPlanoVendaDev);
+            Assert.Equal(vendas.ID, PlanoProfile.GetByID(cliente.ID).refPlanoVenda);
         }
     }
 }

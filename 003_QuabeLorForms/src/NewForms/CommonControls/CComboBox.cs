@@ -1,15 +1,20 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Core.Utils;
 using QuabeLor.Data;
+using QuabeLor.Types.Enums;
 
 namespace QuabeLor.Forms.NewForms.CommonControls
 {
     /// <summary>
     /// ComboBox que escolhe o valor de uma propriedade a partir de uma lista (entidades pelo ID, enums
     /// pelo valor). Com CanHaveNull a lista começa com NullName, que vale 0.
+    /// Os itens (Items, SelectedItem) são os próprios objectos dados: os registos da lista, e para um enum um
+    /// EnumData (Nome, Value) de cada valor; a entrada vazia é o ComboBoxIten.EmptyIten, cujo SelectedItem é null.
+    /// SelectedValue é o valor guardado na propriedade (o membro de valor, no tipo da propriedade).
     /// </summary>
     public class CComboBox : ComboBox
     {
@@ -28,10 +33,72 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             public string Nome { get; set; }
             public object Valor { get; set; }
             public object Objecto { get; set; }
-            public override string ToString() { return Nome; }
-            // Deixa escolher uma entrada pelo próprio objecto (SelectedItem = obj).
-            public override bool Equals(object obj) { return ReferenceEquals(this, obj) || (obj != null && obj.Equals(Objecto)); }
-            public override int GetHashCode() { return base.GetHashCode(); }
+        }
+
+        /// <summary>
+        /// A lista dada ao DataSource: os objectos das entradas, e o nome (Nome) e o valor (Valor) de cada um como
+        /// membros da lista, para DisplayMember e ValueMember.
+        /// </summary>
+        private class Itens : List<object>, ITypedList
+        {
+            private readonly Dictionary<object, Entrada> entradas = new Dictionary<object, Entrada>(new PorReferencia());
+
+            public Itens(List<Entrada> lista)
+            {
+                foreach (var e in lista)
+                {
+                    Add(e.Objecto);
+                    entradas[e.Objecto] = e;
+                }
+            }
+
+            public string GetListName(PropertyDescriptor[] listAccessors)
+            {
+                return "";
+            }
+
+            public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+            {
+                return new PropertyDescriptorCollection(new PropertyDescriptor[] { new Membro("Nome", this, e => e.Nome), new Membro("Valor", this, e => e.Valor) });
+            }
+
+            public Entrada De(object o)
+            {
+                Entrada e;
+                return o != null && entradas.TryGetValue(o, out e) ? e : null;
+            }
+        }
+
+        private class PorReferencia : IEqualityComparer<object>
+        {
+            public new bool Equals(object a, object b) { return ReferenceEquals(a, b); }
+            public int GetHashCode(object o) { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o); }
+        }
+
+        private class Membro : PropertyDescriptor
+        {
+            private readonly Itens lista;
+            private readonly System.Func<Entrada, object> ler;
+
+            public Membro(string nome, Itens lista, System.Func<Entrada, object> ler) : base(nome, null)
+            {
+                this.lista = lista;
+                this.ler = ler;
+            }
+
+            public override object GetValue(object component)
+            {
+                var e = lista.De(component);
+                return e == null ? null : ler(e);
+            }
+
+            public override Type ComponentType { get { return typeof(object); } }
+            public override Type PropertyType { get { return typeof(object); } }
+            public override bool IsReadOnly { get { return true; } }
+            public override bool CanResetValue(object component) { return false; }
+            public override void ResetValue(object component) { }
+            public override void SetValue(object component, object value) { }
+            public override bool ShouldSerializeValue(object component) { return false; }
         }
 
         public bool CanHaveNull { get; set; }
@@ -74,7 +141,7 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             // Um valor com vários nomes (sinónimos) aparece uma só vez.
             foreach (TEnum e in Enum.GetValues(typeof(TEnum)))
                 if (!itens.Exists(x => x.Valor.Equals(Convert.ToInt32(e))))
-                    itens.Add(new Entrada { Nome = names(e), Valor = Convert.ToInt32(e), Objecto = e });
+                    itens.Add(new Entrada { Nome = names(e), Valor = Convert.ToInt32(e), Objecto = new EnumData(names(e), Convert.ToInt32(e)) });
             SetItens(itens, obj, propertyName);
         }
 
@@ -88,7 +155,7 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         {
             var itens = new List<Entrada>();
             foreach (TEnum e in values)
-                itens.Add(new Entrada { Nome = names(e), Valor = Convert.ToInt32(e), Objecto = e });
+                itens.Add(new Entrada { Nome = names(e), Valor = Convert.ToInt32(e), Objecto = new EnumData(names(e), Convert.ToInt32(e)) });
             SetItens(itens, obj, propertyName);
         }
 
@@ -104,19 +171,22 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             var itens = new List<Entrada>();
             foreach (Enum e in Enum.GetValues(tipo))
                 if (!itens.Exists(x => x.Valor.Equals(Convert.ToInt32(e))))
-                    itens.Add(new Entrada { Nome = metodo != null ? (string)metodo.Invoke(names.Target, new object[] { e }) : names(e), Valor = Convert.ToInt32(e), Objecto = e });
+                {
+                    string nome = metodo != null ? (string)metodo.Invoke(names.Target, new object[] { e }) : names(e);
+                    itens.Add(new Entrada { Nome = nome, Valor = Convert.ToInt32(e), Objecto = new EnumData(nome, Convert.ToInt32(e)) });
+                }
             SetItens(itens, obj, propertyName);
         }
 
 
         public void Bind(object obj, string propertyName, IList list)
         {
-            Bind(obj, propertyName, list, "DisplayName", "ID");
+            Bind(obj, propertyName, list, "ID", "DisplayName");
         }
 
         public void Bind(object obj, string propertyName, string displayMember, IList list)
         {
-            Bind(obj, propertyName, list, displayMember, "ID");
+            Bind(obj, propertyName, list, "ID", displayMember);
         }
 
         /// <summary>
@@ -131,15 +201,16 @@ namespace QuabeLor.Forms.NewForms.CommonControls
                 if (items != null)
                     foreach (object o in items) list.Add(o);
             }
-            Bind(obj, propertyName, list, displayMember, "ID");
+            Bind(obj, propertyName, list, "ID", displayMember);
         }
 
         public void Bind<TList>(object obj, string propertyName, string displayMember, IList list, string valueMember)
         {
-            Bind(obj, propertyName, list, displayMember, valueMember);
+            Bind(obj, propertyName, list, valueMember, displayMember);
         }
 
-        public void Bind(object obj, string propertyName, IList list, string displayMember, string valueMember)
+        /// <summary>Liga a propriedade à lista, guardando valueMember de cada registo e mostrando displayMember.</summary>
+        public void Bind(object obj, string propertyName, IList list, string valueMember, string displayMember)
         {
             var tipo = ReflectionUtils.GetPropertyType(obj, propertyName);
             var itens = new List<Entrada>();
@@ -184,28 +255,25 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         {
             var itens = new List<Entrada>();
             foreach (TEnum e in Enum.GetValues(typeof(TEnum)))
-                itens.Add(new Entrada { Nome = formatter(e), Valor = e, Objecto = e });
+                itens.Add(new Entrada { Nome = formatter(e), Valor = e, Objecto = new EnumData(formatter(e), Convert.ToInt32(e)) });
             SetItens(itens, null, null);
         }
 
-        /// <summary>
-        /// O objecto escolhido (o registo ou o valor do enum da lista ligada), como os ecrãs o lêem; a entrada vazia e os
-        /// itens dados por DataSource tal como estão.
-        /// </summary>
+        /// <summary>O objecto escolhido (null na entrada vazia).</summary>
         public new object SelectedItem
         {
-            get { var e = base.SelectedItem as Entrada; return e != null && e.Objecto != null ? e.Objecto : base.SelectedItem; }
+            get { return base.SelectedItem is ComboBoxIten ? null : base.SelectedItem; }
             set { base.SelectedItem = value; }
         }
 
+        /// <summary>O objecto escolhido, se for um T; um EnumData dá o valor do enum T.</summary>
         public T GetSelected<T>()
         {
-            var e = base.SelectedItem as Entrada;
-            if (e != null && e.Objecto is T)
-                return (T)e.Objecto;
-            // A combo given its list through DataSource holds the objects themselves.
-            if (SelectedItem is T)
-                return (T)SelectedItem;
+            var o = SelectedItem;
+            if (o is T)
+                return (T)o;
+            if (o is IEnumItem && typeof(T).IsEnum)
+                return (T)Enum.ToObject(typeof(T), ((IEnumItem)o).Value);
             return default(T);
         }
 
@@ -219,12 +287,12 @@ namespace QuabeLor.Forms.NewForms.CommonControls
                 if (CanHaveNull)
                 {
                     var tipo = obj == null ? null : ReflectionUtils.GetPropertyType(obj, propertyName);
-                    itens.Insert(0, new Entrada { Nome = NullName ?? "", Valor = ParaTipo(0, tipo) });
+                    itens.Insert(0, new Entrada { Nome = NullName ?? "", Valor = ParaTipo(0, tipo), Objecto = ComboBoxIten.EmptyIten });
                 }
                 DataSource = null;
                 DisplayMember = "Nome";
                 ValueMember = "Valor";
-                DataSource = itens;
+                DataSource = new Itens(itens);
             }
             finally
             {

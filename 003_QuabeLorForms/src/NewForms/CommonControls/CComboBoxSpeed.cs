@@ -84,7 +84,7 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         private void Carregar()
         {
             if (_Getter != null)
-                _ComboBox.Bind(_Obj, _Property, _Getter(), _Display, "ID");
+                _ComboBox.Bind(_Obj, _Property, _Getter(), "ID", _Display);
         }
 
         private void Botao_Click(object sender, EventArgs e)

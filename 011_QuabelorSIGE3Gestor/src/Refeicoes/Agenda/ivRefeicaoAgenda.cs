@@ -93,7 +93,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Agenda
             }
             cmbRefeitorio.Bind(Item, "refCantina", "Nome", RefeitorioList.SelectAll(Sige3AppBase.Database));
             cmbPeriodo.Bind(Item, "refPeriodo", "Nome", ProdPeriodoList.GetAll());
-            cmbProduto.Bind(Item, "refProduto", ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.Refeicao), "Descricao", "ProdutoID");
+            cmbProduto.Bind(Item, "refProduto", ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.Refeicao), "ProdutoID", "Descricao");
             var regras = new RefeicaoRegraList(Sige3AppBase.Database);
             regras.SelectAll();
             cmbRegra.Bind(Item, "refRefeicaoRegra", "Nome", regras);

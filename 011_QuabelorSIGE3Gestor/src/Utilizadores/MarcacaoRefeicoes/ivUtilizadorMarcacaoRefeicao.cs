@@ -70,7 +70,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.MarcacaoRefeicoes
                 Item.DataInicio = Sige3AppBase.Now.Date;
                 Item.DataFim = Sige3AppBase.Now.Date;
             }
-            cmbProduto.Bind(Item, "refProduto", ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.Refeicao), "Descricao", "ProdutoID");
+            cmbProduto.Bind(Item, "refProduto", ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.Refeicao), "ProdutoID", "Descricao");
             cmbPeriodo.Bind(Item, "refPeriodo", "Nome", ProdPeriodoList.GetAll());
             dtInicio.Bind(Item, "DataInicio");
             dtFim.Bind(Item, "DataFim");
