@@ -231,6 +231,9 @@ namespace QuabeLor.Forms.NewForms
         private void btnOk_Click(object sender, EventArgs e)
         {
             DialogResult res;
+            // Os valores ainda por validar nos editores (ligados OnValidation) passam ao registo antes de gravar: o
+            // clique no Ok nem sempre lhes tira o foco (no Mono não o tira).
+            ValidateChildren();
             var r = Save();
             if (!r.Ok)
             {

@@ -222,6 +222,24 @@ namespace QuabeLor.Tests.Autocarros
                 Ecras.Fechar(lv);
             }));
             zona.Purge(); grupo.Purge(); camara.Purge();
+
+            // A zone added through the list's Novo: its name and the order typed in its number box are saved by Ok
+            // (the boxes are still being edited: nothing has validated them).
+            string nome = Nome("Zona");
+            Ecras.Correr(() => lvBusZonas.ShowAll(),
+                Ecras.Em<lvBusZonas>(lv => Comando(lv, MioResources.Novo)),
+                Ecras.Em<ivBusZonas>(iv =>
+                {
+                    Ecras.Campo<TextBox>(iv, "txtNome").Text = nome;
+                    Ecras.Campo<NumericUpDown>(iv, "nudOrdem").Text = "7";
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<lvBusZonas>(lv => Ecras.Fechar(lv)));
+            var zonas = new BusZonaList();
+            zonas.SelectAll();
+            var nova = zonas.Single(z => z.Designacao == nome);
+            Assert.Equal(7, nova.Ordem);
+            nova.Purge();
         }
         /// <summary>
         /// J316: a pass's price for a bus period, added in the pass's periods list (011's copy of the old screen) and

@@ -27,5 +27,15 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         {
             BindingHelper.BindUpAndDown(this, obj, propertyName);
         }
+
+        /// <summary>
+        /// O texto escrito passa a ser o valor quando o controlo é validado, antes de a ligação (BindUpAndDown, que
+        /// escreve na validação) o levar ao registo: o Mono só o lê ao perder o foco.
+        /// </summary>
+        protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+        {
+            ValidateEditText();
+            base.OnValidating(e);
+        }
     }
 }
