@@ -388,7 +388,9 @@ namespace QuabeLor.Forms.NewForms
             this.btnOk.CommandID = 0;
             this.btnOk.CommandKey = "";
             this.btnOk.DefaultButton = true;
-            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            // Sem DialogResult próprio: é btnOk_Click que fecha com OK depois de gravar (no Mono o OK do botão
+            // fechava o registo mesmo quando a gravação falhava).
+            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnOk.Enabled2 = true;
             this.btnOk.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.Standard;
             this.btnOk.Hash = "Ok";

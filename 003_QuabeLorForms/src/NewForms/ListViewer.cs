@@ -434,7 +434,8 @@ namespace QuabeLor.Forms.NewForms
         private void Executar(ICommand c)
         {
             var r = ExecuteCommand(c);
-            if (!r.Ok)
+            // Sem mensagem (o operador cancelou o registo que o comando abriu) não há erro a mostrar.
+            if (!r.Ok && !string.IsNullOrEmpty(r.Message))
                 MsgBox.ShowError(r);
         }
 

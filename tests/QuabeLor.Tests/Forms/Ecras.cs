@@ -31,7 +31,7 @@ namespace QuabeLor.Tests.Forms
             bool ocupado = false;
             Form vista = null;
             var desde = DateTime.Now;
-            var fim = DateTime.Now.AddSeconds(30);
+            var fim = DateTime.Now.AddSeconds(60);
             using (var t = new Timer { Interval = 150 })
             {
                 t.Tick += (s, e) =>

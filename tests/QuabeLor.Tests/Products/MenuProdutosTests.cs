@@ -64,7 +64,7 @@ namespace QuabeLor.Tests.Products
 
         /// <summary>
         /// J250: VAT rates; a rate added through the list's Novo (a new Iva, made as the list makes its items) is saved
-        /// by its record and listed.
+        /// by its record and listed; one opened by Editar and cancelled leaves the list as it was.
         /// </summary>
         [Fact]
         public void J250_TaxasDeIvaDoMenu()
@@ -87,6 +87,18 @@ namespace QuabeLor.Tests.Products
                     Assert.Contains(lv.List.Cast<Iva>(), i => i.Nome == nome);
                     Ecras.Fechar(lv);
                 }));
+
+            // A rate opened by a double click on its row and cancelled: back at the list, with no (empty) error box.
+            Ecras.Correr(() => lvIva.ShowAll(),
+                Ecras.Em<lvIva>(lv =>
+                {
+                    var linha = lv.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((Iva)r.DataBoundItem).ID == iva.ID);
+                    lv.Grid.CurrentCell = linha.Cells[0];
+                    Ecras.Clicar(lv, () => typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(lv.Grid, new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(0, linha.Index) }));
+                }),
+                Ecras.Em<ivIva>(iv => Ecras.Fechar(iv)),
+                Ecras.Em<lvIva>(lv => Ecras.Fechar(lv)));
         }
 
         /// <summary>J255: Deposit schedules (caução) of products.</summary>

@@ -33,6 +33,7 @@ using QuabeLor.SIGE3.Gestor.Utilizadores.Suplementos;
 using QuabeLor.Sige3.Books;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Forms.NewForms;
 using Xunit;
 
 namespace QuabeLor.Tests.Utilizadores
@@ -377,6 +378,34 @@ namespace QuabeLor.Tests.Utilizadores
             lv.NodeObject = g;
             var novo = (Utilizador)lv.CreateItem();
             Assert.Equal(g.ID, novo.GruposDefault.ID);
+        }
+
+        /// <summary>
+        /// J128: a user's record whose Ok fails (no address) says so in a message box and stays open; the address typed
+        /// then is saved by Ok.
+        /// </summary>
+        [Fact]
+        public void UsersRecordStaysOpenUntilItSaves()
+        {
+            TestApp.Start();
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = UtilizadorTipos.Aluno,
+                NContribuinte = "123456789", Localidade = "Porto", CodigoPostal = "4000", DataNascimento = new DateTime(2012, 3, 1), DataIncricao = new DateTime(2020, 9, 1) };
+            Assert.True(u.Insert() > 0);
+            QuabeLor.Tests.Forms.Ecras.Correr(() => ivUtilizadores.Show(Utilizador.GetByID(u.ID)),
+                QuabeLor.Tests.Forms.Ecras.Em<ivUtilizadores>(iv => QuabeLor.Tests.Forms.Ecras.Clicar(iv, () => Ok(iv))),
+                QuabeLor.Tests.Forms.Ecras.Em<Button>(b => { Assert.IsNotType<Dialog>(b.FindForm()); b.PerformClick(); }),
+                QuabeLor.Tests.Forms.Ecras.Em<ivUtilizadores>(iv =>
+                {
+                    Campo<TextBox>(iv, "txtRua").Text = "Rua do Almada";
+                    QuabeLor.Tests.Forms.Ecras.Clicar(iv, () => Ok(iv));
+                }));
+            Assert.Equal("Rua do Almada", Utilizador.GetByID(u.ID).Morada);
+        }
+
+        /// <summary>Clicks the record's Ok button.</summary>
+        private static void Ok(ItemViewer iv)
+        {
+            Campo<Button>(iv, "btnOk").PerformClick();
         }
 
         /// <summary>J143: a user's accounts list; a new account is the user's.</summary>
