@@ -35,8 +35,8 @@ namespace QuabeLor.Tests.Canteen
             return ((IEnumerable)cb.DataSource).Cast<T>().Single(x => x.ID == id);
         }
 
-        /// <summary>J259: Bulk meal booking by tier (a user of the chosen tier gets the meal booked and charged on the ticked
-        /// weekdays of the range: Monday and Tuesday, not Wednesday).</summary>
+        /// <summary>J259: Bulk meal booking by tier (the tiers' page lists them by name; a user of the chosen tier gets the meal
+        /// booked and charged on the ticked weekdays of the range: Monday and Tuesday, not Wednesday).</summary>
         [Fact]
         public void J259_MarcaNosDiasEscolhidosDoEscalao()
         {
@@ -73,11 +73,13 @@ namespace QuabeLor.Tests.Canteen
                 NoEcra<frmMultiEscalaoAgendamento>(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Refeicoes.AgendamentoRefeicao.frmMultiEscalaoAgendamento.Run").Invoke(null, null), f =>
                 {
                     var grelha = Campo<CDataGrid>(Campo<QuabeLor.Forms.SIGE3.UserSelector>(f, "userSelector1"), "usersGrid1");
-                    grelha.List = new UtilizadorList(db) { u };
+                    ((QuabeLor.Forms.SIGE3.UsersGrid)grelha).ShowList(new UtilizadorList(db) { u });
                     grelha.Rows[0].Selected = true;
                     var wizard = Campo<MioWizard>(f, "mioWizard1");
                     wizard.Next();
                     var escaloes = Campo<CDataGrid>(f, "gridEscaloes");
+                    // The tiers' page shows the tier's name, its only column.
+                    Assert.Equal(new[] { "Nome" }, escaloes.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
                     escaloes.ClearSelection();
                     escaloes.Rows.Cast<DataGridViewRow>().Single(r => ((dbEscalao)r.DataBoundItem).ID == escalao.ID).Selected = true;
                     wizard.Next();

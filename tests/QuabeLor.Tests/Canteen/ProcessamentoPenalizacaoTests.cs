@@ -60,7 +60,7 @@ namespace QuabeLor.Tests.Canteen
                 NoEcra<frmProcessamentoPenalizacao>(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Refeicoes.Penalizacao.frmProcessamentoPenalizacao.Run").Invoke(null, null), f =>
                 {
                     var grelha = Campo<CDataGrid>(Campo<QuabeLor.Forms.SIGE3.UserSelector>(f, "UserSelector"), "usersGrid1");
-                    grelha.List = new UtilizadorList(db) { aluno };
+                    ((QuabeLor.Forms.SIGE3.UsersGrid)grelha).ShowList(new UtilizadorList(db) { aluno });
                     grelha.Rows[0].Selected = true;
                     var wizard = Campo<MioWizard>(f, "Wizard");
                     Assert.Equal(0, Respondidas(() => wizard.Next()));

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
@@ -38,9 +39,12 @@ namespace QuabeLor.Tests.Canteen
             {
                 frm.Show();
                 var bf = BindingFlags.Instance | BindingFlags.NonPublic;
+                // The tiers' page lists them by name, its only column.
+                var escaloes = (DataGridView)typeof(FrmRegistoReceicoesConsumidas).GetField("gridEscaloes", bf).GetValue(frm);
+                Assert.Equal(new[] { "Nome" }, escaloes.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
                 var seletor = typeof(FrmRegistoReceicoesConsumidas).GetField("userSelector1", bf).GetValue(frm);
                 var grelha = (DataGridView)typeof(UserSelector).GetField("usersGrid1", bf).GetValue(seletor);
-                ((QuabeLor.Forms.NewForms.CommonControls.CDataGrid)grelha).List = new UtilizadorList(db) { aluno };
+                ((UsersGrid)grelha).ShowList(new UtilizadorList(db) { aluno });
                 grelha.Rows[0].Selected = true;
                 Assert.Single(RefeicaoList.GetForConsumo(aluno.ID, terca, cantina.ID, periodo.ID, prato.ProdutoID));
                 typeof(FrmRegistoReceicoesConsumidas).GetMethod("StartDataProcessing", bf).Invoke(frm, null);

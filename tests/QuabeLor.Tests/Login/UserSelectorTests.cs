@@ -12,8 +12,8 @@ using Xunit;
 namespace QuabeLor.Tests.Login
 {
     /// <summary>
-    /// J071: the user picker: the users a tree node gives fill the grid, all selected, less the blocked ones, and are
-    /// the selector's selection.
+    /// J071: the user picker: the users a tree node gives fill the grid (in its own columns), all selected, less the
+    /// blocked ones, and are the selector's selection.
     /// </summary>
     public class UserSelectorTests
     {
@@ -42,6 +42,9 @@ namespace QuabeLor.Tests.Login
                     Application.DoEvents();
                     Assert.Equal(new[] { ids[0], ids[2] }, sel.UtilizadoresSelecionados.Select(u => u.ID).OrderBy(x => x));
                     Assert.Equal(2, sel.GetSelecao().Count);
+                    // The grid shows the columns it asks for (name, process, card), not one per property of a user.
+                    var grelha = (UsersGrid)typeof(UserSelector).GetField("usersGrid1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sel);
+                    Assert.Equal(new[] { "Nome", "Processo", "CardNumber" }, grelha.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
                 }
             }
             finally

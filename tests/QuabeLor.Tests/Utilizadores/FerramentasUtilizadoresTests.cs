@@ -46,7 +46,7 @@ namespace QuabeLor.Tests.Utilizadores
                 NoEcra<frmAtrubuicaoPin>(() => frmAtrubuicaoPin.Run(), f =>
                 {
                     var grelha = Campo<CDataGrid>(Campo<QuabeLor.Forms.SIGE3.UserSelector>(f, "UserSelector"), "usersGrid1");
-                    grelha.List = new UtilizadorList(Sige3AppBase.Database) { u };
+                    ((QuabeLor.Forms.SIGE3.UsersGrid)grelha).ShowList(new UtilizadorList(Sige3AppBase.Database) { u });
                     grelha.Rows[0].Selected = true;
                     Campo<CRadioButton>(f, "cRadioButton2").Checked = true;
                     Chamar(f, "ProgressBarPage_ShowFromNext", f, EventArgs.Empty);

@@ -47,7 +47,7 @@ namespace QuabeLor.Tests.Utilizadores
                 NoEcra<frmMultiEscalaoAlternativo>(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Escalões.EscaloesAlternativos.frmMultiEscalaoAlternativo.Run").Invoke(null, null), f =>
                 {
                     var grelha = Campo<CDataGrid>(Campo<QuabeLor.Forms.SIGE3.UserSelector>(f, "userSelector1"), "usersGrid1");
-                    grelha.List = new UtilizadorList(db) { u };
+                    ((QuabeLor.Forms.SIGE3.UsersGrid)grelha).ShowList(new UtilizadorList(db) { u });
                     grelha.Rows[0].Selected = true;
                     var wizard = Campo<MioWizard>(f, "mioWizard1");
                     wizard.Next();

@@ -11,6 +11,9 @@ namespace QuabeLor.Forms.NewForms.CommonControls
     {
         public CDataGrid()
         {
+            // Só as colunas que o ecrã acrescenta (no desenho ou no código); sem isto a grelha juntava-lhes uma
+            // coluna por cada propriedade dos registos.
+            AutoGenerateColumns = false;
         }
 
         public CDataGrid(System.ComponentModel.IContainer container)
