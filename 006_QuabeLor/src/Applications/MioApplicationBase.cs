@@ -620,17 +620,28 @@ namespace QuabeLor.Applications
             Instance.DoRun();
         }
 
+        /// <summary>
+        /// A língua do programa (Language do .config) é a das mensagens e também a dos números e das datas que os
+        /// ecrãs mostram e lêem ("1,50" é 1,5 em pt-PT): no Windows esta vinha das definições regionais, no Mono vem do
+        /// LANG da máquina.
+        /// </summary>
+        protected static void DefinirLingua(string lc)
+        {
+            Thread.CurrentThread.CurrentUICulture=new CultureInfo(lc);
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture;
+        }
+
         protected void DoRun()
         {
             try
             {
                 try
                 {
-                    // The UI culture is applied before any form or resource string is loaded; a
+                    // The language is applied before any form or resource string is loaded; a
                     // missing or invalid Language value is ignored and the system culture is kept.
                     string lc = Config.GetValueFromAppConfig<string>("Language");
                     if (!string.IsNullOrEmpty(lc))
-                      Thread.CurrentThread.CurrentUICulture=new CultureInfo(lc);
+                      DefinirLingua(lc);
                 }
                 catch
                 {

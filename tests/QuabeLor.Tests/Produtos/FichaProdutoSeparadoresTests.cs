@@ -65,18 +65,43 @@ namespace QuabeLor.Tests.Produtos
             return iv;
         }
 
-        /// <summary>J227: Products (the tree's list; a product opens in its editor, a pass in the pass editor).</summary>
+        /// <summary>
+        /// J227: Products (the tree's list; a product opens in its editor, a pass in the pass editor). In the Gestor's
+        /// language (pt-PT, as its start applies it), a price typed "1,50" is saved as 1.50 and listed as 1,50€.
+        /// </summary>
         [Fact]
         public void J227_ProdutoDaListaAbreNaSuaFicha()
         {
             Produto p = NovoProduto();
-            using (var f = new Form())
+            var familia = new QuabeLor.Business.Familias.Familia(Sige3AppBase.Database) { Nome = "Bar" };
+            familia.Insert();
+            p.refFamilia = familia.ID;
+            p.Update();
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var culturaUI = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            try
             {
-                var iv = Abrir(p, f);
-                Assert.IsType<ivProdutos>(iv);
-                Assert.Equal(p.ID, ((Produto)iv.Item).ID);
-                Assert.IsType<ivProdutoPasse>(new lvProdutos().CreateEditor(NovoProduto(ProdutoTipos.Passe)));
+                typeof(QuabeLor.Applications.MioApplicationBase).GetMethod("DefinirLingua", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(null, new object[] { "pt-PT" });
+                using (var f = new Form())
+                {
+                    var iv = Abrir(p, f);
+                    Assert.IsType<ivProdutos>(iv);
+                    Assert.Equal(p.ID, ((Produto)iv.Item).ID);
+                    Assert.IsType<ivProdutoPasse>(new lvProdutos().CreateEditor(NovoProduto(ProdutoTipos.Passe)));
+                    Ecras.Campo<NumericUpDown>(iv, "nudPrecoBase").Text = "1,50";
+                    f.ValidateChildren();
+                    var gravado = iv.Save();
+                    Assert.True(gravado.Ok, gravado.Message);
+                }
             }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = culturaUI;
+            }
+            Assert.Equal(1.50m, Produto.GetByID(p.ID).PrecoBase);
+            Assert.Equal("1,50€", Produto.GetByID(p.ID).PrecoBaseAsStr);
         }
             /// <summary>Opens the product's screen and returns the rows of its tab list T.</summary>
         private static System.Collections.Generic.List<object> LinhasDaAba<T>(Produto p) where T : ListViewer
