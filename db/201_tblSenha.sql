@@ -32,5 +32,5 @@ DELIMITER ;
 
 -- Vouchers of a type and state valid on some day of a period (the batch gives the type).
 DELIMITER //
-CREATE PROCEDURE tblSenha_SelectRowByEstadoTipos(IN p_Tipo INT, IN p_Estado INT, IN p_Inicio DATETIME(3), IN p_Fim DATETIME(3)) SELECT s.* FROM tblSenha s JOIN tblSenhaProcessamento p ON p.`SenhaProcessamentoID` = s.`refSenhaProcessamento` WHERE p.`Tipo` = p_Tipo AND s.`Estado` = p_Estado AND s.`DataInicio` <= p_Fim AND s.`DataFim` >= p_Inicio AND s.deleted = 0 ORDER BY s.`DataInicio`, s.`SenhaID` //
+CREATE PROCEDURE tblSenha_SelectRowByEstadoTipos(IN p_Tipo INT, IN p_Estado INT, IN p_Inicio DATETIME(3), IN p_Fim DATETIME(3)) SELECT s.* FROM tblSenha s JOIN tblSenhaProcessamento p ON p.`SenhaProcessamentoID` = s.`refSenhaProcessamento` WHERE p.`Tipo` = p_Tipo AND s.`Estado` = p_Estado AND DATE(s.`DataInicio`) <= DATE(p_Fim) AND DATE(s.`DataFim`) >= DATE(p_Inicio) AND s.deleted = 0 ORDER BY s.`DataInicio`, s.`SenhaID` //
 DELIMITER ;

@@ -24,13 +24,14 @@ namespace QuabeLor.Tests.Products
                 c.SelectedIndex = i;
         }
 
-        /// <summary>J253: Meal tickets (senhas): the search by type and state lists a batch's unused tickets valid today.</summary>
+        /// <summary>J253: Meal tickets (senhas): the search by type and state lists a batch's unused tickets valid today (a
+        /// single day's, as "Dia único" makes them: the search's days hold them whatever the time).</summary>
         [Fact]
         public void J253_PesquisaMostraAsSenhasPorUsarDeHoje()
         {
             var lote = new SenhaProcessamento(Sige3AppBase.Database) { Nome = "Visita " + Guid.NewGuid().ToString("N").Substring(0, 6), TotalSenhas = 2 };
             lote.Insert();
-            lote.CriarSenhas(new Senha(Sige3AppBase.Database) { Valor = 2.5m, DataInicio = DateTime.Today, DataFim = DateTime.Today.AddDays(1) });
+            lote.CriarSenhas(new Senha(Sige3AppBase.Database) { Valor = 2.5m, DataInicio = DateTime.Today, DataFim = DateTime.Today });
             System.Collections.Generic.List<Senha> linhas = null;
             object[] celulas = null;
             EcrasGestor.Responder(() => frmSenhas.Run(), f =>
