@@ -30,11 +30,13 @@ namespace QuabeLor.Forms.NewForms.CommonControls
 
         /// <summary>
         /// O texto escrito passa a ser o valor quando o controlo é validado, antes de a ligação (BindUpAndDown, que
-        /// escreve na validação) o levar ao registo: o Mono só o lê ao perder o foco.
+        /// escreve na validação) o levar ao registo: o Mono só o lê ao perder o foco. Um valor dado pelo código (que o
+        /// texto mostra arredondado às casas decimais) fica como está.
         /// </summary>
         protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
         {
-            ValidateEditText();
+            if (Text != Value.ToString((ThousandsSeparator ? "N" : "F") + DecimalPlaces))
+                ValidateEditText();
             base.OnValidating(e);
         }
     }
