@@ -231,6 +231,9 @@ namespace QuabeLor.Forms.NewForms
         private void btnOk_Click(object sender, EventArgs e)
         {
             DialogResult res;
+            // Os valores ainda por validar nos editores (ligados OnValidation) passam ao registo antes de gravar: o
+            // clique no Ok nem sempre lhes tira o foco (no Mono não o tira).
+            ValidateChildren();
             var r = Save();
             if (!r.Ok)
             {
@@ -385,7 +388,9 @@ namespace QuabeLor.Forms.NewForms
             this.btnOk.CommandID = 0;
             this.btnOk.CommandKey = "";
             this.btnOk.DefaultButton = true;
-            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            // Sem DialogResult próprio: é btnOk_Click que fecha com OK depois de gravar (no Mono o OK do botão
+            // fechava o registo mesmo quando a gravação falhava).
+            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnOk.Enabled2 = true;
             this.btnOk.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.Standard;
             this.btnOk.Hash = "Ok";

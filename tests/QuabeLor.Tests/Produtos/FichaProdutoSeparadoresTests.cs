@@ -66,18 +66,43 @@ namespace QuabeLor.Tests.Produtos
             return iv;
         }
 
-        /// <summary>J227: Products (the tree's list; a product opens in its editor, a pass in the pass editor).</summary>
+        /// <summary>
+        /// J227: Products (the tree's list; a product opens in its editor, a pass in the pass editor). In the Gestor's
+        /// language (pt-PT, as its start applies it), a price typed "1,50" is saved as 1.50 and listed as 1,50€.
+        /// </summary>
         [Fact]
         public void J227_ProdutoDaListaAbreNaSuaFicha()
         {
             Produto p = NovoProduto();
-            using (var f = new Form())
+            var familia = new QuabeLor.Business.Familias.Familia(Sige3AppBase.Database) { Nome = "Bar" };
+            familia.Insert();
+            p.refFamilia = familia.ID;
+            p.Update();
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var culturaUI = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            try
             {
-                var iv = Abrir(p, f);
-                Assert.IsType<ivProdutos>(iv);
-                Assert.Equal(p.ID, ((Produto)iv.Item).ID);
-                Assert.IsType<ivProdutoPasse>(new lvProdutos().CreateEditor(NovoProduto(ProdutoTipos.Passe)));
+                typeof(QuabeLor.Applications.MioApplicationBase).GetMethod("DefinirLingua", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(null, new object[] { "pt-PT" });
+                using (var f = new Form())
+                {
+                    var iv = Abrir(p, f);
+                    Assert.IsType<ivProdutos>(iv);
+                    Assert.Equal(p.ID, ((Produto)iv.Item).ID);
+                    Assert.IsType<ivProdutoPasse>(new lvProdutos().CreateEditor(NovoProduto(ProdutoTipos.Passe)));
+                    Ecras.Campo<NumericUpDown>(iv, "nudPrecoBase").Text = "1,50";
+                    f.ValidateChildren();
+                    var gravado = iv.Save();
+                    Assert.True(gravado.Ok, gravado.Message);
+                }
             }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = culturaUI;
+            }
+            Assert.Equal(1.50m, Produto.GetByID(p.ID).PrecoBase);
+            Assert.Equal("1,50€", Produto.GetByID(p.ID).PrecoBaseAsStr);
         }
             /// <summary>Opens the product's screen and returns the rows of its tab list T.</summary>
         private static System.Collections.Generic.List<object> LinhasDaAba<T>(Produto p) where T : ListViewer
@@ -273,21 +298,27 @@ namespace QuabeLor.Tests.Produtos
                 Assert.Contains(linhas, x => x.ID == cliente.ID);
                 Assert.DoesNotContain(linhas, x => x.ID == subsidio.ID);
             }
-            // The profile's record, opened from the list, shows the code of its returns account and saves the profile
-            // with it. (The account is of no sales type: the screen's account boxes cannot yet search the sales combos.)
-            var devolucoes = new QuabeLor.Business.Planos.Plano(Sige3AppBase.Database) { Codigo = "9" + Guid.NewGuid().ToString("N").Substring(0, 7), Nome = "Devoluções" };
+            // The profile's record, opened from the list, shows the code of its returns account (a sales account, so
+            // the code box finds it among the sales combo's accounts); a sales account's code typed in the sales box
+            // chooses that account, and the profile is saved with both.
+            var devolucoes = new QuabeLor.Business.Planos.Plano(Sige3AppBase.Database) { Codigo = "9" + Guid.NewGuid().ToString("N").Substring(0, 7), Nome = "Devoluções", Tipo = QuabeLor.Types.Enums2.PlanoTipos.Venda };
             devolucoes.Insert();
+            var vendas = new QuabeLor.Business.Planos.Plano(Sige3AppBase.Database) { Codigo = "8" + Guid.NewGuid().ToString("N").Substring(0, 7), Nome = "Vendas", Tipo = QuabeLor.Types.Enums2.PlanoTipos.Venda };
+            vendas.Insert();
             cliente.refPlanoVendaDev = devolucoes.ID;
             cliente.Update();
             Ecras.Correr(() => new lvPlanoProfiles().Edit(PlanoProfile.GetByID(cliente.ID)), Ecras.Em<ivPlanoProfiles>(iv =>
             {
                 Assert.Equal(devolucoes.Codigo, Ecras.Campo<TextBox>(iv, "txtDevolucoes").Text);
+                Assert.Equal(devolucoes.ID, ((QuabeLor.Business.Planos.Plano)Ecras.Campo<CComboBoxSpeed>(iv, "cmbDevolucoes").ComboBox.SelectedItem).ID);
+                Ecras.Campo<TextBox>(iv, "txtVendas").Text = vendas.Codigo;
                 Ecras.Campo<TextBox>(iv, "txtNome").Text = "Perfil com devoluções";
                 iv.FindForm().ValidateChildren();
                 Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
             }));
             Assert.Equal("Perfil com devoluções", PlanoProfile.GetByID(cliente.ID).Nome);
             Assert.Equal(devolucoes.ID, PlanoProfile.GetByID(cliente.ID).refPlanoVendaDev);
+            Assert.Equal(vendas.ID, PlanoProfile.GetByID(cliente.ID).refPlanoVenda);
         }
     }
 }
