@@ -11,24 +11,27 @@ using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Partners.DRARAFEN;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Stubs.Drarafen;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Router;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
 {
     /// <summary>
-    /// The DRARAFEN ERP web service (SOAP, answered here by a local listener at the proxy's URL setting).
+    /// The DRARAFEN ERP web service (SOAP, answered here by its stand-in, stubs/Drarafen, at the proxy's URL
+    /// setting).
     /// </summary>
     public class DrarafenTests
     {
         static readonly XNamespace tns = "http://tempuri.org/";
 
-        static LocalHttp Servico(System.Func<XElement, string> resposta)
+        static ServicoDrarafen Servico()
         {
-            var ws = new LocalHttp((r, corpo) => "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" + resposta(XDocument.Parse(corpo).Descendants(tns + "Request").Single()) + "</soap:Body></soap:Envelope>", "text/xml");
+            var ws = new ServicoDrarafen(Portas.Livre());
             var settings = (ApplicationSettingsBase)typeof(DrarafenCliente).Assembly.GetType("QuabeLor.Partners.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["QuabeLor_Partners_pt_sellarel_cloud_SIGE_WS"] = ws.Url + "sige_ws.asmx";
+            settings["QuabeLor_Partners_pt_sellarel_cloud_SIGE_WS"] = ws.Url;
             return ws;
         }
 
@@ -42,14 +45,13 @@ namespace QuabeLor.Tests.Partners
             p.DrarafenAplicacao = "SIGE";
             p.DrarafenEmpresa = "E01";
             var t = new Terceiro(Sige3AppBase.Database) { Codigo = "T" + DateTime.Now.Ticks % 100000, Nome = "Papelaria Central", NIF = "509876543", Pais = "Portugal", Morada = "Rua Direita 5", CodigoPostal = "4000-001", Localidade = "Porto" };
-            XElement cabecalho = null;
-            using (Servico(pedido =>
+            XElement cabecalho;
+            using (new ConfiguracaoDoTeste())
+            using (var ws = Servico())
             {
-                cabecalho = pedido.Descendants(tns + "CUSTOMER_HEADER").Single();
-                return "<Z_API_CUSTOMER_WS_V001Response xmlns=\"http://tempuri.org/\"><Z_API_CUSTOMER_WS_V001Result><CustomerResponse><Status>S</Status><Description>Criado</Description><CustomerNumber>104711</CustomerNumber></CustomerResponse></Z_API_CUSTOMER_WS_V001Result></Z_API_CUSTOMER_WS_V001Response>";
-            }))
-            {
+                ws.ProximoCliente = 104711;
                 Assert.Equal("104711", new DrarafenCliente().CriarCliente(t));
+                cabecalho = ws.Clientes.Single();
             }
             System.Func<string, string> campo = nome => (string)cabecalho.Element(tns + nome);
             Assert.Equal(new[] { "SIGE", "E01", "Papelaria Central", "509876543", "V008" }, new[] { "APPLICATION", "COMPANY_CODE", "FULL_NAME", "VAT_NUMBER", "TERMS_OF_PAYMENT" }.Select(campo).ToArray());
@@ -84,16 +86,13 @@ namespace QuabeLor.Tests.Partners
             doc.Status = DocumentoStatus.Integrado;
             doc.UpdateRow();
 
-            XElement fatura = null;
-            using (var ws = Servico(pedido =>
-            {
-                fatura = pedido.Descendants(tns + "InvoiceItens").Single();
-                return "<Z_API_INVOICE_REC_WS_V001Response xmlns=\"http://tempuri.org/\"><Z_API_INVOICE_REC_WS_V001Result><InvoiceResponse><Status>S</Status><Description>Registado</Description></InvoiceResponse></Z_API_INVOICE_REC_WS_V001Result></Z_API_INVOICE_REC_WS_V001Response>";
-            }))
+            XElement fatura;
+            using (new ConfiguracaoDoTeste())
+            using (var ws = Servico())
             {
                 Assert.True(new ExportDrarafenDocumento().EnviarDocumentos().Ok);
                 Assert.True(new ExportDrarafenDocumento().EnviarDocumentos().Ok);
-                Assert.Single(ws.Pedidos);
+                fatura = ws.Documentos.Single();
             }
             XElement cabecalho = fatura.Element(tns + "INVOICE_HEADER");
             Assert.Equal(td.ID.ToString() + "|2026-10-02|" + cliente.Codigo, (string)cabecalho.Element(tns + "DOC_TYPE") + "|" + (string)cabecalho.Element(tns + "DOCUMENT_DATE") + "|" + (string)cabecalho.Descendants(tns + "ADD_FIELD_VALUE").Single());

@@ -1,24 +1,21 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Linq;
-using System.Xml.Serialization;
 using QuabeLor.Business;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Partners.E360;
-using QuabeLor.Partners.E360ListStudentCodes;
-using QuabeLor.Partners.E360ListStudentDetails;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Stubs.E360;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Router;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
 {
     /// <summary>
-    /// J078: E360 students, classes: the pupils E360 lists for an establishment (SOAP, answered here by a local
-    /// listener) become pupils with their ASE band and their class of the establishment.
+    /// J078: E360 students, classes: the pupils E360 lists for an establishment (SOAP, answered here by its stand-in,
+    /// stubs/E360) become pupils with their ASE band and their class of the establishment.
     /// </summary>
     public class E360Tests
     {
@@ -33,33 +30,16 @@ namespace QuabeLor.Tests.Partners
             escola.Insert();
             if (QuabeLor.Business.Config.Escola.Get() == null)
                 new QuabeLor.Business.Config.Escola(db) { Nome = "Escola", CodigoEscolar = "170000" }.Insert();
-            System.Func<object, string, string, string> soap = (o, nome, ns) =>
+            using (new ConfiguracaoDoTeste())
+            using (var e360 = new ServicoE360(Portas.Livre()))
             {
-                var w = new StringWriter();
-                new XmlSerializer(o.GetType(), new XmlRootAttribute(nome) { Namespace = ns }).Serialize(w, o);
-                return "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" + XElement.Parse(w.ToString()) + "</soap:Body></soap:Envelope>";
-            };
-            using (var e360 = new LocalHttp((r, corpo) =>
-            {
-                var pedido = XDocument.Parse(corpo).Descendants();
-                if (r.Url.AbsolutePath.EndsWith("/listStudentCodes"))
-                    return soap(new ListarCodigosAlunosResponse
-                    {
-                        ResultadoOperacao = new QuabeLor.Partners.E360ListStudentCodes.OperationResult { EstadoOperacao = "Sucesso" },
-                        NumerosUnicosAlunos = pedido.Single(e => e.Name.LocalName == "CodigoEscola").Value == misi.ToString() ? new[] { codigo } : new string[0]
-                    }, "ListarCodigosAlunosResponse", "http://dgeec.min.edu.pt/E360/ListarCodigosAlunos");
-                return soap(new DetalheDadosAlunoResponse
+                e360.Alunos.Add(new AlunoE360
                 {
-                    ResultadoOperacao = new QuabeLor.Partners.E360ListStudentDetails.OperationResult { EstadoOperacao = "Sucesso" },
-                    DadosAluno = new DadosAluno
-                    {
-                        DadosPessoais = new DadosPessoaisAluno { NumeroUnicoAluno = pedido.Single(e => e.Name.LocalName == "NumeroUnicoAluno").Value, NumeroProcessoInterno = misi.ToString(), Nome = "Beatriz Nunes", Genero = "F", DadosASE = new DadosASE { EscalaoASE = "B" } },
-                        PercursosEscolares = new[] { new Percurso { Escola = new Escola { CodigoEscola = misi.ToString() }, AnoTipoGrau = "7", NivelEnsino = "Básico", CicloTipoCurso = "CEF", ModalidadeEnsino = "Regular", Turmas = new[] { new QuabeLor.Partners.E360ListStudentDetails.Turma { IdTurma = "T" + misi, Nome = "7.º C" } } } }
-                    }
-                }, "DetalheDadosAlunoResponse", "http://dgeec.min.edu.pt/E360/DetalheDadosAluno");
-            }, "text/xml"))
-            {
-                MioApplication.SIGE.Params.Integracoes.UrlE360 = e360.Url + "e360";
+                    NumeroUnicoAluno = codigo, NumeroProcessoInterno = misi.ToString(), Nome = "Beatriz Nunes", Genero = "F", EscalaoASE = "B",
+                    CodigoEscola = misi.ToString(), AnoTipoGrau = "7", NivelEnsino = "Básico", CicloTipoCurso = "CEF", ModalidadeEnsino = "Regular",
+                    IdTurma = "T" + misi, Turma = "7.º C"
+                });
+                MioApplication.SIGE.Params.Integracoes.UrlE360 = e360.Url;
                 var importacao = new E360ImportUsers();
                 importacao.OnProgress += (m, p) => { };
                 // the import ends on a message box: closed as soon as it shows

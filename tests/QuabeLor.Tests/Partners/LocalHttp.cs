@@ -10,14 +10,12 @@ namespace QuabeLor.Tests.Partners
 {
     /// <summary>
     /// A partner's web service for a test: an HttpListener on 127.0.0.1 (a free port) that answers each request with
-    /// what the test's function gives for it (body, request), and keeps the requests' URLs, headers and bodies.
-    /// Under Mono, the first use of System.Web (HttpUtility, the SOAP clients) puts its own configuration system in
-    /// place of the test's .config; Dispose puts the test's back, so later tests still read their appSettings.
+    /// what the test's function gives for it (body, request), and keeps the requests' URLs, headers and bodies. Dispose
+    /// also puts the test's configuration back (ConfiguracaoDoTeste).
     /// </summary>
     internal class LocalHttp : IDisposable
     {
-        static readonly System.Reflection.FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-        readonly object configuracao = configSystem == null ? null : configSystem.GetValue(null);
+        readonly ConfiguracaoDoTeste configuracao = new ConfiguracaoDoTeste();
         readonly HttpListener http = new HttpListener();
         public readonly string Url;
         public readonly List<string> Pedidos = new List<string>();
@@ -59,8 +57,7 @@ namespace QuabeLor.Tests.Partners
         public void Dispose()
         {
             http.Stop();
-            if (configSystem != null)
-                configSystem.SetValue(null, configuracao);
+            configuracao.Dispose();
         }
     }
 }

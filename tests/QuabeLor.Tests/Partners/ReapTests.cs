@@ -9,15 +9,17 @@ using QuabeLor.Business.REAP;
 using QuabeLor.Business.REAP.Enums;
 using QuabeLor.Partners.REAP;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Stubs.REAP;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Router;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
 {
     /// <summary>
-    /// J102: REAP reverse-vending credits: with a token from the REAP API (OAuth2 client credentials; a local listener
-    /// here), each new transaction of a machine (registered on first sight) is recorded once; one of a card the
+    /// J102: REAP reverse-vending credits: with a token from the REAP API (OAuth2 client credentials; its stand-in,
+    /// stubs/REAP, here), each new transaction of a machine (registered on first sight) is recorded once; one of a card the
     /// system does not know is kept as refused.
     /// </summary>
     public class ReapTests
@@ -41,18 +43,17 @@ namespace QuabeLor.Tests.Partners
             serie.Insert();
             Assert.Null(QuabeLor.Business.Cartoes.Cartao.GetBySerial("FF" + id));
 
-            using (var reap = new LocalHttp((r, corpo) =>
+            using (var reap = new ServicoREAP(Portas.Livre()))
             {
-                string caminho = r.Url.AbsolutePath;
-                if (caminho == "/o/token/") return "{\"access_token\":\"tk" + id + "\",\"expires_in\":3600,\"token_type\":\"Bearer\"}";
-                if (caminho == "/rvms/transactions/") return "[{\"rvm\":\"" + maquina + "\",\"id\":" + id + ",\"deposit\":\"0.10\",\"user_id\":\"FF" + id + "\",\"created\":\"2026-12-13T09:00:00Z\"}]";
-                return "{\"serial_number\":\"" + maquina + "\",\"name\":\"Máquina " + id + "\"}";
-            }))
-            {
+                reap.ClientID = "sige";
+                reap.ClientSecret = "segredo";
+                reap.Scope = "read";
+                reap.Maquinas.Add(new MaquinaREAP { serial_number = maquina, name = "Máquina " + id });
+                reap.Transacoes.Add(new TransacaoREAP { rvm = maquina, id = id, deposit = "0.10", user_id = "FF" + id, created = new DateTime(2026, 12, 13, 9, 0, 0, DateTimeKind.Utc) });
                 var p = MioApplication.SIGE.Params.Integracoes;
                 p.REAPIntegracaoAtiva = true;
-                p.REAPTokenURL = reap.Url.TrimEnd('/');
-                p.REAPAPIURL = reap.Url.TrimEnd('/');
+                p.REAPTokenURL = reap.Url;
+                p.REAPAPIURL = reap.Url;
                 p.REAPClientID = "sige";
                 p.REAPClientSecret = "segredo";
                 p.REAPScope = "read";
@@ -63,9 +64,6 @@ namespace QuabeLor.Tests.Partners
 
                 Assert.True(REAPClient.Start().Ok);
                 Assert.True(REAPClient.Start().Ok);
-
-                Assert.Single(reap.Pedidos, q => q.StartsWith("/o/token/") && q.Contains("client_id=sige&client_secret=segredo&scope=read&grant_type=client_credentials"));
-                Assert.Equal("Bearer tk" + id, reap.Cabecalhos[reap.Pedidos.FindIndex(q => q.StartsWith("/rvms/transactions/"))]["Authorization"]);
             }
             REAPRVM rvm = REAPRVMList.GetBySerialNumber(db, maquina).Single();
             Assert.Equal("Máquina " + id, rvm.Nome);

@@ -1,14 +1,12 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Xml.Linq;
-using System.Xml.Serialization;
 using QuabeLor.Business;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Partners.SAP_assiduidade;
 using QuabeLor.Partners.SAP_Assiduidades;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Stubs.SAP;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Router;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
@@ -16,7 +14,7 @@ namespace QuabeLor.Tests.Partners
 {
     /// <summary>
     /// J109: SAP HR punches export: a punch at the configured place, by a worker with a SAP number, is sent to the SAP
-    /// attendance service (SOAP, answered here by a local listener), and the export goes on from that punch next time.
+    /// attendance service (SOAP, answered here by its stand-in, stubs/SAP), and the export goes on from that punch next time.
     /// </summary>
     public class SapAssiduidadeTests
     {
@@ -41,29 +39,20 @@ namespace QuabeLor.Tests.Partners
             ultimo.Valor = DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-dd HH:mm:ss");
             ultimo.UpdateOrInsert();
 
-            XNamespace ns = "urn:sap-com:document:sap:soap:functions:mc-style";
-            var resposta = new XmlSerializer(typeof(ZulfmwsDadosPicagemResponse), new XmlRootAttribute("ZulfmwsDadosPicagemResponse") { Namespace = ns.NamespaceName });
-            using (var sap = new LocalHttp((r, corpo) =>
+            using (new ConfiguracaoDoTeste())
+            using (var sap = new ServicoSAPAssiduidade(Portas.Livre()))
             {
-                var saida = new ZulfmwsDadosPicagemResponse
-                {
-                    Output = XDocument.Parse(corpo).Descendants(ns + "Nrtrabalhador").Select(e => new ZulwsPicagensOutPicagem { Nrtrabalhador = e.Value, MensagemErro = "" }).ToArray()
-                };
-                var w = new StringWriter();
-                resposta.Serialize(w, saida);
-                return "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" + XElement.Parse(w.ToString()) + "</soap:Body></soap:Envelope>";
-            }, "text/xml"))
-            {
+                sap.Trabalhadores.Add(numeroSap.ToString());
                 var p = MioApplication.SIGE.Params.Integracoes;
-                p.SAPAssiduidade = sap.Url + "sap/bc/srt/zulws_dados_picagem";
+                p.SAPAssiduidade = sap.Url;
                 p.SAPLogin = "sige";
                 p.SAPPass = "sige";
                 p.SAPAssiduidadeTempoUtilizadores = 0;
                 p.SAPLocalAssiduidade = local;
                 new ExportSAPAssiduidade().Sync();
 
-                var enviado = XDocument.Parse(sap.Pedidos.Single().Split(new[] { '\n' }, 2)[1]).Descendants("item").Single();
-                Assert.Equal(new[] { numeroSap.ToString(), "2026-12-11", "08:15:00", "P01", "7" }, enviado.Elements().Select(e => e.Value).ToArray());
+                PicagemSAP enviada = sap.Picagens.Single();
+                Assert.Equal(new[] { numeroSap.ToString(), "2026-12-11", "08:15:00", "P01", "7" }, new[] { enviada.Nrtrabalhador, enviada.Data, enviada.Hora, enviada.Idpicagem, enviada.Idterminal });
                 picagem.Select(picagem.ID);
                 Assert.Equal(picagem.UPD.ToString("yyyy-MM-dd HH:mm:ss"), ConfigParamList.GetByChave("LastExportSAPAssiduidade").Valor);
             }
