@@ -18,6 +18,9 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         private string _APIADBaseUtilizadores = "";
         private string _APIADServer = "";
         private int _APIADTempoUtilizadores;
+        private string _BRATERIAURL = "";
+        private string _BRATERIAUser = "";
+        private string _BRATERIAPass = "";
         private string _CaminhoExportWPE = "";
         private string _CaminhoImportWPE = "";
         private string _CaminhoExportacaoFicheiroVending = "";
@@ -79,6 +82,15 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
 
         [ParameterDescription("API AD - Minutos entre sincronizações de utilizadores")]
         public int APIADTempoUtilizadores { get { return _APIADTempoUtilizadores; } set { _APIADTempoUtilizadores = value; } }
+
+        [ParameterDescription("BRATERIA - Endereço")]
+        public string BRATERIAURL { get { return _BRATERIAURL; } set { _BRATERIAURL = value ?? ""; } }
+
+        [ParameterDescription("BRATERIA - Utilizador")]
+        public string BRATERIAUser { get { return _BRATERIAUser; } set { _BRATERIAUser = value ?? ""; } }
+
+        [ParameterDescription("BRATERIA - Palavra passe")]
+        public string BRATERIAPass { get { return _BRATERIAPass; } set { _BRATERIAPass = value ?? ""; } }
 
         [ParameterDescription("WPE - Pasta de exportação")]
         public string CaminhoExportWPE { get { return _CaminhoExportWPE; } set { _CaminhoExportWPE = value ?? ""; } }
