@@ -2,7 +2,7 @@
 // ImportacaoE360 imports through 009's E360ImportUsers (URL: the UrlE360 parameter, then /listStudentCodes and
 // /studentDetails). A plain HttpListener endpoint on 127.0.0.1 that answers ListarCodigosAlunos with the unique numbers
 // of the pupils a test or a try gives it for the school asked (CodigoEscola) and DetalheDadosAluno with a pupil's
-// personal data, ASE band and school path (school, year, level, cycle, modality, class); a pupil it does not know is
+// personal data (with the birth date, which the import's task log writes), ASE band and school path (school, year, level, cycle, modality, class); a pupil it does not know is
 // answered "Erro". Any other operation gets a SOAP fault.
 using System;
 using System.Collections.Generic;
@@ -19,6 +19,7 @@ namespace QuabeLor.Stubs.E360
         public string NumeroUnicoAluno;
         public string NumeroProcessoInterno;
         public string Nome;
+        public DateTime? DataNascimento;
         public string Genero;
         public string EscalaoASE;
         public string CodigoEscola;
@@ -109,6 +110,7 @@ namespace QuabeLor.Stubs.E360
                                 new XElement(detalhe + "NumeroUnicoAluno", al.NumeroUnicoAluno),
                                 new XElement(detalhe + "NumeroProcessoInterno", al.NumeroProcessoInterno),
                                 new XElement(detalhe + "Nome", al.Nome),
+                                al.DataNascimento == null ? null : new XElement(detalhe + "DataNascimento", al.DataNascimento.Value.ToString("yyyy-MM-ddTHH:mm:ss")),
                                 new XElement(detalhe + "Genero", al.Genero),
                                 al.EscalaoASE == null ? null : new XElement(detalhe + "DadosASE", new XElement(detalhe + "EscalaoASE", al.EscalaoASE))),
                             new XElement(detalhe + "PercursosEscolares",
