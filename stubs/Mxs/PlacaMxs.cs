@@ -1,9 +1,9 @@
 // Stand-in for an mXS Rabbit Ethernet board (a turnstile or reader) that 006's mXSRabbit / mXSRabbitAccess connects to
 // over TCP. It listens on 127.0.0.1 at the board's port, says it is an "mXSRabbit" board as soon as the service
-// connects ("d" frame), acknowledges every command of the service ("gsw") and, on Passar, sends a card read that
-// needs an answer (reader A, entry, the serial) and gives back the answer the service sent ("A", reader, direction,
-// '1' let through or '0' refused, HHMM). As a copier's board (006's mXSRabbitCopier), Pedir sends its card reads and
-// copies and gives back the service's menu. Frames: '%' index type(3) length(2) payload '?'.
+// connects, or connects again ("d" frame), acknowledges every command of the service ("gsw") and, on Passar, sends a
+// card read that needs an answer (reader A, entry, the serial) and gives back the answer the service sent ("A", reader,
+// direction, '1' let through or '0' refused, HHMM). As a copier's board (006's mXSRabbitCopier), Pedir sends its card
+// reads and copies and gives back the service's menu. Frames: '%' index type(3) length(2) payload '?'.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -70,16 +70,26 @@ namespace QuabeLor.Stubs.Mxs
         {
             try
             {
-                TcpClient c = listener.AcceptTcpClient();
-                stream = c.GetStream();
-                Enviar("mxs", "dmXSRabbit");
-                ligada.Set();
-                byte[] b = new byte[1024];
-                int n;
-                while ((n = stream.Read(b, 0, b.Length)) > 0)
+                // the service connects again when it misses an acknowledgement (RabbitMsgs' timeout): a new connection
+                // takes the place of the one it closed
+                while (true)
                 {
-                    buffer += Encoding.ASCII.GetString(b, 0, n);
-                    Tramas();
+                    TcpClient c = listener.AcceptTcpClient();
+                    stream = c.GetStream();
+                    buffer = "";
+                    Enviar("mxs", "dmXSRabbit");
+                    ligada.Set();
+                    byte[] b = new byte[1024];
+                    int n;
+                    try
+                    {
+                        while ((n = stream.Read(b, 0, b.Length)) > 0)
+                        {
+                            buffer += Encoding.ASCII.GetString(b, 0, n);
+                            Tramas();
+                        }
+                    }
+                    catch (System.IO.IOException) { }
                 }
             }
             catch (Exception) { }

@@ -96,15 +96,17 @@ namespace QuabeLor.Stubs
             PlacaMxs placa = s as PlacaMxs;
             MaquinaVending maquina = s as MaquinaVending;
             PlacaCan can = s as PlacaCan;
-            if (placa != null && a[0] == "passar") return Acesso(placa.Passar(a[1]), 3);
-            if (placa != null && a[0] == "pedir") return placa.Pedir(a[1]) ?? "sem resposta";
+            // the first read of a card loads the service's rules: up to a minute, as the tests wait; a copier's end of
+            // session (c0) has no answer
+            if (placa != null && a[0] == "passar") return Acesso(placa.Passar(a[1], 60000), 3);
+            if (placa != null && a[0] == "pedir") return placa.Pedir(a[1], a[1] == "c0" ? 0 : 60000) ?? (a[1] == "c0" ? "enviado" : "sem resposta");
             if (maquina != null && a[0] == "comprar")
             {
                 decimal? saldo = maquina.Comprar(a[1], a[2], a[3], decimal.Parse(a[4], CultureInfo.InvariantCulture));
                 return saldo == null ? "recusado" : "saldo " + saldo.Value.ToString("0.00", CultureInfo.InvariantCulture) + ", vendido " + a[3] + " por " + a[4];
             }
             if (can != null && a[0] == "passar")
-                return Acesso(can.Passar(int.Parse(a[1]), int.Parse(a[2]), Enumerable.Range(0, a[3].Length / 2).Select(i => Convert.ToByte(a[3].Substring(2 * i, 2), 16)).ToArray()), 6);
+                return Acesso(can.Passar(int.Parse(a[1]), int.Parse(a[2]), Enumerable.Range(0, a[3].Length / 2).Select(i => Convert.ToByte(a[3].Substring(2 * i, 2), 16)).ToArray(), 60000), 6);
             if (placa == null && maquina == null && can == null && a[0] == "ver") return JsonConvert.SerializeObject(s, Formatting.Indented);
             return "comando desconhecido";
         }
