@@ -29,6 +29,20 @@ namespace QuabeLor.Forms
             }
         }
 
+        /// <summary>
+        /// Aberto com ShowDialog, o formulário fecha-se com Escape, como o Dialog (sem gestor de janelas não tem outro
+        /// modo de se fechar).
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Escape && Modal)
+            {
+                Close();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         /// <summary>Corre a acção no fio do controlo.</summary>
         public static void SafeInvoke(Control control, System.Action action)
         {

@@ -272,6 +272,14 @@ namespace QuabeLor.Forms
             grid.OnSearchGridSelectionChanged += new MioDataGridSearch._OnSearchGridSelectionChanged(grid_OnSearchGridSelectionChanged);
         }
 
+        /// <summary>
+        /// Num formulário que se ajusta à letra do ecrã, a lista cresce com ele (como RecordBase).
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified == BoundsSpecified.Location ? BoundsSpecified.All : specified);
+        }
+
         ~ListBase()
         {
             Instances.Remove(this);

@@ -42,6 +42,16 @@ namespace QuabeLor.Forms
             return null;
         }
 
+        /// <summary>
+        /// Num formulário que se ajusta à letra do ecrã, o registo cresce com ele: o Mono só lhe mudava a posição (os
+        /// campos ajusta-os o próprio registo), e o tamanho que o formulário lhe dá ficava na escala do desenho,
+        /// cortando os campos da direita e de baixo.
+        /// </summary>
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified == BoundsSpecified.Location ? BoundsSpecified.All : specified);
+        }
+
         protected virtual void DefineDataBind()
         {
         }

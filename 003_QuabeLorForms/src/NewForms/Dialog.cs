@@ -7,7 +7,7 @@ using QuabeLor.Forms.NewForms.ToutchInterface;
 namespace QuabeLor.Forms.NewForms
 {
     /// <summary>
-    /// Modal form that hosts one control, sized to that control.
+    /// Modal form that hosts one control, sized to that control and to what it shows.
     /// </summary>
     public class Dialog : Form
     {
@@ -42,6 +42,7 @@ namespace QuabeLor.Forms.NewForms
                 _Form.ClientSize = new Size(control.Width, control.Height);
                 control.Top = 0;
                 control.Left = 0;
+                control.Dock = DockStyle.Fill;
                 _Form.Text = control.Title;
                 _Form.Icon = control.Icon;
                 _Form.BackColor = backColor;
@@ -117,6 +118,61 @@ namespace QuabeLor.Forms.NewForms
             return dlgResult;
         }
 
+
+        /// <summary>
+        /// Mostrada, a janela cresce até ao tamanho de que o conteúdo precisa (já desenhado na escala do ecrã) e
+        /// põe-se ao centro.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            Size n = Necessario(this) - (Size - ClientSize);
+            ClientSize = new Size(Math.Max(n.Width, ClientSize.Width), Math.Max(n.Height, ClientSize.Height));
+            if (StartPosition == FormStartPosition.CenterParent)
+                CenterToParent();
+            base.OnShown(e);
+        }
+
+        /// <summary>
+        /// O tamanho de que o controlo precisa para que nada do que mostra fique cortado: o seu, ou mais onde os de
+        /// dentro passam a sua borda (os encostados, Dock, somados à volta do que enche o resto; os outros até ao seu
+        /// canto; um FlowLayoutPanel numa só linha).
+        /// </summary>
+        public static Size Necessario(Control c)
+        {
+            if (c is FlowLayoutPanel)
+                return Maior(c.Size, c.GetPreferredSize(Size.Empty));
+            if (!(c is Panel || c is GroupBox || c is ContainerControl))
+                return c.Size;
+            Size dentro = Size.Empty, canto = Size.Empty;
+            // o primeiro dos controlos é o último a encostar-se: o de dentro
+            foreach (Control x in c.Controls)
+            {
+                if (!x.Visible)
+                    continue;
+                Size n = Necessario(x);
+                if (x.Dock == DockStyle.Top || x.Dock == DockStyle.Bottom)
+                    dentro = new Size(Math.Max(dentro.Width, n.Width), dentro.Height + n.Height);
+                else if (x.Dock == DockStyle.Left || x.Dock == DockStyle.Right)
+                    dentro = new Size(dentro.Width + n.Width, Math.Max(dentro.Height, n.Height));
+                else if (x.Dock == DockStyle.Fill)
+                    dentro = Maior(dentro, n);
+                else
+                {
+                    // o que estica com o controlo guarda a folga que tem até à borda
+                    int w = (x.Anchor & AnchorStyles.Left) != 0 && (x.Anchor & AnchorStyles.Right) != 0
+                        ? c.ClientSize.Width + n.Width - x.Width : x.Left + n.Width + x.Margin.Right;
+                    int h = (x.Anchor & AnchorStyles.Top) != 0 && (x.Anchor & AnchorStyles.Bottom) != 0
+                        ? c.ClientSize.Height + n.Height - x.Height : x.Top + n.Height + x.Margin.Bottom;
+                    canto = Maior(canto, new Size(w, h));
+                }
+            }
+            return Maior(c.Size, Maior(dentro + (c.Size - c.DisplayRectangle.Size), canto + (c.Size - c.ClientSize)));
+        }
+
+        private static Size Maior(Size a, Size b)
+        {
+            return new Size(Math.Max(a.Width, b.Width), Math.Max(a.Height, b.Height));
+        }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {

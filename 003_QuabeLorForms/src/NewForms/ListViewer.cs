@@ -72,6 +72,11 @@ namespace QuabeLor.Forms.NewForms
             cmdNovo.Visivel = p => !HideNew && !hideAll && CheckAction(ActionType.Create);
             cmdEditar.Visivel = p => !HideEdit && !hideAll && CheckAction(ActionType.View);
             cmdApagar.Visivel = p => !HideApagar && !hideAll && CheckAction(ActionType.Delete);
+            // aberta numa janela (Dialog) sem os botões de baixo, a lista fecha-se pela barra, à direita
+            AddCommand<object>(MioResources.Fechar, Properties.Resources.icon_ok, p => { Dialog.DialogResult = DialogResult.Cancel; return true; }, false)
+                .Visivel = p => Dialog != null && CanClose && !HideFechar && !ShowButtons;
+            Tools.Items[Tools.Items.Count - 1].Alignment = ToolStripItemAlignment.Right;
+            Size = new Size(700, 450);
         }
 
         private CommonControls.CButton Botao(string texto, EventHandler click)

@@ -31,6 +31,7 @@ namespace QuabeLor.Forms.PropertyEditor
                     OnActiveChange(chkActive.Checked);
             };
             cmbValue.DropDownStyle = ComboBoxStyle.DropDownList;
+            chkValue.AutoSize = true;
             Controls.AddRange(new Control[] { chkActive, cmbValue, chkValue, tbValue });
             ValueLeft = 150;
             Height = 26;
@@ -39,7 +40,13 @@ namespace QuabeLor.Forms.PropertyEditor
 
         public event Sub<bool> OnActiveChange;
 
-        public string PropertyName { get; set; }
+        private string _PropertyName;
+
+        public string PropertyName
+        {
+            get { return _PropertyName; }
+            set { _PropertyName = value; Mostrar(); }
+        }
         public string ListProperty { get; set; }
         public string ListValue { get; set; }
 
@@ -118,15 +125,27 @@ namespace QuabeLor.Forms.PropertyEditor
             }
         }
 
+        /// <summary>A linha ganha o tamanho que o formulário lhe dá (já na escala do ecrã): o valor refaz-se nele.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            Mostrar();
+        }
+
+        /// <summary>
+        /// Mostra o controlo do valor (o da lista, o da caixa ou o do texto) do tipo da propriedade, da margem
+        /// ValueLeft à direita da linha; este e a caixa Active ficam ao meio da altura da linha.
+        /// </summary>
         private void Mostrar()
         {
             var c = ValorControlo;
             foreach (var x in new Control[] { cmbValue, chkValue, tbValue })
             {
                 x.Visible = x == c;
-                x.Top = 3;
                 x.Width = Math.Max(50, Width - ValueLeft - 3);
+                x.Top = Math.Max(0, (Height - x.Height) / 2);
             }
+            chkActive.Top = Math.Max(0, (Height - chkActive.Height) / 2);
             c.Enabled = chkActive.Checked;
         }
 

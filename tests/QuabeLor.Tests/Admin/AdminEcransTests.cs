@@ -82,6 +82,22 @@ namespace QuabeLor.Tests.Admin
             var lista = Abrir<Profile>(new Quabelor.SIGE3.Gestor.lvProfile(), ListViewer.GetAll<ProfileList>);
             Assert.Contains(lista, x => x.ID == p.ID && x.Nome == p.Nome);
             p.Purge();
+            // Novo: the new profile's record shows its name box, and the profile keeps the name typed there.
+            string nome = Novo("Perfil ");
+            bool inteiro = false;
+            QuabeLor.Tests.Forms.Ecras.Correr(() => new Quabelor.SIGE3.Gestor.lvProfile().NewItem(new Profile(Sige3AppBase.Database)),
+                QuabeLor.Tests.Forms.Ecras.Em<Quabelor.SIGE3.Gestor.ivProfile>(iv =>
+                {
+                    var caixa = QuabeLor.Tests.Forms.Ecras.Campo<System.Windows.Forms.TextBox>(iv, "txtNome");
+                    inteiro = QuabeLor.Tests.Forms.JanelasTests.Inteiro(caixa);
+                    caixa.Text = nome;
+                    iv.FindForm().ValidateChildren();
+                    QuabeLor.Tests.Forms.Ecras.Clicar(iv, () => QuabeLor.Tests.Forms.Ecras.Campo<System.Windows.Forms.Button>(iv, "btnOk").PerformClick());
+                }));
+            Assert.True(inteiro);
+            var criado = new ProfileList(Sige3AppBase.Database);
+            criado.SelectAll();
+            criado.Cast<Profile>().Single(x => x.Nome == nome).Purge();
         }
 
         /// <summary>J293: the entities' list of the menu shows the main one; its database password is kept ciphered, once.</summary>

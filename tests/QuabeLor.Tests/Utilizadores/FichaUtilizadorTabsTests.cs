@@ -506,6 +506,8 @@ namespace QuabeLor.Tests.Utilizadores
             NoEcra<UserPropertyEditorAcessos>(() => new UserPropertyEditorAcessos(lv.Grid.SelectedRows).ShowDialog(), f =>
             {
                 var pe = Campo<QuabeLor.Forms.PropertyEditor.PropertyEditor>(f, "chkSaidaLivre");
+                // the free-exit value is a check box (the property is a bool), shown whole at the row's right
+                Assert.True(Forms.JanelasTests.Inteiro(Campo<CheckBox>(pe, "chkValue")));
                 pe.Active = true;
                 Campo<CheckBox>(pe, "chkValue").Checked = true;
                 mensagens = Respondidas(() => Chamar(f, "DoOk"));
