@@ -12,7 +12,7 @@ namespace QuabeLor.Forms.Wizard
     /// </summary>
     public class MioWizard : UserControl
     {
-        private readonly Panel panelButtons = new Panel();
+        private readonly FlowLayoutPanel panelButtons = new FlowLayoutPanel();
         private readonly Button btnCancel = new Button();
         private int _Index = -1;
 
@@ -27,12 +27,12 @@ namespace QuabeLor.Forms.Wizard
             ButtonBack.Click += (s, e) => Back();
             ButtonNext.Click += (s, e) => Next();
             btnCancel.Click += (s, e) => Cancelar();
+            // lado a lado, à direita, em baixo (as posições que os ecrãs dão aos botões ficam sem efeito)
             panelButtons.Dock = DockStyle.Bottom;
             panelButtons.Height = 36;
-            panelButtons.Controls.AddRange(new Control[] { ButtonBack, ButtonNext, btnCancel });
-            BackButtonLocation = new Point(8, 6);
-            ForwardButtonLocation = new Point(90, 6);
-            CancelButtonLocation = new Point(172, 6);
+            panelButtons.FlowDirection = FlowDirection.RightToLeft;
+            ButtonBack.AutoSize = ButtonNext.AutoSize = btnCancel.AutoSize = true;
+            panelButtons.Controls.AddRange(new Control[] { btnCancel, ButtonNext, ButtonBack });
             Controls.Add(panelButtons);
             CanBack = true;
             CancelEnabled = true;

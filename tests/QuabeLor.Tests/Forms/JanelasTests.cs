@@ -3,7 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Business.Mensagens2;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Forms.Wizard;
 using QuabeLor.SIGE3.Gestor.Parentescos;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Tools.AlterarTurmas;
 using QuabeLor.SIGE3.Mensagens.Interface;
 using QuabeLor.SIGE3.Reports.Filtros;
 using QuabeLor.Strings;
@@ -14,7 +16,8 @@ namespace QuabeLor.Tests.Forms
 {
     /// <summary>
     /// The screen framework under Mono, through the screens of the Gestor: a window opens at the size of what it shows
-    /// and its content follows it; a list closes from its bar; a record inside an old form keeps its fields inside it.
+    /// and its content follows it; a list closes from its bar; a record inside an old form keeps its fields inside it;
+    /// a wizard's buttons stand side by side at the bottom.
     /// </summary>
     [Collection("Sem paralelo")]
     public class JanelasTests
@@ -95,6 +98,30 @@ namespace QuabeLor.Tests.Forms
                 Ecras.Fechar(uc);
             }));
             Assert.Empty(cortados);
+        }
+
+        /// <summary>
+        /// J164: the bulk class change opens, its wizard's Anterior, Seguinte and Cancelar stand side by side at the
+        /// bottom of the wizard, and Cancelar closes it.
+        /// </summary>
+        [Fact]
+        public void J164_AssistenteComOsBotoesLadoALadoEmBaixo()
+        {
+            TestApp.Start();
+            Button[] botoes = null;
+            bool inteiros = false;
+            int fundo = 0;
+            Ecras.Correr(frmUtilizadorMultiTurmas.Run, Ecras.Em<MioWizard>(w =>
+            {
+                botoes = new[] { w.ButtonBack, w.ButtonNext, Ecras.Campo<Button>(w, "btnCancel") };
+                inteiros = botoes.All(b => w.RectangleToScreen(w.ClientRectangle).Contains(b.Parent.RectangleToScreen(b.Bounds)));
+                fundo = w.Height - botoes[0].Parent.Bottom;
+                Ecras.Clicar(w, () => botoes[2].PerformClick());
+            }));
+            Assert.True(inteiros);
+            Assert.Equal(0, fundo);
+            Assert.Single(botoes.Select(b => b.Top).Distinct());
+            Assert.True(botoes[0].Right <= botoes[1].Left && botoes[1].Right <= botoes[2].Left);
         }
     }
 }

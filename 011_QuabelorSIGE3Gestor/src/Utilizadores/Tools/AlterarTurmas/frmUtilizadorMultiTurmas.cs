@@ -3,7 +3,7 @@ using MioResources = QuabeLor.Strings.MioResources;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools.AlterarTurmas
 {
-    public partial class frmUtilizadorMultiTurmas : FormBase
+    public partial class frmUtilizadorMultiTurmas : FormMioBase
     {
         /// <summary>
         /// Holds the most recently opened instance.
