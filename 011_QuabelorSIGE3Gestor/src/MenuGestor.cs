@@ -275,15 +275,28 @@ namespace QuabeLor.SIGE3.Gestor
                 string accao = GetActionName(Itens[i, 2]);
                 if (accao != null && MioApplicationBase.Instance.CheckSecurity(ActionType.View, accao).IsDisabled)
                     continue;
-                ToolStripMenuItem grupo = menu.Items.OfType<ToolStripMenuItem>().FirstOrDefault(m => m.Text == Itens[i, 0]);
+                ToolStripMenuItem grupo = menu.Items.OfType<ToolStripMenuItem>().FirstOrDefault(m => m.Name == Itens[i, 0]);
                 if (grupo == null)
-                    menu.Items.Add(grupo = new ToolStripMenuItem(Itens[i, 0]));
+                    menu.Items.Add(grupo = new ToolStripMenuItem(Mnemonica(Itens[i, 0], menu)) { Name = Itens[i, 0] });
                 MethodInfo entrada = GetEntrada(Itens[i, 3]);
                 ToolStripMenuItem item = new ToolStripMenuItem(GetTexto(Itens[i, 1]));
                 item.Enabled = entrada != null;
                 item.Click += (s, e) => Abrir(entrada);
                 grupo.DropDownItems.Add(item);
             }
+        }
+
+        /// <summary>
+        /// O nome do grupo com a letra que o abre pelo teclado (Alt+letra): a primeira das suas que nenhum grupo
+        /// anterior usa.
+        /// </summary>
+        private static string Mnemonica(string nome, MenuStrip menu)
+        {
+            var usadas = menu.Items.OfType<ToolStripMenuItem>().Select(m => char.ToUpper(m.Text[m.Text.IndexOf('&') + 1])).ToList();
+            for (int i = 0; i < nome.Length; i++)
+                if (char.IsLetter(nome[i]) && !usadas.Contains(char.ToUpper(nome[i])))
+                    return nome.Insert(i, "&");
+            return nome;
         }
 
         /// <summary>

@@ -32,6 +32,8 @@ namespace QuabeLor.SIGE3.Gestor
 
         private void frmMain_Load(object sender, EventArgs e)
         {
+            // a árvore fica com a largura dada e os separadores com o resto, agora que a janela tem o seu tamanho
+            split.SplitterDistance = 260;
             arvore.MakeTree();
             arvore.AddDashboard(tabs, CriarDashboard());
         }
@@ -61,9 +63,11 @@ namespace QuabeLor.SIGE3.Gestor
             arvore.Dock = DockStyle.Fill;
             tabs.Dock = DockStyle.Fill;
             split.Dock = DockStyle.Fill;
-            split.SplitterDistance = 260;
+            split.FixedPanel = FixedPanel.Panel1;
             split.Panel1.Controls.Add(arvore);
             split.Panel2.Controls.Add(tabs);
+            // os grupos que não cabem numa linha passam à seguinte
+            menu.LayoutStyle = ToolStripLayoutStyle.Flow;
             ClientSize = new System.Drawing.Size(1024, 700);
             Controls.Add(split);
             Controls.Add(menu);

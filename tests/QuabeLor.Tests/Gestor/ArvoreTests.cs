@@ -25,5 +25,37 @@ namespace QuabeLor.Tests.Gestor
                 Assert.Contains(QuabeLor.Strings.MioResources.Cartoes, nomes);
             }
         }
+
+        /// <summary>
+        /// The main window gives the tree its width and the tabs the rest, and shows every group of its menu (to the
+        /// last, Sistema: J288 to J307), each opened from the keyboard by its letter (Alt+letter).
+        /// </summary>
+        [Fact]
+        public void TheMainWindowShowsTheTreeBesideTheTabsAndEveryMenuGroup()
+        {
+            TestApp.Start();
+            var principal = QuabeLor.Forms.GLOBAL.GLOBAL.MainForm;
+            try
+            {
+                using (var f = new QuabeLor.SIGE3.Gestor.frmMain())
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    var split = QuabeLor.Tests.Forms.Ecras.Campo<SplitContainer>(f, "split");
+                    var menu = QuabeLor.Tests.Forms.Ecras.Campo<MenuStrip>(f, "menu");
+                    Assert.Equal(260, split.SplitterDistance);
+                    Assert.True(split.Panel2.Width > split.Panel1.Width);
+                    var grupos = menu.Items.Cast<ToolStripMenuItem>().ToList();
+                    Assert.Equal("&Sistema", grupos.Last().Text);
+                    foreach (var g in grupos)
+                        Assert.True(menu.ClientRectangle.Contains(g.Bounds), g.Text);
+                    Assert.Equal(grupos.Count, grupos.Select(g => char.ToUpper(g.Text[g.Text.IndexOf('&') + 1])).Distinct().Count());
+                }
+            }
+            finally
+            {
+                QuabeLor.Forms.GLOBAL.GLOBAL.MainForm = principal;
+            }
+        }
     }
 }
