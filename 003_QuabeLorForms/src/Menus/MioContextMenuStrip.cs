@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace QuabeLor.Forms.Menus
 {
     /// <summary>
-    /// Menu de contexto dos ecrãs antigos.
+    /// Menu de contexto dos ecrãs antigos; um item "texto@chave" mostra o texto, como na MioToolStrip.
     /// </summary>
     public class MioContextMenuStrip : ContextMenuStrip
     {
@@ -14,6 +14,12 @@ namespace QuabeLor.Forms.Menus
         public MioContextMenuStrip(System.ComponentModel.IContainer container)
             : base(container)
         {
+        }
+
+        protected override void OnItemAdded(ToolStripItemEventArgs e)
+        {
+            base.OnItemAdded(e);
+            MioToolStrip.SepararChave(e.Item);
         }
     }
 }

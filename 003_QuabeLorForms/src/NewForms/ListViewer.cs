@@ -79,6 +79,23 @@ namespace QuabeLor.Forms.NewForms
             Size = new Size(700, 450);
         }
 
+        /// <summary>Os botões de baixo seguem o comando que correm: escondidos se ele não se mostra, activos se pode correr.</summary>
+        protected override void TestCommands(object obj)
+        {
+            base.TestCommands(obj);
+            TestBotao(btnAcrescentar, cmdNovo, obj);
+            TestBotao(btnAlterar, cmdEditar, obj);
+            TestBotao(btnApagar, cmdApagar, obj);
+        }
+
+        private static void TestBotao(Button b, ICommand c, object obj)
+        {
+            c = b.Tag as ICommand ?? c;
+            if (!c.CheckVisivel(obj))
+                b.Visible = false;
+            b.Enabled = c.CheckCanRun(obj);
+        }
+
         private CommonControls.CButton Botao(string texto, EventHandler click)
         {
             var b = new CommonControls.CButton();

@@ -110,8 +110,11 @@ namespace QuabeLor.Forms.NewForms
             return control.Enabled;
         }
 
+        /// <summary>O comando de quem o correu: o próprio comando (ex.: os botões da barra de ivUtilizadores) ou o item da barra que o tem.</summary>
         protected ICommand GetCommand(object sender)
         {
+            if (sender is ICommand)
+                return (ICommand)sender;
             var item = sender as ToolStripItem;
             return item == null ? null : item.Tag as ICommand;
         }

@@ -82,6 +82,14 @@ namespace QuabeLor.Tests.ControloAcessos
                 var linha = lista.List.Cast<AcessoParque>().Single(p => p.ID == porSair.ID);
                 Assert.Equal(new[] { porSair.Entrada.ToString("dd-MM-yyyy HH:mm"), "4711", ut.NomeCompleto }, new[] { linha.DataAsStr, linha.UtilizadorProcesso, linha.UtilizadorNome });
             }
+            // Shown, the list's buttons offer no Novo, Alterar nor Apagar: the screen sets them off (CanNew false, HideNew).
+            bool[] botoes = null;
+            Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Acessos.frmAcessoParque.Run(), Ecras.Em<QuabeLor.SIGE3.Gestor.Acessos.lvAcessoParque>(lv =>
+            {
+                botoes = new[] { lv.btnAcrescentar.Visible, lv.btnAlterar.Visible, lv.btnApagar.Visible };
+                Ecras.Fechar(lv);
+            }));
+            Assert.Equal(new[] { false, false, false }, botoes);
             porSair.Purge(); saiu.Purge(); ut.Purge();
         }
 

@@ -398,6 +398,19 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(QuabeLor.Strings.MioResources.Sim, lv.Grid.Rows[0].Cells["SubstituidaAsStr"].Value);
             Assert.Equal(u.ID, ((UtilizadorConta)lv.CreateItem()).refUtilizador);
             Assert.Equal(DialogResult.Cancel, lvContas.ShowByUser(null));
+
+            // The user's record opens the same list for him from its Contas command.
+            object pai = null;
+            Forms.Ecras.Correr(() => QuabeLor.Forms.NewForms.ItemViewer.ShowForm(typeof(ivUtilizadores), u, null, "", false),
+                Forms.Ecras.Em<ivUtilizadores>(iv =>
+                {
+                    var contas = Forms.Ecras.Campo<TabControl>(iv, "Ribbon").TabPages.Cast<TabPage>().SelectMany(t => t.Controls.OfType<ToolStrip>())
+                        .SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == QuabeLor.Strings.MioResources.Contas);
+                    Forms.Ecras.Clicar(iv, () => contas.PerformClick());
+                }),
+                Forms.Ecras.Em<lvContas>(l => { pai = l.ParentObject; Forms.Ecras.Fechar(l); }),
+                Forms.Ecras.Em<ivUtilizadores>(iv => Forms.Ecras.Fechar(iv)));
+            Assert.Equal(u.ID, ((Utilizador)pai).ID);
         }
 
         /// <summary>J130: the advanced search finds a user by his mother's name.</summary>
