@@ -44,6 +44,38 @@ namespace QuabeLor.Tests.Canteen
             var minhas = EcrasGestor.Listar<lvRefeicaoAgenda>(() => lvRefeicaoAgenda.ShowAll()).Cast<RefeicaoAgenda>().Where(a => a.refProduto == almoco.ID).ToList();
             Assert.Equal(new[] { nova.ID, antiga.ID }, minhas.Select(a => a.ID));
             Assert.Equal("Almoço", minhas[0].ProdutoNome);
+
+            // An agenda's other canteens are reached from its record: the list is the agenda's, and a new row offers
+            // every canteen but the agenda's own.
+            var propria = new QuabeLor.Business.Config.RedeSIGE.Refeitorios.Refeitorio(db) { Nome = Novo("Cantina ") };
+            var outra = new QuabeLor.Business.Config.RedeSIGE.Refeitorios.Refeitorio(db) { Nome = Novo("Bar ") };
+            Assert.True(propria.Insert() > 0 && outra.Insert() > 0);
+            nova.refCantina = propria.ID;
+            Assert.True(nova.Update());
+            object pai = null;
+            string[] oferecidas = null;
+            Ecras.Correr(() => QuabeLor.Forms.NewForms.ItemViewer.ShowForm(typeof(ivRefeicaoAgenda), nova, null, "", false),
+                Ecras.Em<ivRefeicaoAgenda>(iv =>
+                {
+                    var refeitorios = iv.Tools.Items.Cast<ToolStripItem>().Single(i => i.Text == QuabeLor.Strings.MioResources.RefeicoesAgendaRefeitorios);
+                    Ecras.Clicar(iv, () => refeitorios.PerformClick());
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.Refeitorios.lvRefeicaoAgendaRefeitorio>(lv =>
+                {
+                    pai = lv.ParentObject;
+                    Ecras.Clicar(lv, () => lv.NewItem(lv.CreateItem()));
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.Refeitorios.ivRefeicaoAgendaRefeitorio>(iv =>
+                {
+                    var combo = Ecras.Campo<ComboBox>(iv, "cbxRefeitorio");
+                    oferecidas = combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
+                    Ecras.Fechar(iv);
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.Refeitorios.lvRefeicaoAgendaRefeitorio>(lv => Ecras.Fechar(lv)),
+                Ecras.Em<ivRefeicaoAgenda>(iv => Ecras.Fechar(iv)));
+            Assert.Equal(nova.ID, ((RefeicaoAgenda)pai).ID);
+            Assert.Contains(outra.Nome, oferecidas);
+            Assert.DoesNotContain(propria.Nome, oferecidas);
         }
 
         /// <summary>J262: Dish menus (ementas).</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Configuration;
 using System.IO;
 using System.Net;
@@ -116,6 +117,29 @@ namespace QuabeLor.Tests.Gestor
                     Assert.Equal(caminho.Substring(caminho.LastIndexOf('.') + 1), MenuGestor.GetActionName(caminho));
             }
             Assert.Throws<ArgumentException>(() => MenuGestor.GetActionName("Sistema.NaoExiste"));
+        }
+
+        /// <summary>
+        /// No menu entry repeats another's text in its group, and none opens without its parent a screen that the parent
+        /// opens with its record (a group's reports J013, an agenda's other canteens, exceptions and meal cancellation
+        /// J256/J257, a user's authorised adults J171 and grades J184): the first-commit code reaches them through it. Nor
+        /// the agendas' list of the cancellation (lvAgendaAnularRefeicoes: no column, no record), which the agendas'
+        /// list with its Anular command is.
+        /// </summary>
+        [Fact]
+        public void NoMenuEntryRepeatsAnotherNorOpensAChildScreenWithoutItsParent()
+        {
+            var textos = Enumerable.Range(0, MenuGestor.Itens.GetLength(0)).Select(i => MenuGestor.Itens[i, 0] + "/" + MenuGestor.GetTexto(MenuGestor.Itens[i, 1]).ToLower()).ToList();
+            Assert.Empty(textos.GroupBy(t => t).Where(g => g.Count() > 1).Select(g => g.Key));
+            var filhos = new[] { typeof(QuabeLor.SIGE3.Reports.RelatorioBase.frmRelatorios), typeof(QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.Refeitorios.lvRefeicaoAgendaRefeitorio),
+                typeof(QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.Restricoes.lvRefeicaoAgendaExcepcao), typeof(QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.AnulacaoRefeicao.frmAgendaAnularRefeicoes),
+                typeof(QuabeLor.SIGE3.Gestor.Adultos.lvAdultosAutorizados), typeof(QuabeLor.SIGE3.Gestor.Notas_e_Faltas.lvNotas),
+                typeof(QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.AnulacaoRefeicao.lvAgendaAnularRefeicoes) };
+            for (int i = 0; i < MenuGestor.Itens.GetLength(0); i++)
+            {
+                var entrada = MenuGestor.GetEntrada(MenuGestor.Itens[i, 3]);
+                Assert.False(entrada != null && filhos.Contains(entrada.DeclaringType), MenuGestor.Itens[i, 3]);
+            }
         }
     }
 }

@@ -219,6 +219,7 @@ namespace QuabeLor.Tests.Users
             v.Purge(); w.Purge(); u.Purge(); outro.Purge();
         }
 
+        /// <summary>J192: the pre-enrolment letters' list, opened from the menu, shows a letter, which knows its school years.</summary>
         [Fact]
         public void LettersListShowsALetterAndTheLetterKnowsItsSchoolYears()
         {
@@ -228,9 +229,10 @@ namespace QuabeLor.Tests.Users
             var ca = new PICartaAno { refPICarta = carta.ID, refAno = 1 };
             Assert.True(ca.Insert() > 0);
 
-            var lv = new lvCartas();
-            lv.SetListMethod(() => { var l = new PICartaList(); l.SelectAll(); return l; });
-            lv.Refresh();
+            // J192: the menu's entry opens the letters' list.
+            var itens = QuabeLor.SIGE3.Gestor.MenuGestor.Itens;
+            int i = Enumerable.Range(0, itens.GetLength(0)).Single(n => itens[n, 3] == "~PreInscricoes.Cartas.lvCartas.ShowAll");
+            var lv = QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests.Aberta<lvCartas>(() => (System.Windows.Forms.DialogResult)QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada(itens[i, 3]).Invoke(null, null));
             Assert.Contains(lv.List.Cast<PICarta>(), c => c.ID == carta.ID);
             var anos = PICartaAnoList.GetByCarta(carta);
             Assert.Equal(new[] { ca.ID }, anos.Select(a => a.ID));

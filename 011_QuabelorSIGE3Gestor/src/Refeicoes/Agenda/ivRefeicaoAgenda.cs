@@ -13,7 +13,8 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Agenda
 {
     /// <summary>
     /// Item viewer that edits one meal schedule: canteen, period, dish and rule, the days it is
-    /// served (Inicio to Fim, on the ticked weekdays), the menu texts and whether it is active.
+    /// served (Inicio to Fim, on the ticked weekdays), the menu texts and whether it is active; its commands open
+    /// the schedule's other canteens and its exceptions.
     /// </summary>
     public class ivRefeicaoAgenda : ItemViewer
     {
@@ -73,6 +74,11 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Agenda
             lOutros.Text = MioResources.Outros;
             lSobremesa.Text = MioResources.Sobremesa;
             chkAtivo.Text = MioResources.Activo;
+            // os outros refeitórios e as excepções de uma agenda gravada abrem-se a partir dela
+            AddDialogCommand<RefeicaoAgenda>(MioResources.RefeicoesAgendaRefeitorios, QuabeLor.Resources.Properties.Resources.REFEITORIOICON,
+                Refeitorios.lvRefeicaoAgendaRefeitorio.ShowbyRefeicaoAgenda, p => p.ID != 0);
+            AddDialogCommand<RefeicaoAgenda>(MioResources.RefeicoesAgendaExcecoes, QuabeLor.Resources.Properties.Resources.Refeicoes,
+                Restricoes.lvRefeicaoAgendaExcepcao.ShowbyRefeicaoAgenda, p => p.ID != 0);
         }
 
         public RefeicaoAgenda Item
