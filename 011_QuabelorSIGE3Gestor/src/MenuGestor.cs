@@ -188,6 +188,8 @@ namespace QuabeLor.SIGE3.Gestor
             { "Relatórios", "Assinaturas", "Relatorios.RelatorioAssinaturas", "QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas.lvAssinaturas.ShowAll" },
             { "Relatórios", "Assinatura Relatorio", "Relatorios.RelatorioAssinaturas", "QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas.lvAssinaturaRelatorio.ShowAll" },
             { "Relatórios", "Assinatura Custom", "Relatorios.RelatorioAssinaturas", "QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas.lvAssinaturaCustom.ShowAll" },
+            { "Relatórios", "@Relatorios_no_contexto", null, "QuabeLor.SIGE3.Reports.Contexto.lvRelatoriosContexto.ShowAll" },
+            { "Relatórios", "Relatorio Local", null, "QuabeLor.SIGE3.Reports.Contexto.lvRelatorioLocal.ShowAll" },
             { "Relatórios", "Querys", null, "QuabeLor.SIGE3.Reports.Querys.frmQuerys.Run" },
             { "Relatórios", "Sub Querys", null, "QuabeLor.SIGE3.Reports.Querys.SubReports.frmSubQuerys.Run" },
             { "Relatórios", "Filtros", null, "QuabeLor.SIGE3.Reports.Filtros.frmFiltros.Run" },

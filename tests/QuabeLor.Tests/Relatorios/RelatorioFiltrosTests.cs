@@ -131,6 +131,27 @@ namespace QuabeLor.Tests.Relatorios
                 Assert.Equal("ivUtilizadores", linha.Cells["Local"].FormattedValue);
                 Assert.Equal(filtro.Titulo, linha.Cells["Filtro"].FormattedValue);
             });
+
+            // From the menu's entry, Novo gives the report (its filter groups offered with an empty one) to a screen.
+            var itens = QuabeLor.SIGE3.Gestor.MenuGestor.Itens;
+            var entrada = QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada(itens[Enumerable.Range(0, itens.GetLength(0)).Single(i => itens[i, 3].EndsWith(".lvRelatoriosContexto.ShowAll")), 3]);
+            QuabeLor.Tests.Forms.Ecras.Correr(() => entrada.Invoke(null, null),
+                QuabeLor.Tests.Forms.Ecras.Em<lvRelatoriosContexto>(lv => QuabeLor.Tests.Forms.Ecras.Clicar(lv, () => lv.NewItem(lv.CreateItem()))),
+                QuabeLor.Tests.Forms.Ecras.Em<ivRelatoriosContexto>(iv =>
+                {
+                    var relatorios = QuabeLor.Tests.Forms.Ecras.Campo<QuabeLor.Forms.NewForms.CommonControls.CComboBox>(iv, "cmbRelatorio");
+                    for (int i = 0; relatorios.GetSelected<Relatorio>() == null || relatorios.GetSelected<Relatorio>().ID != rel.ID; i++)
+                        relatorios.SelectedIndex = i;
+                    var locais = QuabeLor.Tests.Forms.Ecras.Campo<QuabeLor.Forms.NewForms.CommonControls.CComboBox>(iv, "cmbLocal");
+                    for (int i = 0; locais.GetSelected<RelatorioLocal>() == null || locais.GetSelected<RelatorioLocal>().ID != local.ID; i++)
+                        locais.SelectedIndex = i;
+                    iv.FindForm().ValidateChildren();
+                    QuabeLor.Tests.Forms.Ecras.Clicar(iv, () => QuabeLor.Tests.Forms.Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                QuabeLor.Tests.Forms.Ecras.Em<lvRelatoriosContexto>(lv => QuabeLor.Tests.Forms.Ecras.Fechar(lv)));
+            var contextos = new RelatorioContextoList(database);
+            contextos.SelectAll();
+            Assert.Equal(2, contextos.Cast<RelatorioContexto>().Count(c => c.refRelatorio == rel.ID && c.refRelatorioLocal == local.ID));
         }
     }
 }

@@ -189,12 +189,12 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         }
 
         /// <summary>
-        /// O objecto escolhido (o registo ou o valor do enum da lista ligada), como os ecrãs o lêem; a entrada vazia e os
-        /// itens dados por DataSource tal como estão.
+        /// O objecto escolhido (o registo ou o valor do enum da lista ligada), como os ecrãs o lêem; a entrada vazia
+        /// (CanHaveNull) dá null, e os itens dados por DataSource ficam tal como estão.
         /// </summary>
         public new object SelectedItem
         {
-            get { var e = base.SelectedItem as Entrada; return e != null && e.Objecto != null ? e.Objecto : base.SelectedItem; }
+            get { var e = base.SelectedItem as Entrada; return e != null ? e.Objecto : base.SelectedItem; }
             set { base.SelectedItem = value; }
         }
 

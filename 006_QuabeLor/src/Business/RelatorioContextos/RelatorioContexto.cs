@@ -27,9 +27,10 @@ namespace QuabeLor.Business.RelatorioContextos
             return new RelatorioContextoList(Database);
         }
 
+        /// <summary>O relatório; num contexto novo, um relatório vazio (o registo lê-lhe os grupos de filtros).</summary>
         public Relatorio Relatorio
         {
-            get { return refRelatorio == 0 ? null : Relatorio.GetByID(Database, refRelatorio); }
+            get { return refRelatorio == 0 ? new Relatorio(Database) : Relatorio.GetByID(Database, refRelatorio); }
         }
 
         public RelatorioLocal RelatorioLocal
@@ -45,9 +46,10 @@ namespace QuabeLor.Business.RelatorioContextos
             get { return RelatorioLocal; }
         }
 
+        /// <summary>O grupo de filtros; sem grupo, um grupo vazio (o registo lê-lhe os filtros).</summary>
         public FiltroGrupo FiltroGrupo
         {
-            get { return refFiltroGrupo == 0 ? null : FiltroGrupo.GetByID(Database, refFiltroGrupo); }
+            get { return refFiltroGrupo == 0 ? new FiltroGrupo(Database) : FiltroGrupo.GetByID(Database, refFiltroGrupo); }
         }
 
         public Filtro Filtro
