@@ -51,7 +51,6 @@ namespace QuabeLor.SIGE3.Gestor
             { "Utilizadores", "Migracao Artigos Apoio", null, "~Utilizadores.Migracoes.frmMigracaoArtigosApoio.Run" },
             { "Utilizadores", "Migracao Avencas", null, "~Utilizadores.Migracoes.frmMigracaoAvencas.Run" },
             { "Utilizadores", "@ManutencaoDadosPessoais", null, "~Utilizadores.Migracoes.frmManutencaoDadosPessoais.Run" },
-            { "Utilizadores", "Adultos Autorizados", null, "~Adultos.lvAdultosAutorizados.ShowAll" },
             { "Utilizadores", "Saida Acompanhada", "Acessos.Acompanhantes", "~Adultos.Ferramentas.lvSaidaAcompanhada.ShowAll" },
             { "Utilizadores", "Parentescos", "Utilizadores.ParentescoUtilizadores", "~Parentescos.lvParentescos.ShowAll" },
             { "Utilizadores", "@DescontoIrmaos", "Utilizadores.DescontoIrmaos", "~Parentescos.lvDescontoIrmaos.ShowAll" },
@@ -67,7 +66,6 @@ namespace QuabeLor.SIGE3.Gestor
             { "Escola", "@VerificarSincronizacao", null, "~Salas.lvEstadoSincronizacao.ShowAll" },
             { "Escola", "@Blocos", null, "~Salas.Blocos.lvBlocos.ShowAll" },
             { "Escola", "@AnosLectivos", "Utilizadores.Actividades.ActividadesConfiguracao", "~Notas_e_Faltas.lvAnosLectivos.ShowAll" },
-            { "Escola", "@Notas", null, "~Notas_e_Faltas.lvNotas.ShowAll" },
             { "Escola", "@Faltas", null, "~Notas_e_Faltas.lvFaltas.ShowAll" },
             { "Escola", "Falta Tipo", null, "~Notas_e_Faltas.lvFaltaTipo.ShowAll" },
             { "Escola", "Perfis Avaliacao", "NotasFaltasHorarios.PeriodosAvaliacao", "~Notas_e_Faltas.lvPerfisAvaliacao.ShowAll" },
@@ -79,8 +77,8 @@ namespace QuabeLor.SIGE3.Gestor
             { "Escola", "Ocorrencia", "Utilizadores.RegistoOcorrencias.Ocorrencias.OcorrenciaLista", "~Ocorrencias.ivOcorrencia.Run" },
             { "Escola", "@TiposDePena", "Utilizadores.RegistoOcorrencias.Ocorrencias.OcorrenciaTiposDePena", "~Ocorrencias.lvOcorrenciaTipoPena.ShowAll" },
             { "Escola", "@RegistoDeEntradaSemCartao", null, "~Ocorrencias.frmEntradaSemCartao.Run" },
-            { "Escola", "Pre Inscritos", null, "~PreInscricoes2.frmPreInscritos.Run" },
             { "Escola", "@PreInscritos", "Utilizadores.PreInscricoes.PreInscritos", "~PreInscricoes2.lvFichaPreInscricao.ShowAll" },
+            { "Escola", "@Cartas", "Utilizadores.PreInscricoes.PICartas", "~PreInscricoes.Cartas.lvCartas.ShowAll" },
             { "Escola", "PIRegras", null, "~PreInscricoes.Configuracoes.frmPIRegras.Run" },
             { "Escola", "PISeries", null, "~PreInscricoes.Configuracoes.frmPISeries.Run" },
             { "Escola", "PIVagass", null, "~PreInscricoes.Configuracoes.frmPIVagass.Run" },
@@ -144,10 +142,6 @@ namespace QuabeLor.SIGE3.Gestor
             { "Produtos", "Agenda Assistente New", null, "~Encomendas.Schedule.WizardAgendaEscalao.frmAgendaAssistenteNew.Run" },
             { "Produtos", "@AgendamentoCaucoes", null, "~Distritos.lvProdutoCaucao.ShowAll" },
             { "Refeições", "Refeicao Agenda", "ComprasVendasCarregamentos.Refeicoes.RefeicoesAgenda", "~Refeicoes.Agenda.lvRefeicaoAgenda.ShowAll" },
-            { "Refeições", "Refeicao Agenda Refeitorio", "ComprasVendasCarregamentos.Refeicoes.RefeicoesAgenda", "~Refeicoes.Agenda.Refeitorios.lvRefeicaoAgendaRefeitorio.ShowAll" },
-            { "Refeições", "Refeicao Agenda Excepcao", null, "~Refeicoes.Agenda.Restricoes.lvRefeicaoAgendaExcepcao.ShowAll" },
-            { "Refeições", "@AnularRefeicoes", "ComprasVendasCarregamentos.Refeicoes.AnularRefeicoes", "~Refeicoes.Agenda.AnulacaoRefeicao.lvAgendaAnularRefeicoes.ShowAll" },
-            { "Refeições", "@AgendaAnularRefeicoes", null, "~Refeicoes.Agenda.AnulacaoRefeicao.frmAgendaAnularRefeicoes.Run" },
             { "Refeições", "@MultiEscalaoAgendamento", "ComprasVendasCarregamentos.DocumentosInternos", "~Refeicoes.AgendamentoRefeicao.frmMultiEscalaoAgendamento.Run" },
             { "Refeições", "@RegistarRefeicoesConsumidas", null, "~Refeicoes.RegistoRefeicoes.FrmRegistoReceicoesConsumidas.Run" },
             { "Refeições", "@CancelamentoRefeicao", null, "~Refeicoes.CancelamentoRefeicao.frmCancelamentoRefeicao.Run" },
@@ -160,6 +154,7 @@ namespace QuabeLor.SIGE3.Gestor
             { "Financeiro", "@ContaDinamica", "Financeiro.Contas.ContasDinamicas", "~Planos.lvContaDinamica.ShowAll" },
             { "Financeiro", "Docs Abertos", null, "~CarregamentosMB.Clientes.frmDocsAbertos.Run" },
             { "Financeiro", "@TiposDocumentos", "Financeiro.Configuracao.Series", "~Documentos.Tipos.lvTipoDocumentos.ShowAll" },
+            { "Financeiro", "@CAE", null, "~Documentos.CAES.lvCAE.ShowAll" },
             { "Financeiro", "@Series", null, "~Documentos.Series.frmConfiguracaoSerie.ShowAll" },
             { "Financeiro", "@DocumentoTicket", "ComprasVendasCarregamentos.Documentos.DocumentoTicket", "~Documentos.Tickets.lvDocumentoTicket.ShowAll" },
             { "Financeiro", "@ImagemFooterDocumento", null, "~Documentos.ivDocumentoImagem.Run" },
@@ -190,10 +185,11 @@ namespace QuabeLor.SIGE3.Gestor
             { "Mensagens", "@PermissaoParaEnvioMensagemEncarregados", null, "QuabeLor.SIGE3.Mensagens.frmMensagemPermissaoEncarregado.Run" },
             { "Relatórios", "@Relatorios", null, "QuabeLor.SIGE3.Reports.FormFilter.frmReports.Run" },
             { "Relatórios", "Grupo Relatorios", null, "QuabeLor.SIGE3.Reports.RelatorioBase.GruposRelatorios.frmGrupoRelatorios.Run" },
-            { "Relatórios", "Relatorios", null, "QuabeLor.SIGE3.Reports.RelatorioBase.frmRelatorios.Run" },
             { "Relatórios", "Assinaturas", "Relatorios.RelatorioAssinaturas", "QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas.lvAssinaturas.ShowAll" },
             { "Relatórios", "Assinatura Relatorio", "Relatorios.RelatorioAssinaturas", "QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas.lvAssinaturaRelatorio.ShowAll" },
             { "Relatórios", "Assinatura Custom", "Relatorios.RelatorioAssinaturas", "QuabeLor.SIGE3.Reports.RelatorioBase.Assinaturas.lvAssinaturaCustom.ShowAll" },
+            { "Relatórios", "@Relatorios_no_contexto", null, "QuabeLor.SIGE3.Reports.Contexto.lvRelatoriosContexto.ShowAll" },
+            { "Relatórios", "Relatorio Local", null, "QuabeLor.SIGE3.Reports.Contexto.lvRelatorioLocal.ShowAll" },
             { "Relatórios", "Querys", null, "QuabeLor.SIGE3.Reports.Querys.frmQuerys.Run" },
             { "Relatórios", "Sub Querys", null, "QuabeLor.SIGE3.Reports.Querys.SubReports.frmSubQuerys.Run" },
             { "Relatórios", "Filtros", null, "QuabeLor.SIGE3.Reports.Filtros.frmFiltros.Run" },
@@ -236,6 +232,7 @@ namespace QuabeLor.SIGE3.Gestor
             { "Sistema", "tv Profile Action - Select Profile", "QuabeLor.ProfileActionTree", "Quabelor.SIGE3.Gestor.tvProfileAction.ShowSelectProfile" },
             { "Sistema", "Licenca", "Sistema.ConfiguracaoSistema.LicencaSIGE", "~Config.Licencas.lvLicenca.Show" },
             { "Sistema", "Licenca Hardware", "Sistema.ConfiguracaoSistema.LicencaHardware", "~Config.Licencas.lvLicencaHardware.Show" },
+            { "Sistema", "Licenca Terminais", "Sistema.ConfiguracaoSistema.LicencaTerminais", "~Config.Licencas.lvLicencaTerminais.Show" },
             { "Sistema", "Param Config", null, "~Config.Params.frmParamConfig.Run" },
             { "Sistema", "@DadosEscola", null, "~Config.Dados_Escola.frmEscola.Update" },
             { "Sistema", "@Estabelecimento", "Sistema.ConfiguracaoSistema.Estabelecimento", "~Config.Entidades.lvEstablecimento.ShowAll" },
@@ -275,15 +272,28 @@ namespace QuabeLor.SIGE3.Gestor
                 string accao = GetActionName(Itens[i, 2]);
                 if (accao != null && MioApplicationBase.Instance.CheckSecurity(ActionType.View, accao).IsDisabled)
                     continue;
-                ToolStripMenuItem grupo = menu.Items.OfType<ToolStripMenuItem>().FirstOrDefault(m => m.Text == Itens[i, 0]);
+                ToolStripMenuItem grupo = menu.Items.OfType<ToolStripMenuItem>().FirstOrDefault(m => m.Name == Itens[i, 0]);
                 if (grupo == null)
-                    menu.Items.Add(grupo = new ToolStripMenuItem(Itens[i, 0]));
+                    menu.Items.Add(grupo = new ToolStripMenuItem(Mnemonica(Itens[i, 0], menu)) { Name = Itens[i, 0] });
                 MethodInfo entrada = GetEntrada(Itens[i, 3]);
                 ToolStripMenuItem item = new ToolStripMenuItem(GetTexto(Itens[i, 1]));
                 item.Enabled = entrada != null;
                 item.Click += (s, e) => Abrir(entrada);
                 grupo.DropDownItems.Add(item);
             }
+        }
+
+        /// <summary>
+        /// O nome do grupo com a letra que o abre pelo teclado (Alt+letra): a primeira das suas que nenhum grupo
+        /// anterior usa.
+        /// </summary>
+        private static string Mnemonica(string nome, MenuStrip menu)
+        {
+            var usadas = menu.Items.OfType<ToolStripMenuItem>().Select(m => char.ToUpper(m.Text[m.Text.IndexOf('&') + 1])).ToList();
+            for (int i = 0; i < nome.Length; i++)
+                if (char.IsLetter(nome[i]) && !usadas.Contains(char.ToUpper(nome[i])))
+                    return nome.Insert(i, "&");
+            return nome;
         }
 
         /// <summary>

@@ -72,6 +72,28 @@ namespace QuabeLor.Forms.NewForms
             cmdNovo.Visivel = p => !HideNew && !hideAll && CheckAction(ActionType.Create);
             cmdEditar.Visivel = p => !HideEdit && !hideAll && CheckAction(ActionType.View);
             cmdApagar.Visivel = p => !HideApagar && !hideAll && CheckAction(ActionType.Delete);
+            // aberta numa janela (Dialog) sem os botões de baixo, a lista fecha-se pela barra, à direita
+            AddCommand<object>(MioResources.Fechar, Properties.Resources.icon_ok, p => { Dialog.DialogResult = DialogResult.Cancel; return true; }, false)
+                .Visivel = p => Dialog != null && CanClose && !HideFechar && !ShowButtons;
+            Tools.Items[Tools.Items.Count - 1].Alignment = ToolStripItemAlignment.Right;
+            Size = new Size(700, 450);
+        }
+
+        /// <summary>Os botões de baixo seguem o comando que correm: escondidos se ele não se mostra, activos se pode correr.</summary>
+        protected override void TestCommands(object obj)
+        {
+            base.TestCommands(obj);
+            TestBotao(btnAcrescentar, cmdNovo, obj);
+            TestBotao(btnAlterar, cmdEditar, obj);
+            TestBotao(btnApagar, cmdApagar, obj);
+        }
+
+        private static void TestBotao(Button b, ICommand c, object obj)
+        {
+            c = b.Tag as ICommand ?? c;
+            if (!c.CheckVisivel(obj))
+                b.Visible = false;
+            b.Enabled = c.CheckCanRun(obj);
         }
 
         private CommonControls.CButton Botao(string texto, EventHandler click)
