@@ -231,7 +231,7 @@ namespace QuabeLor.Tests.Autocarros
             var aluno = new QuabeLor.Business.Utilizadores.Utilizador(db) { Nome = Nome("Aluno"), refBusZona = zona.ID };
             Assert.True(aluno.Insert() > 0);
             var regras = QuabeLor.Business.Utilizadores.Utilizador.GetByID(aluno.ID).GetBusiness();
-            var grupos = regras.GetBusZonaGrupos(Como<QuabeLor.Business.ItblProduto>.Ver(passe));
+            var grupos = regras.GetBusZonaGrupos(passe);
             Assert.Equal(1, grupos.Count);
             Assert.Equal(2.5m, ((QuabeLor.Business.Autocarros.Data.ItblBusZonaGrupo)grupos[grupos.IndexOfZona(regras.GetBusZona())]).PrecoEscola);
             foreach (var l in ligacoes) l.Purge();

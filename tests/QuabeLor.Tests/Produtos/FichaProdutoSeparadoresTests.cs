@@ -33,7 +33,6 @@ using QuabeLor.SIGE3.Gestor.Produtos;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Forms.NewForms.CommonControls;
-using QuabeLor.Tests.Data;
 using QuabeLor.Tests.Forms;
 using QuabeLor.Types.Enums2;
 using Xunit;
@@ -136,10 +135,9 @@ namespace QuabeLor.Tests.Produtos
             var linha = LinhasDaAba<lvUtilizadorProdutoPreco>(p).Cast<UtilizadorProdutoPreco>().Single();
             Assert.Equal(u.ID, linha.refUtilizador);
             Assert.Equal(0.5m, linha.Preco);
-            // Sold to him, the product costs him the price of his table (ProdutoBusinessBase.GetPrecoProduto, through
-            // his rules' GetProdutosPreco), not its base price.
-            var regras = new QuabeLor.Business.Produtos.ProdutoBusinessBase(Como<QuabeLor.Business.ItblProduto>.Ver(p));
-            Assert.Equal(0.5m, regras.GetPrecoProduto(null, Utilizador.GetByID(u.ID), 0).Valor);
+            // Sold to him, the product costs him the price of his table (its rules' GetPrecoProduto, through his rules'
+            // GetProdutosPreco), not its base price.
+            Assert.Equal(0.5m, Produto.GetByID(p.ID).GetBusiness().GetPrecoProduto(null, Utilizador.GetByID(u.ID), 0).Valor);
         }
 
         /// <summary>J230: Composite products (the components of a product).</summary>
@@ -249,10 +247,15 @@ namespace QuabeLor.Tests.Produtos
             Produto p = NovoProduto();
             var e = new ProdutoPrecoEstabelecimento(Sige3AppBase.Database) { refProduto = p.ID, Preco = 1.1m };
             e.Insert();
-            var c = new ProdutoPrecoCategoria(Sige3AppBase.Database) { refProduto = p.ID, Preco = 1.3m };
+            var classe = new UtilizadorClasse(Sige3AppBase.Database) { Nome = "Classe " + p.Codigo };
+            classe.Insert();
+            var c = new ProdutoPrecoCategoria(Sige3AppBase.Database) { refProduto = p.ID, refUtilizadorClasse = classe.ID, Preco = 1.3m, IVAIncluido = true };
             c.Insert();
             Assert.Equal(e.ID, LinhasDaAba<lvProdutoPrecoEstabelecimento>(p).Cast<ProdutoPrecoEstabelecimento>().Single().ID);
             Assert.Equal(c.ID, LinhasDaAba<lvProdutoPrecoCategoria>(p).Cast<ProdutoPrecoCategoria>().Single().ID);
+            // Sold in that user class, the product costs the class's price (its rules' GetPrecoProduto, through its category
+            // price), not its base price.
+            Assert.Equal(1.3m, Produto.GetByID(p.ID).GetBusiness().GetPrecoProduto(null, null, classe.ID).ValorComIva);
             QuabeLor.Business.MioApplication.SIGE.Params.PrecoPorClasseUtilizador = false;
         }
 

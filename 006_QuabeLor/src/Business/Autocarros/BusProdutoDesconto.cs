@@ -10,7 +10,7 @@ namespace QuabeLor.Business.Autocarros
     /// Desconto (fracção) num passe para os alunos de um ciclo que moram num concelho.
     /// </summary>
     [Serializable]
-    public class BusProdutoDesconto : tblBusProdutoDesconto
+    public class BusProdutoDesconto : tblBusProdutoDesconto, ItblBusProdutoDesconto
     {
         public BusProdutoDesconto() : base(Sige3AppBase.Database)
         {

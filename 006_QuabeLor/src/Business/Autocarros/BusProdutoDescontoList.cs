@@ -6,7 +6,7 @@ using QuabeLor.Sige3.Business;
 namespace QuabeLor.Business.Autocarros
 {
     [Serializable]
-    public class BusProdutoDescontoList : tblBusProdutoDescontoList<BusProdutoDesconto>
+    public class BusProdutoDescontoList : tblBusProdutoDescontoList<BusProdutoDesconto>, ItblBusProdutoDescontoList
     {
         public BusProdutoDescontoList() : base(Sige3AppBase.Database)
         {

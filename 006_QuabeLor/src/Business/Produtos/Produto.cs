@@ -1,9 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using QuabeLor.Applications.Infos;
+using QuabeLor.Business.Autocarros;
+using QuabeLor.Business.Compostos;
 using QuabeLor.Business.Familias;
 using QuabeLor.Business.Images;
+using QuabeLor.Business.Interfaces;
 using QuabeLor.Business.Produtos.Agendas;
+using QuabeLor.Business.Produtos.Categorias;
+using QuabeLor.Business.Produtos.Compostos;
 using QuabeLor.Business.Produtos.Desconto;
 using QuabeLor.Business.Produtos.Escaloes;
 using QuabeLor.Business.Produtos.Grupos;
@@ -22,7 +28,7 @@ namespace QuabeLor.Business.Produtos
     /// Produto (artigo) à venda: código, descrição, preço base, IVA (refIva) e grupos (tblProdutoGrupos).
     /// </summary>
     [Serializable]
-    public class Produto : tblProduto
+    public class Produto : tblProduto, ItblProduto
     {
         private Iva _Iva;
         private readonly List<long> _GruposPorGravar = new List<long>();
@@ -378,11 +384,161 @@ namespace QuabeLor.Business.Produtos
         }
 
         /// <summary>
-        /// As regras de venda do produto (o preço a cobrar).
+        /// As regras de venda do produto (ProdutoBusinessBase: o preço a cobrar, se pode vender-se).
         /// </summary>
         public ProdutoBusiness GetBusiness()
         {
             return new ProdutoBusiness(this);
+        }
+
+        // O produto como o lêem as regras (ItblProduto): ProdutoBusinessBase, as do utilizador e as dos passes.
+
+        ProdutoBaseBusinessBase ItblProdutoBase.GetBusiness()
+        {
+            return GetBusiness();
+        }
+
+        ProdutoBusinessBase ItblProduto.GetBusiness()
+        {
+            return GetBusiness();
+        }
+
+        decimal ItblProdutoBase.PrecoBaseComIva
+        {
+            get { return PrecoComIva; }
+        }
+
+        string ItblProduto.IvaMotivo
+        {
+            get { return Iva == null ? "" : Iva.Motivo; }
+        }
+
+        string ItblProduto.IvaMotivoCodigo
+        {
+            get { return Iva == null ? "" : Iva.MotivoCodigo; }
+        }
+
+        double ItblProduto.GetDescontoByUtilizador(ItblUtilizador u)
+        {
+            return GetDescontoByUtilizador(u as Utilizador);
+        }
+
+        List<double> ItblProduto.GetDescontosByUtilizador(ItblUtilizador ut)
+        {
+            return GetDescontosByUtilizador(ut as Utilizador);
+        }
+
+        decimal ItblProduto.GetPrecoByEscalao(ItblEscaloes escalao)
+        {
+            return GetBusiness().GetPrecoByEscalao(escalao);
+        }
+
+        /// <summary>
+        /// O preço do produto para a classe de utilizadores (tblProdutoPrecoCategoria, tipo Classe), sem e com o IVA
+        /// da sua taxa; sem ele, o preço de escalão dado (null se nenhum).
+        /// </summary>
+        PrecoProduto ItblProduto.GetPrecoCategoria(long classeid, PrecoProduto precoEscalao)
+        {
+            if (classeid == 0) return precoEscalao;
+            ProdutoPrecoCategoriaList l = new ProdutoPrecoCategoriaList(Database);
+            l.SelectRowByProduto(ProdutoID);
+            ProdutoPrecoCategoria c = l.Find(x => x.Tipo == ProdutoPrecoCategoriaTipos.Classe && x.refUtilizadorClasse == classeid);
+            if (c == null) return precoEscalao;
+            return new PrecoProduto(c.Preco, 0, c.IVAIncluido ? c.Preco : Math.Round(c.Preco * (1 + (decimal)c.Taxa), 2), 0);
+        }
+
+        ItblProdutoEscalaoList ItblProduto.GetProdutoEscalaoList()
+        {
+            return Precos;
+        }
+
+        ItblBusProdutoDescontoList ItblProduto.IDescontos
+        {
+            get
+            {
+                BusProdutoDescontoList l = new BusProdutoDescontoList(Database);
+                l.SelectRowByProduto(ProdutoID);
+                return l;
+            }
+        }
+
+        private ProdutoPeriodoList _ProdutoPeriodos;
+
+        /// <summary>Os períodos de venda do produto (tblBusProdutoPeriodo).</summary>
+        ItblBusProdutoPeriodoList ItblProduto.ProdutoPeriodos
+        {
+            get
+            {
+                if (_ProdutoPeriodos == null)
+                {
+                    _ProdutoPeriodos = new ProdutoPeriodoList(Database);
+                    if (ProdutoID != 0) _ProdutoPeriodos.SelectByProduto(this);
+                }
+                return _ProdutoPeriodos;
+            }
+            set { _ProdutoPeriodos = (ProdutoPeriodoList)value; }
+        }
+
+        ItblProdutoCompostoList ItblProdutoBase.GetComponentesList()
+        {
+            ProdutoCompostoList l = new ProdutoCompostoList(Database);
+            l.SelectRowByProduto(ProdutoID);
+            return l;
+        }
+
+        /// <summary>O stock no armazém do posto.</summary>
+        double ItblProdutoBase.GetStock(IComputerBase posto)
+        {
+            return GetStockByArmazem(posto == null ? 0 : posto.refArmazem);
+        }
+
+        /// <summary>O stock no armazém deste posto (não há cache de stock: lido dos movimentos).</summary>
+        double ItblProdutoBase.GetCachedStock()
+        {
+            return StockDisplay;
+        }
+
+        /// <summary>
+        /// O produto vende-se agora: não tem agendas, ou uma delas abrange a hora corrente.
+        /// </summary>
+        bool ItblProdutoBase.AgendaPermited()
+        {
+            ProdutoAgendaList l = ProdutoAgendaList.GetByProduto(this);
+            return l.Count == 0 || l.Exists(a => a.Abrange(Sige3AppBase.Now));
+        }
+
+        // Sem classe do programa que os dê: a bilhética (ItblProdutoBilhetica, os intervalos de acesso), a tabela de
+        // preços pós-pagos de parque (ItblProdutoParquePosList.GetPreco), o custo dos suplementos de um utilizador e a
+        // escolha de um desconto único.
+
+        double ItblProdutoBase.GetCachedStockBilhetes(long IntervaloID, long localid)
+        {
+            throw new NotSupportedException("Produto: sem bilhética (ItblProdutoBilhetica)");
+        }
+
+        double ItblProdutoBase.GetStockDia()
+        {
+            throw new NotSupportedException("Produto: sem bilhética (ItblProdutoBilhetica)");
+        }
+
+        double ItblProdutoBase.GetCachedStockDia()
+        {
+            throw new NotSupportedException("Produto: sem bilhética (ItblProdutoBilhetica)");
+        }
+
+        ItblProdutoParquePosList ItblProduto.GetProdutoParquePosList()
+        {
+            throw new NotSupportedException("ProdutoParquePosList não implementa ItblProdutoParquePosList");
+        }
+
+        decimal ItblProduto.GetCustoSuplemento(ItblUtilizador user)
+        {
+            throw new NotSupportedException("Produto: sem custo de suplementos por utilizador");
+        }
+
+        bool ItblProduto.IsDescontoUnico()
+        {
+            throw new NotSupportedException("Produto: sem a escolha de desconto único");
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using QuabeLor.Business.Autocarros;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -9,7 +10,7 @@ namespace QuabeLor.Business.Produtos
     /// Período de venda de um produto (de DataInicio a DataFim) e os dias de validade do que se vende nele.
     /// </summary>
     [Serializable]
-    public class ProdutoPeriodo : tblBusProdutoPeriodo
+    public class ProdutoPeriodo : tblBusProdutoPeriodo, ItblBusProdutoPeriodo
     {
         public ProdutoPeriodo() : base(Sige3AppBase.Database)
         {

@@ -37,6 +37,26 @@ namespace QuabeLor.Business.Produtos.Agendas
             set { base.Tipo = value; }
         }
 
+        /// <summary>
+        /// A agenda abrange o momento dado: o seu dia (Data); ou, num dia da semana marcado, as suas horas
+        /// (HoraEspecifica), os seus dias (Periodo) ou todo o dia (Diaria).
+        /// </summary>
+        public bool Abrange(DateTime momento)
+        {
+            if (Tipo == ProdutoAgendaTipos.Data) return momento.Date == DataInicio.Date;
+            bool[] marcados = { Dom, Seg, Ter, Qua, Qui, Sex, Sab };
+            if (!marcados[(int)momento.DayOfWeek]) return false;
+            switch (Tipo)
+            {
+                case ProdutoAgendaTipos.HoraEspecifica:
+                    return momento.TimeOfDay >= DataInicio.TimeOfDay && momento.TimeOfDay <= DataFim.TimeOfDay;
+                case ProdutoAgendaTipos.Periodo:
+                    return momento.Date >= DataInicio.Date && momento.Date <= DataFim.Date;
+                default:
+                    return true;
+            }
+        }
+
         public string TipoAsStr
         {
             get { return EnumT.ToString(Tipo); }

@@ -1,4 +1,6 @@
 using System;
+using QuabeLor.Business.Compostos;
+using QuabeLor.Business.Interfaces;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
 using QuabeLor.Sige3.Business;
@@ -9,7 +11,7 @@ namespace QuabeLor.Business.Produtos.Compostos
     /// Componente de um produto composto: o produto componente (refProdutoComponente) e a quantidade que leva.
     /// </summary>
     [Serializable]
-    public class ProdutoComposto : tblProdutoComposto
+    public class ProdutoComposto : tblProdutoComposto, ItblProdutoComposto
     {
         private Produto _Componente;
 
@@ -41,6 +43,27 @@ namespace QuabeLor.Business.Produtos.Compostos
         {
             get { return Componente; }
             set { refProdutoComponente = value == null ? 0 : value.ID; }
+        }
+
+        ItblProduto ItblProdutoComposto.ProdutoComponente
+        {
+            get { return Componente; }
+        }
+
+        ItblProdutoBase ItblProdutoCompostoBase.ProdutoComponenteBase
+        {
+            get { return Componente; }
+        }
+
+        /// <summary>O componente tem no armazém deste posto o stock da quantidade dada.</summary>
+        bool ItblProdutoCompostoBase.VerificaSock(double quant)
+        {
+            return ((ItblProdutoBase)Componente).GetStock(Sige3AppBase.Info.Computer) >= quant;
+        }
+
+        bool ItblProdutoCompostoBase.VerificaSockCached(double quant)
+        {
+            return ((ItblProdutoBase)Componente).GetCachedStock() >= quant;
         }
 
         public string Codigo

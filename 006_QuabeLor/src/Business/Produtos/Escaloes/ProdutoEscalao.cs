@@ -10,7 +10,7 @@ namespace QuabeLor.Business.Produtos.Escaloes
     /// Preço (e multa) de um produto para os utilizadores de um escalão.
     /// </summary>
     [Serializable]
-    public class ProdutoEscalao : tblProdutoEscalao
+    public class ProdutoEscalao : tblProdutoEscalao, ItblProdutoEscalao
     {
         public ProdutoEscalao() : base(Sige3AppBase.Database)
         {

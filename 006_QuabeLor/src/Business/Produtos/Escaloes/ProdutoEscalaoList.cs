@@ -5,7 +5,7 @@ using QuabeLor.Sige3.Business;
 namespace QuabeLor.Business.Produtos.Escaloes
 {
     [Serializable]
-    public class ProdutoEscalaoList : tblProdutoEscalaoList<ProdutoEscalao>
+    public class ProdutoEscalaoList : tblProdutoEscalaoList<ProdutoEscalao>, ItblProdutoEscalaoList
     {
         public ProdutoEscalaoList() : base(Sige3AppBase.Database)
         {
@@ -21,6 +21,12 @@ namespace QuabeLor.Business.Produtos.Escaloes
         public int IndexOfEscalao(QuabeLor.Business.Escaloes.dbEscalao escalao)
         {
             return escalao == null ? -1 : FindIndex(p => p.refEscalao == escalao.ID);
+        }
+
+        /// <summary>O preço do escalão na lista, null se não está.</summary>
+        public ItblProdutoEscalao GetByEscalao(ItblEscaloes esc)
+        {
+            return esc == null ? null : Find(p => p.refEscalao == esc.ID);
         }
 
         public static ProdutoEscalaoList GetByProduto(Produto produto)
