@@ -16,14 +16,13 @@ set +e
 # Beside that serial run, three runs: once a SOAP client has been used, Mono's System.Web takes over the configuration system of the
 # AppDomain and the database tests no longer find their settings (System.Web's HttpUtility does the same); so the SOAP
 # tests run on their own, and those that need both (Rede=Web: the database is opened before any web client) in a third.
-: > /tmp/quabelor-tests.log
+log=$(mktemp); run=$(mktemp)
 rc=0
 # The partner integrations' tests run in a process of their own: after the screens' tests in one process, one of them
 # (REAP, BRATERIA or TordeLio) now and then found its data missing, for a reason not found yet.
 local="-notrait Rede=SOAP -notrait Rede=Web -notrait Rede=Serie"
 for sel in "$local -nonamespace QuabeLor.Tests.Partners" "$local -namespace QuabeLor.Tests.Partners" "-trait Rede=SOAP" "-trait Rede=Web" "-trait Rede=Serie"; do
   pre=""; [ "$sel" = "-trait Rede=Serie" ] && pre="$PWD/tests/QuabeLor.Tests/bin/ptysinais.so"
-  run=/tmp/quabelor-run.log
   (cd tests/QuabeLor.Tests/bin/Debug && exec setsid xvfb-run -a env LD_PRELOAD="$pre" mono "$runner" QuabeLor.Tests.dll -noshadow -parallel none -diagnostics $sel) > "$run" 2>&1 &
   pid=$!; fim=""
   # Mono now and then deadlocks unloading the tests' AppDomain after the last test (its timer thread, aborted in the
@@ -40,13 +39,13 @@ for sel in "$local -nonamespace QuabeLor.Tests.Partners" "$local -namespace Quab
     echo "   stopped after its last test: Total: $(grep -Eo "found [0-9]+ of" "$run" | grep -Eo "[0-9]+" | head -1), Errors: 0, Failed: $failedrun, Skipped: $skippedrun" >> "$run"
     [ "$failedrun" = 0 ] && status=0
   fi
-  tee -a /tmp/quabelor-tests.log < "$run"
+  tee -a "$log" < "$run"
   [ "$status" = 0 ] || rc=1
 done
 set -e
 passed=0; failedn=0; skippedn=0
 while read -r total errors failed skipped; do
   passed=$((passed + total - errors - failed - skipped)); failedn=$((failedn + failed + errors)); skippedn=$((skippedn + skipped))
-done < <(grep -Eo 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' /tmp/quabelor-tests.log | grep -Eo '[0-9]+' | paste - - - -)
+done < <(grep -Eo 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$log" | grep -Eo '[0-9]+' | paste - - - -)
 echo "$passed passed, $failedn failed, $skippedn skipped"
 exit $rc
