@@ -83,7 +83,7 @@ namespace QuabeLor.Tests.Partners
                     {
                         var f = w.FindForm();
                         var grelha = Ecras.Campo<CDataGrid>(Ecras.Campo<UserSelector>(f, "userSelector1"), "usersGrid1");
-                        grelha.List = new UtilizadorList(Sige3AppBase.Database) { Utilizador.GetByProcessoTipo(n, 0) };
+                        ((UsersGrid)grelha).ShowList(new UtilizadorList(Sige3AppBase.Database) { Utilizador.GetByProcessoTipo(n, 0) });
                         grelha.Rows[0].Selected = true;
                         w.Next();
                         var campos = Ecras.Campo<System.Collections.Generic.List<string[]>>(f, "UserPropsList");
