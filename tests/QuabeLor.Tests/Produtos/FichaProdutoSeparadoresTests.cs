@@ -159,7 +159,7 @@ namespace QuabeLor.Tests.Produtos
         public void J231_DescontosNaFichaDoProduto()
         {
             Produto p = NovoProduto();
-            var d = new ProdutoDesconto(Sige3AppBase.Database) { refProduto = p.ID, Tipo = ProdutoDescontoTipos.Escalao, Desconto = 0.5 };
+            var d = new ProdutoDesconto(Sige3AppBase.Database) { refProduto = p.ID, Tipo = ProdutoDescontoTipos.Escalao, Desconto = 50 };
             d.Insert();
             Assert.Equal(d.ID, LinhasDaAba<lvProdutoDesconto>(p).Cast<ProdutoDesconto>().Single().ID);
             // The discount's record, opened from the product's discounts list, gives it to a group; the list names the group.
@@ -276,7 +276,7 @@ namespace QuabeLor.Tests.Produtos
             var db = Sige3AppBase.Database;
             Produto passe = NovoProduto(ProdutoTipos.Passe);
             new BusProdutoZona(db) { refProduto = passe.ID, refGrupoZona = 7 }.Insert();
-            var d = new BusProdutoDesconto(db) { refProduto = passe.ID, Desconto = 0.5 };
+            var d = new BusProdutoDesconto(db) { refProduto = passe.ID, Desconto = 50 };
             d.Insert();
             var pp = new BusPeriodoPasse(db) { refProduto = passe.ID, PrecoEscola = 30m, PrecoComparticipado = 15m };
             pp.Insert();

@@ -7,7 +7,7 @@ using QuabeLor.Sige3.Business;
 namespace QuabeLor.Business.Autocarros
 {
     /// <summary>
-    /// Desconto (fracção) num passe para os alunos de um ciclo que moram num concelho.
+    /// Desconto (percentagem, 0 a 100) num passe para os alunos de um ciclo que moram num concelho.
     /// </summary>
     [Serializable]
     public class BusProdutoDesconto : tblBusProdutoDesconto, ItblBusProdutoDesconto

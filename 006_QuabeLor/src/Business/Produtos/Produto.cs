@@ -364,7 +364,7 @@ namespace QuabeLor.Business.Produtos
         }
 
         /// <summary>
-        /// Os descontos do produto que se aplicam ao utilizador (fracções).
+        /// Os descontos do produto que se aplicam ao utilizador (percentagens, 0 a 100).
         /// </summary>
         public List<double> GetDescontosByUtilizador(Utilizador ut)
         {

@@ -12,8 +12,8 @@ using QuabeLor.Sige3.Business;
 namespace QuabeLor.Business.Produtos.Desconto
 {
     /// <summary>
-    /// Desconto (fracção: 0,5 = 50 %) de um produto para um utilizador, grupo, escalão, classe de utilizador, turma,
-    /// ano ou ciclo.
+    /// Desconto (percentagem, 0 a 100: 50 = 50 %) de um produto para um utilizador, grupo, escalão, classe de utilizador,
+    /// turma, ano ou ciclo.
     /// </summary>
     [Serializable]
     public class ProdutoDesconto : tblProdutoDesconto
