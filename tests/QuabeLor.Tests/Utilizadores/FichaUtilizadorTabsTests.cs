@@ -23,6 +23,11 @@ using QuabeLor.SIGE3.Gestor.Utilizadores.Biometria;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Contas;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Passes;
 using QuabeLor.Business.Pendentes.Vendas;
+using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Produtos.Desconto;
+using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
+using QuabeLor.Types.Enums;
+using QuabeLor.Types.Enums2;
 using QuabeLor.SIGE3.Gestor.Utilizadores.PIN;
 using QuabeLor.SIGE3.Gestor.Utilizadores.Regras;
 using QuabeLor.Sige3.ArtigosApoio;
@@ -502,7 +507,7 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(new byte[] { 2, 1, 4, 3 }, Enumerable.Range(0, 4).Select(l => u.FingerPrint[l * 384]));
         }
 
-        /// <summary>J152: a user's bus passes.</summary>
+        /// <summary>J152: a user's bus passes, and a new one sold to him from them at his price.</summary>
         [Fact]
         public void BusPassesOfAUser()
         {
@@ -527,6 +532,42 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(10.0, celulas["Quantidade"].Value);
             Assert.Equal(3.0, celulas["QuantidadeUsada"].Value);
             Assert.Equal(zona.Designacao, celulas["ZonaCompra"].Value);
+
+            // A new pass from his record's passes (Novo, then Ok) sells him the pass product in the series of the postos,
+            // at his price: his discount of 50 % on the product (J231) makes its 20.00 cost him 10.00 on his account.
+            var passe = new QuabeLor.Business.Produtos.Produto(Sige3AppBase.Database) { Codigo = Novo("P"), Descricao = Novo("Passe "), PrecoBase = 20, IvaIncluido = true };
+            Assert.True(passe.Insert() > 0);
+            new ProdutoDesconto(Sige3AppBase.Database) { refProduto = passe.ID, Tipo = ProdutoDescontoTipos.Utilizador, refUtilizador = u.ID, Desconto = 50 }.Insert();
+            var td = new TipoDocumento(Sige3AppBase.Database) { Codigo = "PS", Nome = "Passes", Tipo = TiposDocumento.FacturaSimplificada };
+            td.Insert();
+            var serie = new TipoDocumentoSerie(Sige3AppBase.Database) { Codigo = Novo("").Substring(0, 6), Nome = "Passes", refTipoDocumento = td.ID };
+            serie.Insert();
+            var postos = new TipoDocumentoSeriePostoAplicacao(Sige3AppBase.Database) { Tipo = TipoConfiguracaoSerie.Postos, Data = new DateTime(2000, 1, 1), refTipoDocumentoSerie = serie.ID };
+            postos.Insert();
+            var produtoAntes = MioApplication.SIGE.Autocarro.Params.ProdutoPasse;
+            MioApplication.SIGE.Autocarro.Params.ProdutoPasse = passe;
+            try
+            {
+                using (var f = new Form())
+                {
+                    var passes = new lvUtilizadorPasses { ParentObject = u };
+                    passes.SetListMethod(() => VendaPendenteBUSList.GetByUser(u));
+                    f.Controls.Add(passes);
+                    f.Show();
+                    Forms.Ecras.Correr(() => passes.NewItem(passes.CreateItem()), Forms.Ecras.Em<ivUtilizadorPasses>(iv =>
+                        Forms.Ecras.Clicar(iv, () => Forms.Ecras.Campo<Button>(iv, "btnOk").PerformClick())));
+                }
+                var vendido = VendaPendenteBUSList.GetByUser(u).Cast<VendaPendenteBUS>().Single(x => x.ID != p.ID);
+                var linha = QuabeLor.Business.Documentos.DocumentoLinha.GetByID(Sige3AppBase.Database, vendido.refDocumentoLinha);
+                Assert.Equal(passe.ID, linha.refProduto);
+                Assert.Equal(10m, linha.PrecoUnitario);
+                Assert.Equal(-10m, QuabeLor.Business.Planos.Plano.GetByID(Utilizador.GetByID(u.ID).GetConta().refPlano).Saldo);
+            }
+            finally
+            {
+                MioApplication.SIGE.Autocarro.Params.ProdutoPasse = produtoAntes;
+                postos.Purge();
+            }
         }
             /// <summary>J129: the users' list's bulk access editor gives the chosen users the free-exit property.</summary>
         [Fact]

@@ -43,8 +43,8 @@ namespace QuabeLor.Business.Utilizadores.Autocarros
 
         /// <summary>
         /// Vende ao utilizador o produto do passe: emite, na série dada e na conta normal do utilizador, um documento
-        /// com uma linha do produto ao seu preço, e integra-o. O passe (a venda pendente) é gravado por
-        /// quem chama, ligado à primeira linha do documento.
+        /// com uma linha do produto ao preço que as regras do produto lhe dão (GetPrecoProduto), e integra-o. O passe
+        /// (a venda pendente) é gravado por quem chama, ligado à primeira linha do documento.
         /// </summary>
         public UtilizadorPasseVendaResult VendaPasse(bool TransStart, TipoDocumentoSerie serie, Produto produto, VendaPendenteBUS passe)
         {
@@ -54,7 +54,7 @@ namespace QuabeLor.Business.Utilizadores.Autocarros
                 return UtilizadorPasseVendaResult.Error(MioResources.Tem_de_indicar_passe);
 
             UtilizadorConta conta = _utilizador.GetForcedConta(ContaTipos.Normal);
-            PrecoProduto preco = new PrecoProduto(produto.PrecoSemIva, 0, produto.PrecoComIva, 0);
+            PrecoProduto preco = produto.GetBusiness().GetPrecoProduto(conta, _utilizador, 0);
 
             Documento doc = new Documento(_utilizador.Database);
             doc.FillUtilizador(serie, Sige3AppBase.Now, _utilizador, conta, null);
