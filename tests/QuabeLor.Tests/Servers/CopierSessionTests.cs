@@ -7,6 +7,7 @@ using QuabeLor.Business.Produtos;
 using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Contas;
+using QuabeLor.Sige3.Utilizadores.Produtos;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
 using QuabeLor.Types.Enums;
@@ -17,8 +18,9 @@ namespace QuabeLor.Tests.Servers
 {
     /// <summary>
     /// A user's session at a copier (as the Copiers service runs it): the credits are the default copies the balance
-    /// pays, each copy is sold by the copier's product for its size and type, and the session ends in an integrated
-    /// document that debits the account.
+    /// pays, each copy is sold by the copier's product for its size and type at the price the product's rules give the
+    /// user (his own price table, else the base price), and the session ends in an integrated document that debits the
+    /// account.
     /// </summary>
     public class CopierSessionTests
     {
@@ -48,22 +50,24 @@ namespace QuabeLor.Tests.Servers
             ut.Insert();
             var conta = new UtilizadorConta(db) { refUtilizador = ut.ID, refPlano = plano.ID, Tipo = ContaTipos.Normal };
             conta.Insert();
+            // his own price for the black copies: 0.05 (the colour ones keep their base price)
+            new UtilizadorProdutoPreco(db) { refUtilizador = ut.ID, refProduto = preto.ID, Preco = 0.05m }.Insert();
 
             try
             {
                 ut.Copier.BeginSession(conta, copier);
-                Assert.Equal(10, ut.Copier.GetCreditos());
+                Assert.Equal(20, ut.Copier.GetCreditos());
                 ut.Copier.AddCopy(TamanhosCopia.A4, TiposCopia.Preto);
                 ut.Copier.AddCopy(TamanhosCopia.A4, TiposCopia.Preto);
                 ut.Copier.AddCopy(TamanhosCopia.A4, TiposCopia.Cores);
-                Assert.Equal(3, ut.Copier.GetCreditos());
+                Assert.Equal(8, ut.Copier.GetCreditos());
 
                 Documento doc = ut.Copier.EndSession(true);
                 Assert.NotNull(doc);
                 Assert.Equal(copier.Nome, doc.Descricao);
                 Assert.Equal(DocumentoStatus.Integrado, Documento.GetByID(db, doc.ID).Status);
-                Assert.Equal(0.70m, doc.Linhas.TotalComIva);
-                Assert.Equal(0.30m, Plano.GetByID(plano.ID).Saldo);
+                Assert.Equal(0.60m, doc.Linhas.TotalComIva);
+                Assert.Equal(0.40m, Plano.GetByID(plano.ID).Saldo);
                 Assert.Equal(0, ut.Copier.GetCreditos());
             }
             finally

@@ -11,8 +11,8 @@ namespace QuabeLor.Business.Utilizadores
 {
     /// <summary>
     /// A sessão de um utilizador numa fotocopiadora: aberta numa conta, junta cada cópia como linha de um documento da
-    /// conta (o produto da fotocopiadora para o tamanho e tipo da cópia, senão o seu produto por omissão, ao preço do
-    /// produto) e, ao fechar, grava e integra esse documento, que debita a conta.
+    /// conta (o produto da fotocopiadora para o tamanho e tipo da cópia, senão o seu produto por omissão, ao preço que
+    /// as regras do produto dão ao utilizador) e, ao fechar, grava e integra esse documento, que debita a conta.
     /// </summary>
     public class UtilizadorCopier
     {
@@ -100,11 +100,11 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
-        /// O preço de venda do produto (com IVA).
+        /// O preço do produto para o utilizador na conta da sessão (as regras do produto: GetPrecoProduto).
         /// </summary>
-        static PrecoProduto GetPreco(Produto produto)
+        PrecoProduto GetPreco(Produto produto)
         {
-            return new PrecoProduto(produto.PrecoSemIva, 0, produto.PrecoComIva, 0);
+            return produto.GetBusiness().GetPrecoProduto(_conta, _ut, 0);
         }
     }
 }
