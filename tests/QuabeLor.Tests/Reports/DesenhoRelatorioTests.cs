@@ -10,6 +10,8 @@ using QuabeLor.Business.Relatorios.Fontes;
 using QuabeLor.Business.Relatorios.Grupos;
 using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.SIGE3.Reports.Desenhos.Base;
+using QuabeLor.SIGE3.Reports.Desenhos.Design;
+using QuabeLor.SIGE3.Reports.Desenhos.Design.Dados;
 using QuabeLor.SIGE3.Reports.Desenhos.Design.DFormatacao;
 using QuabeLor.SIGE3.Reports.Desenhos.UserControls;
 using QuabeLor.Sige3.Business;
@@ -23,7 +25,8 @@ namespace QuabeLor.Tests.Reports
     /// <summary>
     /// J015: the report designer (as ucRelatorios' design command runs it, on the default printer: the null printer of
     /// stubs/Impressora) previews the report with its tools enabled, applies a footer chosen in its panel and saves it
-    /// with Ok. Its formats window lists the report's own filter-field formats, and one of them is edited there.
+    /// with Ok. Its formats window lists the report's own filter-field formats, and one of them is edited there; a new
+    /// data box of its drawings (J016) offers the report's groups by their names.
     /// </summary>
     [Collection("Sem paralelo")]
     public class DesenhoRelatorioTests
@@ -39,7 +42,7 @@ namespace QuabeLor.Tests.Reports
             Assert.True(query.Insert() > 0 && fonte.Insert() > 0);
             var rel = new Relatorio(db) { Nome = nome, NumeroRelatorio = 9, refRelatorioQuery = query.ID, TipoRodape = RodapeTipos.Normal };
             Assert.True(rel.Insert() > 0);
-            var grupo = new Grupo(db) { refRelatorio = rel.ID, Nivel = 0, TipoGrupo = GrupoTipos.Sem_Agrupamento };
+            var grupo = new Grupo(db) { refRelatorio = rel.ID, Nivel = 0, TipoGrupo = GrupoTipos.Sem_Agrupamento, Designacao = "Grupo " + nome };
             Assert.True(grupo.Insert() > 0);
             Assert.True(new Campo(db) { refGrupo = grupo.ID, Designacao = "Nome", IndexQuery = 1, Tamanho = 40, refFont = fonte.ID, refFontLinha = fonte.ID, Visivel = true }.Insert() > 0);
             var outro = new Relatorio(db) { Nome = nome + "b" };
@@ -72,6 +75,18 @@ namespace QuabeLor.Tests.Reports
                     f.AcceptButton.PerformClick();
                 }),
                 Ecras.Em<ucDesignFormatacoes>(uc => Ecras.Fechar(uc)),
+                Ecras.Em<frmDesenhoRelatorio>(f => Ecras.Clicar(f, () => Ecras.Campo<ToolStripButton>(f, "tsAdicionaDesenhos").PerformClick())),
+                Ecras.Em<ucDesenhos>(uc => Ecras.Clicar(uc, () => FichaUtilizadorTabsTests.Chamar(uc, "CaixaDados", null, null))),
+                Ecras.Em<ucCaixaDados>(uc => Ecras.Clicar(uc, () => FichaUtilizadorTabsTests.Chamar(uc, "Insert", null, null))),
+                Ecras.Em<ucCaixaDado>(uc =>
+                {
+                    // A new data box offers the report's groups by their names.
+                    var grupos = Ecras.Campo<CheckedListBox>(uc, "clbGrupos");
+                    Assert.Equal(new[] { "Grupo " + nome }, grupos.Items.Cast<object>().Select(grupos.GetItemText));
+                    Ecras.Fechar(uc);
+                }),
+                Ecras.Em<ucCaixaDados>(uc => Ecras.Fechar(uc)),
+                Ecras.Em<ucDesenhos>(uc => Ecras.Fechar(uc)),
                 Ecras.Em<frmDesenhoRelatorio>(f =>
                 {
                     preview = Ecras.Campo<PrintPreviewControl>(f, "ppcdesign");

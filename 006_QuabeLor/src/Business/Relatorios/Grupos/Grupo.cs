@@ -107,6 +107,11 @@ namespace QuabeLor.Business.Relatorios.Grupos
             return outro.Update() && Update();
         }
 
+        public override string ToString()
+        {
+            return Designacao;
+        }
+
         public Grupo Clone()
         {
             return (Grupo)MemberwiseClone();
