@@ -26,7 +26,8 @@ namespace QuabeLor.Tests.Reports
     /// J015: the report designer (as ucRelatorios' design command runs it, on the default printer: the null printer of
     /// stubs/Impressora) previews the report with its tools enabled, applies a footer chosen in its panel and saves it
     /// with Ok. Its formats window lists the report's own filter-field formats, and one of them is edited there; a new
-    /// data box of its drawings (J016) offers the report's groups by their names.
+    /// data box of its drawings (J016) offers the report's groups by their names. A preview that fails closes its
+    /// "Printing" window.
     /// </summary>
     [Collection("Sem paralelo")]
     public class DesenhoRelatorioTests
@@ -103,6 +104,29 @@ namespace QuabeLor.Tests.Reports
             var lido = new Formatacao(db);
             Assert.True(lido.Select(formato.ID));
             Assert.Equal("0.00", lido.Format);
+        }
+
+        [Fact]
+        public void APreviewThatFailsLeavesNoPrintingWindow()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            // Its header prints the school's address, which the tests' database does not hold: the preview's first page
+            // throws (NullReferenceException), and the preview shows the error.
+            var rel = new Relatorio(db) { Nome = "D" + Guid.NewGuid().ToString("N").Substring(0, 8), TipoCaberecalhoRelatorio = CabecalhoReportTipos.Normal };
+            Assert.True(rel.Insert() > 0);
+            Func<bool> imprimindo = () => Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "PrintingDialog");
+            bool imprimindoNoErro = true;
+            Ecras.Correr(() => frmDesenhoRelatorio.Run(Relatorio.GetByID(db, rel.ID)),
+                Ecras.Em<frmFilterDesign>(f => Ecras.Fechar(f, DialogResult.OK)),
+                new Ecras.Passo
+                {
+                    Tipo = typeof(MessageBox).GetNestedType("MessageBoxForm", System.Reflection.BindingFlags.NonPublic),
+                    Acao = c => { imprimindoNoErro = imprimindo(); ((Form)c).Close(); }
+                },
+                Ecras.Em<frmDesenhoRelatorio>(f => Ecras.Fechar(f)));
+            Assert.False(imprimindoNoErro);
+            Assert.False(imprimindo());
         }
     }
 }

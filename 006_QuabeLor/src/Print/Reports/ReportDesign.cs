@@ -138,7 +138,13 @@ namespace QuabeLor.Print.Reports
             pd.PrinterSettings = ReportSettings.GetPrinterSettings(_settings);
             if (_landscape) pd.DefaultPageSettings.Landscape = true;
             pd.BeginPrint += delegate { Index = 0; page = 0; };
-            pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
+            // A page that throws in a preview ends the print, as .NET's PrintController.Print does (in a finally) and
+            // Mono's PrintDocument.Print does not: the designer's preview kept its "Printing" window open.
+            pd.PrintPage += delegate(object s, PrintPageEventArgs e)
+            {
+                try { pd_PrintPage(s, e); }
+                catch { if (pd.PrintController.IsPreview) pd.PrintController.OnEndPrint(pd, new PrintEventArgs()); throw; }
+            };
             return pd;
         }
 
