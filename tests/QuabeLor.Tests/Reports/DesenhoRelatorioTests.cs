@@ -1,4 +1,5 @@
 using System;
+using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Business.Relatorios;
@@ -27,7 +28,7 @@ namespace QuabeLor.Tests.Reports
     /// stubs/Impressora) previews the report with its tools enabled, applies a footer chosen in its panel and saves it
     /// with Ok. Its formats window lists the report's own filter-field formats, and one of them is edited there; a new
     /// data box of its drawings (J016) offers the report's groups by their names. A preview that fails closes its
-    /// "Printing" window.
+    /// "Printing" window, and Aplicar previews the report as designed (a header that does not fail).
     /// </summary>
     [Collection("Sem paralelo")]
     public class DesenhoRelatorioTests
@@ -124,7 +125,21 @@ namespace QuabeLor.Tests.Reports
                     Tipo = typeof(MessageBox).GetNestedType("MessageBoxForm", System.Reflection.BindingFlags.NonPublic),
                     Acao = c => { imprimindoNoErro = imprimindo(); ((Form)c).Close(); }
                 },
-                Ecras.Em<frmDesenhoRelatorio>(f => Ecras.Fechar(f)));
+                Ecras.Em<frmDesenhoRelatorio>(f =>
+                {
+                    // Aplicar previews the header chosen (none): the report being designed, not the one stored.
+                    Ecras.Campo<ToolStripButton>(f, "tsCabecalhoRelatorio").PerformClick();
+                    var cabecalho = (ucCabecalhoRelatorio)Ecras.Achar(f, typeof(ucCabecalhoRelatorio));
+                    cabecalho.ClearSelection();
+                    cabecalho.Rows.Cast<DataGridViewRow>().First(r => ((QuabeLor.BusinessLayer.Enums.EnumItem)r.DataBoundItem).Value == (int)CabecalhoReportTipos.Nenhum).Selected = true;
+                    Ecras.Campo<Button>(f, "btAplicar").PerformClick();
+                    var documento = Ecras.Campo<PrintPreviewControl>(f, "ppcdesign").Document;
+                    var paginas = new PreviewPrintController();
+                    documento.PrintController = paginas;
+                    documento.Print();
+                    Assert.Single(paginas.GetPreviewPageInfo());
+                    Ecras.Fechar(f);
+                }));
             Assert.False(imprimindoNoErro);
             Assert.False(imprimindo());
         }

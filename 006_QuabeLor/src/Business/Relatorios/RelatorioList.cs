@@ -109,7 +109,7 @@ namespace QuabeLor.Business.Relatorios
 
         IRelatorio IRelatorioList.GetByID(long repID)
         {
-            return GetByID(repID);
+            return LocalGetByID(repID);
         }
 }
 }
