@@ -75,7 +75,7 @@ CREATE PROCEDURE tblPIUtilizador_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID
 CREATE PROCEDURE tblPIUtilizador_Purge(IN p_ID BIGINT) DELETE FROM tblPIUtilizador WHERE `PIUtilizadorID` = p_ID //
 CREATE PROCEDURE tblPIUtilizador_SelectRowByAnoLectivo(IN p_refAnoLectivo BIGINT) SELECT * FROM tblPIUtilizador WHERE `refAnoLectivo` = p_refAnoLectivo AND deleted = 0 //
 DELIMITER ;
--- finders written by hand (0: any)
+-- finders written by hand (school grade and year 0: any)
 DELIMITER //
-CREATE PROCEDURE tblPIUtilizador_SelectRowByEstadoAnosEscolarELectivo(IN p_Estado INT, IN p_refAnoEscolaridade BIGINT, IN p_refAnoLectivo BIGINT) SELECT * FROM tblPIUtilizador WHERE (p_Estado = 0 OR Estado = p_Estado) AND (p_refAnoEscolaridade = 0 OR refAnoEscolaridade = p_refAnoEscolaridade) AND (p_refAnoLectivo = 0 OR refAnoLectivo = p_refAnoLectivo) AND deleted = 0 ORDER BY NumeroOrdem //
+CREATE PROCEDURE tblPIUtilizador_SelectRowByEstadoAnosEscolarELectivo(IN p_Estado INT, IN p_refAnoEscolaridade BIGINT, IN p_refAnoLectivo BIGINT) SELECT * FROM tblPIUtilizador WHERE Estado = p_Estado AND (p_refAnoEscolaridade = 0 OR refAnoEscolaridade = p_refAnoEscolaridade) AND (p_refAnoLectivo = 0 OR refAnoLectivo = p_refAnoLectivo) AND deleted = 0 ORDER BY NumeroOrdem //
 DELIMITER ;

@@ -77,7 +77,7 @@ namespace QuabeLor.SIGE3.Gestor
             { "Escola", "Ocorrencia", "Utilizadores.RegistoOcorrencias.Ocorrencias.OcorrenciaLista", "~Ocorrencias.ivOcorrencia.Run" },
             { "Escola", "@TiposDePena", "Utilizadores.RegistoOcorrencias.Ocorrencias.OcorrenciaTiposDePena", "~Ocorrencias.lvOcorrenciaTipoPena.ShowAll" },
             { "Escola", "@RegistoDeEntradaSemCartao", null, "~Ocorrencias.frmEntradaSemCartao.Run" },
-            { "Escola", "@PreInscritos", "Utilizadores.PreInscricoes.PreInscritos", "~PreInscricoes2.lvFichaPreInscricao.ShowAll" },
+            { "Escola", "@PreInscritos", "Utilizadores.PreInscricoes.PreInscritos", "~PreInscricoes2.frmPreInscritos.Run" },
             { "Escola", "@Cartas", "Utilizadores.PreInscricoes.PICartas", "~PreInscricoes.Cartas.lvCartas.ShowAll" },
             { "Escola", "PIRegras", null, "~PreInscricoes.Configuracoes.frmPIRegras.Run" },
             { "Escola", "PISeries", null, "~PreInscricoes.Configuracoes.frmPISeries.Run" },

@@ -43,7 +43,7 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
         /// </summary>
         private PIUtilizadorList GetList()
         {
-            return PIUtilizadorList.SelectByEstadoAnosEscolarELectivo((int)this.cmbEstado.GetSelected<PIEstados>(), this.cmbAno.GetSelected<Ano>().ID, this.cmbANoLEctivo.GetSelected<AnoLectivo>().ID);
+            return PIUtilizadorList.SelectByEstadoAnosEscolarELectivo((int)this.cmbEstado.GetSelected<PIEstados>(), this.cmbAno.GetSelected<Ano>()?.ID ?? 0, this.cmbANoLEctivo.GetSelected<AnoLectivo>()?.ID ?? 0);
         }
 
         public static DialogResult Run()

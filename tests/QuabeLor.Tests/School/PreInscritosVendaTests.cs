@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
@@ -7,9 +8,12 @@ using QuabeLor.Business.NotasFaltas;
 using QuabeLor.Business.PreInscricoes;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
+using QuabeLor.Forms.NewForms.CommonControls;
+using QuabeLor.SIGE3.Gestor;
 using QuabeLor.SIGE3.Gestor.PreInscricoes2;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using QuabeLor.Tests.Produtos;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
@@ -18,14 +22,15 @@ using Xunit;
 namespace QuabeLor.Tests.School
 {
     /// <summary>
-    /// The pre-enrolled list of the Gestor's menu and the record's cash sale, on MariaDB.
+    /// The pre-enrolment search of the Gestor's menu and the record's cash sale, on MariaDB.
     /// </summary>
     public class PreInscritosVendaTests
     {
-        /// <summary>J191: Pre-enrolment records: the menu's list shows the record; its form issues the pre-enrolment
-        /// product's cash sale to the pupil's name and NIF, settled by its own receipt.</summary>
+        /// <summary>J191: Pre-enrolment records: the menu's search finds the record by its state and school year (not under
+        /// another state); its form issues the pre-enrolment product's cash sale to the pupil's name and NIF, settled by
+        /// its own receipt.</summary>
         [Fact]
-        public void J191_ListaDoMenuEVendaDinheiroDaFicha()
+        public void J191_PesquisaDoMenuEVendaDinheiroDaFicha()
         {
             TestApp.Start();
             var db = Sige3AppBase.Database;
@@ -47,14 +52,24 @@ namespace QuabeLor.Tests.School
             bool modosAntes = parametros.Contabilidade.ModosPagamentoActivos;
             parametros.Documento.ProdutoPreinscricaoVD = produto;
             parametros.Contabilidade.ModosPagamentoActivos = false;
-            bool listado = false, emitida = false;
+            bool listado = false, naAbertura = true, emitida = false;
             try
             {
-                EcrasGestor.Responder(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~PreInscricoes2.lvFichaPreInscricao.ShowAll").Invoke(null, null), f =>
+                // The Escola menu's pre-enrolment entry: the search, on its opening filters (the first state,
+                // Preenchimento; any grade and school year), then the record's state and school year.
+                string entrada = Enumerable.Range(0, MenuGestor.Itens.GetLength(0)).Where(i => MenuGestor.Itens[i, 1] == "@PreInscritos").Select(i => MenuGestor.Itens[i, 3]).Single();
+                EcrasGestor.Responder(() => MenuGestor.GetEntrada(entrada).Invoke(null, null), f =>
                 {
-                    var lv = EcrasGestor.Procurar<lvFichaPreInscricao>(f);
-                    if (lv == null)
+                    var pesquisa = f as frmPreInscritos;
+                    if (pesquisa == null)
                         return;
+                    var lv = Ecras.Campo<lvFichaPreInscricao>(pesquisa, "List");
+                    naAbertura = lv.List.Cast<PIUtilizador>().Any(p => p.ID == pi.ID);
+                    var estado = Ecras.Campo<CComboBox>(pesquisa, "cmbEstado");
+                    estado.SelectedItem = estado.Items.Cast<IEnumItem>().First(e => e.Value == (int)PIEstados.Pendente);
+                    var anoLectivo = Ecras.Campo<CComboBox>(pesquisa, "cmbANoLEctivo");
+                    anoLectivo.SelectedItem = anoLectivo.Items.OfType<AnoLectivo>().First(a => a.ID == ano.ID);
+                    Ecras.Campo<Button>(pesquisa, "btnPesquisar").PerformClick();
                     var linha = lv.List.Cast<PIUtilizador>().SingleOrDefault(p => p.ID == pi.ID);
                     listado = linha != null;
                     EcrasGestor.Responder(() => lv.Edit(linha), g =>
@@ -72,6 +87,7 @@ namespace QuabeLor.Tests.School
                 config.Purge();
             }
 
+            Assert.False(naAbertura);
             Assert.True(listado);
             Assert.True(emitida);
             var docs = new DocumentoList(db);

@@ -26,7 +26,7 @@ namespace QuabeLor.Business.PreInscricoes
         }
 
         /// <summary>
-        /// As fichas com o estado, ano de escolaridade e ano lectivo dados (0: qualquer).
+        /// As fichas com o estado, ano de escolaridade e ano lectivo dados (ano 0: qualquer).
         /// </summary>
         public static PIUtilizadorList SelectByEstadoAnosEscolarELectivo(int estado, long refAnoEscolaridade, long refAnoLectivo)
         {
