@@ -1,9 +1,12 @@
 using System;
+using System.Windows.Forms;
 using QuabeLor.Applications;
 using QuabeLor.Business;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Sige3.Business;
+using QuabeLor.SIGE3.Gestor.Utilizadores.PIN;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using QuabeLor.Utils;
 using Xunit;
 
@@ -30,6 +33,8 @@ namespace QuabeLor.Tests.Login
             Assert.Equal(ut.ID, MioApplication.Operador.Utilizador.ID);
         }
 
+        /// <summary>As the Gestor's login (frmLogin) answers it, the request opens the set-password form, which tells
+        /// a user's minimum length (its {X}: 9) and saves the password typed.</summary>
         [Fact]
         public void UserWithoutPasswordIsSentToSetItAndDoesNotEnter()
         {
@@ -37,18 +42,33 @@ namespace QuabeLor.Tests.Login
             var ut = new Utilizador(Sige3AppBase.Database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 10), Nome = "Sem password" };
             Assert.True(ut.Insert() > 0);
             Utilizador pedido = null;
-            Action<Utilizador> h = u => pedido = u;
+            string aviso = null;
+            Action<Utilizador> h = u => { pedido = u; frmPasswordSet.Run(u); };
             MioApplication.OnSetPassword += h;
             try
             {
-                Assert.False(MioApplication.Login(ut, ""));
+                Ecras.Correr(() => Assert.False(MioApplication.Login(ut, "")), Definir(t => aviso = t, "Nova2026x"));
                 Assert.Same(ut, pedido);
+                Assert.Equal("Defina a sua nova password. A password deve ter no mínimo 9 caracteres.", aviso);
+                Assert.True(MioApplication.Login(ut, "Nova2026x", true));
             }
             finally
             {
                 MioApplication.OnSetPassword -= h;
                 ut.Delete();
             }
+        }
+
+        /// <summary>The set-password form's step: reads its text, types the password twice and confirms it.</summary>
+        static Ecras.Passo Definir(Action<string> aviso, string password)
+        {
+            return Ecras.Em<frmPasswordSet>(f =>
+            {
+                aviso(Ecras.Campo<Control>(f, "cLabel4").Text);
+                Ecras.Campo<Control>(f, "tPinDepois").Text = password;
+                Ecras.Campo<Control>(f, "tPinRepeticao").Text = password;
+                Ecras.Campo<Button>(f, "btnOk").PerformClick();
+            });
         }
 
         [Fact]
@@ -70,21 +90,22 @@ namespace QuabeLor.Tests.Login
             }
         }
 
+        /// <summary>The admin's set-password form (frmLogin's answer to the request) tells the admin's minimum length (its
+        /// {X}: 13) and keeps the password typed in MIOSA.</summary>
         [Fact]
         public void AdminIsAskedToSetItsPasswordAndThenEntersOnlyWithIt()
         {
             TestApp.Start();
             bool pedido = false;
-            Action<Utilizador> h = u => pedido = u == null;
+            string aviso = null;
+            Action<Utilizador> h = u => { pedido = u == null; frmPasswordSet.RunAdmin(); };
             MioApplication.OnSetPassword += h;
-            var cp = new ConfigParam(Sige3AppBase.Database) { Chave = "MIOSA" };
             try
             {
-                Assert.False(MioApplication.AdmLogin("Admin.2026"));
+                Ecras.Correr(() => Assert.False(MioApplication.AdmLogin("Admin.2026")), Definir(t => aviso = t, "Admin.2026"));
                 Assert.True(pedido);
+                Assert.Equal("Defina a sua nova password. A password deve ter no mínimo 13 caracteres.", aviso);
 
-                cp.Valor = Validacao.CalculateSha256("Admin.2026", "");
-                Assert.True(cp.Insert() > 0);
                 Assert.False(MioApplication.AdmLogin("admin.2026"));
                 Assert.True(MioApplication.AdmLogin("Admin.2026"));
                 Assert.False(MioApplication.QuabeLorLogin("Admin.2026"));
@@ -92,8 +113,7 @@ namespace QuabeLor.Tests.Login
             finally
             {
                 MioApplication.OnSetPassword -= h;
-                if (cp.ID != 0)
-                    cp.Purge();
+                ConfigParamList.GetByChave("MIOSA")?.Purge();
             }
         }
 

@@ -88,6 +88,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
                     string info = _ut.IsOperador() ? "Alteração de password do operador:" : "Alteração de password do utilizador:";
 
                     global::BusinessLayer.ViewModels.RegistoAcessoInformacaoHelper.Log(info, "Update", "corOperador");
+                    DialogResult = DialogResult.OK;
                 }
             }
             else
