@@ -38,19 +38,19 @@ namespace QuabeLor.Utils
         }
 
         /// <summary>
-        /// Password de um utilizador: pelo menos 8 caracteres, com letras e algarismos.
+        /// Password de um utilizador: pelo menos 9 caracteres (os que frmPasswordSet lhe pede), com letras e algarismos.
         /// </summary>
         public static bool CheckPassComplexityNormalUser(string pass)
         {
-            return pass != null && pass.Length >= 8 && pass.Any(char.IsLetter) && pass.Any(char.IsDigit);
+            return pass != null && pass.Length >= 9 && pass.Any(char.IsLetter) && pass.Any(char.IsDigit);
         }
 
         /// <summary>
-        /// Password de um operador: pelo menos 8 caracteres, com maiúsculas, minúsculas, algarismos e um sinal.
+        /// Password de um operador: pelo menos 13 caracteres (os que frmPasswordSet pede ao administrador), com maiúsculas, minúsculas, algarismos e um sinal.
         /// </summary>
         public static bool CheckPassComplexityAdmin(string pass)
         {
-            return pass != null && pass.Length >= 8 && pass.Any(char.IsUpper) && pass.Any(char.IsLower)
+            return pass != null && pass.Length >= 13 && pass.Any(char.IsUpper) && pass.Any(char.IsLower)
                 && pass.Any(char.IsDigit) && pass.Any(c => !char.IsLetterOrDigit(c));
         }
 

@@ -102,13 +102,13 @@ namespace QuabeLor.Tests.Login
             MioApplication.OnSetPassword += h;
             try
             {
-                Ecras.Correr(() => Assert.False(MioApplication.AdmLogin("Admin.2026")), Definir(t => aviso = t, "Admin.2026"));
+                Ecras.Correr(() => Assert.False(MioApplication.AdmLogin("Admin.2026.12")), Definir(t => aviso = t, "Admin.2026.12"));
                 Assert.True(pedido);
                 Assert.Equal("Defina a sua nova password. A password deve ter no mínimo 13 caracteres.", aviso);
 
-                Assert.False(MioApplication.AdmLogin("admin.2026"));
-                Assert.True(MioApplication.AdmLogin("Admin.2026"));
-                Assert.False(MioApplication.QuabeLorLogin("Admin.2026"));
+                Assert.False(MioApplication.AdmLogin("admin.2026.12"));
+                Assert.True(MioApplication.AdmLogin("Admin.2026.12"));
+                Assert.False(MioApplication.QuabeLorLogin("Admin.2026.12"));
             }
             finally
             {
@@ -162,10 +162,12 @@ namespace QuabeLor.Tests.Login
         [Fact]
         public void NewPasswordsMeetTheOperatorAndUserRules()
         {
-            Assert.True(Validacao.CheckPassComplexityAdmin("Gestor.2026"));
-            Assert.False(Validacao.CheckPassComplexityAdmin("gestor2026"));
-            Assert.True(Validacao.CheckPassComplexityNormalUser("gestor2026"));
-            Assert.False(Validacao.CheckPassComplexityNormalUser("gestor"));
+            // The lengths that frmPasswordSet asks for: 13 of the administrator, 9 of a user.
+            Assert.True(Validacao.CheckPassComplexityAdmin("Gestor.2026.1"));
+            Assert.False(Validacao.CheckPassComplexityAdmin("Gestor.2026"));
+            Assert.False(Validacao.CheckPassComplexityAdmin("gestor2026.12"));
+            Assert.True(Validacao.CheckPassComplexityNormalUser("gestor202"));
+            Assert.False(Validacao.CheckPassComplexityNormalUser("gestor20"));
         }
     }
 }
