@@ -24,12 +24,14 @@ namespace QuabeLor.Tests.Partners
             return "Server=" + s["DBserver"] + ";Database=" + s["DBdatabase"] + ";User ID=" + s["DBUserID"] + ";Password=" + s["DBPassword"];
         }
 
-        /// <summary>J105: TordeLio export: a new guardian lands in SIGEAlunos keyed "1" + process number, as an insert
-        /// with its postal code cut to four digits and the extension.</summary>
+        /// <summary>J105: TordeLio export: new guardians land in SIGEAlunos keyed "1" + process number, as inserts, one
+        /// with its postal code cut to four digits and the extension, one saved without a postal code (and sent before
+        /// the other) with none.</summary>
         [Fact]
         public void NewGuardianIsExportedToSigeAlunos()
         {
             TestApp.Start();
+            DateTime desde;
             using (var c = new MySqlConnection(Ligacao()))
             {
                 c.Open();
@@ -40,14 +42,21 @@ namespace QuabeLor.Tests.Partners
                     "EntidadeReciboLinha (linhaid INT, reciboid INT, codigoProduto VARCHAR(50), descricaoProduto VARCHAR(200), quantidade DECIMAL(18,3), valorUnitario DECIMAL(18,4), valorTotal DECIMAL(18,2))",
                     "EntidadeRegistoAssiduidade (codigoTerceiro VARCHAR(20), dataOcorrencia DATETIME, registoAssiduidadeID INT)" })
                     new MySqlCommand("CREATE TABLE IF NOT EXISTS " + t, c).ExecuteNonQuery();
+                new MySqlCommand("DELETE FROM SIGEAlunos", c).ExecuteNonQuery();
+                desde = Convert.ToDateTime(new MySqlCommand("SELECT NOW(3)", c).ExecuteScalar());
             }
             // The previous export's time (LastExportAlunos), as after an earlier run: only guardians changed since are sent.
+            // It is the database's time to the millisecond of the users' UPD, so the users other tests saved moments
+            // before are not sent with these.
             var cpl = new ConfigParamList(Sige3AppBase.Database);
             cpl.SelectByChave("LastExportAlunos");
             var ultima = cpl.FirstOrDefault() ?? new ConfigParam(Sige3AppBase.Database) { Chave = "LastExportAlunos" };
-            ultima.Valor = Sige3AppBase.Now.AddSeconds(-1).ToString();
+            ultima.Valor = desde.ToString("yyyy-MM-dd HH:mm:ss.fff");
             if (ultima.ID == 0) ultima.Insert(); else ultima.Update();
             long processo = new Random().Next(100000, 999999);
+            var semCodigo = new Utilizador(Sige3AppBase.Database) { Codigo = "TLE" + (processo + 1), Nome = "Enc " + (processo + 1), NomeCompleto = "Encarregado " + (processo + 1),
+                Tipo = UtilizadorTipos.AlunoEncarregado, Processo = processo + 1 };
+            Assert.True(semCodigo.Insert() > 0);
             var u = new Utilizador(Sige3AppBase.Database) { Codigo = "TLE" + processo, Nome = "Enc " + processo, NomeCompleto = "Encarregado " + processo, Tipo = UtilizadorTipos.AlunoEncarregado,
                 Processo = processo, CodigoPostal = "12345", CodigoPostalExtencao = "678" };
             Assert.True(u.Insert() > 0);
@@ -75,10 +84,11 @@ namespace QuabeLor.Tests.Partners
             using (var c = new MySqlConnection(Ligacao()))
             {
                 c.Open();
-                var q = new MySqlCommand("SELECT CONCAT(Nome, '|', CodPostal, '|', Operacao) FROM SIGEAlunos WHERE N_Processo = @p", c);
+                var q = new MySqlCommand("SELECT GROUP_CONCAT(CONCAT(Nome, '|', IFNULL(CodPostal, ''), '|', Operacao) ORDER BY N_Processo SEPARATOR ';') FROM SIGEAlunos WHERE N_Processo IN (@p, @s)", c);
                 q.Parameters.AddWithValue("@p", "1" + processo);
-                var linha = q.ExecuteScalar() as string;
-                Assert.True("Encarregado " + processo + "|1234-678|insert" == linha, "SIGEAlunos: " + linha + "; log: " + registo);
+                q.Parameters.AddWithValue("@s", "1" + (processo + 1));
+                var linhas = q.ExecuteScalar() as string;
+                Assert.True("Encarregado " + processo + "|1234-678|insert;Encarregado " + (processo + 1) + "||insert" == linhas, "SIGEAlunos: " + linhas + "; log: " + registo);
             }
         }
     }

@@ -58,7 +58,7 @@ namespace QuabeLor.Business.REAP
 
         public string UtilizadorNome
         {
-            get { Utilizador u = Utilizador; return u == null ? "" : u.NomeCompleto ?? u.Nome; }
+            get { Utilizador u = Utilizador; return u == null ? "" : string.IsNullOrEmpty(u.NomeCompleto) ? u.Nome : u.NomeCompleto; }
         }
 
         Documento Documento

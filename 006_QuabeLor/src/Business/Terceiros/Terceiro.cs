@@ -148,7 +148,7 @@ namespace QuabeLor.Business.Terceiros
             Terceiro t = new Terceiro(ut.Database);
             t.Tipo = TerceiroTipos.Cliente;
             t.Codigo = GetNewCodigo();
-            t.Nome = ut.NomeCompleto ?? ut.Nome;
+            t.Nome = string.IsNullOrEmpty(ut.NomeCompleto) ? ut.Nome : ut.NomeCompleto;
             t.Morada = ut.Morada;
             t.CodigoPostal = ut.CodigoPostal;
             t.Localidade = ut.Localidade;

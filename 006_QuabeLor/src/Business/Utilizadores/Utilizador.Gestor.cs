@@ -89,7 +89,7 @@ namespace QuabeLor.Business.Utilizadores
             UtilizadorConta conta = ContaList.Find(c => c.Tipo == tipo);
             if (conta != null || ID == 0)
                 return conta;
-            var plano = new Plano(Database) { Codigo = Processo.ToString(), Nome = NomeCompleto ?? Nome, Tipo = PlanoTipos.Cliente };
+            var plano = new Plano(Database) { Codigo = Processo.ToString(), Nome = string.IsNullOrEmpty(NomeCompleto) ? Nome : NomeCompleto, Tipo = PlanoTipos.Cliente };
             if (plano.Insert() == 0)
                 return null;
             conta = new UtilizadorConta(Database) { refUtilizador = ID, Tipo = tipo, Estado = EstadoContaTipos.Activa, refPlano = plano.ID };

@@ -67,7 +67,7 @@ namespace QuabeLor.Business.Utilizadores
             Plano plano = conta == null ? null : conta.Plano;
             if (plano == null)
             {
-                plano = new Plano(Database) { Codigo = Processo.ToString(), Nome = NomeCompleto ?? Nome, Tipo = PlanoTipos.Cliente };
+                plano = new Plano(Database) { Codigo = Processo.ToString(), Nome = string.IsNullOrEmpty(NomeCompleto) ? Nome : NomeCompleto, Tipo = PlanoTipos.Cliente };
                 if (plano.Insert() == 0)
                     return false;
                 if (conta == null)

@@ -94,45 +94,47 @@ namespace QuabeLor.Data.Sige3
             set { UtilizadorID = value; }
         }
 
+        // Text columns are read with GetString, which gives "" for NULL (MioDataReader), as the callers expect
+        // (e.g. the TordeLio and Primavera exports read CodigoPostal.Length).
         protected internal override bool InitFromReader(IMioDataReader dr)
         {
             UtilizadorID = dr.GetInt64(dr.GetOrdinal("UtilizadorID"));
             Processo = dr.GetInt64(dr.GetOrdinal("Processo"));
             Tipo = (global::QuabeLor.Business.Utilizadores.UtilizadorTipos)dr.GetInt32(dr.GetOrdinal("Tipo"));
             Estado = (global::QuabeLor.Business.Utilizadores.UtilizadorEstados)dr.GetInt32(dr.GetOrdinal("Estado"));
-            Codigo = dr.IsDBNull(dr.GetOrdinal("Codigo")) ? null : dr.GetString(dr.GetOrdinal("Codigo"));
-            Nome = dr.IsDBNull(dr.GetOrdinal("Nome")) ? null : dr.GetString(dr.GetOrdinal("Nome"));
-            NomeCompleto = dr.IsDBNull(dr.GetOrdinal("NomeCompleto")) ? null : dr.GetString(dr.GetOrdinal("NomeCompleto"));
+            Codigo = dr.GetString(dr.GetOrdinal("Codigo"));
+            Nome = dr.GetString(dr.GetOrdinal("Nome"));
+            NomeCompleto = dr.GetString(dr.GetOrdinal("NomeCompleto"));
             Sexo = (global::QuabeLor.Types.Enums2.Sexos)dr.GetInt32(dr.GetOrdinal("Sexo"));
             DataNascimento = dr.GetDateTime(dr.GetOrdinal("DataNascimento"));
-            Nacionalidade = dr.IsDBNull(dr.GetOrdinal("Nacionalidade")) ? null : dr.GetString(dr.GetOrdinal("Nacionalidade"));
-            Naturalidade = dr.IsDBNull(dr.GetOrdinal("Naturalidade")) ? null : dr.GetString(dr.GetOrdinal("Naturalidade"));
-            BI = dr.IsDBNull(dr.GetOrdinal("BI")) ? null : dr.GetString(dr.GetOrdinal("BI"));
+            Nacionalidade = dr.GetString(dr.GetOrdinal("Nacionalidade"));
+            Naturalidade = dr.GetString(dr.GetOrdinal("Naturalidade"));
+            BI = dr.GetString(dr.GetOrdinal("BI"));
             BIValidade = dr.GetDateTime(dr.GetOrdinal("BIValidade"));
             BIDataEmissao = dr.GetDateTime(dr.GetOrdinal("BIDataEmissao"));
-            BIArquivo = dr.IsDBNull(dr.GetOrdinal("BIArquivo")) ? null : dr.GetString(dr.GetOrdinal("BIArquivo"));
-            NContribuinte = dr.IsDBNull(dr.GetOrdinal("NContribuinte")) ? null : dr.GetString(dr.GetOrdinal("NContribuinte"));
-            Morada = dr.IsDBNull(dr.GetOrdinal("Morada")) ? null : dr.GetString(dr.GetOrdinal("Morada"));
-            Localidade = dr.IsDBNull(dr.GetOrdinal("Localidade")) ? null : dr.GetString(dr.GetOrdinal("Localidade"));
-            CodigoPostal = dr.IsDBNull(dr.GetOrdinal("CodigoPostal")) ? null : dr.GetString(dr.GetOrdinal("CodigoPostal"));
-            CodigoPostalExtencao = dr.IsDBNull(dr.GetOrdinal("CodigoPostalExtencao")) ? null : dr.GetString(dr.GetOrdinal("CodigoPostalExtencao"));
-            CodigoPostalDesignacao = dr.IsDBNull(dr.GetOrdinal("CodigoPostalDesignacao")) ? null : dr.GetString(dr.GetOrdinal("CodigoPostalDesignacao"));
-            Telemovel = dr.IsDBNull(dr.GetOrdinal("Telemovel")) ? null : dr.GetString(dr.GetOrdinal("Telemovel"));
-            TelCasa = dr.IsDBNull(dr.GetOrdinal("TelCasa")) ? null : dr.GetString(dr.GetOrdinal("TelCasa"));
-            TelEmprego = dr.IsDBNull(dr.GetOrdinal("TelEmprego")) ? null : dr.GetString(dr.GetOrdinal("TelEmprego"));
-            Email = dr.IsDBNull(dr.GetOrdinal("Email")) ? null : dr.GetString(dr.GetOrdinal("Email"));
-            EmailUtilizador = dr.IsDBNull(dr.GetOrdinal("EmailUtilizador")) ? null : dr.GetString(dr.GetOrdinal("EmailUtilizador"));
-            EncEducacao = dr.IsDBNull(dr.GetOrdinal("EncEducacao")) ? null : dr.GetString(dr.GetOrdinal("EncEducacao"));
-            Observacoes = dr.IsDBNull(dr.GetOrdinal("Observacoes")) ? null : dr.GetString(dr.GetOrdinal("Observacoes"));
-            ExternalID = dr.IsDBNull(dr.GetOrdinal("ExternalID")) ? null : dr.GetString(dr.GetOrdinal("ExternalID"));
-            E360ID = dr.IsDBNull(dr.GetOrdinal("E360ID")) ? null : dr.GetString(dr.GetOrdinal("E360ID"));
-            WindowsUserName = dr.IsDBNull(dr.GetOrdinal("WindowsUserName")) ? null : dr.GetString(dr.GetOrdinal("WindowsUserName"));
-            ChaveTr2000 = dr.IsDBNull(dr.GetOrdinal("ChaveTr2000")) ? null : dr.GetString(dr.GetOrdinal("ChaveTr2000"));
-            ChaveCodutiTr2000 = dr.IsDBNull(dr.GetOrdinal("ChaveCodutiTr2000")) ? null : dr.GetString(dr.GetOrdinal("ChaveCodutiTr2000"));
-            Salt = dr.IsDBNull(dr.GetOrdinal("Salt")) ? null : dr.GetString(dr.GetOrdinal("Salt"));
-            Password = dr.IsDBNull(dr.GetOrdinal("Password")) ? null : dr.GetString(dr.GetOrdinal("Password"));
-            Pin = dr.IsDBNull(dr.GetOrdinal("Pin")) ? null : dr.GetString(dr.GetOrdinal("Pin"));
-            AcesoWeb = dr.IsDBNull(dr.GetOrdinal("AcesoWeb")) ? null : dr.GetString(dr.GetOrdinal("AcesoWeb"));
+            BIArquivo = dr.GetString(dr.GetOrdinal("BIArquivo"));
+            NContribuinte = dr.GetString(dr.GetOrdinal("NContribuinte"));
+            Morada = dr.GetString(dr.GetOrdinal("Morada"));
+            Localidade = dr.GetString(dr.GetOrdinal("Localidade"));
+            CodigoPostal = dr.GetString(dr.GetOrdinal("CodigoPostal"));
+            CodigoPostalExtencao = dr.GetString(dr.GetOrdinal("CodigoPostalExtencao"));
+            CodigoPostalDesignacao = dr.GetString(dr.GetOrdinal("CodigoPostalDesignacao"));
+            Telemovel = dr.GetString(dr.GetOrdinal("Telemovel"));
+            TelCasa = dr.GetString(dr.GetOrdinal("TelCasa"));
+            TelEmprego = dr.GetString(dr.GetOrdinal("TelEmprego"));
+            Email = dr.GetString(dr.GetOrdinal("Email"));
+            EmailUtilizador = dr.GetString(dr.GetOrdinal("EmailUtilizador"));
+            EncEducacao = dr.GetString(dr.GetOrdinal("EncEducacao"));
+            Observacoes = dr.GetString(dr.GetOrdinal("Observacoes"));
+            ExternalID = dr.GetString(dr.GetOrdinal("ExternalID"));
+            E360ID = dr.GetString(dr.GetOrdinal("E360ID"));
+            WindowsUserName = dr.GetString(dr.GetOrdinal("WindowsUserName"));
+            ChaveTr2000 = dr.GetString(dr.GetOrdinal("ChaveTr2000"));
+            ChaveCodutiTr2000 = dr.GetString(dr.GetOrdinal("ChaveCodutiTr2000"));
+            Salt = dr.GetString(dr.GetOrdinal("Salt"));
+            Password = dr.GetString(dr.GetOrdinal("Password"));
+            Pin = dr.GetString(dr.GetOrdinal("Pin"));
+            AcesoWeb = dr.GetString(dr.GetOrdinal("AcesoWeb"));
             DataAlteracaoPassword = dr.GetDateTime(dr.GetOrdinal("DataAlteracaoPassword"));
             DataAlteracaoPin = dr.GetDateTime(dr.GetOrdinal("DataAlteracaoPin"));
             DataAlteracaoPinEncarregado = dr.GetDateTime(dr.GetOrdinal("DataAlteracaoPinEncarregado"));
@@ -157,8 +159,8 @@ namespace QuabeLor.Data.Sige3
             refProcessoID = dr.GetInt64(dr.GetOrdinal("refProcessoID"));
             refTurno = dr.GetInt64(dr.GetOrdinal("refTurno"));
             RefeicoesMultiplas = dr.GetBoolean(dr.GetOrdinal("RefeicoesMultiplas"));
-            Empresa = dr.IsDBNull(dr.GetOrdinal("Empresa")) ? null : dr.GetString(dr.GetOrdinal("Empresa"));
-            NumeroSegurancaSocial = dr.IsDBNull(dr.GetOrdinal("NumeroSegurancaSocial")) ? null : dr.GetString(dr.GetOrdinal("NumeroSegurancaSocial"));
+            Empresa = dr.GetString(dr.GetOrdinal("Empresa"));
+            NumeroSegurancaSocial = dr.GetString(dr.GetOrdinal("NumeroSegurancaSocial"));
             PodeAutorizarCompra = dr.GetBoolean(dr.GetOrdinal("PodeAutorizarCompra"));
             refGestorConta = dr.GetInt64(dr.GetOrdinal("refGestorConta"));
             PC = dr.GetInt64(dr.GetOrdinal("PC"));
