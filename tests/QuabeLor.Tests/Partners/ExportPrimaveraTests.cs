@@ -6,7 +6,9 @@ using System.Xml.Linq;
 using QuabeLor.Business;
 using QuabeLor.Business.CentroCustos;
 using QuabeLor.Business.Entidades;
+using QuabeLor.Business.LastImports;
 using QuabeLor.Business.Terceiros;
+using QuabeLor.Business.Utilizadores;
 using QuabeLor.Partners.EscolaDigital;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Stubs.Primavera;
@@ -28,8 +30,9 @@ namespace QuabeLor.Tests.Partners
         static readonly XNamespace tns = "http://tempuri.org/";
 
         /// <summary>J096: Primavera ERP export: the wizard checks the series of every document type, sends a changed
-        /// client as entity "C" coded by its establishment and number, with its postal code as NNNN-NNN, and takes in
-        /// Primavera's cost centres.</summary>
+        /// client as entity "C" coded by its establishment and number, with its postal code as NNNN-NNN, a changed user
+        /// of the establishment saved without a postal code as entity "D" with "0000-000", and takes in Primavera's cost
+        /// centres.</summary>
         [Fact]
         public void ClientIsSentAndCostCentresTakenIn()
         {
@@ -41,6 +44,12 @@ namespace QuabeLor.Tests.Partners
             var cliente = new Terceiro(db) { Codigo = n.ToString(), Nome = "Cliente " + n, Tipo = TerceiroTipos.Cliente, refEstablecimento = est.ID,
                 NIF = "501234560", Morada = "Rua Nova 1", CodigoPostal = "1000001", Localidade = "Lisboa" };
             cliente.Insert();
+            // The users changed since the last users' export (record 1) are sent: those saved from now.
+            var ultima = LastImport.GetByID(1);
+            ultima.Data = Sige3AppBase.Now;
+            ultima.Update();
+            var aluno = new Utilizador(db) { Nome = "Aluno " + n, Processo = n, refEstabelecimento = est.ID };
+            aluno.Insert();
             var integracoes = MioApplication.SIGE.Params.Integracoes;
             using (var prim = new ServicoPrimavera(Portas.Livre()))
             {
@@ -51,12 +60,16 @@ namespace QuabeLor.Tests.Partners
                     frm.Show();
                     Ecras.Campo<CheckBox>(frm, "chkSeries").Checked = true;
                     Ecras.Campo<CheckBox>(frm, "chkClientes").Checked = true;
+                    Ecras.Campo<CheckBox>(frm, "chkUtilizadores").Checked = true;
                     Ecras.Campo<CheckBox>(frm, "chkCentroCusto").Checked = true;
                     frm.Export();
                 }
                 XElement e = prim.Recebidos.Single(x => x.Name.LocalName == "CriaEntidade" && (string)x.Element(tns + "nome") == cliente.Nome);
                 Assert.Equal("7" + n.ToString("00000") + "|C|1000-001|501234560",
                     string.Join("|", new[] { "entidade", "tipoEntidade", "codigoPostal", "nif" }.Select(c => (string)e.Element(tns + c))));
+                e = prim.Recebidos.Single(x => x.Name.LocalName == "CriaEntidade" && (string)x.Element(tns + "nome") == aluno.Nome);
+                Assert.Equal("7" + n.ToString("00000") + "|D|0000-000",
+                    string.Join("|", new[] { "entidade", "tipoEntidade", "codigoPostal" }.Select(c => (string)e.Element(tns + c))));
             }
             var cc = new CentroCustoList(db);
             cc.SelectByCodigo("CC" + n);
