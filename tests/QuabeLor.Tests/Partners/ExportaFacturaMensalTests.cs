@@ -46,7 +46,9 @@ namespace QuabeLor.Tests.Partners
             aluno.Insert();
             var conta = new UtilizadorConta(db) { refUtilizador = aluno.ID, Tipo = ContaTipos.Subsidiada };
             conta.Insert();
-            int ano = 2200 + (int)(DateTime.Now.Ticks % 700);
+            // The period's year comes after every document of the database, so the export joins only these invoices (a year
+            // drawn at random took one of a few values, DateTime.Ticks being a multiple of 10 here, and joined another run's).
+            int ano = Convert.ToInt32(((QuabeLor.Data.MioDatabase)db.MioDatabase).ExecuteScalar("SELECT GREATEST(2200, IFNULL(YEAR(MAX(Data)), 0) + 1) FROM tblDocumento"));
             var dia = new DateTime(ano, 5, 10);
             foreach (string artigo in new[] { "Almoço", "Lanche" })
             {
