@@ -54,6 +54,9 @@ namespace QuabeLor.Tests.Partners
                         "CentroCustoClassificacao (ID BIGINT AUTO_INCREMENT PRIMARY KEY, refCentroCusto BIGINT, refDocumentoLinha BIGINT, DataExportacao DATETIME)",
                         "u_historico (ID BIGINT AUTO_INCREMENT PRIMARY KEY, DataExp DATETIME, Tabela VARCHAR(50), DataImp DATETIME, UserImp VARCHAR(50), ProcID BIGINT)" })
                         new MySqlCommand("CREATE TABLE IF NOT EXISTS " + t, c).ExecuteNonQuery();
+                    // A run sends every document not yet in the staging tables: those other tests saved count as sent by an
+                    // earlier run, so this one sends only the invoice below.
+                    new MySqlCommand("INSERT INTO Documento (DocumentoID) SELECT DocumentoID FROM tblDocumento WHERE DocumentoID NOT IN (SELECT DocumentoID FROM Documento)", c).ExecuteNonQuery();
                 }
                 MioApplication.SIGE.Params.Integracoes.ConectSigeExport = Ligacao();
                 string k = Guid.NewGuid().ToString("N").Substring(0, 6);
