@@ -14,8 +14,8 @@ set +e
 # tests run on their own, and those that need both (Rede=Web: the database is opened before any web client) in a third.
 : > /tmp/quabelor-tests.log
 rc=0
-# The partner integrations' tests run in a process of their own: after the screens' tests in one process, one of them
-# (REAP, BRATERIA or TordeLio) now and then found its data missing, for a reason not found yet.
+# The partner integrations' tests run in a process of their own: in one process after the screens' tests, BRATERIA's
+# import once waited the whole 100 s of its request to the test's local service and found no user (one run in four).
 local="-notrait Rede=SOAP -notrait Rede=Web -notrait Rede=Serie"
 for sel in "$local -nonamespace QuabeLor.Tests.Partners" "$local -namespace QuabeLor.Tests.Partners" "-trait Rede=SOAP" "-trait Rede=Web" "-trait Rede=Serie"; do
   pre=""; [ "$sel" = "-trait Rede=Serie" ] && pre="$PWD/tests/QuabeLor.Tests/bin/ptysinais.so"
