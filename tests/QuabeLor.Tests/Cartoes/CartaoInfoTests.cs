@@ -57,16 +57,24 @@ namespace QuabeLor.Tests.Cartoes
                 Assert.DoesNotContain(UtilizadorInfoList.GetComCartaoByTipo(UtilizadorGrupoTipos.professor), u => u.UtilizadorID == ut.ID);
                 Assert.Single(UtilizadorInfoList.GetByGrupoTurma(grupo.ID));
 
-                // The card's record, as the list's Edit opens it, keeps the card-only pass of the terminals; the
-                // record gives a card without establishment the default one, so the school has one.
-                var escola = new QuabeLor.Business.Entidades.Establecimento(db) { Nome = nome };
-                Assert.True(escola.Insert() > 0);
+                // The card's record, as the list's Edit opens it, keeps the card-only pass of the terminals.
                 Ecras.Correr(() => new lvCartoes().Edit(Cartao.GetByID(dele.ID)), Ecras.Em<ivCartoes>(iv =>
                 {
                     Ecras.Campo<CheckBox>(iv, "ckBypasscard").Checked = true;
                     Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
                 }));
                 Assert.Equal(1, Cartao.GetByID(dele.ID).BCartaoTipo);
+
+                // A card made with the list's Novo gets, outside shared mode, the default establishment: the one the
+                // installation starts with.
+                var novo = new Cartao(db);
+                Ecras.Correr(() => new lvCartoes().NewItem(novo), Ecras.Em<ivCartoes>(iv => Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick())));
+                Cartao feito = Cartao.GetByID(novo.ID);
+                Assert.True(QuabeLor.Business.Entidades.Establecimento.GetByID(feito.refEstablecimento).Defeito);
+                feito.Purge();
+
+                var escola = new QuabeLor.Business.Entidades.Establecimento(db) { Nome = nome };
+                Assert.True(escola.Insert() > 0);
 
                 // The cards' properties editor (lvCartoes' command on the chosen rows), in back-office mode, gives them a school.
                 var parametros = QuabeLor.Business.MioApplication.Params;

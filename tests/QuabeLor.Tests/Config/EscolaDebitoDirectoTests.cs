@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using QuabeLor.Business.Config;
 using QuabeLor.Business.Entidades;
+using QuabeLor.SIGE3.Gestor.Config.Dados_Escola;
 using QuabeLor.SIGE3.Gestor.Config.Entidades;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
@@ -12,7 +13,7 @@ namespace QuabeLor.Tests.Config
 {
     /// <summary>
     /// School data (J292): the school's direct-debit creditor data and logo are saved with the school record, on
-    /// MariaDB.
+    /// MariaDB; the Gestor's Dados Escola edits the installation's school.
     /// </summary>
     public class EscolaDebitoDirectoTests
     {
@@ -20,6 +21,28 @@ namespace QuabeLor.Tests.Config
         public void CreditorDataAndLogoAreSavedWithTheSchool()
         {
             TestApp.Start();
+            // Sistema > Dados Escola saves what is typed on the school that documents and reports print (Escola.Get):
+            // the one the installation starts with, whose name is there to be edited.
+            Escola instalada = Escola.Get();
+            string nome = instalada.Nome;
+            Ecras.Correr(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Config.Dados_Escola.frmEscola.Update").Invoke(null, null),
+                Ecras.Em<frmEscola>(f =>
+                {
+                    Ecras.Campo<TextBox>(Ecras.Campo<ucEscola>(f, "ucEscola1"), "tbNome").Text = "Escola da Vila";
+                    f.ValidateChildren();
+                    Ecras.Clicar(f, () => Ecras.Campo<Button>(f, "botOk").PerformClick());
+                }));
+            try
+            {
+                Assert.Equal(instalada.ID, Escola.Get().ID);
+                Assert.Equal("Escola da Vila", Escola.Get().Nome);
+            }
+            finally
+            {
+                instalada.Nome = nome;
+                instalada.Update();
+            }
+
             var escola = new Escola(Sige3AppBase.Database) { Nome = "Escola", CodigoEscolar = "E123" };
             escola.DebitoDirecto.NIB = "000100000000000000000";
             escola.DebitoDirecto.CodEntidadeCredora = "123456";

@@ -17,8 +17,8 @@ using Xunit;
 namespace QuabeLor.Tests.Relatorios
 {
     /// <summary>
-    /// J012: a stored report (report, query, group, fields, a drawn line) printed to PDF by RelatorioPrintBase
-    /// through the print engine and ReportsInicializer.
+    /// J012: a stored report (report, query, group, fields, a drawn line, the school's header) printed to PDF by
+    /// RelatorioPrintBase through the print engine and ReportsInicializer.
     /// </summary>
     public class RelatorioPrintTests
     {
@@ -32,7 +32,7 @@ namespace QuabeLor.Tests.Relatorios
             var query = new Query(db) { Nome = nome, QuerySQL = "SELECT 1 AS ID, 'Alfa' AS Nome UNION SELECT 2, 'Beta'" };
             var fonte = new Fonte(db) { Nome = "Arial", TamanhoLetra = 10 };
             Assert.True(query.Insert() > 0 && fonte.Insert() > 0);
-            var rel = new Relatorio(db) { Nome = nome, NumeroRelatorio = 9, refRelatorioQuery = query.ID };
+            var rel = new Relatorio(db) { Nome = nome, NumeroRelatorio = 9, refRelatorioQuery = query.ID, TipoCaberecalhoRelatorio = CabecalhoReportTipos.Normal };
             Assert.True(rel.Insert() > 0);
             var grupo = new Grupo(db) { refRelatorio = rel.ID, Nivel = 0, TipoGrupo = GrupoTipos.Sem_Agrupamento };
             Assert.True(grupo.Insert() > 0);
@@ -49,6 +49,11 @@ namespace QuabeLor.Tests.Relatorios
                 .PrintPDFToByteArray(new FiltrosParametrosList(), null);
 
             Assert.StartsWith("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
+            // The report's "Normal" header: the school's data (the installation's school, as Dados Escola keeps it).
+            string ficheiro = System.IO.Path.Combine(System.IO.Path.GetTempPath(), nome + ".pdf");
+            System.IO.File.WriteAllBytes(ficheiro, pdf);
+            Assert.Contains(QuabeLor.Business.Config.Escola.Get().Nome, QuabeLor.Tests.Reports.PosTaloesTests.TextoPdf(ficheiro));
+            System.IO.File.Delete(ficheiro);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace QuabeLor.Tests.Reports
         /// The words a slip wrote in its PDF file, in the order drawn, joined by one space (PDFsharp's compressed
         /// content streams; each glyph read back through the fonts' ToUnicode maps).
         /// </summary>
-        static string TextoPdf(string pdf)
+        internal static string TextoPdf(string pdf)
         {
             byte[] b = File.ReadAllBytes(pdf);
             string raw = Encoding.GetEncoding(28591).GetString(b);
