@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using QuabeLor.Applications;
 using QuabeLor.Applications.Configs;
 using QuabeLor.Applications.Infos;
+using QuabeLor.Business.ProfileActions;
+using QuabeLor.Business.Profiles;
 using QuabeLor.Business.RelatorioContextos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
@@ -90,6 +92,22 @@ namespace QuabeLor.SIGE3.Gestor
 
         public override void SetEntidadeIfNull2()
         {
+        }
+
+        /// <summary>
+        /// O operador com perfis de segurança só pode o que lhe dá a melhor das acções dos seus perfis com esse nome (a
+        /// acção de Securities para o operador: CanRun 100000 tudo, 10 só ver, 0 ou sem ela nada), ao nível pedido; o que
+        /// lhe é negado fica escondido ou desactivado. O operador sem perfil (e a entrada sem operador) não é restringido.
+        /// </summary>
+        public override SecurityResult CheckSecurity(QuabeLor.Types.Enums.ActionType actionType, string ActionName)
+        {
+            var perfis = new OperadorProfileList();
+            if (GetOperadorID() != 0)
+                perfis.SelectByOperador(GetOperadorID());
+            if (perfis.Count == 0)
+                return SecurityResult.NewOk();
+            var accao = (ProfileAction)ProfileAction.ParaOperador(ActionName);
+            return accao.CanRun >= (int)actionType ? SecurityResult.NewOk() : SecurityResult.ErrorDisable(ActionName);
         }
 
         public override string GetEntidadeActualIDToStr()

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using QuabeLor.Business;
 using QuabeLor.Business.Agenda;
 using QuabeLor.Business.Armazems;
@@ -9,6 +11,7 @@ using QuabeLor.Business.Feriados;
 using QuabeLor.Business.Ferias;
 using QuabeLor.Business.MultiLanguage;
 using QuabeLor.Business.PortalInformacao;
+using QuabeLor.Business.ProfileActions;
 using QuabeLor.Business.Profiles;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Business.Requisicoes;
@@ -20,6 +23,7 @@ using QuabeLor.Forms.NewForms;
 using QuabeLor.SIGE3.Gestor;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.Admin
@@ -72,7 +76,10 @@ namespace QuabeLor.Tests.Admin
             l.Purge();
         }
 
-        /// <summary>J289: the security profiles' list of the menu.</summary>
+        /// <summary>
+        /// J289: the security profiles' list of the menu. The rights tree offers the actions of SecurityNS.Securities, each
+        /// under its group; a profile is given one there, and an operator of the profile sees only its menu entries.
+        /// </summary>
         [Fact]
         public void PerfisDeSeguranca()
         {
@@ -81,6 +88,63 @@ namespace QuabeLor.Tests.Admin
             Assert.True(p.Insert() > 0);
             var lista = Abrir<Profile>(new Quabelor.SIGE3.Gestor.lvProfile(), ListViewer.GetAll<ProfileList>);
             Assert.Contains(lista, x => x.ID == p.ID && x.Nome == p.Nome);
+
+            // Each group of the tree (a nested class) and each action (its properties) is there, under its group.
+            var grupos = new List<Type>(typeof(SecurityNS.Securities).GetNestedTypes());
+            for (int i = 0; i < grupos.Count; i++)
+            {
+                Type g = grupos[i];
+                grupos.AddRange(g.GetNestedTypes());
+                var grupo = QuabeLor.Business.Actions.Action.GetByName(g.Name);
+                Assert.True(grupo != null && grupo.IsGroup, g.Name);
+                Assert.Equal(g.DeclaringType == typeof(SecurityNS.Securities) ? "" : g.DeclaringType.Name, grupo.ParentName);
+                foreach (var a in g.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+                    Assert.Equal(g.Name, (QuabeLor.Business.Actions.Action.GetByName(a.Name) ?? new QuabeLor.Business.Actions.Action()).ParentName);
+            }
+
+            // The profile's Acções, "Alterar acções de segurança": the tasks' action (Sistema > Scheduler) checked and saved.
+            Ecras.Correr(() => Quabelor.SIGE3.Gestor.tvAction.ShowSelect(p), Ecras.Em<Quabelor.SIGE3.Gestor.tvAction>(tv =>
+            {
+                var sistema = Ecras.Campo<TreeView>(tv, "tree").Nodes.Cast<TreeNode>().Single(n => n.Text == "Sistema");
+                sistema.Nodes.Cast<TreeNode>().Single(n => n.Text == "Scheduler").Checked = true;
+                var salvar = (Button)Ecras.Campo<Control>(tv, "ButtonPanel").Controls.Cast<Control>().Single(c => c.Text == QuabeLor.Strings.MioResources.Salvar);
+                Ecras.Clicar(tv, () => salvar.PerformClick());
+            }));
+            var dadas = ProfileActionList.GetByProfile(p);
+            Assert.Equal(new[] { "Scheduler", "Sistema" }, dadas.Select(a => a.ActionName).OrderBy(n => n).ToArray());
+
+            // An operator given the profile (frmOperadorProfile) and signed in sees the entry of Tarefas, not the others'.
+            var op = new Operador(Sige3AppBase.Database) { usern = Novo("op") };
+            Assert.True(op.Insert() > 0);
+            op.SetProfiles(new ProfileList(Sige3AppBase.Database) { p });
+            var gestor = (AppGestor)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(AppGestor));
+            var antes = QuabeLor.Applications.MioApplicationBase.Info.Operator;
+            var vistas = new List<string>();
+            MioApplication.SetOperador2(op);
+            try
+            {
+                for (int i = 0; i < MenuGestor.Itens.GetLength(0); i++)
+                {
+                    string accao = MenuGestor.GetActionName(MenuGestor.Itens[i, 2]);
+                    if (accao == null || !gestor.CheckSecurity(QuabeLor.Types.Enums.ActionType.View, accao).IsDisabled)
+                        vistas.Add(MenuGestor.Itens[i, 1]);
+                }
+            }
+            finally
+            {
+                QuabeLor.Applications.MioApplicationBase.Info.Operator = antes;
+            }
+            Assert.Contains("@Tarefas", vistas);
+            Assert.DoesNotContain("@Idiomas", vistas);
+            Assert.DoesNotContain("@PerfisSeguranca", vistas);
+            // An operator with no profile is not held back.
+            Assert.True(gestor.CheckSecurity(QuabeLor.Types.Enums.ActionType.View, "OpcoesRegIdioma").Ok);
+
+            foreach (var a in dadas) a.Purge();
+            var ligacoes = new OperadorProfileList(Sige3AppBase.Database);
+            ligacoes.SelectByOperador(op.ID);
+            foreach (var l in ligacoes) l.Purge();
+            op.Purge();
             p.Purge();
         }
 
