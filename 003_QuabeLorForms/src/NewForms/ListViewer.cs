@@ -356,13 +356,17 @@ namespace QuabeLor.Forms.NewForms
             return true;
         }
 
-        /// <summary>Cria um registo novo do tipo dos da lista.</summary>
+        /// <summary>Cria um registo novo do tipo dos da lista (de uma lista List&lt;T&gt;, um T).</summary>
         public virtual IDBEntityBase CreateItem()
         {
             var l = List as IDBEntityListBase;
             if (l == null && _ListMethod != null)
                 l = _ListMethod() as IDBEntityListBase;
-            return l == null ? null : (IDBEntityBase)Activator.CreateInstance(l.ItemType);
+            if (l != null)
+                return (IDBEntityBase)Activator.CreateInstance(l.ItemType);
+            object lista = _ListMethod == null ? null : _ListMethod();
+            Type t = lista != null && lista.GetType().IsGenericType ? lista.GetType().GetGenericArguments()[0] : null;
+            return t == null || !typeof(IDBEntityBase).IsAssignableFrom(t) ? null : (IDBEntityBase)Activator.CreateInstance(t);
         }
 
         public virtual bool NewItem(IDBEntityBase obj)

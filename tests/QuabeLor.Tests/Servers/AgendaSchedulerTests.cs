@@ -1,9 +1,21 @@
 using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using QuabeLor.Applications;
+using QuabeLor.Business.Config.RedeSIGE.Postos;
+using QuabeLor.Business.Entidades;
 using QuabeLor.Business.Salas;
 using QuabeLor.Business.Schedule.Enums;
+using QuabeLor.Forms.NewForms;
+using QuabeLor.SIGE3.Gestor;
+using QuabeLor.SIGE3.Gestor.Salas;
+using QuabeLor.SIGE3.Gestor.Schedule;
 using QuabeLor.Servers.Shedules;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Strings;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.Servers
@@ -54,6 +66,75 @@ namespace QuabeLor.Tests.Servers
             {
                 p1.Purge(); p2.Purge(); devida.Purge(); inativa.Purge();
             }
+        }
+
+        /// <summary>
+        /// J302/J120: Sistema > Tarefas lists, inactive, each task that Agenda runs (its private methods but Executar), by
+        /// its key, as the installation brings it; one given a periodicity (Periodicidades) and activated (Activar) there
+        /// runs at the service's next pass.
+        /// </summary>
+        [Fact]
+        public void UmaTarefaDaInstalacaoAtivadaNoGestorCorreNoServico()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            foreach (var m in typeof(Agenda).GetMethods(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                if (m.Name != "Executar" && !m.Name.StartsWith("<"))
+                    Assert.True(ScheduleTasks.GetByChave(database, m.Name) != null, m.Name);
+            ScheduleTasks tarefa = ScheduleTasks.GetByChave(database, "DashBoard");
+            // The service works for its station; the dashboard figures are those of the station's establishment.
+            var posto = new Posto(database) { Nome = "Agenda" + Guid.NewGuid().ToString("N").Substring(0, 8), refEstablecimento = Establecimento.GetDefaultEntidade().ID };
+            posto.Insert();
+            var antes = MioApplicationBase.Info.Computer;
+            try
+            {
+                Ecras.Correr(() => MenuGestor.GetEntrada("~Schedule.lvScheduleTask.ShowAll").Invoke(null, null),
+                    Ecras.Em<lvScheduleTask>(lv =>
+                    {
+                        var linha = lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((ScheduleTasks)r.DataBoundItem).ID == tarefa.ID);
+                        Assert.False(((ScheduleTasks)linha.DataBoundItem).Ativo);
+                        lv.Grid.CurrentCell = linha.Cells["Nome"];
+                        Comando(lv, MioResources.Periodicidades);
+                    }),
+                    Ecras.Em<lvSchedulePeriodicity>(lv => Comando(lv, MioResources.Novo)),
+                    Ecras.Em<ivSchedulePeriodicity>(iv =>
+                    {
+                        Ecras.Campo<TextBox>(iv, "txtNome").Text = "5 min";
+                        Ecras.Campo<ComboBox>(iv, "cmbTIpo").SelectedValue = (int)SchedulePeriodicityTypes.Minutos;
+                        Ecras.Campo<NumericUpDown>(iv, "nudValor").Value = 5;
+                        Ecras.Campo<DateTimePicker>(iv, "dtpInicio").Value = DateTime.Today;
+                        iv.FindForm().ValidateChildren();
+                        Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                    }),
+                    Ecras.Em<lvSchedulePeriodicity>(lv => Ecras.Fechar(lv)),
+                    Ecras.Em<lvScheduleTask>(lv =>
+                    {
+                        lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == MioResources.Activar).PerformClick();
+                        Ecras.Fechar(lv);
+                    }));
+                Assert.True(ScheduleTasks.GetByChave(database, "DashBoard").Ativo);
+
+                MioApplicationBase.Info.Computer = posto;
+                DateTime agora = Sige3AppBase.Now;
+                new Agenda().Correr();
+                ScheduleTasks corrida = ScheduleTasks.GetByChave(database, "DashBoard");
+                Assert.True(corrida.LastRun >= agora.AddMinutes(-1));
+                Assert.Equal("OK", corrida.Message);
+            }
+            finally
+            {
+                MioApplicationBase.Info.Computer = antes;
+                tarefa.Ativo = false;
+                tarefa.Update();
+                foreach (SchedulePeriodicity p in SchedulePeriodicityList.GetByTask(tarefa.ID)) p.Purge();
+                posto.Purge();
+            }
+        }
+
+        static void Comando(ListViewer v, string nome)
+        {
+            var item = v.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == nome);
+            Ecras.Clicar(v, () => item.PerformClick());
         }
     }
 }
