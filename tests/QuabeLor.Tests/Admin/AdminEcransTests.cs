@@ -64,7 +64,10 @@ namespace QuabeLor.Tests.Admin
             op.Purge();
         }
 
-        /// <summary>J288: the languages' list of the menu.</summary>
+        /// <summary>
+        /// J288: the languages' list of the menu, with the language the installation starts with (the code's Português),
+        /// whose regional settings its Regional command sets.
+        /// </summary>
         [Fact]
         public void Idiomas()
         {
@@ -74,6 +77,29 @@ namespace QuabeLor.Tests.Admin
             var lista = Abrir<Language>(new QuabeLor.SIGE3.Gestor.Config.Operadores.Language.lvLanguages(), ListViewer.GetAll<LanguageList>);
             Assert.Equal("xx-XX", lista.Single(x => x.ID == l.ID).Sigla);
             l.Purge();
+
+            Language pt = lista.Single(x => x.Sigla == "pt");
+            Assert.Equal("Português", pt.Nome);
+            Ecras.Correr(() => MenuGestor.GetEntrada("~Config.Operadores.Language.lvLanguages.ShowAll").Invoke(null, null),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Config.Operadores.Language.lvLanguages>(lv =>
+                {
+                    lv.Grid.CurrentCell = lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((Language)r.DataBoundItem).ID == pt.ID).Cells["Nome"];
+                    var regional = lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Regional);
+                    Ecras.Clicar(lv, () => regional.PerformClick());
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Config.Operadores.Language.Regional.ivRegional>(iv =>
+                {
+                    Ecras.Campo<TextBox>(iv, "txtNumDec").Text = ",";
+                    Ecras.Campo<TextBox>(iv, "txtNumGrupo").Text = " ";
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Config.Operadores.Language.lvLanguages>(lv => Ecras.Fechar(lv)));
+            LanguageRegional regionais = pt.Regional;
+            Assert.NotEqual(0, regionais.ID);
+            Assert.Equal(",", regionais.DecimalSymbol);
+            Assert.Equal(" ", regionais.GroupSymbol);
+            regionais.Purge();
         }
 
         /// <summary>
