@@ -373,8 +373,9 @@ namespace QuabeLor.Forms.NewForms
         {
             if (obj == null)
                 return false;
+            // O registo novo cancelado não é um erro (o comando Novo não o mostra).
             if (ItemViewer.ShowForm(CreateEditor(obj), obj, ParentObject, ActionName, true) != DialogResult.OK)
-                return false;
+                return true;
             AfterShowOK(obj);
             return true;
         }

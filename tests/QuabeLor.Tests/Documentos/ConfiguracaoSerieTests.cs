@@ -9,6 +9,7 @@ using QuabeLor.Business.Entidades;
 using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
 using QuabeLor.SIGE3.Gestor.Documentos.Series;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Strings;
 using QuabeLor.Tests.Data;
 using QuabeLor.Tests.Produtos;
 using QuabeLor.Types.Enums;
@@ -27,8 +28,10 @@ namespace QuabeLor.Tests.Documentos
             return (T)c.Controls.Find(nome, true).Single();
         }
 
-        /// <summary>J274: on a kind's node of the menu's series screen, New offers the series of the kind's document type
-        /// and company; the series chosen for a station and an application is saved and listed under the kind.</summary>
+        /// <summary>J274: a document type's Séries list makes a series of the type, for the company the Gestor works in; on
+        /// a kind's node of the menu's series screen, New offers the series of the kind's document type and company (a kind
+        /// without a type of its own, as the top-ups, those of every type), and a New cancelled is no error; the series
+        /// chosen for a station and an application is saved and listed under the kind.</summary>
         [Fact]
         public void J274_SerieDoTipoNumPostoENumaAplicacao()
         {
@@ -39,9 +42,6 @@ namespace QuabeLor.Tests.Documentos
             entidade.Insert();
             var td = new TipoDocumento(db) { Codigo = "ND", Nome = "Nota de débito " + nome, Tipo = TiposDocumento.NotaDebito };
             td.Insert();
-            long estabelecimento = Sige3AppBase.Info.Computer == null ? 0 : Sige3AppBase.Info.Computer.refEstablecimento;
-            var serie = new TipoDocumentoSerie(db) { Codigo = nome, Nome = "ND " + nome, refTipoDocumento = td.ID, refEntidade = entidade.ID, refEstablecimento = estabelecimento };
-            serie.Insert();
             var deOutra = new TipoDocumentoSerie(db) { Codigo = nome + "X", Nome = "ND X " + nome, refTipoDocumento = td.ID, refEntidade = entidade.ID + 1000 };
             deOutra.Insert();
             var posto = new Posto(db) { Nome = "PC" + nome };
@@ -49,15 +49,45 @@ namespace QuabeLor.Tests.Documentos
             var aplicacao = new Aplicacao(db) { Nome = "Gestor " + nome, Tipo = (int)AplicacaoTipos.Gestor };
             aplicacao.Insert();
 
-            List<long> oferecidas = null, listadas = null;
+            List<long> oferecidas = null, doCarregamento = null, listadas = null;
+            var caixas = new List<string>();
+            TipoDocumentoSerie serie = null;
             var antes = Sige3AppBase.Info.EntidadeBase;
             Sige3AppBase.MudarEntidade(entidade);
             try
             {
+                EcrasGestor.Responder(() => lvTipoDocumentoSeries.ShowByTipoDocumento(td), f =>
+                {
+                    var lv = EcrasGestor.Procurar<lvTipoDocumentoSeries>(f);
+                    EcrasGestor.Responder(() => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == MioResources.Novo).PerformClick(), g =>
+                    {
+                        var iv = EcrasGestor.Procurar<ivTipoDocumentoSeries>(g);
+                        if (iv == null)
+                            return;
+                        Campo<TextBox>(iv, "txtCodigo").Text = nome;
+                        Campo<TextBox>(iv, "txtNome").Text = "ND " + nome;
+                        Campo<TextBox>(iv, "txtSigla").Text = "ND";
+                        g.ValidateChildren();
+                        Campo<Button>(iv, "btnOk").PerformClick();
+                    });
+                });
+                serie = TipoDocumentoSerieList.GetByTipo(TiposDocumento.NotaDebito).Single(x => x.Codigo == nome);
+                Assert.Equal(td.ID, serie.refTipoDocumento);
+                Assert.Equal("ND", serie.Sigla);
+
                 EcrasGestor.Responder(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Documentos.Series.frmConfiguracaoSerie.ShowAll").Invoke(null, null), f =>
                 {
                     var lv = EcrasGestor.Procurar<lvTipoDocumentoSeriePostoAplicacao>(f);
                     var tree = EcrasGestor.Procurar<TreeView>(f);
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => Equals(n.Tag, TipoConfiguracaoSerie.Carregamento));
+                    EcrasGestor.Responder(() => lv.btnAcrescentar.PerformClick(), g =>
+                    {
+                        if (g.GetType().Name == "MessageBoxForm")
+                            caixas.Add(g.Text);
+                        var iv = EcrasGestor.Procurar<ivTipoDocumentoSeriePostoAplicacao>(g);
+                        if (iv != null)
+                            doCarregamento = Campo<ComboBox>(iv, "cmbSerie").Items.Cast<object>().Select(i => (long)i.GetType().GetProperty("Valor").GetValue(i)).ToList();
+                    });
                     tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => Equals(n.Tag, TipoConfiguracaoSerie.ND));
                     EcrasGestor.Responder(() => lv.btnAcrescentar.PerformClick(), g =>
                     {
@@ -79,6 +109,9 @@ namespace QuabeLor.Tests.Documentos
                 Sige3AppBase.Info.EntidadeBase = antes;
             }
 
+            Assert.Empty(caixas);
+            Assert.Contains(serie.ID, doCarregamento);
+            Assert.DoesNotContain(deOutra.ID, doCarregamento);
             Assert.Equal(new[] { serie.ID }, oferecidas);
             var gravada = TipoDocumentoSeriePostoAplicacaoList.GetByTipo(TipoConfiguracaoSerie.ND).Single(c => c.refTipoDocumentoSerie == serie.ID);
             Assert.Equal(posto.ID, gravada.refPosto);

@@ -24,10 +24,13 @@ namespace QuabeLor.Business.Documentos.Tipos
         }
 
         /// <summary>
-        /// As séries dos tipos de documento do tipo dado.
+        /// As séries dos tipos de documento do tipo dado; sem tipo (Seleccionar: o das operações a que a configuração das
+        /// séries não dá um tipo de documento próprio, como os carregamentos e as vendas), as de todos.
         /// </summary>
         public static TipoDocumentoSerieList GetByTipo(TiposDocumento tipo)
         {
+            if (tipo == TiposDocumento.Seleccionar)
+                return GetAll();
             TipoDocumentoSerieList l = new TipoDocumentoSerieList(Sige3AppBase.Database);
             l.LoadFromSP("tblTipoDocumentoSerie_SelectRowByTipo", (int)tipo);
             return l;
