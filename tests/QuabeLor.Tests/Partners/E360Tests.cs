@@ -53,7 +53,7 @@ namespace QuabeLor.Tests.Partners
                     ResultadoOperacao = new QuabeLor.Partners.E360ListStudentDetails.OperationResult { EstadoOperacao = "Sucesso" },
                     DadosAluno = new DadosAluno
                     {
-                        DadosPessoais = new DadosPessoaisAluno { NumeroUnicoAluno = pedido.Single(e => e.Name.LocalName == "NumeroUnicoAluno").Value, NumeroProcessoInterno = misi.ToString(), Nome = "Beatriz Nunes", Genero = "F", DadosASE = new DadosASE { EscalaoASE = "B" } },
+                        DadosPessoais = new DadosPessoaisAluno { NumeroUnicoAluno = pedido.Single(e => e.Name.LocalName == "NumeroUnicoAluno").Value, NumeroProcessoInterno = misi.ToString(), Nome = "Beatriz Nunes", DataNascimento = new DateTime(2013, 5, 4), DataNascimentoSpecified = true, Genero = "F", DadosASE = new DadosASE { EscalaoASE = "B" } },
                         PercursosEscolares = new[] { new Percurso { Escola = new Escola { CodigoEscola = misi.ToString() }, AnoTipoGrau = "7", NivelEnsino = "Básico", CicloTipoCurso = "CEF", ModalidadeEnsino = "Regular", Turmas = new[] { new QuabeLor.Partners.E360ListStudentDetails.Turma { IdTurma = "T" + misi, Nome = "7.º C" } } } }
                     }
                 }, "DetalheDadosAlunoResponse", "http://dgeec.min.edu.pt/E360/DetalheDadosAluno");
