@@ -26,6 +26,8 @@ namespace QuabeLor.SIGE3.Gestor
     public class AppGestor : Sige3AppBase, IMioAppForms, IMioAppConfig, IMioConnectionDB
     {
         private Sige3Database _db;
+        private long _perfisDe;
+        private bool _comPerfis;
         private readonly AppConnectionStrings _connectionStrings = new AppConnectionStrings();
 
         public override string Ppass { get { return "SIGE3Gestor"; } }
@@ -98,13 +100,18 @@ namespace QuabeLor.SIGE3.Gestor
         /// O operador com perfis de segurança só pode o que lhe dá a melhor das acções dos seus perfis com esse nome (a
         /// acção de Securities para o operador: CanRun 100000 tudo, 10 só ver, 0 ou sem ela nada), ao nível pedido; o que
         /// lhe é negado fica escondido ou desactivado. O operador sem perfil (e a entrada sem operador) não é restringido.
+        /// Os perfis do operador são lidos uma vez, ao primeiro pedido depois de ele entrar.
         /// </summary>
         public override SecurityResult CheckSecurity(QuabeLor.Types.Enums.ActionType actionType, string ActionName)
         {
-            var perfis = new OperadorProfileList();
-            if (GetOperadorID() != 0)
+            if (_perfisDe != GetOperadorID())
+            {
+                var perfis = new OperadorProfileList();
                 perfis.SelectByOperador(GetOperadorID());
-            if (perfis.Count == 0)
+                _perfisDe = GetOperadorID();
+                _comPerfis = _perfisDe != 0 && perfis.Count > 0;
+            }
+            if (!_comPerfis)
                 return SecurityResult.NewOk();
             var accao = (ProfileAction)ProfileAction.ParaOperador(ActionName);
             return accao.CanRun >= (int)actionType ? SecurityResult.NewOk() : SecurityResult.ErrorDisable(ActionName);

@@ -21,9 +21,9 @@ namespace Quabelor.SIGE3.Gestor
             lNome.Text = MioResources.Nome;
             txtNome.Location = new System.Drawing.Point(80, 10);
             txtNome.Size = new System.Drawing.Size(260, 21);
-            Controls.Add(lNome);
-            Controls.Add(txtNome);
-            Size = new System.Drawing.Size(360, 80);
+            panel1.Controls.Add(lNome);
+            panel1.Controls.Add(txtNome);
+            Size = new System.Drawing.Size(360, 120);
 
             Action = SecurityNS.Securities.Sistema.Profiles;
             Title = MioResources.PerfisSeguranca;
