@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using QuabeLor.Applications;
 using QuabeLor.Applications.Configs;
 using QuabeLor.Applications.Infos;
+using QuabeLor.Business;
+using QuabeLor.Business.Entidades;
 using QuabeLor.Business.ProfileActions;
 using QuabeLor.Business.Profiles;
 using QuabeLor.Business.RelatorioContextos;
@@ -92,8 +94,16 @@ namespace QuabeLor.SIGE3.Gestor
             return Info.Operator != null && Info.Operator.ID == id ? Info.Operator.Nome : "";
         }
 
+        /// <summary>
+        /// Sem entidade escolhida no login (a entidade por defeito, ou só há uma), a aplicação passa a trabalhar com a do
+        /// parâmetro EntidadePorDefeito, senão a principal, senão a primeira.
+        /// </summary>
         public override void SetEntidadeIfNull2()
         {
+            if (Database.EntidadeActual != null)
+                return;
+            EntidadeList entidades = EntidadeList.GetAll();
+            MudarEntidade(MioApplication.SIGE.Sistema.Params.EntidadePorDefeito ?? entidades.Find(e => e.Principal) ?? entidades.FirstOrDefault());
         }
 
         /// <summary>

@@ -28,7 +28,8 @@ namespace QuabeLor.Tests.Documentos
             return (T)c.Controls.Find(nome, true).Single();
         }
 
-        /// <summary>J274: a document type's Séries list makes a series of the type, for the company the Gestor works in; on
+        /// <summary>J274: a document type's Séries list makes a series of the type, for the company the Gestor works in (with
+        /// none chosen, the principal); on
         /// a kind's node of the menu's series screen, New offers the series of the kind's document type and company (a kind
         /// without a type of its own, as the top-ups, those of every type), and a New cancelled is no error; the series
         /// chosen for a station and an application is saved and listed under the kind.</summary>
@@ -37,6 +38,12 @@ namespace QuabeLor.Tests.Documentos
         {
             TestApp.Start();
             var db = Sige3AppBase.Database;
+            // With no company chosen at the login, the Gestor works in the installation's principal one.
+            var escolhida = Sige3AppBase.Info.EntidadeBase;
+            Sige3AppBase.Info.EntidadeBase = null;
+            ((QuabeLor.SIGE3.Gestor.AppGestor)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(QuabeLor.SIGE3.Gestor.AppGestor))).SetEntidadeIfNull2();
+            Assert.True(((Entidade)Sige3AppBase.Database.EntidadeActual).Principal);
+            Sige3AppBase.Info.EntidadeBase = escolhida;
             string nome = Guid.NewGuid().ToString("N").Substring(0, 6);
             var entidade = new Entidade(db) { Nome = "Entidade " + nome };
             entidade.Insert();

@@ -19,7 +19,7 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.Series
             txtCodigo = Campo(MioResources.Codigo, 10, "txtCodigo");
             txtNome = Campo(MioResources.Nome, 38, "txtNome");
             txtSigla = Campo(MioResources.Sigla, 66, "txtSigla");
-            Size = new System.Drawing.Size(360, 150);
+            Size = new System.Drawing.Size(360, 170);
 
             Action = SecurityNS.Securities.Financeiro.Configuracao.Series;
             Title = MioResources.Serie;
