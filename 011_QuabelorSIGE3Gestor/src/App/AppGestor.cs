@@ -4,6 +4,10 @@ using System.Windows.Forms;
 using QuabeLor.Applications;
 using QuabeLor.Applications.Configs;
 using QuabeLor.Applications.Infos;
+using QuabeLor.Business;
+using QuabeLor.Business.Entidades;
+using QuabeLor.Business.ProfileActions;
+using QuabeLor.Business.Profiles;
 using QuabeLor.Business.RelatorioContextos;
 using QuabeLor.Data;
 using QuabeLor.Data.Sige3;
@@ -24,6 +28,8 @@ namespace QuabeLor.SIGE3.Gestor
     public class AppGestor : Sige3AppBase, IMioAppForms, IMioAppConfig, IMioConnectionDB
     {
         private Sige3Database _db;
+        private long _perfisDe;
+        private bool _comPerfis;
         private readonly AppConnectionStrings _connectionStrings = new AppConnectionStrings();
 
         public override string Ppass { get { return "SIGE3Gestor"; } }
@@ -88,8 +94,37 @@ namespace QuabeLor.SIGE3.Gestor
             return Info.Operator != null && Info.Operator.ID == id ? Info.Operator.Nome : "";
         }
 
+        /// <summary>
+        /// Sem entidade escolhida no login (a entidade por defeito, ou só há uma), a aplicação passa a trabalhar com a do
+        /// parâmetro EntidadePorDefeito, senão a principal, senão a primeira.
+        /// </summary>
         public override void SetEntidadeIfNull2()
         {
+            if (Database.EntidadeActual != null)
+                return;
+            EntidadeList entidades = EntidadeList.GetAll();
+            MudarEntidade(MioApplication.SIGE.Sistema.Params.EntidadePorDefeito ?? entidades.Find(e => e.Principal) ?? entidades.FirstOrDefault());
+        }
+
+        /// <summary>
+        /// O operador com perfis de segurança só pode o que lhe dá a melhor das acções dos seus perfis com esse nome (a
+        /// acção de Securities para o operador: CanRun 100000 tudo, 10 só ver, 0 ou sem ela nada), ao nível pedido; o que
+        /// lhe é negado fica escondido ou desactivado. O operador sem perfil (e a entrada sem operador) não é restringido.
+        /// Os perfis do operador são lidos uma vez, ao primeiro pedido depois de ele entrar.
+        /// </summary>
+        public override SecurityResult CheckSecurity(QuabeLor.Types.Enums.ActionType actionType, string ActionName)
+        {
+            if (_perfisDe != GetOperadorID())
+            {
+                var perfis = new OperadorProfileList();
+                perfis.SelectByOperador(GetOperadorID());
+                _perfisDe = GetOperadorID();
+                _comPerfis = _perfisDe != 0 && perfis.Count > 0;
+            }
+            if (!_comPerfis)
+                return SecurityResult.NewOk();
+            var accao = (ProfileAction)ProfileAction.ParaOperador(ActionName);
+            return accao.CanRun >= (int)actionType ? SecurityResult.NewOk() : SecurityResult.ErrorDisable(ActionName);
         }
 
         public override string GetEntidadeActualIDToStr()

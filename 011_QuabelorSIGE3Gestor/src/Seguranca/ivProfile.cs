@@ -23,7 +23,7 @@ namespace Quabelor.SIGE3.Gestor
             txtNome.Size = new System.Drawing.Size(260, 21);
             panel1.Controls.Add(lNome);
             panel1.Controls.Add(txtNome);
-            Size = new System.Drawing.Size(360, 80);
+            Size = new System.Drawing.Size(360, 120);
 
             Action = SecurityNS.Securities.Sistema.Profiles;
             Title = MioResources.PerfisSeguranca;
