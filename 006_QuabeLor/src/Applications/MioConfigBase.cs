@@ -132,6 +132,7 @@ namespace QuabeLor.Applications
         {
             ParameterClass.InitLista = Parameters_InitLista;
             ParameterClass.GetProperty = Parameters_GetProperty;
+            ParameterClass.GetProperties = Parameters_GetProperties;
             ParameterClass.SaveProperty = Parameters_SaveProperty;
             ParameterClass.SavePropertyWithPostoAndApp = Parameters_SavePropertyList;
             _DbParams = new MioAppParams(300000);
@@ -170,6 +171,17 @@ namespace QuabeLor.Applications
             else
                 return p.AsString;
 
+        }
+
+        /// <summary>
+        /// Os valores de um parâmetro com vários valores: os gerais e os deste posto e desta aplicação.
+        /// </summary>
+        private List<string> Parameters_GetProperties(string Key)
+        {
+            IComputerBase pc = MioApplicationBase.Info == null ? null : MioApplicationBase.Info.Computer;
+            IApplicationBase app = MioApplicationBase.Info == null ? null : MioApplicationBase.Info.Application;
+            return _DbParams.GetAllBDParams().FindAll(p => p.Key == Key && (p.Computer == null || pc != null && p.Computer.ID == pc.ID)
+                && (p.Application == null || app != null && p.Application.ID == app.ID)).ConvertAll(p => p.AsString);
         }
 
         public virtual string Parameters_GetProperty(string Key, IComputerBase computer, QuabeLor.Applications.Infos.IApplicationBase app)

@@ -18,6 +18,7 @@ namespace QuabeLor.Applications.Configs
         /// </summary>
         public static InitListDelegate InitLista;
         public static GetPropertyDelegate GetProperty;
+        public static Func<System.Collections.Generic.List<string>, string> GetProperties;
         public static SavePropertyDelegate SaveProperty;
         public static SavePropertyDelegateWithPostoAndApp SavePropertyWithPostoAndApp;
 
@@ -38,6 +39,11 @@ namespace QuabeLor.Applications.Configs
                 return GetProperty(Key);
             else
                 return "";
+        }
+
+        public override System.Collections.Generic.List<string> DoGetProperties(string Key)
+        {
+            return GetProperties != null ? GetProperties(Key) : base.DoGetProperties(Key);
         }
 
         public override void InitList()

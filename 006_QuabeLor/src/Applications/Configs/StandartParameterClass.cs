@@ -41,6 +41,14 @@ namespace QuabeLor.Applications.Configs
         public abstract string DoGetProperty(string Key);
         public abstract void InitList();
 
+        /// <summary>
+        /// Os valores guardados de um parâmetro com vários valores (uma linha de corConfigParam por valor).
+        /// </summary>
+        public virtual List<string> DoGetProperties(string Key)
+        {
+            return new List<string>();
+        }
+
         public virtual Icon Icon
         {
             get { return null; }
@@ -144,6 +152,8 @@ namespace QuabeLor.Applications.Configs
                     pi.SetValue(this, sub, null);
                     sub.LoadValues();
                 }
+                else if (pi.PropertyType == typeof(List<long>))
+                    pi.SetValue(this, DoGetProperties(GetKeyName(pi)).ConvertAll(v => MioConv.StrToLong(v)), null);
                 else
                 {
                     string s = DoGetProperty(GetKeyName(pi));

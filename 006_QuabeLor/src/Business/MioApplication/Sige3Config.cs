@@ -57,6 +57,7 @@ namespace QuabeLor.Business
             var ret = new Sige3Parameters();
             GetPropertyDelegate get = ParameterClass.GetProperty;
             InitListDelegate init = ParameterClass.InitLista;
+            Func<List<string>, string> getList = ParameterClass.GetProperties;
             try
             {
                 ParameterClass.InitLista = null;
@@ -65,12 +66,14 @@ namespace QuabeLor.Business
                     MioAppParam p = valores.Get(key, null, null, null);
                     return p == null ? "" : p.AsString;
                 };
+                ParameterClass.GetProperties = key => valores.GetAllBDParams().FindAll(p => p.Key == key).ConvertAll(p => p.AsString);
                 ret.Load();
             }
             finally
             {
                 ParameterClass.GetProperty = get;
                 ParameterClass.InitLista = init;
+                ParameterClass.GetProperties = getList;
             }
             return ret;
         }

@@ -234,9 +234,10 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         public bool SyncNaoAlteraEscalao { get { return _SyncNaoAlteraEscalao; } set { _SyncNaoAlteraEscalao = value; } }
 
         /// <summary>
-        /// REAP - as classes de utilizador (refUtilizadorClasse) abrangidas.
+        /// REAP - as classes de utilizador (refUtilizadorClasse) abrangidas: um valor (o ID da classe) por cada uma.
         /// </summary>
-        public List<long> REAPClasses { get { return _REAPClasses; } }
+        [ParameterDescription("REAP - Classes de utilizador")]
+        public List<long> REAPClasses { get { return _REAPClasses; } set { _REAPClasses = value ?? new List<long>(); } }
 
         /// <summary>
         /// WPE - os pontos de acesso (refPontoAcesso) cujos registos são exportados; vazia, nada se exporta.
