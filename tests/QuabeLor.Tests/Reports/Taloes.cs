@@ -20,7 +20,7 @@ namespace QuabeLor.Tests.Reports
     {
         /// <summary>
         /// What an installed system has before it prints a slip: the school's data with its billing address, and the
-        /// slips' width (mm), header and footer texts.
+        /// slips' header and footer texts (their width is the parameters' own, as on a new database).
         /// </summary>
         public static void Preparar()
         {
@@ -38,7 +38,6 @@ namespace QuabeLor.Tests.Reports
                 Assert.True(escola.Update());
             }
             var documento = MioApplication.SIGE.Params.Documento;
-            if (documento.TicketWidth == 0) documento.TicketWidth = 72;
             if (documento.TicketHeaderText == null) documento.TicketHeaderText = "";
             if (documento.TicketFooter1 == null) documento.TicketFooter1 = "Obrigado";
             if (documento.TicketFooter2 == null) documento.TicketFooter2 = "";

@@ -42,9 +42,10 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
 
         /// <summary>
         /// Receipt width and logo size are in millimetres, as the descriptions say; nothing here
-        /// checks their range, so zero stays zero.
+        /// checks their range, so zero stays zero. The width starts at 57, the width of a slip that
+        /// reads no parameter (QuabeLor.Print.Ticket.xx).
         /// </summary>
-        private int _TicketWidth;
+        private int _TicketWidth = 57;
         private int _TicketLogoWidth;
         private int _TicketLogoHeight;
         private bool _TicketUseLogo;
