@@ -86,12 +86,28 @@ namespace QuabeLor.Tests.Login
                 cp.Valor = Validacao.CalculateSha256("Admin.2026", "");
                 Assert.True(cp.Insert() > 0);
                 Assert.False(MioApplication.AdmLogin("admin.2026"));
+                Assert.False(Sige3AppBase.Info.Operator.IsAdmin);
                 Assert.True(MioApplication.AdmLogin("Admin.2026"));
                 Assert.False(MioApplication.QuabeLorLogin("Admin.2026"));
+
+                // in session, the administrator's operator (no record, no user), as the screens read it: the incidents
+                // (J188, the menu's entry with its filter of the school year's incidents) list this year's incident
+                Assert.True(MioApplication.Operador.IsAdmin);
+                Assert.Null(MioApplication.Operador.Utilizador);
+                Assert.True(Sige3AppBase.Info.Operator.IsAdmin);
+                var o = new QuabeLor.Business.Ocorrencias.Ocorrencia(Sige3AppBase.Database) { Local = "Recreio", Descricao = "Ocorrência " + Guid.NewGuid().ToString("N").Substring(0, 8), DataRegisto = DateTime.Now, refAnolectivo = QuabeLor.Business.NotasFaltas.AnoLectivo.GetActivo().ID };
+                Assert.True(o.Insert() > 0);
+                try
+                {
+                    var linhas = QuabeLor.Tests.Produtos.EcrasGestor.Listar<QuabeLor.SIGE3.Gestor.Ocorrencias.lvOcorrencia>(() => QuabeLor.SIGE3.Gestor.Ocorrencias.lvOcorrencia.ShowAll());
+                    Assert.Contains(linhas, x => ((QuabeLor.Business.Ocorrencias.Ocorrencia)x).ID == o.ID);
+                }
+                finally { o.Purge(); }
             }
             finally
             {
                 MioApplication.OnSetPassword -= h;
+                MioApplicationBase.Info.Operator = new QuabeLor.Applications.Infos.OperatorBase();
                 if (cp.ID != 0)
                     cp.Purge();
             }

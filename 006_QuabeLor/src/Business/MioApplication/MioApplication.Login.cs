@@ -66,7 +66,8 @@ namespace QuabeLor.Business
 
         /// <summary>
         /// Entrada do administrador: a palavra-passe guardada no parâmetro MIOSA (Validacao.CalculateSha256 sem sal).
-        /// Sem ela guardada, pede-se que seja definida e não se entra.
+        /// Sem ela guardada, pede-se que seja definida e não se entra. Em sessão fica o operador do administrador: sem
+        /// registo nem utilizador (o "operador por defeito"), com o login admin (Operador.IsAdmin).
         /// </summary>
         public static bool AdmLogin(string password)
         {
@@ -78,7 +79,11 @@ namespace QuabeLor.Business
                     OnSetPassword(null);
                 return false;
             }
-            return password != null && Validacao.CalculateSha256(password, "") == l[0].Valor;
+            if (password == null || Validacao.CalculateSha256(password, "") != l[0].Valor)
+                return false;
+            if (MioApplicationBase.Info != null)
+                MioApplicationBase.Info.Operator = new Operador(Sige3AppBase.Database) { usern = "admin" };
+            return true;
         }
 
         /// <summary>

@@ -7,7 +7,8 @@ namespace QuabeLor.Sige3.Business
 {
     /// <summary>
     /// Os dados da aplicação SIGE3 em curso; o operador é o Operador em sessão (o que o login pôs em
-    /// MioApplicationBase.Info.Operator, lido pelo seu ID); antes de alguém entrar (ou quando o seu registo já não existe),
+    /// MioApplicationBase.Info.Operator, lido pelo seu ID, ou ele mesmo quando é um Operador, como o do administrador,
+    /// sem registo); antes de alguém entrar (ou quando o seu registo já não existe),
     /// um Operador sem registo com o nome e o login que o login pôs em sessão (vazios, como o OperatorBase por omissão).
     /// O computador é o posto registado com o nome desta máquina (corPosto), no Gestor e em cada serviço; null quando
     /// não está registado.
@@ -28,7 +29,7 @@ namespace QuabeLor.Sige3.Business
                 IOperatorBase op = base.Operator;
                 if (op == null)
                     return null;
-                if (_operador == null || _operador.ID != op.ID)
+                if (_operador == null || _operador.ID != op.ID || op is Operador)
                     _operador = op as Operador ?? (op.ID == 0 ? null : Operador.GetByID(op.ID)) ?? new Operador(Sige3AppBase.Database) { usern = op is OperatorBase ? ((OperatorBase)op).Login : null, Nome = op.Nome };
                 return _operador;
             }
