@@ -260,7 +260,7 @@ namespace QuabeLor.SIGE3.Gestor
             this.DefaultColumns.Add(new DataGridColumn("Processo", 0.14285715f));
             // The BI column appears whenever FilterGrupoTipo is Pais, even when the current filter
             // is not a type filter.
-            if (FilterGrupoTipo == UtilizadorTipos.Pais)
+            if (FilterGrupoTipo == UtilizadorTipos.Encarregado)
                 this.DefaultColumns.Add(new DataGridColumn("BI", 0.14285715f));
             else
                 this.DefaultColumns.Add(new DataGridColumn("TerceiroCodigo", MioResources.Cliente, 0.14285715f));
@@ -277,7 +277,7 @@ namespace QuabeLor.SIGE3.Gestor
                 this.DefaultColumns.Add(new DataGridColumn("NomeCompleto", MioResources.Nome, 0.375f));
                 this.DefaultColumns.Add(new DataGridColumn("GrupoNome", MioResources.Grupo, 0.11111111f));
 
-                if (FilterGrupoTipo == UtilizadorTipos.Pais)
+                if (FilterGrupoTipo == UtilizadorTipos.Encarregado)
                     this.DefaultColumns.Add(new DataGridColumn("BI", 0.125f));
                 else
                 {
@@ -294,7 +294,7 @@ namespace QuabeLor.SIGE3.Gestor
                 this.DefaultColumns.Add(new DataGridColumn("NomeCompleto", MioResources.Nome, 0.42857143f));
                 this.DefaultColumns.Add(new DataGridColumn("GrupoNome", MioResources.Grupo, 0.14285715f));
 
-                if (FilterGrupoTipo == UtilizadorTipos.Pais)
+                if (FilterGrupoTipo == UtilizadorTipos.Encarregado)
                     this.DefaultColumns.Add(new DataGridColumn("BI", 0.14285715f));
                 else
                 {
@@ -715,7 +715,7 @@ namespace QuabeLor.SIGE3.Gestor
             if (u == null) return;
             // Users of this type get a schedule assembled from the classes they teach. Everyone
             // else gets their own Horario.
-            if (u.IsTipo(UtilizadorTipos.SIGE_Aula_Schedule))
+            if (u.IsTipo(UtilizadorTipos.Professor))
             {
                 HorarioList aHorarios = new HorarioList(Sige3AppBase.Database); aHorarios.SelectByProfessor(u);
                 frmHorarioGrafico.Run(aHorarios, u, null);

@@ -100,7 +100,7 @@ namespace QuabeLor.SIGE3.Mensagens.Interface
             }
 
             // The "Informação" menu item is enabled by, and creates, the Informacao type.
-            if (possveis.IndexOf(MensagemTipos.Informacao) != -1)
+            if (possveis.IndexOf(MensagemTipos.informacao) != -1)
             {
                 informacaoToolStripMenuItem.Enabled = true;
             }
@@ -242,7 +242,7 @@ namespace QuabeLor.SIGE3.Mensagens.Interface
 
         private void informacaoToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            frmMensagemOrigem.Insert(MensagemTipos.Informacao);
+            frmMensagemOrigem.Insert(MensagemTipos.informacao);
         }
 
         private void tsimprimir_Click(object sender, EventArgs e)

@@ -251,7 +251,7 @@ namespace QuabeLor.Partners.APIID
                 case "Estudante": return UtilizadorTipos.Aluno;
                 case "Funcionario": return UtilizadorTipos.Funcionario;
                 case "Docente": return UtilizadorTipos.Professor;
-                default: return UtilizadorTipos.Outro;
+                default: return UtilizadorTipos.Outros;
             }
         }
         private String GetParametros(int page, int total, string basedn, string ultimadata, DateTime dataactual)

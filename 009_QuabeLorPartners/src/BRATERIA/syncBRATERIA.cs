@@ -108,7 +108,7 @@ namespace QuabeLor.Partners.BRATERIA
                 else if (user.ESTADO == "0")
                 {
                     //esse processo existe, logo tem de ser desativado não importado ou atualizado
-                    utilizador_before.Estado = UtilizadorEstados.Desativado;
+                    utilizador_before.Estado = UtilizadorEstados.Inactivo;
                     utilizador_before.Update();
                     desativados++;
                     return;
@@ -133,7 +133,7 @@ namespace QuabeLor.Partners.BRATERIA
                 utilizador_before.Processo = long.Parse(user.PROCESSO);
                 utilizador_before.Tipo = utztype;
 
-                utilizador_before.Estado = UtilizadorEstados.Ativo;
+                utilizador_before.Estado = UtilizadorEstados.Activo;
 
                 UtilizadorClasse utzclasse = null;
                 long t;
@@ -185,7 +185,7 @@ namespace QuabeLor.Partners.BRATERIA
                     cartao = new Cartao(Sige3AppBase.Database)
                     {
                         Tipo = CartaoTipo.Default,
-                        Estado = Types.Enums2.CartaoEstados.Desativo,
+                        Estado = Types.Enums2.CartaoEstados.Inativo,
                         CardNumber = long.Parse(user.PROCESSO),
                         refUtilizador = utilizador_before.ID,
                         ValidadeActiva = false
@@ -271,7 +271,7 @@ namespace QuabeLor.Partners.BRATERIA
             switch (p)
             {
                 case "Aluno": return UtilizadorTipos.Aluno;
-                case "Professor": return UtilizadorTipos.Docente;
+                case "Professor": return UtilizadorTipos.Professor;
                 case "Funcionário": return UtilizadorTipos.Funcionario;
                 case "Outro": return UtilizadorTipos.Visitante;
                 default: return UtilizadorTipos.Outros;

@@ -64,7 +64,7 @@ namespace QuabeLor.Partners.DCS
         {
             // This ensures the default "Professores" group exists; every imported teacher is added
             // to it.
-            UtilizadorGrupo g = UtilizadorGrupo.AddDefaultUserGroup(UtilizadorGrupoTipos.BaseProfessor, "Professores");
+            UtilizadorGrupo g = UtilizadorGrupo.AddDefaultUserGroup(UtilizadorGrupoTipos.Professores, "Professores");
 
             GrupoProfessores = g;
             LoadSV();
@@ -198,7 +198,7 @@ namespace QuabeLor.Partners.DCS
                 long proc;
                 // A number that does not parse leaves proc at 0, and the lookup then uses 0.
                 long.TryParse(_Professores[i].Numero, out proc);
-                prev = QuabeLor.Business.Utilizadores.Utilizador.GetByProcessoTipo(proc, (int)QuabeLor.Business.Utilizadores.UtilizadorTipos.BaseProfessor);
+                prev = QuabeLor.Business.Utilizadores.Utilizador.GetByProcessoTipo(proc, (int)QuabeLor.Business.Utilizadores.UtilizadorTipos.Professor);
 				ImportEvents.ReportProgress("A Importar Professores: " + _Professores[i].Nome, GetPercent(i, _Professores.Count));
                 QuabeLor.Business.Utilizadores.Utilizador _Utilizador = GetSigeUtilizador(_Professores[i]);
                 SetUtilizador(_Professores[i], _Utilizador);
@@ -588,14 +588,14 @@ namespace QuabeLor.Partners.DCS
             // If the number does not parse, proc stays 0, so every teacher without a valid number
             // resolves to process 0.
             long.TryParse(_Professor.Numero, out proc);
-            _Professor2 = QuabeLor.Business.Utilizadores.Utilizador.GetByProcessoTipo(proc, (int)QuabeLor.Business.Utilizadores.UtilizadorTipos.BaseProfessor);
+            _Professor2 = QuabeLor.Business.Utilizadores.Utilizador.GetByProcessoTipo(proc, (int)QuabeLor.Business.Utilizadores.UtilizadorTipos.Professor);
             if (_Professor2 == null)
             {
                 _Professor2 = new QuabeLor.Business.Utilizadores.Utilizador(Sige3AppBase.Database);
                 // InsertTemp gives the new user an identity right away, so UtilizadorID can be
                 // linked before ImportProfessores calls Update().
                 _Professor2.InsertTemp();
-                _Professor2.Tipo = QuabeLor.Business.Utilizadores.UtilizadorTipos.BaseProfessor;
+                _Professor2.Tipo = QuabeLor.Business.Utilizadores.UtilizadorTipos.Professor;
                 _Professor2.SetEscalao(MioApplication.SIGE.Gestor.Params.EscalaoDefault);
                 _Professor2.Processo = proc;
                 SetUtilizador(_Professor, _Professor2);
@@ -613,7 +613,7 @@ namespace QuabeLor.Partners.DCS
             ut.CodigoPostal = dcsProfessor.CodigoPostal;
             ut.TelCasa = dcsProfessor.Telefone;
             ut.Morada = dcsProfessor.Morada;
-            ut.Tipo = QuabeLor.Business.Utilizadores.UtilizadorTipos.BaseProfessor;
+            ut.Tipo = QuabeLor.Business.Utilizadores.UtilizadorTipos.Professor;
             // GrupoProfessores is only set in Load, so Load must run before Import.
             ut.Grupos.AddGrupo(GrupoProfessores);
             int proc;

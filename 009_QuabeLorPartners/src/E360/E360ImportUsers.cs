@@ -203,7 +203,7 @@ namespace QuabeLor.Partners.E360
                                 break;
 
                             default:
-                                user.Sexo = Sexos.NaoDefinido;
+                                user.Sexo = Sexos.Nenhum;
                                 break;
                         }
                         Morada morada = dadosPessoais.Morada;

@@ -214,14 +214,14 @@ namespace QuabeLor.Partners.EPA
             switch (tipofuncao)
             {
                 case "ADMIN":
-                    return UtilizadorTipos.ColaboradorOutros;
+                    return UtilizadorTipos.Funcionario;
 
                 case "PROF":
-                    return UtilizadorTipos.ColaboradorDocente;
+                    return UtilizadorTipos.Professor;
                 case "ALUNO":
                     return UtilizadorTipos.Aluno;
                 case "VOLUNTARIO":
-                    return UtilizadorTipos.EncarregadoEducacao;
+                    return UtilizadorTipos.Encarregado;
                 default:
                     return UtilizadorTipos.Outros;
             }

@@ -78,7 +78,7 @@ namespace QuabeLor.Partners.EscolaDigital
             {
                 if (SaldoSubs != 0)
                 {
-                    SigeEntity.SetSaldoInicial(true, ContaTipos.Subsidios, (decimal)this.SaldoSubs);
+                    SigeEntity.SetSaldoInicial(true, ContaTipos.Subsidiada, (decimal)this.SaldoSubs);
                 }
             }
             return res;

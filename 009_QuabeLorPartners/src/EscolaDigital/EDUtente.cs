@@ -114,7 +114,7 @@ namespace QuabeLor.Partners.EscolaDigital
                 // Users without an account row get no opening balance.
                 if(conta!=null && ImportarSaldos)
                 {
-                    SigeEntity.SetSaldoInicial(true, ContaTipos.Credito, (decimal)conta.Saldo);
+                    SigeEntity.SetSaldoInicial(true, ContaTipos.Normal, (decimal)conta.Saldo);
                 }
 
                 RegistoAcessoInformacaoHelper.LogCreateOrUpdate(OldChanged, SigeEntity);
@@ -143,9 +143,9 @@ namespace QuabeLor.Partners.EscolaDigital
                 case "aluno":
                     return UtilizadorGrupo.GetGrupoByTipo(Sige3AppBase.Database, UtilizadorGrupoTipos.Aluno);
                 case "docente":
-                    return UtilizadorGrupo.GetGrupoByTipo(Sige3AppBase.Database, UtilizadorGrupoTipos.Docente);
+                    return UtilizadorGrupo.GetGrupoByTipo(Sige3AppBase.Database, UtilizadorGrupoTipos.Professores);
                 case "funcionario":
-                    return UtilizadorGrupo.GetGrupoByTipo(Sige3AppBase.Database, UtilizadorGrupoTipos.Funcionario);
+                    return UtilizadorGrupo.GetGrupoByTipo(Sige3AppBase.Database, UtilizadorGrupoTipos.Funcionarios);
 
                 default:
                     return UtilizadorGrupo.GetGrupoByTipo(Sige3AppBase.Database, UtilizadorGrupoTipos.Cliente);

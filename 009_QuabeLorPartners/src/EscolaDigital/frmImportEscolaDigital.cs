@@ -287,7 +287,7 @@ namespace QuabeLor.Partners.EscolaDigital
           var filename = Path.Combine(this.msfPastaImagensProdutos.Folder, p.Foto);
           if (System.IO.File.Exists(filename))
           {
-            var foto = Imagem.ImportFormFile(filename, Types.Enums2.ImageTipos.Produto);
+            var foto = Imagem.ImportFormFile(filename, Types.Enums2.ImageTipos.PRODUTOS);
             // The matching entity is loaded before refImagem is set and saved.
             p.LoadSigeEntity();
             p.SigeEntity.refImagem = foto;
@@ -325,7 +325,7 @@ namespace QuabeLor.Partners.EscolaDigital
           var filename = Path.Combine(this.msfPastaImagensUtilizadores.Folder, u.Foto);
           if (System.IO.File.Exists(filename))
           {
-            var foto = Imagem.ImportFormFile(filename, Types.Enums2.ImageTipos.User);
+            var foto = Imagem.ImportFormFile(filename, Types.Enums2.ImageTipos.Utilizador);
             u.LoadSigeEntity();
             u.SigeEntity.refImagem = foto;
             u.SigeEntity.Update();

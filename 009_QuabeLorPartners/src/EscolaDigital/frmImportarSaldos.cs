@@ -72,13 +72,13 @@ namespace QuabeLor.Partners.EscolaDigital
 
                     edut.LoadSigeEntity();
                     if (edut.SigeEntity != null && saldo != null)
-                        edut.SigeEntity.SetSaldoInicial(true, Business.Utilizadores.Contas.ContaTipos.ContaCorrente, (decimal)saldo.Saldo);
+                        edut.SigeEntity.SetSaldoInicial(true, Business.Utilizadores.Contas.ContaTipos.Normal, (decimal)saldo.Saldo);
                     
                     // Only pupils carry a subsidy balance, and a zero one is not written.
                     if (edut is EDAluno)
                         if ((edut as EDAluno).SaldoSubs != 0 && edut.SigeEntity != null)
                         {
-                            edut.SigeEntity.SetSaldoInicial(true, Business.Utilizadores.Contas.ContaTipos.SaldoSubs, (decimal)(edut as EDAluno).SaldoSubs);
+                            edut.SigeEntity.SetSaldoInicial(true, Business.Utilizadores.Contas.ContaTipos.Subsidiada, (decimal)(edut as EDAluno).SaldoSubs);
                         }
 
                     Progress.Value = progress;

@@ -341,7 +341,7 @@ namespace QuabeLor.Partners.F3M
                 return cc.PlanoCodigo;
             else if (cc.Plano.Terceiros[0] != null)
             {
-                if (cc.Plano.Terceiros[0].Dependentes.Count == 1 && cc.Plano.Terceiros[0].Dependentes[0].Tipo != UtilizadorTipos.ResponsavelEducativo)
+                if (cc.Plano.Terceiros[0].Dependentes.Count == 1 && cc.Plano.Terceiros[0].Dependentes[0].Tipo != UtilizadorTipos.Encarregado)
                     return "2117709999";
                 else if (cc.Plano.Terceiros[0].Codigo.Length > 4)
                     return cc.PlanoCodigo;
@@ -360,7 +360,7 @@ namespace QuabeLor.Partners.F3M
         {
             if (terceiro != null)
             {
-                if (terceiro.Dependentes.Count == 1 && terceiro.Dependentes[0].Tipo != UtilizadorTipos.ResponsavelEducativo)
+                if (terceiro.Dependentes.Count == 1 && terceiro.Dependentes[0].Tipo != UtilizadorTipos.Encarregado)
                     return "2117709999";
                 else if (terceiro.Codigo.Length > 4)
                     return terceiro.Conta.Codigo;

@@ -58,7 +58,7 @@ namespace QuabeLor.Partners.GPUntis
 
         public void Load()
         {
-            GrupoProfessores = UtilizadorGrupo.AddDefaultUserGroup(UtilizadorGrupoTipos.BaseProfessor, "Professores");
+            GrupoProfessores = UtilizadorGrupo.AddDefaultUserGroup(UtilizadorGrupoTipos.Professores, "Professores");
 
             CsvDataBase db = new CsvDataBase(_Path, "TXT", false, ';');
             db.OnError += (ex, m) => ShowError(m);
@@ -244,7 +244,7 @@ namespace QuabeLor.Partners.GPUntis
 
         private Business.Utilizadores.Utilizador GetSigeUtilizador(GPUProfessor professor)
         {
-            Business.Utilizadores.Utilizador u = QuabeLor.Business.Utilizadores.Utilizador.GetByProcessoTipo(professor.NProcesso, (int)QuabeLor.Business.Utilizadores.UtilizadorTipos.BaseProfessor);
+            Business.Utilizadores.Utilizador u = QuabeLor.Business.Utilizadores.Utilizador.GetByProcessoTipo(professor.NProcesso, (int)QuabeLor.Business.Utilizadores.UtilizadorTipos.Professor);
             if (u == null)
             {
                 u = new QuabeLor.Business.Utilizadores.Utilizador(Sige3AppBase.Database);
@@ -257,7 +257,7 @@ namespace QuabeLor.Partners.GPUntis
             u.Codigo = professor.ProfessorID;
             u.Nome = professor.Nome;
             u.NomeCompleto = professor.Nome;
-            u.Tipo = QuabeLor.Business.Utilizadores.UtilizadorTipos.BaseProfessor;
+            u.Tipo = QuabeLor.Business.Utilizadores.UtilizadorTipos.Professor;
             u.Grupos.AddGrupo(GrupoProfessores);
             u.deleted = 0;
             return u;

@@ -354,7 +354,7 @@ namespace QuabeLor.Partners.Generico
                     else if (valorCampo.ToString().ToLower() == "masculino")
                       classProp.SetValue(userGenerico, Sexos.Masculino, null);
                     else
-                      classProp.SetValue(userGenerico, Sexos.Desconhecido, null);
+                      classProp.SetValue(userGenerico, Sexos.Nenhum, null);
                   }
                 }
                 else if (classProp.PropertyType == typeof(System.DateTime))
@@ -436,7 +436,7 @@ namespace QuabeLor.Partners.Generico
       {
         try
         {
-          UtilizadorTipos tipoUser = UtilizadorTipos.Empty;
+          UtilizadorTipos tipoUser = UtilizadorTipos.Todos;
           List<string> gruposUser = new List<string>();
 
           // Group names are separated by '/'. A null GruposUtilizador throws, and the person is
@@ -575,7 +575,7 @@ namespace QuabeLor.Partners.Generico
               // A name with no matching group gets a new UtilizadorGrupo with that name and an
               // Empty type, added to the person below.
               grupoUtilizador.tblUtilizadorGrupo.Nome = nomeGrupo;
-              grupoUtilizador.Tipo = UtilizadorGrupoTipos.Empty;
+              grupoUtilizador.Tipo = UtilizadorGrupoTipos.Nenhum;
             }
 
             bool existeGrupo = false;

@@ -191,7 +191,7 @@ namespace QuabeLor.Partners.JPM
 
         private void ImportAlunos()
         {
-            UtilizadorGrupo ug = UtilizadorGrupo.AddDefaultUserGroup(QuabeLor.Types.Enums2.UtilizadorGrupoTipos.Alunos, "Alunos");
+            UtilizadorGrupo ug = UtilizadorGrupo.AddDefaultUserGroup(QuabeLor.Types.Enums2.UtilizadorGrupoTipos.Aluno, "Alunos");
             
             List<JPMAluno> alunos = this.SelectAlunosComInscricoes();
             for (int i = 0;i < alunos.Count; i++)
@@ -205,12 +205,12 @@ namespace QuabeLor.Partners.JPM
                         JPMAluno jpmA = alunos[i];
                         // Looked up before any change so the access log can compare the earlier
                         // record with the updated one.
-                        Utilizador antigo = Utilizador.GetByProcessoTipo(jpmA.N_Processo, (int)UtilizadorTipos.Alunos);
+                        Utilizador antigo = Utilizador.GetByProcessoTipo(jpmA.N_Processo, (int)UtilizadorTipos.Aluno);
 
                         string msg = String.Format(CalteviaResources.A_salvar_informacao_do_aluno_X, jpmA.Nome);
                         ImportEvents.ReportProgress(msg, i, alunos.Count - 1);
                         
-                        Utilizador ut = Utilizador.GetByProcessoTipo(jpmA.N_Processo, (int)UtilizadorTipos.Alunos);
+                        Utilizador ut = Utilizador.GetByProcessoTipo(jpmA.N_Processo, (int)UtilizadorTipos.Aluno);
                         if (ut == null)
                         {
                             // A new user is inserted as a temporary record first, presumably so it
@@ -218,7 +218,7 @@ namespace QuabeLor.Partners.JPM
                             // it.
                             ut = new Utilizador(Sige3AppBase.Database);
                             ut.InsertTemp();                          
-                            ut.Tipo = UtilizadorTipos.Alunos;
+                            ut.Tipo = UtilizadorTipos.Aluno;
                         }
 
                         ut.NomeCompleto = jpmA.Nome;
@@ -302,7 +302,7 @@ namespace QuabeLor.Partners.JPM
             {
                 if (jPMAluno.N_Processo == _Transferencias[i].N_Processo)
                 {
-                    Utilizador jpmAluno = Utilizador.GetByProcessoTipo(jPMAluno.N_Processo, (int)UtilizadorTipos.Alunos);
+                    Utilizador jpmAluno = Utilizador.GetByProcessoTipo(jPMAluno.N_Processo, (int)UtilizadorTipos.Aluno);
                     if (jpmAluno != null)
                     {
                         // Removing while indexing forward skips the element that moves into each

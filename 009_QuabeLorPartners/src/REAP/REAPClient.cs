@@ -427,7 +427,7 @@ namespace QuabeLor.Partners.REAP
 
                 newTransaction.refUtilizador = cartao.Utilizador.ID;
 
-                if (cartao.Utilizador.Estado == UtilizadorEstados.Inativo)
+                if (cartao.Utilizador.Estado == UtilizadorEstados.Inactivo)
                     return Result<REAPTransactionStatus>.Error("Utilizador processo " + cartao.Utilizador.Processo + " inativo", REAPTransactionStatus.UserInativo);
 
                 // Only users whose class ID is in the REAPClasses parameter list may be credited.

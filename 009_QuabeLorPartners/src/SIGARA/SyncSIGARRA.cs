@@ -469,9 +469,9 @@ namespace QuabeLor.Partners.SIGARA
                 case "5": return Business.Utilizadores.UtilizadorTipos.Aluno;
                 case "8": return Business.Utilizadores.UtilizadorTipos.Aluno;
                 case "2": return Business.Utilizadores.UtilizadorTipos.Funcionario;
-                case "7": return Business.Utilizadores.UtilizadorTipos.Generico;
+                case "7": return Business.Utilizadores.UtilizadorTipos.Outros;
 
-                default: return Business.Utilizadores.UtilizadorTipos.Generico;
+                default: return Business.Utilizadores.UtilizadorTipos.Outros;
             }
         }
 

@@ -145,7 +145,7 @@ namespace Tordelio
                 // are never sent as inserts or updates.
                 if (list[i].Processo <= 0 || list[i].deleted == Deleteds.Deleted)
                     continue;
-                if (!list[i].IsTipo(UtilizadorTipos.AlunoEncarregado))
+                if (!list[i].IsTipo(UtilizadorTipos.Encarregado))
                     continue;
                 // The external key is the process number with a leading "1", for example process
                 // 245 becomes "1245". The lookup here and the value written to N_Processo must use

@@ -60,7 +60,7 @@ namespace QuabeLor.Partners.Truncatura
             mioWizard1.BackVisible = false;
             LoadRegimes();
             // One students group, obtained once and added to every imported user.
-            this.GrupoAlunos = UtilizadorGrupo.AddDefaultUserGroup(UtilizadorGrupoTipos.Alunos, Strings.MioResources.Alunos);
+            this.GrupoAlunos = UtilizadorGrupo.AddDefaultUserGroup(UtilizadorGrupoTipos.Aluno, Strings.MioResources.Alunos);
             this.Load += new EventHandler(frmImportWinga_Load);
             gridEscaloes.DataError += new DataGridViewDataErrorEventHandler(gridEscaloes_DataError);
 
@@ -565,13 +565,13 @@ namespace QuabeLor.Partners.Truncatura
         /// </summary>
         private Utilizador GetOrCreateUser(TruncAluno ta)
         {
-            var oldUser = Utilizador.GetByProcessoTipo(ta.Numero, (int)UtilizadorTipos.Alunos);
+            var oldUser = Utilizador.GetByProcessoTipo(ta.Numero, (int)UtilizadorTipos.Aluno);
             if (oldUser != null) return oldUser;
 
             Utilizador u = new Utilizador(Sige3AppBase.Database);
             u.InsertTemp();
             u.Processo = (int)ta.Numero;
-            u.Tipo = UtilizadorTipos.Alunos;
+            u.Tipo = UtilizadorTipos.Aluno;
             return u;
         }
 

@@ -81,7 +81,7 @@ namespace QuabeLor.Partners.Truncatura
             mioSelectFolder1.OnFolderChange += new MioSelectFolder.FolderChange(mioSelectFolder1_OnFolderChange);
             mioWizard1.BackVisible = false;
             LoadRegimes();
-            GrupoAlunos = UtilizadorGrupo.AddDefaultUserGroup(QuabeLor.Types.Enums2.UtilizadorGrupoTipos.Alunos, MioResources.Alunos);
+            GrupoAlunos = UtilizadorGrupo.AddDefaultUserGroup(QuabeLor.Types.Enums2.UtilizadorGrupoTipos.Aluno, MioResources.Alunos);
             this.Load += new EventHandler(frmImportWinga_Load);
             FillComboPerfilAvalicao(cmbPrimeiroPeriodo);
             FillComboPerfilAvalicao(cmbSegundoPeriodo);

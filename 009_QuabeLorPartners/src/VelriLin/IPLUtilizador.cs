@@ -197,7 +197,7 @@ namespace QuabeLor.Partners.VelriLin
                 usr.NContribuinte = numero_identificacao_fiscal;
             if (string.IsNullOrEmpty(this.email_institucional) == false)
                 usr.EmailUtilizador = this.email_institucional;
-            UtilizadorGrupoTipos tipo = UtilizadorGrupoTipos.Estudante;
+            UtilizadorGrupoTipos tipo = UtilizadorGrupoTipos.Aluno;
             // A Funcionario is never downgraded to Estudante, and an existing Funcionario or
             // Estudante is never downgraded to Visitante; only "Colaborador" always overrides. An
             // unknown value leaves the user type unchanged and the group type at Estudante.
@@ -206,16 +206,16 @@ namespace QuabeLor.Partners.VelriLin
                 case "Estudante":
                     if (usr.Tipo != UtilizadorTipos.Funcionario)
                     {
-                        usr.Tipo = UtilizadorTipos.Estudante;
-                        tipo = UtilizadorGrupoTipos.Estudante;
+                        usr.Tipo = UtilizadorTipos.Aluno;
+                        tipo = UtilizadorGrupoTipos.Aluno;
                     }
                     break;
                 case "Colaborador":
                     usr.Tipo = UtilizadorTipos.Funcionario;
-                    tipo = UtilizadorGrupoTipos.Funcionario;
+                    tipo = UtilizadorGrupoTipos.Funcionarios;
                     break;
                 case "Outro":
-                    if (usr.Tipo != UtilizadorTipos.Funcionario && usr.Tipo != UtilizadorTipos.Estudante)
+                    if (usr.Tipo != UtilizadorTipos.Funcionario && usr.Tipo != UtilizadorTipos.Aluno)
                     {
                         usr.Tipo = UtilizadorTipos.Visitante;
                         tipo = UtilizadorGrupoTipos.Visitante;
@@ -228,7 +228,7 @@ namespace QuabeLor.Partners.VelriLin
             // class is Colaborador; an Estudante source class always forces Estudante, even when
             // the user already holds another class.
             if (!(usr.ID != 0 && usr.refUtilizadorClasse != 0 && nome_classe_unicard != "Colaborador") ||
-                (nome_classe_unicard == "Estudante" && usr.refUtilizadorClasse != ClasseEstudanteID) || ( nome_classe_unicard=="Estudante" && usr.Tipo==UtilizadorTipos.Estudante)
+                (nome_classe_unicard == "Estudante" && usr.refUtilizadorClasse != ClasseEstudanteID) || ( nome_classe_unicard=="Estudante" && usr.Tipo==UtilizadorTipos.Aluno)
                 )
                 switch (nome_classe_unicard)
                 {
@@ -310,7 +310,7 @@ namespace QuabeLor.Partners.VelriLin
             if (gs.FindAll(v => v.ExternalID == "_imported_").Count == 0) return true;
             if (usr.ID == 0 || usr.refUtilizadorClasse == 0 ||
                 (usr.Tipo == UtilizadorTipos.Msg52System ||
-                (usr.Tipo == UtilizadorTipos.Estudante && tipo_utilizador_unicard != "Estudante") ||
+                (usr.Tipo == UtilizadorTipos.Aluno && tipo_utilizador_unicard != "Estudante") ||
                 (usr.Tipo == UtilizadorTipos.Funcionario && tipo_utilizador_unicard != "Colaborador") ||
                 (usr.Tipo == UtilizadorTipos.Visitante && tipo_utilizador_unicard != "Outro")
                 )||

@@ -527,7 +527,7 @@ namespace QuabeLor.Servers.Biometria
 
                 // The bool passed with an error is carried back to the caller's
                 // RegistarInfoNotEnviado call.
-                if (utilizador.Estado == UtilizadorEstados.Incativo)
+                if (utilizador.Estado == UtilizadorEstados.Inactivo)
                     return Result<bool>.Error("Utilizador inativo.", true);
 
                 if (Business.MioApplication.Params.BiometriaUsaProcesso && utilizador.Processo <= 0)

@@ -196,7 +196,7 @@ namespace QuabeLor.Servers.Copiers
                         if (pla_null)
                             TiposContas[1]++;
                     break;
-                    case ContaTipos.ArtigosApoio:
+                    case ContaTipos.Artigos_de_apoio:
                         pla_null = true;
                         if (copier.ProdutoDefault.GetArtigosApoio().GetPlanoProfile() == null)
                             pla_null = false;
@@ -295,7 +295,7 @@ namespace QuabeLor.Servers.Copiers
                 case 1:
                     return ContaTipos.Subsidiada;
                 case 2:
-                    return ContaTipos.ArtigosApoio;
+                    return ContaTipos.Artigos_de_apoio;
                 default:
                     return (ContaTipos)(-1000);
             }

@@ -151,7 +151,7 @@ namespace QuabeLor.Servers.Shedules
         private UtilizadorTipos GetTipo(string p)
         {
             if (p == null)
-                return UtilizadorTipos.Indefinido;
+                return UtilizadorTipos.Todos;
             switch (p)
             {
                 case "Funcionario da PRIVIVEL":
@@ -173,7 +173,7 @@ namespace QuabeLor.Servers.Shedules
             switch(p)
             {
                 case UtilizadorTipos.Aluno:
-                    return UtilizadorGrupoTipos.Alunos;
+                    return UtilizadorGrupoTipos.Aluno;
                 case UtilizadorTipos.Funcionario:
                     return UtilizadorGrupoTipos.Funcionarios;
                 case UtilizadorTipos.Professor:

@@ -184,18 +184,18 @@ namespace QuabeLor.Servers.Shedules
 
         private UtilizadorTipos GetTipo(string p)
         {
-            if (p == null) return UtilizadorTipos.Desconhecido;
+            if (p == null) return UtilizadorTipos.Todos;
 
             switch (p.ToLower())
             {
                 case "staff":
                     return UtilizadorTipos.Funcionario;
                 case "faculty":
-                    return UtilizadorTipos.Docente;
+                    return UtilizadorTipos.Professor;
                 case "student":
                     return UtilizadorTipos.Aluno;
             }
-            return UtilizadorTipos.Outro;
+            return UtilizadorTipos.Outros;
         }
 
         private string GetClasseWithType(string p)
@@ -221,9 +221,9 @@ namespace QuabeLor.Servers.Shedules
             users.ForEach(p =>
             {
                 if (!UserInAD(p))
-                    if (p.Estado != UtilizadorEstados.inactivo)
+                    if (p.Estado != UtilizadorEstados.Inactivo)
                     {
-                        p.Estado = UtilizadorEstados.inactivo;
+                        p.Estado = UtilizadorEstados.Inactivo;
                         p.Update();
                     }
             });

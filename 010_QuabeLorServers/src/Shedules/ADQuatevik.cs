@@ -109,7 +109,7 @@ namespace QuabeLor.Servers.Shedules
         private UtilizadorTipos GetTipo(string p)
         {
             if (p == null)
-                return UtilizadorTipos.Nenhum;
+                return UtilizadorTipos.Todos;
 
             switch (p.ToLower())
             {
@@ -118,9 +118,9 @@ namespace QuabeLor.Servers.Shedules
                 case "faculty":
                     return UtilizadorTipos.Professor;
                 case "student":
-                    return UtilizadorTipos.aluno;
+                    return UtilizadorTipos.Aluno;
                 default:
-                    return UtilizadorTipos.Nenhum;
+                    return UtilizadorTipos.Todos;
             }
         }
 
@@ -304,7 +304,7 @@ namespace QuabeLor.Servers.Shedules
 
             // Non-students still in tier 1 are looked up by exact mail across every configured
             // domain, not only their own.
-            if (usr.Tipo != UtilizadorTipos.aluno && usr.refEscalao == 1)
+            if (usr.Tipo != UtilizadorTipos.Aluno && usr.refEscalao == 1)
             {
                 //Alteração de escalao
                 foreach (var item in Ads)

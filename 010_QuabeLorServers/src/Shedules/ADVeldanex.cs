@@ -93,14 +93,14 @@ namespace QuabeLor.Servers.Shedules
             AdiconarCampo("Email");
             switch (grupo.Tipo)
             {
-                case UtilizadorGrupoTipos.Alunos:
+                case UtilizadorGrupoTipos.Aluno:
                     Tipo = UtilizadorTipos.Aluno;
                     break;
                 case UtilizadorGrupoTipos.Funcionarios:
                     Tipo = UtilizadorTipos.Funcionario;
                     break;
                 case UtilizadorGrupoTipos.Outros:
-                    Tipo = UtilizadorTipos.Outro;
+                    Tipo = UtilizadorTipos.Outros;
                     break;
                 case UtilizadorGrupoTipos.Externos:
                     Tipo = UtilizadorTipos.Visitante;
@@ -116,7 +116,7 @@ namespace QuabeLor.Servers.Shedules
             // a previous entry.
             switch (grupo.Tipo)
             {
-                case UtilizadorGrupoTipos.Alunos:
+                case UtilizadorGrupoTipos.Aluno:
                     Classe = ClasseEstudante;
                     break;
                 case UtilizadorGrupoTipos.Funcionarios:

@@ -190,14 +190,14 @@ namespace QuabeLor.Servers.Shedules
             long processo;
             if (user.NumeroColaborador > 0)
             {
-                util.Tipo = UtilizadorTipos.Trabalhador;
+                util.Tipo = UtilizadorTipos.Funcionario;
                 util.Processo = user.NumeroColaborador.Value;
 
                 processo = (util.Processo + 9000000); //add 9M
             }
             else
             {
-                util.Tipo = UtilizadorTipos.Estudante;
+                util.Tipo = UtilizadorTipos.Aluno;
                 util.Processo = user.NumeroAluno.Value;
 
                 processo = util.Processo; //não há PG e Aluno com o mesmo numero
@@ -314,9 +314,9 @@ namespace QuabeLor.Servers.Shedules
 
                         //Vertente
                         if (isEstudante)
-                            g.Tipo = UtilizadorGrupoTipos.Estudante;
+                            g.Tipo = UtilizadorGrupoTipos.Aluno;
                         else if (isTrabalhador)
-                            g.Tipo = UtilizadorGrupoTipos.Colaborador;
+                            g.Tipo = UtilizadorGrupoTipos.Funcionarios;
                         else
                             g.Tipo = UtilizadorGrupoTipos.Visitante;
 

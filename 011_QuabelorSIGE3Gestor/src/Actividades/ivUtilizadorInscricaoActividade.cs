@@ -213,7 +213,7 @@ namespace QuabeLor.SIGE3.Gestor.Actividades
             
             if (Item.refUtilizador == 0)
             {
-                cmbUtilizador.Bind<UtilizadorList>(Item, "refUtilizador", UtilizadorList.GetByTipo(UtilizadorTipos.Gestor | UtilizadorTipos.EncarregadoEducacao));
+                cmbUtilizador.Bind<UtilizadorList>(Item, "refUtilizador", UtilizadorList.GetByTipo(UtilizadorTipos.GestorConta | UtilizadorTipos.Encarregado));
                 cmbUtilizador.DropDownStyle = ComboBoxStyle.DropDownList;
             }
                

@@ -105,7 +105,7 @@ namespace QuabeLor.SIGE3.Gestor.Carregamentos
       DocumentoPagamento pag = null;
       // The payment method is asked only when payment modes are active and the account is a
       // customer account. Cancelling the picker returns Cancel, and no top-up is made.
-      if (MioApplication.SIGE.Params.Contabilidade.ModosPagamentoActivos && this.Item.Tipo == QuabeLor.Business.Utilizadores.Contas.ContaTipos.Cliente)
+      if (MioApplication.SIGE.Params.Contabilidade.ModosPagamentoActivos && this.Item.Tipo == QuabeLor.Business.Utilizadores.Contas.ContaTipos.Normal)
       {
         pag = frmModoPagamento.Run(p);
         if (pag == null)

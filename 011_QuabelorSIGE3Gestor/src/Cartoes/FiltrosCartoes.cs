@@ -9,7 +9,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
         public FiltrosCartoes()
         {
             Nome = "";
-            Tipo = UtilizadorGrupoTipos.Todos;
+            Tipo = UtilizadorGrupoTipos.Nenhum;
             Cheked = true;
         }
 

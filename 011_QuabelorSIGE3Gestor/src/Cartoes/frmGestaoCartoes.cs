@@ -216,13 +216,13 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
 
       }
 
-      if ((CartaoEstados)cBoxEstado.SelectedItem ==CartaoEstados.Normal)
+      if ((CartaoEstados)cBoxEstado.SelectedItem ==CartaoEstados.Activo)
       {
         mioWizardHeader1.Description =MioResources.Normal;
         mioRGroup_Normal.Visible = true;
 
       }
-      else if ((CartaoEstados)cBoxEstado.SelectedItem ==CartaoEstados.Pedido)
+      else if ((CartaoEstados)cBoxEstado.SelectedItem ==CartaoEstados.Valido)
       {
         mioWizardHeader1.Description = MioResources.Pedido;
         mioRGroup_Pedido.Visible = true;
@@ -357,7 +357,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
       foreach (Cartao cr in list)
       {
         cr.refUtilizador =0;
-        cr.Estado = CartaoEstados.Normal;
+        cr.Estado = CartaoEstados.Activo;
         if (!cr.Update())
           CardListError.Add(cr);
       }
@@ -373,7 +373,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
     {
        foreach (Cartao cr in list)
       {
-        cr.Estado =CartaoEstados.Normal;
+        cr.Estado =CartaoEstados.Activo;
 
         EliminarCartoes(cr);
         if (!cr.Update())
@@ -425,7 +425,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
     {
       foreach (Cartao cr in list)
       {
-        cr.Estado = CartaoEstados.Normal;
+        cr.Estado = CartaoEstados.Activo;
         BloquearCartoes(cr);
         if (!cr.Update())
           CardListError.Add(cr);

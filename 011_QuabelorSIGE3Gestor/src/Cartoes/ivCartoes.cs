@@ -44,7 +44,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
                 verUser, TemUtilizador, Securities.Utilizadores.Utilizador.ActionName);
 
             // The technology choice is shown only in the UmCartao mode.
-            if (MioApplication.SIGE.Params.MultiCartao != MultiCartaoTipos.UmCartao)
+            if (MioApplication.SIGE.Params.MultiCartao != MultiCartaoTipos.NaoMultiCartao)
                 gbTecnologia.Visible = false;
 
             AtribuirNomes();

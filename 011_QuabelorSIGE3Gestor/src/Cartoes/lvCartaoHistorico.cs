@@ -54,7 +54,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
                 return true;
             }
             // The card is reopened before it is assigned back to the holder.
-            cartao.Estado = Types.Enums2.CartaoEstados.Aberto;
+            cartao.Estado = Types.Enums2.CartaoEstados.Activo;
             var b = cartao.Atribuir(utilizador, null);
             if (b) MsgBox.Go(MsgTipo.Informacao, MioResources.OperacaoEfectuadaComSucesso, MsgBots.Ok);
             else MsgBox.Go(MsgTipo.Informacao, MioResources.Ocorreu_um_erro_ao_gravar, MsgBots.Ok);

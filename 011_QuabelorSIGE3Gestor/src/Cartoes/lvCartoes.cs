@@ -523,7 +523,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
                         if (l[0].Estado == CartaoEstados.Visitante)
                             text = text + MioResources.Ocartao_ + " " + blocked + " " + MioResources.SerEliminado + " " + MioResources.PretendeContinuar + "? ";
                         else
-                            if (MioApplication.SIGE.Params.MultiCartao == MultiCartaoTipos.UmCartaoPorColaborador)
+                            if (MioApplication.SIGE.Params.MultiCartao == MultiCartaoTipos.NaoMultiCartao)
                             text = text + MioResources.Ocartao_ + " " + blocked + " " + MioResources.SerBloqueado + " " + MioResources.PretendeContinuar + "? ";
                     }
 

@@ -134,7 +134,7 @@ namespace QuabeLor.SIGE3.Gestor.Horarios
       UtilizadorList professoresAll =
         new UtilizadorList(horario.Database);
 
-      professoresAll.SelectByTipo(UtilizadorTipos.Professores);
+      professoresAll.SelectByTipo(UtilizadorTipos.Professor);
 
       lb.InitLists(professores.AsGeneric, professoresAll.AsGeneric, "Nome", "UtilizadorID");
     }

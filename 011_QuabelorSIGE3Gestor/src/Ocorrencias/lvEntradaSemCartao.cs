@@ -136,7 +136,7 @@ namespace QuabeLor.SIGE3.Gestor.Ocorrencias
         /// </summary>
         public override bool NewItem(IDBEntityBase obj)
         {
-            var ut = SIGE3.Gestor.Config.Operadores.frmUserChoose.Run(null, UtilizadorTipos.All);
+            var ut = SIGE3.Gestor.Config.Operadores.frmUserChoose.Run(null, UtilizadorTipos.Todos);
             if (ut == null)
                 return true;
             if (MioApplication.SIGE.Porteiro.Params.PorteiroLocalManual == null)

@@ -31,7 +31,7 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
             if (Item.Estado == PIEstados.Aceite)
                 Item.Estado = PIEstados.Pendente;
             else
-                Item.Estado = PIEstados.Renovada;
+                Item.Estado = PIEstados.Renovado;
             // The history row is written only when the update succeeds and records the new state.
             if (Item.Update())
             {

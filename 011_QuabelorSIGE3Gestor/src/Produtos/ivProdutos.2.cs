@@ -175,7 +175,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
 
         private void btnPlanoProfile_Click(object sender, EventArgs e)
 	    {
-	        var r = ListViewer.ShowSelect<PlanoProfiles.lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(Business.Utilizadores.Contas.ContaTipos.Cliente));
+	        var r = ListViewer.ShowSelect<PlanoProfiles.lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(Business.Utilizadores.Contas.ContaTipos.Normal));
             // A cancelled selection returns null and keeps the current profile and its text.
             if (r != null)
                 Item.PlanoProfile = r;

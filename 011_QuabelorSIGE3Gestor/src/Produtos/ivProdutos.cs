@@ -72,7 +72,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
                 // The image is named after the product ID. A product that has not been saved yet
                 // has ID 0 here.
                 img.Nome = Item.ID.ToString();
-                img.Tipo = QuabeLor.Types.Enums2.ImageTipos.Produto;
+                img.Tipo = QuabeLor.Types.Enums2.ImageTipos.PRODUTOS;
 
                 if (img.ID == 0)
                     img.Insert();
@@ -301,19 +301,19 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             chkSubsidiado.Bind(Item, "Sub_Active");
             nudValorSubsidio.Bind(Item, "PrecoSubsidio");
             
-            cmbPFSubsidio.Bind(Item, "Sub_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.Subsidio));
+            cmbPFSubsidio.Bind(Item, "Sub_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.Subsidiada));
             cmbPFSubsidio.DropDownStyle = ComboBoxStyle.DropDownList;
             
-            cmbPFManuais.Bind(Item, "SubLivro_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.Manuais));
+            cmbPFManuais.Bind(Item, "SubLivro_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.Livros));
             cmbPFManuais.DropDownStyle = ComboBoxStyle.DropDownList;
             
-            cmbPFArtigosApoio.Bind(Item, "Apoio_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.ArtigosApoio));
+            cmbPFArtigosApoio.Bind(Item, "Apoio_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.Artigos_de_apoio));
             cmbPFArtigosApoio.DropDownStyle = ComboBoxStyle.DropDownList;
             
-            cmbPFSuplementos.Bind(Item, "Suplementos_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.ExterioresSuplementos));
+            cmbPFSuplementos.Bind(Item, "Suplementos_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.Suplementos));
             cmbPFSuplementos.DropDownStyle = ComboBoxStyle.DropDownList;
 
-            cmbPFVisitaEstudo.Bind(Item, "VisitaEstudo_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.VisitasEstudos));
+            cmbPFVisitaEstudo.Bind(Item, "VisitaEstudo_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.VisitasEstudo));
             cmbPFVisitaEstudo.DropDownStyle = ComboBoxStyle.DropDownList;
 
             ckVisitaActivo.Bind(Item, 

@@ -107,7 +107,7 @@ namespace QuabeLor.SIGE3.Gestor.SMSs
         private void rbTipoUtilizador_CheckedChanged(object sender, EventArgs e)
         {
             if (rbTipoUtilizador.Checked) EnableCombo(cmbTipoUtilizador);
-            else Item.TipoUtilizador = UtilizadorTipos.None;
+            else Item.TipoUtilizador = UtilizadorTipos.Todos;
         }
 
         private void rbGrupo_CheckedChanged(object sender, EventArgs e)

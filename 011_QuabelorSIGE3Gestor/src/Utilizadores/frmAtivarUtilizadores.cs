@@ -34,7 +34,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
 
             foreach (Utilizador utilizador in Utilizadores)
             {
-                utilizador.Estado = QuabeLor.Business.Utilizadores.UtilizadorEstados.Ativo;
+                utilizador.Estado = QuabeLor.Business.Utilizadores.UtilizadorEstados.Activo;
                 utilizador.Update();
                 progressBar1.Value = i++;
                 Application.DoEvents();

@@ -370,7 +370,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                     // "Ana Silva - SMS". Types not listed get the bare user name.
                     switch (itm.Tipo)
                     {
-                        case ContaTipos.VisitaEstudo:
+                        case ContaTipos.VisitasEstudo:
                             itm.Plano.Nome = Item.Nome + " - " + MioResources.VisitaEstudo;
                             break;
                         case ContaTipos.Subsidiada:
@@ -404,7 +404,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                 var encomendaImagem = Item.Imagem == null ? new Business.Images.Imagem(Sige3AppBase.Database) : Item.Imagem;
                 encomendaImagem.Image = imgFoto.Image as Bitmap;
                 encomendaImagem.Nome = Item.Processo.ToString();
-                encomendaImagem.Tipo = QuabeLor.Types.Enums2.ImageTipos.Utilizadores;
+                encomendaImagem.Tipo = QuabeLor.Types.Enums2.ImageTipos.Utilizador;
                 // An ID of 0 marks an image record that has not been stored yet, so it is
                 // inserted. Any other ID is updated.
                 if (encomendaImagem.ID == 0)

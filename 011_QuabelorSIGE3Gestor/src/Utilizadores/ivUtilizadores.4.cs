@@ -59,7 +59,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
 
             // Only Inativo selects the reduced menu. The null check comes first, so a missing Item
             // falls through to the active branch.
-            if (Item != null && Item.Estado == UtilizadorEstados.Inativo)
+            if (Item != null && Item.Estado == UtilizadorEstados.Inactivo)
             {
                 // Accounts stay viewable for an inactive person. The same command is added again
                 // in the active branch, so both states keep it.
@@ -265,7 +265,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
 
             // The state is saved before the cards are blocked. If a Bloquear call fails partway,
             // the person stays inactive with only some of their cards blocked.
-            t1.Estado = UtilizadorEstados.Inativo;
+            t1.Estado = UtilizadorEstados.Inactivo;
             t1.Update();
 
             //Bloqueia os cartões do utilizador

@@ -56,7 +56,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
 
         private void cRadioButton1_CheckedChanged(object sender, EventArgs e)
         {
-            if (rbIndefinido.Checked) Item.Sexo = Sexos.Indefinido;
+            if (rbIndefinido.Checked) Item.Sexo = Sexos.Nenhum;
         }
 
         private void txtTelemovelMBway_TextChanged(object sender, EventArgs e)
@@ -299,7 +299,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
 
         private bool ArtigosApoioTester(Utilizador t1)
         {
-            return t1.ContaList.Exists(c => c.Tipo == ContaTipos.ArtigosApoio);
+            return t1.ContaList.Exists(c => c.Tipo == ContaTipos.Artigos_de_apoio);
         }
 
         private bool SuplementosTester(Utilizador t1)

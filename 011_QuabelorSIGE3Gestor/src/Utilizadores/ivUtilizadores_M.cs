@@ -210,7 +210,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
 
             // Locks the form for disabled users. InitializaCommandsRibbon has already done this,
             // and it is repeated here after the later list bindings.
-            this.SetUserDisabled(Item.Estado == UtilizadorEstados.Disabled);
+            this.SetUserDisabled(Item.Estado == UtilizadorEstados.Inactivo);
 
             MarcacaoRefeicaoAutomatica();
 
@@ -252,7 +252,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
 
             this.Tabs.SelectedIndex = 0;
 
-            this.SetUserDisabled(Item.Estado == UtilizadorEstados.Disabled);
+            this.SetUserDisabled(Item.Estado == UtilizadorEstados.Inactivo);
         }
 
         /// <summary>
@@ -740,7 +740,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
             // Any value other than Masculino or Indefinido shows as feminine.
             if (this.Item.Sexo == Sexos.Masculino) this.rdbMasculino.Checked = true;
             else
-                if (Item.Sexo == Sexos.Indefinido)
+                if (Item.Sexo == Sexos.Nenhum)
                     this.rbIndefinido.Checked = true;
                 else this.rdbFeminino.Checked = true;
 

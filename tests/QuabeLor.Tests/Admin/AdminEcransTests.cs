@@ -300,7 +300,7 @@ namespace QuabeLor.Tests.Admin
         {
             TestApp.Start();
             var foto = new QuabeLor.Business.Images.Imagem { Nome = Novo("Foto "), Tipo = QuabeLor.Types.Enums2.ImageTipos.Foto, Image = new System.Drawing.Bitmap(4, 3) };
-            var portal = new QuabeLor.Business.Images.Imagem { Nome = Novo("Portal "), Tipo = QuabeLor.Types.Enums2.ImageTipos.Portal };
+            var portal = new QuabeLor.Business.Images.Imagem { Nome = Novo("Portal "), Tipo = QuabeLor.Types.Enums2.ImageTipos.ImagemPortal };
             Assert.True(foto.Insert() > 0 && portal.Insert() > 0);
             var fotos = Abrir<QuabeLor.Business.Images.Imagem>(new QuabeLor.SIGE3.Gestor.Gestão_Imagens.lvImagens(), () => QuabeLor.Business.Images.ImagemList.GetByTipo(QuabeLor.Types.Enums2.ImageTipos.Foto));
             Assert.Contains(fotos, x => x.ID == foto.ID);

@@ -37,13 +37,13 @@ namespace QuabeLor.Tests.Cartoes
             TestApp.Start();
             var db = Sige3AppBase.Database;
             string nome = "Cartao " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var grupo = new UtilizadorGrupo(db) { Nome = nome, Tipo = UtilizadorGrupoTipos.aluno };
+            var grupo = new UtilizadorGrupo(db) { Nome = nome, Tipo = UtilizadorGrupoTipos.Aluno };
             grupo.Insert();
             var ut = new Utilizador(db) { Nome = nome, NomeCompleto = nome + " Completo" };
             ut.Grupos.AddGrupo(grupo);
             ut.Insert();
             long numero = CartaoList.DefaultCardNumber();
-            var dele = new Cartao(db) { CardNumber = numero, refUtilizador = ut.ID, Tipo = CartaoTipo.Default, Estado = CartaoEstados.Normal };
+            var dele = new Cartao(db) { CardNumber = numero, refUtilizador = ut.ID, Tipo = CartaoTipo.Default, Estado = CartaoEstados.Activo };
             var livre = new Cartao(db) { CardNumber = numero + 1, Tipo = CartaoTipo.Default, Estado = CartaoEstados.Stock };
             dele.Insert();
             livre.Insert();
@@ -78,8 +78,8 @@ namespace QuabeLor.Tests.Cartoes
                 Assert.Contains(CartaoInfoList.GetAllEstadoNormal(), c => c.CartaoID == dele.ID);
 
                 Assert.Contains(UtilizadorInfoList.GetComCartao(), u => u.UtilizadorID == ut.ID);
-                Assert.Contains(UtilizadorInfoList.GetComCartaoByTipo(UtilizadorGrupoTipos.aluno), u => u.UtilizadorID == ut.ID);
-                Assert.DoesNotContain(UtilizadorInfoList.GetComCartaoByTipo(UtilizadorGrupoTipos.professor), u => u.UtilizadorID == ut.ID);
+                Assert.Contains(UtilizadorInfoList.GetComCartaoByTipo(UtilizadorGrupoTipos.Aluno), u => u.UtilizadorID == ut.ID);
+                Assert.DoesNotContain(UtilizadorInfoList.GetComCartaoByTipo(UtilizadorGrupoTipos.Professores), u => u.UtilizadorID == ut.ID);
                 Assert.Single(UtilizadorInfoList.GetByGrupoTurma(grupo.ID));
 
                 // The card's record, as the list's Edit opens it, keeps the card-only pass of the terminals; the

@@ -27,7 +27,7 @@ namespace QuabeLor.Tests.Cartoes
             var u = NovoUtilizador();
             long numero = CartaoList.DefaultCardNumber();
             var livre = new Cartao(db) { CardNumber = numero, Tipo = (int)CartaoTipoEnum.Caixa, Estado = CartaoEstados.Stock };
-            var dado = new Cartao(db) { CardNumber = numero + 1, Tipo = (int)CartaoTipoEnum.Caixa, Estado = CartaoEstados.Normal, refUtilizador = u.ID };
+            var dado = new Cartao(db) { CardNumber = numero + 1, Tipo = (int)CartaoTipoEnum.Caixa, Estado = CartaoEstados.Activo, refUtilizador = u.ID };
             var impressao = new Cartao(db) { CardNumber = numero + 2, Tipo = (int)CartaoTipoEnum.Impressao, Estado = CartaoEstados.Stock };
             var tipo = new CartaoTipo(db) { Nome = "Substituicao " + numero, Tipo = 9000 + (int)(numero % 1000) };
             var doTipo = new Cartao(db) { CardNumber = numero + 3, Tipo = tipo.Tipo, Estado = CartaoEstados.Stock };
@@ -49,6 +49,39 @@ namespace QuabeLor.Tests.Cartoes
                 livre.Purge(); dado.Purge(); impressao.Purge(); doTipo.Purge(); tipo.Purge();
             }
         }
+        /// <summary>
+        /// The card states' screen lists each state once, under its one name (a state spelt several ways was listed
+        /// once for each spelling), and a card of the state chosen shows under that name.
+        /// </summary>
+        [Fact]
+        public void TheStatesComboListsEachStateOnce()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var activo = new Cartao(Sige3AppBase.Database) { CardNumber = CartaoList.DefaultCardNumber(), Tipo = CartaoTipo.Default, Estado = CartaoEstados.Activo, refUtilizador = u.ID };
+            Assert.True(activo.Insert() > 0);
+            try
+            {
+                NoEcra<frmGestaoCartoes>(() => frmGestaoCartoes.Run(), f =>
+                {
+                    var estado = Campo<ComboBox>(f, "cBoxEstado");
+                    var nomes = estado.Items.Cast<object>().Select(estado.GetItemText).ToList();
+                    Assert.Equal(nomes.Distinct(), nomes);
+                    Assert.Equal(Enum.GetValues(typeof(CartaoEstados)).Cast<int>().Distinct().Count(), nomes.Count);
+                    Assert.Contains("Activo", nomes);
+                    estado.SelectedItem = CartaoEstados.Activo;
+                    var lista = Campo<QuabeLor.Forms.NewForms.ListViewer>(f, "ListViewerCartoes");
+                    lista.Refresh();
+                    var linha = lista.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((Cartao)r.DataBoundItem).ID == activo.ID);
+                    Assert.Equal("Activo", linha.Cells["Estado"].FormattedValue);
+                });
+            }
+            finally
+            {
+                activo.Purge();
+            }
+        }
+
             /// <summary>J175: activating a blocked card in the card states' screen blocks the holder's other cards.</summary>
         [Fact]
         public void ActivatingABlockedCardBlocksTheHoldersOtherCards()
@@ -58,7 +91,7 @@ namespace QuabeLor.Tests.Cartoes
             var u = NovoUtilizador();
             long numero = CartaoList.DefaultCardNumber();
             var bloqueado = new Cartao(db) { CardNumber = numero, Tipo = CartaoTipo.Default, Estado = CartaoEstados.Bloqueado, refUtilizador = u.ID };
-            var outro = new Cartao(db) { CardNumber = numero + 1, Tipo = CartaoTipo.Default, Estado = CartaoEstados.Normal, refUtilizador = u.ID };
+            var outro = new Cartao(db) { CardNumber = numero + 1, Tipo = CartaoTipo.Default, Estado = CartaoEstados.Activo, refUtilizador = u.ID };
             Assert.True(bloqueado.Insert() > 0 && outro.Insert() > 0);
             try
             {
@@ -74,7 +107,7 @@ namespace QuabeLor.Tests.Cartoes
                     Campo<RadioButton>(f, "mioRBtn4_AtivarCartoes").Checked = true;
                     Chamar(f, "Page6_Fim_ShowFromNext", f, EventArgs.Empty);
                 });
-                Assert.Equal(CartaoEstados.Normal, Cartao.GetByID(bloqueado.ID).Estado);
+                Assert.Equal(CartaoEstados.Activo, Cartao.GetByID(bloqueado.ID).Estado);
                 Assert.Equal(CartaoEstados.Bloqueado, Cartao.GetByID(outro.ID).Estado);
             }
             finally

@@ -45,7 +45,7 @@ namespace QuabeLor.Tests.Cartoes
                 var r = export.ExportPedido(CartaoPedidoTipos.PVC, numero, false, false, PedidoProcessamentoTipo.Tudo, CartaoTipoTecnologia.MIFare);
                 Assert.Equal(ExportacaoResultsTipos.ok, r.Result);
                 Cartao pedido1 = Cartao.GetByNumber(numero);
-                Assert.Equal(CartaoEstados.Pedido, pedido1.Estado);
+                Assert.Equal(CartaoEstados.Valido, pedido1.Estado);
                 Assert.Equal(ut.ID, pedido1.refUtilizador);
 
                 string[] linhas = File.ReadAllLines(export.GeneratedFilePath);

@@ -72,7 +72,7 @@ namespace QuabeLor.Tests.Login
             try
             {
                 string pin = new string('7', QuabeLor.Business.MioApplication.Params.NumeroAlgarismosPin);
-                using (var frm = new frmPinExpirado(GestaoPinTipos.PinOperador, ut))
+                using (var frm = new frmPinExpirado(GestaoPinTipos.Pin, ut))
                     Ok(frm, "tPinDepois", pin, "tPinRepeticao", pin);
                 Utilizador lido = Utilizador.GetByID(ut.ID);
                 Assert.Equal(Validacao.CalculateSha256(pin, lido.Salt), lido.Pin);

@@ -20,7 +20,7 @@ namespace QuabeLor.Tests.Mensagens
             TestApp.Start();
             var db = Sige3AppBase.Database;
             string codigo = Guid.NewGuid().ToString("N").Substring(0, 10);
-            var grupo = new UtilizadorGrupo(db) { Nome = "Turma " + codigo, Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            var grupo = new UtilizadorGrupo(db) { Nome = "Turma " + codigo, Tipo = Types.Enums2.UtilizadorGrupoTipos.Aluno };
             Assert.True(grupo.Insert() > 0);
             var membros = new[] { "a", "b" }.Select(s => new Utilizador(db) { Codigo = codigo + s, Nome = "Aluno " + codigo + s, Tipo = UtilizadorTipos.Aluno }).ToList();
             foreach (var m in membros)

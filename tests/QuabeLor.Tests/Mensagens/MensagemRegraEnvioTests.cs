@@ -20,7 +20,7 @@ namespace QuabeLor.Tests.Mensagens
             TestApp.Start();
             var db = Sige3AppBase.Database;
             string codigo = Guid.NewGuid().ToString("N").Substring(0, 10);
-            var grupo = new UtilizadorGrupo(db) { Nome = "Professores " + codigo, Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            var grupo = new UtilizadorGrupo(db) { Nome = "Professores " + codigo, Tipo = Types.Enums2.UtilizadorGrupoTipos.Aluno };
             Assert.True(grupo.Insert() > 0);
             var professor = new Utilizador(db) { Codigo = codigo, Nome = "Professor " + codigo, Tipo = UtilizadorTipos.Funcionario };
             professor.Grupos.AddGrupo(grupo);

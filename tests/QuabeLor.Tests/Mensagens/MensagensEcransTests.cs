@@ -124,7 +124,7 @@ namespace QuabeLor.Tests.Mensagens
             }
             var enviadas = new MensagemOrigemList(db);
             enviadas.SelectEnviadasByRemetente(eu.ID);
-            Assert.Equal(MensagemTipos.Informacao, Assert.Single(enviadas).refMensagemTipo);
+            Assert.Equal(MensagemTipos.informacao, Assert.Single(enviadas).refMensagemTipo);
         }
 
         /// <summary>
@@ -172,8 +172,8 @@ namespace QuabeLor.Tests.Mensagens
             TestApp.Start();
             var db = Sige3AppBase.Database;
             string codigo = Guid.NewGuid().ToString("N").Substring(0, 10);
-            var professores = new UtilizadorGrupo(db) { Nome = "Professores " + codigo, Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
-            var pais = new UtilizadorGrupo(db) { Nome = "Pais " + codigo, Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            var professores = new UtilizadorGrupo(db) { Nome = "Professores " + codigo, Tipo = Types.Enums2.UtilizadorGrupoTipos.Aluno };
+            var pais = new UtilizadorGrupo(db) { Nome = "Pais " + codigo, Tipo = Types.Enums2.UtilizadorGrupoTipos.Aluno };
             Assert.True(professores.Insert() > 0 && pais.Insert() > 0);
             var professor = new Utilizador(db) { Codigo = codigo, Nome = "Professor " + codigo, Tipo = UtilizadorTipos.Funcionario };
             professor.Grupos.AddGrupo(professores);

@@ -52,7 +52,7 @@ namespace QuabeLor.Tests.Partners
                     Assert.Equal("OK", tarefa.Message);
                     Utilizador ana = Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.Aluno);
                     Assert.Equal("Ana Braga", ana.NomeCompleto);
-                    Assert.Equal(UtilizadorEstados.Ativo, ana.Estado);
+                    Assert.Equal(UtilizadorEstados.Activo, ana.Estado);
                     Assert.Equal("78563412", ana.Cartao.Serial);
                     Assert.Null(Utilizador.GetByProcessoTipo(processo + 1, (int)UtilizadorTipos.Aluno));
                     UtilizadorGrupo alunos = UtilizadorGrupo.GetByExternalID("Alunos");
@@ -66,7 +66,7 @@ namespace QuabeLor.Tests.Partners
                     seguinte.LastRun = agora.AddMinutes(-10);
                     seguinte.Update();
                     new Agenda().Correr();
-                    Assert.Equal(UtilizadorEstados.Desativado, Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.Aluno).Estado);
+                    Assert.Equal(UtilizadorEstados.Inactivo, Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.Aluno).Estado);
                 }
                 finally
                 {

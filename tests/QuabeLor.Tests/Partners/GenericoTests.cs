@@ -31,7 +31,7 @@ namespace QuabeLor.Tests.Partners
         {
             TestApp.Start();
             long n = 400000 + DateTime.Now.Ticks % 99999;
-            var grupo = new UtilizadorGrupo(Sige3AppBase.Database) { Nome = "Alunos CSV " + n, Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            var grupo = new UtilizadorGrupo(Sige3AppBase.Database) { Nome = "Alunos CSV " + n, Tipo = Types.Enums2.UtilizadorGrupoTipos.Aluno };
             grupo.Insert();
             long cartao = CartaoList.DefaultCardNumber();
             string ficheiro = Path.Combine(Path.GetTempPath(), "gen_" + n + ".csv");

@@ -52,7 +52,7 @@ namespace QuabeLor.Tests.Partners
                 var salas = new QuabeLor.Business.Salas.SalaList(Sige3AppBase.Database);
                 salas.SelectByExternalID("S" + k);
                 Assert.Single(HorarioList.GetBySala(salas.Single().ID));
-                Assert.Equal("Professor GPU " + k, Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.BaseProfessor).Nome);
+                Assert.Equal("Professor GPU " + k, Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.Professor).Nome);
             }
             finally
             {

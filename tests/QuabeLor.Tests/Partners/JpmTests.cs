@@ -106,14 +106,14 @@ namespace QuabeLor.Tests.Partners
             // the closed screen no longer takes the progress of later imports
             QuabeLor.DTS.ImportEvents.ReportProgress("", 0);
 
-            var ana = Utilizador.GetByProcessoTipo(p, (int)UtilizadorTipos.Alunos);
+            var ana = Utilizador.GetByProcessoTipo(p, (int)UtilizadorTipos.Aluno);
             Assert.True(ana != null, log);
             Assert.Equal("Ana Maria JPM", ana.NomeCompleto);
             Assert.Equal(escalao.ID, ana.refEscalao);
             var turmas = new TurmaList(Sige3AppBase.Database);
             turmas.SelectRowByUtilizador(ana.ID);
             Assert.Equal(turma, turmas.Single().Nome);
-            Assert.Null(Utilizador.GetByProcessoTipo(p + 1, (int)UtilizadorTipos.Alunos));
+            Assert.Null(Utilizador.GetByProcessoTipo(p + 1, (int)UtilizadorTipos.Aluno));
         }
     }
 }

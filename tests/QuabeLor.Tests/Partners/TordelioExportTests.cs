@@ -48,7 +48,7 @@ namespace QuabeLor.Tests.Partners
             ultima.Valor = Sige3AppBase.Now.AddSeconds(-1).ToString();
             if (ultima.ID == 0) ultima.Insert(); else ultima.Update();
             long processo = new Random().Next(100000, 999999);
-            var u = new Utilizador(Sige3AppBase.Database) { Codigo = "TLE" + processo, Nome = "Enc " + processo, NomeCompleto = "Encarregado " + processo, Tipo = UtilizadorTipos.AlunoEncarregado,
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = "TLE" + processo, Nome = "Enc " + processo, NomeCompleto = "Encarregado " + processo, Tipo = UtilizadorTipos.Encarregado,
                 Processo = processo, CodigoPostal = "12345", CodigoPostalExtencao = "678" };
             Assert.True(u.Insert() > 0);
             MioApplication.SIGE.Params.Integracoes.ConectTordeLio = Ligacao();

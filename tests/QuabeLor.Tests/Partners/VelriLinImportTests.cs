@@ -44,7 +44,7 @@ namespace QuabeLor.Tests.Partners
             Utilizador lido = Utilizador.GetByExternalID(id);
             Assert.Equal("Ana Sousa", lido.Nome);
             Assert.Equal(processo, lido.Processo);
-            Assert.Equal(UtilizadorTipos.Estudante, lido.Tipo);
+            Assert.Equal(UtilizadorTipos.Aluno, lido.Tipo);
             Assert.Equal(IPLUtilizador.ClasseEstudanteID, lido.refUtilizadorClasse);
             Assert.Equal(new[] { "Aluno", "Escola de Gestão" }, lido.Grupos.Select(g => g.Nome).OrderBy(n => n).ToArray());
             Assert.Equal(lido.ID, Cartao.GetByNumber(processo).refUtilizador);

@@ -43,7 +43,7 @@ namespace QuabeLor.Tests.Partners
 
                 Utilizador u = Utilizador.GetByExternalID(misi.ToString());
                 Assert.Equal("Rodrigo Matos", u.Nome);
-                Assert.Equal(UtilizadorTipos.Alunos, u.Tipo);
+                Assert.Equal(UtilizadorTipos.Aluno, u.Tipo);
                 Assert.Equal("234567890", u.NContribuinte);
                 QuabeLor.Business.Turmas.Turma turma = QuabeLor.Business.Turmas.TurmaList.GetAll().Single(t => t.Nome == "B" + misi);
                 Assert.Equal(escola.ID, turma.refEstablecimento);

@@ -289,9 +289,9 @@ namespace QuabeLor.Tests.Produtos
         [Fact]
         public void J247_PerfisFinanceirosDeClienteParaEscolherNaFicha()
         {
-            var cliente = new PlanoProfile(Sige3AppBase.Database) { Nome = "Perfil", ContaTipoAsInt = (int)ContaTipos.Cliente };
+            var cliente = new PlanoProfile(Sige3AppBase.Database) { Nome = "Perfil", ContaTipoAsInt = (int)ContaTipos.Normal };
             cliente.Insert();
-            var subsidio = new PlanoProfile(Sige3AppBase.Database) { Nome = "Perfil", ContaTipoAsInt = (int)ContaTipos.Subsidio };
+            var subsidio = new PlanoProfile(Sige3AppBase.Database) { Nome = "Perfil", ContaTipoAsInt = (int)ContaTipos.Subsidiada };
             subsidio.Insert();
             using (var f = new Form())
             {

@@ -44,7 +44,7 @@ namespace QuabeLor.Tests.Servers
                     Assert.Equal("Aluna Importada", ut.NomeCompleto);
                     Assert.Equal("Aluna UA", ut.Nome);
                     Assert.Equal(numero, ut.Processo);
-                    Assert.Equal(UtilizadorTipos.Estudante, ut.Tipo);
+                    Assert.Equal(UtilizadorTipos.Aluno, ut.Tipo);
                     Assert.Equal(numero, ut.Cartao.CardNumber);
                     Assert.Equal("78563412", ut.Cartao.Serial);
                     Assert.Null(Utilizador.GetByExternalID(invalido.IUPI.ToString()));

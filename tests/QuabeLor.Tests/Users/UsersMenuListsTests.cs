@@ -174,7 +174,7 @@ namespace QuabeLor.Tests.Users
             Assert.Equal(plano.Codigo, codigo);
             Assert.Equal(0m, saldo);
             var lidas = UtilizadorContaList.GetByUser(u);
-            Assert.Equal(EstadoContaTipos.Inactiva, lidas.Single(c => c.ID == subsidiada.ID).Estado);
+            Assert.Equal(EstadoContaTipos.Inactivo, lidas.Single(c => c.ID == subsidiada.ID).Estado);
             Assert.Equal(EstadoContaTipos.Activa, lidas.Single(c => c.ID == livros.ID).Estado);
         }
             /// <summary>J163: the bulk holiday-profile change gives the chosen profile to the chosen users only.</summary>

@@ -356,7 +356,7 @@ namespace QuabeLor.Tests.Utilizadores
         public void UsersListOpensTheUsersRecord()
         {
             TestApp.Start();
-            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.Aluno };
             Assert.True(g.Insert() > 0);
             var escalao = new QuabeLor.Business.Escaloes.dbEscalao(Sige3AppBase.Database) { Nome = Novo("Escalao ") };
             Assert.True(escalao.Insert() > 0);
@@ -533,7 +533,7 @@ namespace QuabeLor.Tests.Utilizadores
         public void BulkChangeOfUsersAccessProperties()
         {
             TestApp.Start();
-            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.Aluno };
             Assert.True(g.Insert() > 0);
             var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = UtilizadorTipos.Aluno };
             u.Grupos.AddGrupo(g);

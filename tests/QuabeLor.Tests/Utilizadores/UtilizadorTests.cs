@@ -30,7 +30,7 @@ namespace QuabeLor.Tests.Utilizadores
             string codigo = Novo();
             long processo = DateTime.Now.Ticks % 1000000000;
 
-            var grupo = new UtilizadorGrupo(db) { Nome = "Turma " + codigo, Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            var grupo = new UtilizadorGrupo(db) { Nome = "Turma " + codigo, Tipo = Types.Enums2.UtilizadorGrupoTipos.Aluno };
             Assert.True(grupo.Insert() > 0);
             var ut = new Utilizador(db) { Codigo = codigo, Nome = "Aluno " + codigo, Processo = processo, Tipo = UtilizadorTipos.Aluno };
             ut.Grupos.AddGrupo(grupo);
@@ -52,7 +52,7 @@ namespace QuabeLor.Tests.Utilizadores
                 Assert.Equal("Pai " + codigo, lido.Filiacao.Pai);
                 Assert.Equal("123", lido.Filiacao.PaiCodPostal2);
 
-                Assert.Equal(ut.ID, Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.Alunos).ID);
+                Assert.Equal(ut.ID, Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.Aluno).ID);
                 Assert.Equal(ut.ID, Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.Todos).ID);
                 Assert.Null(Utilizador.GetByProcessoTipo(processo, (int)UtilizadorTipos.Professor));
                 Assert.Contains(UtilizadorList.SelectByGrupo(db, grupo), u => u.ID == ut.ID);

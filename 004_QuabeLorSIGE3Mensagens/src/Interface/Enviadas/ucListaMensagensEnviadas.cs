@@ -137,17 +137,17 @@ namespace QuabeLor.SIGE3.Mensagens.Interface.Enviadas
 
         private void mensagemToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmMensagemOrigem.Insert(MensagemTipos.mensagem);
+            frmMensagemOrigem.Insert(MensagemTipos.Mensagem);
         }
 
         private void perguntaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmMensagemOrigem.Insert(MensagemTipos.pergunta);
+            frmMensagemOrigem.Insert(MensagemTipos.Pergunta);
         }
 
         private void comunicadoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmMensagemOrigem.Insert(MensagemTipos.comunicado);
+            frmMensagemOrigem.Insert(MensagemTipos.Comunicado);
         }
 
         private void informaçãoToolStripMenuItem_Click(object sender, EventArgs e)

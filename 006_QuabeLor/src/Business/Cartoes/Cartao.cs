@@ -63,7 +63,7 @@ namespace QuabeLor.Business.Cartoes
 
         public bool IsNormal
         {
-            get { return Estado == CartaoEstados.Normal; }
+            get { return Estado == CartaoEstados.Activo; }
         }
 
         public bool IsActivo
@@ -201,7 +201,7 @@ namespace QuabeLor.Business.Cartoes
         public bool Libertar()
         {
             refUtilizador = 0;
-            Estado = CartaoEstados.Normal;
+            Estado = CartaoEstados.Activo;
             return Update();
         }
 

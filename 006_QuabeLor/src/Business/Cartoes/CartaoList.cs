@@ -122,7 +122,7 @@ namespace QuabeLor.Business.Cartoes
             foreach (Cartao c in this)
             {
                 c.refUtilizador = 0;
-                c.Estado = CartaoEstados.Normal;
+                c.Estado = CartaoEstados.Activo;
                 ok &= c.Update();
             }
             return ok;

@@ -11,6 +11,5 @@ namespace QuabeLor.Business.Cartoes
         CartoesSeparados = 3,
         NumCartoesPorColaborador = 4,
         NumMaxCartoesPorColaboradorEpoca = 5,
-        UmCartao = NaoMultiCartao, UmCartaoPorColaborador = NaoMultiCartao, multicartao = MultiCartao
     }
 }

@@ -37,7 +37,7 @@ namespace QuabeLor.Business.Mensagens2
                 case MensagemTipos.Mensagem: return Mensagem;
                 case MensagemTipos.Pergunta: return Pergunta;
                 case MensagemTipos.Comunicado: return Comunicado;
-                case MensagemTipos.Informacao: return Informativa;
+                case MensagemTipos.informacao: return Informativa;
                 default: return false;
             }
         }

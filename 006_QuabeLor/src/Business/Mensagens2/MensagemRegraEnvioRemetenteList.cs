@@ -34,7 +34,7 @@ namespace QuabeLor.Business.Mensagens2
                 Junta(tipos, regra.Mensagem, MensagemTipos.Mensagem);
                 Junta(tipos, regra.Pergunta, MensagemTipos.Pergunta);
                 Junta(tipos, regra.Comunicado, MensagemTipos.Comunicado);
-                Junta(tipos, regra.Informativa, MensagemTipos.Informacao);
+                Junta(tipos, regra.Informativa, MensagemTipos.informacao);
             }
             return tipos;
         }

@@ -8,13 +8,7 @@ namespace QuabeLor.Business.Mensagens2
         Mensagem = 1,
         Pergunta = 2,
         Comunicado = 3,
-        Informacao = 4,
+        informacao = 4,
         Resposta = 5,
-
-        // Grafias usadas pela lista das mensagens enviadas
-        mensagem = Mensagem,
-        pergunta = Pergunta,
-        comunicado = Comunicado,
-        informacao = Informacao
     }
 }

@@ -12,8 +12,6 @@ namespace QuabeLor.Business.PreInscricoes
         Nao_Aceite = 4,
         Inscrito = 5,
         Desistiu = 6,
-        Renovada = 7,
-        // nomes com que as outras partes os escrevem
-        Renovado = Renovada,
+        Renovado = 7,
     }
 }

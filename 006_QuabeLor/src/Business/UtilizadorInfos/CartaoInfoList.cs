@@ -19,7 +19,7 @@ namespace QuabeLor.Business.UtilizadorInfos
         public static CartaoInfoList GetAllEstadoNormal()
         {
             CartaoInfoList list = new CartaoInfoList(Sige3AppBase.Database);
-            list.SelectRowByEstado((int)CartaoEstados.Normal);
+            list.SelectRowByEstado((int)CartaoEstados.Activo);
             return list;
         }
 

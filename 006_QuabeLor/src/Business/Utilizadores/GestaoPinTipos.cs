@@ -12,8 +12,6 @@ namespace QuabeLor.Business.Utilizadores
         Interno = 4,
         Pin = 5,
         AcessoWeb = 6,
-        // o PIN do operador, que o login manda mudar quando expira
-        PinOperador = Pin,
         AlterarPinPortal = 8,
         AlterarPinEncarregado = 9,
     }

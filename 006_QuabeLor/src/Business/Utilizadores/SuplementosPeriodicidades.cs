@@ -11,6 +11,5 @@ namespace QuabeLor.Business.Utilizadores
         Mensal = 2,
         Anual = 3,
         DiaDia = 4,
-        PericiodicidadeSelecionada = DiaDia
     }
 }

@@ -108,7 +108,7 @@ namespace QuabeLor.Business.Utilizadores
         public UtilizadorConta GetForcedContaSMS() { return GetForcedConta(ContaTipos.SMS); }
         public UtilizadorConta GetForcedCriarSuplemento() { return GetForcedConta(ContaTipos.Suplementos); }
         public UtilizadorConta GetForcedContaAutoConsumo() { return GetForcedConta(ContaTipos.AutoConsumo); }
-        public UtilizadorConta GetForcedContaArtigosApoio() { return GetForcedConta(ContaTipos.ArtigosApoio); }
+        public UtilizadorConta GetForcedContaArtigosApoio() { return GetForcedConta(ContaTipos.Artigos_de_apoio); }
         public UtilizadorConta GetForcedCriarSIGA() { return GetForcedConta(ContaTipos.SIGA); }
         #endregion
     }

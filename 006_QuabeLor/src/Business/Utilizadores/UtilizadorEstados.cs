@@ -10,7 +10,5 @@ namespace QuabeLor.Business.Utilizadores
         Invalido = 2,
         Pendente = 3,
         Apagado = 4,
-        // nomes com que as outras partes os escrevem
-        Ativo = Activo, Inativo = Inactivo, Incativo = Inactivo, inactivo = Inactivo, Desativado = Inactivo, Disabled = Inactivo,
     }
 }

@@ -16,21 +16,8 @@ namespace QuabeLor.Business.Utilizadores
         Cliente = -16,
         Encarregado = -17,
         GestorConta = -18,
-        // nomes com que as outras partes os escrevem
-        Alunos = Aluno, Estudante = Aluno, aluno = Aluno, BaseProfessor = Professor, Docente = Professor, Professores = Professor,
-        Outro = Outros, ColaboradorOutros = Funcionario, ColaboradorDocente = Professor, Pais = Encarregado, User = Funcionario, EncarregadoEducacao = Encarregado, ResponsavelEducativo = Encarregado, Nenhum = Todos, Gestor = GestorConta, NaoDefinido = Todos,
-        Indefinido = Todos,
-        Desconhecido = Todos,
-        Trabalhador = Funcionario,
-        All = Todos,
-        None = Todos,
-        Empty = Todos,
         Msg52System = -19,
-        Generico = Outros,
-        AlunoEncarregado = Encarregado,
         // tipo de grupo que nenhum utilizador tem (valor escolhido)
         EntidadesEstadoNulo = -99,
-        // os utilizadores com horário de aulas
-        SIGE_Aula_Schedule = Professor,
     }
 }

@@ -39,7 +39,7 @@ namespace QuabeLor.Business.UtilizadoresConjuntos
         }
 
         // o critério do conjunto: só um deles tem valor
-        public bool IsTipo { get { return TipoUtilizador != UtilizadorTipos.None; } }
+        public bool IsTipo { get { return TipoUtilizador != UtilizadorTipos.Todos; } }
         public bool IsGrupo { get { return refUtilizadorGrupo != 0; } }
         public bool IsAno { get { return refAno != 0; } }
         public bool IsCiclo { get { return refCiclo != 0; } }

@@ -5,7 +5,6 @@ namespace QuabeLor.Types.Enums
     /// </summary>
     public enum PIDestinatario
     {
-        Pai, Mae, PreInscrito,
-        Aluno = PreInscrito
+        Pai, Mae, PreInscrito
     }
 }

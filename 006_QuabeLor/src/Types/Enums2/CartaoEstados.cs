@@ -8,11 +8,11 @@ namespace QuabeLor.Types.Enums2
         /// <summary>
         /// Estado normal
         /// </summary>
-        Normal = 0,
+        Activo = 0,
         /// <summary>
         /// Estado de pedido
         /// </summary>
-        Pedido = 1,
+        Valido = 1,
         /// <summary>
         /// Estado de bloqueado
         /// </summary>
@@ -20,11 +20,10 @@ namespace QuabeLor.Types.Enums2
         /// <summary>
         /// Estado inactivo
         /// </summary>
-        Inactivo = 3,
-        // The names the other parts use. Valido is a requested card not yet activated: a user's card list leaves it out,
+        Inativo = 3,
+        // Valido is a requested card not yet activated: a user's card list leaves it out,
         // and the card requests' history activates it or, its request deleted, removes it.
-        Activo = Normal, Valido = Pedido, Inativo = Inactivo, Desativo = Inactivo,
         Visitante = 4, Stock = 5, Retido = 6, Anulado = 7, Eliminado = 8, PorEntregar = 9, Inutilizado = 10, ControloAcesso = 11,
-        NaoDefinido = -1, Aberto = Normal
+        NaoDefinido = -1
     }
 }

@@ -7,12 +7,11 @@ namespace QuabeLor.Types.Enums2
     {
         Seleccionar = -1000,
         [FriendlyName("Produto")]
-        Produto = 0,
+        PRODUTOS = 0,
         [FriendlyName("Utilizador")]
         Utilizador = 1,
-        Portal = 2,
-        PRODUTOS = Produto, Produtos = Produto, UTILIZADORES = Utilizador, Utilizadores = Utilizador, ImagemPortal = Portal, Foto = 3, POSPagina = 4,
-        User = Utilizador,
+        ImagemPortal = 2,
+        Foto = 3, POSPagina = 4,
         PreInscricaos = 5,
         Todos = -1,
         

@@ -5,9 +5,8 @@ namespace QuabeLor.Types.Enums2
     /// </summary>
     public enum Sexos
     {
-        Seleccionar = -1,
+        Nenhum = -1,
         Feminino = 0,
         Masculino = 1,
-        Nenhum = Seleccionar, NaoDefinido = Seleccionar, Indefinido = Seleccionar, Desconhecido = Seleccionar
     }
 }

@@ -544,7 +544,7 @@ namespace QuabeLor.Forms.SIGE3
 
 
                 if (result == DialogResult.OK && Operador != null && Operador.Utilizador != null && Operador.Utilizador.DataAlteracaoPin.Date.AddDays(180) < QuabeLor.Sige3.Business.Sige3AppBase.Now.Date && Operador.Utilizador.DataAlteracaoPin > new DateTime(2000, 1, 1) && !MioApplication.Params.LDAPUsa)
-                    frmPinExpirado.Run(GestaoPinTipos.PinOperador, Operador.Utilizador);
+                    frmPinExpirado.Run(GestaoPinTipos.Pin, Operador.Utilizador);
 
             }
             else

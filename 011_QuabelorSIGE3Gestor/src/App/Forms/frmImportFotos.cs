@@ -51,7 +51,7 @@ namespace Quabelor.SIGE3.Gestor.App.Forms
             // For products this checks rbCodigo, which unchecks rbProcesso (checked by default in
             // the designer). That fires rbProcesso_CheckedChanged, which disables cTipoA.
             rbCodigo.Checked = (Tipo == QuabeLor.Types.Enums2.ImageTipos.PRODUTOS);
-            rbProcesso.Visible = (Tipo == QuabeLor.Types.Enums2.ImageTipos.UTILIZADORES);
+            rbProcesso.Visible = (Tipo == QuabeLor.Types.Enums2.ImageTipos.Utilizador);
             mioLabel1.Text = MioResources.IndiqueCaminhoPasta;
           
 
@@ -204,7 +204,7 @@ namespace Quabelor.SIGE3.Gestor.App.Forms
 
 
             //uTILIZADORES 
-            if (Tipo == QuabeLor.Types.Enums2.ImageTipos.UTILIZADORES)
+            if (Tipo == QuabeLor.Types.Enums2.ImageTipos.Utilizador)
             {
                 // Turns the photo name into the user key through the optional mapping file.
                 string name = lc.GetNome(Name);

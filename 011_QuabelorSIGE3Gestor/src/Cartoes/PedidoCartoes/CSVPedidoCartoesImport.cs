@@ -146,7 +146,7 @@ namespace QuabeLor.DTS.CSV
                         cartao.CardNumber = row.CardNumber;
                         cartao.Tipo = (int)linha.Tipo;
                         cartao.TipoTecnologia = pedido.TipoTecnologia;
-                        cartao.Estado = CartaoEstados.Pedido;
+                        cartao.Estado = CartaoEstados.Valido;
                         cartao.DataValidade = linha.DataValidade;
                         cartao.ValidadeActiva = linha.DataValidade > new DateTime(1900, 1, 1);
                     }

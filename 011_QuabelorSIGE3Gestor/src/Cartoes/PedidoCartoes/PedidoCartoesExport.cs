@@ -156,7 +156,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes
                     c.refUtilizador = linha.refUtilizador;
                     c.Tipo = (int)linha.Tipo;
                     c.TipoTecnologia = tecnologia;
-                    c.Estado = processamento == PedidoProcessamentoTipo.Tudo ? CartaoEstados.Pedido : CartaoEstados.Inactivo;
+                    c.Estado = processamento == PedidoProcessamentoTipo.Tudo ? CartaoEstados.Valido : CartaoEstados.Inativo;
                     c.DataValidade = linha.DataValidade;
                     c.ValidadeActiva = linha.DataValidade > new DateTime(1900, 1, 1);
                     c.deleted = Deleteds.Ok;

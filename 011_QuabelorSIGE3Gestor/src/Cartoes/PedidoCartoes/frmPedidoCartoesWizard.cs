@@ -54,7 +54,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes
             this.Load += new EventHandler(this.frmPedidoCartoesWizard_Load);
             // The technology choice only applies in multi-card mode. Otherwise the order takes the
             // technology from the manager parameters.
-            if (MioApplication.SIGE.Params.MultiCartao != MultiCartaoTipos.multicartao)
+            if (MioApplication.SIGE.Params.MultiCartao != MultiCartaoTipos.MultiCartao)
             {
                 mioLabel6.Visible = false;
                 cmbTecnologia.Visible = false;
@@ -223,7 +223,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes
             miowizard1.NextEnabled = false;
             miowizard1.CancelEnabled = false;
             miowizard1.BackEnabled = false;
-            if (MioApplication.SIGE.Params.MultiCartao != MultiCartaoTipos.multicartao)
+            if (MioApplication.SIGE.Params.MultiCartao != MultiCartaoTipos.MultiCartao)
             {
                 _cartaoPedido.TipoTecnologia = (CartaoTipoTecnologia)MioApplication.SIGE.Gestor.Params.CartaoPedidoTipo;
             }

@@ -88,7 +88,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Operadores
             // The one-argument Run never sets tipoUtilizador, so it keeps its field default.
             // NaoDefinido falls back to the list of users eligible as new operators, and
             // _excluirGrupo is then ignored.
-            if (tipoUtilizador != UtilizadorTipos.NaoDefinido)
+            if (tipoUtilizador != UtilizadorTipos.Todos)
                 LoadGrid(tipoUtilizador);
             else
                 this.LoadGrid();

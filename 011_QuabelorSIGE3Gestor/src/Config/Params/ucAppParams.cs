@@ -643,7 +643,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
             }
             catch
             {
-                return (QuabeLor.Business.Utilizadores.Contas.ContaTipos.Consumitions).ToString();
+                return (QuabeLor.Business.Utilizadores.Contas.ContaTipos.Normal).ToString();
             }
         }
 
@@ -682,7 +682,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
             }
             catch
             {
-                return (QuabeLor.Business.Utilizadores.Contas.ContaTipos.Consumitions).ToString();
+                return (QuabeLor.Business.Utilizadores.Contas.ContaTipos.Normal).ToString();
             }
         }
 
@@ -695,7 +695,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
             }
             catch
             {
-                return (QuabeLor.Business.Utilizadores.Contas.ContaTipos.Consumitions).ToString();
+                return (QuabeLor.Business.Utilizadores.Contas.ContaTipos.Normal).ToString();
             }
         }
 

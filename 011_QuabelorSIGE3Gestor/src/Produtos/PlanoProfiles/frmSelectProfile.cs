@@ -110,7 +110,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.PlanoProfiles
             PlanoProfile sel;
             // Only profiles of the student account type are offered. When the picker returns null,
             // the earlier choice and its text stay as they were.
-            sel = ListViewer.ShowSelect<lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(ContaTipos.ProfileAlunosNum));
+            sel = ListViewer.ShowSelect<lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(ContaTipos.Normal));
             if (!object.ReferenceEquals(sel, null))
             {
                 tbProfile.Text = sel.Nome;
@@ -122,7 +122,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.PlanoProfiles
         {
             PlanoProfile sel;
             // Each picker offers only profiles of its own account type, here the subsidised one.
-            sel = ListViewer.ShowSelect<lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(ContaTipos.ProfileSubsidiadosNum));
+            sel = ListViewer.ShowSelect<lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(ContaTipos.Subsidiada));
             if (!object.ReferenceEquals(sel, null))
             {
                 tbSubPerfil.Text = sel.Nome;
@@ -133,7 +133,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.PlanoProfiles
         private void sbSubAAPerfil_Click(object sender, EventArgs e)
         {
             PlanoProfile sel;
-            sel = ListViewer.ShowSelect<lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(ContaTipos.ProfileArtigosNum));
+            sel = ListViewer.ShowSelect<lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(ContaTipos.Artigos_de_apoio));
             if (!object.ReferenceEquals(sel, null))
             {
                 tbSubAAPerfil.Text = sel.Nome;
@@ -144,7 +144,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.PlanoProfiles
         private void sbSubLivPerfil_Click(object sender, EventArgs e)
         {
             PlanoProfile sel;
-            sel = ListViewer.ShowSelect<lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(ContaTipos.ProfileManuaisNum));
+            sel = ListViewer.ShowSelect<lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(ContaTipos.Livros));
             if (!object.ReferenceEquals(sel, null))
             {
                 tbSubLivPerfil.Text = sel.Nome;
@@ -183,7 +183,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.PlanoProfiles
         private void sbSubSupPerfil_Click(object sender, EventArgs e)
         {
             PlanoProfile sel;
-            sel = ListViewer.ShowSelect<lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(ContaTipos.ProfileSuplementosNum));
+            sel = ListViewer.ShowSelect<lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(ContaTipos.Suplementos));
             if (!object.ReferenceEquals(sel, null))
             {
                 tbSubSupPerfil.Text = sel.Nome;
@@ -194,7 +194,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.PlanoProfiles
         private void sbVisitaEstudo_Click(object sender, EventArgs e)
         {
             PlanoProfile sel;
-            sel = ListViewer.ShowSelect<lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(ContaTipos.ProfileVisitasEstudoNum));
+            sel = ListViewer.ShowSelect<lvPlanoProfiles, PlanoProfile>(PlanoProfileList.GetByContaTipos(ContaTipos.VisitasEstudo));
             if (!object.ReferenceEquals(sel, null))
             {
                 tbVisitaEstudo.Text = sel.Nome;

@@ -111,7 +111,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.ArtigosApoio
 
                 // A user with no support account gets one from GetForcedContaArtigosApoio before
                 // the item is inserted.
-                index = ut.ContaList.IndexOfTipo(ContaTipos.ContaArtigosApoio);
+                index = ut.ContaList.IndexOfTipo(ContaTipos.Artigos_de_apoio);
                 if (index == -1)
                 {
                     conta = ut.GetForcedContaArtigosApoio();

@@ -113,8 +113,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Contas
             if (uc.Estado == EstadoContaTipos.Suspensa) return false;
             if (uc.Plano != null && uc.Plano.Substituida) return false;
 
-            if (uc.Tipo == ContaTipos.SuplementoOuOutra) return false;
-            if (uc.Tipo == ContaTipos.ArtigosApoio) return false;
+            if (uc.Tipo == ContaTipos.Suplementos) return false;
+            if (uc.Tipo == ContaTipos.Artigos_de_apoio) return false;
             if (uc.Tipo == ContaTipos.RepresentanteSubsidiada) return false;
 
             return true;
@@ -194,7 +194,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Contas
         {
             // Cliente accounts cannot be suspended; the command stays visible for them and refuses
             // here.
-            if (pp.Tipo == ContaTipos.Cliente)
+            if (pp.Tipo == ContaTipos.Normal)
             {
                 MsgBox.Go(MsgTipo.Alert, MioResources.NaoEPossivelSuspenderContasDesteTipo, MsgBots.Ok);
                 return DialogResult.Cancel;
@@ -244,7 +244,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Contas
             // A payment document is collected only for Cliente accounts while payment modes are
             // active; for every other case the list stays empty and RetornarSaldo runs without
             // one.
-            if (MioApplication.SIGE.Params.Contabilidade.ModosPagamentoActivos && pp.Tipo == ContaTipos.Cliente)
+            if (MioApplication.SIGE.Params.Contabilidade.ModosPagamentoActivos && pp.Tipo == ContaTipos.Normal)
             {
                 Plano planoEntidade = new Plano(Sige3AppBase.Database);
 
@@ -383,7 +383,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Contas
         {
             Utilizador user = conta.Utilizador;
 
-            if (UserHasContaTipo(user, ContaTipos.ContaSMS) == false)
+            if (UserHasContaTipo(user, ContaTipos.SMS) == false)
             {
                 UtilizadorConta uConta = user.GetForcedContaSMS();
                 user.ContasRefresh();
@@ -411,7 +411,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Contas
         {
             Utilizador user = conta.Utilizador;
 
-            if (UserHasContaTipo(user, ContaTipos.SuplementoOuOutra) == false)
+            if (UserHasContaTipo(user, ContaTipos.Suplementos) == false)
             {
                 UtilizadorConta uConta = user.GetForcedCriarSuplemento();
                 user.ContasRefresh();
@@ -494,7 +494,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Contas
         {
             Utilizador user = conta.Utilizador;
 
-            if (UserHasContaTipo(user, ContaTipos.ArtigosApoio) == false)
+            if (UserHasContaTipo(user, ContaTipos.Artigos_de_apoio) == false)
             {
                 UtilizadorConta uConta = user.GetForcedContaArtigosApoio();
                 user.ContasRefresh();

@@ -55,7 +55,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Suplementos
         /// </summary>
         void cbPeriodicidade_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Item.Periodicidade == Business.Utilizadores.SuplementosPeriodicidades.PericiodicidadeSelecionada)
+            if (Item.Periodicidade == Business.Utilizadores.SuplementosPeriodicidades.DiaDia)
                 gmanhatarde.Visible = true;
             else
                 gmanhatarde.Visible = false;
@@ -96,7 +96,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Suplementos
 
             // Sets the starting visibility from the loaded item, so an existing item with this
             // periodicity opens with the group already shown.
-            if (Item.Periodicidade == Business.Utilizadores.SuplementosPeriodicidades.PericiodicidadeSelecionada)
+            if (Item.Periodicidade == Business.Utilizadores.SuplementosPeriodicidades.DiaDia)
                 gmanhatarde.Visible = true;
 
         }

@@ -45,7 +45,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
             }
 
             this.cxTxtGrupo.Text = ((tblUtilizadorGrupo)UtilizadorGrupo.GetByID(Sige3AppBase.Database, Item.refUtilizadorGrupo)).Nome;
-            this.cmbGestorGrupo.Bind(Item, "refUtilizador", "Nome", UtilizadorList.GetByTipo(UtilizadorTipos.User));
+            this.cmbGestorGrupo.Bind(Item, "refUtilizador", "Nome", UtilizadorList.GetByTipo(UtilizadorTipos.Funcionario));
             this.nudMaxTempoTrabSeguido.Bind(Item, "MaxTempoTrabalho");
             this.nudNHorasDia.Bind(Item, "NumHoraTrabalhoDia");
 

@@ -244,7 +244,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
                 // Deactivation runs before the balance return and regardless of the balance. It is
                 // saved with Update even when RetornarSaldo later fails. It only happens in the
                 // Outras mode.
-                if(conta.Estado == EstadoContaTipos.Activo && chkInativarContas.Checked && rbOutras.Checked)
+                if(conta.Estado == EstadoContaTipos.Activa && chkInativarContas.Checked && rbOutras.Checked)
                 {
                     conta.Estado = EstadoContaTipos.Inactivo;
                     conta.Update();
@@ -386,7 +386,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
                     // balance is below zero and MovimentosUltimosXDias finds no rows. The test
                     // reads ut.Conta, not the account being filtered. RemoveAll changes
                     // ut.ContaList in place.
-                    ut.ContaList.RemoveAll(conta => !(conta.Tipo == ContaTipos.Apoio && !(ut.Conta.Saldo >= 0)) || MovimentosUltimosXDias(ut, conta.Tipo));
+                    ut.ContaList.RemoveAll(conta => !(conta.Tipo == ContaTipos.Artigos_de_apoio && !(ut.Conta.Saldo >= 0)) || MovimentosUltimosXDias(ut, conta.Tipo));
                     listConta.AddRange(ut.ContaList);
                 }
             }
@@ -406,8 +406,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
 
                     // Keeps only the account types whose checkbox is ticked. With all three
                     // unticked the user contributes nothing.
-                    contas.RemoveAll(conta => !((conta.Tipo == ContaTipos.Manuais && chkManuais.Checked)
-                        || (conta.Tipo == ContaTipos.Subsidios && chkSubsidio.Checked) || (conta.Tipo == ContaTipos.Visitas && chkVisitas.Checked)));
+                    contas.RemoveAll(conta => !((conta.Tipo == ContaTipos.Livros && chkManuais.Checked)
+                        || (conta.Tipo == ContaTipos.Subsidiada && chkSubsidio.Checked) || (conta.Tipo == ContaTipos.VisitasEstudo && chkVisitas.Checked)));
                     listConta.AddRange(contas);
                 }
             }
@@ -474,7 +474,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
         /// </summary>
         private bool MovimentosUltimosXDias(QuabeLor.Business.Utilizadores.Utilizador ut, QuabeLor.Business.Utilizadores.Contas.ContaTipos Tipo)
         {
-            if (Tipo != QuabeLor.Business.Utilizadores.Contas.ContaTipos.Apoio) return false;
+            if (Tipo != QuabeLor.Business.Utilizadores.Contas.ContaTipos.Artigos_de_apoio) return false;
 
             PlanoCCList lst = new PlanoCCList(Sige3AppBase.Database);
             lst.SelectRowByPlanoDias(ut.Conta.Plano.ID, Convert.ToInt32(this.nudDias.Value));

@@ -67,7 +67,7 @@ namespace QuabeLor.Business.Cartoes.Pedidos
             return Linhas.TrueForAll(l =>
             {
                 Cartao c = l.Cartao;
-                return c == null || c.Estado != CartaoEstados.Pedido;
+                return c == null || c.Estado != CartaoEstados.Valido;
             });
         }
 

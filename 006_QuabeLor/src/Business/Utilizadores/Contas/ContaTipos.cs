@@ -20,16 +20,12 @@ namespace QuabeLor.Business.Utilizadores.Contas
 		SIGA = 9,
 		Encomendas = 10,
         ParaFaturacao = 20,
-        RepresentanteSubsidiada = 21, SuplementoOuOutra = Suplementos,
-        ArtigosApoio = Artigos_de_apoio, Apoio = Artigos_de_apoio, Manuais = Livros, Subsidios = Subsidiada, VisitaEstudo = VisitasEstudo, VisitasEstudos = VisitasEstudo, Visitas = VisitasEstudo,
-        Cliente = Normal, Subsidio = Subsidiada, ExterioresSuplementos = Suplementos,
-        ProfileAlunosNum = Normal, ProfileSubsidiadosNum = Subsidiada, ProfileArtigosNum = Artigos_de_apoio, ProfileManuaisNum = Livros, ProfileSuplementosNum = Suplementos, ProfileVisitasEstudoNum = VisitasEstudo, SaldoSubs = Subsidiada, ContaCorrente = Normal, Credito = Normal,
-        Composto = 30, ParteDupla = 31, Stocks = 32, ContaSMS = SMS,
+        RepresentanteSubsidiada = 21,
+        Composto = 30, ParteDupla = 31, Stocks = 32,
         CreditoAdiantado = 33,
-        ContaArtigosApoio = Artigos_de_apoio,
         Global = 40,
         Tabela1 = 41,
-        Tabela4 = 44, Consumitions = Normal
+        Tabela4 = 44
 
 	}
 }

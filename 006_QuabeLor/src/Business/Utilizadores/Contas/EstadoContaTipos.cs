@@ -7,8 +7,6 @@ namespace QuabeLor.Business.Utilizadores.Contas
     {
         Activa = 0,
         Suspensa = 1,
-        Inactiva = 2,
-        // nomes com que as outras partes os escrevem
-        Activo = Activa, Inactivo = Inactiva,
+        Inactivo = 2,
     }
 }

@@ -276,7 +276,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools.AlterarTurmas
             {
                 EnumItem item = (EnumItem)this.cbUtilizadorTipo.Items[i];
 
-                if (item.Value == (int)UtilizadorTipos.Alunos)
+                if (item.Value == (int)UtilizadorTipos.Aluno)
                 {
                     cbUtilizadorTipo.SelectedIndex = i;
                     break;
@@ -296,7 +296,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools.AlterarTurmas
             // Null until LoadUtilizadorTipos has bound the type list.
             if (cbUtilizadorTipo.SelectedItem == null) return;
             UtilizadorTipos tipo = (UtilizadorTipos)((EnumItem)cbUtilizadorTipo.SelectedItem).Value;
-            SetAlunoAnosTurmasVisible(tipo == UtilizadorTipos.Alunos);
+            SetAlunoAnosTurmasVisible(tipo == UtilizadorTipos.Aluno);
 
             // Filter
             GetUtilizadoresFiltered(lista);
@@ -309,7 +309,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools.AlterarTurmas
             UtilizadorTipos tipo = (UtilizadorTipos)((EnumItem)cbUtilizadorTipo.SelectedItem).Value;
             TurmaAno turmaAno = null;
             Turma turma = null;
-            if (tipo == UtilizadorTipos.Alunos)
+            if (tipo == UtilizadorTipos.Aluno)
             {
 
                 if (cbUtilizadorAno.SelectedItem.GetType() == typeof(TurmaAno))
