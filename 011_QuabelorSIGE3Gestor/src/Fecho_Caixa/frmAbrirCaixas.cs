@@ -43,7 +43,7 @@ namespace QuabeLor.SIGE3.Gestor.Fecho_Caixa
 
 
             this.fc = new FechoCaixa(Sige3AppBase.Database);
-            PlanoList pl = PlanoList.GetByTipo(Types.Enums2.PlanoTipos.Caixas);
+            PlanoList pl = PlanoList.GetByTipo(Types.Enums2.PlanoTipos.Caixa);
 
             // Only closed registers are offered.
             pl.FilterByFechadas();

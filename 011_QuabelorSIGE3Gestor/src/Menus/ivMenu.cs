@@ -153,7 +153,7 @@ namespace QuabeLor.SIGE3.Gestor.Menus
             gsobremesa.DataSource = Item.ForcedSobremesas;
             gSopa.DataSource = Item.ForcedSopas;
             // Only products of type Menu are offered for the link.
-            cmbProduto.Bind(Item, "refProduto", ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.Menu));
+            cmbProduto.Bind(Item, "refProduto", ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.Prolongamento));
             chkRestricoes.Bind(Item, "RetricoesAtivas");
 
             // The lambdas read Item.ID each time they run, not once here, so any later reload uses

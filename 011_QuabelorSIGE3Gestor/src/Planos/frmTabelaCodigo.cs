@@ -54,7 +54,7 @@ namespace QuabeLor.SIGE3.Gestor.Planos {
                     this.List.NomeTabela = typeof(Establecimento).Name;
                     this.List.CanNew = true;
                     break;
-                case Types.Enums.ContasDinamicasPor.UtilizadorClasse:
+                case Types.Enums.ContasDinamicasPor.ClasseUtilizador:
                     this.List.Show<UtilizadorClasse>();
                     this.List.NomeTabela = typeof(UtilizadorClasse).Name;
                     this.List.CanNew = true;

@@ -447,7 +447,7 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
 
 
             Terceiro t = new Terceiro(Item.Database);
-            t.Tipo = QuabeLor.Types.Enums2.TerceiroTipos.Particular;
+            t.Tipo = QuabeLor.Types.Enums2.TerceiroTipos.Cliente;
             t.Codigo = Terceiro.GetNewCodigo();
             // The PIN starts as the new code and is cut to four characters below.
             t.Pin = t.Codigo;

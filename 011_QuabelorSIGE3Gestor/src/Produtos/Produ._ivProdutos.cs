@@ -331,12 +331,12 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
 
             // Subsidy of the whole price: the subsidy equals the base price, kept both on the
             // record and in the field. For example, a base price of 2.50 gives a subsidy of 2.50.
-            if (Item.SubsidioTotal == ProdutoSubsidioTipos.pstTotalidade)
+            if (Item.SubsidioTotal == ProdutoSubsidioTipos.Total)
             {
                 Item.PrecoSubsidio = nudPrecoBase.Value;
                 nudValorSubsidio.Value = nudPrecoBase.Value;
             }
-            else if (Item.SubsidioTotal == ProdutoSubsidioTipos.pstValorManual)
+            else if (Item.SubsidioTotal == ProdutoSubsidioTipos.Parcial)
             {
                 // Manual-value type: the field is locked and shows the product's average cost
                 // instead of a typed amount. Any other type leaves the field enabled with its
@@ -390,7 +390,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
         private void nudPrecoBase_ValueChanged(object sender, EventArgs e)
         {
             if (Binding) return;
-            if (Item.SubsidioTotal == ProdutoSubsidioTipos.pstTotalidade && chkSubsidiado.Checked)
+            if (Item.SubsidioTotal == ProdutoSubsidioTipos.Total && chkSubsidiado.Checked)
             {
                 Item.PrecoSubsidio = nudPrecoBase.Value;
                 // Assigning only when the values differ avoids raising the subsidy field's own

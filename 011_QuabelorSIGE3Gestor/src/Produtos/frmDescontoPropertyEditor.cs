@@ -157,7 +157,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             // type is shown, and this label names it.
             this.lblTipo.Text = EnumT.ToString(Item.Tipo);
             this.cmbUtilizador.Visible = Item.Tipo == ProdutoDescontoTipos.Utilizador;
-            this.cmbGrupo.Visible = Item.Tipo == ProdutoDescontoTipos.UtilizadorGrupo;
+            this.cmbGrupo.Visible = Item.Tipo == ProdutoDescontoTipos.Grupo;
             this.cmbEscalao.Visible = Item.Tipo == ProdutoDescontoTipos.Escalao;
             this.cmbCiclo.Visible = Item.Tipo == ProdutoDescontoTipos.Ciclo;
             this.cmbAno.Visible = Item.Tipo == ProdutoDescontoTipos.Ano;
@@ -169,7 +169,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             // for the rest.
             if (Item.Tipo != ProdutoDescontoTipos.Utilizador)
                 Item.refUtilizador = 0;
-            if (Item.Tipo != ProdutoDescontoTipos.UtilizadorGrupo)
+            if (Item.Tipo != ProdutoDescontoTipos.Grupo)
                 Item.refUtilizadorGrupo = 0;
             if (Item.Tipo != ProdutoDescontoTipos.Escalao)
                 Item.refEscalao = 0;

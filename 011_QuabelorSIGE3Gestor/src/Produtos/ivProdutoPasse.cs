@@ -154,10 +154,10 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
 
 			// Setting Checked here raises the shared radio handler, which writes the same
 			// RestricaoDefault back onto Item.
-			rbNegarLista.Checked= Item.RestricaoDefault == RestricaoTipos.NaoAutorizar;
+			rbNegarLista.Checked= Item.RestricaoDefault == RestricaoTipos.NegarLista;
 			rbAutorizarLista.Checked= Item.RestricaoDefault == RestricaoTipos.Autorizar;
-			rbAutorizarListaTodas.Checked= Item.RestricaoDefault == RestricaoTipos.AutorizarTodas;
-			rbNegarListaTodas.Checked= Item.RestricaoDefault == RestricaoTipos.NaoAutorizarTodas;
+			rbAutorizarListaTodas.Checked= Item.RestricaoDefault == RestricaoTipos.AutorizarListaTodos;
+			rbNegarListaTodas.Checked= Item.RestricaoDefault == RestricaoTipos.NegarListaTodos;
 			// Only the restriction list and the two plain radio buttons follow chkAtivar. The two
 			// "Todas" buttons stay enabled either way. chkAtivar_CheckedChanged keeps this same
 			// rule when the box is toggled.
@@ -271,11 +271,11 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
 			if(rbAutorizarLista.Checked)
 				Item.RestricaoDefault= RestricaoTipos.Autorizar;
 			else if(rbNegarLista.Checked)
-				Item.RestricaoDefault= RestricaoTipos.NaoAutorizar;
+				Item.RestricaoDefault= RestricaoTipos.NegarLista;
 			else if(rbNegarListaTodas.Checked)
-				Item.RestricaoDefault=RestricaoTipos.NaoAutorizarTodas;
+				Item.RestricaoDefault=RestricaoTipos.NegarListaTodos;
 			else if(rbAutorizarListaTodas.Checked)
-				Item.RestricaoDefault= RestricaoTipos.AutorizarTodas;
+				Item.RestricaoDefault= RestricaoTipos.AutorizarListaTodos;
 		}
 
 		#region Disposing

@@ -126,7 +126,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             // Removing a page that is absent does nothing.
             switch(Item.Tipo)
             {
-                case ProdutoTipos.PreBar:
+                case ProdutoTipos.Parque_PrePago:
                 case ProdutoTipos.PosBar:
                     if (TabControl.TabPages.IndexOf(tabParque) == -1)
                         TabControl.TabPages.Add(tabParque);
@@ -222,13 +222,13 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             // The radios are checked in order and the first checked one sets the default. If none
             // is checked, RestricaoDefault stays unchanged.
             if (rbAutorizarLista.Checked)
-                Item.RestricaoDefault = RestricaoTipos.allow;
+                Item.RestricaoDefault = RestricaoTipos.Autorizar;
             else if (rbNegarLista.Checked)
-                Item.RestricaoDefault = RestricaoTipos.deny;
+                Item.RestricaoDefault = RestricaoTipos.NegarLista;
             else if (rbNegarListaTodas.Checked)
-                Item.RestricaoDefault = RestricaoTipos.denyAll;
+                Item.RestricaoDefault = RestricaoTipos.NegarListaTodos;
             else if (rbAutorizarListaTodas.Checked)
-                Item.RestricaoDefault = RestricaoTipos.allowAll;
+                Item.RestricaoDefault = RestricaoTipos.AutorizarListaTodos;
         }
 
         private void chkAtivar_CheckedChanged(object sender, EventArgs e)
@@ -269,7 +269,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
         {
             // Menu types show the extension duration instead of calories. Plain and manual
             // products show calories only. All other types show neither.
-            if (Item.Tipo == ProdutoTipos.ProdutoMenu || Item.Tipo == ProdutoTipos.ProdutoMenus)
+            if (Item.Tipo == ProdutoTipos.Prolongamento || Item.Tipo == ProdutoTipos.Prolongamento_Avulso)
             {
                 lProlongamentoDuracao.Visible = true;
                 nudProlongamentoDuracao.Visible = true;

@@ -114,13 +114,13 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             // Meal menus and meal plans have no price brackets, subsidies, suppliers or
             // composition, so those tabs are hidden. Only they keep the Parque tab: a menu shows
             // only the post-paid list and a meal plan only the pre-paid list.
-            if (Item.Tipo == ProdutoTipos.MenuRefeicao || Item.Tipo == ProdutoTipos.EmentaRefeicao)
+            if (Item.Tipo == ProdutoTipos.PosBar || Item.Tipo == ProdutoTipos.Parque_PrePago)
             {
                 TabControl.TabPages.Remove(tabEscaloes);
                 TabControl.TabPages.Remove(tabSubsidios);
                 TabControl.TabPages.Remove(tabFornecedores);
                 TabControl.TabPages.Remove(tabComposto);
-                if (Item.Tipo == ProdutoTipos.MenuRefeicao)
+                if (Item.Tipo == ProdutoTipos.PosBar)
                     lvParquePre1.Visible = false;
                 else
                     lvParquePos1.Visible = false;
@@ -324,7 +324,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
 
             // When the subsidy covers cost, the subsidy value is copied from the average cost and
             // the field is locked. For example, an average cost of 1.25 gives a subsidy of 1.25.
-            if (Item.SubsidioTotal == ProdutoSubsidioTipos.Subsidia_Custo)
+            if (Item.SubsidioTotal == ProdutoSubsidioTipos.PrecoCusto)
             {
                 Item.PrecoSubsidio = Item.PrecoMedioCusto;
                 nudValorSubsidio.Value = Item.PrecoMedioCusto;
@@ -361,10 +361,10 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
                 this.lvProdutoRestricoes1.ParentObject = Item;
                 lvProdutoRestricoes1.SetListMethod(() =>ProdutoRestricaoList.GetByProduto(Item));
                 lvProdutoRestricoes1.Refresh();
-                rbNegarLista.Checked = Item.RestricaoDefault == RestricaoTipos.NaoAutorizaLista;
-                rbAutorizarLista.Checked = Item.RestricaoDefault == RestricaoTipos.AutorizaLista;
-                rbAutorizarListaTodas.Checked = Item.RestricaoDefault == RestricaoTipos.AutorizaListaTodasCondicoes;
-                rbNegarListaTodas.Checked = Item.RestricaoDefault == RestricaoTipos.NaoAutorizaListaTodasCondicoes;
+                rbNegarLista.Checked = Item.RestricaoDefault == RestricaoTipos.NegarLista;
+                rbAutorizarLista.Checked = Item.RestricaoDefault == RestricaoTipos.Autorizar;
+                rbAutorizarListaTodas.Checked = Item.RestricaoDefault == RestricaoTipos.AutorizarListaTodos;
+                rbNegarListaTodas.Checked = Item.RestricaoDefault == RestricaoTipos.NegarListaTodos;
             }
             lvProdutoRestricoes1.Enabled = chkAtivar.Checked;
             rbNegarLista.Enabled = chkAtivar.Checked;

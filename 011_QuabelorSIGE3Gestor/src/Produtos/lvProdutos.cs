@@ -132,7 +132,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
                         if (g.Tipo == ProdutoGrupoTipos.Passaportes)
                         {
                             Produto p = base.CreateItem() as Produto;
-                            p.Tipo = ProdutoTipos.Passe;
+                            p.Tipo = ProdutoTipos.Bus_Passe;
                             return p;
                         }
                     }
@@ -183,7 +183,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
 
             // Passes get their own editor. Every other type uses the viewer set in the
             // constructor.
-            if (p.Tipo == ProdutoTipos.Passe)
+            if (p.Tipo == ProdutoTipos.Bus_Passe)
                 return new ivProdutoPasse();
 
             return base.CreateEditor(item);

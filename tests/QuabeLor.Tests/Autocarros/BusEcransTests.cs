@@ -223,7 +223,7 @@ namespace QuabeLor.Tests.Autocarros
             }));
             // A pass is priced by its buyer's zone group: the groups of the pass (BusProdutoZona) that hold his zone, and
             // among them the one with his zone, as BusPeriodoPasseBusinessBase.GetPreco reads them through his rules.
-            var passe = new QuabeLor.Business.Produtos.Produto(db) { Descricao = Nome("Passe"), Tipo = QuabeLor.Business.Produtos.ProdutoTipos.Passe };
+            var passe = new QuabeLor.Business.Produtos.Produto(db) { Descricao = Nome("Passe"), Tipo = QuabeLor.Business.Produtos.ProdutoTipos.Bus_Passe };
             var outroGrupo = new BusZonaGrupo(db) { Nome = Nome("Grupo"), PrecoEscola = 4m };
             Assert.True(passe.Insert() > 0 && outroGrupo.Insert() > 0);
             var ligacoes = new[] { new BusProdutoZona(db) { refProduto = passe.ID, refGrupoZona = grupo.ID }, new BusProdutoZona(db) { refProduto = passe.ID, refGrupoZona = outroGrupo.ID } };

@@ -21,7 +21,7 @@ namespace QuabeLor.Tests.Canteen
             QuabeLor.Tests.Data.TestApp.Start();
             var db = Sige3AppBase.Database;
             string nome = "M" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var venda = new Produto(db) { Descricao = "Menu " + nome, Codigo = nome, Tipo = ProdutoTipos.Menu };
+            var venda = new Produto(db) { Descricao = "Menu " + nome, Codigo = nome, Tipo = ProdutoTipos.Prolongamento };
             venda.Insert();
             var prato = new Produto(db) { Descricao = "Prato " + nome, Codigo = "P" + nome };
             prato.Insert();

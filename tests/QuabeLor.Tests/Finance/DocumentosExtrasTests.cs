@@ -36,7 +36,7 @@ namespace QuabeLor.Tests.Finance
             var database = Sige3AppBase.Database;
             var rvm = new REAPRVM(database) { Nome = "RVM " + Guid.NewGuid().ToString("N").Substring(0, 6) };
             rvm.Insert();
-            var t = new REAPTransaction(database) { Data = DateTime.Now, refREAPRVM = rvm.ID, Valor = 0.10m, TransactionStatus = REAPTransactionStatus.COMPLETED };
+            var t = new REAPTransaction(database) { Data = DateTime.Now, refREAPRVM = rvm.ID, Valor = 0.10m, TransactionStatus = REAPTransactionStatus.TransactionOK };
             t.Insert();
 
             using (var f = new System.Windows.Forms.Form())
@@ -47,7 +47,7 @@ namespace QuabeLor.Tests.Finance
                 f.Show();
                 REAPTransaction listada = lv.List.Cast<REAPTransaction>().Single(x => x.ID == t.ID);
                 Assert.Equal(rvm.Nome, listada.RVMNome);
-                Assert.Equal(REAPTransactionStatus.COMPLETED, listada.TransactionStatus);
+                Assert.Equal(REAPTransactionStatus.TransactionOK, listada.TransactionStatus);
             }
         }
     }

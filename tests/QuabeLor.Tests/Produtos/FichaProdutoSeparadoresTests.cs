@@ -88,7 +88,7 @@ namespace QuabeLor.Tests.Produtos
                     var iv = Abrir(p, f);
                     Assert.IsType<ivProdutos>(iv);
                     Assert.Equal(p.ID, ((Produto)iv.Item).ID);
-                    Assert.IsType<ivProdutoPasse>(new lvProdutos().CreateEditor(NovoProduto(ProdutoTipos.Passe)));
+                    Assert.IsType<ivProdutoPasse>(new lvProdutos().CreateEditor(NovoProduto(ProdutoTipos.Bus_Passe)));
                     Ecras.Campo<NumericUpDown>(iv, "nudPrecoBase").Text = "1,50";
                     f.ValidateChildren();
                     var gravado = iv.Save();
@@ -231,7 +231,7 @@ namespace QuabeLor.Tests.Produtos
         [Fact]
         public void J234_ParquePosPagoNaFichaDoMenu()
         {
-            Produto p = NovoProduto(ProdutoTipos.MenuRefeicao);
+            Produto p = NovoProduto(ProdutoTipos.PosBar);
             var regra = new AcessoRegra(Sige3AppBase.Database) { Nome = "Parque " + p.Codigo };
             regra.Insert();
             var r = new ProdutoParquePos(Sige3AppBase.Database) { refProduto = p.ID, refRegra = regra.ID, Tempo = 60, Preco = 1m };
@@ -274,7 +274,7 @@ namespace QuabeLor.Tests.Produtos
         public void J237_ZonasDescontosEPeriodosNaFichaDoPasse()
         {
             var db = Sige3AppBase.Database;
-            Produto passe = NovoProduto(ProdutoTipos.Passe);
+            Produto passe = NovoProduto(ProdutoTipos.Bus_Passe);
             new BusProdutoZona(db) { refProduto = passe.ID, refGrupoZona = 7 }.Insert();
             var d = new BusProdutoDesconto(db) { refProduto = passe.ID, Desconto = 0.5 };
             d.Insert();

@@ -115,7 +115,7 @@ namespace QuabeLor.SIGE3.Reports.Mapas.Movimentos
                     d.Tipo == TiposDocumento.VD || 
                     d.Tipo == TiposDocumento.FS)
                 {
-                    if (d.Vendas == ProdutoTipos.Refeicoes)
+                    if (d.Vendas == ProdutoTipos.Refeicao)
                         _refeicoesVendidas += d.Valor;
                     else
                         _vendasEfectuadas += d.Valor;
@@ -126,7 +126,7 @@ namespace QuabeLor.SIGE3.Reports.Mapas.Movimentos
                     d.Tipo == TiposDocumento.NEFS||
                     d.Tipo == TiposDocumento.REFA)
                 {
-                    if (d.Vendas == ProdutoTipos.Refeicoes)
+                    if (d.Vendas == ProdutoTipos.Refeicao)
                         _refeicoesRetornadas += d.Valor;
                     else
                         _vendasRetornadas += d.Valor;

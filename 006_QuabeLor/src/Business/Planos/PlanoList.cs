@@ -28,7 +28,7 @@ namespace QuabeLor.Business.Planos
         public static PlanoList GetByVendas()
         {
             PlanoList l = GetByTipo(QuabeLor.Types.Enums2.PlanoTipos.Venda);
-            l.AddRange(GetByTipo(QuabeLor.Types.Enums2.PlanoTipos.VendaSubsidiada));
+            l.AddRange(GetByTipo(QuabeLor.Types.Enums2.PlanoTipos.Subsidiado));
             l.AddRange(GetByTipo(QuabeLor.Types.Enums2.PlanoTipos.VendaManuais));
             return l;
         }

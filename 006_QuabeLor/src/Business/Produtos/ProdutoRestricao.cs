@@ -60,7 +60,7 @@ namespace QuabeLor.Business.Produtos
                 switch (Tipo)
                 {
                     case ProdutoRestricaoTipos.Utilizador: return Nome(new Utilizador(Database), refUtilizador);
-                    case ProdutoRestricaoTipos.GrupoUtilizador: return Nome(new UtilizadorGrupo(Database), refUtilizadorGrupo);
+                    case ProdutoRestricaoTipos.Grupo: return Nome(new UtilizadorGrupo(Database), refUtilizadorGrupo);
                     case ProdutoRestricaoTipos.Escalao: return Nome(new dbEscalao(Database), refEscalao);
                     case ProdutoRestricaoTipos.ClasseUtilizador: return Nome(new UtilizadorClasse(Database), refClasse);
                     case ProdutoRestricaoTipos.Ano: return Nome(new Ano(Database), refAno);
@@ -82,7 +82,7 @@ namespace QuabeLor.Business.Produtos
             {
                 case ProdutoRestricaoTipos.Todos: return true;
                 case ProdutoRestricaoTipos.Utilizador: return ut != null && ut.ID == refUtilizador;
-                case ProdutoRestricaoTipos.GrupoUtilizador: return ut != null && ut.Grupos.Exists(g => g.ID == refUtilizadorGrupo);
+                case ProdutoRestricaoTipos.Grupo: return ut != null && ut.Grupos.Exists(g => g.ID == refUtilizadorGrupo);
                 case ProdutoRestricaoTipos.Escalao: return escalaoID != 0 && escalaoID == refEscalao;
                 case ProdutoRestricaoTipos.ClasseUtilizador: return classeID != 0 && classeID == refClasse;
                 case ProdutoRestricaoTipos.Turma: return turma != null && turma.ID == refTurma;

@@ -7,7 +7,7 @@ namespace QuabeLor.Business.Produtos
     {
         Todos = 0,
         Utilizador = 1,
-        GrupoUtilizador = 2,
+        Grupo = 2,
         Escalao = 3,
         ClasseUtilizador = 4,
         Ano = 5,
@@ -15,7 +15,5 @@ namespace QuabeLor.Business.Produtos
         Turma = 7,
         Armazem = 8,
         Ninguem = 9,
-        Grupo = GrupoUtilizador,
-        Classe = ClasseUtilizador
     }
 }

@@ -9,8 +9,5 @@ namespace QuabeLor.Business.Produtos
         Total,
         PrecoCusto,
         Sem_Subsidio,
-        pstValorManual = Parcial,
-        pstTotalidade = Total,
-        Subsidia_Custo = PrecoCusto
     }
 }

@@ -7,7 +7,6 @@ namespace QuabeLor.Types.Enums
     {
         Posto,
         Estabelecimento,
-        ClasseUtilizador,
-        UtilizadorClasse = ClasseUtilizador
+        ClasseUtilizador
     }
 }

@@ -5,11 +5,9 @@ namespace QuabeLor.Types.Enums
     /// </summary>
     public enum ParqueProdutoTipos
     {
-        Normal,
+        Null,
         PosPago,
         PréPago,
-        // nomes com que as regras de acesso os escrevem (a recarga é o pré-pago)
-        NaoDefinido = Normal, Null = Normal, Pospago = PosPago, Recarga = PréPago, None = Normal,
         // regra de acesso de um grupo limitada aos produtos de refeição (valor escolhido aqui)
         Refeicoes = 3
     }

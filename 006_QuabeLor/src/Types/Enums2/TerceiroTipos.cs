@@ -7,8 +7,6 @@ namespace QuabeLor.Types.Enums2
     {
         Seleccionar = -1000,
         Cliente = 1,
-        Fornecedor = 2,
-        Fornecedores = Fornecedor,
-        Particular = Cliente,
+        Fornecedor = 2
     }
 }

@@ -119,7 +119,7 @@ namespace QuabeLor.Forms.NewForms {
                     break;
                 case UserPickerControl.PickerTipo.TerceiroFornecedor:
                     terceirolist = new TerceiroList(Sige3AppBase.Database);
-                    terceirolist.SelectByTipo(Types.Enums2.TerceiroTipos.Fornecedores);
+                    terceirolist.SelectByTipo(Types.Enums2.TerceiroTipos.Fornecedor);
                     break;
             }
             GridFormat();

@@ -432,7 +432,7 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.Componetes
                 return false;
             if (DocLinha.Produto == null)
                 return false;
-            if (DocLinha.Produto.Tipo == ProdutoTipos.Menu)
+            if (DocLinha.Produto.Tipo == ProdutoTipos.Prolongamento)
                 return true;
 
             return false;

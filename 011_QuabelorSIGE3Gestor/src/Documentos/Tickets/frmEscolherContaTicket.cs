@@ -40,7 +40,7 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.Tickets
             cPlano.ValueMember = "PlanoID";
             // Set after DisplayMember and ValueMember so the list binds with those members from
             // the start.
-            cPlano.DataSource = PlanoList.GetByTipo(QuabeLor.Types.Enums2.PlanoTipos.ContaBancaria);
+            cPlano.DataSource = PlanoList.GetByTipo(QuabeLor.Types.Enums2.PlanoTipos.Banco);
         }
 
         /// <summary>

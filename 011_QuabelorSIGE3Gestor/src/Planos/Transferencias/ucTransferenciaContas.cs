@@ -219,7 +219,7 @@ namespace QuabeLor.SIGE3.Gestor.Planos.Transferencias
 			
 			// The origin picker always lists cash accounts only, whatever filter SetDefaultParams
 			// has stored.
-			p = lvPlano.ShowSelect(PlanoTipos.CONTA_CAIXA_ONLY);
+			p = lvPlano.ShowSelect(PlanoTipos.Caixa);
 			
 			if(p != null)
 			{
@@ -254,7 +254,7 @@ namespace QuabeLor.SIGE3.Gestor.Planos.Transferencias
 			}
 			else
 			{
-				Plano p = lvPlano.ShowSelect(PlanoTipos.CONTA_CAIXA_ONLY);
+				Plano p = lvPlano.ShowSelect(PlanoTipos.Caixa);
 				
 				if(p != null)
 				{

@@ -398,7 +398,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
               r.refCiclo = _tipoID;
             else if (_tipo == ProdutoRestricaoTipos.Turma)
               r.refTurma = _tipoID;
-            else if (_tipo == ProdutoRestricaoTipos.Classe)
+            else if (_tipo == ProdutoRestricaoTipos.ClasseUtilizador)
               r.refClasse = _tipoID;
 
 
@@ -480,7 +480,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
                 exceptions[i].Update();
               }
             }
-            else if (_tipo == ProdutoRestricaoTipos.Classe)
+            else if (_tipo == ProdutoRestricaoTipos.ClasseUtilizador)
             {
               // Classe exceptions are matched on type alone, regardless of _tipoID, so all of them
               // are removed.
@@ -498,11 +498,11 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
         if (rbAutorizarLista.Checked)
           produto.RestricaoDefault = RestricaoTipos.Autorizar;
         else if (rbAutorizarListaTodas.Checked)
-          produto.RestricaoDefault = RestricaoTipos.AutorizarTodos;
+          produto.RestricaoDefault = RestricaoTipos.AutorizarListaTodos;
         else if (rbNegarLista.Checked)
-          produto.RestricaoDefault = RestricaoTipos.Negar;
+          produto.RestricaoDefault = RestricaoTipos.NegarLista;
         else if (rbNegarListaTodas.Checked)
-          produto.RestricaoDefault = RestricaoTipos.NegarTodos;
+          produto.RestricaoDefault = RestricaoTipos.NegarListaTodos;
         produto.Update();
         Progress.Value++;
         lblCurrentEntity.Text = produto.Descricao;

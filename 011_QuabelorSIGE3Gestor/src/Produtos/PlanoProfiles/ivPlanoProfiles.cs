@@ -183,7 +183,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.PlanoProfiles
             };
             // The VAT account is picked only from VAT-type plans. Sales and returns use the sales
             // list.
-            cmbIVA.Bind(Item, "refPlanoVendaIva", "Nome", () => PlanoList.GetByTipo(PlanoTipos.PlanoVendaIva), subButton);
+            cmbIVA.Bind(Item, "refPlanoVendaIva", "Nome", () => PlanoList.GetByTipo(PlanoTipos.Imposto), subButton);
             cbTipoConta.Bind<ContaTipos>(Item, "ContaTipoAsInt", EnumT.ToString);
             cmbDevolucoes.Bind(Item, "refPlanoVendaDev", "Nome", PlanoList.GetByVendas, subButton);
             cmbDevolucoes.BindRefresh = () => {

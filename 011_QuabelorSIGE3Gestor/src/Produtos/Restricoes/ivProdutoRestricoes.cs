@@ -73,7 +73,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Restricoes
             cmbEscalao.Visible = Item.Tipo == ProdutoRestricaoTipos.Escalao;
             ucUserSelector.Visible = Item.Tipo == ProdutoRestricaoTipos.Utilizador;
             cmbArmazem.Visible = Item.Tipo == ProdutoRestricaoTipos.Armazem;
-            cmbGrupo.Visible = Item.Tipo == ProdutoRestricaoTipos.GrupoUtilizador;
+            cmbGrupo.Visible = Item.Tipo == ProdutoRestricaoTipos.Grupo;
             cmbAno.Visible = Item.Tipo == ProdutoRestricaoTipos.Ano;
             cmbCiclo.Visible = Item.Tipo == ProdutoRestricaoTipos.Ciclo;
             cmbTurma.Visible = Item.Tipo == ProdutoRestricaoTipos.Turma;
@@ -111,7 +111,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Restricoes
             cmbEscalao.Visible = Item.Tipo == ProdutoRestricaoTipos.Escalao;
             ucUserSelector.Visible = Item.Tipo == ProdutoRestricaoTipos.Utilizador;
             cmbArmazem.Visible = Item.Tipo == ProdutoRestricaoTipos.Armazem;
-            cmbGrupo.Visible = Item.Tipo == ProdutoRestricaoTipos.GrupoUtilizador;
+            cmbGrupo.Visible = Item.Tipo == ProdutoRestricaoTipos.Grupo;
             cmbAno.Visible = Item.Tipo == ProdutoRestricaoTipos.Ano;
             cmbCiclo.Visible = Item.Tipo == ProdutoRestricaoTipos.Ciclo;
             cmbTurma.Visible = Item.Tipo == ProdutoRestricaoTipos.Turma;
@@ -127,7 +127,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Restricoes
             if (Item.Tipo != ProdutoRestricaoTipos.Armazem)
                 Item.refArmazem = 0;
 
-            if (Item.Tipo != ProdutoRestricaoTipos.GrupoUtilizador)
+            if (Item.Tipo != ProdutoRestricaoTipos.Grupo)
                 Item.refUtilizadorGrupo = 0;
 
             if (Item.Tipo != ProdutoRestricaoTipos.Ano)

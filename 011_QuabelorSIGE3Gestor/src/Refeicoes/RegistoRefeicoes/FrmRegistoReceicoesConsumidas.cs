@@ -58,7 +58,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.RegistoRefeicoes
         {
             cmbPeriod.Bind(this, "PeriodoId", ProdPeriodoList.GetAll());
             cmbRefeitorio.Bind(this, "RefeitorioId", RefeitorioList.SelectAll(Sige3AppBase.Database));
-            cmbProd.Bind(this, "ProdutoId", ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.RefeicaoOuConsumo));
+            cmbProd.Bind(this, "ProdutoId", ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.Refeicao));
             diaPickerI.Bind(this, "DataI");
             diaPickerF.Bind(this, "DataF");
         }

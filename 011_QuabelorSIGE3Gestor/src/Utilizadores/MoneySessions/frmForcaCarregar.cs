@@ -56,7 +56,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.MoneySessions
 
             cCaixa.ValueMember = "PlanoID";
             cCaixa.DisplayMember = "Nome";
-            cCaixa.DataSource = PlanoList.GetByTipo(Types.Enums2.PlanoTipos.ModoPagamento);
+            cCaixa.DataSource = PlanoList.GetByTipo(Types.Enums2.PlanoTipos.Caixa);
 
             cModo.ValueMember = "ID";
             cModo.DisplayMember = "Nome";

@@ -97,7 +97,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Refeicoes
                 UtilizadorClasse cc = _ut.UtilizadorClasse;
                 var re = ProdutoPrecoCategoriaList.GetByProduto(pr);
                 List<ProdutoPrecoCategoria> retRe = re.FindAll(k =>
-                    k.Tipo == ProdutoPrecoCategoriaTipos.UtilizadorClasse && cc.ID == k.refUtilizadorClasse);
+                    k.Tipo == ProdutoPrecoCategoriaTipos.Classe && cc.ID == k.refUtilizadorClasse);
 
                 if (retRe.Count > 0)
                 {
@@ -118,7 +118,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Refeicoes
             {
                 var re = ProdutoPrecoCategoriaList.GetByProduto(pr);
                 List<ProdutoPrecoCategoria> retRe = re.FindAll(k =>
-                    k.Tipo == ProdutoPrecoCategoriaTipos.TabelaPreco && MioApplication.SIGE.POS.Params.TabelaPreco.ID == k.refTabelaPreco);
+                    k.Tipo == ProdutoPrecoCategoriaTipos.Tabela && MioApplication.SIGE.POS.Params.TabelaPreco.ID == k.refTabelaPreco);
 
                 if (retRe.Count > 0)
                 {

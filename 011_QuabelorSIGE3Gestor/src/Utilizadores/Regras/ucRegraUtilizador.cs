@@ -78,7 +78,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Regras
 
             // The handlers read the bound record's properties, not the controls. A product can be
             // picked only once a type other than NaoDefinido is set.
-            if (AcessoRegraUtilizador.tipoproduto == ParqueProdutoTipos.NaoDefinido)
+            if (AcessoRegraUtilizador.tipoproduto == ParqueProdutoTipos.Null)
                 cbProduto.Enabled = false;
             else
                 cbProduto.Enabled = true;
@@ -172,7 +172,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Regras
             {
                 // Once a record has a defined type, the type combo is locked. The product combo
                 // stays editable.
-                if (AcessoRegraUtilizador.tipoproduto != ParqueProdutoTipos.NaoDefinido)
+                if (AcessoRegraUtilizador.tipoproduto != ParqueProdutoTipos.Null)
                     cbtipo.Enabled = false;
                 // The combo binds the integer form of the type, matching the list's "Value"
                 // member.
@@ -194,10 +194,10 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Regras
             var lstProd = new ProdutoList(Sige3AppBase.Database);
             // Types other than Pospago and Recarga make no Select call, so the list is returned as
             // constructed.
-            if (AcessoRegraUtilizador.tipoproduto == ParqueProdutoTipos.Pospago)
-                lstProd.SelectByTipo(ProdutoTipos.PrePago);
-            else if (AcessoRegraUtilizador.tipoproduto == ParqueProdutoTipos.Recarga)
-                lstProd.SelectByTipo(ProdutoTipos.PosPago);
+            if (AcessoRegraUtilizador.tipoproduto == ParqueProdutoTipos.PosPago)
+                lstProd.SelectByTipo(ProdutoTipos.Parque_PrePago);
+            else if (AcessoRegraUtilizador.tipoproduto == ParqueProdutoTipos.PréPago)
+                lstProd.SelectByTipo(ProdutoTipos.PosBar);
             return lstProd;
         }
 

@@ -7,7 +7,5 @@ namespace QuabeLor.Business.Produtos.Categorias
     {
         Classe = 0,
         Tabela = 1,
-        UtilizadorClasse = Classe,
-        TabelaPreco = Tabela
     }
 }

@@ -12,6 +12,5 @@ namespace QuabeLor.Business.Produtos.Desconto
         Ano = 4,
         Turma = 5,
         UtilizadorClasse = 6,
-        UtilizadorGrupo = Grupo
     }
 }

@@ -75,7 +75,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos
            
             this.cmbRegra.Bind<AcessoRegraList>(Item, "refAcessoRegra");
             this.cmbTipo.Bind<ParqueProdutoTipos>(Item, "tipoproduto");
-            this.cmbProduto.Bind(Item, "refProduto", "Descricao", ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.Servicos));
+            this.cmbProduto.Bind(Item, "refProduto", "Descricao", ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.Servico));
 
             this.chkUsaValidade.Checked = Item.UtilizaValidade;
             this.chkVerificaFim.Checked = Item.ValidadeFimActiva;
@@ -85,7 +85,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos
 
             cdtInicio.Bind(Item, "ValidadeInicio");
             cdtFim.Bind(Item, "ValidadeFim");
-            if (Item.tipoproduto == ParqueProdutoTipos.None)
+            if (Item.tipoproduto == ParqueProdutoTipos.Null)
             {
                 cmbProduto.Visible = cLabel3.Visible = false;
             }
@@ -107,7 +107,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos
 
         private void cmbTipo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Item.tipoproduto == ParqueProdutoTipos.None)
+            if (Item.tipoproduto == ParqueProdutoTipos.Null)
             {
                 cmbProduto.Visible = cLabel3.Visible = false;
             }
@@ -116,8 +116,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos
                 cmbProduto.Visible = cLabel3.Visible = true;
             }
 
-            ProdutoTipos tipo = ProdutoTipos.Servicos;
-            if (cmbTipo.GetSelected<ParqueProdutoTipos>() == ParqueProdutoTipos.Refeicoes) tipo = ProdutoTipos.Refeicoes;
+            ProdutoTipos tipo = ProdutoTipos.Servico;
+            if (cmbTipo.GetSelected<ParqueProdutoTipos>() == ParqueProdutoTipos.Refeicoes) tipo = ProdutoTipos.Refeicao;
 
             cmbProduto.Bind(Item, "refProduto", "Descricao", ProdutoList.SelectByTipo(Sige3AppBase.Database, tipo));
         }
