@@ -239,10 +239,10 @@ namespace QuabeLor.SIGE3.Reports
             {
                 switch (cols(LevelCount)[i].Align)
                 {
-                    case Business.Relatorios.Enums.Alinhamento.Direita:
+                    case Business.Relatorios.Enums.Alinhamento.Right:
                         draw.TextRVC(left + cols(LevelCount)[i].x, y0, cols(LevelCount)[i].xx, h, cols(LevelCount)[i].Nome);
                         break;
-                    case Business.Relatorios.Enums.Alinhamento.Centrado:
+                    case Business.Relatorios.Enums.Alinhamento.Center:
                         draw.TextCVC(left + cols(LevelCount)[i].x, y0, cols(LevelCount)[i].xx, h, cols(LevelCount)[i].Nome);
                         break;
                     default:
@@ -266,10 +266,10 @@ namespace QuabeLor.SIGE3.Reports
             {
                 switch (cols(level)[i].Align)
                 {
-                    case Business.Relatorios.Enums.Alinhamento.Direita:
+                    case Business.Relatorios.Enums.Alinhamento.Right:
                         draw.TextRVC(left + cols(level)[i].x, y0, cols(level)[i].xx, h, cols(level)[i].Nome);
                         break;
-                    case Business.Relatorios.Enums.Alinhamento.Centrado:
+                    case Business.Relatorios.Enums.Alinhamento.Center:
                         draw.TextCVC(left + cols(level)[i].x, y0, cols(level)[i].xx, h, cols(level)[i].Nome);
                         break;
                     default:
@@ -441,10 +441,10 @@ namespace QuabeLor.SIGE3.Reports
 
                 switch (cols(LevelCount)[i].Align)
                 {
-                    case Business.Relatorios.Enums.Alinhamento.Direita:
+                    case Business.Relatorios.Enums.Alinhamento.Right:
                         draw.TextRVC(left + cols(LevelCount)[i].x, y0+0, cols(LevelCount)[i].xx, h, s);
 						break;
-                    case Business.Relatorios.Enums.Alinhamento.Centrado:
+                    case Business.Relatorios.Enums.Alinhamento.Center:
                         draw.TextCVC(left + cols(LevelCount)[i].x, y0+0, cols(LevelCount)[i].xx, h, s);
 						break;
                     default:
@@ -553,10 +553,10 @@ namespace QuabeLor.SIGE3.Reports
                 string col = line[i];
                 switch (cols(level)[i].Align)
                 {
-                    case Business.Relatorios.Enums.Alinhamento.Direita:
+                    case Business.Relatorios.Enums.Alinhamento.Right:
                         draw.TextRVC(left + cols(level)[i].x, y0, cols(level)[i].xx, yy, col);
                         break;
-                    case Business.Relatorios.Enums.Alinhamento.Centrado:
+                    case Business.Relatorios.Enums.Alinhamento.Center:
                         draw.TextCVC(left + cols(level)[i].x, y0, cols(level)[i].xx, yy, col);
                         break;
                     default:

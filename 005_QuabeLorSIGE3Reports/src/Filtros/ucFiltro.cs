@@ -132,7 +132,7 @@ namespace QuabeLor.SIGE3.Reports.Filtros
            // leaves visibility as it was.
            switch (Filtro.Tipo)
            {
-               case FiltroTipos.Objecto:
+               case FiltroTipos.List:
                    cbQuery.Visible = true;
                    cbCampo.Visible = true;
                    chkMostraCampo.Visible = true;

@@ -251,12 +251,12 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
                         list.Add(filter);
                     }
                 }
-                else if (fgs.Filtro != null && fgs.Filtro.Tipo == FiltroTipos.Text)
+                else if (fgs.Filtro != null && fgs.Filtro.Tipo == FiltroTipos.Texto)
                 {
                         t = new RelatorioFiltroTexto(fgs.Filtro, fgs.Campo);
                         lTexto.Add(t);
                         
-                }else if (fgs.Filtro != null && fgs.Filtro.Tipo == FiltroTipos.Datas)
+                }else if (fgs.Filtro != null && fgs.Filtro.Tipo == FiltroTipos.Data)
                 {
                     RelatorioFiltroDatasBase fd = new RelatorioFiltroDatasBase(fgs.Filtro, fgs.Filtro.TipoData);
                     // Only one date filter per type is kept, so a second date filter of the same
@@ -296,7 +296,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
         private void ClearDatas(FiltroGruposList fgl)
         {
             // Returns early when no filter set in the report contains a date filter.
-            if (_r.FiltroGrupos.FindIndex(p => p.FiltroGrupo != null && p.FiltroGrupo.FiltroGrupos.FindIndex(k => k.Filtro.Tipo == FiltroTipos.Datas) != -1)==-1)
+            if (_r.FiltroGrupos.FindIndex(p => p.FiltroGrupo != null && p.FiltroGrupo.FiltroGrupos.FindIndex(k => k.Filtro.Tipo == FiltroTipos.Data) != -1)==-1)
                     return;
             
             for (int index = Datas.Count-1; index >= 0; index--)
@@ -450,7 +450,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
                             // itself, so its return value is not needed here.
                             GetFiltroPai(f, new List<RelatorioFiltroListBase>(), issmal);
                         }
-                        else if (f.Tipo == FiltroTipos.Datas)
+                        else if (f.Tipo == FiltroTipos.Data)
                         {
                             RelatorioFiltroDatasBase fd = new RelatorioFiltroDatasBase(f, f.TipoData);
 
@@ -458,7 +458,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
                             if (NovoTipoDatas(_datas, f))
                                 _datas.Add(fd);
                         }
-                        else if (f.Tipo == FiltroTipos.Number)
+                        else if (f.Tipo == FiltroTipos.Numero)
                         {
                             RelatorioFiltroNumeroBase fn = new RelatorioFiltroNumeroBase(f);
 

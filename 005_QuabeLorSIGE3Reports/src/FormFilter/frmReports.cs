@@ -391,7 +391,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
             if(QuabeLor.Sige3.Business.Sige3AppBase.Instance.IsUnicard)
                 tipo = Business.Relatorios.Enums.FinalRelatorioTipos.Unicard;
             else
-                 tipo = Business.Relatorios.Enums.FinalRelatorioTipos.Ok;
+                 tipo = Business.Relatorios.Enums.FinalRelatorioTipos.Sige;
 
             rList.SelectRowByGrupoRelatorioNotSub(((ReportGrupo)cbRPTGroups.SelectedItem).ID, (int)tipo);
             // A stored report is dropped when its "Relatorio_<number>" permission is not enabled.

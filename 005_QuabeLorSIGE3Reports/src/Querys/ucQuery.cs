@@ -109,7 +109,7 @@ namespace QuabeLor.SIGE3.Reports.Querys
             var fl = Querys.FilterChoose.frmFiltroChoose.Run(default(ListBase.ViewTypes));
             if (fl != null)
             {
-                if (fl.Tipo == QuabeLor.Business.Relatorios.Enums.FiltroTipos.Tabela)
+                if (fl.Tipo == QuabeLor.Business.Relatorios.Enums.FiltroTipos.Opcional)
                 {
                     // Table filters carry an extra "I!" marker after the "?". For example, ID 12
                     // with title Aluno gives "<#12?I!Aluno#>".

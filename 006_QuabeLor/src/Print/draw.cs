@@ -492,7 +492,7 @@ namespace QuabeLor.Print
             hhmax = (img.Height * w);
             switch (horizontal)
             {
-                case Alinhamento.Left:
+                case Alinhamento.Esquerda:
                     break;
                 case Alinhamento.Center:
                     xx1 += ((ww - wwmax) / 2.0f);
@@ -503,7 +503,7 @@ namespace QuabeLor.Print
             }
             switch (vertical)
             {
-                case Alinhamento.Left:
+                case Alinhamento.Esquerda:
                     break;
                 case Alinhamento.Center:
                     yy1 += ((zz - hhmax) / 2.0f);

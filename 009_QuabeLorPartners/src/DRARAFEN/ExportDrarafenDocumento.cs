@@ -26,7 +26,7 @@ namespace QuabeLor.Partners.DRARAFEN
         public event Action<string> ShowMessage = (p) =>
         {
             if (task != null)
-                QuabeLor.Business.Schedule.ScheduleLog.Log(QuabeLor.Business.Schedule.ScheduleLogTipo.Information, task, task.Nome, p);
+                QuabeLor.Business.Schedule.ScheduleLog.Log(QuabeLor.Business.Schedule.ScheduleLogTipo.Info, task, task.Nome, p);
         };
         static ScheduleTasks task;
 

@@ -161,7 +161,7 @@ namespace QuabeLor.Partners.SAP_Assiduidades
                             if (res == null)
                             {
                                 MioApplicationBase.Log("ExportSAPAssiduidade erro : " + templist[0].ID.ToString(), EventLogEntryType.Error);
-                                ScheduleLog.Log(ScheduleLogTipo.Erro, ScheduleTasks.GetByChave(Sige3AppBase.Database, "ProcessaRegistosSAP"), "Erro no envio de registo", "sem resposta do webservice");
+                                ScheduleLog.Log(ScheduleLogTipo.Error, ScheduleTasks.GetByChave(Sige3AppBase.Database, "ProcessaRegistosSAP"), "Erro no envio de registo", "sem resposta do webservice");
                             }
                             else
                             {
@@ -175,7 +175,7 @@ namespace QuabeLor.Partners.SAP_Assiduidades
 
                                     if (!string.IsNullOrEmpty(res.Output[a].MensagemErro))
                                     {
-                                        ScheduleLog.Log(ScheduleLogTipo.Erro, ScheduleTasks.GetByChave(Sige3AppBase.Database, "ProcessaRegistosSAP"), "Erro no envio de registo", res.Output[a].Nrtrabalhador + " > " + res.Output[a].MensagemErro);
+                                        ScheduleLog.Log(ScheduleLogTipo.Error, ScheduleTasks.GetByChave(Sige3AppBase.Database, "ProcessaRegistosSAP"), "Erro no envio de registo", res.Output[a].Nrtrabalhador + " > " + res.Output[a].MensagemErro);
                                     }
                                 }
 

@@ -27,7 +27,7 @@ namespace QuabeLor.Tests.Relatorios
             var vazio = new GrupoRelatorio(db) { Nome = nome + " c" };
             Assert.True(visivel.Insert() > 0 && escondido.Insert() > 0 && vazio.Insert() > 0);
             var todos = new Relatorio(db) { Nome = nome + "1", refGrupoRelatorio = visivel.ID, TipoRelatorio = FinalRelatorioTipos.All };
-            var sige = new Relatorio(db) { Nome = nome + "2", refGrupoRelatorio = visivel.ID, TipoRelatorio = FinalRelatorioTipos.Ok };
+            var sige = new Relatorio(db) { Nome = nome + "2", refGrupoRelatorio = visivel.ID, TipoRelatorio = FinalRelatorioTipos.Sige };
             var unicard = new Relatorio(db) { Nome = nome + "3", refGrupoRelatorio = visivel.ID, TipoRelatorio = FinalRelatorioTipos.Unicard };
             var oculto = new Relatorio(db) { Nome = nome + "4", refGrupoRelatorio = escondido.ID };
             Assert.True(todos.Insert() > 0 && sige.Insert() > 0 && unicard.Insert() > 0 && oculto.Insert() > 0);
@@ -42,7 +42,7 @@ namespace QuabeLor.Tests.Relatorios
             Assert.Equal(visivel.Nome, grupos.First(g => g.ID == visivel.ID).Designacao);
 
             var lista = new RelatorioList(db);
-            lista.SelectRowByGrupoRelatorioNotSub(visivel.ID, (int)FinalRelatorioTipos.Ok);
+            lista.SelectRowByGrupoRelatorioNotSub(visivel.ID, (int)FinalRelatorioTipos.Sige);
             Assert.Equal(new[] { todos.ID, sige.ID }, lista.Select(r => r.ID).OrderBy(i => i).ToArray());
             lista.SelectRowByGrupoRelatorioNotSub(visivel.ID, (int)FinalRelatorioTipos.Unicard);
             Assert.Equal(new[] { todos.ID, unicard.ID }, lista.Select(r => r.ID).OrderBy(i => i).ToArray());

@@ -46,7 +46,7 @@ namespace QuabeLor.Tests.Relatorios
             Assert.Equal(3, GrupoList.GetNextLevel(lido));
             Assert.Equal(new[] { sub.ID }, lido.SubRelatorios.Select(r => r.ID).ToArray());
             var porPasta = new RelatorioList(database);
-            porPasta.SelectRowByGrupoRelatorioNotSub(pasta.ID, (int)FinalRelatorioTipos.Ok);
+            porPasta.SelectRowByGrupoRelatorioNotSub(pasta.ID, (int)FinalRelatorioTipos.Sige);
             Assert.Equal(new[] { rel.ID }, porPasta.Select(r => r.ID).ToArray());
 
             Grupo primeiro = lido.Grupos.getGroupByNivel(1);
@@ -59,13 +59,13 @@ namespace QuabeLor.Tests.Relatorios
             Assert.Equal(new[] { "Saldo" }, CampoList.SelectListaByRelatorioID(database, rel.ID).Select(c => c.Designacao).ToArray());
 
             // a drawn element shown in the second level
-            var caixa = new Desenho(database) { refRelatorio = rel.ID, Tipo = DesenhoTipos.ESPACAMENTO, refID = 5 };
+            var caixa = new Desenho(database) { refRelatorio = rel.ID, Tipo = DesenhoTipos.Espacamento, refID = 5 };
             Assert.True(caixa.Insert() > 0);
             var liga = new DesenhoGrupo(database) { refDesenhoID = caixa.ID, refGrupoID = g2.ID };
             Assert.True(liga.Insert() > 0);
             var desenhos = new DesenhoList(database);
             desenhos.SelectbyRelatorio(lido);
-            Desenho desenho = desenhos.GetByTipoID(DesenhoTipos.ESPACAMENTO, 5);
+            Desenho desenho = desenhos.GetByTipoID(DesenhoTipos.Espacamento, 5);
             Assert.Equal(new[] { g2.ID }, desenho.Grupos.Select(g => g.ID).ToArray());
             Assert.Equal(2, desenho.GetNivel());
             Assert.Equal(0, desenho.DesenhoGrupos.IndexOfGrupo(g2.ID));

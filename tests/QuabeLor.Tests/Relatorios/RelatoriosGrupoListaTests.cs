@@ -28,7 +28,7 @@ namespace QuabeLor.Tests.Relatorios
             var outro = new GrupoRelatorio(db) { Nome = nome + "b" };
             Assert.True(grupo.Insert() > 0 && outro.Insert() > 0);
             var todos = new Relatorio(db) { Nome = nome + "1", refGrupoRelatorio = grupo.ID, TipoRelatorio = FinalRelatorioTipos.All };
-            var sige = new Relatorio(db) { Nome = nome + "2", refGrupoRelatorio = grupo.ID, TipoRelatorio = FinalRelatorioTipos.Ok };
+            var sige = new Relatorio(db) { Nome = nome + "2", refGrupoRelatorio = grupo.ID, TipoRelatorio = FinalRelatorioTipos.Sige };
             var unicard = new Relatorio(db) { Nome = nome + "3", refGrupoRelatorio = grupo.ID, TipoRelatorio = FinalRelatorioTipos.Unicard };
             var fora = new Relatorio(db) { Nome = nome + "4", refGrupoRelatorio = outro.ID };
             Assert.True(todos.Insert() > 0 && sige.Insert() > 0 && unicard.Insert() > 0 && fora.Insert() > 0);

@@ -69,7 +69,7 @@ namespace QuabeLor.Tests.Relatorios
             string nome = "Q" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var query = new Query(database) { Nome = nome, QuerySQL = "SELECT 1" };
             Assert.True(query.Insert() > 0);
-            var filtro = new Filtro(database) { Titulo = nome + " turma", Obrigatorio = true, Tipo = FiltroTipos.Tabela };
+            var filtro = new Filtro(database) { Titulo = nome + " turma", Obrigatorio = true, Tipo = FiltroTipos.Opcional };
             Assert.True(filtro.Insert() > 0);
             var lido = Filtro.GetByID(database, filtro.ID);
             Assert.True(lido.Obrigatorio);

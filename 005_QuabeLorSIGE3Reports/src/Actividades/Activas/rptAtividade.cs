@@ -62,10 +62,10 @@ namespace QuabeLor.SIGE3.Reports.Actividades.Activas {
 			prn.OnGetCol += new SIGEReportList2.EventGetCol(prn_OnGetCol);
 
 			prn.AddCol(1, 0, MioResources.Nome, 75, Alinhamento.Esquerda);
-			prn.AddCol(1, 1, MioResources.NProcesso, 20, Alinhamento.Centro);
-			prn.AddCol(1, 2, MioResources.Codigo, 20, Alinhamento.Centro);
-			prn.AddCol(1, 3, MioResources.Inicio, 20, Alinhamento.Centro);
-			prn.AddCol(1, 4, MioResources.Fim, 20, Alinhamento.Centro);
+			prn.AddCol(1, 1, MioResources.NProcesso, 20, Alinhamento.Center);
+			prn.AddCol(1, 2, MioResources.Codigo, 20, Alinhamento.Center);
+			prn.AddCol(1, 3, MioResources.Inicio, 20, Alinhamento.Center);
+			prn.AddCol(1, 4, MioResources.Fim, 20, Alinhamento.Center);
 
 			// Level 0 is the activity header row and level 1 holds the student columns, matching
 			// the levels handled in prn_OnGetCol.

@@ -222,11 +222,11 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design
             // one back changed.
             switch (d1.Tipo)
             {
-                case DesenhoTipos.Dados:
+                case DesenhoTipos.CaixaDados:
                     QuabeLor.Business.Relatorios.Desenhos.CaixaDado cd = QuabeLor.Business.Relatorios.Desenhos.CaixaDado.GetByID(QuabeLor.Sige3.Business.Sige3AppBase.Database, ((rptDesenho)d1).refID);
                     Design.Dados.frmCaixaDado.Update(ref cd, ref d1, FilterR, param);
                     break;
-                case DesenhoTipos.SubRelatorio:
+                case DesenhoTipos.subRelatorio:
                     QuabeLor.Business.Relatorios.Relatorio r = QuabeLor.Business.Relatorios.Relatorio.GetByID(QuabeLor.Sige3.Business.Sige3AppBase.Database, ((rptDesenho)d1).refID);
                     Design.SubReports.frmSubRelatorio.Update(ref r, ref d1, FilterR);
                     break;

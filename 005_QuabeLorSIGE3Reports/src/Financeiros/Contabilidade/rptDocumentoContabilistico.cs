@@ -89,8 +89,8 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Contabilidade
 
             rpt.AddCol(1, 0, "Codigo", xx1, Alinhamento.Esquerda);
             rpt.AddCol(1, 1, "Nome", 3 * xx1, Alinhamento.Esquerda);
-            rpt.AddCol(1, 2, "Débito", 2 * xx1, Alinhamento.Direita);
-            rpt.AddCol(1, 3, "Crédito", xx2, Alinhamento.Direita);
+            rpt.AddCol(1, 2, "Débito", 2 * xx1, Alinhamento.Right);
+            rpt.AddCol(1, 3, "Crédito", xx2, Alinhamento.Right);
 
             rpt.AddCol(0, 0, "", 90, Alinhamento.Esquerda);
             rpt.AddCol(0, 1, "", 30, Alinhamento.Esquerda);

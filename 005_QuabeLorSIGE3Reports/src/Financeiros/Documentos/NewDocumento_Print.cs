@@ -1100,7 +1100,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
         {
             _valorInicio += 4;
             int height = 27;
-            p.Bitmap(17, _valorInicio, MaxX, height, imagem, Business.Relatorios.Enums.Alinhamento.Centro);
+            p.Bitmap(17, _valorInicio, MaxX, height, imagem, Business.Relatorios.Enums.Alinhamento.Center);
             _valorInicio += 23;
         }
         public bool ImprimeFooter3 { get; set; }

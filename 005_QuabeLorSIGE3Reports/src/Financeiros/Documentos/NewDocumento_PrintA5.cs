@@ -136,7 +136,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             _valorInicio += 4;
             int h = 15;
 
-            p.Bitmap(MinX + 2, _valorInicio, MaxX, h, imagem, Alinhamento.Centro);
+            p.Bitmap(MinX + 2, _valorInicio, MaxX, h, imagem, Alinhamento.Center);
         }
 
         /// <summary>

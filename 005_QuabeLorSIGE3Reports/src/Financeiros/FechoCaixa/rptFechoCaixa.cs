@@ -93,9 +93,9 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.FechoCaixa
 
             // The column numbers 0, 1 and 2 added here are the same numbers rpt_OnGetCol and
             // rpt_OnTableFooterTotals switch on.
-            rpt.AddCol(0, 0, QuabeLor.Strings.CalteviaResources.Data, 30, Alinhamento.Centro);
+            rpt.AddCol(0, 0, QuabeLor.Strings.CalteviaResources.Data, 30, Alinhamento.Center);
             rpt.AddCol(0, 1, QuabeLor.Strings.CalteviaResources.Descricao, 95, Alinhamento.Esquerda);
-            rpt.AddCol(0, 2, QuabeLor.Strings.CalteviaResources.Valor, 30, Alinhamento.Direita);
+            rpt.AddCol(0, 2, QuabeLor.Strings.CalteviaResources.Valor, 30, Alinhamento.Right);
 
             // With no movements the user is asked; Cancel stops the print, any other answer prints
             // the empty list.

@@ -96,7 +96,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
             // date before this mode disables what it does not use.
             InitObjects();
 
-            if (value == FiltroTiposDatas.PorHora || value == FiltroTiposDatas.PorData)
+            if (value == FiltroTiposDatas.PorHora || value == FiltroTiposDatas.Data)
             {
                 gb1.Height = 60;
                 this.Height = 65;
@@ -121,7 +121,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
                 // to show pDia and set today's full-day range.
                 rbDia_CheckedChanged(null, null);
             }
-            else if (value == FiltroTiposDatas.PorAnoMes)
+            else if (value == FiltroTiposDatas.AnoMês)
             {
                 // Starts on the first day of the current month at midnight.
                 DataDe = new DateTime(Sige3AppBase.Now.Year, Sige3AppBase.Now.Month, 1, 0, 0, 0);
@@ -144,7 +144,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
                 rbMes.Enabled = false;
                 rbDia.Enabled = false;
             }
-            else if(value == FiltroTiposDatas.MesAnoFixo)
+            else if(value == FiltroTiposDatas.EntreMesesAnoFixo)
             {
                 DataDe = Sige3AppBase.Now;
 
@@ -208,7 +208,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
 
                 // PorDatas shares the range layout but must not offer the date-and-time option
                 // that the else branch just enabled.
-                if (value == FiltroTiposDatas.PorDatas)
+                if (value == FiltroTiposDatas.DataIntervaloSemHora)
                     rbEntreDatasHoras.Enabled = false;
             }
 
@@ -268,7 +268,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
                 _de = new DateTime(1900, _de.Month, _de.Day, 0, 0, 0);
 
             if(_filterDataIntervalOption != FiltroTiposDatas.PorHora 
-                && _filterDataIntervalOption != FiltroTiposDatas.PorDatasHoras)
+                && _filterDataIntervalOption != FiltroTiposDatas.DataIntervalo)
             {
                 _de = new DateTime(_de.Year, _de.Month, _de.Day, 0, 0, 0); 
             }
@@ -301,7 +301,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
                 _a = Sige3AppBase.Now;
 
             if (_filterDataIntervalOption != FiltroTiposDatas.PorHora
-                && _filterDataIntervalOption != FiltroTiposDatas.PorDatasHoras)
+                && _filterDataIntervalOption != FiltroTiposDatas.DataIntervalo)
             {
                 _a = new DateTime(_a.Year, _a.Month, _a.Day, 23, 59, 59);
             }
@@ -799,8 +799,8 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
         {
             // These single-period modes get a plain title; every other mode shows the start and
             // end dates.
-            if (FilterDataIntervalOption == FiltroTiposDatas.PorData
-                || FilterDataIntervalOption == FiltroTiposDatas.PorAnoMes)
+            if (FilterDataIntervalOption == FiltroTiposDatas.Data
+                || FilterDataIntervalOption == FiltroTiposDatas.AnoMês)
                 gb1.Text = MioResources.FiltroporData;
             else
                 gb1.Text = (MioResources.FiltroporDatas + " " + MioResources.De + " " + MioConv.DateToStr(DataDe, "")

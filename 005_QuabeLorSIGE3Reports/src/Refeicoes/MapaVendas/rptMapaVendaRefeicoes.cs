@@ -140,10 +140,10 @@ namespace QuabeLor.SIGE3.Reports.Refeicoes.MapaVendas
             rpt.AddCol(1, 0, "Dia", xx1, QuabeLor.Business.Relatorios.Enums.Alinhamento.Esquerda);
             // Level 1 column indexes 0 to 4 must stay in step with the cases in rpt_OnGetCol and
             // rpt_OnTableFooterTotals.
-            rpt.AddCol(1, 1, "Nº Recibos", xx2, QuabeLor.Business.Relatorios.Enums.Alinhamento.Direita);
-            rpt.AddCol(1, 2, "Vendas", xx2, QuabeLor.Business.Relatorios.Enums.Alinhamento.Direita);
-            rpt.AddCol(1, 3, "Anulações", xx2, QuabeLor.Business.Relatorios.Enums.Alinhamento.Direita);
-            rpt.AddCol(1, 4, "Total Diário", xx4, QuabeLor.Business.Relatorios.Enums.Alinhamento.Direita);
+            rpt.AddCol(1, 1, "Nº Recibos", xx2, QuabeLor.Business.Relatorios.Enums.Alinhamento.Right);
+            rpt.AddCol(1, 2, "Vendas", xx2, QuabeLor.Business.Relatorios.Enums.Alinhamento.Right);
+            rpt.AddCol(1, 3, "Anulações", xx2, QuabeLor.Business.Relatorios.Enums.Alinhamento.Right);
+            rpt.AddCol(1, 4, "Total Diário", xx4, QuabeLor.Business.Relatorios.Enums.Alinhamento.Right);
 
             // The level 0 post header is a single column 90 wide (three times xx1).
             rpt.AddCol(0, 0, "", xx1 + xx1 + xx1, QuabeLor.Business.Relatorios.Enums.Alinhamento.Esquerda);

@@ -42,17 +42,17 @@ namespace QuabeLor.Business.Relatorios {
 		/// </summary>
 		public static Enums.ParamentroTipos GetParametrosTipo(Enums.FiltroTipos filtroTipos, Enums.FiltroTiposDatas tipodata) {
 			switch(filtroTipos) {
-				case Enums.FiltroTipos.Listagem:
+				case Enums.FiltroTipos.List:
 					return Enums.ParamentroTipos.Lista;
 				case Enums.FiltroTipos.Data:
 					switch(tipodata) {
 						case Enums.FiltroTiposDatas.DataIntervalo :
 							return Enums.ParamentroTipos.DataIntervalo;
-						case Enums.FiltroTiposDatas.DataIntervaloSemana:
+						case Enums.FiltroTiposDatas.Semanal:
 							return Enums.ParamentroTipos.DataIntervaloSemana;
 						case Enums.FiltroTiposDatas.Data:
 							return Enums.ParamentroTipos.Data;
-						case Enums.FiltroTiposDatas.DataHora:
+						case Enums.FiltroTiposDatas.PorHora:
 							return Enums.ParamentroTipos.DataHora;
 						case Enums.FiltroTiposDatas.AnoMês:
 							return Enums.ParamentroTipos.AnoMês;

@@ -54,7 +54,7 @@ namespace QuabeLor.Business.Relatorios
         /// </summary>
         public void FilterTipo()
         {
-            FinalRelatorioTipos tipo = Sige3AppBase.Instance.IsUnicard ? FinalRelatorioTipos.Unicard : FinalRelatorioTipos.Ok;
+            FinalRelatorioTipos tipo = Sige3AppBase.Instance.IsUnicard ? FinalRelatorioTipos.Unicard : FinalRelatorioTipos.Sige;
             RemoveAll(r => r.TipoRelatorio != FinalRelatorioTipos.All && r.TipoRelatorio != tipo);
         }
 

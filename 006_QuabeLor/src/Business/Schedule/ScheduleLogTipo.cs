@@ -8,8 +8,6 @@ namespace QuabeLor.Business.Schedule
         Normal = 0,
         Info = 1,
         Error = 2,
-        Sucesso = 3,
-        // nomes com que outros ficheiros os escrevem
-        Information = Info, Erro = Error
+        Sucesso = 3
     }
 }

@@ -147,7 +147,7 @@ namespace QuabeLor.Relatorios.FilterForm
                         case ParamentroTipos.DataIntervaloSemana:
                         case ParamentroTipos.DataHora:
                         case ParamentroTipos.AnoMês:
-                            if (this[i].Filtro.TipoData == FiltroTiposDatas.Data || this[i].Filtro.TipoData == FiltroTiposDatas.DataIntervaloSemana)
+                            if (this[i].Filtro.TipoData == FiltroTiposDatas.Data || this[i].Filtro.TipoData == FiltroTiposDatas.Semanal)
                                 result += GetDataIF(this[i].Dados);
                             else
                                 result += GetDataInfo(this[i].Dados);

@@ -52,7 +52,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Espacamentos
                 {
                     Desenho d = new Desenho(Sige3AppBase.Database);
                     d.InsertTemp();
-                    d.Tipo = Business.Relatorios.Enums.DesenhoTipos.ESPACAMENTO;
+                    d.Tipo = Business.Relatorios.Enums.DesenhoTipos.Espacamento;
                     d.refRelatorio = _Relatorio.ID;
                     _d = d;
                 }
@@ -260,7 +260,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Espacamentos
             {
                 Espacamento e = (Espacamento)grid.SelectedRows[0].DataBoundItem;
                 // The drawing is matched by the ESPACAMENTO type and the spacing's ID.
-                return FilterD.GetByTipoID(Business.Relatorios.Enums.DesenhoTipos.ESPACAMENTO, e.ID);
+                return FilterD.GetByTipoID(Business.Relatorios.Enums.DesenhoTipos.Espacamento, e.ID);
             }
         }
 

@@ -149,7 +149,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Linhas
             InitList();
             // Groups only apply to group header and footer lines, so the list is enabled only for
             // those places.
-            if (DesignLinha.TipoLocal == TipoLocais.CabecalhoGrupo || DesignLinha.TipoLocal == TipoLocais.RodapeGrupo)
+            if (DesignLinha.TipoLocal == TipoLocais.Grupo_Cabeçalho || DesignLinha.TipoLocal == TipoLocais.Grupo_Rodapé)
                 clbGrupos.Enabled = true;
             else
                 clbGrupos.Enabled = false;
@@ -189,7 +189,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Linhas
             // Changing the place always clears every group check, even when switching between
             // header and footer.
             ClearList();
-            if (DesignLinha.TipoLocal == TipoLocais.CabecalhoGrupo || DesignLinha.TipoLocal == TipoLocais.RodapeGrupo)
+            if (DesignLinha.TipoLocal == TipoLocais.Grupo_Cabeçalho || DesignLinha.TipoLocal == TipoLocais.Grupo_Rodapé)
                 clbGrupos.Enabled = true;
             else
                 clbGrupos.Enabled = false;

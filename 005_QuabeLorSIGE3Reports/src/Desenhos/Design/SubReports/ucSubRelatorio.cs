@@ -194,7 +194,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports
 
             // Groups can be chosen for the group header and footer and Rodape here. At bind time only the group
             // header and footer enable them.
-            if (Relatorio.TipoLocal == TipoLocais.Grupo_Cabeçalho || Relatorio.TipoLocal == TipoLocais.Grupo_footer || Relatorio.TipoLocal == TipoLocais.Rodape)
+            if (Relatorio.TipoLocal == TipoLocais.Grupo_Cabeçalho || Relatorio.TipoLocal == TipoLocais.Grupo_footer || Relatorio.TipoLocal == TipoLocais.Relatorio_Rodapé)
                 clbGrupos.Enabled = true;
             else
                 clbGrupos.Enabled = false;

@@ -7,10 +7,9 @@ namespace QuabeLor.Business.Relatorios.Enums
     public enum Alinhamento
     {
         None = 0,
-        Left = 1,
+        Esquerda = 1,
         Center = 2,
-        Right = 3,
-        Esquerda = Left, Centro = Center, Centrado = Center, Direita = Right
+        Right = 3
     }
 
     /// <summary>
@@ -68,8 +67,6 @@ namespace QuabeLor.Business.Relatorios.Enums
         Espacamento = 3,
         pageBreak = 4,
         Imagem = 5,
-        // nomes com que as outras partes os escrevem
-        Dados = CaixaDados, SubRelatorio = subRelatorio, ESPACAMENTO = Espacamento,
         Tabela = 6, FormatacaoFiltro = 7, Relatorio = 8
     }
 
@@ -87,14 +84,12 @@ namespace QuabeLor.Business.Relatorios.Enums
     /// </summary>
     public enum FiltroTipos
     {
-        Listagem = 0,
+        List = 0,
         Data = 1,
         Numero = 2,
         Texto = 3,
         Nenhum = 4,
-        Opcional = 5,
-        // nomes com que as outras partes os escrevem
-        List = Listagem, Text = Texto, Datas = Data, Number = Numero, Objecto = Listagem, Tabela = Opcional
+        Opcional = 5
     }
 
     /// <summary>
@@ -103,19 +98,16 @@ namespace QuabeLor.Business.Relatorios.Enums
     public enum FiltroTiposDatas
     {
         DataIntervalo = 0,
-        DataIntervaloSemana = 1,
+        Semanal = 1,
         Data = 2,
-        DataHora = 3,
+        PorHora = 3,
         AnoMês = 4,
         EntreMesesAnoFixo = 5,
         DataIntervaloSemHora = 6,
         /// <summary>
         /// Filtro de datas sem opção escolhida.
         /// </summary>
-        Desactivado = 7,
-        // nomes com que os filtros de datas dos relatórios os escrevem
-        PorData = Data, PorHora = DataHora, PorDatas = DataIntervaloSemHora, PorDatasHoras = DataIntervalo,
-        Semanal = DataIntervaloSemana, PorAnoMes = AnoMês, MesAnoFixo = EntreMesesAnoFixo
+        Desactivado = 7
     }
 
     public enum FinalRelatorioTipos
@@ -124,9 +116,7 @@ namespace QuabeLor.Business.Relatorios.Enums
         Sige = 1,
         Unicard = 2,
         Hidden = 3,
-        Bilhetica = 4,
-        // os relatórios que uma instalação SIGE lista
-        Ok = Sige
+        Bilhetica = 4
     }
 
     public enum GraficosTipos
@@ -214,9 +204,7 @@ namespace QuabeLor.Business.Relatorios.Enums
         Lista = 2,
         Grupo_Rodapé = 3,
         Relatorio_Rodapé = 4,
-        Grupo_footer = 5,
-        // nomes com que os ecrãs do desenhador os escrevem
-        CabecalhoGrupo = Grupo_Cabeçalho, RodapeGrupo = Grupo_Rodapé, Rodape = Relatorio_Rodapé
+        Grupo_footer = 5
     }
 
     /// <summary>
