@@ -87,7 +87,7 @@ namespace QuabeLor.SIGE3.Reports
             int y0 = 0;
             // A null document takes the normal header branch. The later Escola lookups pass
             // ac?.Entidade, so they get null there.
-            if (ac != null && ac.TipoDocumentoTipo== Types.Enums2.TiposDocumento.Apuramentos)
+            if (ac != null && ac.TipoDocumentoTipo== Types.Enums2.TiposDocumento.CarregamentoSocial)
             {
                 draw.TextCL(0, xx, 4, CalteviaApplication.SIGE.Sistema.Params.CarregamentoSocialCabecalho);
                 draw.Line();

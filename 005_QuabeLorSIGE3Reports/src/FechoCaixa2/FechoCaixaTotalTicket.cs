@@ -153,7 +153,7 @@ namespace QuabeLor.SIGE3.Reports.FechoCaixa2
                 if (pcc.Documento != null)
                     switch (pcc.Documento.TipoDocumentoTipo)
                     {
-                        case TiposDocumento.Fatura:
+                        case TiposDocumento.Factura:
                         case TiposDocumento.FaturaOnline:
                             {
                                 TotalVendaDinheiro += pcc.Valor;
@@ -165,7 +165,7 @@ namespace QuabeLor.SIGE3.Reports.FechoCaixa2
                                 TotalRecibo += pcc.Valor;
                                 break;
                             }
-                        case TiposDocumento.ReciboAdiantamento:
+                        case TiposDocumento.DocumentoPagamento:
                             {
                                 TotalReciboAdiantamento += pcc.Valor;
                                 break;
@@ -175,13 +175,13 @@ namespace QuabeLor.SIGE3.Reports.FechoCaixa2
                                 TotalRestituicao += pcc.Valor;
                                 break;
                             }
-                        case TiposDocumento.EntregaNumerario:
+                        case TiposDocumento.Entrega_em_Numerario:
                         case TiposDocumento.EntregaNumerarioOnline:
                             {
                                 TotalEntregaNumerario += pcc.Valor;
                                 break;
                             }
-                        case TiposDocumento.SociCarregamento:
+                        case TiposDocumento.NotaDeCarregamento:
                         case TiposDocumento.SociCarregamentoOnline:
                             {
                                 TotalCarregamento += pcc.Valor;
@@ -400,7 +400,7 @@ namespace QuabeLor.SIGE3.Reports.FechoCaixa2
                         case TiposDocumento.NotaDebito:
                         case TiposDocumento.NotaDebitoFornecedor:
                         case TiposDocumento.ItemEntrada:
-                        case TiposDocumento.TalaoTicket:
+                        case TiposDocumento.Ticket:
                         case TiposDocumento.PedidoCompra:
                         case TiposDocumento.Encomenda:
                             {
@@ -411,7 +411,7 @@ namespace QuabeLor.SIGE3.Reports.FechoCaixa2
                         case TiposDocumento.FaturaRetalho:
                         case TiposDocumento.NotaCredito:
                         case TiposDocumento.NotaCreditoFornecedor:
-                        case TiposDocumento.Devolucao:
+                        case TiposDocumento.NotaDeDevolucao:
                             {
                                 totalvendacartao -= d.Total;
                                 break;
@@ -432,7 +432,7 @@ namespace QuabeLor.SIGE3.Reports.FechoCaixa2
                         case TiposDocumento.NotaDebito:
                         case TiposDocumento.NotaDebitoFornecedor:
                         case TiposDocumento.ItemEntrada:
-                        case TiposDocumento.TalaoTicket:
+                        case TiposDocumento.Ticket:
                         case TiposDocumento.PedidoCompra:
                         case TiposDocumento.Encomenda:
                             {
@@ -442,7 +442,7 @@ namespace QuabeLor.SIGE3.Reports.FechoCaixa2
                         case TiposDocumento.FaturaRetalho:
                         case TiposDocumento.NotaCredito:
                         case TiposDocumento.NotaCreditoFornecedor:
-                        case TiposDocumento.Devolucao:
+                        case TiposDocumento.NotaDeDevolucao:
                             {
                                 totalvendadireta -= d.Total;
                                 break;

@@ -63,12 +63,12 @@ namespace QuabeLor.SIGE3.Reports.ListagemZ
         {
           // Sale-side documents: their total counts positive in the payment summary, and their
           // lines go to the sale blocks.
-          case TiposDocumento.AnulRec:
+          case TiposDocumento.RECIBOESTORNO:
           case TiposDocumento.NotaCredito:
-          case TiposDocumento.Venda:
+          case TiposDocumento.VENDADINHEIRO:
           case TiposDocumento.VendaDinheiro:
           case TiposDocumento.Recibo:
-          case TiposDocumento.FaturaRecibo:
+          case TiposDocumento.FACTURARECIBO:
             dpl.Adiciona(_lz.Documentos[i], _lz.Documentos[i].PagamentosByFatura, _lz.Documentos[i].Total);
             tipo = 1;
             break;
@@ -77,8 +77,8 @@ namespace QuabeLor.SIGE3.Reports.ListagemZ
           // go to the return blocks.
           case TiposDocumento.Pagamento:
           case TiposDocumento.NotaDebito:
-          case TiposDocumento.Devolucao:
-          case TiposDocumento.AnulVenda:
+          case TiposDocumento.NotaDeDevolucao:
+          case TiposDocumento.Venda_a_Dinheiro_Estorno:
           case TiposDocumento.AnulVendaDinheiro:
             dpl.Adiciona(_lz.Documentos[i], _lz.Documentos[i].PagamentosByFatura, -_lz.Documentos[i].Total);
             tipo = 0;

@@ -82,23 +82,23 @@ namespace QuabeLor.Partners.DRARAFEN
                 ReportProgress(documentos.Count, i);
                 ShowMessage("Documento: " + doc.Descricao);
 
-                if (doc.TipoDocumentoTipo == TiposDocumento.FT || doc.TipoDocumentoTipo == TiposDocumento.FR || doc.TipoDocumentoTipo == TiposDocumento.NL)
+                if (doc.TipoDocumentoTipo == TiposDocumento.Factura || doc.TipoDocumentoTipo == TiposDocumento.FACTURARECIBO || doc.TipoDocumentoTipo == TiposDocumento.NL)
                 {
                     ret = EnviarFatura(svr, doc);
                 }
-                else if (doc.TipoDocumentoTipo == TiposDocumento.NC)
+                else if (doc.TipoDocumentoTipo == TiposDocumento.NotaCredito)
                 {
                     ret = EnviarNotaCredito(svr, doc);
                 }
-                else if (doc.TipoDocumentoTipo == TiposDocumento.RC || doc.TipoDocumentoTipo == TiposDocumento.RG)
+                else if (doc.TipoDocumentoTipo == TiposDocumento.Recibo || doc.TipoDocumentoTipo == TiposDocumento.ReciboGeral)
                 {
                     ret = EnviarRecibos(svr, doc);
                 }
-                else if (doc.TipoDocumentoTipo == TiposDocumento.Estorno)
+                else if (doc.TipoDocumentoTipo == TiposDocumento.RECIBOESTORNO)
                 {
                     ret = EnviarRecibosEstorno(svr, doc);
                 }
-                else if (doc.TipoDocumentoTipo == TiposDocumento.CarregamentoCaixa || doc.TipoDocumentoTipo == TiposDocumento.Saida || doc.TipoDocumentoTipo == TiposDocumento.CarregamentoMultibanco || doc.TipoDocumentoTipo == TiposDocumento.SaidaMultibanco)
+                else if (doc.TipoDocumentoTipo == TiposDocumento.NotaDeCarregamento || doc.TipoDocumentoTipo == TiposDocumento.Restituicao || doc.TipoDocumentoTipo == TiposDocumento.CarregamentoMultibanco || doc.TipoDocumentoTipo == TiposDocumento.SaidaMultibanco)
                 {
                     ret = EnviarCarregamentos(svr, doc);
                 }

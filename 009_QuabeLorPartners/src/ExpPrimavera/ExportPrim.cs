@@ -367,8 +367,8 @@ namespace QuabeLor.Partners.ExpPrimavera
             // These four arrays are matched by index; keep all four the same length when adding a
             // type.
             var tipos_doc = new TiposDocumento[] {
-                            TiposDocumento.Fatura
-                            ,TiposDocumento.FaturaDC
+                            TiposDocumento.Factura
+                            ,TiposDocumento.FaturaSimplificada
                             ,TiposDocumento.NotaCredito
                             ,TiposDocumento.NotaDebito
                             ,TiposDocumento.Recibo
@@ -516,13 +516,13 @@ namespace QuabeLor.Partners.ExpPrimavera
 
                         switch (doc.TipoDocumentoTipo)
                         {
-                            case TiposDocumento.Fatura:
+                            case TiposDocumento.Factura:
                                 cab.TipoDoc = "01";
                                 cab.Modulo = "V";
                                 cab.LinhasVenda = exportaLinhaVND(doc);
                                 break;
 
-                            case TiposDocumento.FaturaDC:
+                            case TiposDocumento.FaturaSimplificada:
                                 // Simplified invoices of 100 or more are sent as full invoices in
                                 // series V13C; the same threshold and series are applied to the
                                 // settlement lines in exportaLinhaCCT, and the two must change
@@ -848,7 +848,7 @@ namespace QuabeLor.Partners.ExpPrimavera
                 cab.LinhasCCT[0].NumDoc = item.Documento.Num.ToString();
                 cab.LinhasCCT[0].Serie = item.Documento.Serie.Sigla;
                 // Only invoices are accepted here; any other settled type throws.
-                if (item.Documento.TipoDocumentoTipo == TiposDocumento.Fatura)
+                if (item.Documento.TipoDocumentoTipo == TiposDocumento.Factura)
                 {
                     cab.LinhasCCT[0].ValorPago = (float)item.Valor;
                     cab.LinhasCCT[0].TipoDoc = "01";
@@ -944,7 +944,7 @@ namespace QuabeLor.Partners.ExpPrimavera
 
                         if (idCCusto == 0)
                         {
-                            if (doc.TipoDocumentoTipo == TiposDocumento.FaturaDC)
+                            if (doc.TipoDocumentoTipo == TiposDocumento.FaturaSimplificada)
                             {
                                 // With no configured cost centre, simplified invoices fall back by
                                 // point of sale, and third party "9999" gets its own centre;
@@ -962,7 +962,7 @@ namespace QuabeLor.Partners.ExpPrimavera
                                         break;
                                 }
                             }
-                            else if (doc.TipoDocumentoTipo == TiposDocumento.Fatura && doc.refTerceiro == 104)
+                            else if (doc.TipoDocumentoTipo == TiposDocumento.Factura && doc.refTerceiro == 104)
                             {
                                 if (doc.refPosto == 105) ccusto = "2101";
                                 else if (doc.refPosto == 603) ccusto = "2104";
@@ -1150,12 +1150,12 @@ namespace QuabeLor.Partners.ExpPrimavera
 
                 switch (item.Documento.TipoDocumentoTipo)
                 {
-                    case TiposDocumento.Fatura:
+                    case TiposDocumento.Factura:
                         cct.ValorPago = (float)item.Valor;
                         cct.TipoDoc = "01";
                         break;
 
-                    case TiposDocumento.FaturaDC:
+                    case TiposDocumento.FaturaSimplificada:
                         if (item.Valor >= 100)
                         {
                             cct.Serie = "V13C";

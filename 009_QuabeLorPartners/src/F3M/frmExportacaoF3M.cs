@@ -152,7 +152,7 @@ namespace QuabeLor.Partners.F3M
             switch (tipo)
             {
                 case F3MDocumentoTipos.Facturas:
-                    lc.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.Fatura && p.TipoDocumentoTipo != TiposDocumento.FaturaSimplificada);
+                    lc.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.Factura && p.TipoDocumentoTipo != TiposDocumento.FaturaSimplificada);
                     break;
                 case F3MDocumentoTipos.NotaCredito:
                     lc.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.NotaCredito);
@@ -161,7 +161,7 @@ namespace QuabeLor.Partners.F3M
                     lc.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.NotaDebito);
                     break;
                 case F3MDocumentoTipos.Recibo:
-                    lc.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.Recibo && p.TipoDocumentoTipo != TiposDocumento.ReciboAnuloRecibo);
+                    lc.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.Recibo && p.TipoDocumentoTipo != TiposDocumento.RECIBOESTORNO);
                     break;
                 default:
                     break;
@@ -189,7 +189,7 @@ namespace QuabeLor.Partners.F3M
                     id = "900301";
                 
                 #region Pagamento
-                if (itm.TipoDocumentoTipo == TiposDocumento.Recibo || itm.TipoDocumentoTipo == TiposDocumento.ReciboAnuloRecibo)
+                if (itm.TipoDocumentoTipo == TiposDocumento.Recibo || itm.TipoDocumentoTipo == TiposDocumento.RECIBOESTORNO)
                 {
                     // Zero-total receipts write no header and no movement lines, and t and tr are
                     // not advanced.
@@ -502,13 +502,13 @@ namespace QuabeLor.Partners.F3M
             switch (tiposDocumento)
             {
                 case TiposDocumento.Recibo:
-                case TiposDocumento.ReciboAnuloRecibo:
+                case TiposDocumento.RECIBOESTORNO:
                     return "REC";
                 case TiposDocumento.NotaCredito:
                     return "NCR";
                 case TiposDocumento.NotaDebito:
                     return "NDE";
-                case TiposDocumento.Fatura:
+                case TiposDocumento.Factura:
                 case TiposDocumento.FaturaSimplificada:
                     return "FCT";
                 default:

@@ -64,7 +64,7 @@ namespace QuabeLor.Partners.GPS
                 }
                 // The series is taken for the current time with an undefined configuration, and
                 // the combined document is dated with that same current time.
-                TipoDocumentoSerie tds = MioApplication.SIGE.Params.Serie.GetSerie(Sige3AppBase.Now, TipoConfiguracaoSerie.Undefined, null);
+                TipoDocumentoSerie tds = MioApplication.SIGE.Params.Serie.GetSerie(Sige3AppBase.Now, TipoConfiguracaoSerie.Indefinido, null);
                 Documento docImportar = new Documento(Sige3AppBase.Database);
                 docImportar.FillUtilizador(tds, Sige3AppBase.Now, utilizador);
 

@@ -276,7 +276,7 @@ namespace QuabeLor.Partners.SAP_Assiduidades
                     }
                     else if (!(d.TipoDocumentoTipo != TiposDocumento.TPa && d.TipoDocumentoTipo != TiposDocumento.ReciboFornecedor 
                         && d.TipoDocumentoTipo != TiposDocumento.TPaAutomatica &&
-                        d.TipoDocumentoTipo != TiposDocumento.Consumo && d.TipoDocumentoTipo != TiposDocumento.ConsumoAnulacao))
+                        d.TipoDocumentoTipo != TiposDocumento.ConsumoMenus && d.TipoDocumentoTipo != TiposDocumento.AnulacaoConsumoMenus))
                     {
                         var ccs = new PlanoCCList(Sige3AppBase.Database);
                         ccs.SelectByDocumento(d);
@@ -476,11 +476,11 @@ namespace QuabeLor.Partners.SAP_Assiduidades
             {
                 switch (tipo)
                 {
-                    case TiposDocumento.ConsumoAnulacao:
+                    case TiposDocumento.AnulacaoConsumoMenus:
                         return "CE";
                     case TiposDocumento.TPaAutomatica:
                         return "CA";
-                    case TiposDocumento.Consumo:
+                    case TiposDocumento.ConsumoMenus:
                         return "CR";
                     case TiposDocumento.FaturaSimplificada:
                         if (iscontacartao)
@@ -490,7 +490,7 @@ namespace QuabeLor.Partners.SAP_Assiduidades
                         if (iscontacartao)
                             return "CN";
                         return "CN";
-                    case TiposDocumento.FaturaRecibo:
+                    case TiposDocumento.FACTURARECIBO:
                         if (iscontacartao)
                             return "CF";
                         return "FA";

@@ -398,13 +398,13 @@ namespace QuabeLor.Partners.SIGES
             {
                 case TiposDocumento.FaturaReciboAlroVex:
                 case TiposDocumento.FaturaTransporte:
-                case TiposDocumento.Fatura:
+                case TiposDocumento.Factura:
                 case TiposDocumento.ReciboGiro:
                 case TiposDocumento.ReciboEldaLia:
                 case TiposDocumento.FaturaConferenciaAlroVex:
                 case TiposDocumento.NotaDebitoTransporte:
                 case TiposDocumento.NotaCredito:
-                case TiposDocumento.FaturaRecibo:
+                case TiposDocumento.FACTURARECIBO:
                     return true;
             }
             return false;
@@ -496,14 +496,14 @@ namespace QuabeLor.Partners.SIGES
                 case TiposDocumento.NotaCredito:
                     return 2;
 
-                case TiposDocumento.Fatura:
+                case TiposDocumento.Factura:
                     return 1;
                 case TiposDocumento.NotaCreditoAlroVex:
                     return 2;
 
                 case TiposDocumento.Recibo:
                     return 1;
-                case TiposDocumento.FaturaRecibo:
+                case TiposDocumento.FACTURARECIBO:
                     return 1;
                 case TiposDocumento.ReciboEldaLiaDaldeza:
                     return 2;

@@ -329,19 +329,19 @@ namespace Tordelio
                     switch (doc.TipoDocumento.Tipo)
                     {
                         case TiposDocumento.RelatorioDeMebros:
-                        case TiposDocumento.VendaAPronto:
+                        case TiposDocumento.VENDADINHEIRO:
                         case TiposDocumento.VendaADebito:
                         case TiposDocumento.PedidoDebito:
                         case TiposDocumento.ReciboContaCorrente:
                             er.tipoRecibo = "2";
                             break;
-                        case TiposDocumento.NotaDeDebito:
+                        case TiposDocumento.NotaDebito:
                         case TiposDocumento.NCPositivos:
                         case TiposDocumento.NotaDeCreditoSemStock:
                             er.tipoRecibo = "3";
                             break;
                         case TiposDocumento.FacturaTransporte:
-                        case TiposDocumento.FaturaRecibo:
+                        case TiposDocumento.FACTURARECIBO:
                         case TiposDocumento.FaturaServicos:
                             er.tipoRecibo = "1";
                             break;
@@ -352,7 +352,7 @@ namespace Tordelio
                             break;
                         case TiposDocumento.NotaDeCompra:
                             break;
-                        case TiposDocumento.VendaSimplificada:
+                        case TiposDocumento.FaturaSimplificada:
                             break;
                         case TiposDocumento.NCPositivosMilhasCartao:
                             break;
@@ -424,11 +424,11 @@ namespace Tordelio
                 case TiposDocumento.SaftContaCorrente://			= -35,	/* Somente para tabela DP */
                 case TiposDocumento.VendaADebito://			        =  2,		/* Venda a Debito */
                 case TiposDocumento.RelatorioDeMebros://            =  5,        /* Relat¢rio de Venda de Membros das SAD's */
-                case TiposDocumento.VendaAPronto://			        =  3,			/* Venda a Pronto */
+                case TiposDocumento.VENDADINHEIRO://			        =  3,			/* Venda a Pronto */
                 case TiposDocumento.FacturaTransporte://			=  6,		/* Factura Transporte */
                 case TiposDocumento.NCPositivos://				    =  7,			/* Nota de Cr‚dito Positivo */
-                case TiposDocumento.NotaDeDebito://				    = -5,			/* Nota de D‚bito */
-                case TiposDocumento.FaturaRecibo://				    =  9,			/* Fatura Recibo */
+                case TiposDocumento.NotaDebito://				    = -5,			/* Nota de D‚bito */
+                case TiposDocumento.FACTURARECIBO://				    =  9,			/* Fatura Recibo */
                 case TiposDocumento.FaturaCondominios:                  //= 24,
                 case TiposDocumento.OrcamentoECFaturaSimplificada:
                 case TiposDocumento.Encomenda:
@@ -436,7 +436,7 @@ namespace Tordelio
                 case TiposDocumento.NotaDeCreditoSemStock:
                 case TiposDocumento.NotaDeCreditoServicos:
                 case TiposDocumento.NotaDeDebitoServicos:
-                case TiposDocumento.FaturaAdiantamento:
+                case TiposDocumento.FacturaAdiantamento:
                 case TiposDocumento.FaturaGlobal:
                 case TiposDocumento.FaturaServicos:
                     return true;

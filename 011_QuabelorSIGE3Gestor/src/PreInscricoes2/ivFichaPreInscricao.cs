@@ -204,7 +204,7 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
         {
             DocumentoPagamento recebimento = null;
             var data = Sige3AppBase.Now;
-            var serie = CalteviaApplication.SIGE.Params.Serie.GetSerie(data, TipoConfiguracaoSerie.OperacoesDiversas_Normal, null);
+            var serie = CalteviaApplication.SIGE.Params.Serie.GetSerie(data, TipoConfiguracaoSerie.OperacoesDiversas, null);
 
             if (serie == null)
             {

@@ -26,7 +26,7 @@ namespace QuabeLor.Tests.Canteen
             TestApp.Start();
             var db = Sige3AppBase.Database;
             string n = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var td = new TipoDocumento(db) { Codigo = "FS", Nome = "Venda", Tipo = TiposDocumento.FacturaSimplificada };
+            var td = new TipoDocumento(db) { Codigo = "FS", Nome = "Venda", Tipo = TiposDocumento.FaturaSimplificada };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = n, Nome = "Série", refTipoDocumento = td.ID };
             serie.Insert();

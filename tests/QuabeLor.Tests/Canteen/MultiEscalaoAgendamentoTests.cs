@@ -46,7 +46,7 @@ namespace QuabeLor.Tests.Canteen
             try
             {
                 var db = Sige3AppBase.Database;
-                var td = new TipoDocumento(db) { Codigo = "FS", Nome = "Venda", Tipo = TiposDocumento.FacturaSimplificada };
+                var td = new TipoDocumento(db) { Codigo = "FS", Nome = "Venda", Tipo = TiposDocumento.FaturaSimplificada };
                 Assert.True(td.Insert() > 0);
                 var serie = new TipoDocumentoSerie(db) { Codigo = Novo("").Substring(0, 6), Nome = "Refeições", refTipoDocumento = td.ID };
                 Assert.True(serie.Insert() > 0);

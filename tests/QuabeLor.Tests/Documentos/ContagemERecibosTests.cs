@@ -47,7 +47,7 @@ namespace QuabeLor.Tests.Documentos
         public void DocumentoConheceOsRecibosQueOPagamEOsSeusEstornos()
         {
             var database = Sige3AppBase.Database;
-            var td = new TipoDocumento(database) { Codigo = "FT", Nome = "Fatura", Tipo = TiposDocumento.Fatura };
+            var td = new TipoDocumento(database) { Codigo = "FT", Nome = "Fatura", Tipo = TiposDocumento.Factura };
             td.Insert();
             var serie = new TipoDocumentoSerie(database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série", refTipoDocumento = td.ID };
             serie.Insert();
@@ -82,7 +82,7 @@ namespace QuabeLor.Tests.Documentos
             var seriesAntes = contabilidade.Series;
             var series = contabilidade.Series = seriesAntes ?? new QuabeLor.Applications.Configs.StandartParametersClass.MioSerieParameters();
             var antes = series.OperacoesDiversas;
-            var td = new TipoDocumento(database) { Codigo = "OD", Nome = "Operações diversas", Tipo = TiposDocumento.Operacoes_Diversas };
+            var td = new TipoDocumento(database) { Codigo = "OD", Nome = "Operações diversas", Tipo = TiposDocumento.OPERACOESDIVERSAS };
             td.Insert();
             var serie = new TipoDocumentoSerie(database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "OD", refTipoDocumento = td.ID };
             serie.Insert();

@@ -30,7 +30,7 @@ namespace QuabeLor.Tests.Documentos
         public void VendaComLinhasGravadaNumeradaNaSerieETotalizada()
         {
             var database = Sige3AppBase.Database;
-            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.FacturaSimplificada);
+            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.FaturaSimplificada);
 
             var doc = new Documento(database) { refTipoDocumentoSerie = serie.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
             doc.AddLinha(0, "Sopa", 2, 1.50m, 0.23, true);
@@ -46,7 +46,7 @@ namespace QuabeLor.Tests.Documentos
 
             Documento lido = Documento.GetByID(doc.ID);
             Assert.Equal(2, lido.Linhas.Count);
-            Assert.Equal(TiposDocumento.FacturaSimplificada, lido.TipoDocumentoTipo);
+            Assert.Equal(TiposDocumento.FaturaSimplificada, lido.TipoDocumentoTipo);
             // 2 x 1,50 com IVA + 3 x 0,20 com 50 % de desconto e 6 % de IVA (0,30 + 0,02)
             Assert.Equal(3.32m, lido.Total);
             Assert.Equal("FS " + serie.Codigo + "/1", lido.InvoiceNo);
@@ -56,7 +56,7 @@ namespace QuabeLor.Tests.Documentos
         public void CarregamentoIntegradoSobeOSaldoDaContaDoUtilizador()
         {
             var database = Sige3AppBase.Database;
-            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.Carregamento);
+            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.NotaDeCarregamento);
             var conta = new Plano(database) { Codigo = "2111" + Guid.NewGuid().ToString("N").Substring(0, 4), Nome = "Conta do aluno" };
             conta.Insert();
             conta.Movimentar(5m, "Saldo inicial", 0);
@@ -77,7 +77,7 @@ namespace QuabeLor.Tests.Documentos
         public void CarregamentoDoUtilizadorSemContaIndicadaSobeOSaldoDaSuaConta()
         {
             var database = Sige3AppBase.Database;
-            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.Carregamento);
+            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.NotaDeCarregamento);
             var aluno = new Utilizador(database) { Nome = "Aluno " + serie.Codigo };
             aluno.Insert();
             var plano = new Plano(database) { Codigo = "2112" + serie.Codigo, Nome = "Conta de " + aluno.Nome };
@@ -97,7 +97,7 @@ namespace QuabeLor.Tests.Documentos
         public void CarregamentoParaContaInexistenteNaoFicaGravado()
         {
             var database = Sige3AppBase.Database;
-            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.Carregamento);
+            TipoDocumentoSerie serie = NovaSerie(database, TiposDocumento.NotaDeCarregamento);
             var doc = new Documento(database) { refTipoDocumentoSerie = serie.ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
             DocumentoLinha linha = doc.AddLinha(0, "Carregamento", 1, 20m, 0, true);
             linha.Tipo = DocumentoLinhaTipos.Carregamento;

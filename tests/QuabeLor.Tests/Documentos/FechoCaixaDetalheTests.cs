@@ -32,7 +32,7 @@ namespace QuabeLor.Tests.Documentos
             var cafe = new Produto(db) { Descricao = "Café", refFamilia = bar.ID };
             var caderno = new Produto(db) { Descricao = "Caderno", refFamilia = papelaria.ID };
             Assert.True(cafe.Insert() > 0 && caderno.Insert() > 0);
-            var td = new TipoDocumento(db) { Codigo = "VD", Nome = "Venda", Tipo = TiposDocumento.Venda_a_Dinheiro };
+            var td = new TipoDocumento(db) { Codigo = "VD", Nome = "Venda", Tipo = TiposDocumento.VENDADINHEIRO };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = nome, refTipoDocumento = td.ID };
             serie.Insert();

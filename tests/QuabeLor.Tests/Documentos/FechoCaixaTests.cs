@@ -28,7 +28,7 @@ namespace QuabeLor.Tests.Documentos
         public void FechoSomaOsDocumentosDoDiaEFicaComEles()
         {
             var database = Sige3AppBase.Database;
-            var td = new TipoDocumento(database) { Codigo = "VD", Nome = "Venda", Tipo = TiposDocumento.Venda_a_Dinheiro };
+            var td = new TipoDocumento(database) { Codigo = "VD", Nome = "Venda", Tipo = TiposDocumento.VENDADINHEIRO };
             td.Insert();
             var serie = new TipoDocumentoSerie(database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), refTipoDocumento = td.ID };
             serie.Insert();

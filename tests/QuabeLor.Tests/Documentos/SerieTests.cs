@@ -20,7 +20,7 @@ namespace QuabeLor.Tests.Documentos
         private static TipoDocumentoSerie NovaSerie(TipoConfiguracaoSerie tipo, DateTime desde, long refPosto)
         {
             var db = Sige3AppBase.Database;
-            var td = new TipoDocumento(db) { Codigo = "PS", Nome = "Passes", Tipo = TiposDocumento.FacturaSimplificada };
+            var td = new TipoDocumento(db) { Codigo = "PS", Nome = "Passes", Tipo = TiposDocumento.FaturaSimplificada };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série", refTipoDocumento = td.ID };
             serie.Insert();

@@ -34,7 +34,7 @@ namespace QuabeLor.Tests.Finance
             var rnd = new Random();
             var mes = new DateTime(2101 + rnd.Next(98), 1 + rnd.Next(12), 10);
             Plano Conta(string c) { var p = new Plano(db) { Codigo = nome + c, Nome = c, Tipo = PlanoTipos.Cliente }; Assert.True(p.Insert() > 0); return p; }
-            var td = new TipoDocumento(db) { Codigo = "FT", Nome = "Factura", Tipo = TiposDocumento.Fatura };
+            var td = new TipoDocumento(db) { Codigo = "FT", Nome = "Factura", Tipo = TiposDocumento.Factura };
             Assert.True(td.Insert() > 0);
             TipoDocumentoSerie Serie(string c) { var s = new TipoDocumentoSerie(db) { Codigo = c + nome.Substring(2, 4), Nome = c, refTipoDocumento = td.ID }; Assert.True(s.Insert() > 0); return s; }
             Plano cliente = Conta("cliente"), caixa = Conta("caixa"), contrapartida = Conta("vendas");

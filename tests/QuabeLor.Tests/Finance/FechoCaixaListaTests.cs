@@ -37,7 +37,7 @@ namespace QuabeLor.Tests.Finance
             var cafe = new Produto(db) { Descricao = "Café " + nome };
             var caderno = new Produto(db) { Descricao = "Caderno " + nome };
             Assert.True(cafe.Insert() > 0 && caderno.Insert() > 0);
-            var td = new TipoDocumento(db) { Codigo = "VD", Nome = "Venda", Tipo = TiposDocumento.Venda_a_Dinheiro };
+            var td = new TipoDocumento(db) { Codigo = "VD", Nome = "Venda", Tipo = TiposDocumento.VENDADINHEIRO };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = nome, refTipoDocumento = td.ID };
             serie.Insert();
@@ -102,7 +102,7 @@ namespace QuabeLor.Tests.Finance
             var pos = MioApplication.SIGE.POS.Params;
             bool modos = pos.FechoCaixaResumoModoPagamento, produtos = pos.FechoDeCaixaInformacaoProduto;
             pos.FechoCaixaResumoModoPagamento = pos.FechoDeCaixaInformacaoProduto = true;
-            pos.FechoDeCaixaInformacaoTipoDocumento.Add((long)TiposDocumento.Venda_a_Dinheiro);
+            pos.FechoDeCaixaInformacaoTipoDocumento.Add((long)TiposDocumento.VENDADINHEIRO);
             try
             {
                 var settings = Taloes.ParaPdf("J028T");
@@ -122,7 +122,7 @@ namespace QuabeLor.Tests.Finance
             {
                 pos.FechoCaixaResumoModoPagamento = modos;
                 pos.FechoDeCaixaInformacaoProduto = produtos;
-                pos.FechoDeCaixaInformacaoTipoDocumento.Remove((long)TiposDocumento.Venda_a_Dinheiro);
+                pos.FechoDeCaixaInformacaoTipoDocumento.Remove((long)TiposDocumento.VENDADINHEIRO);
             }
         }
     }

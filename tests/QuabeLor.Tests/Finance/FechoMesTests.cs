@@ -61,7 +61,7 @@ namespace QuabeLor.Tests.Finance
         {
             TestApp.Start();
             var database = Sige3AppBase.Database;
-            var td = new TipoDocumento(database) { Codigo = "FT", Nome = "Factura", Tipo = TiposDocumento.Fatura };
+            var td = new TipoDocumento(database) { Codigo = "FT", Nome = "Factura", Tipo = TiposDocumento.Factura };
             td.Insert();
             var serie = new TipoDocumentoSerie(database) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série", refTipoDocumento = td.ID };
             serie.Insert();

@@ -96,7 +96,7 @@ namespace QuabeLor.Tests.Finance
             {
                 series.OperacoesDiversas = null;
                 Assert.Null(Documento.Transferencia(true, origem, destino, 10m));
-                series.OperacoesDiversas = NovaSerie(TiposDocumento.Venda_a_Dinheiro);
+                series.OperacoesDiversas = NovaSerie(TiposDocumento.VENDADINHEIRO);
                 Assert.NotNull(Documento.Transferencia(true, origem, destino, 10m));
                 Assert.Equal(-10m, origem.Saldo);
                 Assert.Equal(10m, destino.Saldo);
@@ -167,7 +167,7 @@ namespace QuabeLor.Tests.Finance
             aluno.Processo = 4280;
             Assert.True(aluno.Update());
             var social = new Documento(Sige3AppBase.Database) { Descricao = Novo("Social "), refTipoDocumentoSerie = NovaSerie(TiposDocumento.CarregamentoSocial).ID, Data = DateTime.Now.AddMinutes(-5), DataVencimento = DateTime.Now, refUtilizador = aluno.ID };
-            var venda = new Documento(Sige3AppBase.Database) { Descricao = Novo("Venda "), refTipoDocumentoSerie = NovaSerie(TiposDocumento.Venda_a_Dinheiro).ID, Data = DateTime.Now.AddMinutes(-5), DataVencimento = DateTime.Now };
+            var venda = new Documento(Sige3AppBase.Database) { Descricao = Novo("Venda "), refTipoDocumentoSerie = NovaSerie(TiposDocumento.VENDADINHEIRO).ID, Data = DateTime.Now.AddMinutes(-5), DataVencimento = DateTime.Now };
             Assert.True(social.Insert() > 0 && venda.Insert() > 0);
             var lv = new QuabeLor.SIGE3.Gestor.CarregamentosSocial.lvDocumento();
             lv.CreateControl();
@@ -193,7 +193,7 @@ namespace QuabeLor.Tests.Finance
         {
             TestApp.Start();
             Assert.NotNull(QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("QuabeLor.SIGE3.Facturacao.Forms.frmIntegrarDesintegrarSerie.Run"));
-            var serie = NovaSerie(TiposDocumento.Venda_a_Dinheiro);
+            var serie = NovaSerie(TiposDocumento.VENDADINHEIRO);
             var caixa = NovaConta(PlanoTipos.Caixa);
             var modo = new ModoPagamento(Sige3AppBase.Database) { Nome = "Numerário", TipoEnum = ModoPagamentoTipos.Dinheiro, refPlano = caixa.ID };
             Assert.True(modo.Insert() > 0);

@@ -76,7 +76,7 @@ namespace QuabeLor.Tests.Partners
             produto.Insert();
             var cliente = new Terceiro(db) { Codigo = "C" + k, Nome = "Cliente " + k };
             cliente.Insert();
-            var td = new TipoDocumento(db) { Codigo = "FT", Nome = "Fatura", Tipo = TiposDocumento.FT };
+            var td = new TipoDocumento(db) { Codigo = "FT", Nome = "Fatura", Tipo = TiposDocumento.Factura };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = "Z" + k, Nome = "Série Z", refTipoDocumento = td.ID };
             serie.Insert();

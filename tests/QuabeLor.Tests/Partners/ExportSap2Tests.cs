@@ -34,7 +34,7 @@ namespace QuabeLor.Tests.Partners
             var produto = new Produto(db) { Codigo = "S" + k, Descricao = "Almoço " + k };
             produto.Insert();
             new CentroCustoProdutos(db) { refCentroCusto = centro.ID, refProduto = produto.ID, PercentagemValor = 100 }.Insert();
-            var td = new TipoDocumento(db) { Codigo = "FR", Nome = "Fatura-recibo", Tipo = TiposDocumento.FaturaRecibo };
+            var td = new TipoDocumento(db) { Codigo = "FR", Nome = "Fatura-recibo", Tipo = TiposDocumento.FACTURARECIBO };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = "S" + k, Nome = "Série SAP", refTipoDocumento = td.ID };
             serie.Insert();

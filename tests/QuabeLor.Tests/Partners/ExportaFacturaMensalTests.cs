@@ -36,8 +36,8 @@ namespace QuabeLor.Tests.Partners
             TestApp.Start();
             var db = Sige3AppBase.Database;
             TipoDocumentoSerie mensal = NovaSerie(TiposDocumento.FacturaMensal);
-            TipoDocumentoSerie geral = NovaSerie(TiposDocumento.FacturaSimplificada);
-            new TipoDocumentoSeriePostoAplicacao(db) { Tipo = TipoConfiguracaoSerie.Undefined, Data = DateTime.Now.AddDays(-1), refTipoDocumentoSerie = geral.ID }.Insert();
+            TipoDocumentoSerie geral = NovaSerie(TiposDocumento.FaturaSimplificada);
+            new TipoDocumentoSeriePostoAplicacao(db) { Tipo = TipoConfiguracaoSerie.Indefinido, Data = DateTime.Now.AddDays(-1), refTipoDocumentoSerie = geral.ID }.Insert();
             var gps = new Utilizador(db) { Nome = "GPS " + mensal.Codigo };
             gps.Insert();
             MioApplication.SIGE.Params.Integracoes.UtilizadorFacturaMensal = gps;

@@ -30,7 +30,7 @@ namespace QuabeLor.Tests.Partners
             publico.Insert();
             var cliente = new Terceiro(db) { Codigo = "37", Nome = "Cliente F3M" };
             cliente.Insert();
-            var td = new TipoDocumento(db) { Codigo = "FT", Nome = "Fatura", Tipo = TiposDocumento.Fatura };
+            var td = new TipoDocumento(db) { Codigo = "FT", Nome = "Fatura", Tipo = TiposDocumento.Factura };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série", refTipoDocumento = td.ID };
             serie.Insert();

@@ -27,7 +27,7 @@ namespace QuabeLor.Tests.Partners
             TestApp.Start();
             var db = Sige3AppBase.Database;
             string referencia = (100000000 + DateTime.Now.Ticks % 899999999).ToString();
-            var td = new TipoDocumento(db) { Codigo = "FT", Nome = "Fatura", Tipo = TiposDocumento.Fatura };
+            var td = new TipoDocumento(db) { Codigo = "FT", Nome = "Fatura", Tipo = TiposDocumento.Factura };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = "MB" + referencia.Substring(0, 4), Nome = "Série MB", refTipoDocumento = td.ID };
             serie.Insert();

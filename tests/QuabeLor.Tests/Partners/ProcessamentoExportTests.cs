@@ -61,7 +61,7 @@ namespace QuabeLor.Tests.Partners
                 produto.Insert();
                 var cliente = new Terceiro(db) { Codigo = "Q" + k, Nome = "Cliente " + k, NIF = "501234567" };
                 cliente.Insert();
-                var td = new TipoDocumento(db) { Codigo = "FT", Nome = "Fatura", Tipo = TiposDocumento.FT };
+                var td = new TipoDocumento(db) { Codigo = "FT", Nome = "Fatura", Tipo = TiposDocumento.Factura };
                 td.Insert();
                 var serie = new TipoDocumentoSerie(db) { Codigo = "Q" + k, Nome = "Série Q", refTipoDocumento = td.ID };
                 serie.Insert();

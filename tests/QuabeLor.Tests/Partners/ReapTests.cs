@@ -37,7 +37,7 @@ namespace QuabeLor.Tests.Partners
             Assert.True(abertura.Ok, abertura.ErrorMessage);
             var modo = new ModoPagamento(db) { Codigo = "RVM", Nome = "Máquina de reciclagem" };
             modo.Insert();
-            var td = new TipoDocumento(db) { Codigo = "CR", Nome = "Carregamento", Tipo = TiposDocumento.Carregamento };
+            var td = new TipoDocumento(db) { Codigo = "CR", Nome = "Carregamento", Tipo = TiposDocumento.NotaDeCarregamento };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = "R" + id, Nome = "Série REAP", refTipoDocumento = td.ID };
             serie.Insert();

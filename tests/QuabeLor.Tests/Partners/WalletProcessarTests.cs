@@ -25,7 +25,7 @@ namespace QuabeLor.Tests.Partners
         {
             TestApp.Start();
             var db = Sige3AppBase.Database;
-            var td = new TipoDocumento(db) { Codigo = "FW", Nome = "Wallet", Tipo = TiposDocumento.Factura_a_Cliente };
+            var td = new TipoDocumento(db) { Codigo = "FW", Nome = "Wallet", Tipo = TiposDocumento.Factura };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Wallet", refTipoDocumento = td.ID };
             serie.Insert();

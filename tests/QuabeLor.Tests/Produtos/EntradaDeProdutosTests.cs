@@ -24,7 +24,7 @@ namespace QuabeLor.Tests.Produtos
         private static void Serie(TipoConfiguracaoSerie tipo)
         {
             var db = Sige3AppBase.Database;
-            var td = new TipoDocumento(db) { Codigo = "NE", Nome = tipo.ToString(), Tipo = TiposDocumento.Nota_de_Entrada };
+            var td = new TipoDocumento(db) { Codigo = "NE", Nome = tipo.ToString(), Tipo = TiposDocumento.EntradaProdutos };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série", refTipoDocumento = td.ID };
             serie.Insert();

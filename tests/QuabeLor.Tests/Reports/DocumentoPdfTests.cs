@@ -22,7 +22,7 @@ namespace QuabeLor.Tests.Reports
         {
             Taloes.Preparar();
             var db = Sige3AppBase.Database;
-            var td = new TipoDocumento(db) { Codigo = "FR", Nome = "Factura-recibo", Tipo = TiposDocumento.FaturaRecibo };
+            var td = new TipoDocumento(db) { Codigo = "FR", Nome = "Factura-recibo", Tipo = TiposDocumento.FACTURARECIBO };
             Assert.True(td.Insert() > 0);
             var serie = new TipoDocumentoSerie(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série", refTipoDocumento = td.ID, Copias = 2 };
             Assert.True(serie.Insert() > 0);

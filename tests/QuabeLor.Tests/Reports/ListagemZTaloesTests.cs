@@ -37,8 +37,8 @@ namespace QuabeLor.Tests.Reports
                 Assert.True(d.Insert() > 0);
                 Assert.True(new DocumentoLinha(db) { refDocumento = d.ID, refProduto = produto.ID, Descricao = "Sumo", Quant = quant, PrecoUnitario = 1.5m, IvaTaxa = 0.23, IvaIncluido = true }.Insert() > 0);
             }
-            Doc(TiposDocumento.Devolucao, 1);
-            Doc(TiposDocumento.Venda, 4);
+            Doc(TiposDocumento.NotaDeDevolucao, 1);
+            Doc(TiposDocumento.VENDADINHEIRO, 4);
 
             var lida = new ListagemZ(db);
             Assert.True(lida.Select(lz.ID));

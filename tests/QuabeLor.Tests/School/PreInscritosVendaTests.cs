@@ -36,7 +36,7 @@ namespace QuabeLor.Tests.School
             pi.Insert();
             var produto = new Produto(db) { Codigo = "PI" + nome, Descricao = "Pré-inscrição", PrecoBase = 25m, IvaIncluido = true };
             produto.Insert();
-            var td = new TipoDocumento(db) { Codigo = "OD", Nome = "Operações diversas " + nome, Tipo = TiposDocumento.Operacoes_Diversas };
+            var td = new TipoDocumento(db) { Codigo = "OD", Nome = "Operações diversas " + nome, Tipo = TiposDocumento.OPERACOESDIVERSAS };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = nome, Nome = "OD " + nome, refTipoDocumento = td.ID };
             serie.Insert();

@@ -50,7 +50,7 @@ namespace QuabeLor.Tests.Senhas
         public void LoteDeAssociacaoCarregaAContaDaAssociacao()
         {
             var database = Sige3AppBase.Database;
-            var td = new TipoDocumento(database) { Codigo = "CR", Nome = "Carregamento", Tipo = TiposDocumento.Carregamento };
+            var td = new TipoDocumento(database) { Codigo = "CR", Nome = "Carregamento", Tipo = TiposDocumento.NotaDeCarregamento };
             td.Insert();
             new TipoDocumentoSerie(database) { Codigo = "S" + Guid.NewGuid().ToString("N").Substring(0, 5), refTipoDocumento = td.ID }.Insert();
             var conta = new Plano(database) { Codigo = "2118" + Guid.NewGuid().ToString("N").Substring(0, 4), Nome = "Associação" };

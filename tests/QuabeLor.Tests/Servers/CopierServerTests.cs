@@ -31,7 +31,7 @@ namespace QuabeLor.Tests.Servers
             TestApp.Start();
             var db = Sige3AppBase.Database;
             string cod = "K" + Guid.NewGuid().ToString("N").Substring(0, 9);
-            var td = new TipoDocumento(db) { Codigo = "TC", Nome = "Talão", Tipo = TiposDocumento.FacturaSimplificada };
+            var td = new TipoDocumento(db) { Codigo = "TC", Nome = "Talão", Tipo = TiposDocumento.FaturaSimplificada };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = cod.Substring(0, 6), Nome = "Talões", refTipoDocumento = td.ID };
             serie.Insert();

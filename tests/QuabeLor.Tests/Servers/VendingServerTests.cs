@@ -28,7 +28,7 @@ namespace QuabeLor.Tests.Servers
             TestApp.Start();
             var db = Sige3AppBase.Database;
             string serial = "V" + Guid.NewGuid().ToString("N").Substring(0, 9);
-            var td = new TipoDocumento(db) { Codigo = "VD", Nome = "Vending", Tipo = TiposDocumento.FacturaSimplificada };
+            var td = new TipoDocumento(db) { Codigo = "VD", Nome = "Vending", Tipo = TiposDocumento.FaturaSimplificada };
             td.Insert();
             var serie = new TipoDocumentoSerie(db) { Codigo = serial.Substring(0, 6), Nome = "Vending", refTipoDocumento = td.ID };
             serie.Insert();

@@ -73,7 +73,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 
             extenso = MioApplication.SIGE.Params.Documento.PrintExtenso;
 
-            if (MioApplication.SIGE.Params.Documento.ImprimeCreditoCliente && (_doc.TipoDocumentoTipo == TiposDocumento.FACTURA || _doc.TipoDocumentoTipo == TiposDocumento.FACTURARECIBO || _doc.TipoDocumentoTipo == TiposDocumento.VENDADINHEIRO)
+            if (MioApplication.SIGE.Params.Documento.ImprimeCreditoCliente && (_doc.TipoDocumentoTipo == TiposDocumento.Factura || _doc.TipoDocumentoTipo == TiposDocumento.FACTURARECIBO || _doc.TipoDocumentoTipo == TiposDocumento.VENDADINHEIRO)
                 && _doc.Terceiro != null)
             {
                 // GetSaldoAnterior is negated, so a negative prior balance becomes a positive
@@ -91,7 +91,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             // Debt is shown only when the document total plus the prior balance is not negative.
             // The same three document types are checked as for the credit above, and both the
             // credit and the debt line are drawn by ValorDividaOuCredito.
-            dividaCliente = MioApplication.SIGE.Params.Documento.ImprimeDividaCliente && (_doc.TipoDocumentoTipo == TiposDocumento.FACTURA || _doc.TipoDocumentoTipo == TiposDocumento.FACTURARECIBO || _doc.TipoDocumentoTipo == TiposDocumento.VENDADINHEIRO)
+            dividaCliente = MioApplication.SIGE.Params.Documento.ImprimeDividaCliente && (_doc.TipoDocumentoTipo == TiposDocumento.Factura || _doc.TipoDocumentoTipo == TiposDocumento.FACTURARECIBO || _doc.TipoDocumentoTipo == TiposDocumento.VENDADINHEIRO)
                 && _doc.Terceiro != null && _doc.Total + _doc.Saldo >= 0;
             // Imprime mensagem de Nestas operações o iva é da responsabilidade do cliente
             if (doc.Totais.Iva.HaveIsento() && !(doc.TipoDocumentoTipo == TiposDocumento.ORCAMENTO))
@@ -129,7 +129,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
         /// </summary>
         private List<Result> GetDadosMultibanco(Documento _doc)
         {
-            if ((_doc.TipoDocumentoTipo == TiposDocumento.FACTURA && MioApplication.SIGE.Params.Multibanco.MBGeraReferenciaFactura))
+            if ((_doc.TipoDocumentoTipo == TiposDocumento.Factura && MioApplication.SIGE.Params.Multibanco.MBGeraReferenciaFactura))
             {
                 List<Result> r = DocumentoMultibanco.CriaReferencias(_doc);
 
@@ -247,7 +247,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                 {
                     case TiposDocumento.CONSIGNACAOCLIENTE:
                     case TiposDocumento.ALOJAMENTO_RESERVA:
-                    case TiposDocumento.FACTURA:
+                    case TiposDocumento.Factura:
                     case TiposDocumento.VENDADINHEIRO:
                     case TiposDocumento.FACTURARECIBO:
                     case TiposDocumento.ALOJAMENTO_PEDIDOCAMA:
@@ -264,7 +264,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                     case TiposDocumento.ENTREGAMATERIAL:
                     case TiposDocumento.CREDITOCONSUMIDOR:
                     case TiposDocumento.ORCAMENTO:
-                    case TiposDocumento.NOTACREDITO:
+                    case TiposDocumento.NotaCredito:
                     case TiposDocumento.LIQUIDACAOCARTAO:
                     case TiposDocumento.GUIARECEPCAO:
                     case TiposDocumento.OPERACOESDIVERSAS:
@@ -276,11 +276,11 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                         break;
                     case TiposDocumento.FOLHABONIFICACOES:
                     case TiposDocumento.CONTROLOIUC:
-                    case TiposDocumento.NOTADEBITO:
+                    case TiposDocumento.NotaDebito:
                         PrintTicket();
                         break;
                     case TiposDocumento.RECIBOESTORNO:
-                    case TiposDocumento.RECIBO:
+                    case TiposDocumento.Recibo:
                         p = new Draw(e.Graphics);
 
                         PrintVendaDinheiro();
@@ -404,7 +404,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             if (!MioApplication.SIGE.Params.Documento.FaturaDocumentosEmAberto)
                 return;
 
-            if (_doc.TipoDocumento.Tipo != TiposDocumento.FACTURA)
+            if (_doc.TipoDocumento.Tipo != TiposDocumento.Factura)
                 return;
 
             if (_doc.Terceiro == null)
@@ -692,7 +692,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                 if (_doc.TipoDocumento.Tipo != TiposDocumento.ORCAMENTO && _doc.TipoDocumento.Tipo != TiposDocumento.OPERACOESDIVERSAS)
                     p.TextVC(x, _valorInicio, 20, 4, MioResources.Vencimento + ": ");
                 p.FontSet(8, FontStyle.Regular);
-                if (_doc.TipoDocumento.Tipo == TiposDocumento.FACTURA)
+                if (_doc.TipoDocumento.Tipo == TiposDocumento.Factura)
                     p.TextVC(36, _valorInicio, 60, 4, p.DateStr(_doc.DataVencimento));
             }
 
@@ -740,7 +740,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             bool normal = true;
             foreach (TiposDocumento i in tiposimpore)
             {
-                if (_doc.TipoDocumento.Tipo == TiposDocumento.NOTACREDITO && _doc.refDocumentoExtorno > 0 && Documento.GetByID(Sige3AppBase.Database, _doc.refDocumentoExtorno).TipoDocumento.Tipo == TiposDocumento.VENDADINHEIRO)
+                if (_doc.TipoDocumento.Tipo == TiposDocumento.NotaCredito && _doc.refDocumentoExtorno > 0 && Documento.GetByID(Sige3AppBase.Database, _doc.refDocumentoExtorno).TipoDocumento.Tipo == TiposDocumento.VENDADINHEIRO)
                 {
                     normal = false;
                     break;
@@ -768,7 +768,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 
                 if (DocFacturacao())
                 {
-                    if (_doc.TipoDocumento.Tipo != TiposDocumento.ORCAMENTO && _doc.TipoDocumento.Tipo != TiposDocumento.FACTURARECIBO && _doc.TipoDocumento.Tipo != TiposDocumento.NOTACREDITO && _doc.TipoDocumento.Tipo != TiposDocumento.PROFORMA)
+                    if (_doc.TipoDocumento.Tipo != TiposDocumento.ORCAMENTO && _doc.TipoDocumento.Tipo != TiposDocumento.FACTURARECIBO && _doc.TipoDocumento.Tipo != TiposDocumento.NotaCredito && _doc.TipoDocumento.Tipo != TiposDocumento.PROFORMA)
                         p.TextVC(x, 81, MaxX, 4, MioApplication.SIGE.Params.Documento.TextoEntrega);
                 }
                 else
@@ -824,13 +824,13 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                 case TiposDocumento.CREDITOCONSUMIDOR:
                 case TiposDocumento.FOLHABONIFICACOES:
                 case TiposDocumento.RECIBOESTORNO:
-                case TiposDocumento.RECIBO:
-                case TiposDocumento.FACTURA:
+                case TiposDocumento.Recibo:
+                case TiposDocumento.Factura:
                 case TiposDocumento.VENDADINHEIRO:
                 case TiposDocumento.CONTROLOIUC:
-                case TiposDocumento.NOTACREDITO:
+                case TiposDocumento.NotaCredito:
                 case TiposDocumento.FACTURARECIBO:
-                case TiposDocumento.NOTADEBITO:
+                case TiposDocumento.NotaDebito:
                 case TiposDocumento.PROFORMA:
                     return true;
                 default:
@@ -992,7 +992,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             p.FontSet(8, FontStyle.Bold);
             if (_doc.TipoDocumento.Tipo != TiposDocumento.ORCAMENTO)
                 p.TextVC(17, _valorInicio, 50, 4, MioResources.Vencimento + ": ");
-            if (_doc.TipoDocumento.Tipo == TiposDocumento.FACTURA)
+            if (_doc.TipoDocumento.Tipo == TiposDocumento.Factura)
                 p.TextVC(35, _valorInicio, 50, 5, p.DateStr(_doc.DataVencimento));
 
             _valorInicio += 4;
@@ -1338,8 +1338,8 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 
             switch (_doc.TipoDocumento.Tipo)
             {
-                case TiposDocumento.FACTURA:
-                case TiposDocumento.NOTACREDITO:
+                case TiposDocumento.Factura:
+                case TiposDocumento.NotaCredito:
                 case TiposDocumento.FACTURARECIBO:
                     // Withholding comes first, and the tax table starts 2 units below its end.
                     // When there is no withholding, TabelaRetencao returns its input unchanged.
@@ -1559,8 +1559,8 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                         }
                     }
                     break;
-                case TiposDocumento.FACTURA:
-                case TiposDocumento.NOTACREDITO:
+                case TiposDocumento.Factura:
+                case TiposDocumento.NotaCredito:
                 case TiposDocumento.FACTURARECIBO:
                     if (_doc.Totais.Iva.Count > 0 && ConfigDocs.TemIva)
                     {
@@ -1814,8 +1814,8 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 
                         if (
                             (_doc.TipoDocumento.Tipo == TiposDocumento.FACTURARECIBO
-                            || _doc.TipoDocumento.Tipo == TiposDocumento.FACTURA
-                            || _doc.TipoDocumento.Tipo == TiposDocumento.NOTACREDITO
+                            || _doc.TipoDocumento.Tipo == TiposDocumento.Factura
+                            || _doc.TipoDocumento.Tipo == TiposDocumento.NotaCredito
                             ) && _doc.Totais.ExistsRetencao)
                         {
                             maxy += 4;
@@ -2169,7 +2169,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                     case TiposDocumento.CONTROLOIUC:
                     case TiposDocumento.LIQUIDACAOCARTAO:
                     case TiposDocumento.GUIARECEPCAO:
-                    case TiposDocumento.NOTADEBITO:
+                    case TiposDocumento.NotaDebito:
                     case TiposDocumento.ENCOMENDACLIENTE:
                     case TiposDocumento.DOCUMENTOINTERNO:
                     case TiposDocumento.MARCARECEPCAO:
@@ -2180,7 +2180,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                     case TiposDocumento.OPERACOESDIVERSAS:
                         PrintOperacoesDiversas.Print(doc, settings);
                         break;
-                    case TiposDocumento.RECIBO:
+                    case TiposDocumento.Recibo:
                     case TiposDocumento.RECIBOESTORNO:
                         if (doc.Utilizador != null) // caso seja Recibo de utilizadores
                             PrintTicket2.Print(doc, settings);
@@ -2333,7 +2333,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                 switch (_doc.TipoDocumento.Tipo)
                 {
                     case TiposDocumento.CONSIGNACAOCLIENTE:
-                    case TiposDocumento.FACTURA:
+                    case TiposDocumento.Factura:
                     case TiposDocumento.VENDADINHEIRO:
                     case TiposDocumento.FACTURARECIBO:
                     case TiposDocumento.GUIATRANSPORTE:
@@ -2349,7 +2349,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                     case TiposDocumento.ENTREGAMATERIAL:
                     case TiposDocumento.CREDITOCONSUMIDOR:
                     case TiposDocumento.ORCAMENTO:
-                    case TiposDocumento.NOTACREDITO:
+                    case TiposDocumento.NotaCredito:
                     case TiposDocumento.LIQUIDACAOCARTAO:
                     case TiposDocumento.GUIARECEPCAO:
                     case TiposDocumento.OPERACOESDIVERSAS:
@@ -2361,11 +2361,11 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                         break;
                     case TiposDocumento.FOLHABONIFICACOES:
                     case TiposDocumento.CONTROLOIUC:
-                    case TiposDocumento.NOTADEBITO:
+                    case TiposDocumento.NotaDebito:
                         PrintTicket();
                         break;
                     case TiposDocumento.RECIBOESTORNO:
-                    case TiposDocumento.RECIBO:
+                    case TiposDocumento.Recibo:
                         PrintVendaDinheiro();
                         break;
                 }

@@ -153,7 +153,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                 case TiposDocumento.FacturaReciboRenda:
                 case TiposDocumento.Factura:
                 case TiposDocumento.FactRecibosSimp:
-                case TiposDocumento.VendaADinheiro:
+                case TiposDocumento.VENDADINHEIRO:
                 case TiposDocumento.Recibo:
                 case TiposDocumento.NotaCredito:
                 case TiposDocumento.FactRecibo:
@@ -318,7 +318,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                             case TiposDocumento.FacturaExportAdiantamento:
                             case TiposDocumento.NotaDebito:
                             case TiposDocumento.FatRecCambioAdiantamento:
-                            case TiposDocumento.NotaEncomenda:
+                            case TiposDocumento.Encomenda:
                             case TiposDocumento.FacturacaoRenda:
                             case TiposDocumento.FatRecCambio:
                             case TiposDocumento.FacturaAdiantamento:
@@ -340,7 +340,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                             case TiposDocumento.Adiantamento:
                                 PrintRecibo();
                                 break;
-                            case TiposDocumento.VendaADinheiro:
+                            case TiposDocumento.VENDADINHEIRO:
                             case TiposDocumento.VendaADinheiroA:
                             case TiposDocumento.VendaADinheiroC:
                                 PrintTicket();
@@ -1873,7 +1873,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                         case TiposDocumento.Guia_Entrada_Remessa:
                         case TiposDocumento.VendaADinheiroA:
                         case TiposDocumento.GuiaTransporte:                        
-                        case TiposDocumento.VendaADinheiro:
+                        case TiposDocumento.VENDADINHEIRO:
                         case TiposDocumento.GuiaRemessa:
                         case TiposDocumento.NotaDevolucao:
                         case TiposDocumento.VendaADinheiroC:
@@ -2047,7 +2047,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                                 break;
                             case TiposDocumento.VendaADinheiroA:
                             case TiposDocumento.VendaADinheiroC:
-                            case TiposDocumento.VendaADinheiro:
+                            case TiposDocumento.VENDADINHEIRO:
                                 PrintTicket();
                                 break;
                             case TiposDocumento.GuiaTransferenciaArmazem:

@@ -260,12 +260,12 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                 case Types.Enums2.TiposDocumento.FacturaCompra:
                 case Types.Enums2.TiposDocumento.VendaConsumidorFinal:
                 case Types.Enums2.TiposDocumento.GuiaDeRemessa:
-                case Types.Enums2.TiposDocumento.FacturaSimplificada:
+                case Types.Enums2.TiposDocumento.FaturaSimplificada:
                 case Types.Enums2.TiposDocumento.FacturacaoInterna:
                 case Types.Enums2.TiposDocumento.FacturaPro_forma:
-                case Types.Enums2.TiposDocumento.NotaDeDebito:
-                case Types.Enums2.TiposDocumento.NotaDeCredito:
-                case Types.Enums2.TiposDocumento.Venda:
+                case Types.Enums2.TiposDocumento.NotaDebito:
+                case Types.Enums2.TiposDocumento.NotaCredito:
+                case Types.Enums2.TiposDocumento.VENDADINHEIRO:
                 case Types.Enums2.TiposDocumento.OutrosDocumentos:
                     return true;
                 default:
@@ -331,7 +331,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             }
             if (TipoOficial(ac.TipoDocumento))
             {
-                if (ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.FacturaSimplificada && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.FacturacaoInterna && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.FacturacaoInternaCompra)
+                if (ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.FaturaSimplificada && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.FacturacaoInterna && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.FacturacaoInternaCompra)
                 {
                     draw.TextL(0, xx, 3, QuabeLor.Strings.MioResources.Nome + ": " + ac.Nome);
                     draw.TextL(0, xx, 3, QuabeLor.Strings.MioResources.Morada + ": " + ac.Morada.ToString());
@@ -402,8 +402,8 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             draw.Line();
             switch (ac.TipoDocumento.Tipo)
             {
-                case Types.Enums2.TiposDocumento.ReciboDeVenda:
-                case Types.Enums2.TiposDocumento.ReciboDeCompra:
+                case Types.Enums2.TiposDocumento.ReciboVenda:
+                case Types.Enums2.TiposDocumento.ReciboCompra:
                 case Types.Enums2.TiposDocumento.MovimentosDeConta:
                 case Types.Enums2.TiposDocumento.VendaConsumidorFinalSemConta:
                 case Types.Enums2.TiposDocumento.FacturaPro_forma:
@@ -478,7 +478,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             if (ac.ImprimeColunaIvas() && TipoOficial(ac.TipoDocumento))
                 PrintTableIVA(draw);
             Assinatura(draw);
-            if (TipoOficial(ac.TipoDocumento) && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.FacturaPro_forma && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.NotaDeDebito && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.OutrosDocumentos && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.NotaDeCarregamento && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.FacturacaoTotalArmazemRetalho && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.NotaDeCredito && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.NotaDeEncomenda)
+            if (TipoOficial(ac.TipoDocumento) && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.FacturaPro_forma && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.NotaDebito && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.OutrosDocumentos && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.NotaDeCarregamento && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.FacturacaoTotalArmazemRetalho && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.NotaCredito && ac.TipoDocumentoTipo != Types.Enums2.TiposDocumento.Encomenda)
                 PrintBarCode(draw);
         }
 

@@ -111,7 +111,7 @@ namespace QuabeLor.SIGE3.Reports.Mapas.Movimentos
                 // as a sale only according to Vendas.
                 if (d.Tipo == TiposDocumento.FA||
                     d.Tipo == TiposDocumento.FB||
-                    d.Tipo == TiposDocumento.FR||
+                    d.Tipo == TiposDocumento.FACTURARECIBO||
                     d.Tipo == TiposDocumento.VD || 
                     d.Tipo == TiposDocumento.FS)
                 {

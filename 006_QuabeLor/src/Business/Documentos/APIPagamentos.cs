@@ -88,7 +88,7 @@ namespace QuabeLor.Business.Documentos
                     return null;
                 }
                 doc.Database.CommitIfStartedByMe(true);
-                if (doc.TipoDocumentoTipo == TiposDocumento.Carregamento && OnCarregamento != null)
+                if (doc.TipoDocumentoTipo == TiposDocumento.NotaDeCarregamento && OnCarregamento != null)
                     OnCarregamento(doc, referencia, valor, doc);
                 return pag;
             }

@@ -153,7 +153,7 @@ namespace QuabeLor.Business.Senhas
         /// </summary>
         public InsertAndIntegrateResult Carregamento(bool TransStart, decimal valor, DateTime data, DocumentoPagamentoList pagamentos)
         {
-            TipoDocumentoSerieList series = TipoDocumentoSerieList.GetByTipo(TiposDocumento.Carregamento);
+            TipoDocumentoSerieList series = TipoDocumentoSerieList.GetByTipo(TiposDocumento.NotaDeCarregamento);
             if (series.Count == 0 || refPlano == 0)
                 return new InsertAndIntegrateResult(false, null, null);
             Documento doc = new Documento(Database);

@@ -5,7 +5,7 @@ namespace QuabeLor.Types.Enums
     /// </summary>
     public enum TipoConfiguracaoSerie
     {
-        Selecionar,
+        Indefinido,
         CaixaTransferencia,
         OperacoesDiversas,
         Carregamento,
@@ -52,7 +52,7 @@ namespace QuabeLor.Types.Enums
         Reciboadiantamento,
         DocumentoInterno,
         DocumentoInternoEstorno,
-        RequisicaoAFornecedor,
+        TipoDocumentoRequisicoFornecedos,
         ExtornoAutoConsumo,
         RegularizacaoEntrada,
         RegularizacaoSaida,
@@ -70,11 +70,6 @@ namespace QuabeLor.Types.Enums
         DocumentosDiversosEntrada,
         DocumentosDiversosSaida,
         Unicard_Wallet,
-        OperacoesDiversas_Normal = OperacoesDiversas,
-        Indefinido = Selecionar,
-        Undefined = Selecionar,
-        TipoDocumentoRequisicoFornecedos = RequisicaoAFornecedor,
-        RequisicoesAFornecedores = RequisicaoAFornecedor,
         // The codes of the series configuration screen (new values from 100).
         GN = 100,
         SEVC = 101,

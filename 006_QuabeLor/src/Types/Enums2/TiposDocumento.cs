@@ -11,17 +11,17 @@ namespace QuabeLor.Types.Enums2
         /// </summary>
         Seleccionar = -1000,
 
-        Venda_a_Dinheiro = 1,
+        VENDADINHEIRO = 1,
 
         /// <summary>
-        /// Most reversals are the negated source code: Venda_a_Dinheiro 1 pairs with
+        /// Most reversals are the negated source code: VENDADINHEIRO 1 pairs with
         /// Venda_a_Dinheiro_Estorno -1.
         /// </summary>
         Venda_a_Dinheiro_Estorno = -1,
 
-        Factura_a_Cliente = 2,
+        Factura = 2,
 
-        FacturaSimplificada = 3,
+        FaturaSimplificada = 3,
 
         Vale = 4,
 
@@ -33,13 +33,13 @@ namespace QuabeLor.Types.Enums2
 
         Recibo = 6,
        
-        Recibo_Estorno = -6,
+        RECIBOESTORNO = -6,
 
-        Nota_de_Credito = 7,
+        NotaCredito = 7,
 
-        Nota_de_Debito = 8,
+        NotaDebito = 8,
 
-        Carregamento = 9,
+        NotaDeCarregamento = 9,
         
         Carregamento_Estorno = -9,
 
@@ -47,13 +47,13 @@ namespace QuabeLor.Types.Enums2
 
         Entrega_em_Numerario_Estorno = -12,
 
-        Operacoes_Diversas = 16,
+        OPERACOESDIVERSAS = 16,
 
-        Nota_de_Encomenda = 18,
+        Encomenda = 18,
 
         Nota_de_EncomendaEstorno = -18,
 
-        Nota_de_Entrada = 19,
+        EntradaProdutos = 19,
         
         Preparacao_Facturas = 20,
         
@@ -65,9 +65,9 @@ namespace QuabeLor.Types.Enums2
 
         Restituicao = 24,
         
-        Reciboadiantamento = 25,
+        DocumentoPagamento = 25,
         
-        DocumentoInterno = 26,
+        DOCUMENTOINTERNO = 26,
         
         /// <summary>
         /// This reversal has its own positive code, 27, instead of a negated one.
@@ -97,18 +97,6 @@ namespace QuabeLor.Types.Enums2
 
         CarregamentoSocial = 36,
         TalaoVendaSuspensa = 37,
-        InventarioInicial = Stock_inicial,
-
-        // Outras grafias dos mesmos tipos.
-        Fatura = Factura_a_Cliente,
-        Factura = Factura_a_Cliente,
-        FaturaSimplificada = FacturaSimplificada,
-        NotaCredito = Nota_de_Credito,
-        NotaDeCredito = Nota_de_Credito,
-        NotaDebito = Nota_de_Debito,
-        NotaDeDebito = Nota_de_Debito,
-        ReciboAnuloRecibo = Recibo_Estorno,
-        NotaDeCarregamento = Carregamento,
 
         // Tipos que só os documentos impressos nomeiam (valores escolhidos a partir de 100).
         ALOJAMENTO_PEDIDOCAMA = 100,
@@ -165,8 +153,8 @@ namespace QuabeLor.Types.Enums2
         PropostaPedido = 151,
         RESERVAMESA = 152,
         ReciboCheques = 153,
-        ReciboDeCompra = 154,
-        ReciboDeVenda = 155,
+        ReciboCompra = 154,
+        ReciboVenda = 155,
         ReciboGeral = 156,
         ReciboTransporte = 157,
         RemessaPatrimonio = 158,
@@ -174,30 +162,8 @@ namespace QuabeLor.Types.Enums2
         VendaADinheiroA = 160,
         VendaADinheiroC = 161,
         VendaConsumidorFinalSemConta = 162,
-        // Mais grafias dos mesmos tipos.
-        FACTURA = Factura_a_Cliente,
-        VENDADINHEIRO = Venda_a_Dinheiro,
-        VendaADinheiro = Venda_a_Dinheiro,
-        Venda = Venda_a_Dinheiro,
-        NOTACREDITO = Nota_de_Credito,
-        NOTADEBITO = Nota_de_Debito,
-        RECIBO = Recibo,
-        RECIBOESTORNO = Recibo_Estorno,
-        OPERACOESDIVERSAS = Operacoes_Diversas,
-        NotaDeEncomenda = Nota_de_Encomenda,
-        NotaEncomenda = Nota_de_Encomenda,
-        DOCUMENTOINTERNO = DocumentoInterno,
-        Apuramentos = CarregamentoSocial,
         // Códigos dos tipos na exportação de documentos (valores novos escolhidos a partir de 168).
-        FT = Factura_a_Cliente,
-        FR = FACTURARECIBO,
         NL = 168,
-        NC = Nota_de_Credito,
-        RC = Recibo,
-        RG = ReciboGeral,
-        Estorno = Recibo_Estorno,
-        CarregamentoCaixa = Carregamento,
-        Saida = Restituicao,
         CarregamentoMultibanco = 169,
         SaidaMultibanco = 170,
         // Tipos que só os documentos impressos nomeiam, acrescentados depois.
@@ -208,18 +174,8 @@ namespace QuabeLor.Types.Enums2
         VendaDinheiro = 166,
         AnulVendaDinheiro = -166,
         Pagamento = 167,
-        AnulVenda = Venda_a_Dinheiro_Estorno,
-        AnulRec = Recibo_Estorno,
-        FaturaRecibo = FACTURARECIBO,
-        Devolucao = NotaDeDevolucao,
-        DocumentosOperDiversas = Operacoes_Diversas,
         FacturaMensal = 171,
-        // Os nomes dos tipos na exportação TordeLio: os que já existem com outro nome, e os restantes com valores
-        // novos a partir de 200.
-        FaturaAdiantamento = FacturaAdiantamento,
-        Encomenda = Nota_de_Encomenda,
-        VendaAPronto = Venda_a_Dinheiro,
-        VendaSimplificada = FacturaSimplificada,
+        // Os nomes dos tipos na exportação TordeLio que não existiam (valores novos a partir de 200).
         RelatorioDeMebros = 200,
         VendaADebito = 201,
         PedidoDebito = 202,
@@ -252,12 +208,7 @@ namespace QuabeLor.Types.Enums2
         NaoFaturarDigitacaoSaidaFiscal = 177,
         DescargaStock = 222,
         DescargaStockEntrada = 223,
-        // Os nomes dos tipos no ficheiro diário de documentos para o SAP: os que já existem com outro nome, e os
-        // restantes com valores novos a partir de 340.
-        ReciboVenda = ReciboDeVenda,
-        ReciboCompra = ReciboDeCompra,
-        Consumo = ConsumoMenus,
-        ConsumoAnulacao = AnulacaoConsumoMenus,
+        // Os nomes dos tipos no ficheiro diário de documentos para o SAP que não existiam (valores novos a partir de 340).
         NotaCreditoSimplificada = 340,
         ExtornoLancamento = 341,
         Transferencia = 342,
@@ -272,9 +223,7 @@ namespace QuabeLor.Types.Enums2
         Nenhum = 0,
         NotaCreditoTicket = 351,
         FacturaTicket = 352,
-        // Os tipos cujas séries a configuração das séries oferece: os que já existem com outro nome, e os restantes
-        // com valores novos a partir de 400.
-        EncomendaClientes = ENCOMENDACLIENTE,
+        // Os tipos cujas séries a configuração das séries oferece que não existiam (valores novos a partir de 400).
         AcertoStock = 400,
         ActvidadeServicoExterno = 401,
         CertificadoDesempenho = 402,
@@ -297,12 +246,7 @@ namespace QuabeLor.Types.Enums2
         PagamentoRecebimento = 419,
         RequisicaoMateriaHumanos = 420,
         TransferenciaDepositos = 421,
-        // A entrada de produtos (automática) é a nota de entrada.
-        EntradaProdutos = Nota_de_Entrada,
-        // Os tipos que a grelha dos documentos distingue: outras grafias dos que existem, e os restantes com valores
-        // novos a partir de 353.
-        ReciboAdiantamento = Reciboadiantamento,
-        CreditNoteService = NotaDeCreditoServicos,
+        // Os tipos que a grelha dos documentos distingue que não existiam (valores novos a partir de 353).
         ContratoServiços = 353,
         PropostaServiços = 354,
         ReciboServicos = 355,
@@ -310,10 +254,7 @@ namespace QuabeLor.Types.Enums2
         ServiceReceipt = 357,
         DescontoFinanceiro = 358,
         CreditNoteLotService = 359,
-        // Os nomes dos tipos na exportação para o Primavera: a fatura simplificada e o recibo de adiantamento com outro
-        // nome, e os restantes com valores novos a partir de 360.
-        FaturaDC = FacturaSimplificada,
-        DocumentoPagamento = Reciboadiantamento,
+        // Os nomes dos tipos na exportação para o Primavera que não existiam (valores novos a partir de 360).
         Credito = 360,
         NormativoRestituicao = 361,
         ReciboRestituicao = 362,
@@ -321,11 +262,7 @@ namespace QuabeLor.Types.Enums2
         NormativoRestituicaoMedida = 364,
         ReciboNumerarioExtorno = 365,
         ReciboCarregaExtorno = 366,
-        // Os nomes dos tipos no talão de total do fecho de caixa: os que já existem com outro nome, e os restantes
-        // com valores novos a partir de 430.
-        EntregaNumerario = Entrega_em_Numerario,
-        SociCarregamento = Carregamento,
-        TalaoTicket = Ticket,
+        // Os nomes dos tipos no talão de total do fecho de caixa que não existiam (valores novos a partir de 430).
         FaturaOnline = 430,
         ReciboOnline = 431,
         EntregaNumerarioOnline = 432,

@@ -224,9 +224,9 @@ namespace QuabeLor.SIGE3.Gestor.Config.Entidades
             // Line price for miscellaneous-operation documents is the average cost when
             // RecalculaPrecoMedio is on, otherwise the cost price. Other document types use the
             // base price.
-            if (MioApplication.SIGE.Gestor.Params.RecalculaPrecoMedio && doc.TipoDocumentoTipo == TiposDocumento.DocumentosOperDiversas)
+            if (MioApplication.SIGE.Gestor.Params.RecalculaPrecoMedio && doc.TipoDocumentoTipo == TiposDocumento.OPERACOESDIVERSAS)
                 precoMedioCusto = p.PrecoMedioCusto;
-            else if (doc.TipoDocumentoTipo == TiposDocumento.DocumentosOperDiversas)
+            else if (doc.TipoDocumentoTipo == TiposDocumento.OPERACOESDIVERSAS)
                 precoMedioCusto = p.PrecoCusto;
             else
                 precoMedioCusto = p.PrecoBase;
@@ -235,7 +235,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Entidades
 
             if (linha != null) 
             {
-                if (doc.TipoDocumentoTipo == TiposDocumento.DocumentosOperDiversas) linha.ProdutoIOTipo = ProdutoIOTipo.OperacoesDiversasSaida;
+                if (doc.TipoDocumentoTipo == TiposDocumento.OPERACOESDIVERSAS) linha.ProdutoIOTipo = ProdutoIOTipo.OperacoesDiversasSaida;
                 else linha.ProdutoIOTipo = ProdutoIOTipo.OperacoesDiversasEntrada;
             }
 

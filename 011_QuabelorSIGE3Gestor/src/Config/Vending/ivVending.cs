@@ -62,7 +62,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Vending
         QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList documentoSerieList = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList((QuabeLor.Data.Sige3.Sige3Database) Sige3AppBase.Database);
         // Only series active at the moment of the call are loaded, so reopening the editor later
         // can offer a different list.
-        documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.Venda, DateTime.Now);
+        documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.VENDADINHEIRO, DateTime.Now);
         items.AddRange((IEnumerable<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie>) documentoSerieList);
         documentoSerieList = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList((QuabeLor.Data.Sige3.Sige3Database) Sige3AppBase.Database);
         documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.VendaAExportacao, DateTime.Now);
@@ -73,7 +73,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Vending
         items.AddRange((IEnumerable<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie>) documentoSerieList);
       }
       else
-        items.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.FaturaRecibo, DateTime.Now);
+        items.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.FACTURARECIBO, DateTime.Now);
       this.cmbTipoSerie.Bind<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList>((object) this.Item, "refTipoDocumentoSerie", "Nome", items);
     }
 
@@ -105,7 +105,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Vending
       if (QuabeLor.Business.Documentos.ConfigDocs.IsCertificado)
       {
         QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList documentoSerieList = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList((QuabeLor.Data.Sige3.Sige3Database) Sige3AppBase.Database);
-        documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.Venda, DateTime.Now);
+        documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.VENDADINHEIRO, DateTime.Now);
         items.AddRange((IEnumerable<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie>) documentoSerieList);
         documentoSerieList = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList((QuabeLor.Data.Sige3.Sige3Database) Sige3AppBase.Database);
         documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.VendaAExportacao, DateTime.Now);
@@ -116,7 +116,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Vending
         items.AddRange((IEnumerable<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie>) documentoSerieList);
       }
       else
-        items.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.FaturaRecibo, DateTime.Now);
+        items.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.FACTURARECIBO, DateTime.Now);
       // The account type is stored as an int through TipoContaAsInt. The combo shows the enum
       // names of the types from getTipos.
       this.cConta.Bind<QuabeLor.Business.Utilizadores.Contas.ContaTipos>((object) this.Item, "TipoContaAsInt", new QuabeLor.Func<string, QuabeLor.Business.Utilizadores.Contas.ContaTipos>(QuabeLor.EnumT.ToString<QuabeLor.Business.Utilizadores.Contas.ContaTipos>), (IList<QuabeLor.Business.Utilizadores.Contas.ContaTipos>) this.getTipos());

@@ -470,7 +470,7 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.Componetes
                 case TiposDocumento.Recibo:
                 case TiposDocumento.NotaCredito:
                 case TiposDocumento.NotaDebito:
-                case TiposDocumento.ReciboAdiantamento:
+                case TiposDocumento.DocumentoPagamento:
                 case TiposDocumento.ReciboServicos:
                 case TiposDocumento.LotService_Bills_Factor:
                 case TiposDocumento.ServiceReceipt:
@@ -974,7 +974,7 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.Componetes
 
             if (_doc.TipoDocumentoTipo == TiposDocumento.NotaCredito && _doc.refDocumentoExtorno > 0)
                 exceppcao = true;
-            else if (_doc.TipoDocumentoTipo == TiposDocumento.CreditNoteService || _doc.TipoDocumentoTipo == TiposDocumento.CreditNoteLotService)
+            else if (_doc.TipoDocumentoTipo == TiposDocumento.NotaDeCreditoServicos || _doc.TipoDocumentoTipo == TiposDocumento.CreditNoteLotService)
             {
                 if (l != null && l.ID>0 && _doc.Linhas.IndexOfID(l.ID) != -1)
                     exceppcao = true;

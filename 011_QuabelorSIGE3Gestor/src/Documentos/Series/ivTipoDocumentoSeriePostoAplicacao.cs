@@ -82,10 +82,10 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.Series
             switch (tipoConfiguracaoSerie)
             {
                 case TipoConfiguracaoSerie.SEVC:
-                    tdt = TiposDocumento.EncomendaClientes;
+                    tdt = TiposDocumento.ENCOMENDACLIENTE;
                     break;
                 case TipoConfiguracaoSerie.SEVF:
-                    tdt = TiposDocumento.EncomendaClientes;
+                    tdt = TiposDocumento.ENCOMENDACLIENTE;
                     break;
                 case TipoConfiguracaoSerie.GTC:
                     tdt = TiposDocumento.GuiaTransporte;
@@ -162,13 +162,13 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.Series
                     // series and VDOC and FAD list NotaCredito series. Otherwise they list Venda
                     // or Factura series, or the negated keys.
                     if (!ConfigDocs.IsCertificado || Licenca.Regiao == 3)
-                        tdt = TiposDocumento.Venda;
+                        tdt = TiposDocumento.VENDADINHEIRO;
                     else
                         tdt = TiposDocumento.FacturaVenda;
                     break;
                 case TipoConfiguracaoSerie.VDOC:
                     if (!ConfigDocs.IsCertificado || Licenca.Regiao == 3)
-                        tdt = (TiposDocumento)(-(int)TiposDocumento.Venda);
+                        tdt = (TiposDocumento)(-(int)TiposDocumento.VENDADINHEIRO);
                     else
                         tdt = TiposDocumento.NotaCredito;
                     break;

@@ -159,7 +159,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
             SetViewerType<ivEntradaDeProdutos>();
             AddCommand<Documento>(MioResources.Imprimir, QuabeLor.Resources.Properties.Resources.icon_imprimir, ImprimirDoc, true);
 
-            if (tcs == TipoConfiguracaoSerie.RequisicoesAFornecedores)
+            if (tcs == TipoConfiguracaoSerie.TipoDocumentoRequisicoFornecedos)
             {
                 AddCommandsRequisicao();
             }
@@ -181,7 +181,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
             AddColumn("Data", MioResources.Data, 10, "dd-MM-yyyy");
             AddColumn<QuabeLor.Business.Terceiros.Terceiro>("Terceiro", MioResources.Terceiro, 40, p => p.Nome);
             // Requisitions have no number column and no receipt detail columns.
-            if (Tipo != QuabeLor.Types.Enums.TipoConfiguracaoSerie.RequisicoesAFornecedores)
+            if (Tipo != QuabeLor.Types.Enums.TipoConfiguracaoSerie.TipoDocumentoRequisicoFornecedos)
             {
                 AddColumn("NumAsStr", MioResources.Num, 10);
                 AddColumn<EntradaProdutoDocumento>("EntradaProdutoDetalhe", MioResources.Documento, 10, p => p.TipoDocumentoNome);
@@ -193,7 +193,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (Tipo == QuabeLor.Types.Enums.TipoConfiguracaoSerie.RequisicoesAFornecedores)
+            if (Tipo == QuabeLor.Types.Enums.TipoConfiguracaoSerie.TipoDocumentoRequisicoFornecedos)
             {
                 // Each RemoveAt(2) drops whatever column is third at that moment, so these two
                 // calls remove the third and fourth columns.
@@ -232,7 +232,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
             lv.Tipo = this.Tipo;
 
             // Requisitions hide the warehouse, document type and supplier number fields.
-            if (Tipo == TipoConfiguracaoSerie.RequisicoesAFornecedores)
+            if (Tipo == TipoConfiguracaoSerie.TipoDocumentoRequisicoFornecedos)
             {
                 lv.Title = MioResources.RequisicaoAFornecedor;
                 lv.cLabel7.Visible = false;

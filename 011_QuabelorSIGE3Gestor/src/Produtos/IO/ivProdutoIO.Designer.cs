@@ -134,7 +134,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.IO
             cmbProduto.Enabled = canedit;
             cmbGrupo.Enabled = canedit;
             nudQuantidade.Enabled = canedit;
-            nudCusto.Enabled = canedit || Item.Documento != null && Item.Documento.TipoDocumento.Tipo == QuabeLor.Types.Enums2.TiposDocumento.InventarioInicial; // o inventário inicial tem o precouni nos documentos
+            nudCusto.Enabled = canedit || Item.Documento != null && Item.Documento.TipoDocumento.Tipo == QuabeLor.Types.Enums2.TiposDocumento.Stock_inicial; // o inventário inicial tem o precouni nos documentos
             txtDescricao.Enabled = canedit;
             dtData.Enabled = canedit;
         }

@@ -312,38 +312,38 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         public bool ByTipo(TiposDocumento tipo)
         {
             // The initial value is overwritten by the switch expression before it is read.
-            TiposDocumento tipo_local = TiposDocumento.Carregamento;
+            TiposDocumento tipo_local = TiposDocumento.NotaDeCarregamento;
             // The switch assigns the argument to the local and switches on that result.
             switch (tipo_local = tipo)
             {
                 // Example: with DocumentsPrintCarregamento set to true, this returns false and no
                 // receipt is printed.
-                case TiposDocumento.Carregamento: return !_DocumentsPrintCarregamento;
+                case TiposDocumento.NotaDeCarregamento: return !_DocumentsPrintCarregamento;
                 case TiposDocumento.CarregamentoSocial: return !_DocumentsPrintCarregamento;
                 case TiposDocumento.Carregamento_Estorno: return !_DocumentsPrintCarregamentoExtorno;
                 case TiposDocumento.Entrega_em_Numerario: return !_DocumentsPrintNumerario;
                 case TiposDocumento.Entrega_em_Numerario_Estorno: return !_DocumentsPrintNumerarioExtorno;
-                case TiposDocumento.Factura_a_Cliente: return !_DocumentsPrintFactura;
+                case TiposDocumento.Factura: return !_DocumentsPrintFactura;
                 // Simplified invoices share the invoice flag, so one setting controls both types.
-                case TiposDocumento.FacturaSimplificada: return !_DocumentsPrintFactura;
-                case TiposDocumento.DocumentoInterno: return _DocumentsPrintDocumentoInterno;
+                case TiposDocumento.FaturaSimplificada: return !_DocumentsPrintFactura;
+                case TiposDocumento.DOCUMENTOINTERNO: return _DocumentsPrintDocumentoInterno;
                 case TiposDocumento.TalaoDespesa: return _DocumentsPrintDocumentoInterno;
                 // Menu consumption and its cancellation never print, whatever the settings say.
                 case TiposDocumento.AnulacaoConsumoMenus: return false;
                 case TiposDocumento.ConsumoMenus: return false;
                 case TiposDocumento.EstornoAutoConsumo: return !_DocumentsPrintNotaCrediro;
-                case TiposDocumento.Reciboadiantamento: return !_DocumentsPrintNotaCrediro;
-                case TiposDocumento.Nota_de_Credito: return !_DocumentsPrintNotaCrediro;
-                case TiposDocumento.Nota_de_Debito: return !_DocumentsPrintNotaDebito;
-                case TiposDocumento.Nota_de_Encomenda: return !_DocumentsPrintEncomenda;
+                case TiposDocumento.DocumentoPagamento: return !_DocumentsPrintNotaCrediro;
+                case TiposDocumento.NotaCredito: return !_DocumentsPrintNotaCrediro;
+                case TiposDocumento.NotaDebito: return !_DocumentsPrintNotaDebito;
+                case TiposDocumento.Encomenda: return !_DocumentsPrintEncomenda;
                 case TiposDocumento.Nota_de_EncomendaEstorno: return !_DocumentsPrintEncomendaExtorno;
-                case TiposDocumento.Operacoes_Diversas: return !_DocumentsPrintOD;
+                case TiposDocumento.OPERACOESDIVERSAS: return !_DocumentsPrintOD;
                 case TiposDocumento.Recibo: return !_DocumentsPrintRecibo;
-                case TiposDocumento.Recibo_Estorno: return !_DocumentsPrintReciboExtorno;
+                case TiposDocumento.RECIBOESTORNO: return !_DocumentsPrintReciboExtorno;
                 case TiposDocumento.Ticket: return !_DocumentsPrintTicket;
                 case TiposDocumento.Ticket_Estorno: return !_DocumentsPrintTicketExtorno;
                 case TiposDocumento.Vale: return !_DocumentsPrintVale;
-                case TiposDocumento.Venda_a_Dinheiro: return !_DocumentsPrintVD;
+                case TiposDocumento.VENDADINHEIRO: return !_DocumentsPrintVD;
                 case TiposDocumento.Venda_a_Dinheiro_Estorno: return !_DocumentsPrintVDExtorno;
                 case TiposDocumento.AutoConsumo: return !_DocumentsPrintTicket;
                 case TiposDocumento.Restituicao: return !_DocumentsPrintRecibo;

@@ -27,7 +27,7 @@ namespace QuabeLor.Business.Documentos.Tipos
         /// </summary>
         public void SelectAllSemOperacoesDiversas()
         {
-            LoadFromSP("tblTipoDocumento_SelectAllSemTipo", (int)QuabeLor.Types.Enums2.TiposDocumento.Operacoes_Diversas);
+            LoadFromSP("tblTipoDocumento_SelectAllSemTipo", (int)QuabeLor.Types.Enums2.TiposDocumento.OPERACOESDIVERSAS);
         }
     }
 }

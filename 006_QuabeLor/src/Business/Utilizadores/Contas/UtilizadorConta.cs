@@ -186,7 +186,7 @@ namespace QuabeLor.Business.Utilizadores.Contas
             TipoDocumentoSerie serie = series == null ? null : (retorno ? series.RetornoSaldo : series.Carregamento) as TipoDocumentoSerie;
             if (serie == null && retorno && series != null) serie = series.Carregamento as TipoDocumentoSerie;
             if (serie != null) return serie;
-            TipoDocumentoSerieList l = TipoDocumentoSerieList.GetByTipo(TiposDocumento.Carregamento);
+            TipoDocumentoSerieList l = TipoDocumentoSerieList.GetByTipo(TiposDocumento.NotaDeCarregamento);
             return l.Count == 0 ? null : l[0];
         }
 
