@@ -209,7 +209,7 @@ namespace QuabeLor.SIGE3.Gestor
 			cbPerfilAvaliacao.DataBind(Turma, "refNotasPerfilPeriodo", Business.NotasFaltas.NotasPerfilPeriodoList.AllAsGeneric, "Nome", "ID");
 			cbPerfilPublicacao.DataBind(Turma, "refNotasPerfilPublicacao", Business.NotasFaltas.NotasPerfilPublicacaoList.AllAsGeneric, "Nome", "ID");
 
-            if (Business.MioApplication.Params.ModoFuncionamentoSistema == Types.Enums.FuncionamentoSistemaTipos.COM_ENTIDADES)
+            if (Business.MioApplication.Params.ModoFuncionamentoSistema == Types.Enums.FuncionamentoSistemaTipos.PorEstabelecimento)
             {
                 cbEntidade.DataBind(Turma, "refEstablecimento", Business.Entidades.EstablecimentoList.GetAll().AsGeneric, "Nome", "ID");
                 lbEntidade.Visible = true;

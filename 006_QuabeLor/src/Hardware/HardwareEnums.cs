@@ -14,19 +14,14 @@ namespace QuabeLor.Hardware
         Vending = 4,
         AcessosCiclo = 5,
         AssiduidadeLocalDia = 6,
-        AcessosSalas = 7,
+        ContaControl = 7,
         RelogioPontoSalas = 8,
         /// <summary>
         /// Controlo de salas que só deixa entrar os alunos das turmas com aula na sala.
         /// </summary>
         ControloSalasLista = 9,
-        // nomes com que o ecrã das placas Ethernet os escreve: ponto de acesso, refeitório, sala
-        Unique = Acessos, ControloAcessos = AcessosCiclo,
-        Maintenance = Refeitorio, Concurrentes = Refeitorio_Acessos,
-        PontoAcessoESala = AcessosSalas, PontoAcessoUnico = ControloSalasLista,
         // modos dos terminais biométricos
         Off = -1,
-        Canteen = Refeitorio,
         SubmitTransaction = 10,
         Hotel = 11,
         FacialRecognition = 12,
@@ -39,18 +34,11 @@ namespace QuabeLor.Hardware
         LeituraSemCrc = 21,
         LeituraSemSinal = 22,
         LeituraValida = 23,
-        // nomes com que o ecrã das placas CAN os escreve: terminal de acesso, refeitório, sala
-        Terminal = Acessos, TerminalShell = AcessosCiclo,
-        Cantina = Refeitorio, SelfService = Refeitorio_Acessos,
-        ContaControl = AcessosSalas, Temperatura = ControloSalasLista,
         // modos dos leitores MxReader (valores escolhidos: 30 a 37)
         AccessRegister = 30, AccessControl = 31, TempoReal = 32, TempoRealv4 = 33,
         EntradaRefeitorio = 34, SaidaRefeitorio = 35, SalaEntrada = 36, SalaSaida = 37,
         // modos das catracas CAN (valores escolhidos: 40 a 43): refeitório, refeitório DP, sala C e M
         CatraR = 40, CatraRDP = 41, CatraC = 42, CatraM = 43,
-        // nomes com que o serviço da biometria os escreve: terminal desligado, controlo de acessos
-        Desligado = Off,
-        ControloAcesso = Acessos
     }
 
     /// <summary>
@@ -73,8 +61,6 @@ namespace QuabeLor.Hardware
         Ethernet = 1,
         CANConv = 2,
         PCI = 3,
-        // nomes com que o ecrã das redes CAN os escreve
-        ModuleConv = CANConv, SIGENET = Ethernet, ModulePCI = PCI,
         Serial = 4
     }
 

@@ -5,7 +5,7 @@ namespace QuabeLor.Licences
     /// </summary>
     public enum SistemaTipos
     {
-        none = 0,
+        Desconhecido = 0,
         SIGE = 1,
         Unicard = 2,
         GEF = 3,
@@ -15,7 +15,6 @@ namespace QuabeLor.Licences
         Metro = 7,
         MultiBanco = 8,
         Bilhetica = 9,
-        SInalizadorLeds = 10,
-        Desconhecido = none
+        SInalizadorLeds = 10
     }
 }

@@ -532,7 +532,7 @@ namespace QuabeLor.Partners.E360
                     switch (horario.DiaSemana)
                     {
                         case QuabeLor.Partners.E360ListStudentDetails.HorarioDiaSemana.SEG: horarioSIGE.DiaDaSemana = DiasSemana.Segunda; break;
-                        case QuabeLor.Partners.E360ListStudentDetails.HorarioDiaSemana.TER: horarioSIGE.DiaDaSemana = DiasSemana.Terça; break;
+                        case QuabeLor.Partners.E360ListStudentDetails.HorarioDiaSemana.TER: horarioSIGE.DiaDaSemana = DiasSemana.Terca; break;
                         case QuabeLor.Partners.E360ListStudentDetails.HorarioDiaSemana.QUA: horarioSIGE.DiaDaSemana = DiasSemana.Quarta; break;
                         case QuabeLor.Partners.E360ListStudentDetails.HorarioDiaSemana.QUI: horarioSIGE.DiaDaSemana = DiasSemana.Quinta; break;
                         case QuabeLor.Partners.E360ListStudentDetails.HorarioDiaSemana.SEX: horarioSIGE.DiaDaSemana = DiasSemana.Sexta; break;

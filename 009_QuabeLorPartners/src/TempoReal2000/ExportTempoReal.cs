@@ -353,10 +353,10 @@ namespace QuabeLor.Partners.TempoReal2000
                                 if(utal[i].Evento <= 1)
                                 switch (utal[i].InOut)
                                 {
-                                    case AccessTypes.Entry:
+                                    case AccessTypes.Entrada:
                                         v20.code = 7;
                                         break;
-                                    case AccessTypes.Output:
+                                    case AccessTypes.Saida:
                                         v20.code = 8;
                                         break;
                                     default:

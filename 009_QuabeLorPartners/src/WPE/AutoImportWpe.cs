@@ -150,12 +150,12 @@ namespace QuabeLor.Partners.WPE
                 user.Observacoes = registo[_headers.IndexOf("Observacoes")];
                 // Movement codes: "1" is In, "-2" is Invalido2, "9" is Desconhecido, and every
                 // other value, empty included, is Out.
-                if (registo[_headers.IndexOf("TipoMovimento")] == "1") user.TipoMovimento = AccessTypes.In;
+                if (registo[_headers.IndexOf("TipoMovimento")] == "1") user.TipoMovimento = AccessTypes.Entrada;
                 else
-                    if (registo[_headers.IndexOf("TipoMovimento")] == "-2") user.TipoMovimento = AccessTypes.Invalido2;
+                    if (registo[_headers.IndexOf("TipoMovimento")] == "-2") user.TipoMovimento = AccessTypes.SaidaAlmoco;
                     else
-                        if (registo[_headers.IndexOf("TipoMovimento")] == "9") user.TipoMovimento = AccessTypes.Desconhecido;
-                        else user.TipoMovimento = AccessTypes.Out;
+                        if (registo[_headers.IndexOf("TipoMovimento")] == "9") user.TipoMovimento = AccessTypes.EntradaAlmoco;
+                        else user.TipoMovimento = AccessTypes.Saida;
                 _listaImport.Add(user);
             }
         }

@@ -44,7 +44,7 @@ namespace QuabeLor.Servers.Access
             bool relogioPonto = false;
             // Room-control modes skip the card-status, validity and schedule checks below and only
             // record a room access, so no UtilizadorAcesso row is written for these reads.
-            if (_reader.Modo == CanCardModes.AcessosSalas || _reader.Modo == CanCardModes.ControloSalasLista)
+            if (_reader.Modo == CanCardModes.ContaControl || _reader.Modo == CanCardModes.ControloSalasLista)
             {
                 AccessSalasResults res = CanAccessSalas.CanAccess(card, Sige3AppBase.Now, _reader.TipoAccesso, _reader.GetSalaID(), _reader.Modo == CanCardModes.ControloSalasLista);
                 AcessoSala.Registar(res, _reader.ID);
@@ -104,7 +104,7 @@ namespace QuabeLor.Servers.Access
             }
 
             bool relogioPonto = false;
-            if (_redeethernet.Modo == CanCardModes.AcessosSalas || _redeethernet.Modo == CanCardModes.ControloSalasLista)
+            if (_redeethernet.Modo == CanCardModes.ContaControl || _redeethernet.Modo == CanCardModes.ControloSalasLista)
             {
                 // Unlike the serial-reader overload, this one uses the message's own time and
                 // direction instead of the current time and reader default.
@@ -171,7 +171,7 @@ namespace QuabeLor.Servers.Access
             AcessoPonto io = AcessoPonto.Select(Sige3AppBase.Database, can.TcpAcessoPontoID);
             bool relogioPonto = false;
 
-            if (can.CanCard != null && (can.CanCard.Mode == CanCardModes.AcessosSalas || can.CanCard.Mode == CanCardModes.ControloSalasLista))
+            if (can.CanCard != null && (can.CanCard.Mode == CanCardModes.ContaControl || can.CanCard.Mode == CanCardModes.ControloSalasLista))
             {
                 AccessSalasResults res = CanAccessSalas.CanAccess(card, dt, can.Sentido, can.TcpAcessoPontoID, can.CanCard.Mode == CanCardModes.ControloSalasLista);
                 AcessoSala.Registar(res, can.CanCard.ID);
@@ -266,7 +266,7 @@ namespace QuabeLor.Servers.Access
 
             bool relogioPonto = false;
 
-            if (can.CanCard != null && (can.CanCard.Mode == CanCardModes.AcessosSalas || can.CanCard.Mode == CanCardModes.ControloSalasLista))
+            if (can.CanCard != null && (can.CanCard.Mode == CanCardModes.ContaControl || can.CanCard.Mode == CanCardModes.ControloSalasLista))
             {
                 SalaTerminalList terminal = new SalaTerminalList();
                 terminal.SelectByrefEthernet(can.TcpAcessoPontoID);

@@ -22,7 +22,7 @@ namespace QuabeLor.Servers.Access
             RedeEthernetList l = new RedeEthernetList(Sige3AppBase.Database);
             l.SelectRowByPosto(MioApplication.PostoID);
             l.FilterByModos((int)CanCardModes.RelogioPonto, (int)CanCardModes.Acessos, (int)CanCardModes.AcessosCiclo,
-                (int)CanCardModes.AssiduidadeLocalDia, (int)CanCardModes.AcessosSalas, (int)CanCardModes.RelogioPontoSalas,
+                (int)CanCardModes.AssiduidadeLocalDia, (int)CanCardModes.ContaControl, (int)CanCardModes.RelogioPontoSalas,
                 (int)CanCardModes.ControloSalasLista);
             for (int i = 0; i < l.Count; i++)
                 Add(new Torniquete(this, l[i]));

@@ -216,7 +216,7 @@ namespace QuabeLor.Servers.Biometria
                 
                 // Nothing is read when the terminal mode is Desligado or the device cannot take
                 // calls right now.
-                if (_bterminal.Modo == QuabeLor.Hardware.CanCardModes.Desligado || !Hard.CanExecuteMethod)
+                if (_bterminal.Modo == QuabeLor.Hardware.CanCardModes.Off || !Hard.CanExecuteMethod)
                     return;    
 
                 BActualizar upd = BActualizarList.GetByTerminal(_bterminal.TerminalID);
@@ -715,7 +715,7 @@ namespace QuabeLor.Servers.Biometria
                 // users for time and attendance.
                 if (_bterminal.TransfereTodosAcessos)
                     usrs = UtilizadorList.SelectAll(Sige3.Business.Sige3AppBase.Database);
-                else if( _bterminal.Modo == QuabeLor.Hardware.CanCardModes.ControloAcesso)
+                else if( _bterminal.Modo == QuabeLor.Hardware.CanCardModes.Acessos)
                     usrs = UtilizadorList.GetListaByTerminalV2(_bterminal.AcessoPonto);
                 else
                     usrs = UtilizadorList.GetListaByTerminalV2Assiduidade(_bterminal.AcessoPonto);

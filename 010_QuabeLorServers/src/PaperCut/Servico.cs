@@ -145,7 +145,7 @@ namespace QuabeLor.Servers.PaperCut
 
             this.Log("Started", EventLogEntryType.Information);
             
-            QuabeLor.Business.LicencaResult result = QuabeLor.Business.Licences.Licenca.Check( QuabeLor.Types.Enums2.AplicacaoTipos.PaperCut);
+            QuabeLor.Business.LicencaResult result = QuabeLor.Business.Licences.Licenca.Check( QuabeLor.Types.Enums2.AplicacaoTipos.PapperCut);
 
             if (result.IsOk())
             {

@@ -128,9 +128,9 @@ namespace QuabeLor.SIGE3.Gestor.Acessos
             // refuses before processing starts.
             AccessTypes aptype = default(AccessTypes);
             if (rbtnEntrada.Checked)
-                aptype = AccessTypes.Entrada_Normal;
+                aptype = AccessTypes.Entrada;
             else if (rbtnSaida.Checked)
-                aptype = AccessTypes.Saida_Normal;
+                aptype = AccessTypes.Saida;
 
             foreach (Utilizador user in Lista)
             {

@@ -138,7 +138,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
 
             // The establishment can be chosen only in shared mode. Otherwise the group is hidden,
             // and a card without an establishment gets the default one.
-            if (MioApplication.Params.ModoFuncionamentoSistema == FuncionamentoSistemaTipos.Partilhado)
+            if (MioApplication.Params.ModoFuncionamentoSistema == FuncionamentoSistemaTipos.PorEstabelecimento)
             {
                 cbEntidade.Bind<EstablecimentoList>(Item, "refEstablecimento");
                 gbEntidade.Visible = true;

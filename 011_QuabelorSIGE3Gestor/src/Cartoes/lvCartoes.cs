@@ -121,7 +121,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
 
             // Editing properties is offered only in the Interno mode and is guarded by the
             // replace-card permission.
-            if (MioApplication.Params.ModoFuncionamentoSistema == FuncionamentoSistemaTipos.Interno)
+            if (MioApplication.Params.ModoFuncionamentoSistema == FuncionamentoSistemaTipos.PorEstabelecimento)
                 this.AddCommand<CartaoList>(
                                                 MioResources.AlterarPropriedades,
                                                 Resources.editar,
@@ -228,7 +228,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
 
             // Every mode except Externo adds the establishment column. Externo shows no
             // establishment and uses wider widths for the rest.
-            if (MioApplication.Params.ModoFuncionamentoSistema != FuncionamentoSistemaTipos.Externo)
+            if (MioApplication.Params.ModoFuncionamentoSistema != FuncionamentoSistemaTipos.Cliente)
             {
                 this.AddColumn("CardNumber", MioResources.NCartao, 10);
                 this.AddColumn("NomeCompleto", MioResources.Nome, 30);

@@ -410,7 +410,7 @@ using QuabeLor.Properties;
 			txtDescricao.Bind(Item, "Descricao");
             // With more than one establishment, the combo lists every establishment by name.
             // Otherwise it is hidden.
-            if(MioApplication.Params.ModoFuncionamentoSistema != QuabeLor.Types.Enums.FuncionamentoSistemaTipos.Privado)
+            if(MioApplication.Params.ModoFuncionamentoSistema != QuabeLor.Types.Enums.FuncionamentoSistemaTipos.SchoolServer)
             {
                 EstablecimentoList arm = new EstablecimentoList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
                 arm.SelectAll();

@@ -52,7 +52,7 @@ namespace QuabeLor.SIGE3.Gestor.Postos
 
             // The establishment filter is added only when the system is not in single-store mode.
             // In MonoLoja mode the list opens unfiltered.
-            if (QuabeLor.Business.MioApplication.Params.ModoFuncionamentoSistema != QuabeLor.Types.Enums.FuncionamentoSistemaTipos.Privado) {
+            if (QuabeLor.Business.MioApplication.Params.ModoFuncionamentoSistema != QuabeLor.Types.Enums.FuncionamentoSistemaTipos.SchoolServer) {
                 this.Filter.AddParameter<QuabeLor.Business.Entidades.EstablecimentoList>(QuabeLor.Strings.MioResources.EstabelecimentoSingular, (object)null);
                 this.Filter.Method = FilterEstablecimento;
             }

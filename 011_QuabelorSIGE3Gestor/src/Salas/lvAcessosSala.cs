@@ -72,12 +72,12 @@ namespace QuabeLor.SIGE3.Gestor.Salas
                     break;
 
                 //Finger
-                case AccessTypes.IN:
+                case AccessTypes.Entrada:
                     icon = (!p.Permit) ? Resources.SemAcessoIn : Resources.ComAcessoIn;
                     break;
 
                 //OUT ACCESSES:
-                case AccessTypes.OUT:
+                case AccessTypes.Saida:
                     icon = (!p.Permit) ? Resources.SemAcessoOut : Resources.ComAcessoOut;
                     break;
 

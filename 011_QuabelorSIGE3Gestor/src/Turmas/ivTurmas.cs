@@ -90,7 +90,7 @@ namespace QuabeLor.SIGE3.Gestor.Turmas
 
             // In private mode the school is not chosen by the user. Every bind resets
             // refEstablecimento to the default entity, overwriting any earlier value.
-            if (MioApplication.Params.ModoFuncionamentoSistema != QuabeLor.Types.Enums.FuncionamentoSistemaTipos.Privado)
+            if (MioApplication.Params.ModoFuncionamentoSistema != QuabeLor.Types.Enums.FuncionamentoSistemaTipos.SchoolServer)
             {
                 cmbEstabelecimento.Bind<EstablecimentoList>(Item, "refEstablecimento", "Nome", this.GetEstablecimentoList());
             }

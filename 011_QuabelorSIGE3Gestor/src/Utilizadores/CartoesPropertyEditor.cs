@@ -96,7 +96,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
         {
             Cartao cartao = new Cartao(QuabeLor.Sige3.Business.Sige3AppBase.Database);
 
-            if (QuabeLor.Business.MioApplication.Params.ModoFuncionamentoSistema == QuabeLor.Types.Enums.FuncionamentoSistemaTipos.Backoffice)
+            if (QuabeLor.Business.MioApplication.Params.ModoFuncionamentoSistema == QuabeLor.Types.Enums.FuncionamentoSistemaTipos.PorEstabelecimento)
             {
                 cmbEstabelecimento.Object = cartao;
                 cmbEstabelecimento.PropertyName = "refEstablecimento";

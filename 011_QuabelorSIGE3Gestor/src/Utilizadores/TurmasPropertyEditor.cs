@@ -102,7 +102,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
             this.cbregimeensino.ListValue = "ID";
             this.cbregimeensino.ListProperty = "Nome";
 
-            if (MioApplication.Params.ModoFuncionamentoSistema == Types.Enums.FuncionamentoSistemaTipos.MultiSchool)
+            if (MioApplication.Params.ModoFuncionamentoSistema == Types.Enums.FuncionamentoSistemaTipos.PorEstabelecimento)
             {
                 EstablecimentoList Estabelecimentos = EstablecimentoList.GetAll();
 

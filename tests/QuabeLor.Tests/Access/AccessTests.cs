@@ -148,10 +148,10 @@ namespace QuabeLor.Tests.Access
             try
             {
                 Assert.Equal(0, dentro());
-                ut.Acessos.RegisterAccess(AccessTypes.Entrada_Normal, DateTime.Today, DateTime.Now, ponto, "Manual", "", true, AccessValidation.Valido);
+                ut.Acessos.RegisterAccess(AccessTypes.Entrada, DateTime.Today, DateTime.Now, ponto, "Manual", "", true, AccessValidation.Valido);
                 Assert.Equal(1, dentro());
                 Assert.True(ut.Acessos.IsIn());
-                ut.Acessos.RegisterAccess(AccessTypes.Saida_Normal, DateTime.Today, DateTime.Now.AddMinutes(1), ponto, "Manual", "", true, AccessValidation.Valido);
+                ut.Acessos.RegisterAccess(AccessTypes.Saida, DateTime.Today, DateTime.Now.AddMinutes(1), ponto, "Manual", "", true, AccessValidation.Valido);
                 Assert.Equal(0, dentro());
                 Assert.Contains(UtilizadorList.SelectByNomes(ut.NomeCompleto.Substring(4).ToUpper() + " ana"), u => u.ID == ut.ID);
             }

@@ -96,7 +96,7 @@ namespace QuabeLor.Tests.Cartoes
                 // The cards' properties editor (lvCartoes' command on the chosen rows), in back-office mode, gives them a school.
                 var parametros = QuabeLor.Business.MioApplication.Params;
                 var modo = parametros.ModoFuncionamentoSistema;
-                parametros.ModoFuncionamentoSistema = QuabeLor.Types.Enums.FuncionamentoSistemaTipos.Backoffice;
+                parametros.ModoFuncionamentoSistema = QuabeLor.Types.Enums.FuncionamentoSistemaTipos.PorEstabelecimento;
                 try
                 {
                     using (var lista = new Form())

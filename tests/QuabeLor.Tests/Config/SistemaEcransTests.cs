@@ -79,7 +79,7 @@ namespace QuabeLor.Tests.Config
             var rede = new RedeCan(db) { Nome = "CAN " + Guid.NewGuid().ToString("N").Substring(0, 6), Tipo = QuabeLor.Hardware.CanNetTypes.Ethernet };
             var ponto = new AcessoPonto(db) { Nome = "Portão " + Guid.NewGuid().ToString("N").Substring(0, 6) };
             Assert.True(rede.Insert() > 0 && ponto.Insert() > 0);
-            var placa = new RedeCanCard(db) { Nome = "Placa 1", CardID = 7, refRedeCan = rede.ID, Modo = QuabeLor.Hardware.CanCardModes.Terminal };
+            var placa = new RedeCanCard(db) { Nome = "Placa 1", CardID = 7, refRedeCan = rede.ID, Modo = QuabeLor.Hardware.CanCardModes.Acessos };
             Assert.True(placa.Insert() > 0);
             placa.refAcessoPonto = ponto.ID;
             placa.AcessoTerminal.refRedeCanCard = placa.ID;

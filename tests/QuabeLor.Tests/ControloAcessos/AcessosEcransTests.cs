@@ -54,7 +54,7 @@ namespace QuabeLor.Tests.ControloAcessos
             var ut = new Utilizador(db);
             Assert.True(ponto.Insert() > 0 && ut.Insert() > 0);
 
-            var a = ut.Acessos.RegisterAccess(AccessTypes.Entrada_Normal, DateTime.Today, DateTime.Now, ponto, "Entrada manual", "", true, default(AccessValidation));
+            var a = ut.Acessos.RegisterAccess(AccessTypes.Entrada, DateTime.Today, DateTime.Now, ponto, "Entrada manual", "", true, default(AccessValidation));
             Assert.Equal(local.ID, a.refLocal);
             Assert.True(ut.Acessos.IsIn());
             Assert.Equal(1, UtilizadoresDentroList.GetAll().Single(d => d.ID == local.ID).UtilizadoresDentro);

@@ -77,7 +77,7 @@ namespace QuabeLor.Tests.Partners
             new TR2000Utilizador(db) { refTR2000Perfil = perfil.ID, Tipo = TR2000UtilizadorTipos.Utilizador, refUtilizador = u.ID }.Insert();
             new TR2000PontoAcesso(db) { refTR2000Perfil = perfil.ID, refPontoAcesso = porta.ID }.Insert();
             var ontem = DateTime.Today.AddDays(-1);
-            new UtilizadorAcesso(db) { refUtilizador = u.ID, Data = ontem, Hora = new DateTime(1900, 1, 1, 8, 30, 15), InOut = AccessTypes.Entry, TipoAcesso = AccessValidation.WithAuthorization, AcessoPonto = porta }.Insert();
+            new UtilizadorAcesso(db) { refUtilizador = u.ID, Data = ontem, Hora = new DateTime(1900, 1, 1, 8, 30, 15), InOut = AccessTypes.Entrada, TipoAcesso = AccessValidation.WithAuthorization, AcessoPonto = porta }.Insert();
 
             var integracoes = MioApplication.SIGE.Params.Integracoes;
             (integracoes.TR2000 ?? (integracoes.TR2000 = new MioTR2000Parameters())).TRusasql = true;

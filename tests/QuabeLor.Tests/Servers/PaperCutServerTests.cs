@@ -20,7 +20,7 @@ namespace QuabeLor.Tests.Servers
         public void LicencaRecusadaEAPonteEntregaOsPedidosAoServidorDeContas()
         {
             TestApp.Start();
-            Assert.False(Licenca.Check(AplicacaoTipos.PaperCut).IsOk());
+            Assert.False(Licenca.Check(AplicacaoTipos.PapperCut).IsOk());
 
             int porta = Portas.Livre();
             var ponte = new PaperCutAcount(porta, "127.0.0.1", 9191, "", false, false, false, false);

@@ -2135,10 +2135,10 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                 return;
 
             bool aplicacaoTicket = MioApplication.AplicacaoTipo == Types.Enums2.AplicacaoTipos.POS
-                || MioApplication.AplicacaoTipo == Types.Enums2.AplicacaoTipos.Espaços;
+                || MioApplication.AplicacaoTipo == Types.Enums2.AplicacaoTipos.GestorEspacos;
 
             if ((MioApplication.AplicacaoTipo == Types.Enums2.AplicacaoTipos.POS && MioApplication.SIGE.POS.Params.PrintTicketA4)
-                || (MioApplication.AplicacaoTipo == Types.Enums2.AplicacaoTipos.Espaços && MioApplication.SIGE.GestorEspacos.Params.PrintTicketA4)
+                || (MioApplication.AplicacaoTipo == Types.Enums2.AplicacaoTipos.GestorEspacos && MioApplication.SIGE.GestorEspacos.Params.PrintTicketA4)
                 || (MioApplication.SIGE.Gestor.Params.PrintTicketA4 && MioApplication.AplicacaoTipo == Types.Enums2.AplicacaoTipos.Gestor) || forcedexternalA4 || (settings != null && settings.SettingsTipos == SettingsTipos.FormDocumento))
             {
                 NewDocumento_Print p = new NewDocumento_Print(doc, tipoimpressao);

@@ -1838,9 +1838,9 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
         public static void PrintDoc(Documento doc, ReportSettings settings, bool forcedexternalA4, TipoEmpressao tipoimpressao)
         {
             NewDocumento_PrintA5 pr;
-            bool isPOS = MioApplication.AplicacaoTipo == AplicacaoTipos.SIGEPOS;
+            bool isPOS = MioApplication.AplicacaoTipo == AplicacaoTipos.POS;
 
-            bool forcePOS = MioApplication.AplicacaoTipo == AplicacaoTipos.SIGEPOS
+            bool forcePOS = MioApplication.AplicacaoTipo == AplicacaoTipos.POS
                 && (MioApplication.SIGE.POS.Params.PrintTicketA4 || MioApplication.SIGE.Params.Documento.DocumentPrintA5);
             if (forcePOS || forcedexternalA4 || (settings != null && settings.SettingsTipos == SettingsTipos.ExternalA4))
             {

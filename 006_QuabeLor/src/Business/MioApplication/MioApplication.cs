@@ -76,7 +76,7 @@ namespace QuabeLor.Business
         /// </summary>
         public static AplicacaoTipos AplicacaoTipo
         {
-            get { return MioApplicationBase.Instance == null ? AplicacaoTipos.Geral : (AplicacaoTipos)MioApplicationBase.Instance.Aplicacao; }
+            get { return MioApplicationBase.Instance == null ? AplicacaoTipos.Null : (AplicacaoTipos)MioApplicationBase.Instance.Aplicacao; }
         }
 
         /// <summary>

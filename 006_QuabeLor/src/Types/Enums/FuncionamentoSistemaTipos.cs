@@ -6,17 +6,13 @@ namespace QuabeLor.Types.Enums
     public enum FuncionamentoSistemaTipos
     {
         Normal,
-        Central,
+        PorEstabelecimento,
         Cliente,
         // Um só estabelecimento, o por defeito (não se escolhe).
-        Privado,
+        SchoolServer,
         WithoutStock,
         // armazéns sem estabelecimento (a lista de armazéns mostra só o nome); valor escolhido
         Factory,
-        // nomes com que os ecrãs os escrevem: o servidor central (backoffice) gere vários estabelecimentos;
-        // o cliente é um estabelecimento servido por ele
-        Interno = Central, Backoffice = Central, Partilhado = Central, MultiSchool = Central, Externo = Cliente, MultiEstabelecimento = Central, PorEstabelecimento = Central, COM_ENTIDADES = Central,
-        SchoolServer = Privado,
         Tortara = 6,
         SomenteLinux
     }

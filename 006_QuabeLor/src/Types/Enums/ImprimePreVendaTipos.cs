@@ -7,13 +7,12 @@ namespace QuabeLor.Types.Enums
     {
         Nenhum,
         Pre_Venda,
-        Pre_Venda_senha_produto,
+        // The customer's product voucher: the pick-up list (011 lvLevantamentoProdutos) prints the pick-up's ID
+        // followed by 2, as PrintVendaProdutos prints a pick-up's ID followed by (int)tipos.
+        Cliente,
         Pre_Venda_linha_produto,
         Pre_Venda_linha_individual,
         Senha_Refeicao,
-        // The customer's product voucher: the pick-up list (011 lvLevantamentoProdutos) prints the pick-up's ID
-        // followed by 2, as PrintVendaProdutos prints a pick-up's ID followed by (int)tipos.
-        Cliente = Pre_Venda_senha_produto,
         PrintCopyLaboratorio = 6,
         PrintCopyLaboratorioProduto = 7
     }

@@ -8,8 +8,6 @@ namespace QuabeLor.Types.Enums
         OnLine = 1,
         OffLine = 2,
         Misto = 3,
-        Server = 4,
-        // nomes com que o ecrã dos leitores os escreve
-        Online = OnLine, Offline = OffLine, Mixed = Misto
+        Server = 4
     }
 }

@@ -18,9 +18,7 @@ namespace QuabeLor.Types.Enums2
         Nao_Entrou = -1,
         Nao_saiu = -9,
         Falta = 3,
-        // Os nomes dos leitores do controlo de salas: IN e OUT são Entrada e Saida.
-        IN = Entrada,
-        OUT = Saida,
+        // Os nomes dos leitores do controlo de salas.
         IN_HAND = 2,
         NOLICENSE = -3,
         OUT_BUTTON = 10,
@@ -28,19 +26,9 @@ namespace QuabeLor.Types.Enums2
         // saída e regresso do almoço (importação WPE: códigos "-2" e "9" do ficheiro)
         SaidaAlmoco = 4,
         EntradaAlmoco = 8,
-        // nomes com que as outras partes os escrevem
-        In = Entrada, Out = Saida, Entry = Entrada, Output = Saida, Invalido2 = SaidaAlmoco, Desconhecido = EntradaAlmoco,
-        // as faltas do relógio de ponto: saída no início da falta, regresso no fim
-        Exit = Saida, Info = Entrada,
-        Entrada_Normal = Entrada, Saida_Normal = Saida,
-        Nenhum = Indefinido,
-        EntradaTerminal = Entrada,
-        SaidaPonto = Saida,
         ForaHorario = 5,
         EntradaMacaco = 6,
         SaidaMacaco = 7,
         SaidaVeiculoPonto = 12,
-        // a saída que o Gestor regista ao limpar a ocupação de um local
-        SaidaAutomatica = Saida
     }
 }

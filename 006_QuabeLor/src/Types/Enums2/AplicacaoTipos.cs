@@ -7,19 +7,19 @@ namespace QuabeLor.Types.Enums2
     public enum AplicacaoTipos
     {
         Seleccionar = -1000,
-        Geral = 0,
+        Null = 0,
         Gestor = 1,
         Porteiro = 2,
-        Refeitório = 3,
+        Refeitorio = 3,
         POS = 4,
-        Facturação = 5,
+        Faturacao = 5,
         Portal = 6,
         Autocarro = 9,
         DataServer = 10,
         OndeEstas = 11,
-        GestaoEspacos = 12,
+        GestorEspacos = 12,
         Web = 13,
-        Ocorrencias = 14,
+        Sige3GestorOcorrencias = 14,
         Gestao_Assiduidade = 15,
         Chamada_Acompanhates = 16,
         PapperCut = 17,
@@ -27,8 +27,6 @@ namespace QuabeLor.Types.Enums2
         Monitorizacao = 33,
         CLA = 34,
         SemLicenca = 35,
-        // nomes com que as outras partes os escrevem
-        Null = Geral, SIGEGestor = Gestor, SIGEPOS = POS, Sige3POS = POS, Refeitorio = Refeitório, Faturacao = Facturação, Espaços = GestaoEspacos, GestorEspacos = GestaoEspacos, GestorOcorrencias = Ocorrencias, Sige3GestorOcorrencias = Ocorrencias, Porteiros = Porteiro, PaperCut = PapperCut,
         POSPortaria = 7, POSAgua = 8, Peditex = 19, CalculadoraAuxilios = 20, Sige3EVM = 21, SigePhotos = 22, TracAcess = 23, FotocopiarPC = 24, FotocopiarScanner = 25, AtendimentoPos = 26, GestaoAplicacoes = 27, ParceiroDeValores = 28, RefeitorioDigicarta = 29,
     }
 }

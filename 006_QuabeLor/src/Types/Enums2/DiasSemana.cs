@@ -11,7 +11,6 @@ namespace QuabeLor.Types.Enums2
         Quarta = 3,
         Quinta = 4,
         Sexta = 5,
-        Sabado = 6,
-        Terça = Terca
+        Sabado = 6
     }
 }

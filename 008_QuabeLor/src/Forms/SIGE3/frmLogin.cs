@@ -131,7 +131,7 @@ namespace QuabeLor.Forms.SIGE3
             switch (tipo)
             {
                 case AplicacaoTipos.Sige3EVM:
-                case AplicacaoTipos.Sige3POS:
+                case AplicacaoTipos.POS:
                     return true;
             }
             return false;
@@ -552,7 +552,7 @@ namespace QuabeLor.Forms.SIGE3
                 QuabeLor.Business.MioApplication.SetOperador2(QuabeLor.Business.MioApplication.Params.AutoLoginOperador);
             }
 
-            if (result == DialogResult.OK && MioApplication.AplicacaoTipo == AplicacaoTipos.SIGEGestor)
+            if (result == DialogResult.OK && MioApplication.AplicacaoTipo == AplicacaoTipos.Gestor)
                 if (ShowWarningLicenca != null)
                     ShowWarningLicenca();
 

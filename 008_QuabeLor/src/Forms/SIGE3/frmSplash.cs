@@ -128,7 +128,7 @@ namespace QuabeLor.Forms.SIGE3
                     {
                         return Resources.GetIcon("Atendimento");
                     }
-                case AplicacaoTipos.GestorOcorrencias:
+                case AplicacaoTipos.Sige3GestorOcorrencias:
                     {
                         return Resources.GetIcon("OCORRENCIASICON");
                     }
@@ -202,7 +202,7 @@ namespace QuabeLor.Forms.SIGE3
                     {
                         return Resources.GetBitmap("SPLASHONDE");
                     }
-                case AplicacaoTipos.GestorOcorrencias:
+                case AplicacaoTipos.Sige3GestorOcorrencias:
                     {
                         return Resources.GetBitmap("SPLASHOCORRENCIAS");
                     }

@@ -85,7 +85,7 @@ namespace QuabeLor.SIGE3.Gestor.Biometria.Terminais
                     Item.refRefeitorio = 0;
                     this.ckFuncionamento.Visible = true;
                     break;
-                case CanCardModes.Canteen:
+                case CanCardModes.Refeitorio:
                 case CanCardModes.LearningResources:
                     this.cbPonto.Visible = false;
                     this.lbPonto.Visible = false;

@@ -59,7 +59,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Entidades
 
             // The branch can be chosen only when several branches are in use. Otherwise the combo
             // and its label are hidden.
-            if (CalteviaApplication.Params.ModoFuncionamentoSistema == FuncionamentoSistemaTipos.MultiEstabelecimento)
+            if (CalteviaApplication.Params.ModoFuncionamentoSistema == FuncionamentoSistemaTipos.PorEstabelecimento)
             {
                 this.cmbEntidade.Bind<EstablecimentoList>(this.Item, "refEstablecimento");
                 this.lblEntidade.Visible = true;

@@ -81,7 +81,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Locais
                         // Each entry row gets its own automatic exit, with both times set to the
                         // same Now.
                         if (localUtilizador.Tipo == AccessTypes.Entrada)
-                            utilizador.Acessos.RegisterAccessSaidaAuto(AccessTypes.SaidaAutomatica, Sige3AppBase.Now, Sige3AppBase.Now, local.PontoSaidaAutomatica, AccessValidation.Valido, local);
+                            utilizador.Acessos.RegisterAccessSaidaAuto(AccessTypes.Saida, Sige3AppBase.Now, Sige3AppBase.Now, local.PontoSaidaAutomatica, AccessValidation.Valido, local);
                     }
 
                     // Parent locations are processed for every user, even one with no entry row
@@ -105,7 +105,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Locais
             foreach (AcessoLocalUtilizador localUtilizador in locaisUtilizador)
             {
                 if (localUtilizador.Tipo == AccessTypes.Entrada)
-                    ut.Acessos.RegisterAccessSaidaAuto(AccessTypes.SaidaAutomatica, Sige3AppBase.Now, Sige3AppBase.Now, local.PontoSaidaAutomatica, AccessValidation.Valido, local);
+                    ut.Acessos.RegisterAccessSaidaAuto(AccessTypes.Saida, Sige3AppBase.Now, Sige3AppBase.Now, local.PontoSaidaAutomatica, AccessValidation.Valido, local);
             }
 
             if (local.refParentLocalID > 0)

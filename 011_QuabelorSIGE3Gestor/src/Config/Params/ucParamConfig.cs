@@ -152,7 +152,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
                     return alist.Count > 0 ? alist[0] : null;
 
                 case ParamGroups.Parceiros:
-                    alist.SelectByTipo(AplicacaoTipos.Porteiros);
+                    alist.SelectByTipo(AplicacaoTipos.Porteiro);
                     return alist.Count > 0 ? alist[0] : null;
 
                 case ParamGroups.Porteiros:

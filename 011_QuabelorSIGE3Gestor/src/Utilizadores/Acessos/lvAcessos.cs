@@ -66,14 +66,14 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Acessos
             Icon icon = null;
             switch (p.InOut)
             {
-                case AccessTypes.Nenhum:
+                case AccessTypes.Indefinido:
                 case AccessTypes.ForaHorario:
                     icon = Resources.Properties.Resources.icon_no;
                     break;
-                case AccessTypes.EntradaTerminal:
+                case AccessTypes.Entrada:
                     icon = Resources.Properties.Resources.icon_acesso;
                     break;
-                case AccessTypes.SaidaPonto:
+                case AccessTypes.Saida:
                 case AccessTypes.SaidaVeiculoPonto:
                     if (p.Permit)
                     {

@@ -57,14 +57,14 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Acessos
             switch (p.InOut)
             {
                 // Nenhum and ForaHorario always get the refusal icon, whatever Permit holds.
-                case AccessTypes.Nenhum:
+                case AccessTypes.Indefinido:
                 case AccessTypes.ForaHorario:
                     icon = Resources.Properties.Resources.icon_no;
                     break;
-                case AccessTypes.EntradaTerminal:
+                case AccessTypes.Entrada:
                     icon = Resources.Properties.Resources.icon_acesso;
                     break;
-                case AccessTypes.SaidaPonto:
+                case AccessTypes.Saida:
                     if (p.Permit)
                     {
                         icon = Resources.Properties.Resources.icon_acesso;

@@ -144,7 +144,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
 						relRegisto = new RelogioRegisto(Sige3AppBase.Database);
 						// Each workday gets a pair of entries: this Exit one at the start time,
 						// then an Info one at the end time.
-						relRegisto.InOut = AccessTypes.Exit;
+						relRegisto.InOut = AccessTypes.Saida;
 						// The date comes from the loop day and only the time from the picker.
 						relRegisto.Data = new DateTime(dtiFalta.Year, dtiFalta.Month, dtiFalta.Day, dtpHoraInicio.Value.Hour, dtpHoraInicio.Value.Minute, dtpHoraInicio.Value.Second);
 						relRegisto.Tipo = RelogioRegistoTipos.Manual;
@@ -191,7 +191,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
 							relRegisto.Data = new DateTime(dtiFalta.Year, dtiFalta.Month, dtiFalta.Day, dtpHoraFim.Value.Hour, dtpHoraFim.Value.Minute, dtpHoraFim.Value.Second);
 						else// Se dias o registo tem que ser de acordo com o horario
 							relRegisto.Data = new DateTime(dtiFalta.Year, dtiFalta.Month, dtiFalta.Day, dtpHoraInicio.Value.AddMinutes(horasTrabalho).Hour, dtpHoraInicio.Value.AddMinutes(horasTrabalho).Minute, dtpHoraInicio.Value.AddMinutes(horasTrabalho).Second);
-						relRegisto.InOut = AccessTypes.Info;
+						relRegisto.InOut = AccessTypes.Entrada;
 						relRegisto.Valido = true;
 						relRegisto.Evento = "";
 						if (cTextBox1.TextLength > 0)

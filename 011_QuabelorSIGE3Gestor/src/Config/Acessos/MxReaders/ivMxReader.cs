@@ -79,9 +79,9 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.MxReaders
             {
                 switch (p)
                 {
-                    case Types.Enums.MxReaderTypes.Online: return Strings.MioResources.Online;
-                    case Types.Enums.MxReaderTypes.Offline: return Strings.MioResources.Offline;
-                    case Types.Enums.MxReaderTypes.Mixed: return Strings.MioResources.Misto;
+                    case Types.Enums.MxReaderTypes.OnLine: return Strings.MioResources.Online;
+                    case Types.Enums.MxReaderTypes.OffLine: return Strings.MioResources.Offline;
+                    case Types.Enums.MxReaderTypes.Misto: return Strings.MioResources.Misto;
                     case Types.Enums.MxReaderTypes.Server: return Strings.MioResources.Server;
                     // Types without a case show as blank text.
                     default: return "";

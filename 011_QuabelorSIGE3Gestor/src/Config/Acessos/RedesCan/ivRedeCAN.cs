@@ -73,19 +73,19 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
         {
             switch (this.Item.Tipo)
             {
-                case CanNetTypes.ModuleConv:
+                case CanNetTypes.CANConv:
                     this.pCan.Visible = true;
                     this.pCanConv.Visible = true;
                     this.pCanPCI.Visible = false;
                     this.pEthernet.Visible = false;
                     break;
-                case CanNetTypes.SIGENET:
+                case CanNetTypes.Ethernet:
                     this.pCan.Visible = false;
                     this.pCanPCI.Visible = false;
                     this.pCanConv.Visible = false;
                     this.pEthernet.Visible = true;
                     break;
-                case CanNetTypes.ModulePCI:
+                case CanNetTypes.PCI:
                     this.pCan.Visible = true;
                     this.pCanPCI.Visible = true;
                     this.pCanConv.Visible = false;

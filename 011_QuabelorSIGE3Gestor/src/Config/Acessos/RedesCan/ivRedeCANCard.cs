@@ -109,7 +109,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
         {
             switch (Item.Modo)
             {
-                case CanCardModes.Terminal:                    
+                case CanCardModes.Acessos:                    
                     gSala.Visible = false;
                     gsentido.Visible = true;
                     pacesso.Visible = true;
@@ -119,7 +119,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
 
 
                     break;
-                case CanCardModes.TerminalShell:
+                case CanCardModes.AcessosCiclo:
                     gSala.Visible = false;
                     gsentido.Visible = false;
                     pacesso.Visible = true;
@@ -129,8 +129,8 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
 
 
                     break;
-                case CanCardModes.Cantina:
-                case CanCardModes.SelfService:
+                case CanCardModes.Refeitorio:
+                case CanCardModes.Refeitorio_Acessos:
                     gSala.Visible = false;
                     gsentido.Visible = false;
                     pacesso.Visible = false;
@@ -141,7 +141,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
                     break;
 
                 case CanCardModes.ContaControl:
-                case CanCardModes.Temperatura:
+                case CanCardModes.ControloSalasLista:
                     gSala.Visible = true;
                     gsentido.Visible = true;
                     // The room panel is a child of the access panel and covers it exactly. The
@@ -176,7 +176,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
             // Room-based modes keep a room terminal. Every other mode keeps an access terminal.
             // Whichever record the mode does not use is deleted if it has an ID, so a card has
             // only one kind of linked terminal.
-            if (Item.Modo == CanCardModes.ContaControl || Item.Modo == CanCardModes.Temperatura)
+            if (Item.Modo == CanCardModes.ContaControl || Item.Modo == CanCardModes.ControloSalasLista)
             {
                 if (Item.SalaTerminal.ID == 0)
                 {

@@ -73,8 +73,8 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesEthernet
             switch (modo)
             {
 
-                case CanCardModes.Unique:
-                case CanCardModes.ControloAcessos:
+                case CanCardModes.Acessos:
+                case CanCardModes.AcessosCiclo:
                     lblModo.Visible = true;
                     lblModo.Text = MioResources.PontoAcesso;
                     cmbRefeitorio.Visible = false;
@@ -83,8 +83,8 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesEthernet
                     Item.refRefeitorio = 0;
                     Item.refSala = 0;
                     break;
-                case CanCardModes.Maintenance:
-                case CanCardModes.Concurrentes:
+                case CanCardModes.Refeitorio:
+                case CanCardModes.Refeitorio_Acessos:
                     lblModo.Visible = true;
                     lblModo.Text = MioResources.Refeitorio;
                     cmbRefeitorio.Visible = true;
@@ -93,8 +93,8 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesEthernet
                     Item.refAcessoPonto = 0;
                     Item.refSala = 0;
                     break;
-                case CanCardModes.PontoAcessoESala:
-                case CanCardModes.PontoAcessoUnico:
+                case CanCardModes.ContaControl:
+                case CanCardModes.ControloSalasLista:
                     lblModo.Visible = true;
                     lblModo.Text = MioResources.Sala;
                     cmbRefeitorio.Visible = false;
@@ -134,7 +134,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesEthernet
             Result r= base.Save();
             if (r.Ok)
             {
-                if (Item.Modo == CanCardModes.Maintenance)
+                if (Item.Modo == CanCardModes.Refeitorio)
                     MsgBox.Go(MsgTipo.Informacao, "É necessário reiniciar o serviço QuabeLor Canteen para as alterações terem efeito.", MsgBots.Ok);
                 
                 else
