@@ -152,7 +152,7 @@ namespace QuabeLor.Partners.F3M
             switch (tipo)
             {
                 case F3MDocumentoTipos.Facturas:
-                    lc.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.Fatura && p.TipoDocumentoTipo != TiposDocumento.FaturaSimplificada);
+                    lc.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.Factura && p.TipoDocumentoTipo != TiposDocumento.FaturaSimplificada);
                     break;
                 case F3MDocumentoTipos.NotaCredito:
                     lc.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.NotaCredito);
@@ -161,7 +161,7 @@ namespace QuabeLor.Partners.F3M
                     lc.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.NotaDebito);
                     break;
                 case F3MDocumentoTipos.Recibo:
-                    lc.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.Recibo && p.TipoDocumentoTipo != TiposDocumento.ReciboAnuloRecibo);
+                    lc.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.Recibo && p.TipoDocumentoTipo != TiposDocumento.RECIBOESTORNO);
                     break;
                 default:
                     break;
@@ -189,7 +189,7 @@ namespace QuabeLor.Partners.F3M
                     id = "900301";
                 
                 #region Pagamento
-                if (itm.TipoDocumentoTipo == TiposDocumento.Recibo || itm.TipoDocumentoTipo == TiposDocumento.ReciboAnuloRecibo)
+                if (itm.TipoDocumentoTipo == TiposDocumento.Recibo || itm.TipoDocumentoTipo == TiposDocumento.RECIBOESTORNO)
                 {
                     // Zero-total receipts write no header and no movement lines, and t and tr are
                     // not advanced.
@@ -341,7 +341,7 @@ namespace QuabeLor.Partners.F3M
                 return cc.PlanoCodigo;
             else if (cc.Plano.Terceiros[0] != null)
             {
-                if (cc.Plano.Terceiros[0].Dependentes.Count == 1 && cc.Plano.Terceiros[0].Dependentes[0].Tipo != UtilizadorTipos.ResponsavelEducativo)
+                if (cc.Plano.Terceiros[0].Dependentes.Count == 1 && cc.Plano.Terceiros[0].Dependentes[0].Tipo != UtilizadorTipos.Encarregado)
                     return "2117709999";
                 else if (cc.Plano.Terceiros[0].Codigo.Length > 4)
                     return cc.PlanoCodigo;
@@ -360,7 +360,7 @@ namespace QuabeLor.Partners.F3M
         {
             if (terceiro != null)
             {
-                if (terceiro.Dependentes.Count == 1 && terceiro.Dependentes[0].Tipo != UtilizadorTipos.ResponsavelEducativo)
+                if (terceiro.Dependentes.Count == 1 && terceiro.Dependentes[0].Tipo != UtilizadorTipos.Encarregado)
                     return "2117709999";
                 else if (terceiro.Codigo.Length > 4)
                     return terceiro.Conta.Codigo;
@@ -502,13 +502,13 @@ namespace QuabeLor.Partners.F3M
             switch (tiposDocumento)
             {
                 case TiposDocumento.Recibo:
-                case TiposDocumento.ReciboAnuloRecibo:
+                case TiposDocumento.RECIBOESTORNO:
                     return "REC";
                 case TiposDocumento.NotaCredito:
                     return "NCR";
                 case TiposDocumento.NotaDebito:
                     return "NDE";
-                case TiposDocumento.Fatura:
+                case TiposDocumento.Factura:
                 case TiposDocumento.FaturaSimplificada:
                     return "FCT";
                 default:

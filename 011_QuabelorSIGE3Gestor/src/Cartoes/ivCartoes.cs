@@ -44,7 +44,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
                 verUser, TemUtilizador, Securities.Utilizadores.Utilizador.ActionName);
 
             // The technology choice is shown only in the UmCartao mode.
-            if (MioApplication.SIGE.Params.MultiCartao != MultiCartaoTipos.UmCartao)
+            if (MioApplication.SIGE.Params.MultiCartao != MultiCartaoTipos.NaoMultiCartao)
                 gbTecnologia.Visible = false;
 
             AtribuirNomes();
@@ -138,7 +138,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
 
             // The establishment can be chosen only in shared mode. Otherwise the group is hidden,
             // and a card without an establishment gets the default one.
-            if (MioApplication.Params.ModoFuncionamentoSistema == FuncionamentoSistemaTipos.Partilhado)
+            if (MioApplication.Params.ModoFuncionamentoSistema == FuncionamentoSistemaTipos.PorEstabelecimento)
             {
                 cbEntidade.Bind<EstablecimentoList>(Item, "refEstablecimento");
                 gbEntidade.Visible = true;

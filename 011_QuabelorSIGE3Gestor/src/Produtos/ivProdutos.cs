@@ -72,7 +72,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
                 // The image is named after the product ID. A product that has not been saved yet
                 // has ID 0 here.
                 img.Nome = Item.ID.ToString();
-                img.Tipo = QuabeLor.Types.Enums2.ImageTipos.Produto;
+                img.Tipo = QuabeLor.Types.Enums2.ImageTipos.PRODUTOS;
 
                 if (img.ID == 0)
                     img.Insert();
@@ -114,13 +114,13 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             // Meal menus and meal plans have no price brackets, subsidies, suppliers or
             // composition, so those tabs are hidden. Only they keep the Parque tab: a menu shows
             // only the post-paid list and a meal plan only the pre-paid list.
-            if (Item.Tipo == ProdutoTipos.MenuRefeicao || Item.Tipo == ProdutoTipos.EmentaRefeicao)
+            if (Item.Tipo == ProdutoTipos.PosBar || Item.Tipo == ProdutoTipos.Parque_PrePago)
             {
                 TabControl.TabPages.Remove(tabEscaloes);
                 TabControl.TabPages.Remove(tabSubsidios);
                 TabControl.TabPages.Remove(tabFornecedores);
                 TabControl.TabPages.Remove(tabComposto);
-                if (Item.Tipo == ProdutoTipos.MenuRefeicao)
+                if (Item.Tipo == ProdutoTipos.PosBar)
                     lvParquePre1.Visible = false;
                 else
                     lvParquePos1.Visible = false;
@@ -301,19 +301,19 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             chkSubsidiado.Bind(Item, "Sub_Active");
             nudValorSubsidio.Bind(Item, "PrecoSubsidio");
             
-            cmbPFSubsidio.Bind(Item, "Sub_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.Subsidio));
+            cmbPFSubsidio.Bind(Item, "Sub_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.Subsidiada));
             cmbPFSubsidio.DropDownStyle = ComboBoxStyle.DropDownList;
             
-            cmbPFManuais.Bind(Item, "SubLivro_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.Manuais));
+            cmbPFManuais.Bind(Item, "SubLivro_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.Livros));
             cmbPFManuais.DropDownStyle = ComboBoxStyle.DropDownList;
             
-            cmbPFArtigosApoio.Bind(Item, "Apoio_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.ArtigosApoio));
+            cmbPFArtigosApoio.Bind(Item, "Apoio_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.Artigos_de_apoio));
             cmbPFArtigosApoio.DropDownStyle = ComboBoxStyle.DropDownList;
             
-            cmbPFSuplementos.Bind(Item, "Suplementos_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.ExterioresSuplementos));
+            cmbPFSuplementos.Bind(Item, "Suplementos_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.Suplementos));
             cmbPFSuplementos.DropDownStyle = ComboBoxStyle.DropDownList;
 
-            cmbPFVisitaEstudo.Bind(Item, "VisitaEstudo_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.VisitasEstudos));
+            cmbPFVisitaEstudo.Bind(Item, "VisitaEstudo_refProdutoPlanoProfile", GetPlanoProfileList(ContaTipos.VisitasEstudo));
             cmbPFVisitaEstudo.DropDownStyle = ComboBoxStyle.DropDownList;
 
             ckVisitaActivo.Bind(Item, 
@@ -324,7 +324,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
 
             // When the subsidy covers cost, the subsidy value is copied from the average cost and
             // the field is locked. For example, an average cost of 1.25 gives a subsidy of 1.25.
-            if (Item.SubsidioTotal == ProdutoSubsidioTipos.Subsidia_Custo)
+            if (Item.SubsidioTotal == ProdutoSubsidioTipos.PrecoCusto)
             {
                 Item.PrecoSubsidio = Item.PrecoMedioCusto;
                 nudValorSubsidio.Value = Item.PrecoMedioCusto;
@@ -361,10 +361,10 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
                 this.lvProdutoRestricoes1.ParentObject = Item;
                 lvProdutoRestricoes1.SetListMethod(() =>ProdutoRestricaoList.GetByProduto(Item));
                 lvProdutoRestricoes1.Refresh();
-                rbNegarLista.Checked = Item.RestricaoDefault == RestricaoTipos.NaoAutorizaLista;
-                rbAutorizarLista.Checked = Item.RestricaoDefault == RestricaoTipos.AutorizaLista;
-                rbAutorizarListaTodas.Checked = Item.RestricaoDefault == RestricaoTipos.AutorizaListaTodasCondicoes;
-                rbNegarListaTodas.Checked = Item.RestricaoDefault == RestricaoTipos.NaoAutorizaListaTodasCondicoes;
+                rbNegarLista.Checked = Item.RestricaoDefault == RestricaoTipos.NegarLista;
+                rbAutorizarLista.Checked = Item.RestricaoDefault == RestricaoTipos.Autorizar;
+                rbAutorizarListaTodas.Checked = Item.RestricaoDefault == RestricaoTipos.AutorizarListaTodos;
+                rbNegarListaTodas.Checked = Item.RestricaoDefault == RestricaoTipos.NegarListaTodos;
             }
             lvProdutoRestricoes1.Enabled = chkAtivar.Checked;
             rbNegarLista.Enabled = chkAtivar.Checked;

@@ -55,9 +55,9 @@ namespace QuabeLor.Tests.Partners
             if (ultima.ID == 0) ultima.Insert(); else ultima.Update();
             long processo = new Random().Next(100000, 999999);
             var semCodigo = new Utilizador(Sige3AppBase.Database) { Codigo = "TLE" + (processo + 1), Nome = "Enc " + (processo + 1), NomeCompleto = "Encarregado " + (processo + 1),
-                Tipo = UtilizadorTipos.AlunoEncarregado, Processo = processo + 1 };
+                Tipo = UtilizadorTipos.Encarregado, Processo = processo + 1 };
             Assert.True(semCodigo.Insert() > 0);
-            var u = new Utilizador(Sige3AppBase.Database) { Codigo = "TLE" + processo, Nome = "Enc " + processo, NomeCompleto = "Encarregado " + processo, Tipo = UtilizadorTipos.AlunoEncarregado,
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = "TLE" + processo, Nome = "Enc " + processo, NomeCompleto = "Encarregado " + processo, Tipo = UtilizadorTipos.Encarregado,
                 Processo = processo, CodigoPostal = "12345", CodigoPostalExtencao = "678" };
             Assert.True(u.Insert() > 0);
             MioApplication.SIGE.Params.Integracoes.ConectTordeLio = Ligacao();

@@ -361,7 +361,7 @@ namespace QuabeLor.Tests.Utilizadores
         public void UsersListOpensTheUsersRecord()
         {
             TestApp.Start();
-            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.Aluno };
             Assert.True(g.Insert() > 0);
             var escalao = new QuabeLor.Business.Escaloes.dbEscalao(Sige3AppBase.Database) { Nome = Novo("Escalao ") };
             Assert.True(escalao.Insert() > 0);
@@ -538,7 +538,7 @@ namespace QuabeLor.Tests.Utilizadores
             var passe = new QuabeLor.Business.Produtos.Produto(Sige3AppBase.Database) { Codigo = Novo("P"), Descricao = Novo("Passe "), PrecoBase = 20, IvaIncluido = true };
             Assert.True(passe.Insert() > 0);
             new ProdutoDesconto(Sige3AppBase.Database) { refProduto = passe.ID, Tipo = ProdutoDescontoTipos.Utilizador, refUtilizador = u.ID, Desconto = 50 }.Insert();
-            var td = new TipoDocumento(Sige3AppBase.Database) { Codigo = "PS", Nome = "Passes", Tipo = TiposDocumento.FacturaSimplificada };
+            var td = new TipoDocumento(Sige3AppBase.Database) { Codigo = "PS", Nome = "Passes", Tipo = TiposDocumento.FaturaSimplificada };
             td.Insert();
             var serie = new TipoDocumentoSerie(Sige3AppBase.Database) { Codigo = Novo("").Substring(0, 6), Nome = "Passes", refTipoDocumento = td.ID };
             serie.Insert();
@@ -574,7 +574,7 @@ namespace QuabeLor.Tests.Utilizadores
         public void BulkChangeOfUsersAccessProperties()
         {
             TestApp.Start();
-            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.aluno };
+            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.Aluno };
             Assert.True(g.Insert() > 0);
             var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = UtilizadorTipos.Aluno };
             u.Grupos.AddGrupo(g);

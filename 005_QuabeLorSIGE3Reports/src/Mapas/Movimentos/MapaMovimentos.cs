@@ -111,11 +111,11 @@ namespace QuabeLor.SIGE3.Reports.Mapas.Movimentos
                 // as a sale only according to Vendas.
                 if (d.Tipo == TiposDocumento.FA||
                     d.Tipo == TiposDocumento.FB||
-                    d.Tipo == TiposDocumento.FR||
+                    d.Tipo == TiposDocumento.FACTURARECIBO||
                     d.Tipo == TiposDocumento.VD || 
                     d.Tipo == TiposDocumento.FS)
                 {
-                    if (d.Vendas == ProdutoTipos.Refeicoes)
+                    if (d.Vendas == ProdutoTipos.Refeicao)
                         _refeicoesVendidas += d.Valor;
                     else
                         _vendasEfectuadas += d.Valor;
@@ -126,7 +126,7 @@ namespace QuabeLor.SIGE3.Reports.Mapas.Movimentos
                     d.Tipo == TiposDocumento.NEFS||
                     d.Tipo == TiposDocumento.REFA)
                 {
-                    if (d.Vendas == ProdutoTipos.Refeicoes)
+                    if (d.Vendas == ProdutoTipos.Refeicao)
                         _refeicoesRetornadas += d.Valor;
                     else
                         _vendasRetornadas += d.Valor;

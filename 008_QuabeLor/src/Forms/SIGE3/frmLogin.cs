@@ -131,7 +131,7 @@ namespace QuabeLor.Forms.SIGE3
             switch (tipo)
             {
                 case AplicacaoTipos.Sige3EVM:
-                case AplicacaoTipos.Sige3POS:
+                case AplicacaoTipos.POS:
                     return true;
             }
             return false;
@@ -544,7 +544,7 @@ namespace QuabeLor.Forms.SIGE3
 
 
                 if (result == DialogResult.OK && Operador != null && Operador.Utilizador != null && Operador.Utilizador.DataAlteracaoPin.Date.AddDays(180) < QuabeLor.Sige3.Business.Sige3AppBase.Now.Date && Operador.Utilizador.DataAlteracaoPin > new DateTime(2000, 1, 1) && !MioApplication.Params.LDAPUsa)
-                    frmPinExpirado.Run(GestaoPinTipos.PinOperador, Operador.Utilizador);
+                    frmPinExpirado.Run(GestaoPinTipos.Pin, Operador.Utilizador);
 
             }
             else
@@ -552,7 +552,7 @@ namespace QuabeLor.Forms.SIGE3
                 QuabeLor.Business.MioApplication.SetOperador2(QuabeLor.Business.MioApplication.Params.AutoLoginOperador);
             }
 
-            if (result == DialogResult.OK && MioApplication.AplicacaoTipo == AplicacaoTipos.SIGEGestor)
+            if (result == DialogResult.OK && MioApplication.AplicacaoTipo == AplicacaoTipos.Gestor)
                 if (ShowWarningLicenca != null)
                     ShowWarningLicenca();
 
