@@ -112,36 +112,48 @@ namespace QuabeLor.Tests.Reports
         {
             TestApp.Start();
             var db = Sige3AppBase.Database;
-            // Its header prints the school's address, which the tests' database does not hold: the preview's first page
+            // Its header prints the school's address, here a school saved without one (NULL): the preview's first page
             // throws (NullReferenceException), and the preview shows the error.
-            var rel = new Relatorio(db) { Nome = "D" + Guid.NewGuid().ToString("N").Substring(0, 8), TipoCaberecalhoRelatorio = CabecalhoReportTipos.Normal };
-            Assert.True(rel.Insert() > 0);
-            Func<bool> imprimindo = () => Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "PrintingDialog");
-            bool imprimindoNoErro = true;
-            Ecras.Correr(() => frmDesenhoRelatorio.Run(Relatorio.GetByID(db, rel.ID)),
-                Ecras.Em<frmFilterDesign>(f => Ecras.Fechar(f, DialogResult.OK)),
-                new Ecras.Passo
-                {
-                    Tipo = typeof(MessageBox).GetNestedType("MessageBoxForm", System.Reflection.BindingFlags.NonPublic),
-                    Acao = c => { imprimindoNoErro = imprimindo(); ((Form)c).Close(); }
-                },
-                Ecras.Em<frmDesenhoRelatorio>(f =>
-                {
-                    // Aplicar previews the header chosen (none): the report being designed, not the one stored.
-                    Ecras.Campo<ToolStripButton>(f, "tsCabecalhoRelatorio").PerformClick();
-                    var cabecalho = (ucCabecalhoRelatorio)Ecras.Achar(f, typeof(ucCabecalhoRelatorio));
-                    cabecalho.ClearSelection();
-                    cabecalho.Rows.Cast<DataGridViewRow>().First(r => ((QuabeLor.BusinessLayer.Enums.EnumItem)r.DataBoundItem).Value == (int)CabecalhoReportTipos.Nenhum).Selected = true;
-                    Ecras.Campo<Button>(f, "btAplicar").PerformClick();
-                    var documento = Ecras.Campo<PrintPreviewControl>(f, "ppcdesign").Document;
-                    var paginas = new PreviewPrintController();
-                    documento.PrintController = paginas;
-                    documento.Print();
-                    Assert.Single(paginas.GetPreviewPageInfo());
-                    Ecras.Fechar(f);
-                }));
-            Assert.False(imprimindoNoErro);
-            Assert.False(imprimindo());
+            var escola = QuabeLor.Business.Config.Escola.Get();
+            string morada = escola.Morada;
+            escola.Morada = null;
+            Assert.True(escola.Update());
+            try
+            {
+                var rel = new Relatorio(db) { Nome = "D" + Guid.NewGuid().ToString("N").Substring(0, 8), TipoCaberecalhoRelatorio = CabecalhoReportTipos.Normal };
+                Assert.True(rel.Insert() > 0);
+                Func<bool> imprimindo = () => Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "PrintingDialog");
+                bool imprimindoNoErro = true;
+                Ecras.Correr(() => frmDesenhoRelatorio.Run(Relatorio.GetByID(db, rel.ID)),
+                    Ecras.Em<frmFilterDesign>(f => Ecras.Fechar(f, DialogResult.OK)),
+                    new Ecras.Passo
+                    {
+                        Tipo = typeof(MessageBox).GetNestedType("MessageBoxForm", System.Reflection.BindingFlags.NonPublic),
+                        Acao = c => { imprimindoNoErro = imprimindo(); ((Form)c).Close(); }
+                    },
+                    Ecras.Em<frmDesenhoRelatorio>(f =>
+                    {
+                        // Aplicar previews the header chosen (none): the report being designed, not the one stored.
+                        Ecras.Campo<ToolStripButton>(f, "tsCabecalhoRelatorio").PerformClick();
+                        var cabecalho = (ucCabecalhoRelatorio)Ecras.Achar(f, typeof(ucCabecalhoRelatorio));
+                        cabecalho.ClearSelection();
+                        cabecalho.Rows.Cast<DataGridViewRow>().First(r => ((QuabeLor.BusinessLayer.Enums.EnumItem)r.DataBoundItem).Value == (int)CabecalhoReportTipos.Nenhum).Selected = true;
+                        Ecras.Campo<Button>(f, "btAplicar").PerformClick();
+                        var documento = Ecras.Campo<PrintPreviewControl>(f, "ppcdesign").Document;
+                        var paginas = new PreviewPrintController();
+                        documento.PrintController = paginas;
+                        documento.Print();
+                        Assert.Single(paginas.GetPreviewPageInfo());
+                        Ecras.Fechar(f);
+                    }));
+                Assert.False(imprimindoNoErro);
+                Assert.False(imprimindo());
+            }
+            finally
+            {
+                escola.Morada = morada;
+                escola.Update();
+            }
         }
     }
 }
