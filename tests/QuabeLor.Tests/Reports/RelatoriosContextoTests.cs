@@ -68,11 +68,15 @@ namespace QuabeLor.Tests.Reports
                 var escolha = menu.DropDown.Items.Cast<ToolStripItem>().Single(i => i.Text == nome);
 
                 object visto = null, valor = null;
-                using (Dialogos.Quando<frmReports>(f => { visto = Campo(f, "Contexto"); valor = Campo(f, "Valor"); f.Close(); }))
+                QuabeLor.Forms.Data.MioDataGridSearch lista = null;
+                using (Dialogos.Quando<frmReports>(f => { visto = Campo(f, "Contexto"); valor = Campo(f, "Valor"); lista = (QuabeLor.Forms.Data.MioDataGridSearch)Campo(f, "dg1"); f.Close(); }))
                     escolha.PerformClick();
 
                 Assert.Equal(contexto.ID, ((IRelatorioContexto)visto).ID);
                 Assert.Same(aluno, valor);
+                // The reports' list labels each figure its panel draws after it (label, a space, the value).
+                Assert.Equal(new[] { "Total Registos:", "Registos encontrados:", "Coluna Pesquisa:", "Critério Pesquisa:", "Registo Actual:" },
+                    new[] { lista.TotalRecordsSTR, lista.FoundRecordsSTR, lista.SearchColumnSTR, lista.SearchCriteriaSTR, lista.ActualRecordSTR });
             }
             finally
             {
