@@ -96,6 +96,14 @@ namespace QuabeLor.Tests.Cartoes
                 Ecras.Correr(() => new lvCartoes().NewItem(novo), Ecras.Em<ivCartoes>(iv => Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick())));
                 Cartao feito = Cartao.GetByID(novo.ID);
                 Assert.True(QuabeLor.Business.Entidades.Establecimento.GetByID(feito.refEstablecimento).Defeito);
+                // The cards' list offers it, a card without holder, to a user: Atribuir utilizador runs on the chosen row's card.
+                bool atribuir = false;
+                Utilizadores.FichaUtilizadorTabsTests.Aberta<lvCartoes>(() => lvCartoes.ShowAll(), l =>
+                {
+                    l.Grid.CurrentCell = l.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((CartaoInfo)r.DataBoundItem).CartaoID == feito.ID).Cells[0];
+                    atribuir = Todos(l).OfType<ToolStrip>().SelectMany(t => Itens(t.Items)).Any(i => i.Text == QuabeLor.Strings.MioResources.AtribuirUtilizador && i.Enabled);
+                });
+                Assert.True(atribuir);
                 feito.Purge();
 
                 var escola = new QuabeLor.Business.Entidades.Establecimento(db) { Nome = nome };

@@ -8,10 +8,11 @@ using QuabeLor.Types.Enums2;
 namespace QuabeLor.Business.UtilizadorInfos
 {
     /// <summary>
-    /// Linha das listas de cartões (vista só de leitura sobre tblCartao); Cartao dá o cartão completo.
+    /// Linha das listas de cartões (vista só de leitura sobre tblCartao); Cartao dá o cartão completo, sobre o qual
+    /// correm os comandos das listas (Convert).
     /// </summary>
     [Serializable]
-    public class CartaoInfo : tblCartaoInfo
+    public class CartaoInfo : tblCartaoInfo, ICanBeConverted
     {
         Cartao _cartao;
 
@@ -40,6 +41,11 @@ namespace QuabeLor.Business.UtilizadorInfos
                 }
                 return _cartao;
             }
+        }
+
+        public object Convert()
+        {
+            return Cartao;
         }
 
         public string EstadoAsStr
