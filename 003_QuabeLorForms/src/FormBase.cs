@@ -1,3 +1,5 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace QuabeLor.Forms
@@ -41,6 +43,22 @@ namespace QuabeLor.Forms
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            DentroDoEcra(this);
+            base.OnShown(e);
+        }
+
+        /// <summary>
+        /// Sem gestor de janelas o Mono abre cada janela 22 px abaixo e à direita da anterior (até 330 px): a que passa
+        /// a borda do ecrã é puxada para dentro dele, para que se alcancem os seus botões.
+        /// </summary>
+        public static void DentroDoEcra(Form f)
+        {
+            Rectangle a = Screen.FromControl(f).WorkingArea;
+            f.Location = new Point(Math.Max(a.Left, Math.Min(f.Left, a.Right - f.Width)), Math.Max(a.Top, Math.Min(f.Top, a.Bottom - f.Height)));
         }
 
         /// <summary>Corre a acção no fio do controlo.</summary>

@@ -121,7 +121,7 @@ namespace QuabeLor.Forms.NewForms
 
         /// <summary>
         /// Mostrada, a janela cresce até ao tamanho de que o conteúdo precisa (já desenhado na escala do ecrã) e
-        /// põe-se ao centro.
+        /// põe-se ao centro, dentro do ecrã.
         /// </summary>
         protected override void OnShown(EventArgs e)
         {
@@ -129,6 +129,7 @@ namespace QuabeLor.Forms.NewForms
             ClientSize = new Size(Math.Max(n.Width, ClientSize.Width), Math.Max(n.Height, ClientSize.Height));
             if (StartPosition == FormStartPosition.CenterParent)
                 CenterToParent();
+            FormBase.DentroDoEcra(this);
             base.OnShown(e);
         }
 

@@ -25,10 +25,11 @@ namespace QuabeLor.Tests.Reports
 {
     /// <summary>
     /// J015: the report designer (as ucRelatorios' design command runs it, on the default printer: the null printer of
-    /// stubs/Impressora) previews the report with its tools enabled, applies a footer chosen in its panel and saves it
-    /// with Ok. Its formats window lists the report's own filter-field formats, and one of them is edited there; a new
-    /// data box of its drawings (J016) offers the report's groups by their names. A preview that fails closes its
-    /// "Printing" window, and Aplicar previews the report as designed (a header that does not fail).
+    /// stubs/Impressora) opens inside the screen and previews the report with its tools enabled, applies a footer
+    /// chosen in its panel and saves it with Ok. Its formats window lists the report's own filter-field formats, and one
+    /// of them is edited there; a new data box of its drawings (J016) offers the report's groups by their names. A
+    /// preview that fails closes its "Printing" window, and Aplicar previews the report as designed (a header that does
+    /// not fail).
     /// </summary>
     [Collection("Sem paralelo")]
     public class DesenhoRelatorioTests
@@ -54,11 +55,22 @@ namespace QuabeLor.Tests.Reports
             Assert.True(new Desenho(db) { refRelatorio = rel.ID, Tipo = DesenhoTipos.FormatacaoFiltro, refID = formato.ID }.Insert() > 0);
             Assert.True(new Desenho(db) { refRelatorio = outro.ID, Tipo = DesenhoTipos.FormatacaoFiltro, refID = formatoOutro.ID }.Insert() > 0);
 
+            // Mono opens each new window 22 px below the last one (up to 330 px): once a user has opened a few, the
+            // designer (798 px tall) opened past the bottom of a 1024 px screen, its Ok and Cancelar out of reach.
+            for (int y = 0; y < 242;)
+                using (var janela = new Form())
+                {
+                    janela.Show();
+                    y = janela.Top;
+                    janela.Close();
+                }
             PrintPreviewControl preview = null;
+            bool noEcra = false;
             Ecras.Correr(() => frmDesenhoRelatorio.Run(Relatorio.GetByID(db, rel.ID)),
                 Ecras.Em<frmFilterDesign>(f => Ecras.Fechar(f, DialogResult.OK)),
                 Ecras.Em<frmDesenhoRelatorio>(f =>
                 {
+                    noEcra = Screen.FromControl(f).WorkingArea.Contains(f.Bounds);
                     // The tools whose commands the designer registers once shown ("1" to "7" but the report type's
                     // "3") are enabled.
                     Assert.Equal(new[] { "tsCabecalhoRelatorio", "tsCabecalhoPagina", "tsRodape", "tsGrupo", "tsAdicionaDesenhos", "tsAdicionaFormatacao" },
@@ -100,6 +112,7 @@ namespace QuabeLor.Tests.Reports
                     Ecras.Campo<Button>(f, "botOk").PerformClick();
                 }));
 
+            Assert.True(noEcra);
             Assert.NotNull(preview.Document);
             Assert.Equal(RodapeTipos.Morada, Relatorio.GetByID(db, rel.ID).TipoRodape);
             var lido = new Formatacao(db);
