@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace QuabeLor.Forms.Menus
@@ -12,6 +13,30 @@ namespace QuabeLor.Forms.Menus
         {
             base.OnItemAdded(e);
             SepararChave(e.Item);
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (Remedir(this))
+                base.OnLayout(e);
+        }
+
+        /// <summary>
+        /// O Mono mede um item antes de a barra ser o seu pai, sem a imagem, e o item seguinte cobria o fim do texto
+        /// ("Relatori" sob a imagem de "Desenho"): já com a barra, o item volta a medir-se; verdadeiro se algum mudou,
+        /// para que a barra os volte a dispor.
+        /// </summary>
+        internal static bool Remedir(ToolStrip barra)
+        {
+            bool medido = false;
+            foreach (ToolStripItem i in barra.Items)
+                if (i.AutoSize && i.Width < i.GetPreferredSize(Size.Empty).Width)
+                {
+                    i.TextImageRelation = i.TextImageRelation;
+                    medido = true;
+                }
+            return medido;
         }
 
         internal static void SepararChave(ToolStripItem item)

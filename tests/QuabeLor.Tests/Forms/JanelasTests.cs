@@ -77,6 +77,23 @@ namespace QuabeLor.Tests.Forms
         }
 
         /// <summary>
+        /// A list's bar shows each command whole, as wide as its image and text: the time profiles' GrupoHorarios lay
+        /// under the image of Feriados (Mono measured it before it was on the bar, without its image).
+        /// </summary>
+        [Fact]
+        public void J209_ABarraMostraCadaComandoInteiro()
+        {
+            TestApp.Start();
+            bool inteira = false;
+            Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Biometria.PerfilHorarios.lvBPerfilHorario.ShowAll(), Ecras.Em<QuabeLor.SIGE3.Gestor.Biometria.PerfilHorarios.lvBPerfilHorario>(lv =>
+            {
+                inteira = lv.Tools.Items.Cast<ToolStripItem>().All(i => i.Width >= i.GetPreferredSize(Size.Empty).Width);
+                Ecras.Fechar(lv);
+            }));
+            Assert.True(inteira);
+        }
+
+        /// <summary>
         /// A record inside an old form keeps each of its fields inside it: the report filter's (J025) and the message's
         /// recipients with their "+" and "-" buttons (J007).
         /// </summary>

@@ -58,7 +58,7 @@ namespace QuabeLor.Tests.Reports
 
         /// <summary>
         /// From the menu the report definitions are reached through their group: Relatórios > Grupo Relatorios, the
-        /// group's toolbar command Relatorios (shown by its text) opens the group's reports, and Novo there saves a
+        /// group's toolbar command Relatorios (shown by its text, whole) opens the group's reports, and Novo there saves a
         /// report in the group. No menu entry opens them without a group.
         /// </summary>
         [Fact]
@@ -75,6 +75,7 @@ namespace QuabeLor.Tests.Reports
             var grupos = entradas.Single(e => e != null && e.DeclaringType == typeof(QuabeLor.SIGE3.Reports.RelatorioBase.GruposRelatorios.frmGrupoRelatorios));
 
             string[] barra = null;
+            bool inteiros = false;
             Ecras.Correr(() => grupos.Invoke(null, new object[] { new QuabeLor.Forms.ListBase.ViewTypes[0] }),
                 Ecras.Em<QuabeLor.SIGE3.Reports.RelatorioBase.GruposRelatorios.ucGrupoRelatorios>(uc =>
                 {
@@ -82,6 +83,8 @@ namespace QuabeLor.Tests.Reports
                         r.Selected = ((GrupoRelatorio)r.DataBoundItem).ID == grupo.ID;
                     ((QuabeLor.Forms.FormMioBase)uc.FindForm()).Commands.RunTester();
                     barra = uc.Toolbar.Items.Cast<ToolStripItem>().Select(i => i.Text).Where(t => !string.IsNullOrEmpty(t)).ToArray();
+                    // each command as wide as its image and text (the next one's image covered "Relatorios")
+                    inteiros = uc.Toolbar.Items.Cast<ToolStripItem>().All(i => i.Width >= i.GetPreferredSize(System.Drawing.Size.Empty).Width);
                     var relatorios = uc.Toolbar.Items.Cast<ToolStripItem>().Single(i => i.Text == "Relatorios");
                     Ecras.Clicar(uc, () => relatorios.PerformClick());
                 }),
@@ -100,6 +103,7 @@ namespace QuabeLor.Tests.Reports
                 Ecras.Em<ucRelatorios>(uc => Ecras.Fechar(uc)),
                 Ecras.Em<QuabeLor.SIGE3.Reports.RelatorioBase.GruposRelatorios.ucGrupoRelatorios>(uc => Ecras.Fechar(uc)));
             Assert.Equal(new[] { "Relatorios", "Desenho" }, barra);
+            Assert.True(inteiros);
             var lista = new RelatorioList(db);
             lista.SelectAll();
             var novoRelatorio = lista.Cast<Relatorio>().Single(x => x.Nome == nome);

@@ -11,6 +11,12 @@ namespace QuabeLor.Forms.NewForms.CommonControls {
         public Func<Result, ICommand> ExecuteCommand;
         private ToolStripPanel currentPanel;
 
+        protected override void OnLayout(LayoutEventArgs e) {
+            base.OnLayout(e);
+            if (QuabeLor.Forms.Menus.MioToolStrip.Remedir(this))
+                base.OnLayout(e);
+        }
+
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
