@@ -125,8 +125,12 @@ namespace QuabeLor.Tests.Reports
         {
             TestApp.Start();
             var db = Sige3AppBase.Database;
-            // Its header prints the school's address, which the tests' database does not hold: the preview's first page
-            // throws (NullReferenceException), and the preview shows the error.
+            // Its header prints the school's address, which the school does not hold (none stored, not even the seed's
+            // empty one): the preview's first page throws (NullReferenceException), and the preview shows the error.
+            var escola = QuabeLor.Business.Config.Escola.Get();
+            string morada = escola.Morada;
+            escola.Morada = null;
+            Assert.True(escola.Update());
             var rel = new Relatorio(db) { Nome = "D" + Guid.NewGuid().ToString("N").Substring(0, 8), TipoCaberecalhoRelatorio = CabecalhoReportTipos.Normal };
             Assert.True(rel.Insert() > 0);
             Func<bool> imprimindo = () => Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "PrintingDialog");
@@ -153,6 +157,8 @@ namespace QuabeLor.Tests.Reports
                     Assert.Single(paginas.GetPreviewPageInfo());
                     Ecras.Fechar(f);
                 }));
+            escola.Morada = morada;
+            Assert.True(escola.Update());
             Assert.False(imprimindoNoErro);
             Assert.False(imprimindo());
         }
