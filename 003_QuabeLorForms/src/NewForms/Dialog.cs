@@ -136,11 +136,11 @@ namespace QuabeLor.Forms.NewForms
         /// <summary>
         /// O tamanho de que o controlo precisa para que nada do que mostra fique cortado: o seu, ou mais onde os de
         /// dentro passam a sua borda (os encostados, Dock, somados à volta do que enche o resto; os outros até ao seu
-        /// canto; um FlowLayoutPanel numa só linha).
+        /// canto; um FlowLayoutPanel numa só linha, uma barra com todos os comandos).
         /// </summary>
         public static Size Necessario(Control c)
         {
-            if (c is FlowLayoutPanel)
+            if (c is FlowLayoutPanel || c is ToolStrip)
                 return Maior(c.Size, c.GetPreferredSize(Size.Empty));
             if (!(c is Panel || c is GroupBox || c is ContainerControl))
                 return c.Size;

@@ -94,6 +94,23 @@ namespace QuabeLor.Tests.Forms
         }
 
         /// <summary>
+        /// J212: the stations' list opens wide enough for its bar: each command on the bar, none left in its overflow
+        /// (ModoPagamento, PaginaPOS and Visualizações were there, out of sight, in a window of the list's default size).
+        /// </summary>
+        [Fact]
+        public void J212_AJanelaCabeABarraDaLista()
+        {
+            TestApp.Start();
+            string[] fora = null;
+            Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Postos.lvPostos.ShowAll(), Ecras.Em<QuabeLor.SIGE3.Gestor.Postos.lvPostos>(lv =>
+            {
+                fora = lv.Tools.Items.Cast<ToolStripItem>().Where(i => i.Available && i.Placement != ToolStripItemPlacement.Main).Select(i => i.Text).ToArray();
+                Ecras.Fechar(lv);
+            }));
+            Assert.Empty(fora);
+        }
+
+        /// <summary>
         /// A record inside an old form keeps each of its fields inside it: the report filter's (J025) and the message's
         /// recipients with their "+" and "-" buttons (J007).
         /// </summary>
