@@ -56,7 +56,8 @@ namespace QuabeLor.Forms.NewForms
             groupBox1.Dock = DockStyle.Bottom;
             groupBox1.Height = 48;
             groupBox1.Visible = false;
-            btnFechar = Botao(MioResources.Fechar, (s, e) => { if (Dialog != null) Dialog.DialogResult = DialogResult.Cancel; });
+            // fecha a janela da lista, a sua (Dialog) ou a do ecrã em que está posta (frmPreInscritos)
+            btnFechar = Botao(MioResources.Fechar, (s, e) => { Form f = (Form)Dialog ?? FindForm(); if (f != null) f.DialogResult = DialogResult.Cancel; });
             btnApagar = Botao(CalteviaResources.Apagar, (s, e) => Executar(cmdApagar));
             btnAlterar = Botao(MioResources.Editar, (s, e) => Executar(cmdEditar));
             btnAcrescentar = Botao(MioResources.Novo, (s, e) => Executar(cmdNovo));

@@ -28,7 +28,7 @@ namespace QuabeLor.Tests.School
     {
         /// <summary>J191: Pre-enrolment records: the menu's search finds the record by its state and school year (not under
         /// another state); its form issues the pre-enrolment product's cash sale to the pupil's name and NIF, settled by
-        /// its own receipt.</summary>
+        /// its own receipt; the list's Fechar closes the search.</summary>
         [Fact]
         public void J191_PesquisaDoMenuEVendaDinheiroDaFicha()
         {
@@ -52,7 +52,7 @@ namespace QuabeLor.Tests.School
             bool modosAntes = parametros.Contabilidade.ModosPagamentoActivos;
             parametros.Documento.ProdutoPreinscricaoVD = produto;
             parametros.Contabilidade.ModosPagamentoActivos = false;
-            bool listado = false, naAbertura = true, emitida = false;
+            bool listado = false, naAbertura = true, emitida = false, fechada = false;
             try
             {
                 // The Escola menu's pre-enrolment entry: the search, on its opening filters (the first state,
@@ -78,6 +78,9 @@ namespace QuabeLor.Tests.School
                         if (iv != null)
                             EcrasGestor.Responder(() => emitida = iv.EmitirVendaDinheiro(iv.Item));
                     });
+                    // the list's Fechar closes the search
+                    lv.btnFechar.PerformClick();
+                    fechada = pesquisa.DialogResult == DialogResult.Cancel;
                 });
             }
             finally
@@ -90,6 +93,7 @@ namespace QuabeLor.Tests.School
             Assert.False(naAbertura);
             Assert.True(listado);
             Assert.True(emitida);
+            Assert.True(fechada);
             var docs = new DocumentoList(db);
             docs.SelectAll();
             Documento venda = docs.Single(d => d.refTipoDocumentoSerie == serie.ID);
