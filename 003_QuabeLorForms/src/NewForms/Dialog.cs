@@ -121,7 +121,7 @@ namespace QuabeLor.Forms.NewForms
 
         /// <summary>
         /// Mostrada, a janela cresce até ao tamanho de que o conteúdo precisa (já desenhado na escala do ecrã) e
-        /// põe-se ao centro.
+        /// põe-se ao centro, dentro do ecrã.
         /// </summary>
         protected override void OnShown(EventArgs e)
         {
@@ -129,17 +129,18 @@ namespace QuabeLor.Forms.NewForms
             ClientSize = new Size(Math.Max(n.Width, ClientSize.Width), Math.Max(n.Height, ClientSize.Height));
             if (StartPosition == FormStartPosition.CenterParent)
                 CenterToParent();
+            FormBase.DentroDoEcra(this);
             base.OnShown(e);
         }
 
         /// <summary>
         /// O tamanho de que o controlo precisa para que nada do que mostra fique cortado: o seu, ou mais onde os de
         /// dentro passam a sua borda (os encostados, Dock, somados à volta do que enche o resto; os outros até ao seu
-        /// canto; um FlowLayoutPanel numa só linha).
+        /// canto; um FlowLayoutPanel numa só linha, uma barra com todos os comandos).
         /// </summary>
         public static Size Necessario(Control c)
         {
-            if (c is FlowLayoutPanel)
+            if (c is FlowLayoutPanel || c is ToolStrip)
                 return Maior(c.Size, c.GetPreferredSize(Size.Empty));
             if (!(c is Panel || c is GroupBox || c is ContainerControl))
                 return c.Size;
