@@ -53,7 +53,10 @@ namespace QuabeLor.Tests.School
             u.Purge();
         }
 
-        /// <summary>J178: the tree's classes node lists the classes.</summary>
+        /// <summary>
+        /// J178: the tree's classes node lists the classes, and a class made with the list's Novo (its record's Ok)
+        /// shows in the list at once, chosen (the list the node gave was read once, so it showed only when reopened).
+        /// </summary>
         [Fact]
         public void Turmas()
         {
@@ -62,7 +65,27 @@ namespace QuabeLor.Tests.School
             Assert.True(t.Insert() > 0);
             var lista = Abrir<Turma>(new QuabeLor.SIGE3.Gestor.Turmas.lvTurmas(), TurmaList.GetAll);
             Assert.Contains(lista, x => x.ID == t.ID && x.Nome == t.Nome);
-            t.Purge();
+            string nome = Novo("8B ");
+            using (var arvore = new QuabeLor.SIGE3.Gestor.Arvore.ArvoreGeral())
+            {
+                arvore.MakeTree();
+                var no = arvore.Nodes.Cast<TreeNode>().Single(n => n.Text == QuabeLor.Strings.MioResources.Turmas);
+                var duploClique = typeof(QuabeLor.Forms.NewForms.CommonControls.CTreeView).GetMethod("CTreeView_NodeMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Ecras.Correr(() => duploClique.Invoke(arvore, new object[] { arvore, new TreeNodeMouseClickEventArgs(no, MouseButtons.Left, 2, 0, 0) }),
+                    Ecras.Em<QuabeLor.SIGE3.Gestor.Turmas.lvTurmas>(lv => Ecras.Clicar(lv, () => lv.NewItem(lv.CreateItem()))),
+                    Ecras.Em<QuabeLor.SIGE3.Gestor.Turmas.ivTurmas>(iv =>
+                    {
+                        Ecras.Campo<TextBox>(iv, "txtNome").Text = nome;
+                        Ecras.Campo<Button>(iv, "btnOk").PerformClick();
+                    }),
+                    Ecras.Em<QuabeLor.SIGE3.Gestor.Turmas.lvTurmas>(lv =>
+                    {
+                        Assert.Equal(nome, ((Turma)lv.Grid.CurrentRow.DataBoundItem).Nome);
+                        Ecras.Fechar(lv);
+                    }));
+            }
+            foreach (var x in TurmaList.GetAll().Cast<Turma>().Where(x => x.ID == t.ID || x.Nome == nome).ToList())
+                x.Purge();
         }
 
         /// <summary>J179: the last lesson times' screen shows the times with their class.</summary>

@@ -117,7 +117,11 @@ namespace QuabeLor.Forms.NewForms.CommonControls
                 ((ListViewer)viewer).ParentObject = (QuabeLor.Data.IDBEntityBase)info.Value;
             if (info.Filtro != null)
                 viewer.SetFiltroNew(info.Filtro);
-            viewer.SetList(LoadList(e.Node));
+            TreeNode node = e.Node;
+            viewer.SetList(LoadList(node));
+            // o Refresh da lista lê de novo a do nó (um registo novo, feito pelo Novo, aparece nela)
+            if (viewer is ListViewer)
+                ((ListViewer)viewer).SetListMethod(() => LoadList(node));
             Control c = viewer as Control;
             if (c == null)
                 return;
