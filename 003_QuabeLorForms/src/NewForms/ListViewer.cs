@@ -452,12 +452,16 @@ namespace QuabeLor.Forms.NewForms
             get { return Action.ActionName; }
         }
 
-        /// <summary>Um comando que muda a lista (RefreshLista) lê-a de novo depois de correr.</summary>
+        /// <summary>
+        /// Um comando que muda a lista (RefreshLista) lê-a de novo depois de correr; as linhas voltam a desenhar-se
+        /// com o que o comando mudou nos seus registos (Activar de uma tarefa: a coluna Activa).
+        /// </summary>
         protected override Result ExecuteCommand(ICommand c)
         {
             var r = base.ExecuteCommand(c);
             if (c.RefreshLista && r.Ok)
                 Refresh();
+            Grid.Invalidate();
             return r;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -71,7 +72,7 @@ namespace QuabeLor.Tests.Servers
         /// <summary>
         /// J302/J120: Sistema > Tarefas lists, inactive, each task that Agenda runs (its private methods but Executar), by
         /// its key, as the installation brings it; one given a periodicity (Periodicidades) and activated (Activar) there
-        /// runs at the service's next pass.
+        /// runs at the service's next pass; its row shows it active at once.
         /// </summary>
         [Fact]
         public void UmaTarefaDaInstalacaoAtivadaNoGestorCorreNoServico()
@@ -109,7 +110,13 @@ namespace QuabeLor.Tests.Servers
                     Ecras.Em<lvSchedulePeriodicity>(lv => Ecras.Fechar(lv)),
                     Ecras.Em<lvScheduleTask>(lv =>
                     {
+                        // the task's row is drawn again, and shows it active
+                        var linha = lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((ScheduleTasks)r.DataBoundItem).ID == tarefa.ID);
+                        var redesenhada = Rectangle.Empty;
+                        lv.Grid.Invalidated += (s, e) => redesenhada = Rectangle.Union(redesenhada, e.InvalidRect);
                         lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == MioResources.Activar).PerformClick();
+                        Assert.True(redesenhada.Contains(lv.Grid.GetCellDisplayRectangle(linha.Cells["Ativo"].ColumnIndex, linha.Index, false)));
+                        Assert.Equal("True", linha.Cells["Ativo"].FormattedValue);
                         Ecras.Fechar(lv);
                     }));
                 Assert.True(ScheduleTasks.GetByChave(database, "DashBoard").Ativo);
