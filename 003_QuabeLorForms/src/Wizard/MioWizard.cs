@@ -46,7 +46,9 @@ namespace QuabeLor.Forms.Wizard
         public Button ButtonBack { get; private set; }
         public Button ButtonNext { get; private set; }
 
-        public bool NextEnabled { get { return ButtonNext.Enabled; } set { ButtonNext.Enabled = value; } }
+        /// <summary>Seguinte activo; a página que se mostra tem-no assim (o botão mudado à parte só vale até lá).</summary>
+        public bool NextEnabled { get { return ButtonNext.Enabled; } set { _NextEnabled = ButtonNext.Enabled = value; } }
+        private bool _NextEnabled = true;
         public bool BackEnabled { get { return ButtonBack.Enabled; } set { ButtonBack.Enabled = value; } }
         public bool BackVisible { get { return ButtonBack.Visible; } set { ButtonBack.Visible = value; } }
         public bool CancelEnabled { get { return btnCancel.Enabled; } set { btnCancel.Enabled = value; } }
@@ -148,6 +150,7 @@ namespace QuabeLor.Forms.Wizard
                     CommonHeader.Title = p.Title;
             }
             ButtonBack.Enabled = CanBack && _Index > 0;
+            ButtonNext.Enabled = _NextEnabled;
             ButtonNext.Text = p.IsFinishPage && !string.IsNullOrEmpty(FecharName) ? FecharName : Strings.MioResources.Seguinte + " >";
         }
 

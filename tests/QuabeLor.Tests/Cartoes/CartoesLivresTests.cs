@@ -82,7 +82,7 @@ namespace QuabeLor.Tests.Cartoes
             }
         }
 
-            /// <summary>J175: activating a blocked card in the card states' screen blocks the holder's other cards.</summary>
+            /// <summary>J175: activating a blocked card chosen in the card states' screen (Seguinte, Activar, Seguinte) blocks the holder's other cards.</summary>
         [Fact]
         public void ActivatingABlockedCardBlocksTheHoldersOtherCards()
         {
@@ -103,9 +103,14 @@ namespace QuabeLor.Tests.Cartoes
                     foreach (DataGridViewRow r in lista.Grid.Rows)
                         r.Selected = ((Cartao)r.DataBoundItem).ID == bloqueado.ID;
                     Assert.Equal(u.NomeCompleto, lista.Grid.SelectedRows[0].Cells["UtilizadorNome"].Value);
-                    Chamar(f, "page_ShowFromNext", f, EventArgs.Empty);
+                    // Seguinte goes on to the card's options, and with one chosen, to the end, which changes it
+                    var seguinte = Campo<QuabeLor.Forms.Wizard.MioWizard>(f, "mioWizardGestorCartoes").ButtonNext;
+                    Assert.True(seguinte.Enabled);
+                    seguinte.PerformClick();
+                    Assert.False(seguinte.Enabled);
                     Campo<RadioButton>(f, "mioRBtn4_AtivarCartoes").Checked = true;
-                    Chamar(f, "Page6_Fim_ShowFromNext", f, EventArgs.Empty);
+                    Assert.True(seguinte.Enabled);
+                    seguinte.PerformClick();
                 });
                 Assert.Equal(CartaoEstados.Activo, Cartao.GetByID(bloqueado.ID).Estado);
                 Assert.Equal(CartaoEstados.Bloqueado, Cartao.GetByID(outro.ID).Estado);
