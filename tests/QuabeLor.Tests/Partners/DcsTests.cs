@@ -16,7 +16,8 @@ namespace QuabeLor.Tests.Partners
 {
     /// <summary>
     /// DCS timetable import (J074): the export's files give subjects, rooms, classes, teachers, periods and slots;
-    /// the slots of a class paired with a SIGE class on the import screen become its timetable.
+    /// the slots of a class paired with a SIGE class on the import screen become its timetable; a teacher not yet in
+    /// SIGE becomes a user registered on the day of the import.
     /// </summary>
     public class DcsTests
     {
@@ -31,7 +32,8 @@ namespace QuabeLor.Tests.Partners
             ficheiro("quabelor_disciplinas", "M" + k + "|MAT|Matemática|-65536|3|0");
             ficheiro("quabelor_salas", "S" + k + "|S1|Sala " + k + "|30|Normal|Bloco " + k);
             ficheiro("quabelor_turmas", "T" + k + "|7A|Turma " + k + "|7");
-            ficheiro("quabelor_profs", "P" + k + "|Professor " + k + "|Prof|PR|||||" + "|" + (700000 + DateTime.Now.Ticks % 99999) + "||");
+            long processo = 700000 + DateTime.Now.Ticks % 99999;
+            ficheiro("quabelor_profs", "P" + k + "|Professor " + k + "|Prof|PR|||||" + "|" + processo + "||");
             ficheiro("quabelor_tempos", "3|2|08:30|09:20");
             ficheiro("quabelor_horarios", "H" + k + "|T" + k + "|P" + k + "|M" + k + "|S" + k + "|3");
             try
@@ -67,6 +69,9 @@ namespace QuabeLor.Tests.Partners
                 salas.SelectByExternalID("S" + k);
                 Assert.Equal("Sala " + k, salas.Single().Nome);
                 Assert.Single(HorarioList.GetBySala(salas.Single().ID));
+                // the teacher it brings is a new user, registered (created) today
+                var professor = QuabeLor.Business.Utilizadores.Utilizador.GetByProcessoTipo(processo, (int)QuabeLor.Business.Utilizadores.UtilizadorTipos.Professor);
+                Assert.Equal(DateTime.Today, professor.DataIncricao.Date);
             }
             finally
             {

@@ -26,12 +26,17 @@ namespace QuabeLor.Business.Utilizadores
         Operador _operador;
         bool _operadorLido;
 
-        public Utilizador() : base(Sige3AppBase.Database)
+        public Utilizador() : this(Sige3AppBase.Database)
         {
         }
 
+        /// <summary>
+        /// Um utilizador novo (do Gestor ou de uma importação) inscreve-se quando é criado: a sua data de inscrição,
+        /// a de criação com que o registo compara a de nascimento, é a de agora.
+        /// </summary>
         public Utilizador(Sige3Database database) : base(database)
         {
+            DataIncricao = DateTime.Now;
         }
 
         public override IDBEntityListBase GetListInstance()
