@@ -109,7 +109,8 @@ namespace QuabeLor.SIGE3.Gestor
         /// <summary>
         /// O operador com perfis de segurança só pode o que lhe dá a melhor das acções dos seus perfis com esse nome (a
         /// acção de Securities para o operador: CanRun 100000 tudo, 10 só ver, 0 ou sem ela nada), ao nível pedido; o que
-        /// lhe é negado fica escondido ou desactivado. O operador sem perfil (e a entrada sem operador) não é restringido.
+        /// lhe é negado fica escondido ou desactivado. O operador sem perfil (e a entrada sem operador) não é restringido,
+        /// nem o ecrã sem acção própria (nome vazio: o registo que a sua lista abre sem acção, como o menu o mostra).
         /// Os perfis do operador são lidos uma vez, ao primeiro pedido depois de ele entrar.
         /// </summary>
         public override SecurityResult CheckSecurity(QuabeLor.Types.Enums.ActionType actionType, string ActionName)
@@ -121,7 +122,7 @@ namespace QuabeLor.SIGE3.Gestor
                 _perfisDe = GetOperadorID();
                 _comPerfis = _perfisDe != 0 && perfis.Count > 0;
             }
-            if (!_comPerfis)
+            if (!_comPerfis || string.IsNullOrEmpty(ActionName))
                 return SecurityResult.NewOk();
             var accao = (ProfileAction)ProfileAction.ParaOperador(ActionName);
             return accao.CanRun >= (int)actionType ? SecurityResult.NewOk() : SecurityResult.ErrorDisable(ActionName);

@@ -155,6 +155,10 @@ namespace QuabeLor.Tests.Admin
                     if (accao == null || !gestor.CheckSecurity(QuabeLor.Types.Enums.ActionType.View, accao).IsDisabled)
                         vistas.Add(MenuGestor.Itens[i, 1]);
                 }
+                // The record of a task's Periodicidades (no action of its own, as the menu's entries without one) saves.
+                using (var lp = new QuabeLor.SIGE3.Gestor.Schedule.lvSchedulePeriodicity())
+                using (var ip = lp.CreateEditor(new SchedulePeriodicity()))
+                    Assert.True(gestor.CheckSecurity(QuabeLor.Types.Enums.ActionType.SAVE, ip.Action.ActionName).Ok);
             }
             finally
             {
