@@ -27,6 +27,42 @@ namespace QuabeLor.Tests.Gestor
         }
 
         /// <summary>
+        /// A list the tree opens reads its node again after a record's Ok: the card made by the Cartões node's Novo (J174)
+        /// is listed there (the node gave the list once, so the new card stayed out until the node was opened again).
+        /// </summary>
+        [Fact]
+        public void TheTreesListShowsTheRecordItsNewSaved()
+        {
+            TestApp.Start();
+            var principal = QuabeLor.Forms.GLOBAL.GLOBAL.MainForm;
+            try
+            {
+                using (var f = new QuabeLor.SIGE3.Gestor.frmMain())
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    var arvore = QuabeLor.Tests.Forms.Ecras.Campo<ArvoreGeral>(f, "arvore");
+                    var no = arvore.Nodes.Cast<TreeNode>().Single(n => n.Text == QuabeLor.Strings.MioResources.Cartoes);
+                    typeof(QuabeLor.Forms.NewForms.CommonControls.CTreeView).GetMethod("CTreeView_NodeMouseDoubleClick",
+                        System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(arvore, new object[] { arvore, new TreeNodeMouseClickEventArgs(no, MouseButtons.Left, 2, 0, 0) });
+                    var tabs = QuabeLor.Tests.Forms.Ecras.Campo<TabControl>(f, "tabs");
+                    var lv = (QuabeLor.SIGE3.Gestor.Cartoes.lvCartoes)tabs.SelectedTab.Controls[0];
+                    var novo = (QuabeLor.Business.Cartoes.Cartao)lv.CreateItem();
+                    QuabeLor.Tests.Forms.Ecras.Correr(() => lv.NewItem(novo), QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Cartoes.ivCartoes>(iv =>
+                        QuabeLor.Tests.Forms.Ecras.Clicar(iv, () => QuabeLor.Tests.Forms.Ecras.Campo<Button>(iv, "btnOk").PerformClick())));
+                    Assert.NotEqual(0, novo.ID);
+                    Assert.Contains(lv.List.Cast<QuabeLor.Business.UtilizadorInfos.CartaoInfo>(), c => c.CartaoID == novo.ID);
+                    QuabeLor.Business.Cartoes.Cartao.GetByID(novo.ID).Purge();
+                }
+            }
+            finally
+            {
+                QuabeLor.Forms.GLOBAL.GLOBAL.MainForm = principal;
+            }
+        }
+
+        /// <summary>
         /// The main window gives the tree its width and the tabs the rest, and shows every group of its menu (to the
         /// last, Sistema: J288 to J307), each opened from the keyboard by its letter (Alt+letter).
         /// </summary>

@@ -118,6 +118,10 @@ namespace QuabeLor.Forms.NewForms.CommonControls
             if (info.Filtro != null)
                 viewer.SetFiltroNew(info.Filtro);
             viewer.SetList(LoadList(e.Node));
+            // A lista lê de novo o nó quando se refresca (depois do Ok de um registo novo ou editado).
+            TreeNode node = e.Node;
+            if (viewer is ListViewer)
+                ((ListViewer)viewer).SetListMethod(() => LoadList(node));
             Control c = viewer as Control;
             if (c == null)
                 return;
