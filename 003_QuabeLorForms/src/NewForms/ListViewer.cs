@@ -204,11 +204,14 @@ namespace QuabeLor.Forms.NewForms
             get { return Grid.CurrentRow == null ? null : Grid.CurrentRow.DataBoundItem; }
             set
             {
-                // Uma lista dada (ShowForm) passa a ser a lista mostrada; uma função que a lê (lvCartoes.ShowByUser), o
-                // método que a lê.
+                // Uma lista dada (ShowForm) passa a ser a lista mostrada, salvo se o ecrã já tem o método que a lê (que os
+                // refrescamentos chamam de novo); uma função que a lê (lvCartoes.ShowByUser), o método que a lê.
                 var lista = value as IEnumerable;
                 if (lista != null)
-                    _ListMethod = () => lista;
+                {
+                    if (_ListMethod == null)
+                        _ListMethod = () => lista;
+                }
                 else if (value is System.Func<IEnumerable>)
                     _ListMethod = () => ((System.Func<IEnumerable>)value)();
             }
@@ -481,9 +484,11 @@ namespace QuabeLor.Forms.NewForms
             return Show(new Lv(), list);
         }
 
+        /// <summary>Mostra a lista dada; o ecrã que já tem o método que a lê (ListMethod) lê-a de novo por ele.</summary>
         public static DialogResult Show<Lv>(Lv lv, IList list) where Lv : ListViewer
         {
-            lv.SetListMethod(() => list);
+            if (lv.ListMethod == null)
+                lv.SetListMethod(() => list);
             return Dialog.ShowControl(lv);
         }
 

@@ -144,6 +144,27 @@ namespace QuabeLor.Tests.Finance
             Assert.True(serie.Insert() > 0);
             Assert.Equal(3, serie.GetCopias());
             serie.Purge(); a.Purge(); b.Purge();
+
+            // The menu's list (ShowAll) reads the types again after its Novo: the type saved there is listed.
+            string nome = Novo("ZZ Tipo C ");
+            bool listado = false;
+            Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Documentos.Tipos.lvTipoDocumentos.ShowAll(),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Documentos.Tipos.lvTipoDocumentos>(lv => Ecras.Clicar(lv, () => lv.NewItem(lv.CreateItem()))),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Documentos.Tipos.ivTipoDocumentos>(iv =>
+                {
+                    Ecras.Campo<System.Windows.Forms.TextBox>(iv, "txtCodigo").Text = "ZC";
+                    Ecras.Campo<System.Windows.Forms.TextBox>(iv, "txtNome").Text = nome;
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<System.Windows.Forms.Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Documentos.Tipos.lvTipoDocumentos>(lv =>
+                {
+                    listado = lv.List.Cast<TipoDocumento>().Any(t => t.Nome == nome);
+                    Ecras.Fechar(lv);
+                }));
+            var c = TipoDocumentoList.GetAll().Cast<TipoDocumento>().Single(t => t.Nome == nome);
+            c.Purge();
+            Assert.True(listado);
         }
 
         /// <summary>J277: the CAE codes' list of the menu.</summary>
