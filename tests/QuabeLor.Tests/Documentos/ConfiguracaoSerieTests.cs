@@ -59,6 +59,7 @@ namespace QuabeLor.Tests.Documentos
             List<long> oferecidas = null, doCarregamento = null, listadas = null;
             var caixas = new List<string>();
             TipoDocumentoSerie serie = null;
+            List<string> nomes = null;
             var antes = Sige3AppBase.Info.EntidadeBase;
             Sige3AppBase.MudarEntidade(entidade);
             try
@@ -109,6 +110,7 @@ namespace QuabeLor.Tests.Documentos
                         Campo<Button>(iv, "btnOk").PerformClick();
                     });
                     listadas = lv.List.Cast<TipoDocumentoSeriePostoAplicacao>().Select(c => c.refTipoDocumentoSerie).ToList();
+                    nomes = lv.Grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Serie"].FormattedValue)).ToList();
                 });
             }
             finally
@@ -124,6 +126,8 @@ namespace QuabeLor.Tests.Documentos
             Assert.Equal(posto.ID, gravada.refPosto);
             Assert.Equal(aplicacao.ID, gravada.refAplicacao);
             Assert.Contains(serie.ID, listadas);
+            // The list names the series chosen.
+            Assert.Contains("ND " + nome, nomes);
             gravada.Purge();
         }
     }

@@ -32,6 +32,12 @@ namespace QuabeLor.Business.Documentos.Tipos
             return s.Select(id) ? s : null;
         }
 
+        /// <summary>O nome da série (o que as listas e combos mostram dela, como a configuração das séries).</summary>
+        public override string ToString()
+        {
+            return Nome;
+        }
+
         public static TipoDocumentoSerie GetByID(long id)
         {
             TipoDocumentoSerie s = new TipoDocumentoSerie(Sige3AppBase.Database);
