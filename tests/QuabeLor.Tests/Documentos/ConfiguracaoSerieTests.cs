@@ -94,7 +94,7 @@ namespace QuabeLor.Tests.Documentos
                             caixas.Add(g.Text);
                         var iv = EcrasGestor.Procurar<ivTipoDocumentoSeriePostoAplicacao>(g);
                         if (iv != null)
-                            doCarregamento = Campo<ComboBox>(iv, "cmbSerie").Items.Cast<object>().Select(i => (long)i.GetType().GetProperty("Valor").GetValue(i)).ToList();
+                            doCarregamento = Campo<ComboBox>(iv, "cmbSerie").Items.OfType<QuabeLor.Data.IDBEntityBase>().Select(i => i.ID).ToList();
                     });
                     tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => Equals(n.Tag, TipoConfiguracaoSerie.ND));
                     EcrasGestor.Responder(() => lv.btnAcrescentar.PerformClick(), g =>
