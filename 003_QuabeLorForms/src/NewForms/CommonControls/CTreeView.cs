@@ -117,9 +117,9 @@ namespace QuabeLor.Forms.NewForms.CommonControls
                 ((ListViewer)viewer).ParentObject = (QuabeLor.Data.IDBEntityBase)info.Value;
             if (info.Filtro != null)
                 viewer.SetFiltroNew(info.Filtro);
+            viewer.SetList(LoadList(e.Node));
+            // A lista lê de novo o nó quando se refresca (depois do Ok de um registo novo ou editado).
             TreeNode node = e.Node;
-            viewer.SetList(LoadList(node));
-            // o Refresh da lista lê de novo a do nó (um registo novo, feito pelo Novo, aparece nela)
             if (viewer is ListViewer)
                 ((ListViewer)viewer).SetListMethod(() => LoadList(node));
             Control c = viewer as Control;
