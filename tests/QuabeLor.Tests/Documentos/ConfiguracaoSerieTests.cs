@@ -4,9 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Business.Config.Aplicacoes;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
+using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Entidades;
 using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Contas;
+using QuabeLor.SIGE3.Gestor.Carregamentos;
 using QuabeLor.SIGE3.Gestor.Documentos.Series;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
@@ -32,7 +36,8 @@ namespace QuabeLor.Tests.Documentos
         /// none chosen, the principal); on
         /// a kind's node of the menu's series screen, New offers the series of the kind's document type and company (a kind
         /// without a type of its own, as the top-ups, those of every type), and a New cancelled is no error; the series
-        /// chosen for a station and an application is saved and listed under the kind.</summary>
+        /// chosen for a station and an application is saved and listed under the kind; a cash top-up (J144) of an account
+        /// the import gives is made in the series chosen for the top-ups.</summary>
         [Fact]
         public void J274_SerieDoTipoNumPostoENumaAplicacao()
         {
@@ -55,6 +60,12 @@ namespace QuabeLor.Tests.Documentos
             posto.Insert();
             var aplicacao = new Aplicacao(db) { Nome = "Gestor " + nome, Tipo = (int)AplicacaoTipos.Gestor };
             aplicacao.Insert();
+            var tdCarregamento = new TipoDocumento(db) { Codigo = "NC", Nome = "Nota de carregamento " + nome, Tipo = TiposDocumento.NotaDeCarregamento };
+            tdCarregamento.Insert();
+            // The type's first series is not the one chosen for the top-ups.
+            new TipoDocumentoSerie(db) { Codigo = nome + "A", Nome = "NC A " + nome, refTipoDocumento = tdCarregamento.ID, refEntidade = entidade.ID }.Insert();
+            var carregamentos = new TipoDocumentoSerie(db) { Codigo = nome + "C", Nome = "NC " + nome, refTipoDocumento = tdCarregamento.ID, refEntidade = entidade.ID };
+            carregamentos.Insert();
 
             List<long> oferecidas = null, doCarregamento = null, listadas = null;
             var caixas = new List<string>();
@@ -96,6 +107,14 @@ namespace QuabeLor.Tests.Documentos
                         if (iv != null)
                             doCarregamento = Campo<ComboBox>(iv, "cmbSerie").Items.OfType<QuabeLor.Data.IDBEntityBase>().Select(i => i.ID).ToList();
                     });
+                    EcrasGestor.Responder(() => lv.btnAcrescentar.PerformClick(), g =>
+                    {
+                        var iv = EcrasGestor.Procurar<ivTipoDocumentoSeriePostoAplicacao>(g);
+                        if (iv == null)
+                            return;
+                        Campo<ComboBox>(iv, "cmbSerie").SelectedValue = carregamentos.ID;
+                        Campo<Button>(iv, "btnOk").PerformClick();
+                    });
                     tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => Equals(n.Tag, TipoConfiguracaoSerie.ND));
                     EcrasGestor.Responder(() => lv.btnAcrescentar.PerformClick(), g =>
                     {
@@ -129,6 +148,21 @@ namespace QuabeLor.Tests.Documentos
             // The list names the series chosen.
             Assert.Contains("ND " + nome, nomes);
             gravada.Purge();
+
+            // The account that the Escola Digital import gives a user (SetSaldoInicial) is topped up in the series chosen.
+            var u = new Utilizador(db) { Codigo = nome, Nome = "U " + nome, NomeCompleto = "U " + nome };
+            Assert.True(u.Insert() > 0);
+            Assert.True(u.SetSaldoInicial(true, ContaTipos.Normal, 0));
+            EcrasGestor.Responder(() => ivCarregamento.CarregarConta(u.GetConta()), f =>
+            {
+                var iv = EcrasGestor.Procurar<ivCarregamento>(f);
+                if (iv == null)
+                    return;
+                Campo<NumericUpDown>(iv, "nttValor").Value = 5;
+                EcrasGestor.Responder(() => iv.Save());
+            });
+            TipoDocumentoSeriePostoAplicacaoList.GetByTipo(TipoConfiguracaoSerie.Carregamento).Single(c => c.refTipoDocumentoSerie == carregamentos.ID).Purge();
+            Assert.Equal(carregamentos.ID, DocumentoList.GetByUtilizador(u.ID).Cast<Documento>().Single().refTipoDocumentoSerie);
         }
     }
 }

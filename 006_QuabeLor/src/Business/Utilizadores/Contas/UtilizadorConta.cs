@@ -178,13 +178,16 @@ namespace QuabeLor.Business.Utilizadores.Contas
 
         /// <summary>
         /// A série dos carregamentos (retorno: a do retorno de saldo) configurada nas séries da contabilidade; sem
-        /// ela, a primeira série de carregamentos.
+        /// ela, a configurada para a operação neste posto e aplicação (Financeiro > Séries); sem esta, a primeira
+        /// série de carregamentos.
         /// </summary>
         private static TipoDocumentoSerie SerieConfigurada(bool retorno)
         {
             var series = MioApplication.SIGE.Params.Contabilidade.Series;
             TipoDocumentoSerie serie = series == null ? null : (retorno ? series.RetornoSaldo : series.Carregamento) as TipoDocumentoSerie;
             if (serie == null && retorno && series != null) serie = series.Carregamento as TipoDocumentoSerie;
+            if (serie == null && retorno) serie = MioApplication.SIGE.Params.Serie.GetSerie(Sige3AppBase.Now, QuabeLor.Types.Enums.TipoConfiguracaoSerie.RetornoSaldo);
+            if (serie == null) serie = MioApplication.SIGE.Params.Serie.GetSerie(Sige3AppBase.Now, QuabeLor.Types.Enums.TipoConfiguracaoSerie.Carregamento);
             if (serie != null) return serie;
             TipoDocumentoSerieList l = TipoDocumentoSerieList.GetByTipo(TiposDocumento.NotaDeCarregamento);
             return l.Count == 0 ? null : l[0];
