@@ -163,6 +163,15 @@ namespace QuabeLor.Tests.Documentos
             });
             TipoDocumentoSeriePostoAplicacaoList.GetByTipo(TipoConfiguracaoSerie.Carregamento).Single(c => c.refTipoDocumentoSerie == carregamentos.ID).Purge();
             Assert.Equal(carregamentos.ID, DocumentoList.GetByUtilizador(u.ID).Cast<Documento>().Single().refTipoDocumentoSerie);
+            // The top-up screen shows the balance credited, as the slip prints it (-Saldo).
+            string saldo = null;
+            EcrasGestor.Responder(() => ivCarregamento.CarregarConta(UtilizadorContaList.GetByUser(u).Single(c => c.Tipo == ContaTipos.Normal)), f =>
+            {
+                var iv = EcrasGestor.Procurar<ivCarregamento>(f);
+                if (iv != null)
+                    saldo = Campo<Label>(iv, "lblSaldo").Text;
+            });
+            Assert.Equal(QuabeLor.MioConv.MoneyToStr(5m), saldo);
         }
     }
 }

@@ -90,9 +90,10 @@ namespace QuabeLor.Business.Utilizadores.Contas
             get { return -Saldo; }
         }
 
+        /// <summary>O saldo mostrado (a conta, o ecrã do carregamento): com crédito positivo, como o talão o imprime (-Saldo).</summary>
         public string SaldoAsStr
         {
-            get { return MioConv.MoneyToStr(Saldo); }
+            get { return MioConv.MoneyToStr(SaldoInv); }
         }
 
         public string TipoAsStr
