@@ -56,6 +56,13 @@ namespace QuabeLor.Partners.GPUntis
                 && CsvDataBase.FileExists(Folder, typeof(GPUSala), "TXT") && CsvDataBase.FileExists(Folder, typeof(GPUDisciplina), "TXT");
         }
 
+        public static bool ShowImport()
+        {
+            frmImportGPUntis frm = new frmImportGPUntis();
+            frm.ShowDialog();
+            return true;
+        }
+
         public void Load()
         {
             GrupoProfessores = UtilizadorGrupo.AddDefaultUserGroup(UtilizadorGrupoTipos.Professores, "Professores");

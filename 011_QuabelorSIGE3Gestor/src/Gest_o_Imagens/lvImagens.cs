@@ -29,6 +29,11 @@ namespace QuabeLor.SIGE3.Gestor.Gestão_Imagens
             AddColumn("Nome", MioResources.Nome, 100);
         }
 
+        public static DialogResult ShowAll()
+        {
+            return ShowByTipo(ImageTipos.Todos);
+        }
+
         public static DialogResult ShowByTipo(ImageTipos t)
         {
             if (t != ImageTipos.Todos)

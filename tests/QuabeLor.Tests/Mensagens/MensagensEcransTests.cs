@@ -162,8 +162,8 @@ namespace QuabeLor.Tests.Mensagens
         }
 
         /// <summary>
-        /// J009: a sending rule made in its screen (questions, from a group picked in the users' picker, to another
-        /// group) lets the group's members send questions to that other group only. A class picked as a second origin
+        /// J009: a sending rule made with Novo in the menu's Regras Envios (questions, from a group picked in the users'
+        /// picker, to another group) lets the group's members send questions to that other group only. A class picked as a second origin
         /// lets the class's students send them too.
         /// </summary>
         [Fact]
@@ -191,8 +191,9 @@ namespace QuabeLor.Tests.Mensagens
                 nos.First(n => n.Tag != null && n.Tag.GetType() == g.GetType() && ((QuabeLor.Data.IDBEntityBase)n.Tag).ID == g.ID).Checked = true;
                 Ecras.Fechar(tree, DialogResult.OK);
             });
-            var regra = new MensagemRegraEnvio(db);
-            Ecras.Correr(() => ItemViewer.ShowForm(new ivMensagemRegraEnvio(), regra, null, "", true),
+            MensagemRegraEnvio regra = null;
+            Ecras.Correr(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("QuabeLor.SIGE3.Mensagens.Configuracoes.lvMensagemRegraEnvio.ShowAll").Invoke(null, null),
+                Ecras.Em<lvMensagemRegraEnvio>(lv => Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == MioResources.Novo).PerformClick())),
                 Ecras.Em<ivMensagemRegraEnvio>(iv =>
                 {
                     Controlo(iv, "txtDesignacao").Text = "Regra " + codigo;
@@ -208,6 +209,11 @@ namespace QuabeLor.Tests.Mensagens
                 {
                     iv.FindForm().ValidateChildren();
                     Ecras.Clicar(iv, () => ((Button)Controlo(iv, "btnOk")).PerformClick());
+                }),
+                Ecras.Em<lvMensagemRegraEnvio>(lv =>
+                {
+                    regra = lv.List.Cast<MensagemRegraEnvio>().Single(r => r.Nome == "Regra " + codigo);
+                    Ecras.Fechar(lv);
                 }));
             try
             {

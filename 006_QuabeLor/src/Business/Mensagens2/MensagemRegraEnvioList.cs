@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Data.Sige3;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Business.Mensagens2
 {
@@ -9,6 +10,10 @@ namespace QuabeLor.Business.Mensagens2
     [Serializable]
     public class MensagemRegraEnvioList : tblMensagemRegraEnvioList<MensagemRegraEnvio>
     {
+        public MensagemRegraEnvioList() : base(Sige3AppBase.Database)
+        {
+        }
+
         public MensagemRegraEnvioList(Sige3Database database) : base(database)
         {
         }

@@ -1,0 +1,211 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using QuabeLor.Business.Menus;
+using Menu = QuabeLor.Business.Menus.Menu;
+using QuabeLor.Business.Produtos;
+using QuabeLor.Business.REAP;
+using QuabeLor.Business.REAP.Enums;
+using QuabeLor.Business.SIGE3.POS.Paginas;
+using QuabeLor.Business.Takeaways;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Data;
+using QuabeLor.Forms;
+using QuabeLor.Forms.Common;
+using QuabeLor.Forms.NewForms;
+using QuabeLor.Forms.NewForms.CommonControls;
+using QuabeLor.SIGE3.Gestor;
+using QuabeLor.SIGE3.Gestor.Menus;
+using QuabeLor.SIGE3.Gestor.Postos.POS;
+using QuabeLor.SIGE3.Gestor.Refeicoes.Regras;
+using QuabeLor.SIGE3.Gestor.TakeAways;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Sige3.Refeicoes;
+using QuabeLor.Strings;
+using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
+using Xunit;
+
+namespace QuabeLor.Tests.Gestor
+{
+    /// <summary>
+    /// The screens that no other screen opened, reached from the Gestor's start: the menu's entries (a record's list
+    /// with its Novo, a wizard) on MariaDB.
+    /// </summary>
+    [Collection("Sem paralelo")]
+    public class EcrasSemEntradaTests
+    {
+        private static string Novo(string prefixo)
+        {
+            return prefixo + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        private static Action Entrada(string entrada)
+        {
+            TestApp.Start();
+            return () => MenuGestor.GetEntrada(entrada).Invoke(null, null);
+        }
+
+        /// <summary>Clicks the list's Novo (from its own window's loop: the record opens modally).</summary>
+        private static Ecras.Passo NovoNa<Lv>() where Lv : ListViewer
+        {
+            return Ecras.Em<Lv>(lv => Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == MioResources.Novo).PerformClick()));
+        }
+
+        /// <summary>Fills the record (preencher) and clicks its OK.</summary>
+        private static Ecras.Passo Gravar<Iv>(Action<Iv> preencher) where Iv : ItemViewer
+        {
+            return Ecras.Em<Iv>(iv =>
+            {
+                preencher(iv);
+                iv.FindForm().ValidateChildren();
+                Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+            });
+        }
+
+        /// <summary>Reads the list's rows, then closes it.</summary>
+        private static Ecras.Passo Ler<Lv, T>(List<T> linhas) where Lv : ListViewer
+        {
+            return Ecras.Em<Lv>(lv => { linhas.AddRange(lv.List.Cast<T>()); Ecras.Fechar(lv); });
+        }
+
+        private static void Escolher(ComboBox cb, long id)
+        {
+            cb.SelectedItem = cb.Items.Cast<object>().First(o => o is IDBEntityBase && ((IDBEntityBase)o).ID == id);
+        }
+
+        /// <summary>J263: Refeições > Menus: a menu made with Novo is offered by Copiar Agenda, as are its agendas' menus.</summary>
+        [Fact]
+        public void J263_MenuFeitoNoMenuEOferecidoPeloCopiarAgenda()
+        {
+            var abrir = Entrada("~Menus.lvMenu.ShowAll");
+            var produto = new Produto(Sige3AppBase.Database) { Codigo = Novo("M"), Descricao = Novo("Menu "), Tipo = ProdutoTipos.Prolongamento };
+            Assert.True(produto.Insert() > 0);
+            var menus = new List<Menu>();
+            Ecras.Correr(abrir, NovoNa<lvMenu>(), Gravar<ivMenu>(iv => Escolher(Ecras.Campo<ComboBox>(iv, "cmbProduto"), produto.ID)), Ler<lvMenu, Menu>(menus));
+            var menu = menus.Single(m => m.refProduto == produto.ID);
+
+            List<Menu> oferecidos = null;
+            Ecras.Correr(Entrada("~Menus.frmAddMenuDatas.Run"), Ecras.Em<frmAddMenuDatas>(f =>
+            {
+                oferecidos = ((IEnumerable)Ecras.Campo<ComboBox>(f, "cbMenu").DataSource).Cast<Menu>().ToList();
+                Ecras.Fechar(f);
+            }));
+            Assert.Contains(oferecidos, m => m.ID == menu.ID);
+
+            var agendas = new List<MenuAgenda>();
+            Ecras.Correr(Entrada("~Menus.lvMenuAgendas.ShowAll"), Ler<lvMenuAgendas, MenuAgenda>(agendas));
+            Assert.All(agendas, a => Assert.True(a.ID > 0));
+        }
+
+        /// <summary>J217: Postos > Pagina POS: a page made with Novo is offered to the posto by its PaginaPOS.</summary>
+        [Fact]
+        public void J217_PaginaFeitaNoMenuEOferecidaAoPosto()
+        {
+            var abrir = Entrada("~Postos.POS.lvPOSPagina.ShowAll");
+            string nome = Novo("Bar ");
+            var paginas = new List<POSPagina>();
+            Ecras.Correr(abrir, NovoNa<lvPOSPagina>(), Gravar<ivPOSPagina>(iv =>
+            {
+                Ecras.Campo<TextBox>(iv, "tbNome").Text = nome;
+                Ecras.Campo<TextBox>(iv, "tbTextoBotao").Text = "Bar";
+            }), Ler<lvPOSPagina, POSPagina>(paginas));
+            var pagina = paginas.Single(p => p.Nome == nome);
+
+            List<object> oferecidas = null;
+            Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Postos.frmPostoPOSPaginas.Run(TestApp.PostoDestaMaquina()), Ecras.Em<MioGridChoose>(g =>
+            {
+                oferecidas = g.Result2;
+                Ecras.Fechar(g);
+            }));
+            Assert.Contains(oferecidas.Cast<POSPagina>(), p => p.ID == pagina.ID);
+        }
+
+        /// <summary>J265: Refeições > Refeicao Regras: a rule made with Novo is stored and listed for the agendas.</summary>
+        [Fact]
+        public void J265_RegraFeitaNoMenu()
+        {
+            var abrir = Entrada("~Refeicoes.Regras.lvRefeicaoRegras.ShowAll");
+            string nome = Novo("Regra ");
+            var regras = new List<RefeicaoRegra>();
+            Ecras.Correr(abrir, NovoNa<lvRefeicaoRegras>(), Gravar<ivRefeicaoRegras>(iv => Ecras.Campo<TextBox>(iv, "txtNome").Text = nome), Ler<lvRefeicaoRegras, RefeicaoRegra>(regras));
+            Assert.Contains(regras, r => r.Nome == nome);
+            Assert.Contains(RefeicaoRegraList.SelectAll(Sige3AppBase.Database), r => r.Nome == nome);
+        }
+
+        /// <summary>J267: Refeições > Agenda Take Away: an agenda made with Novo, sold at a posto, is stored with it.</summary>
+        [Fact]
+        public void J267_AgendaTakeAwayFeitaNoMenu()
+        {
+            var abrir = Entrada("~TakeAways.lvTakeAwayAgenda.ShowAll");
+            var posto = TestApp.PostoDestaMaquina();
+            var antes = new TakeawayAgendaList();
+            antes.SelectAll();
+            var agendas = new List<TakeawayAgenda>();
+            Ecras.Correr(abrir, NovoNa<lvTakeAwayAgenda>(), Gravar<ivTakeAwayAgenda>(iv =>
+            {
+                var disponiveis = Ecras.Campo<ListBox>(Ecras.Campo<MioListBoxChoose>(iv, "lb"), "lbDisponiveis");
+                disponiveis.SelectedItem = disponiveis.Items.Cast<TakeawayPostos>().Single(p => p.ID == posto.ID);
+                ((Button)Ecras.Campo<FlowLayoutPanel>(Ecras.Campo<MioListBoxChoose>(iv, "lb"), "botoes").Controls[0]).PerformClick();
+            }), Ler<lvTakeAwayAgenda, TakeawayAgenda>(agendas));
+            var nova = agendas.Single(a => !antes.Exists(x => x.ID == a.ID));
+            var postos = new TakeawayAgendaPostoList(Sige3AppBase.Database);
+            postos.SelectByTakeawayAgenda(nova.ID);
+            Assert.Equal(new[] { posto.ID }, postos.Select(p => p.refPosto));
+        }
+        /// <summary>J286: Financeiro > Transacoes REAP: the deposits the scheduler recorded in the last 7 days.</summary>
+        [Fact]
+        public void J286_TransaccoesREAPDoMenu()
+        {
+            var abrir = Entrada("~REAP.lvREAPTransaction.ShowLast7Dias");
+            var rvm = new REAPRVM(Sige3AppBase.Database) { Nome = Novo("RVM ") };
+            Assert.True(rvm.Insert() > 0);
+            var t = new REAPTransaction(Sige3AppBase.Database) { Data = DateTime.Now.AddMinutes(-1), refREAPRVM = rvm.ID, Valor = 0.10m, TransactionStatus = REAPTransactionStatus.TransactionOK };
+            Assert.True(t.Insert() > 0);
+            var linhas = new List<REAPTransaction>();
+            Ecras.Correr(abrir, Ler<QuabeLor.SIGE3.Gestor.REAP.lvREAPTransaction, REAPTransaction>(linhas));
+            Assert.Equal(rvm.Nome, linhas.Single(x => x.ID == t.ID).RVMNome);
+        }
+
+        /// <summary>J305: Sistema > Imagens: the images of every kind.</summary>
+        [Fact]
+        public void J305_ImagensDoMenu()
+        {
+            var abrir = Entrada("~Gestão_Imagens.lvImagens.ShowAll");
+            var imagem = new QuabeLor.Business.Images.Imagem(Sige3AppBase.Database) { Nome = Novo("Logo "), Tipo = QuabeLor.Types.Enums2.ImageTipos.POSPagina };
+            imagem.SetImagem(new System.Drawing.Bitmap(4, 4));
+            Assert.True(imagem.Insert() > 0);
+            var linhas = new List<QuabeLor.Business.Images.Imagem>();
+            Ecras.Correr(abrir, Ler<QuabeLor.SIGE3.Gestor.Gestão_Imagens.lvImagens, QuabeLor.Business.Images.Imagem>(linhas));
+            Assert.Contains(linhas, i => i.ID == imagem.ID);
+        }
+
+        /// <summary>J075: Importações > Importacao horarios GPUntis opens the GP-Untis import beside DCS and THOR.</summary>
+        [Fact]
+        public void J075_ImportacaoGPUntisDoMenu()
+        {
+            string titulo = null;
+            Ecras.Correr(Entrada("QuabeLor.Partners.GPUntis.GPU.ShowImport"), Ecras.Em<QuabeLor.Partners.DCS.frmImportGPUntis>(f =>
+            {
+                titulo = Ecras.Campo<QuabeLor.Forms.Wizard.MioWizardHeader>(f, "mioWizardHeader1").Title;
+                Ecras.Fechar(f);
+            }));
+            Assert.Equal(MioResources.Importacao_horarios_GPUntis, titulo);
+        }
+
+        /// <summary>J266: Refeições > Adicionar Remover Refeitorios Serie opens the canteens' series wizard.</summary>
+        [Fact]
+        public void J266_RefeitoriosEmSerieDoMenu()
+        {
+            string titulo = null;
+            Ecras.Correr(Entrada("~Refeicoes.RefeitoriosSerie.frmAddRefeitorioSerieWizard.Run"), Ecras.Em<QuabeLor.SIGE3.Gestor.Refeicoes.RefeitoriosSerie.frmAddRefeitorioSerieWizard>(f =>
+            {
+                titulo = f.Text;
+                Ecras.Fechar(f);
+            }));
+            Assert.Equal(MioResources.Adicionar_Remover_Refeitorios_Serie, titulo);
+        }
+    }
+}
