@@ -183,6 +183,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                 acoes.AddDialogCommand<Utilizador>(Strings.MioResources.PenalizacaoRefeicoes, Properties.Resources.Escaloes, QuabeLor.SIGE3.Gestor.Refeicoes.Penalizacao.lvRefeicaoPenalizacao.ShowByUser, ((secProfileAction)Securities.ComprasVendasCarregamentos.Refeicoes.RefeicoesUtilizador).ActionName, ButtonSize.Default, btnMais);
                 acoes.AddDialogCommand<Utilizador>(Strings.MioResources.ContaCorrentePontos, Properties.Resources.pontos, lvContaCorrentePontos.ShowByUser, ((secProfileAction)Securities.ComprasVendasCarregamentos.Produtos.Bonificacoes).ActionName, ButtonSize.Default, btnMais);
                 acoes.AddDialogCommand<Utilizador>(MioResources.AlteracaoDePassword, QuabeLor.Resources.Properties.Resources.icon_lock, PIN.frmGestaoPassword.Run, ((secProfileAction)Securities.Utilizadores.AlterarPassword).ActionName, ButtonSize.Default, btnMais);
+                acoes.AddCommand<Utilizador>(Strings.MioResources.VectorBases, Properties.Resources.icon_contas, (p) => { Vectores.frmVectorBases.Run(p); return true; }, "", ButtonSize.Default, btnMais);
 
 
                 if (tipo == UtilizadorGrupoTipos.Aluno)

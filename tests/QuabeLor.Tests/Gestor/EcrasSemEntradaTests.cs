@@ -32,7 +32,7 @@ namespace QuabeLor.Tests.Gestor
 {
     /// <summary>
     /// The screens that no other screen opened, reached from the Gestor's start: the menu's entries (a record's list
-    /// with its Novo, a wizard) on MariaDB.
+    /// with its Novo, a wizard) and the user's record command; on MariaDB.
     /// </summary>
     [Collection("Sem paralelo")]
     public class EcrasSemEntradaTests
@@ -206,6 +206,38 @@ namespace QuabeLor.Tests.Gestor
                 Ecras.Fechar(f);
             }));
             Assert.Equal(MioResources.Adicionar_Remover_Refeitorios_Serie, titulo);
+        }
+
+        private static IEnumerable<ToolStripItem> Itens(ToolStripItemCollection itens)
+        {
+            return itens.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem ? Itens(((ToolStripDropDownItem)i).DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+        }
+
+        /// <summary>J170: the user's record, Mais > Vector Bases, lists the user's vector bases.</summary>
+        [Fact]
+        public void J170_VectorBasesDoUtilizador()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var u = new Utilizador(db) { Codigo = Novo("v"), Nome = Novo("Utilizador "), Tipo = UtilizadorTipos.Funcionario };
+            Assert.True(u.Insert() > 0);
+            var vector = new UtilizadorVector(db) { refUtilizador = u.ID, Indice = 3, Valor = 2.5m };
+            Assert.True(vector.Insert() > 0);
+            var linhas = new List<UtilizadorVector>();
+            Ecras.Correr(() => ItemViewer.ShowForm(typeof(QuabeLor.SIGE3.Gestor.Utilizadores.ivUtilizadores), u, null, "", false),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.ivUtilizadores>(iv =>
+                {
+                    var comando = Ecras.Campo<TabControl>(iv, "Ribbon").TabPages.Cast<TabPage>().SelectMany(t => t.Controls.OfType<ToolStrip>())
+                        .SelectMany(t => Itens(t.Items)).First(i => i.Text == MioResources.VectorBases);
+                    Ecras.Clicar(iv, () => comando.PerformClick());
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.Vectores.ucVectorBases>(uc =>
+                {
+                    linhas.AddRange(Ecras.Campo<DataGridView>(uc, "grid").Rows.Cast<DataGridViewRow>().Select(r => (UtilizadorVector)r.Cells[0].Value));
+                    Ecras.Fechar(uc);
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.ivUtilizadores>(iv => Ecras.Fechar(iv)));
+            Assert.Equal(new[] { vector.ID }, linhas.Select(v => v.ID));
         }
     }
 }
