@@ -76,7 +76,7 @@ namespace QuabeLor.Tests.Gestor
             cb.SelectedItem = cb.Items.Cast<object>().First(o => o is IDBEntityBase && ((IDBEntityBase)o).ID == id);
         }
 
-        /// <summary>J263: Refeições > Menus: a menu made with Novo is offered by Copiar Agenda, as are its agendas' menus.</summary>
+        /// <summary>J263: Refeições > Menus: a menu made with Novo is offered by Copiar Agenda and given an agenda in Agenda Menus.</summary>
         [Fact]
         public void J263_MenuFeitoNoMenuEOferecidoPeloCopiarAgenda()
         {
@@ -95,9 +95,16 @@ namespace QuabeLor.Tests.Gestor
             }));
             Assert.Contains(oferecidos, m => m.ID == menu.ID);
 
+            // Refeições > Agenda Menus: the menu's agenda for a period, made with Novo.
+            var periodo = new QuabeLor.Business.Produtos.Refeicoes.Periodo(Sige3AppBase.Database) { Nome = Novo("Almoço ") };
+            Assert.True(periodo.Insert() > 0);
             var agendas = new List<MenuAgenda>();
-            Ecras.Correr(Entrada("~Menus.lvMenuAgendas.ShowAll"), Ler<lvMenuAgendas, MenuAgenda>(agendas));
-            Assert.All(agendas, a => Assert.True(a.ID > 0));
+            Ecras.Correr(Entrada("~Menus.lvMenuAgendas.ShowAll"), NovoNa<lvMenuAgendas>(), Gravar<ivMenuAgendas>(iv =>
+            {
+                Escolher(Ecras.Campo<ComboBox>(iv, "cbMenu"), menu.ID);
+                Escolher(Ecras.Campo<ComboBox>(iv, "cbPeriodo"), periodo.ID);
+            }), Ler<lvMenuAgendas, MenuAgenda>(agendas));
+            Assert.Contains(agendas, a => a.refMenu == menu.ID && a.refPeriodo == periodo.ID);
         }
 
         /// <summary>J217: Postos > Pagina POS: a page made with Novo is offered to the posto by its PaginaPOS.</summary>
