@@ -8,4 +8,5 @@ INSERT INTO tblScheduleTasks (`Nome`, `Chave`) VALUES
   ('CarregamentosRVM', 'CarregamentosRVM'),
   ('ProcessaRegistosSAP', 'ProcessaRegistosSAP'),
   ('ImportUsersUA', 'ImportUsersUA'),
-  ('ProcessaBRATERIA', 'ProcessaBRATERIA');
+  ('ProcessaBRATERIA', 'ProcessaBRATERIA'),
+  ('SyncDalviro', 'SyncDalviro');

@@ -113,3 +113,9 @@ INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.S
 -- BRATERIA (brateria.json, port 8749)
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.BRATERIAURL', 'http://127.0.0.1:8749/users/'),
   ('Sige3Parameters.Integracoes.BRATERIAUser', 'sige'), ('Sige3Parameters.Integracoes.BRATERIAPass', 'segredo');
+-- APIAD (apiad.json, port 8760): the task SyncDalviro due every minute.
+INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
+  SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
+  WHERE s.Chave = 'SyncDalviro' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
+INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.APIADServer', 'http://127.0.0.1:8760/users'),
+  ('Sige3Parameters.Integracoes.APIADAutoriation', 'Bearer chave-sige'), ('Sige3Parameters.Integracoes.APIADBaseUtilizadores', 'ou=pessoas,dc=escola');

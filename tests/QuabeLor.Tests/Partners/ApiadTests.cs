@@ -1,15 +1,21 @@
 using System;
 using QuabeLor.Business;
+using QuabeLor.Business.Salas;
+using QuabeLor.Business.Schedule.Enums;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Partners.APIID;
+using QuabeLor.Servers.Shedules;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Stubs.APIAD;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Router;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
 {
     /// <summary>
-    /// J072: APIAD REST user import: the directory's pages of changed users (read until an empty page) become users,
-    /// found again by process number, with a group for their category.
+    /// J072: APIAD REST user import, the scheduler's SyncDalviro task, from the directory API (its stand-in,
+    /// stubs/APIAD, at the APIAD parameters): the pages of changed users (read until an empty page) become users, found
+    /// again by process number, with a group for their category.
     /// </summary>
     [Trait("Rede", "Web")]
     public class ApiadTests
@@ -18,27 +24,45 @@ namespace QuabeLor.Tests.Partners
         public void PagedDirectoryUsersBecomeUsersWithTheirCategoryGroup()
         {
             TestApp.Start();
+            var db = Sige3AppBase.Database;
             long login = 500000 + DateTime.Now.Ticks % 99999;
             string categoria = "Investigador " + login;
-            using (var api = new LocalHttp((r, corpo) => r.QueryString["page"] != "1" ? "{\"data\":[],\"meta\":{}}" :
-                "{\"data\":[{\"id\":\"ad" + login + "\",\"login\":\"" + login + "\",\"email\":\"rita@escola.example\",\"tipo\":\"Docente\",\"nomeCompleto\":\"Rita Maria Costa\",\"primeiroNome\":\"Rita\",\"ultimoNome\":\"Costa\",\"categoria\":\"" + categoria + "\"}],\"meta\":{\"total\":\"1\"}}"))
+            DateTime agora = Sige3AppBase.Now;
+            var tarefa = new ScheduleTasks(db) { Nome = "APIAD", Chave = "SyncDalviro", Ativo = true, LastRun = agora.AddDays(-1) };
+            tarefa.Insert();
+            var periodo = new SchedulePeriodicity(db)
             {
+                refScheduleTask = tarefa.ID, Name = "5 min", Tipo = (int)SchedulePeriodicityTypes.Minutos, Valor = 5, Inicio = agora.Date, LastRun = agora.AddMinutes(-10)
+            };
+            periodo.Insert();
+            using (new ConfiguracaoDoTeste())
+            using (var api = new ServicoAPIAD(Portas.Livre()) { Autorizacao = "Bearer chave-de-teste", BaseDN = "ou=pessoas" })
+            {
+                api.Utilizadores.Add(new UtilizadorAPIAD { id = "ad" + login, login = login.ToString(), email = "rita@escola.example", tipo = "Docente", nomeCompleto = "Rita Maria Costa",
+                    primeiroNome = "Rita", ultimoNome = "Costa", categoria = categoria, modificadoEm = agora.ToString("yyyy-MM-dd HH:mm:ss") });
                 var p = MioApplication.SIGE.Params.Integracoes;
-                p.APIADServer = api.Url + "users";
+                p.APIADServer = api.Url;
                 p.APIADAutoriation = "Bearer chave-de-teste";
                 p.APIADBaseUtilizadores = "ou=pessoas";
-                new SyncAPIAD().SyncDalviro();
-
-                Utilizador u = Utilizador.GetByProcessoTipo(login, 0);
-                Assert.Equal("Rita Costa", u.Nome);
-                Assert.Equal("Rita Maria Costa", u.NomeCompleto);
-                Assert.Equal(UtilizadorTipos.Professor, u.Tipo);
-                Assert.Equal("ad" + login, u.ExternalID);
-                Assert.Contains(u.Grupos, g => g.Nome == categoria);
-                Assert.Equal("Bearer chave-de-teste", api.Cabecalhos[0]["Authorization"]);
-                Assert.Contains("basedn=ou%3dpessoas", api.Pedidos[0], StringComparison.OrdinalIgnoreCase);
-                Assert.Equal(2, api.Pedidos.Count);
+                try
+                {
+                    new Agenda().Correr();
+                    Assert.True(tarefa.Select(tarefa.ID));
+                    Assert.Equal("OK", tarefa.Message);
+                }
+                finally
+                {
+                    periodo.Purge();
+                    tarefa.Purge();
+                }
             }
+
+            Utilizador u = Utilizador.GetByProcessoTipo(login, 0);
+            Assert.Equal("Rita Costa", u.Nome);
+            Assert.Equal("Rita Maria Costa", u.NomeCompleto);
+            Assert.Equal(UtilizadorTipos.Professor, u.Tipo);
+            Assert.Equal("ad" + login, u.ExternalID);
+            Assert.Contains(u.Grupos, g => g.Nome == categoria);
         }
     }
 }
