@@ -9,4 +9,5 @@ INSERT INTO tblScheduleTasks (`Nome`, `Chave`) VALUES
   ('ProcessaRegistosSAP', 'ProcessaRegistosSAP'),
   ('ImportUsersUA', 'ImportUsersUA'),
   ('ProcessaBRATERIA', 'ProcessaBRATERIA'),
-  ('SyncDalviro', 'SyncDalviro');
+  ('SyncDalviro', 'SyncDalviro'),
+  ('ImportSELVIRIAAccounts', 'ImportSELVIRIAAccounts');

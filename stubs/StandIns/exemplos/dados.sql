@@ -119,3 +119,9 @@ INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
   WHERE s.Chave = 'SyncDalviro' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.APIADServer', 'http://127.0.0.1:8760/users'),
   ('Sige3Parameters.Integracoes.APIADAutoriation', 'Bearer chave-sige'), ('Sige3Parameters.Integracoes.APIADBaseUtilizadores', 'ou=pessoas,dc=escola');
+-- SELVIRIA (selviria.json, port 8761): the task ImportSELVIRIAAccounts due every minute.
+INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
+  SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
+  WHERE s.Chave = 'ImportSELVIRIAAccounts' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
+INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.SELVIRIAURL', 'http://127.0.0.1:8761/accounts'),
+  ('Sige3Parameters.Integracoes.SELVIRIAApiKey', 'chave-sige');

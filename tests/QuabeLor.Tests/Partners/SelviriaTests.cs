@@ -1,44 +1,85 @@
 using System;
+using System.Collections.Generic;
+using QuabeLor.Business;
 using QuabeLor.Business.Cartoes;
+using QuabeLor.Business.Salas;
+using QuabeLor.Business.Schedule.Enums;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Partners.TORSARIO.SELVIRIAAccounts;
+using QuabeLor.Servers.Shedules;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Stubs.SELVIRIA;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Router;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
 {
     /// <summary>
-    /// J088: SELVIRIA accounts import / deactivate: an active student account becomes a user with its card and its
-    /// organic unit's group; the same account listed as inactive has its card blocked.
+    /// J088: SELVIRIA accounts import / deactivate, the scheduler's ImportSELVIRIAAccounts task, from the accounts API
+    /// (its stand-in, stubs/SELVIRIA, at the SELVIRIA parameters): an active student account becomes a user with its
+    /// card and its organic unit's group; the same account made inactive has its card blocked at the next run.
     /// </summary>
+    [Trait("Rede", "Web")]
     public class SelviriaTests
     {
         [Fact]
         public void ActiveAccountIsImportedAndInactiveOneHasItsCardBlocked()
         {
             TestApp.Start();
+            var db = Sige3AppBase.Database;
             long n = 100000 + DateTime.Now.Ticks % 99999;
-            string conta = "{\"uid\":\"sv" + n + "\",\"documents\":{\"cc\":\"CC" + n + "\",\"nif\":\"501234567\"},\"employee_number\":\"" + n + "\",\"gender\":\"female\",\"birthday\":\"2004-05-06\",\"postal_code\":\"3000-456\",\"location\":\"Coimbra\",\"full_name\":\"Inês Duarte\",\"email\":\"ines@uni.example\",\"id_mifare\":\"" + (n * 7) + "\",\"organic_units\":[{\"id\":\"U" + n + "\",\"description\":\"Núcleo " + n + "\"}]}";
-            Assert.Null(Utilizador.GetByExternalID("sv" + n));
-            using (var api = new LocalHttp((r, corpo) => "{\"result\":{\"number_of_pages\":1,\"page\":1,\"accounts\":[" + conta + "]}}"))
+            DateTime agora = Sige3AppBase.Now;
+            var conta = new ContaSELVIRIA
             {
-                Assert.True(SELVIRIAAccounts.ImportSELVIRIAAccountsSTUDENT(api.Url + "accounts", "k1", new DateTime(2026, 12, 1), new DateTime(2026, 12, 14)));
+                uid = "sv" + n, branch = "student", documents = new DocumentosSELVIRIA { cc = "CC" + n, nif = "501234567" }, employee_number = n.ToString(), gender = "female",
+                birthday = "2004-05-06", postal_code = "3000-456", location = "Coimbra", full_name = "Inês Duarte", email = "ines@uni.example", id_mifare = (n * 7).ToString(),
+                updated_date = agora.ToString("yyyy-MM-dd HH:mm:ss"), organic_units = new List<UnidadeOrganicaSELVIRIA> { new UnidadeOrganicaSELVIRIA { id = "U" + n, description = "Núcleo " + n } }
+            };
+            Assert.Null(Utilizador.GetByExternalID("sv" + n));
+            var tarefa = new ScheduleTasks(db) { Nome = "SELVIRIA", Chave = "ImportSELVIRIAAccounts", Ativo = true, LastRun = agora.AddDays(-1) };
+            tarefa.Insert();
+            var periodo = new SchedulePeriodicity(db)
+            {
+                refScheduleTask = tarefa.ID, Name = "5 min", Tipo = (int)SchedulePeriodicityTypes.Minutos, Valor = 5, Inicio = agora.Date, LastRun = agora.AddMinutes(-10)
+            };
+            periodo.Insert();
+            using (new ConfiguracaoDoTeste())
+            using (var selviria = new ServicoSELVIRIA(Portas.Livre()) { ApiKey = "k1" })
+            {
+                selviria.Contas.Add(conta);
+                MioApplication.SIGE.Params.Integracoes.SELVIRIAURL = selviria.Url;
+                MioApplication.SIGE.Params.Integracoes.SELVIRIAApiKey = "k1";
+                try
+                {
+                    new Agenda().Correr();
+                    Assert.True(tarefa.Select(tarefa.ID));
+                    Assert.Equal("OK", tarefa.Message);
 
-                Utilizador u = Utilizador.GetByExternalID("sv" + n);
-                Assert.Equal("Inês Duarte", u.Nome);
-                Assert.Equal(n, u.Processo);
-                Assert.Equal("CC" + n, u.BI);
-                Assert.Equal("3000|456", u.CodigoPostal + "|" + u.CodigoPostalExtencao);
-                Assert.Equal(Sexos.Feminino, u.Sexo);
-                Assert.Contains(u.Grupos, g => g.Nome == "Núcleo " + n && g.Tipo == UtilizadorGrupoTipos.GabinetesNucleosEstudantes);
-                Assert.Equal((n * 7).ToString("X").PadLeft(((n * 7).ToString("X").Length + 1) / 2 * 2, '0'), u.Cartao.Serial);
-                Assert.Contains("branch=student", api.Pedidos[0]);
-                Assert.Contains("state=active", api.Pedidos[0]);
+                    Utilizador u = Utilizador.GetByExternalID("sv" + n);
+                    Assert.Equal("Inês Duarte", u.Nome);
+                    Assert.Equal(n, u.Processo);
+                    Assert.Equal("CC" + n, u.BI);
+                    Assert.Equal("3000|456", u.CodigoPostal + "|" + u.CodigoPostalExtencao);
+                    Assert.Equal(Sexos.Feminino, u.Sexo);
+                    Assert.Contains(u.Grupos, g => g.Nome == "Núcleo " + n && g.Tipo == UtilizadorGrupoTipos.GabinetesNucleosEstudantes);
+                    Assert.Equal((n * 7).ToString("X").PadLeft(((n * 7).ToString("X").Length + 1) / 2 * 2, '0'), u.Cartao.Serial);
 
-                Assert.True(SELVIRIAAccounts.DeleteSELVIRIAAccountsInactiveSTUDENT(api.Url + "accounts", "k1", new DateTime(2026, 12, 1), new DateTime(2026, 12, 14)));
-                Assert.Contains("state=inactive", api.Pedidos[1]);
-                Assert.Equal(CartaoEstados.Bloqueado, Utilizador.GetByExternalID("sv" + n).Cartao.Estado);
+                    // the account made inactive: its card is blocked at the task's next run
+                    conta.state = "inactive";
+                    tarefa.LastRun = agora.AddDays(-1);
+                    tarefa.Update();
+                    SchedulePeriodicity seguinte = SchedulePeriodicityList.GetByTask(tarefa.ID)[0];
+                    seguinte.LastRun = agora.AddMinutes(-10);
+                    seguinte.Update();
+                    new Agenda().Correr();
+                    Assert.Equal(CartaoEstados.Bloqueado, Utilizador.GetByExternalID("sv" + n).Cartao.Estado);
+                }
+                finally
+                {
+                    periodo.Purge();
+                    tarefa.Purge();
+                }
             }
         }
     }

@@ -67,6 +67,8 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         private bool _SIGARRASincronizaDocumentos;
         private int _SIGARRATempoDocumentos;
         private int _SIGARRATempoUtilizadores;
+        private string _SELVIRIAURL = "";
+        private string _SELVIRIAApiKey = "";
         private bool _SyncNaoAlteraEscalao;
         private List<long> _REAPClasses = new List<long>();
         private List<long> _LocaisExportacao = new List<long>();
@@ -229,6 +231,12 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
 
         [ParameterDescription("SIGARRA - Minutos entre sincronizações de utilizadores")]
         public int SIGARRATempoUtilizadores { get { return _SIGARRATempoUtilizadores; } set { _SIGARRATempoUtilizadores = value; } }
+
+        [ParameterDescription("SELVIRIA - Endereço das contas")]
+        public string SELVIRIAURL { get { return _SELVIRIAURL; } set { _SELVIRIAURL = value ?? ""; } }
+
+        [ParameterDescription("SELVIRIA - Chave da API")]
+        public string SELVIRIAApiKey { get { return _SELVIRIAApiKey; } set { _SELVIRIAApiKey = value ?? ""; } }
 
         [ParameterDescription("Sincronização não altera o escalão")]
         public bool SyncNaoAlteraEscalao { get { return _SyncNaoAlteraEscalao; } set { _SyncNaoAlteraEscalao = value; } }
