@@ -10,4 +10,5 @@ INSERT INTO tblScheduleTasks (`Nome`, `Chave`) VALUES
   ('ImportUsersUA', 'ImportUsersUA'),
   ('ProcessaBRATERIA', 'ProcessaBRATERIA'),
   ('SyncDalviro', 'SyncDalviro'),
-  ('ImportSELVIRIAAccounts', 'ImportSELVIRIAAccounts');
+  ('ImportSELVIRIAAccounts', 'ImportSELVIRIAAccounts'),
+  ('IfThenPayImport', 'IfThenPayImport');

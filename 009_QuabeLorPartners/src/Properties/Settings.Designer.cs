@@ -74,7 +74,7 @@ namespace QuabeLor.Partners.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8746/IfmbWS/WsIfmb.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8762/IfmbWS/WsIfmb.asmx")]
         public string QuabeLor_Partners_IfThenPay_WsIfmb {
             get {
                 return ((string)(this["QuabeLor_Partners_IfThenPay_WsIfmb"]));

@@ -125,3 +125,15 @@ INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
   WHERE s.Chave = 'ImportSELVIRIAAccounts' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.SELVIRIAURL', 'http://127.0.0.1:8761/accounts'),
   ('Sige3Parameters.Integracoes.SELVIRIAApiKey', 'chave-sige');
+-- ifthenpay (ifthenpay.json, port 8762: 009's default for WsIfmb.asmx): the task IfThenPayImport due every minute, and
+-- the pupil's invoice MB1/1 of 35.50, integrated and unpaid, with its Multibanco reference 123 456 789 (entity 11604).
+INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
+  SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
+  WHERE s.Chave = 'IfThenPayImport' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
+INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.IFThenChavebackoffice', 'chave-sige'), ('Sige3Parameters.IFThenEntidade', '11604');
+INSERT INTO tblTipoDocumentoSerie (Codigo, Nome, refTipoDocumento) SELECT 'MB1', 'Mensalidades', TipoDocumentoID FROM tblTipoDocumento WHERE Codigo = 'FT' LIMIT 1;
+INSERT INTO tblDocumento (refTipoDocumentoSerie, Num, Data, DataVencimento, Status, refUtilizador, Nome, Descricao)
+  VALUES (LAST_INSERT_ID(), 1, CURDATE(), CURDATE(), 30, @ut, 'Aluno Exemplo', 'Mensalidade');
+SET @doc = LAST_INSERT_ID();
+INSERT INTO tblDocumentoLinha (refDocumento, Ordem, Descricao, Quant, PrecoUnitario, PrecoUnitario2, IvaIncluido) VALUES (@doc, 1, 'Mensalidade', 1, 35.50, 35.50, 1);
+INSERT INTO tblDocumentoMultibanco (refDocumento, Entidade, Referencia, Valor, Data) VALUES (@doc, '11604', '123456789', 35.50, CURDATE());

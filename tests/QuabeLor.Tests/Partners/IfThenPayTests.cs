@@ -1,23 +1,26 @@
 using System;
 using System.Configuration;
-using System.IO;
-using System.Xml.Serialization;
 using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Multibanco;
+using QuabeLor.Business.Salas;
+using QuabeLor.Business.Schedule.Enums;
 using QuabeLor.Partners.IfThenPay;
+using QuabeLor.Servers.Shedules;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Stubs.IfThenPay;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Router;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
 {
     /// <summary>
-    /// J100: ifthenpay MB payments import: a payment that ifthenpay reports (SOAP, answered here by a local listener at
-    /// the proxy's URL setting) for a document's Multibanco reference pays that document once, and the next import
-    /// starts from it.
+    /// J100: ifthenpay MB payments import, the scheduler's IfThenPayImport task: a payment that ifthenpay reports (SOAP,
+    /// answered here by its stand-in, stubs/IfThenPay, at the proxy's URL setting) for a document's Multibanco reference
+    /// pays that document once, and the next import starts from it.
     /// </summary>
     public class IfThenPayTests
     {
@@ -38,23 +41,41 @@ namespace QuabeLor.Tests.Partners
             doc.UpdateRow();
             new DocumentoMultibanco(db) { refDocumento = doc.ID, Entidade = "11604", Referencia = referencia, Valor = 35.50m, Data = DateTime.Today }.Insert();
             var pago = new DateTime(2026, 12, 13, 10, 30, 5);
-            string dataPagamento = pago.ToString("dd/MM/yyyy HH:mm:ss");
 
-            var resposta = new XmlSerializer(typeof(Ifmb[]), new XmlRootAttribute("GetPaymentsResult") { Namespace = "https://www.ifthenpay.com/" });
-            using (var ifthen = new LocalHttp((r, corpo) =>
+            DateTime agora = Sige3AppBase.Now;
+            var tarefa = new ScheduleTasks(db) { Nome = "IfThenPay", Chave = "IfThenPayImport", Ativo = true, LastRun = agora.AddDays(-1) };
+            tarefa.Insert();
+            var periodo = new SchedulePeriodicity(db)
             {
-                var w = new StringWriter();
-                resposta.Serialize(w, new[] { new Ifmb { Entidade = "11604 ", Referencia = referencia.Substring(0, 3) + " " + referencia.Substring(3, 3) + " " + referencia.Substring(6), Valor = "35" + QuabeLor.Regional.RegionalSettings.SelectedLanguage.Settings.DecimalSymbol + "50", DtHrPagamento = dataPagamento, CodigoErro = "0" } });
-                return "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><GetPaymentsResponse xmlns=\"https://www.ifthenpay.com/\">" + System.Xml.Linq.XElement.Parse(w.ToString()) + "</GetPaymentsResponse></soap:Body></soap:Envelope>";
-            }, "text/xml"))
+                refScheduleTask = tarefa.ID, Name = "5 min", Tipo = (int)SchedulePeriodicityTypes.Minutos, Valor = 5, Inicio = agora.Date, LastRun = agora.AddMinutes(-10)
+            };
+            periodo.Insert();
+            using (new ConfiguracaoDoTeste())
+            using (var ifthen = new ServicoIfThenPay(Portas.Livre()) { ChaveBackoffice = "chave-" + referencia })
             {
+                ifthen.Pagamentos.Add(new PagamentoIfThenPay { Entidade = "11604", Referencia = referencia.Substring(0, 3) + " " + referencia.Substring(3, 3) + " " + referencia.Substring(6), Valor = 35.50m, DtHrPagamento = pago });
                 var settings = (ApplicationSettingsBase)typeof(IfThenPayImport).Assembly.GetType("QuabeLor.Partners.Properties.Settings").GetProperty("Default").GetValue(null);
-                settings["QuabeLor_Partners_IfThenPay_WsIfmb"] = ifthen.Url + "IfmbWS/WsIfmb.asmx";
+                settings["QuabeLor_Partners_IfThenPay_WsIfmb"] = ifthen.Url;
                 MioApplication.Params.IFThenChavebackoffice = "chave-" + referencia;
-                IfThenPayImport.Start();
-                IfThenPayImport.Start();
-
-                Assert.Contains("chave-" + referencia, ifthen.Pedidos[0]);
+                MioApplication.Params.IFThenEntidade = "11604";
+                try
+                {
+                    // two runs of the task: the second gets the same payment again, and leaves it
+                    for (int i = 0; i < 2; i++)
+                    {
+                        SchedulePeriodicity p = SchedulePeriodicityList.GetByTask(tarefa.ID)[0];
+                        p.LastRun = agora.AddMinutes(-10);
+                        p.Update();
+                        new Agenda().Correr();
+                        Assert.True(tarefa.Select(tarefa.ID));
+                        Assert.Equal("OK", tarefa.Message);
+                    }
+                }
+                finally
+                {
+                    periodo.Purge();
+                    tarefa.Purge();
+                }
             }
             DocumentoCarregamentoMB mov = DocumentoCarregamentoMB.DocumentoMovimento(referencia + "-" + pago.ToString());
             Assert.Equal(doc.ID, mov.refDocumento);
