@@ -11,4 +11,5 @@ INSERT INTO tblScheduleTasks (`Nome`, `Chave`) VALUES
   ('ProcessaBRATERIA', 'ProcessaBRATERIA'),
   ('SyncDalviro', 'SyncDalviro'),
   ('ImportSELVIRIAAccounts', 'ImportSELVIRIAAccounts'),
-  ('IfThenPayImport', 'IfThenPayImport');
+  ('IfThenPayImport', 'IfThenPayImport'),
+  ('SyncSIGARRA', 'SyncSIGARRA');

@@ -137,3 +137,9 @@ INSERT INTO tblDocumento (refTipoDocumentoSerie, Num, Data, DataVencimento, Stat
 SET @doc = LAST_INSERT_ID();
 INSERT INTO tblDocumentoLinha (refDocumento, Ordem, Descricao, Quant, PrecoUnitario, PrecoUnitario2, IvaIncluido) VALUES (@doc, 1, 'Mensalidade', 1, 35.50, 35.50, 1);
 INSERT INTO tblDocumentoMultibanco (refDocumento, Entidade, Referencia, Valor, Data) VALUES (@doc, '11604', '123456789', 35.50, CURDATE());
+-- SIGARRA (sigarra.json, port 8763): the task SyncSIGARRA due every minute, sending the documents too.
+INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
+  SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
+  WHERE s.Chave = 'SyncSIGARRA' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
+INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.SIGARRAServer', 'http://127.0.0.1:8763/gpag_unicard_ws'),
+  ('Sige3Parameters.Integracoes.SIGARRASincronizaDocumentos', 'True');
