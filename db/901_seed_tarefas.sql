@@ -12,4 +12,5 @@ INSERT INTO tblScheduleTasks (`Nome`, `Chave`) VALUES
   ('SyncDalviro', 'SyncDalviro'),
   ('ImportSELVIRIAAccounts', 'ImportSELVIRIAAccounts'),
   ('IfThenPayImport', 'IfThenPayImport'),
-  ('SyncSIGARRA', 'SyncSIGARRA');
+  ('SyncSIGARRA', 'SyncSIGARRA'),
+  ('SelectFromIXLAVAN', 'SelectFromIXLAVAN');

@@ -1,8 +1,8 @@
 // Starts one stand-in of stubs/ on this machine, to try a service or a scheduled integration by hand:
 //   mono StandIns.exe NOME [FICHEIRO]
 // NOME: placa (an mXS board, stubs/Mxs), vending (a vending machine, stubs/Vending), can (a CAN network, stubs/Can),
-// multibanco, ua, primavera, e360, drarafen, reap, sap, brateria, apiad, selviria, ifthenpay, sigarra (the services of
-// stubs/Multibanco, UA, Primavera, E360, Drarafen, REAP, SAP, BRATERIA, APIAD, SELVIRIA, IfThenPay, SIGARRA). FICHEIRO (JSON): "Porto", the port it listens on (none or 0: a free one; the CAN
+// multibanco, ua, primavera, e360, drarafen, reap, sap, brateria, apiad, selviria, ifthenpay, sigarra, ixlavan (the services
+// of stubs/Multibanco, UA, Primavera, E360, Drarafen, REAP, SAP, BRATERIA, APIAD, SELVIRIA, IfThenPay, SIGARRA, IXLAVAN). FICHEIRO (JSON): "Porto", the port it listens on (none or 0: a free one; the CAN
 // network has none), and the data it answers by the names of the stand-in's fields (users, pupils, machines, ...).
 // Then one command a line, each answered on the next: placa "passar SERIAL" (a card read: the service's answer) and
 // "pedir TRAMA" (any frame of the board, e.g. a copier's card read aA1SERIALP, a copy c10P, the end c0); vending
@@ -21,6 +21,7 @@ using QuabeLor.Stubs.Can;
 using QuabeLor.Stubs.Drarafen;
 using QuabeLor.Stubs.E360;
 using QuabeLor.Stubs.IfThenPay;
+using QuabeLor.Stubs.IXLAVAN;
 using QuabeLor.Stubs.Multibanco;
 using QuabeLor.Stubs.Mxs;
 using QuabeLor.Stubs.Primavera;
@@ -65,8 +66,9 @@ namespace QuabeLor.Stubs
                 case "selviria": s = new ServicoSELVIRIA(porto); break;
                 case "ifthenpay": s = new ServicoIfThenPay(porto); break;
                 case "sigarra": s = new ServicoSIGARRA(porto); break;
+                case "ixlavan": s = new ServicoIXLAVAN(porto); break;
                 default:
-                    Console.Error.WriteLine("Uso: StandIns.exe placa|vending|can|multibanco|ua|primavera|e360|drarafen|reap|sap|brateria|apiad|selviria|ifthenpay|sigarra [FICHEIRO]");
+                    Console.Error.WriteLine("Uso: StandIns.exe placa|vending|can|multibanco|ua|primavera|e360|drarafen|reap|sap|brateria|apiad|selviria|ifthenpay|sigarra|ixlavan [FICHEIRO]");
                     return 1;
             }
             using (s)

@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Servers.Shedules
 {
@@ -12,5 +15,30 @@ namespace QuabeLor.Servers.Shedules
 
         public int UserID { get; set; }
         public List<Regra> Servicos { get; set; }
+
+        /// <summary>
+        /// Gives the employee (the user whose process number is UserID) the access rule of each of his services that he
+        /// does not have yet: the rule named as the service, made (and added to regras) when there is none. False when
+        /// no user has that number.
+        /// </summary>
+        public bool Aplicar(AcessoRegraList regras)
+        {
+            Utilizador u = Utilizador.GetByProcessoTipo(UserID, 0);
+            if (u == null) return false;
+            AcessoRegraUtilizadorList atribuidas = AcessoRegraUtilizadorList.GetByUser(u);
+            foreach (Regra servico in Servicos)
+            {
+                AcessoRegra regra = regras.Find(r => r.Nome == servico.Nome);
+                if (regra == null)
+                {
+                    regra = new AcessoRegra(Sige3AppBase.Database) { Nome = servico.Nome };
+                    regra.Insert();
+                    regras.Add(regra);
+                }
+                if (!atribuidas.Exists(a => a.refAcessoRegra == regra.ID))
+                    new AcessoRegraUtilizador(Sige3AppBase.Database) { refAcessoRegra = regra.ID, refUtilizador = u.ID }.Insert();
+            }
+            return true;
+        }
     }
 }

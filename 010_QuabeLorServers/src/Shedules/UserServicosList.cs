@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using QuabeLor.Applications;
+using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Servers.pt.ixlavan.ghws;
+using QuabeLor.Sige3.Business;
 
 namespace QuabeLor.Servers.Shedules
 {
@@ -37,6 +40,18 @@ namespace QuabeLor.Servers.Shedules
                 }
                 item.Servicos.Add(new Regra(lista.services[i].serviceName, lista.services[i].serviceID));
             }
+        }
+
+        /// <summary>
+        /// Gives each employee his services as access rules (UserServicos.Aplicar); an employee no user has the number
+        /// of is logged.
+        /// </summary>
+        internal void Aplicar()
+        {
+            AcessoRegraList regras = AcessoRegraList.SelectAll(Sige3AppBase.Database);
+            foreach (UserServicos item in this)
+                if (!item.Aplicar(regras))
+                    MioApplicationBase.Log("IXLAVAN: nenhum utilizador com o número " + item.UserID);
         }
     }
     

@@ -143,3 +143,10 @@ INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
   WHERE s.Chave = 'SyncSIGARRA' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.SIGARRAServer', 'http://127.0.0.1:8763/gpag_unicard_ws'),
   ('Sige3Parameters.Integracoes.SIGARRASincronizaDocumentos', 'True');
+-- ixlavan (ixlavan.json, port 8764: 010's default for wsGestHorarios/Service.asmx): the task SelectFromIXLAVAN due every
+-- minute, and an employee, Marta Sousa (number 4712), and the access rule "Cantina" her services name.
+INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
+  SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
+  WHERE s.Chave = 'SelectFromIXLAVAN' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
+INSERT INTO tblUtilizador (Nome, NomeCompleto, Processo, Tipo) VALUES ('Marta Sousa', 'Marta Sousa', 4712, -4);
+INSERT INTO tblAcessoRegra (Nome) VALUES ('Cantina');

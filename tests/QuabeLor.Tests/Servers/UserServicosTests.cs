@@ -1,33 +1,77 @@
+using System;
+using System.Configuration;
 using System.Linq;
-using System.Reflection;
-using QuabeLor.Servers.pt.ixlavan.ghws;
+using QuabeLor.Business.ControloAcessos;
+using QuabeLor.Business.Salas;
+using QuabeLor.Business.Schedule.Enums;
+using QuabeLor.Business.Utilizadores;
 using QuabeLor.Servers.Shedules;
+using QuabeLor.Sige3.Business;
+using QuabeLor.Stubs.IXLAVAN;
+using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Router;
 using Xunit;
 
 namespace QuabeLor.Tests.Servers
 {
-    /// <summary>J126: the ixlavan services list is grouped by employee, each service a rule of that employee.</summary>
+    /// <summary>
+    /// J126: the scheduler's SelectFromIXLAVAN task: the ixlavan services list (SOAP, answered by its stand-in,
+    /// stubs/IXLAVAN, at the proxy's URL setting) is grouped by employee, and each service becomes an access rule of
+    /// the user with that process number, once.
+    /// </summary>
+    // Run on its own (see build-and-test.sh): the database must be opened before the first SOAP client.
+    [Trait("Rede", "Web")]
     public class UserServicosTests
     {
         [Fact]
-        public void ServicosAgrupadosPorFuncionario()
+        public void ServicosDoFuncionarioSaoAsSuasRegrasDeAcesso()
         {
-            var lista = new servicesList
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            int n = 600000 + (int)(DateTime.Now.Ticks % 99999);
+            var ana = new Utilizador(db) { Nome = "Ana Lavandaria", Processo = n, Tipo = UtilizadorTipos.Funcionario };
+            var rui = new Utilizador(db) { Nome = "Rui Cantina", Processo = n + 1, Tipo = UtilizadorTipos.Funcionario };
+            ana.Insert();
+            rui.Insert();
+            DateTime agora = Sige3AppBase.Now;
+            var tarefa = new ScheduleTasks(db) { Nome = "IXLAVAN", Chave = "SelectFromIXLAVAN", Ativo = true, LastRun = agora.AddDays(-1) };
+            tarefa.Insert();
+            var periodo = new SchedulePeriodicity(db)
             {
-                services = new[]
-                {
-                    new serviceEmployee { employeeNumber = 7, serviceName = "Lavandaria", serviceID = 11 },
-                    new serviceEmployee { employeeNumber = 9, serviceName = "Cantina", serviceID = 12 },
-                    new serviceEmployee { employeeNumber = 7, serviceName = "Cantina", serviceID = 12 },
-                }
+                refScheduleTask = tarefa.ID, Name = "5 min", Tipo = (int)SchedulePeriodicityTypes.Minutos, Valor = 5, Inicio = agora.Date, LastRun = agora.AddMinutes(-10)
             };
-            var l = new UserServicosList();
-            typeof(UserServicosList).GetMethod("SelectFromIXLAVAN", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l, new object[] { lista });
+            periodo.Insert();
+            var settings = (ApplicationSettingsBase)typeof(Agenda).Assembly.GetType("QuabeLor.Servers.Properties.Settings").GetProperty("Default").GetValue(null);
+            using (var ixlavan = new ServicoIXLAVAN(Portas.Livre()))
+            {
+                ixlavan.Servicos.Add(new ServicoFuncionario { employeeNumber = n, serviceName = "Lavandaria " + n, serviceID = 11 });
+                ixlavan.Servicos.Add(new ServicoFuncionario { employeeNumber = n + 1, serviceName = "Cantina " + n, serviceID = 12 });
+                ixlavan.Servicos.Add(new ServicoFuncionario { employeeNumber = n, serviceName = "Cantina " + n, serviceID = 12 });
+                ixlavan.Servicos.Add(new ServicoFuncionario { employeeNumber = n + 2, serviceName = "Cantina " + n, serviceID = 12 });
+                settings["QuabeLor_Servers_pt_ixlavan_ghws_Service"] = ixlavan.Url;
+                try
+                {
+                    // two runs: the second finds the rules given
+                    for (int i = 0; i < 2; i++)
+                    {
+                        SchedulePeriodicity p = SchedulePeriodicityList.GetByTask(tarefa.ID)[0];
+                        p.LastRun = agora.AddMinutes(-10);
+                        p.Update();
+                        new Agenda().Correr();
+                        Assert.True(tarefa.Select(tarefa.ID));
+                        Assert.Equal("OK", tarefa.Message);
+                    }
+                }
+                finally
+                {
+                    periodo.Purge();
+                    tarefa.Purge();
+                }
+            }
 
-            Assert.Equal(2, l.Count);
-            Assert.Equal(new[] { "11", "12" }, l.GetFromUserID(7).Servicos.Select(r => r.ExternalID));
-            Assert.Equal("Cantina", Assert.Single(l.GetFromUserID(9).Servicos).Nome);
-            Assert.Null(l.GetFromUserID(8));
+            string[] regras(Utilizador u) => AcessoRegraUtilizadorList.GetByUser(u).Select(a => AcessoRegra.GetByID(db, a.refAcessoRegra).Nome).OrderBy(x => x).ToArray();
+            Assert.Equal(new[] { "Cantina " + n, "Lavandaria " + n }, regras(ana));
+            Assert.Equal(new[] { "Cantina " + n }, regras(rui));
         }
     }
 }
