@@ -8,4 +8,9 @@ INSERT INTO tblScheduleTasks (`Nome`, `Chave`) VALUES
   ('CarregamentosRVM', 'CarregamentosRVM'),
   ('ProcessaRegistosSAP', 'ProcessaRegistosSAP'),
   ('ImportUsersUA', 'ImportUsersUA'),
-  ('ProcessaBRATERIA', 'ProcessaBRATERIA');
+  ('ProcessaBRATERIA', 'ProcessaBRATERIA'),
+  ('SyncDalviro', 'SyncDalviro'),
+  ('ImportSELVIRIAAccounts', 'ImportSELVIRIAAccounts'),
+  ('IfThenPayImport', 'IfThenPayImport'),
+  ('SyncSIGARRA', 'SyncSIGARRA'),
+  ('SelectFromIXLAVAN', 'SelectFromIXLAVAN');

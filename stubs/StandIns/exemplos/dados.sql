@@ -113,3 +113,40 @@ INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.S
 -- BRATERIA (brateria.json, port 8749)
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.BRATERIAURL', 'http://127.0.0.1:8749/users/'),
   ('Sige3Parameters.Integracoes.BRATERIAUser', 'sige'), ('Sige3Parameters.Integracoes.BRATERIAPass', 'segredo');
+-- APIAD (apiad.json, port 8760): the task SyncDalviro due every minute.
+INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
+  SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
+  WHERE s.Chave = 'SyncDalviro' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
+INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.APIADServer', 'http://127.0.0.1:8760/users'),
+  ('Sige3Parameters.Integracoes.APIADAutoriation', 'Bearer chave-sige'), ('Sige3Parameters.Integracoes.APIADBaseUtilizadores', 'ou=pessoas,dc=escola');
+-- SELVIRIA (selviria.json, port 8761): the task ImportSELVIRIAAccounts due every minute.
+INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
+  SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
+  WHERE s.Chave = 'ImportSELVIRIAAccounts' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
+INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.SELVIRIAURL', 'http://127.0.0.1:8761/accounts'),
+  ('Sige3Parameters.Integracoes.SELVIRIAApiKey', 'chave-sige');
+-- ifthenpay (ifthenpay.json, port 8762: 009's default for WsIfmb.asmx): the task IfThenPayImport due every minute, and
+-- the pupil's invoice MB1/1 of 35.50, integrated and unpaid, with its Multibanco reference 123 456 789 (entity 11604).
+INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
+  SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
+  WHERE s.Chave = 'IfThenPayImport' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
+INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.IFThenChavebackoffice', 'chave-sige'), ('Sige3Parameters.IFThenEntidade', '11604');
+INSERT INTO tblTipoDocumentoSerie (Codigo, Nome, refTipoDocumento) SELECT 'MB1', 'Mensalidades', TipoDocumentoID FROM tblTipoDocumento WHERE Codigo = 'FT' LIMIT 1;
+INSERT INTO tblDocumento (refTipoDocumentoSerie, Num, Data, DataVencimento, Status, refUtilizador, Nome, Descricao)
+  VALUES (LAST_INSERT_ID(), 1, CURDATE(), CURDATE(), 30, @ut, 'Aluno Exemplo', 'Mensalidade');
+SET @doc = LAST_INSERT_ID();
+INSERT INTO tblDocumentoLinha (refDocumento, Ordem, Descricao, Quant, PrecoUnitario, PrecoUnitario2, IvaIncluido) VALUES (@doc, 1, 'Mensalidade', 1, 35.50, 35.50, 1);
+INSERT INTO tblDocumentoMultibanco (refDocumento, Entidade, Referencia, Valor, Data) VALUES (@doc, '11604', '123456789', 35.50, CURDATE());
+-- SIGARRA (sigarra.json, port 8763): the task SyncSIGARRA due every minute, sending the documents too.
+INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
+  SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
+  WHERE s.Chave = 'SyncSIGARRA' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
+INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.SIGARRAServer', 'http://127.0.0.1:8763/gpag_unicard_ws'),
+  ('Sige3Parameters.Integracoes.SIGARRASincronizaDocumentos', 'True');
+-- ixlavan (ixlavan.json, port 8764: 010's default for wsGestHorarios/Service.asmx): the task SelectFromIXLAVAN due every
+-- minute, and an employee, Marta Sousa (number 4712), and the access rule "Cantina" her services name.
+INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
+  SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
+  WHERE s.Chave = 'SelectFromIXLAVAN' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
+INSERT INTO tblUtilizador (Nome, NomeCompleto, Processo, Tipo) VALUES ('Marta Sousa', 'Marta Sousa', 4712, -4);
+INSERT INTO tblAcessoRegra (Nome) VALUES ('Cantina');
