@@ -1,8 +1,11 @@
 using System;
+using System.IO;
+using System.Linq;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Planos;
 using QuabeLor.Business.Senhas;
 using QuabeLor.Sige3.Business;
+using QuabeLor.SIGE3.Reports.Financeiros.Documentos;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
@@ -44,6 +47,33 @@ namespace QuabeLor.Tests.Senhas
             Assert.True(lote.AnularSenhas());
             lote.ClearPorUsarSenhas();
             Assert.Empty(lote.PorUsar);
+        }
+
+        /// <summary>
+        /// J042: a voucher's slip, sent as the batch's save sends it to the slip printer (OPOSTicketList's raw commands,
+        /// kept by CUPS as the job's file), carries its whole 12-digit code in the printer's barcode command (GS k,
+        /// Code 39), so the slip reads back as its voucher.
+        /// </summary>
+        [Fact]
+        public void J042_SenhaImprimeOSeuCodigoDeBarras()
+        {
+            QuabeLor.Tests.Reports.Taloes.Preparar();
+            int antes = Directory.GetFiles("/var/spool/cups", "d*-001").Length;
+            var lote = new SenhaProcessamento(Sige3AppBase.Database) { Nome = "Almoço", TotalSenhas = 1, Data = DateTime.Now };
+            lote.Insert();
+            lote.CriarSenhas(new Senha(Sige3AppBase.Database) { Valor = 2.5m, DataInicio = DateTime.Today, DataFim = DateTime.Today });
+            Senha s = lote.PorUsar[0];
+            PrintMenuSenha.Print(s, null);
+
+            string comando = "\x1dk\x04" + s.CodigoBarras + "\0";
+            var fim = DateTime.Now.AddSeconds(20);
+            Func<bool> impresso = () => Directory.GetFiles("/var/spool/cups", "d*-001").OrderBy(n => n).Skip(antes)
+                .Any(n => File.ReadAllText(n, System.Text.Encoding.GetEncoding(1252)).Contains(comando));
+            while (!impresso() && DateTime.Now < fim)
+                System.Threading.Thread.Sleep(250);
+            Assert.True(impresso());
+            Assert.Equal(12, s.CodigoBarras.Length);
+            Assert.Equal(s.ID, Senha.GetByCodigo(s.CodigoBarras).ID);
         }
 
         [Fact]

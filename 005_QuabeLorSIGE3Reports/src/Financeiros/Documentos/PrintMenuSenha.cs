@@ -77,7 +77,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
             Senha linha = (Senha)line;
             draw.Line();
             draw.FontSet(8, FontStyle.Bold);
-            draw.PrintCodigoBarras(linha.CodigoBarras);
+            draw.PrintCodigoBarrasSemLimite(linha.CodigoBarras);
             draw.MoveR(0, 2);
             draw.FontSet(8, FontStyle.Bold);
             draw.TextL(0, xx, 4, MioResources.Valor + ": " + MioConv.ToStr(linha.Valor));

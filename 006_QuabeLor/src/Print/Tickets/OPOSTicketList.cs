@@ -155,7 +155,7 @@ namespace QuabeLor.Print.Tickets
         }
         void PrintCodigoBarras(OPOSTicket t)
         {
-            ListaImpressao.Add(""+t.texto+(char)0+(char)10);
+            ListaImpressao.Add("" + (char)29 + (char)107 + (char)4 + t.texto + (char)0 + (char)10);
         }
 
         void PrintLinha()
