@@ -29,7 +29,7 @@ CREATE PROCEDURE tblFechoCaixa_Update(IN p_ID BIGINT, IN p_Data DATETIME(3), IN 
 CREATE PROCEDURE tblFechoCaixa_Delete(IN p_PC BIGINT, IN p_USR BIGINT, IN p_ID BIGINT) UPDATE tblFechoCaixa SET deleted = 1, `PC` = p_PC, `USR` = p_USR WHERE `FechoCaixaID` = p_ID //
 CREATE PROCEDURE tblFechoCaixa_Purge(IN p_ID BIGINT) DELETE FROM tblFechoCaixa WHERE `FechoCaixaID` = p_ID //
 CREATE PROCEDURE tblFechoCaixa_SelectAllOrderByDataDesc() SELECT * FROM tblFechoCaixa WHERE deleted = 0 ORDER BY `Data` DESC //
-CREATE PROCEDURE tblFechoCaixa_SelectRowByDatasPostoTipo(IN p_Inicio DATETIME(3), IN p_Fim DATETIME(3), IN p_PostoID BIGINT, IN p_Tipo INT) SELECT * FROM tblFechoCaixa WHERE `Data` BETWEEN p_Inicio AND p_Fim AND (p_PostoID = 0 OR `refPosto` = p_PostoID) AND `Tipo` = p_Tipo AND deleted = 0 ORDER BY `Data` DESC //
+CREATE PROCEDURE tblFechoCaixa_SelectRowByDatasPostoTipo(IN p_Inicio DATETIME(3), IN p_Fim DATETIME(3), IN p_PostoID BIGINT, IN p_Tipo INT) SELECT * FROM tblFechoCaixa WHERE DATE(`Data`) BETWEEN DATE(p_Inicio) AND DATE(p_Fim) AND (p_PostoID = 0 OR `refPosto` = p_PostoID) AND `Tipo` = p_Tipo AND deleted = 0 ORDER BY `Data` DESC //
 CREATE PROCEDURE tblFechoCaixa_SelectRowByPlano(IN p_PlanoID BIGINT) SELECT * FROM tblFechoCaixa WHERE `refPlano` = p_PlanoID AND deleted = 0 ORDER BY `Data` //
 DELIMITER ;
 

@@ -208,6 +208,62 @@ namespace QuabeLor.Tests.Finance
             saida.Purge(); fecho.Purge();
         }
 
+        /// <summary>
+        /// J280/J030: a social top-ups' closing made by the closings' list's Novo for a posto closes that posto's social
+        /// top-up (not its ordinary top-up), is listed, and its Imprimir prints its slip.
+        /// </summary>
+        [Fact]
+        public void J280_J030_FechoDosCarregamentosSociaisListadoEImpresso()
+        {
+            QuabeLor.Tests.Reports.Taloes.Preparar();
+            var db = Sige3AppBase.Database;
+            var posto = new QuabeLor.Business.Config.RedeSIGE.Postos.Posto(db) { Nome = Novo("Posto "), IP = "127.0.0.8", refEstablecimento = Sige3AppBase.Info.Computer.refEstablecimento };
+            Assert.True(posto.Insert() > 0);
+            Documento carregar(TiposDocumento tipo)
+            {
+                var d = new Documento(db) { refTipoDocumentoSerie = NovaSerie(tipo).ID, Data = DateTime.Now.AddMinutes(-5), DataVencimento = DateTime.Now, refPosto = posto.ID };
+                d.AddLinha(0, "Carregamento", 1, 10m, 0, true);
+                Assert.True(d.Insert() > 0);
+                d.Status = DocumentoStatus.Integrado;
+                Assert.True(d.Update());
+                return d;
+            }
+            Documento social = carregar(TiposDocumento.CarregamentoSocial), normal = carregar(TiposDocumento.NotaDeCarregamento);
+            var store = QuabeLor.SIGE3.Reports.ExtensionMethods.GetPdfStore();
+            store.Clear();
+            var gestor = MioApplication.SIGE.Gestor.Params;
+            bool driver = gestor.UtilizaDriverPOS;
+            gestor.UtilizaDriverPOS = true;
+            QuabeLor.SIGE3.Reports.ExtensionMethods.SetForcePrintPdf(true);
+            System.Windows.Forms.ToolStripItem comando(System.Windows.Forms.ToolStrip t, string texto) => t.Items.Cast<System.Windows.Forms.ToolStripItem>().First(i => i.Text == texto);
+            try
+            {
+                Ecras.Correr(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~CarregamentosSocial.lvFechoCaixa.ShowAll").Invoke(null, null),
+                    Ecras.Em<QuabeLor.SIGE3.Gestor.CarregamentosSocial.lvFechoCaixa>(lv => Ecras.Clicar(lv, () => comando(lv.Tools, QuabeLor.Strings.MioResources.Novo).PerformClick())),
+                    Ecras.Em<QuabeLor.SIGE3.Gestor.CarregamentosSocial.ivFechoCaixa>(iv =>
+                    {
+                        var cb = Ecras.Campo<System.Windows.Forms.ComboBox>(iv, "cbPosto");
+                        cb.SelectedIndex = cb.Items.Cast<object>().ToList().FindIndex(p => ((QuabeLor.Business.Config.RedeSIGE.Postos.Posto)p).ID == posto.ID);
+                        Ecras.Clicar(iv, () => Ecras.Campo<System.Windows.Forms.Button>(iv, "btnOk").PerformClick());
+                    }),
+                    Ecras.Em<QuabeLor.SIGE3.Gestor.CarregamentosSocial.lvFechoCaixa>(lv =>
+                    {
+                        var linha = lv.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((FechoCaixa)r.DataBoundItem).refPosto == posto.ID);
+                        lv.Grid.CurrentCell = linha.Cells["Data"];
+                        comando(lv.Tools, QuabeLor.Strings.MioResources.Imprimir).PerformClick();
+                        Ecras.Fechar(lv);
+                    }));
+            }
+            finally
+            {
+                QuabeLor.SIGE3.Reports.ExtensionMethods.SetForcePrintPdf(false);
+                gestor.UtilizaDriverPOS = driver;
+            }
+            Assert.Single(store);
+            Assert.NotEqual(0L, Documento.GetByID(db, social.ID).refFechoCaixa);
+            Assert.Equal(0L, Documento.GetByID(db, normal.ID).refFechoCaixa);
+        }
+
         /// <summary>J278: the series' form lists the series' documents; a document is detached from its accounts and posted again.</summary>
         [Fact]
         public void DesintegrarEIntegrarDeNovoUmDocumentoDaSerie()

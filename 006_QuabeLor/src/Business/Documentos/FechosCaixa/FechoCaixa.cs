@@ -162,7 +162,8 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
         /// <summary>
         /// Fecha a caixa: grava o fecho com os documentos integrados do posto (todos os postos sem posto) ainda sem
         /// fecho até à data e, havendo conta de caixa, os movimentos dela ainda sem fecho; grava o dinheiro contado.
-        /// Levantamento marca o fecho como saída de dinheiro.
+        /// Levantamento marca o fecho como saída de dinheiro; sem conta de caixa é o fecho dos carregamentos sociais
+        /// (CarregamentosSocial.ivFechoCaixa): fecha só esses documentos, também como saída.
         /// </summary>
         public static FechoCaixaResult Executa(bool TransStart, Plano plano, decimal fundo, decimal saldo, DateTime data,
             corOperador operador, FechoCaixaNumerarioList numerario, bool Levantamento, string NumeroSafeBag, corPosto posto)
@@ -174,12 +175,13 @@ namespace QuabeLor.Business.Documentos.FechosCaixa
                 Progresso("Documentos", QuabeLor.Strings.MioResources.Fecho_de_caixa, 10);
                 DocumentoList docs = new DocumentoList(database);
                 docs.LoadFromSP("tblDocumento_SelectRowBySemFechoCaixaPosto", posto == null ? 0 : posto.ID, data);
+                if (plano == null) docs.RemoveAll(d => d.TipoDocumentoTipo != QuabeLor.Types.Enums2.TiposDocumento.CarregamentoSocial);
                 PlanoCCList movimentos = new PlanoCCList(database);
                 if (plano != null) movimentos.SelectRowBySemFechoCaixaData(plano.ID, data);
 
                 FechoCaixa fc = new FechoCaixa(database);
                 fc.Data = data;
-                fc.Tipo = Levantamento ? FechoCaixaTipos.Saida : FechoCaixaTipos.FechoCaixa;
+                fc.Tipo = Levantamento || plano == null ? FechoCaixaTipos.Saida : FechoCaixaTipos.FechoCaixa;
                 fc.Numero = GetNextNumero(database);
                 fc.refPlano = plano == null ? 0 : plano.ID;
                 fc.refPosto = posto == null ? 0 : posto.ID;
