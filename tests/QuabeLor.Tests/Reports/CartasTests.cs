@@ -32,5 +32,34 @@ namespace QuabeLor.Tests.Reports
             int longa = Tinta(string.Concat(Enumerable.Repeat("Informamos que a pré-inscrição foi aceite. ", 12)));
             Assert.True(longa > curta);
         }
+
+        /// <summary>
+        /// J054: a letter made from a PDF (rptCartasPDF, as frmImprimirCarta prints a letter with a Ficheiro) is stamped
+        /// with the pupil's address and handed to Ghostscript (gsdll32.dll, Debian's libgs), which renders it (with the
+        /// address on its blank page) beside the stamped copy.
+        /// </summary>
+        [Fact]
+        public void ALetterFromAPdfIsStampedAndRendered()
+        {
+            Taloes.Preparar();
+            string modelo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "J054carta.pdf");
+            var doc = new PdfSharp.Pdf.PdfDocument();
+            doc.AddPage();
+            doc.Save(modelo);
+            var carta = new PICarta(Sige3AppBase.Database) { Nome = "Carta", Assunto = "Pré-inscrição", Ficheiro = modelo };
+            var aluno = new PIUtilizador(Sige3AppBase.Database) { Nome = "Aluno", Rua = "Rua do Aluno, 3", Localidade = "Lisboa", CodigoPostal = "1000", CodigoPostalExtencao = "001" };
+            string pasta = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            int antes = System.IO.Directory.GetFiles(pasta, "temp.pdf*.jpg").Length;
+
+            new rptCartasPDF(carta, aluno, PIDestinatario.PreInscrito).print();
+
+            var imagens = System.IO.Directory.GetFiles(pasta, "temp.pdf*.jpg");
+            int tinta;
+            using (var img = System.Drawing.Image.FromFile(imagens.OrderBy(System.IO.File.GetLastWriteTime).Last()))
+                tinta = A4.Tinta(img);
+            foreach (string f in imagens) System.IO.File.Delete(f);
+            Assert.Equal(antes + 1, imagens.Length);
+            Assert.True(tinta > 0);
+        }
     }
 }

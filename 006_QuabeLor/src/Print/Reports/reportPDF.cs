@@ -259,14 +259,14 @@ namespace QuabeLor.Print.Reports
 
 
         /// <summary>
-        /// Renders the PDF to a JPEG with the Ghostscript wrapper; it returns silently when
-        /// gsdll32.dll is not beside the executable.
+        /// Renders the PDF to a JPEG with the Ghostscript wrapper; on Windows it returns silently when
+        /// gsdll32.dll is not beside the executable (on Linux QuabeLor.dll.config maps it to Debian's libgs).
         /// </summary>
         public void PrintDoc(string filename)
         {
             bool rtn = false;
             PDFConvert converter = new PDFConvert();
-            if (!System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\" + "gsdll32.dll"))
+            if (Environment.OSVersion.Platform != PlatformID.Unix && !System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\" + "gsdll32.dll"))
                 return;
 
                 converter.OutputToMultipleFile = false;
@@ -280,7 +280,8 @@ namespace QuabeLor.Print.Reports
                 converter.ResolutionY = 150;
 
                 System.IO.FileInfo fi = new System.IO.FileInfo(filename);
-                string jpgfname = string.Format("{0}\\{1}{2}", fi.Directory, fi.Name, ".jpg");
+                // Ghostscript is native code, which MONO_IOMAP does not reach: the image's path is built with the system's separator.
+                string jpgfname = System.IO.Path.Combine(fi.DirectoryName, fi.Name + ".jpg");
 
                 // Appends the current tick count until the name is free, so an existing image is
                 // never overwritten.
