@@ -8,7 +8,7 @@ namespace QuabeLor.Tests.Reports
 {
     /// <summary>
     /// J055: the pre-enrolment form of a pre-enrolled pupil (ImprimirFichaPreInscricao, as ivFichaPreInscricao prints
-    /// it) is one page with the pupil's, parents' and siblings' data.
+    /// it) is one page with the pupil's, parents' and siblings' data; the address is the Rua that the screen fills.
     /// </summary>
     [Collection("Sem paralelo")]
     public class FichaPreInscricaoTests
@@ -19,7 +19,7 @@ namespace QuabeLor.Tests.Reports
             Taloes.Preparar();
             var ut = new PIUtilizador(Sige3AppBase.Database)
             {
-                Nome = "Aluno Pré", DataNascimento = new DateTime(1995, 5, 1), Morada = "Rua A, 1", Pai = "Pai", Mae = "Mãe",
+                Nome = "Aluno Pré", DataNascimento = new DateTime(1995, 5, 1), Rua = "Rua A, 1", Pai = "Pai", Mae = "Mãe",
                 MoradaPai = "Rua A, 1", MoradaMae = "Rua A, 1", Obs = "Alergia a frutos secos."
             };
             Assert.True(ut.Insert() > 0);
