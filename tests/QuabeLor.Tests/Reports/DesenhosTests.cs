@@ -7,6 +7,7 @@ using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Relatorios.FilterForm;
 using QuabeLor.SIGE3.Reports.Desenhos.Design;
+using QuabeLor.SIGE3.Reports.Desenhos.Design.Dados;
 using QuabeLor.SIGE3.Reports.Desenhos.Design.Linhas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
@@ -63,6 +64,40 @@ namespace QuabeLor.Tests.Reports
             finally
             {
                 form.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// J016: a data box added by the data boxes' list's Novo (ucCaixaDados, frmCaixaDado answered with OK) is a data
+        /// box drawing of the report, which the list (and the print engine) reads back.
+        /// </summary>
+        [Fact]
+        public void ADataBoxAddedByNovoIsADataBoxOfTheReport()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var rel = new Relatorio(db) { Nome = "C" + Guid.NewGuid().ToString("N").Substring(0, 8) };
+            Assert.True(rel.Insert() > 0);
+            ucCaixaDados Abrir(QuabeLor.Forms.FormMioBase form)
+            {
+                var dl = new DesenhoList(db);
+                dl.SelectbyRelatorio(rel);
+                var caixas = new ucCaixaDados { Relatorio = rel };
+                form.Controls.Add(caixas);
+                caixas.FilterByDesenhoList(dl);
+                caixas.SetFiltros(new FiltrosParametrosList());
+                caixas.Init(form, null);
+                return caixas;
+            }
+            using (var form = new QuabeLor.Forms.FormMioBase())
+            {
+                form.Show();
+                var caixas = Abrir(form);
+                Utilizadores.FichaUtilizadorTabsTests.NoEcra<frmCaixaDado>(
+                    () => typeof(ucCaixaDados).GetMethod("Insert", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(caixas, new object[] { null, null }),
+                    f => f.DialogResult = DialogResult.OK);
+                Assert.Single(caixas.Grid.Rows.Cast<DataGridViewRow>());
+                Assert.Single(Abrir(form).Grid.Rows.Cast<DataGridViewRow>());
             }
         }
     }

@@ -42,7 +42,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Dados
                 {
                     Desenho d = new Desenho ( Sige3AppBase.Database );
                     d.InsertTemp();
-                    d.Tipo = Business.Relatorios.Enums.DesenhoTipos.Tabela;
+                    d.Tipo = Business.Relatorios.Enums.DesenhoTipos.CaixaDados;
                     if( _Relatorio != null)
                         d.refRelatorio = _Relatorio.ID;
 
@@ -211,7 +211,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Dados
         {
             if (grid.SelectedRows.Count == 0) return null;
             CaixaDado p = (CaixaDado) grid.SelectedRows[0].DataBoundItem;
-            return FilterD.GetByTipoID(Business.Relatorios.Enums.DesenhoTipos.Tabela , p.ID);
+            return FilterD.GetByTipoID(Business.Relatorios.Enums.DesenhoTipos.CaixaDados , p.ID);
         }
 
         void ucTabelaChaves_OnRefresh()
