@@ -81,8 +81,8 @@ namespace QuabeLor.Tests.Reports
             }
         }
 
-        /// <summary>J017: the dynamic tables added to a new report through the designer's dialog, each named there, take
-        /// the levels the print engine walks, 0 first and then 1.</summary>
+        /// <summary>J017: the dynamic tables added to a new report through the designer's dialog, each named there and
+        /// given a height, take the levels the print engine walks, 0 first and then 1, and keep the height.</summary>
         [Fact]
         public void TablesAddedToANewReportStartAtLevelZero()
         {
@@ -95,6 +95,7 @@ namespace QuabeLor.Tests.Reports
                 Utilizadores.FichaUtilizadorTabsTests.NoEcra<frmTabelaDinamica>(() => g = frmTabelaDinamica.Insert(rel), f =>
                 {
                     f.Controls.Find("tbDesignacao", true).Single().Text = designacao;
+                    f.Controls.Find("tbAltura", true).Single().Text = "12";
                     f.ValidateChildren();
                     f.DialogResult = DialogResult.OK;
                 });
@@ -102,7 +103,7 @@ namespace QuabeLor.Tests.Reports
             }
             Assert.Equal(0, Nova("Alunos").Nivel);
             Assert.Equal(1, Nova("Turmas").Nivel);
-            Assert.Equal(new[] { "0 Alunos", "1 Turmas" }, rel.Grupos.Select(g => g.Nivel + " " + g.Designacao));
+            Assert.Equal(new[] { "0 Alunos 12", "1 Turmas 12" }, rel.Grupos.Select(g => g.Nivel + " " + g.Designacao + " " + g.Altura));
         }
     }
 }

@@ -79,6 +79,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas
             cbTipo.Items.Clear();
             cbTipo.DataBind(Grupo, "TipoGrupoAsInt", EnumList.GrupoTipos, "Nome", "Value");
             tbPosicaoX.Bind(Grupo, "PosicaoX");
+            tbAltura.Bind(Grupo, "Altura");
             chkQuebraPagina.DataBind(Grupo, "ForcaQuebraPagina");
             tbDesignacao.Bind(Grupo, "Designacao");
         }
