@@ -10,6 +10,7 @@ using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports;
 using QuabeLor.SIGE3.Reports.Filtros;
 using QuabeLor.SIGE3.Reports.Querys.FiltrosExtra;
+using QuabeLor.SIGE3.Reports.RelatorioBase.FiltrosExtra;
 using QuabeLor.SIGE3.Reports.RelatorioBase.RelatoriosExtra;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
@@ -112,6 +113,44 @@ namespace QuabeLor.Tests.Relatorios
             {
                 var lista = (ucRelatorioExtras)Ecras.Achar(f, typeof(ucRelatorioExtras));
                 Assert.Equal(nome, lista.Grid.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+            });
+        }
+
+        /// <summary>
+        /// J019: a report's extra filter added through its dialog (frmRelatorioFiltroExtra.Insert) cannot be saved with
+        /// no filter chosen; the one chosen among its query's extra filters is listed by that filter's name (the column the
+        /// print engine filters).
+        /// </summary>
+        [Fact]
+        public void AReportsExtraFilterIsTheQueryFilterChosen()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            string nome = "Q" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var query = new Query(database) { Nome = nome, QuerySQL = "SELECT 1" };
+            Assert.True(query.Insert() > 0);
+            var extra = new QueryFiltroExtra(database) { refQuery = query.ID, Nome = "Turma" };
+            Assert.True(extra.Insert() > 0);
+            var rel = new Relatorio(database) { Nome = nome, refRelatorioQuery = query.ID };
+            Assert.True(rel.Insert() > 0);
+
+            RelatorioFiltroExtra fe = null;
+            NoEcra<frmRelatorioFiltroExtra>(() => fe = frmRelatorioFiltroExtra.Insert(rel), f =>
+            {
+                Assert.False(f.Val.CanUpdate());
+                var cb = (ComboBox)f.Controls.Find("cbQueryCampo", true).Single();
+                for (int i = 0; i < cb.Items.Count && f.Val.refQueryExtra != extra.ID; i++)
+                {
+                    cb.SelectedIndex = i;
+                    f.ValidateChildren();
+                }
+                ((Button)f.Controls.Find("mioBotao2", true).Single()).PerformClick();
+            });
+            Assert.Equal(extra.ID, fe.refQueryExtra);
+            NoEcra<frmRelatorioFiltroExtras>(() => frmRelatorioFiltroExtras.Run(rel), f =>
+            {
+                var lista = (ucRelatorioFiltroExtras)Ecras.Achar(f, typeof(ucRelatorioFiltroExtras));
+                Assert.Equal("Turma", lista.Grid.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
             });
         }
     }

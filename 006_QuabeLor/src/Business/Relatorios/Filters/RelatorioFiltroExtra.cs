@@ -7,7 +7,8 @@ using QuabeLor.Sige3.Business;
 namespace QuabeLor.Business.Relatorios.Filters
 {
     /// <summary>
-    /// Filtro extra de um relatório: uma consulta (refQueryExtra) aplicada aos seus dados.
+    /// Filtro extra de um relatório: um dos filtros extra da sua consulta (refQueryExtra, um QueryFiltroExtra), aplicado
+    /// aos seus dados.
     /// </summary>
     [Serializable]
     public class RelatorioFiltroExtra : tblRelatorioFiltroExtra, IRelatorioFiltroExtra
@@ -39,9 +40,9 @@ namespace QuabeLor.Business.Relatorios.Filters
             }
         }
 
-        public Query QueryExtra
+        public QueryFiltroExtra QueryExtra
         {
-            get { return refQueryExtra == 0 ? null : Query.GetByID(Database, refQueryExtra); }
+            get { return refQueryExtra == 0 ? null : new QueryFiltroExtraList(Database).GetByID(refQueryExtra); }
         }
 
         public string QueryFiltroExtraNome
@@ -51,6 +52,11 @@ namespace QuabeLor.Business.Relatorios.Filters
                 var q = QueryExtra;
                 return q == null ? "" : q.Nome;
             }
+        }
+
+        public override bool CanUpdate()
+        {
+            return refRelatorio != 0 && refQueryExtra != 0;
         }
 
         public RelatorioFiltroExtra Clone()
