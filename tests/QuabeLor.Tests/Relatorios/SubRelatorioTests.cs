@@ -63,6 +63,43 @@ namespace QuabeLor.Tests.Relatorios
         }
 
         [Fact]
+        public void ASubReportAddedByNovoIsListedAsTheReportsSubReport()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            var pai = new Relatorio(database) { Nome = "S" + Guid.NewGuid().ToString("N").Substring(0, 8) };
+            Assert.True(pai.Insert() > 0);
+            var filho = new Relatorio(database) { Nome = pai.Nome + " linhas", refRelatorioPai = pai.ID };
+            Assert.True(filho.Insert() > 0);
+            ucSubRelatorios Abrir(QuabeLor.Forms.FormMioBase form)
+            {
+                var dl = new DesenhoList(database);
+                dl.SelectbyRelatorio(pai);
+                var subs = new ucSubRelatorios { RelatorioPai = pai };
+                form.Controls.Add(subs);
+                subs.FilterByDesenhoList(dl);
+                subs.Init(form, null);
+                return subs;
+            }
+            using (var form = new QuabeLor.Forms.FormMioBase())
+            {
+                form.Show();
+                var subs = Abrir(form);
+                NoEcra<frmSubRelatorio>(
+                    () => typeof(ucSubRelatorios).GetMethod("Insert", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(subs, new object[] { null, null }),
+                    f =>
+                    {
+                        var cb = (ComboBox)f.Controls.Find("cbSubReport", true).Single();
+                        cb.SelectedIndex = cb.Items.Cast<QuabeLor.Forms.Databind.ComboItem>().ToList().FindIndex(i => Convert.ToInt64(i.GetValue()) == filho.ID);
+                        f.ValidateChildren();
+                        f.DialogResult = DialogResult.OK;
+                    });
+                // the drawing is a sub-report's: the designer lists it and the print engine draws it
+                Assert.Equal(filho.ID, ((Relatorio)Abrir(form).Grid.Rows.Cast<DataGridViewRow>().Single().DataBoundItem).ID);
+            }
+        }
+
+        [Fact]
         public void ExtraFiltersOfAQueryAreOfferedToItsReports()
         {
             TestApp.Start();

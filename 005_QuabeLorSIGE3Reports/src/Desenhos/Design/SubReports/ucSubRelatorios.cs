@@ -43,7 +43,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports
                 {
                     Desenho d = new Desenho(Sige3AppBase.Database);
                     d.InsertTemp();
-                    d.Tipo = DesenhoTipos.Relatorio;
+                    d.Tipo = DesenhoTipos.subRelatorio;
                     d.refRelatorio = _RelatorioPai.ID;
                     _d = d;
                 }
@@ -223,8 +223,8 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports
             Relatorio r = ((Relatorio)grid.SelectedRows[0].DataBoundItem);
 
             // This relies on FilterByDesenhoList having set FilterD. The drawing is looked up by
-            // type Relatorio and the selected sub-report's ID.
-            return FilterD.GetByTipoID(DesenhoTipos.Relatorio, r.ID);
+            // type subRelatorio and the selected sub-report's ID.
+            return FilterD.GetByTipoID(DesenhoTipos.subRelatorio, r.ID);
         }
         #endregion
 

@@ -67,7 +67,7 @@ namespace QuabeLor.Business.Relatorios.Enums
         Espacamento = 3,
         pageBreak = 4,
         Imagem = 5,
-        Tabela = 6, FormatacaoFiltro = 7, Relatorio = 8
+        FormatacaoFiltro = 7
     }
 
     public enum ExportDocumentoTipos
