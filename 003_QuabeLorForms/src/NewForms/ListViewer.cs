@@ -360,9 +360,25 @@ namespace QuabeLor.Forms.NewForms
             Refresh();
         }
 
+        private bool _EnabledChanging;
+
+        /// <summary>
+        /// Mono redesenha o controlo (Refresh) quando muda de Enabled, como a janela da lista ao abrir e ao fechar um
+        /// diálogo: aí a lista não se lê de novo, e as linhas dadas a um comando ficam ligadas aos seus registos.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            _EnabledChanging = true;
+            try { base.OnEnabledChanged(e); }
+            finally { _EnabledChanging = false; }
+        }
+
         public override void Refresh()
         {
-            Refresh(null);
+            if (_EnabledChanging)
+                base.Refresh();
+            else
+                Refresh(null);
         }
 
         /// <summary>Lê a lista de novo e selecciona o item, se estiver nela.</summary>

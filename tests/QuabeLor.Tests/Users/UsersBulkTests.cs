@@ -136,5 +136,33 @@ namespace QuabeLor.Tests.Users
 
             velho.Purge(); activo.Purge();
         }
+    
+
+        /// <summary>J129: the users' list's Alterar Propriedades > Permissões saves the chosen user's permissions with its Ok.</summary>
+        [Fact]
+        public void UsersListPermissionsEditorSavesTheChosenUser()
+        {
+            TestApp.Start();
+            var u = NovoAluno();
+            var caixa = typeof(System.Windows.Forms.MessageBox).GetNestedType("MessageBoxForm", System.Reflection.BindingFlags.NonPublic);
+            QuabeLor.Tests.Forms.Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Utilizadores.lvUtilizadores.ShowAll(),
+                QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.lvUtilizadores>(lv =>
+                {
+                    lv.Grid.CurrentCell = lv.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => ((QuabeLor.Business.UtilizadorInfos.UtilizadorInfo)r.DataBoundItem).UtilizadorID == u.ID).Cells[0];
+                    var drop = QuabeLor.Tests.Forms.Ecras.Campo<System.Windows.Forms.ToolStripDropDown>(lv, "dropAlterarPropriedades");
+                    QuabeLor.Tests.Forms.Ecras.Clicar(lv, () => drop.Items.Cast<System.Windows.Forms.ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.PermissoesAcesso).PerformClick());
+                }),
+                QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.UserPropertyEditorAcessos>(f =>
+                {
+                    var livre = QuabeLor.Tests.Forms.Ecras.Campo<QuabeLor.Forms.PropertyEditor.PropertyEditor>(f, "chkSaidaLivre");
+                    livre.Active = true;
+                    QuabeLor.Tests.Forms.Ecras.Campo<System.Windows.Forms.CheckBox>(livre, "chkValue").Checked = true;
+                    QuabeLor.Tests.Forms.Ecras.Clicar(f, () => ((System.Windows.Forms.IButtonControl)f.AcceptButton).PerformClick());
+                }),
+                new QuabeLor.Tests.Forms.Ecras.Passo { Tipo = caixa, Acao = c => ((System.Windows.Forms.Form)c).Close() },
+                QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.lvUtilizadores>(lv => QuabeLor.Tests.Forms.Ecras.Fechar(lv)));
+            Assert.True(Utilizador.GetByID(u.ID).UtilizadorAnoLectivo.AcessoLivre);
+            u.Purge();
+        }
     }
 }
