@@ -214,5 +214,22 @@ namespace QuabeLor.Tests.Users
             Assert.Equal(perfil.ID, Utilizador.GetByID(u.ID).refFeriasPerfil);
             Assert.NotEqual(perfil.ID, Utilizador.GetByID(outro.ID).refFeriasPerfil);
         }
+    
+
+        /// <summary>J142/J158: the users' list offers the chosen user's Suspensões, Saídas Autorizadas and Horário.</summary>
+        [Fact]
+        public void UsersListOffersTheChosenUsersCommands()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            string[] activos = null;
+            Aberta<QuabeLor.SIGE3.Gestor.Utilizadores.lvUtilizadores>(QuabeLor.SIGE3.Gestor.Utilizadores.lvUtilizadores.ShowAll, lv =>
+            {
+                lv.Grid.CurrentCell = lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((QuabeLor.Business.UtilizadorInfos.UtilizadorInfo)r.DataBoundItem).UtilizadorID == u.ID).Cells[0];
+                activos = lv.Tools.Items.Cast<ToolStripItem>().Where(i => i.Enabled).Select(i => i.Text).ToArray();
+            });
+            Assert.Subset(new System.Collections.Generic.HashSet<string>(activos), new System.Collections.Generic.HashSet<string> {
+                QuabeLor.Strings.MioResources.Suspensoes, QuabeLor.Strings.MioResources.SaidasAutorizadas, QuabeLor.Strings.MioResources.Horario });
+        }
     }
 }

@@ -7,10 +7,11 @@ using QuabeLor.Sige3.Business;
 namespace QuabeLor.Business.UtilizadorInfos
 {
     /// <summary>
-    /// Linha das listas de utilizadores (vista só de leitura sobre tblUtilizador); Utilizador dá o utilizador completo.
+    /// Linha das listas de utilizadores (vista só de leitura sobre tblUtilizador); Utilizador dá o utilizador completo,
+    /// sobre o qual correm os comandos das listas (Convert).
     /// </summary>
     [Serializable]
-    public class UtilizadorInfo : tblUtilizadorInfo
+    public class UtilizadorInfo : tblUtilizadorInfo, ICanBeConverted
     {
         Utilizador _utilizador;
 
@@ -39,6 +40,11 @@ namespace QuabeLor.Business.UtilizadorInfos
                 }
                 return _utilizador;
             }
+        }
+
+        public object Convert()
+        {
+            return Utilizador;
         }
 
         public override bool CanUpdate()
