@@ -183,6 +183,21 @@ namespace QuabeLor.Tests.Utilizadores
             var linhas = Linhas<ReferenciaUtilizador>(lv);
             Assert.Equal(new[] { "123456789" }, linhas.Select(l => l.Referencia));
             Assert.Equal(u.ID, ((ReferenciaUtilizador)lv.CreateItem()).refUtilizador);
+
+            // The reference's record, opened with the list's Editar, keeps the requester's e-mail as typed.
+            Forms.Ecras.Correr(() => lvMultibanco.ShowByUser(u),
+                Forms.Ecras.Em<lvMultibanco>(l => Forms.Ecras.Clicar(l, () => l.Edit(l.GetEditingIten()))),
+                Forms.Ecras.Em<ivMultibanco>(iv =>
+                {
+                    // Typed as the keyboard does, a character (WM_CHAR) at a time.
+                    var caixa = Campo<TextBox>(iv, "tbRequerenteEmail");
+                    var teclar = typeof(TextBox).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    foreach (char c in "maria@example.pt")
+                        teclar.Invoke(caixa, new object[] { Message.Create(caixa.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+                    Forms.Ecras.Clicar(iv, () => Ok(iv));
+                }),
+                Forms.Ecras.Em<lvMultibanco>(l => Forms.Ecras.Fechar(l)));
+            Assert.Equal("maria@example.pt", ReferenciaUtilizadorList.GetByUtilizador(u).Single().EmailCliente);
         }
 
         /// <summary>J151: a user's supplements.</summary>

@@ -106,7 +106,6 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Multibancos
             // tbRequerenteEmail
             // 
             this.tbRequerenteEmail.Location = new System.Drawing.Point(279, 46);
-            this.tbRequerenteEmail.MaxLength = 9;
             this.tbRequerenteEmail.Name = "tbRequerenteEmail";
             this.tbRequerenteEmail.OnlyNumbers = false;
             this.tbRequerenteEmail.Size = new System.Drawing.Size(147, 20);
