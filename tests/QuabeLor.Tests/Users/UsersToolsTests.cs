@@ -139,6 +139,44 @@ namespace QuabeLor.Tests.Users
             ual.Purge(); inscrito.Purge(); fora.Purge(); esc.Purge(); ano.Purge();
         }
 
+        /// <summary>J166: Transformação Escalão's Ok moves the users of this year's chosen escalão to the new one.</summary>
+        [Fact]
+        public void EscalaoTransformationOkMovesTheUsers()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var actual = new dbEscalao(db) { Nome = Novo("Esc ") };
+            var novo = new dbEscalao(db) { Nome = Novo("Esc ") };
+            Assert.True(actual.Insert() > 0 && novo.Insert() > 0);
+            var u = NovoAluno(Novo("A "));
+            u.refEscalao = actual.ID;
+            u.Update();
+            Assert.True(UtilizadorAnoLectivoList.GetByForcedUserAno(u.ID, Sige3AppBase.AnoLectivoID).Insert() > 0);
+            var caixa = typeof(MessageBox).GetNestedType("MessageBoxForm", System.Reflection.BindingFlags.NonPublic);
+            // The Gestor is a windows application (its Ok pumps the message loop).
+            var app = typeof(QuabeLor.Applications.MioApplicationBase).GetField("_app", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            var antes = app.GetValue(null);
+            app.SetValue(null, new AppJanelas());
+            try
+            {
+                QuabeLor.Tests.Forms.Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Utilizadores.Tools.frmTransformacaoEscalao.Run(),
+                    QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.Tools.frmTransformacaoEscalao>(f =>
+                    {
+                        var cb = QuabeLor.Tests.Forms.Ecras.Campo<ComboBox>(f, "cbEscalaoActual");
+                        cb.SelectedItem = cb.Items.Cast<QuabeLor.Data.IDBEntityBase>().First(x => x.ID == actual.ID);
+                        cb = QuabeLor.Tests.Forms.Ecras.Campo<ComboBox>(f, "cbNovoEscalao");
+                        cb.SelectedItem = cb.Items.Cast<QuabeLor.Data.IDBEntityBase>().First(x => x.ID == novo.ID);
+                        QuabeLor.Tests.Forms.Ecras.Clicar(f, () => QuabeLor.Tests.Forms.Ecras.Campo<Button>(f, "botOk").PerformClick());
+                    }),
+                    new QuabeLor.Tests.Forms.Ecras.Passo { Tipo = caixa, Acao = c => ((Form)c).Close() });
+            }
+            finally
+            {
+                app.SetValue(null, antes);
+            }
+            Assert.Equal(novo.ID, Utilizador.GetByID(u.ID).refEscalao);
+        }
+
         [Fact]
         public void SupportArticleIsOnePerUserProductAndYearAndIsListedByYear()
         {

@@ -234,7 +234,7 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         {
             var itens = new List<Entrada>();
             foreach (var x in list)
-                itens.Add(new Entrada { Nome = Convert.ToString(ReflectionUtils.GetPropertyValue(x, displayMember ?? "DisplayName")), Valor = x, Objecto = x });
+                itens.Add(new Entrada { Nome = Convert.ToString(ReflectionUtils.GetPropertyValue(x, displayMember ?? "DisplayName")), Valor = x is IDBEntityBase ? (object)((IDBEntityBase)x).ID : x, Objecto = x });
             SetItens(itens, null, null);
         }
 
