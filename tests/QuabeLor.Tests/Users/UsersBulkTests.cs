@@ -164,5 +164,25 @@ namespace QuabeLor.Tests.Users
             Assert.True(Utilizador.GetByID(u.ID).UtilizadorAnoLectivo.AcessoLivre);
             u.Purge();
         }
+    
+
+        /// <summary>J164: the bulk class change goes on (Seguinte) once users are chosen in its first page.</summary>
+        [Fact]
+        public void ClassChangeWizardGoesOnOnceUsersAreChosen()
+        {
+            TestApp.Start();
+            NovoAluno();
+            bool seguinte = false;
+            QuabeLor.Tests.Forms.Ecras.Correr(QuabeLor.SIGE3.Gestor.Utilizadores.Tools.AlterarTurmas.frmUtilizadorMultiTurmas.Run,
+                QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.Tools.AlterarTurmas.ucUtilizadorMultiTurmas>(uc =>
+                {
+                    var w = QuabeLor.Tests.Forms.Ecras.Campo<QuabeLor.Forms.Wizard.MioWizard>(uc, "mioWizard1");
+                    var grelha = QuabeLor.Tests.Forms.Ecras.Campo<QuabeLor.SIGE3.Gestor.ucUtilizadores>(uc, "ucUtilizadores1").Grid;
+                    grelha.Rows[0].Selected = true;
+                    seguinte = w.ButtonNext.Enabled;
+                    QuabeLor.Tests.Forms.Ecras.Clicar(w, () => QuabeLor.Tests.Forms.Ecras.Campo<System.Windows.Forms.Button>(w, "btnCancel").PerformClick());
+                }));
+            Assert.True(seguinte);
+        }
     }
 }

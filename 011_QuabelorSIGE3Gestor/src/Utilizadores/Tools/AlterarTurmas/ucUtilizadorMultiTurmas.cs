@@ -257,7 +257,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools.AlterarTurmas
 
         private void Grid_SelectionChanged(object sender, EventArgs e)
         {
-            if (page == 2)
+            if (page == 1)
                 mioWizard1.NextEnabled = (this.ucUtilizadores1.Grid.SelectedRows.Count != 0);
         }
 
