@@ -54,5 +54,53 @@ namespace QuabeLor.Tests.Gestor
             Assert.Equal(new[] { sms.ID }, porDestinatario.Select(s => s.ID).ToArray());
             Assert.Equal(new byte[] { 1, 2, 3 }, porDestinatario[0].Anexo);
         }
+    
+
+        /// <summary>
+        /// J301: Sistema > Enviar SMS queues the message for the users of the group checked (Space) in the recipients'
+        /// tree.
+        /// </summary>
+        [Fact]
+        public void SendingToAGroupCheckedInTheRecipientsTreeQueuesItsUsersMessages()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string codigo = Guid.NewGuid().ToString("N").Substring(0, 10);
+            var g = new QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo { Nome = "Grupo " + codigo };
+            Assert.True(g.Insert() > 0);
+            var ut = new Utilizador(db) { Codigo = codigo, Nome = "Aluno " + codigo, Tipo = UtilizadorTipos.Aluno, Telemovel = "910000000", SMSActivo = true };
+            ut.Grupos.Add(g);
+            Assert.True(ut.Insert() > 0);
+            Assert.True(ut.GetUtilizadorAnoLectivo(Sige3AppBase.AnoLectivoID).Insert() > 0);
+            var tipo = new SMSMensagemTipo(db) { Nome = "Aviso " + codigo, Tipo = TipoSMS.Custom };
+            Assert.True(tipo.Insert() > 0);
+            var caixa = typeof(System.Windows.Forms.MessageBox).GetNestedType("MessageBoxForm", System.Reflection.BindingFlags.NonPublic);
+            Forms.Ecras.Correr(QuabeLor.SIGE3.Gestor.SMSs.ivProcessamento.New,
+                Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.SMSs.ivProcessamento>(iv => Forms.Ecras.Clicar(iv, () => Forms.Ecras.Campo<System.Windows.Forms.Button>(iv, "btnDestinatarios").PerformClick())),
+                Forms.Ecras.Em<QuabeLor.Forms.SIGE3.UserSelector>(us =>
+                {
+                    var arvore = Forms.Ecras.Campo<QuabeLor.Forms.SIGE3.UsersTree>(us, "usersTree1");
+                    arvore.SelectedNode = arvore.GetNodeAs(g);
+                    typeof(System.Windows.Forms.TreeView).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(arvore, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Space) });
+                    Forms.Ecras.Clicar(us, () => Forms.Ecras.Campo<System.Windows.Forms.Button>(us.FindForm(), "mioBotao1").PerformClick());
+                }),
+                Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.SMSs.ivProcessamento>(iv =>
+                {
+                    var tipos = Forms.Ecras.Campo<System.Windows.Forms.ComboBox>(iv, "cmbTipo");
+                    tipos.SelectedItem = tipos.Items.Cast<object>().First(x => x is SMSMensagemTipo && ((SMSMensagemTipo)x).ID == tipo.ID);
+                    Forms.Ecras.Campo<System.Windows.Forms.TextBox>(iv, "txtAssunto").Text = "Aviso";
+                    Forms.Ecras.Campo<System.Windows.Forms.TextBox>(iv, "txtTexto").Text = "Amanha nao ha aulas";
+                    Forms.Ecras.Clicar(iv, () => Forms.Ecras.Campo<System.Windows.Forms.Button>(iv, "btnOk").PerformClick());
+                }),
+                new Forms.Ecras.Passo { Tipo = caixa, Acao = c => ((System.Windows.Forms.Form)c).Close() });
+            using (var c = new MySqlConnector.MySqlConnection(db.ConnectionString))
+            {
+                c.Open();
+                var contar = new MySqlConnector.MySqlCommand("SELECT COUNT(*) FROM tblSMS WHERE refUtilizador = @u AND Assunto = 'Aviso'", c);
+                contar.Parameters.AddWithValue("@u", ut.ID);
+                Assert.True(System.Convert.ToInt32(contar.ExecuteScalar()) > 0);
+            }
+        }
     }
 }

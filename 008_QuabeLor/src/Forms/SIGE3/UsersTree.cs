@@ -759,6 +759,7 @@ namespace QuabeLor.Forms.SIGE3
             // 
             // UsersTree
             // 
+            this.CheckBoxes = true;
             this.ImageIndex = 0;
             this.ImageList = this.imageList1;
             this.SelectedImageIndex = 0;
