@@ -38,7 +38,7 @@ namespace QuabeLor.SIGE3.Gestor
             { "Utilizadores", "@RetirarAvencas", null, "~Utilizadores.Avencas.frmRetirarAvencas.Run" },
             { "Utilizadores", "Avenca Periodicidades", "Financeiro.Configuracao.PeriodicidadeAvencas", "~Utilizadores.Avencas.Periodicidade.lvAvencaPeriodicidades.ShowAll" },
             { "Utilizadores", "Avenca Periodicidade Periodo", "Financeiro.Configuracao.AvencaPeriodicidadePeriodo", "~Utilizadores.Avencas.Periodicidade.Periodos.lvAvencaPeriodicidadePeriodo.ShowAll" },
-            { "Utilizadores", "Utilizador Requerimentos", null, "~Utilizadores.Escaloes.Requerimentos.frmUtilizadorRequerimentos.Run" },
+            { "Utilizadores", "Utilizador Requerimentos", null, "~Utilizadores.Escaloes.Requerimentos.frmUtilizadorRequerimentos.RunBySelectUser" },
             { "Utilizadores", "Pontos Utilizador", "Utilizadores.PontosUtilizadores", "~Pontos.Utilizadores.lvPontosUtilizador.ShowAll" },
             { "Utilizadores", "Atrubuicao Pin", null, "~Utilizadores.Tools.frmAtrubuicaoPin.Run" },
             { "Utilizadores", "Criar Acompanhantes", null, "~Utilizadores.Tools.frmCriarAcompanhantes.Run" },

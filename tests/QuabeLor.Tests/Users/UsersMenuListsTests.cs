@@ -130,6 +130,28 @@ namespace QuabeLor.Tests.Users
                 ids = uc.Grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(x => ((UtilizadorEscalaoRequerimento)x.DataBoundItem).ID).ToArray();
             });
             Assert.Equal(new[] { r.ID }, ids);
+
+            // The menu's entry opens the requests of the user chosen in the users' list; its Novo makes one of his.
+            QuabeLor.Tests.Forms.Ecras.Correr(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Utilizadores.Escaloes.Requerimentos.frmUtilizadorRequerimentos.RunBySelectUser").Invoke(null, null),
+                QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.lvUtilizadores>(lv =>
+                {
+                    // A double click on the user's row chooses him.
+                    var linha = lv.Grid.Rows.Cast<DataGridViewRow>().Single(x => ((QuabeLor.Business.UtilizadorInfos.UtilizadorInfo)x.DataBoundItem).UtilizadorID == u.ID);
+                    lv.Grid.CurrentCell = linha.Cells[0];
+                    typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lv.Grid, new object[] { new DataGridViewCellEventArgs(0, linha.Index) });
+                }),
+                QuabeLor.Tests.Forms.Ecras.Em<ucUtilizadorRequerimentos>(uc =>
+                {
+                    System.Func<Control, System.Collections.Generic.IEnumerable<Control>> todos = null;
+                    todos = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(todos(x)));
+                    var novo = todos(uc).OfType<Button>().First(b => b.Text == QuabeLor.Strings.MioResources.Novo);
+                    QuabeLor.Tests.Forms.Ecras.Clicar(uc, () => novo.PerformClick());
+                }),
+                QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.Escaloes.Requerimentos.ucUtilizadorRequerimento>(uc => QuabeLor.Tests.Forms.Ecras.Clicar(uc, () => Campo<Button>(uc.FindForm(), "mioBotao2").PerformClick())),
+                QuabeLor.Tests.Forms.Ecras.Em<ucUtilizadorRequerimentos>(uc => uc.FindForm().Close()));
+            var dele = new UtilizadorEscalaoRequerimentoList();
+            dele.SelectByUtilizador(u);
+            Assert.Equal(2, dele.Count);
         }
             /// <summary>J167: the subsidised balances' return lists the ticked account types of a cycle's students and inactivates them.</summary>
         [Fact]

@@ -47,6 +47,17 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Escaloes.Requerimentos
         }
 
         /// <summary>
+        /// Abre os requerimentos do utilizador escolhido na lista dos utilizadores (nada, sem escolha), como as
+        /// contas (lvContas.ShowBySelectUser): o seu Novo é desse utilizador.
+        /// </summary>
+        public static void RunBySelectUser()
+        {
+            Utilizador u = lvUtilizadores.SelectOne();
+            if (u != null)
+                Run(u);
+        }
+
+        /// <summary>
         /// Raised by the list control's OnOk. Closing ends ShowDialog in Run.
         /// </summary>
         private void ucUtilizadorEscalaoRequerimentos1_OnOk()
