@@ -50,6 +50,9 @@ namespace QuabeLor.Tests.Partners
                 Assert.Equal("tiago@escola.example", u.Email);
                 Assert.Contains(u.Grupos, g => g.ID == grupo.ID);
                 Assert.Equal(u.ID, Cartao.GetByNumber(cartao).refUtilizador);
+                // J143/J159/J071: as one made in the record, the pupil is in this school year and has his account.
+                Assert.NotEqual(0, u.GetUtilizadorAnoLectivo(Sige3AppBase.AnoLectivoID).ID);
+                Assert.Equal("Tiago Reis", u.Conta.Plano.Nome);
             }
             finally
             {

@@ -191,8 +191,28 @@ namespace QuabeLor.Business.Utilizadores
                 GravarGrupos();
                 GravarFiliacao();
                 GravarAnoLectivo();
+                if (_contaPorCriar)
+                    _contaPorCriar = GetForcedConta(ContaTipos.Normal) == null;
             }
             return ok;
+        }
+
+        bool _contaPorCriar;
+
+        /// <summary>
+        /// As importações gravam assim um utilizador novo (apagado, para lhe dar o ID) e acabam-no com Update: como o
+        /// que se cria na ficha (que lê UtilizadorAnoLectivo), grava então a sua linha do ano lectivo activo, e ganha
+        /// a conta corrente que os carregamentos, as refeições e as contas lhe pedem.
+        /// </summary>
+        public override long InsertTemp()
+        {
+            long id = base.InsertTemp();
+            if (id > 0)
+            {
+                _utilizadorAnoLectivo = GetUtilizadorAnoLectivo(Sige3AppBase.AnoLectivoID);
+                _contaPorCriar = true;
+            }
+            return id;
         }
         #endregion
 
