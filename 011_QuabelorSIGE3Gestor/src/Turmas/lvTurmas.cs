@@ -20,6 +20,12 @@ namespace QuabeLor.SIGE3.Gestor.Turmas
             AddColumn("Nome", MioResources.Nome, 70);
         }
 
+        /// <summary>Uma turma nova é do ano lectivo em curso, como as que as importações criam (E360).</summary>
+        public override QuabeLor.Data.IDBEntityBase CreateItem()
+        {
+            return new Turma(QuabeLor.Sige3.Business.Sige3AppBase.Database) { refAnoLectivo = QuabeLor.Sige3.Business.Sige3AppBase.AnoLectivoID };
+        }
+
         public static DialogResult ShowAll()
         {
             return ShowAll<lvTurmas, TurmaList>();

@@ -81,6 +81,8 @@ namespace QuabeLor.Tests.School
                     Ecras.Em<QuabeLor.SIGE3.Gestor.Turmas.lvTurmas>(lv =>
                     {
                         Assert.Equal(nome, ((Turma)lv.Grid.CurrentRow.DataBoundItem).Nome);
+                        // J165: the new class is of the school year in force, where its pupils are.
+                        Assert.Equal(Sige3AppBase.AnoLectivoID, ((Turma)lv.Grid.CurrentRow.DataBoundItem).refAnoLectivo);
                         Ecras.Fechar(lv);
                     }));
             }

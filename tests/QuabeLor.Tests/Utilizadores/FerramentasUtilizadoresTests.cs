@@ -92,6 +92,8 @@ namespace QuabeLor.Tests.Utilizadores
                     Assert.Equal("4242", grelha.Rows.Cast<DataGridViewRow>().Single(r => ((Utilizador)r.DataBoundItem).ID == u.ID).Cells["Processo"].Value);
                     Assert.Equal(1, Respondidas(() => Chamar(f, "cButton1_Click", f, EventArgs.Empty)));
                     Assert.DoesNotContain((System.Collections.Generic.List<Utilizador>)grelha.DataSource, x => x.ID == u.ID);
+                    // Without a window manager the window closes with Escape.
+                    Assert.True((bool)typeof(Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { new Message(), Keys.Escape }));
                 });
 
                 var dependente = TerceiroDependenteList.GetByUser(u).Single();

@@ -17,7 +17,7 @@ using MioResources = QuabeLor.Strings.MioResources;
 
 namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools.UsersToClients
 {
-    public partial class frmConverterToCliente : Form
+    public partial class frmConverterToCliente : FormBase
     {
         private bool _hasStartedProcess;
 
