@@ -183,7 +183,7 @@ namespace QuabeLor.Partners.SAP_Assiduidades
 
                                 // Moves the resume point forward to the UPD of the last record in
                                 // this batch.
-                                _lastid = templist[templist.Count - 1].UPD.ToString("yyyy-MM-dd HH:mm:ss");
+                                _lastid = templist[templist.Count - 1].UPD.ToString("yyyy-MM-dd HH:mm:ss.fff");
 
                             }
                         }

@@ -14,7 +14,8 @@ namespace QuabeLor.Tests.Partners
 {
     /// <summary>
     /// J109: SAP HR punches export: a punch at the configured place, by a worker with a SAP number, is sent to the SAP
-    /// attendance service (SOAP, answered here by its stand-in, stubs/SAP), and the export goes on from that punch next time.
+    /// attendance service (SOAP, answered here by its stand-in, stubs/SAP), and the next run goes on after
+    /// that punch, without sending it again (J109).
     /// </summary>
     public class SapAssiduidadeTests
     {
@@ -53,8 +54,10 @@ namespace QuabeLor.Tests.Partners
 
                 PicagemSAP enviada = sap.Picagens.Single();
                 Assert.Equal(new[] { numeroSap.ToString(), "2026-12-11", "08:15:00", "P01", "7" }, new[] { enviada.Nrtrabalhador, enviada.Data, enviada.Hora, enviada.Idpicagem, enviada.Idterminal });
-                picagem.Select(picagem.ID);
-                Assert.Equal(picagem.UPD.ToString("yyyy-MM-dd HH:mm:ss"), ConfigParamList.GetByChave("LastExportSAPAssiduidade").Valor);
+
+                // J109: the next run starts after it (to the millisecond of its UPD), and sends it no more
+                new ExportSAPAssiduidade().Sync();
+                Assert.Single(sap.Picagens);
             }
         }
     }
