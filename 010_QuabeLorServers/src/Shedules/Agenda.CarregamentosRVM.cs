@@ -5,9 +5,9 @@ namespace QuabeLor.Servers.Shedules
     public partial class Agenda
     {
         /// <summary>Top-ups from the reverse vending machines (REAP).</summary>
-        private void CarregamentosRVM()
+        private Result CarregamentosRVM()
         {
-            REAPClient.Start();
+            return REAPClient.Start();
         }
     }
 }

@@ -11,7 +11,8 @@ namespace QuabeLor.Servers.Shedules
     /// The scheduler of the Schedule service: once a minute it runs each active ScheduleTasks row whose periodicity is
     /// due (TaskInfo.IsTimeToRun). A task runs the private method of this class named as its Chave (the Gestor reads
     /// the ProcessParametersAttribute of the same method); the methods are in the Agenda.*.cs pieces. After a run the
-    /// task and the periodicity get LastRun and the task the outcome in Message.
+    /// task and the periodicity get LastRun and the task the outcome in Message (a Result's message when the method
+    /// returns one not Ok).
     /// </summary>
     public partial class Agenda
     {
@@ -69,8 +70,9 @@ namespace QuabeLor.Servers.Shedules
                     task.Message = "Tarefa desconhecida: " + task.Chave;
                 else
                 {
-                    m.Invoke(this, m.GetParameters().Length == 1 ? new object[] { task } : null);
-                    task.Message = "OK";
+                    // A task that reports its failure by its Result (REAP) records the Result's message.
+                    Result r = m.Invoke(this, m.GetParameters().Length == 1 ? new object[] { task } : null) as Result;
+                    task.Message = r != null && r.NotOk ? r.Message : "OK";
                 }
             }
             catch (TargetInvocationException ex)

@@ -10,7 +10,9 @@ using QuabeLor.Business.REAP;
 using QuabeLor.Business.REAP.Enums;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Contas;
+using QuabeLor.Business.Salas;
 using QuabeLor.Partners.REAP;
+using QuabeLor.Servers.Shedules;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Stubs.REAP;
 using QuabeLor.Tests.Data;
@@ -25,7 +27,8 @@ namespace QuabeLor.Tests.Partners
     /// stubs/REAP, here), each new transaction of a machine (registered on first sight) is recorded once; one of a card the
     /// system does not know is kept as refused. J286: the deposit of a user whose class is one of the parameter
     /// "REAP - Classes de utilizador" (one value a class, as the parameters' screen adds them) is credited to his account;
-    /// one of a user of another class is kept as refused.
+    /// one of a user of another class is kept as refused. J102: run by the scheduler (CarregamentosRVM), a failed run is
+    /// recorded with its error, not OK.
     /// </summary>
     public class ReapTests
     {
@@ -86,12 +89,28 @@ namespace QuabeLor.Tests.Partners
                 p.REAPModoPagamento = modo;
                 p.REAPPlanoCaixa = caixa;
 
+                var tarefa = ScheduleTasks.GetByChave(db, "CarregamentosRVM");
+                var periodo = new SchedulePeriodicity(db) { refScheduleTask = tarefa.ID, Name = "1 min", Tipo = 1, Valor = 1, Inicio = DateTime.Today };
                 try
                 {
                     Assert.True(REAPClient.Start().Ok);
                     Assert.True(REAPClient.Start().Ok);
+
+                    // run by the scheduler, a run that fails (here the integration turned off) is recorded with its error
+                    p.REAPIntegracaoAtiva = false;
+                    tarefa.Ativo = true;
+                    tarefa.Update();
+                    periodo.Insert();
+                    new Agenda().Correr();
+                    Assert.Equal("Parâmetro 'Integrações - REAP - Integração ativa' inativo.", ScheduleTasks.GetByChave(db, "CarregamentosRVM").Message);
                 }
-                finally { classes.Purge(); }
+                finally
+                {
+                    classes.Purge();
+                    tarefa.Ativo = false;
+                    tarefa.Update();
+                    periodo.Purge();
+                }
             }
             REAPRVM rvm = REAPRVMList.GetBySerialNumber(db, maquina).Single();
             Assert.Equal("Máquina " + id, rvm.Nome);
