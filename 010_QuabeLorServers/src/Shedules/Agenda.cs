@@ -11,8 +11,8 @@ namespace QuabeLor.Servers.Shedules
     /// The scheduler of the Schedule service: once a minute it runs each active ScheduleTasks row whose periodicity is
     /// due (TaskInfo.IsTimeToRun). A task runs the private method of this class named as its Chave (the Gestor reads
     /// the ProcessParametersAttribute of the same method); the methods are in the Agenda.*.cs pieces. After a run the
-    /// task and the periodicity get LastRun and the task the outcome in Message (a Result's message when the method
-    /// returns one not Ok).
+    /// task and the periodicity get LastRun (the pass's start) and the task the outcome in Message (a Result's message
+    /// when the method returns one not Ok).
     /// </summary>
     public partial class Agenda
     {
@@ -41,12 +41,14 @@ namespace QuabeLor.Servers.Shedules
             if (!System.Threading.Monitor.TryEnter(_correr)) return;
             try
             {
+                // The run is recorded at the pass's start, so that a task due each minute is due again at the next pass.
+                DateTime passagem = Sige3AppBase.Now;
                 foreach (ScheduleTasks task in ScheduleTasksList.GetAll())
                 {
                     if (!task.Ativo) continue;
                     TaskInfo info = new TaskInfo(task);
                     SchedulePeriodicity p = info.IsTimeToRun();
-                    if (p != null) Executar(info, p);
+                    if (p != null) Executar(info, p, passagem);
                 }
             }
             catch (Exception ex)
@@ -59,10 +61,9 @@ namespace QuabeLor.Servers.Shedules
             }
         }
 
-        private void Executar(TaskInfo info, SchedulePeriodicity p)
+        private void Executar(TaskInfo info, SchedulePeriodicity p, DateTime inicio)
         {
             ScheduleTasks task = info.Task;
-            DateTime inicio = Sige3AppBase.Now;
             MethodInfo m = typeof(Agenda).GetMethod(task.Chave ?? "", BindingFlags.NonPublic | BindingFlags.Instance);
             try
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using MySqlConnector;
 using System.Reflection;
 using System.Windows.Forms;
 using QuabeLor.Applications;
@@ -66,6 +67,47 @@ namespace QuabeLor.Tests.Servers
             finally
             {
                 p1.Purge(); p2.Purge(); devida.Purge(); inativa.Purge();
+            }
+        }
+
+        /// <summary>
+        /// J120: the tasks of a pass are recorded as run at the pass's start, however long the tasks before them took, so
+        /// that a task due each minute is due again at the next pass, a minute later.
+        /// </summary>
+        [Fact]
+        public void AsTarefasDeUmaPassagemFicamCorridasAoInicioDaPassagem()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            string chave = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var primeira = new ScheduleTasks(database) { Nome = chave + "a", Chave = chave + "a", Ativo = true };
+            var segunda = new ScheduleTasks(database) { Nome = chave + "b", Chave = chave + "b", Ativo = true };
+            foreach (var t in new[] { primeira, segunda })
+            {
+                t.Insert();
+                new SchedulePeriodicity(database) { refScheduleTask = t.ID, Name = "1 min", Tipo = (int)SchedulePeriodicityTypes.Minutos, Valor = 1, Inicio = DateTime.Today }.Insert();
+            }
+            var s = System.Configuration.ConfigurationManager.AppSettings;
+            using (var c = new MySqlConnection("Server=" + s["DBserver"] + ";Database=" + s["DBdatabase"] + ";User ID=" + s["DBUserID"] + ";Password=" + s["DBPassword"]))
+            {
+                // the first task's record waits two seconds on its row, held by another connection, as a long task would
+                c.Open();
+                MySqlTransaction bloqueio = c.BeginTransaction();
+                new MySqlCommand("SELECT * FROM tblScheduleTasks WHERE ScheduleTasksID = " + primeira.ID + " FOR UPDATE", c, bloqueio).ExecuteNonQuery();
+                using (new System.Threading.Timer(x => bloqueio.Rollback(), null, 2000, -1))
+                    new Agenda().Correr();
+            }
+            try
+            {
+                Assert.Equal(ScheduleTasks.GetByChave(database, chave + "a").LastRun, ScheduleTasks.GetByChave(database, chave + "b").LastRun);
+            }
+            finally
+            {
+                foreach (var t in new[] { primeira, segunda })
+                {
+                    foreach (SchedulePeriodicity p in SchedulePeriodicityList.GetByTask(t.ID)) p.Purge();
+                    t.Purge();
+                }
             }
         }
 
