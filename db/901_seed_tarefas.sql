@@ -8,4 +8,6 @@ INSERT INTO tblScheduleTasks (`Nome`, `Chave`) VALUES
   ('CarregamentosRVM', 'CarregamentosRVM'),
   ('ProcessaRegistosSAP', 'ProcessaRegistosSAP'),
   ('ImportUsersUA', 'ImportUsersUA'),
-  ('ProcessaBRATERIA', 'ProcessaBRATERIA');
+  ('ProcessaBRATERIA', 'ProcessaBRATERIA'),
+  ('ExportVending', 'ExportVending'),
+  ('DocumentosSAP', 'DocumentosSAP');

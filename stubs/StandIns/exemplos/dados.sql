@@ -113,3 +113,13 @@ INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.S
 -- BRATERIA (brateria.json, port 8749)
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.BRATERIAURL', 'http://127.0.0.1:8749/users/'),
   ('Sige3Parameters.Integracoes.BRATERIAUser', 'sige'), ('Sige3Parameters.Integracoes.BRATERIAPass', 'segredo');
+-- The scheduler's exports to folders and imports from databases (inactive, each due every minute once active).
+INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
+  SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
+  WHERE s.Chave IN ('ExportVending', 'DocumentosSAP')
+    AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
+-- Vending CSV (ExportVending) and SAP daily files (DocumentosSAP): the folders they write to; the vending days are
+-- exported up to the day before yesterday.
+INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.CaminhoExportacaoFicheiroVending', '/tmp/sige-vending'),
+  ('Sige3Parameters.Integracoes.SAPCaminhoExportacaoDocumentos', '/tmp/sige-sap'),
+  ('LastExportVending', DATE_FORMAT(CURDATE() - INTERVAL 2 DAY, '%Y-%m-%d 00:00:00'));

@@ -8,14 +8,16 @@ using QuabeLor.Business.Produtos;
 using QuabeLor.Partners.SAP_Assiduidades;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Schedule;
 using QuabeLor.Types.Enums2;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
 {
     /// <summary>
-    /// J103: SAP daily receipts file: a day's integrated documents not yet sent go, once, to that day's file: a
-    /// document line, the client's total and one line a sale with its VAT code and its product's cost centre.
+    /// J103: SAP daily receipts file: run by the scheduler (DocumentosSAP), a day's integrated documents not yet sent go,
+    /// once, to that day's file: a document line, the client's total and one line a sale with its VAT code and its
+    /// product's cost centre.
     /// </summary>
     public class ExportSap2Tests
     {
@@ -50,7 +52,7 @@ namespace QuabeLor.Tests.Partners
             try
             {
                 MioApplication.SIGE.Params.Integracoes.SAPCaminhoExportacaoDocumentos = pasta;
-                Assert.True(new ExportSAP2().Sync());
+                Assert.Equal("OK", TarefaAgendada.Correr("DocumentosSAP"));
                 Assert.False(new ExportSAP2().Sync());
 
                 string id = td.ID + "_" + doc.InvoiceNo;

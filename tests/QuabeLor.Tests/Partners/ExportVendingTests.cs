@@ -4,15 +4,16 @@ using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Utilizadores;
-using QuabeLor.Partners.VendingInfo;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Schedule;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
 {
     /// <summary>
-    /// Vending daily CSV (J108): the day after the last exported one gets a file with the lines sold at the machines.
+    /// Vending daily CSV (J108): run by the scheduler (ExportVending), the day after the last exported one gets a file with
+    /// the lines sold at the machines.
     /// </summary>
     public class ExportVendingTests
     {
@@ -47,7 +48,7 @@ namespace QuabeLor.Tests.Partners
             try
             {
                 integ.CaminhoExportacaoFicheiroVending = pasta;
-                new ExportVending().Sync();
+                Assert.Equal("OK", TarefaAgendada.Correr("ExportVending"));
 
                 string nome = Path.Combine(pasta, "Vending_" + dia.ToString("yyyy-MM-dd") + ".csv");
                 if (DateTime.Now.Hour < 1)
