@@ -10,4 +10,6 @@ INSERT INTO tblScheduleTasks (`Nome`, `Chave`) VALUES
   ('ImportUsersUA', 'ImportUsersUA'),
   ('ProcessaBRATERIA', 'ProcessaBRATERIA'),
   ('ExportVending', 'ExportVending'),
-  ('DocumentosSAP', 'DocumentosSAP');
+  ('DocumentosSAP', 'DocumentosSAP'),
+  ('SyncEPAUtilizadores', 'SyncEPAUtilizadores'),
+  ('SyncEPARefeicoes', 'SyncEPARefeicoes');

@@ -116,10 +116,14 @@ INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.B
 -- The scheduler's exports to folders and imports from databases (inactive, each due every minute once active).
 INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
   SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
-  WHERE s.Chave IN ('ExportVending', 'DocumentosSAP')
+  WHERE s.Chave IN ('ExportVending', 'DocumentosSAP', 'SyncEPAUtilizadores', 'SyncEPARefeicoes')
     AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
 -- Vending CSV (ExportVending) and SAP daily files (DocumentosSAP): the folders they write to; the vending days are
 -- exported up to the day before yesterday.
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.CaminhoExportacaoFicheiroVending', '/tmp/sige-vending'),
   ('Sige3Parameters.Integracoes.SAPCaminhoExportacaoDocumentos', '/tmp/sige-sap'),
   ('LastExportVending', DATE_FORMAT(CURDATE() - INTERVAL 2 DAY, '%Y-%m-%d 00:00:00'));
+-- EPA (the database EPA of epa.sql) and the school year of its pupil's class.
+INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.EPAConnectionString',
+  'Server=127.0.0.1;Database=EPA;User ID=sige;Password=sige');
+INSERT INTO tblAno (Nome) VALUES ('8');

@@ -9,6 +9,7 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.Partners.EPA;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Schedule;
 using Xunit;
 
 namespace QuabeLor.Tests.Partners
@@ -25,8 +26,8 @@ namespace QuabeLor.Tests.Partners
             return "Server=" + s["DBserver"] + ";Database=" + s["DBdatabase"] + ";User ID=" + s["DBUserID"] + ";Password=" + s["DBPassword"];
         }
 
-        /// <summary>J079: EPA people import: a student of the EPA list becomes a user of type student with its
-        /// card serial; the next run links the card and places the user in its year's class.</summary>
+        /// <summary>J079: EPA people import, run by the scheduler (SyncEPAUtilizadores): a student of the EPA list becomes
+        /// a user of type student with its card serial; the next run links the card and places the user in its year's class.</summary>
         [Fact]
         public void StudentOfTheListBecomesUserWithCardAndClass()
         {
@@ -49,7 +50,7 @@ namespace QuabeLor.Tests.Partners
                 new Ano(Sige3AppBase.Database) { Nome = "7" }.Insert();
             MioApplication.SIGE.Params.Integracoes.EPAConnectionString = Ligacao();
 
-            Assert.True(SyncEPA.RunUtilizadores());
+            Assert.Equal("OK", TarefaAgendada.Correr("SyncEPAUtilizadores"));
 
             Utilizador u = Utilizador.GetByExternalID(id.ToString());
             Assert.Equal("Joana Pires", u.Nome);
@@ -66,7 +67,8 @@ namespace QuabeLor.Tests.Partners
             Assert.Equal(u.ID, QuabeLor.Business.Cartoes.Cartao.GetBySerial("EPA" + id).refUtilizador);
         }
 
-        /// <summary>J080: EPA meal-assignment import: the EPA procedure is run for the period asked.</summary>
+        /// <summary>J080: EPA meal-assignment import, run by the scheduler (SyncEPARefeicoes): the EPA procedure is run for
+        /// today and the seven days after.</summary>
         [Fact]
         public void MealAssignmentProcedureRunsForThePeriod()
         {
@@ -79,9 +81,9 @@ namespace QuabeLor.Tests.Partners
                 new MySqlCommand("DELETE FROM epa_atribuicoes", c).ExecuteNonQuery();
             }
             MioApplication.SIGE.Params.Integracoes.EPAConnectionString = Ligacao();
-            DateTime inicio = new DateTime(2026, 12, 14), fim = new DateTime(2026, 12, 18);
+            DateTime inicio = Sige3AppBase.Now.Date, fim = inicio.AddDays(7);
 
-            Assert.True(SyncEPA.RunRefeicoes(inicio, fim));
+            Assert.Equal("OK", TarefaAgendada.Correr("SyncEPARefeicoes"));
 
             using (var c = new MySqlConnection(Ligacao()))
             {
