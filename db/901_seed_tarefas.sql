@@ -12,4 +12,5 @@ INSERT INTO tblScheduleTasks (`Nome`, `Chave`) VALUES
   ('ExportVending', 'ExportVending'),
   ('DocumentosSAP', 'DocumentosSAP'),
   ('SyncEPAUtilizadores', 'SyncEPAUtilizadores'),
-  ('SyncEPARefeicoes', 'SyncEPARefeicoes');
+  ('SyncEPARefeicoes', 'SyncEPARefeicoes'),
+  ('ProcessaCestoComprasCliente', 'ProcessaCestoComprasCliente');

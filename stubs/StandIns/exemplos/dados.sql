@@ -116,7 +116,7 @@ INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.B
 -- The scheduler's exports to folders and imports from databases (inactive, each due every minute once active).
 INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
   SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
-  WHERE s.Chave IN ('ExportVending', 'DocumentosSAP', 'SyncEPAUtilizadores', 'SyncEPARefeicoes')
+  WHERE s.Chave IN ('ExportVending', 'DocumentosSAP', 'SyncEPAUtilizadores', 'SyncEPARefeicoes', 'ProcessaCestoComprasCliente')
     AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
 -- Vending CSV (ExportVending) and SAP daily files (DocumentosSAP): the folders they write to; the vending days are
 -- exported up to the day before yesterday.
@@ -127,3 +127,12 @@ INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.C
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.EPAConnectionString',
   'Server=127.0.0.1;Database=EPA;User ID=sige;Password=sige');
 INSERT INTO tblAno (Nome) VALUES ('8');
+-- Wallet (ProcessaCestoComprasCliente): a customer's basket line of last month, invoiced in the series FW1 configured
+-- for the wallet, and the e-mail server its summary goes through (Debian's aiosmtpd, port 8751).
+INSERT INTO tblTipoDocumento (Codigo, Nome, Tipo) VALUES ('FW', 'Fatura wallet', 2);
+INSERT INTO tblTipoDocumentoSerie (Codigo, Nome, refTipoDocumento) VALUES ('FW1', 'Wallet', LAST_INSERT_ID());
+INSERT INTO tblTipoDocumentoSeriePostoAplicacao (Tipo, Data, refTipoDocumentoSerie) VALUES (61, '2000-01-01', LAST_INSERT_ID());
+INSERT INTO tblTerceiro (Codigo, Nome) VALUES ('C001', 'Cafetaria Exemplo');
+INSERT INTO tblCestoCompraProdutosTerceiro (refTerceiro, refProduto, TipoLinha, Quantidade, ValorUnitario, Data)
+  VALUES (LAST_INSERT_ID(), (SELECT MIN(ProdutoID) FROM tblProduto WHERE Codigo = 'COPIA'), 0, 3, 0.70, CURDATE() - INTERVAL 1 MONTH);
+INSERT INTO tblConfigEmailServer (SMTP, Porta, DE) VALUES ('127.0.0.1', 8751, 'sige@escola.example');

@@ -5,9 +5,11 @@ using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
-using QuabeLor.Partners.QuabelorWallet;
+using QuabeLor.Emails;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Router;
+using QuabeLor.Tests.Schedule;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 using Xunit;
@@ -15,8 +17,9 @@ using Xunit;
 namespace QuabeLor.Tests.Partners
 {
     /// <summary>
-    /// Wallet monthly invoicing (J101): each customer's basket lines up to the end of last month become one invoice
-    /// in the wallet series, and the lines are marked as billed by it.
+    /// Wallet monthly invoicing (J101), run by the scheduler (ProcessaCestoComprasCliente): each customer's basket lines up
+    /// to the end of last month become one invoice in the wallet series, the lines are marked as billed by it, and the
+    /// summary is mailed.
     /// </summary>
     public class WalletProcessarTests
     {
@@ -43,7 +46,28 @@ namespace QuabeLor.Tests.Partners
             var deste = new CestoCompraProdutosTerceiro(db) { refTerceiro = cliente.ID, refProduto = cafe.ID, TipoLinha = (int)DocumentoLinhaTipos.Normal, Quantidade = 1, ValorUnitario = 0.7m, Data = DateTime.Now };
             deste.Insert();
 
-            Assert.True(new Processar().ProcessaCestoComprasCliente());
+            // its summary goes to the first e-mail server of the list: Debian's aiosmtpd, keeping what it receives in a Maildir
+            string caixa = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wallet_" + serie.Codigo);
+            int porta = Portas.Livre();
+            var servidor = new ConfigEmailServer { SMTP = "127.0.0.1", Porta = porta, DE = "sige@escola.example" };
+            servidor.Insert();
+            using (var smtp = System.Diagnostics.Process.Start("aiosmtpd", "-n -l 127.0.0.1:" + porta + " -c aiosmtpd.handlers.Mailbox " + caixa))
+            {
+                try
+                {
+                    for (int i = 0; i < 50 && !System.IO.Directory.Exists(System.IO.Path.Combine(caixa, "new")); i++) System.Threading.Thread.Sleep(100);
+                    System.Threading.Thread.Sleep(500);
+                    Assert.Equal("OK", TarefaAgendada.Correr("ProcessaCestoComprasCliente"));
+                    Assert.Contains("To: faturacao@mailhost.example", System.IO.File.ReadAllText(System.IO.Directory.GetFiles(System.IO.Path.Combine(caixa, "new")).Single()));
+                }
+                finally
+                {
+                    smtp.Kill();
+                    System.IO.Directory.Delete(caixa, true);
+                    servidor.Purge();
+                    EmailSend.Servidor = null; EmailSend.Porta = 25; EmailSend.De = null;
+                }
+            }
 
             var lida = new CestoCompraProdutosTerceiro(db);
             Assert.True(lida.Select(linha.ID));
