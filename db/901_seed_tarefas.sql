@@ -13,4 +13,5 @@ INSERT INTO tblScheduleTasks (`Nome`, `Chave`) VALUES
   ('DocumentosSAP', 'DocumentosSAP'),
   ('SyncEPAUtilizadores', 'SyncEPAUtilizadores'),
   ('SyncEPARefeicoes', 'SyncEPARefeicoes'),
-  ('ProcessaCestoComprasCliente', 'ProcessaCestoComprasCliente');
+  ('ProcessaCestoComprasCliente', 'ProcessaCestoComprasCliente'),
+  ('SincronizacaoAD', 'SincronizacaoAD');

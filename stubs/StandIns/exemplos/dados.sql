@@ -116,7 +116,8 @@ INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.B
 -- The scheduler's exports to folders and imports from databases (inactive, each due every minute once active).
 INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
   SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
-  WHERE s.Chave IN ('ExportVending', 'DocumentosSAP', 'SyncEPAUtilizadores', 'SyncEPARefeicoes', 'ProcessaCestoComprasCliente')
+  WHERE s.Chave IN ('ExportVending', 'DocumentosSAP', 'SyncEPAUtilizadores', 'SyncEPARefeicoes', 'ProcessaCestoComprasCliente',
+    'SincronizacaoAD')
     AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
 -- Vending CSV (ExportVending) and SAP daily files (DocumentosSAP): the folders they write to; the vending days are
 -- exported up to the day before yesterday.
@@ -136,3 +137,6 @@ INSERT INTO tblTerceiro (Codigo, Nome) VALUES ('C001', 'Cafetaria Exemplo');
 INSERT INTO tblCestoCompraProdutosTerceiro (refTerceiro, refProduto, TipoLinha, Quantidade, ValorUnitario, Data)
   VALUES (LAST_INSERT_ID(), (SELECT MIN(ProdutoID) FROM tblProduto WHERE Codigo = 'COPIA'), 0, 3, 0.70, CURDATE() - INTERVAL 1 MONTH);
 INSERT INTO tblConfigEmailServer (SMTP, Porta, DE) VALUES ('127.0.0.1', 8751, 'sige@escola.example');
+-- AD (SincronizacaoAD): the domain whose directory is Debian's slapd of stubs/LDAP/slapd.sh on port 8752.
+INSERT INTO tblDominio (Nome, Dominio, Caminho, Username, Pass) VALUES ('Escola', 'LDAP://127.0.0.1:8752',
+  'dc=escola,dc=example', 'cn=admin,dc=escola,dc=example', 'sige');
