@@ -13,4 +13,10 @@ INSERT INTO tblScheduleTasks (`Nome`, `Chave`) VALUES
   ('ImportSELVIRIAAccounts', 'ImportSELVIRIAAccounts'),
   ('IfThenPayImport', 'IfThenPayImport'),
   ('SyncSIGARRA', 'SyncSIGARRA'),
-  ('SelectFromIXLAVAN', 'SelectFromIXLAVAN');
+  ('SelectFromIXLAVAN', 'SelectFromIXLAVAN'),
+  ('ExportVending', 'ExportVending'),
+  ('DocumentosSAP', 'DocumentosSAP'),
+  ('SyncEPAUtilizadores', 'SyncEPAUtilizadores'),
+  ('SyncEPARefeicoes', 'SyncEPARefeicoes'),
+  ('ProcessaCestoComprasCliente', 'ProcessaCestoComprasCliente'),
+  ('SincronizacaoAD', 'SincronizacaoAD');
