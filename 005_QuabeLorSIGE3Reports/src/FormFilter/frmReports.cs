@@ -185,10 +185,14 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
           
             // In context mode the grid is hidden and has no rows, so this branch is the normal
             // path there. OnLoad rebuilds the filters from Contexto instead of from a grid row.
+            // Without a context it has nothing to rebuild, and is not called: under Mono, Form.OnLoad
+            // counts the form as open, and the catalogue's grid is filled before ShowDialog, which
+            // then disables every open form, this one too.
             if (dg1.SelectedRows.Count == 0) {
                 _rptFilters = null;
                 _ReportFilters =null;
-                OnLoad(e);
+                if (Contexto != null)
+                    OnLoad(e);
                 this.Cursor = Cursors.Default;
 
                 btnPrint.Enabled = btPrint;
