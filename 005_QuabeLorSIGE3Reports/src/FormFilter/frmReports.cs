@@ -294,8 +294,8 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
 
         /// <summary>
         /// Groups come from two sources. Code-defined reports come first, keyed by their RPTGroup
-        /// number, and stored groups come second. A stored group whose ID is already present is
-        /// skipped, so the code-defined entry wins.
+        /// number, and stored groups come second. A stored group whose ID is a code group's number
+        /// is listed as well: the groups' type (Codigo, Query) tells them apart.
         /// </summary>
         private Classes.ReportGrupoList LoadReportGroupsByReportList()
         {
@@ -327,16 +327,13 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
             foreach (Business.Relatorios.GrupoRelatorios.GrupoRelatorio grp in grl)
             {
 
-                if (rgl.IndexOfID((int)grp.ID) == -1)
-                {
-                    // A stored group must hold at least one report. It is accepted if either
-                    // permission key is not disabled. The keys are the raw name, and the name with
-                    // spaces and hyphens turned into underscores: "Notas - Finais" also tries
-                    // "Relatorio_Notas___Finais".
-                    if (grp.Relatorios.Count > 0)
-                        if ((!(Applications.MioApplicationBase.Instance.CheckSecurity(ActionType.Report, "Relatorio_" + grp.Designacao).IsDisabled) || (!(Applications.MioApplicationBase.Instance.CheckSecurity(ActionType.Report, "Relatorio_" + grp.Designacao.Replace(" ", "_").Replace("-", "_")).IsDisabled))))
-                            rgl.Add(new ReportGrupo((int)grp.ID, QuabeLor.Strings.Translator.Translate(grp.Designacao, true), ReportGrupoTipos.Query, grp));
-                }
+                // A stored group must hold at least one report. It is accepted if either
+                // permission key is not disabled. The keys are the raw name, and the name with
+                // spaces and hyphens turned into underscores: "Notas - Finais" also tries
+                // "Relatorio_Notas___Finais".
+                if (grp.Relatorios.Count > 0)
+                    if ((!(Applications.MioApplicationBase.Instance.CheckSecurity(ActionType.Report, "Relatorio_" + grp.Designacao).IsDisabled) || (!(Applications.MioApplicationBase.Instance.CheckSecurity(ActionType.Report, "Relatorio_" + grp.Designacao.Replace(" ", "_").Replace("-", "_")).IsDisabled))))
+                        rgl.Add(new ReportGrupo((int)grp.ID, QuabeLor.Strings.Translator.Translate(grp.Designacao, true), ReportGrupoTipos.Query, grp));
             }
             // Sorting happens after both sources are merged, so the combo shows one list ordered
             // by translated name.
@@ -386,7 +383,9 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
 
             RPTBaseList lst = GetReportsByGroup((int)cbRPTGroups.SelectedValue);
 
-            rl.addRPTList(lst);
+            // A code group lists the code reports of its number, a stored group its stored reports.
+            if (((ReportGrupo)cbRPTGroups.SelectedItem).Tipo == ReportGrupoTipos.Codigo)
+                rl.addRPTList(lst);
 
             RelatorioList rList = new RelatorioList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
             QuabeLor.Business.Relatorios.Enums.FinalRelatorioTipos tipo;
@@ -401,7 +400,8 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
             // A stored report is dropped when its "Relatorio_<number>" permission is not enabled.
             rList.RemoveAll(p=>((QuabeLor.Applications.MioApplicationBase)QuabeLor.Sige3.Business.Sige3AppBase.Instance).CheckSecurity(ActionType.Report, "Relatorio_"+p.NumeroRelatorio.ToString()).Enable==false);
             
-            rl.addRelatorioList(rList);
+            if (((ReportGrupo)cbRPTGroups.SelectedItem).Tipo == ReportGrupoTipos.Query)
+                rl.addRelatorioList(rList);
 
             dg1.SetDataSource(rl.AsGeneric);
 

@@ -1,10 +1,16 @@
 using System;
+using System.Configuration;
 using System.Linq;
+using System.Windows.Forms;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Business.Relatorios.GrupoRelatorios;
+using QuabeLor.SIGE3.Reports.FormFilter;
+using QuabeLor.SIGE3.Reports.FormFilter.Classes;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Reports;
+using MySqlConnector;
 using Xunit;
 
 namespace QuabeLor.Tests.Relatorios
@@ -13,6 +19,7 @@ namespace QuabeLor.Tests.Relatorios
     /// The report catalogue's lists (J010, as frmReports loads them): report groups with a report not hidden,
     /// and the main reports of a group for the installation's kind (reports for all kinds always listed), less the hidden ones.
     /// </summary>
+    [Collection("Sem paralelo")]
     public class RelatorioCatalogoTests
     {
         [Fact]
@@ -46,6 +53,56 @@ namespace QuabeLor.Tests.Relatorios
             Assert.Equal(new[] { todos.ID, sige.ID }, lista.Select(r => r.ID).OrderBy(i => i).ToArray());
             lista.SelectRowByGrupoRelatorioNotSub(visivel.ID, (int)FinalRelatorioTipos.Unicard);
             Assert.Equal(new[] { todos.ID, unicard.ID }, lista.Select(r => r.ID).OrderBy(i => i).ToArray());
+        }
+
+        /// <summary>
+        /// J010/J012/J050 (issue 45): the catalogue opened from the menu can be used (its window enabled, Visualizar
+        /// of the chosen report enabled), and a stored group numbered as a code group, as a new database numbers
+        /// "Cantina H5" 3 (Produtos, rptAtividade's group), is listed beside it with its own reports.
+        /// </summary>
+        [Fact]
+        public void CatalogueFromTheMenuShowsAStoredGroupNumberedAsACodeGroup()
+        {
+            TestApp.Start();
+            var s = ConfigurationManager.AppSettings;
+            using (var c = new MySqlConnection("Server=" + s["DBserver"] + ";Database=" + s["DBdatabase"] + ";User ID=" + s["DBUserID"] + ";Password=" + s["DBPassword"]))
+            {
+                c.Open();
+                var ins = new MySqlCommand("INSERT IGNORE INTO tblGrupoRelatorio (GrupoRelatorioID, Nome) VALUES (3, @n)", c);
+                ins.Parameters.AddWithValue("@n", "Cantina H5");
+                ins.ExecuteNonQuery();
+                new MySqlCommand("UPDATE tblGrupoRelatorio SET deleted = 0 WHERE GrupoRelatorioID = 3", c).ExecuteNonQuery();
+            }
+            var rel = new Relatorio(Sige3AppBase.Database) { Nome = "H5 " + Guid.NewGuid().ToString("N").Substring(0, 8), refGrupoRelatorio = 3, TipoRelatorio = FinalRelatorioTipos.All };
+            Assert.True(rel.Insert() > 0);
+
+            bool usavel = false;
+            ReportGrupoTipos[] grupos3 = null;
+            object[] daGuardada = null, daCodigo = null;
+            using (Dialogos.Quando<frmReports>(f =>
+            {
+                usavel = f.Enabled && f.Controls.Find("btnVisualiza", true)[0].Enabled;
+                var cb = (ComboBox)f.Controls.Find("cbRPTGroups", true)[0];
+                var dg = (DataGridView)f.Controls.Find("dg1", true)[0];
+                grupos3 = cb.Items.Cast<ReportGrupo>().Where(g => g.ID == 3).Select(g => g.Tipo).OrderBy(x => x).ToArray();
+                foreach (var tipo in new[] { ReportGrupoTipos.Query, ReportGrupoTipos.Codigo })
+                {
+                    cb.SelectedItem = cb.Items.Cast<ReportGrupo>().First(g => g.ID == 3 && g.Tipo == tipo);
+                    var classes = dg.Rows.Cast<DataGridViewRow>().Select(r => ((Report)r.DataBoundItem).Classe).ToArray();
+                    if (tipo == ReportGrupoTipos.Query) daGuardada = classes; else daCodigo = classes;
+                }
+                // Enabled again to be closed, so that a disabled catalogue fails the test instead of hanging it.
+                f.Enabled = true;
+                f.Close();
+            }))
+                QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("QuabeLor.SIGE3.Reports.FormFilter.frmReports.Run").Invoke(null, null);
+
+            Assert.True(usavel);
+            Assert.Equal(new[] { ReportGrupoTipos.Codigo, ReportGrupoTipos.Query }, grupos3);
+            Assert.Contains(daGuardada, x => x is Relatorio && ((Relatorio)x).ID == rel.ID);
+            Assert.All(daGuardada, x => Assert.IsType<Relatorio>(x));
+            Assert.Contains(daCodigo, x => x is QuabeLor.SIGE3.Reports.Actividades.Activas.rtpActividade);
+            Assert.DoesNotContain(daCodigo, x => x is Relatorio);
         }
     }
 }
