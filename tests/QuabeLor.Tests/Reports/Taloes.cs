@@ -20,7 +20,7 @@ namespace QuabeLor.Tests.Reports
     {
         /// <summary>
         /// What an installed system has before it prints a slip: the school's data with its billing address, and the
-        /// slips' header and footer texts (their width is the parameters' own, as on a new database).
+        /// slips' header text (their width and footers are the parameters' own, as on a new database).
         /// </summary>
         public static void Preparar()
         {
@@ -39,8 +39,6 @@ namespace QuabeLor.Tests.Reports
             }
             var documento = MioApplication.SIGE.Params.Documento;
             if (documento.TicketHeaderText == null) documento.TicketHeaderText = "";
-            if (documento.TicketFooter1 == null) documento.TicketFooter1 = "Obrigado";
-            if (documento.TicketFooter2 == null) documento.TicketFooter2 = "";
         }
 
         public static ReportSettings ParaPdf(string nome)

@@ -52,8 +52,8 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         private string _TicketHeaderText;
         private int _TicketHeaderFontSize;
         
-        private string _TicketFooter1;
-        private string _TicketFooter2;
+        private string _TicketFooter1 = "";
+        private string _TicketFooter2 = "";
         private bool _TicketPrintSaldo;
         private bool _TicketPrintBarCode;
 
