@@ -93,6 +93,32 @@ namespace QuabeLor.Print
 
         private float YY(int y){return (float)((y) * res);}
 
+        /// <summary>
+        /// Writes a text on the page's Graphics. A printer's page under Mono (libgdiplus' PostScript page, whose
+        /// visible bounds are empty) places a text with its Display units (1/100 in) read as points, 100/72 times
+        /// too far from the page's corner, and clips a text laid out in a rectangle by that rectangle put in its
+        /// right place: all the text of a printed page but what lay near its top left corner was lost, while the
+        /// lines were drawn. There the text is given in points (0.72 of a hundredth of an inch), which it places
+        /// right; a preview's or a PDF's page draws as before.
+        /// </summary>
+        private void DrawString(string s, Font f, Brush b, RectangleF r, StringFormat formato = null)
+        {
+            if (!g.VisibleClipBounds.IsEmpty)
+            {
+                g.DrawString(s, f, b, r, formato);
+                return;
+            }
+            GraphicsUnit unidade = g.PageUnit;
+            g.PageUnit = GraphicsUnit.Point;
+            g.DrawString(s, f, b, new RectangleF(r.X * 0.72f, r.Y * 0.72f, r.Width * 0.72f, r.Height * 0.72f), formato);
+            g.PageUnit = unidade;
+        }
+
+        private void DrawString(string s, Font f, Brush b, PointF p)
+        {
+            DrawString(s, f, b, new RectangleF(p, SizeF.Empty));
+        }
+
         public void SetMarginX(int margem)
         {
             marginX = margem;
@@ -171,7 +197,7 @@ namespace QuabeLor.Print
                 return;
 
             Rectangle r = new Rectangle((int)X(x), (int)Y(y), (int)XX(xx), (int)YY(yy));
-            g.DrawString(s, font, brush, r);
+            DrawString(s, font, brush, r);
         }
 
         public bool IsStringLarge(string s, int tamanho)
@@ -187,7 +213,7 @@ namespace QuabeLor.Print
             // Zero-size rectangle: GDI+ then draws unclipped and without wrapping from the
             // top-left point.
             Rectangle r = new Rectangle((int)X(x), (int)Y(y), 0, 0);
-            g.DrawString(s, font, brush, r);
+            DrawString(s, font, brush, r);
         }
 
         public void Text(int x, int y, int xx, int yy, string s)
@@ -204,9 +230,9 @@ namespace QuabeLor.Print
             // The stored StringFormat only applies when set through SetStringFormat;
             // ClearStringFormat restores default layout.
             if(sf !=null)
-                g.DrawString(s, font, brush, r,sf);
+                DrawString(s, font, brush, r,sf);
             else
-                g.DrawString(s, font, brush, r);
+                DrawString(s, font, brush, r);
         }
 
         public void SetStringFormat(StringFormatFlags flag)
@@ -238,12 +264,12 @@ namespace QuabeLor.Print
         /// </summary>
         public void TextRaw(string text, string nomefonte, int tamanho, System.Drawing.Color s,float x,float y)
         {
-            g.DrawString(text, new Font(nomefonte, tamanho), new SolidBrush(s), new PointF(x , y));
+            DrawString(text, new Font(nomefonte, tamanho), new SolidBrush(s), new PointF(x , y));
         }
 
         public void TextRaw(string text, string nomefonte, int tamanho, System.Drawing.Color s, int x, int y)
         {
-            g.DrawString(text, new Font(nomefonte, tamanho), new SolidBrush(s), new PointF(X(x), Y(y)));
+            DrawString(text, new Font(nomefonte, tamanho), new SolidBrush(s), new PointF(X(x), Y(y)));
         }
 
         public void TextVC(int x, int y, int xx, int yy, string s){ TextVC(x, y, xx, yy, s, true); }
@@ -265,7 +291,7 @@ namespace QuabeLor.Print
                         s = s.Substring(0, s.Length - 1);
             }
             Rectangle r = new Rectangle((int)X(x), (int)Y(y), (int)XX(xx), (int)YY(yy));
-            g.DrawString(s, font, brush, r, getCenterLeft());
+            DrawString(s, font, brush, r, getCenterLeft());
         }
 
         public void TextTL(int x, int y, int xx, int yy, string s)
@@ -277,7 +303,7 @@ namespace QuabeLor.Print
                 s = s.Substring(0, s.Length - 1);
 
             Rectangle r = new Rectangle((int)X(x), (int)Y(y), (int)XX(xx), (int)YY(yy));
-            g.DrawString(s, font, brush, r, getTopLeft());
+            DrawString(s, font, brush, r, getTopLeft());
         }
 
         public void TextCVC(int x, int y, int xx, int yy, string s){ TextCVC(x, y, xx, yy, s, true); }
@@ -297,7 +323,7 @@ namespace QuabeLor.Print
 
             SizeF sizef = new SizeF((float)(XX(xx) ) , (float)(YY(yy) ) );
             Rectangle r = new Rectangle((int)X(x), (int)Y(y), (int)XX(xx), (int)YY(yy));
-            g.DrawString(s, font, brush, r, getCenter());
+            DrawString(s, font, brush, r, getCenter());
         }
 
         public void TextRVC(int x, int y, int xx, int yy, string s){ TextRVC(x, y, xx, yy, s, true); }
@@ -315,9 +341,9 @@ namespace QuabeLor.Print
             Rectangle r = new Rectangle((int)X(x), (int)Y(y), (int)XX(xx), (int)YY(yy));
 
             if(sf!=null)
-                g.DrawString(s, font, brush, r, getCenterRight());
+                DrawString(s, font, brush, r, getCenterRight());
             else
-                g.DrawString(s, font, brush, r, getCenterRight());
+                DrawString(s, font, brush, r, getCenterRight());
         }
 
         public void TextR(int x, int y, int xx, int yy, string s){ TextR(x, y, xx, yy, s, true); }
@@ -335,9 +361,9 @@ namespace QuabeLor.Print
             Rectangle r = new Rectangle((int)X(x), (int)Y(y), (int)XX(xx), (int)YY(yy));
 
             if(sf!=null)
-                g.DrawString(s, font, brush, r, getTopRight());
+                DrawString(s, font, brush, r, getTopRight());
             else
-                g.DrawString(s, font, brush, r, getTopRight());
+                DrawString(s, font, brush, r, getTopRight());
         }
 
         public void TextC(int x, int y, int xx, int yy, string s){ TextC(x, y, xx, yy, s, true); }
@@ -355,9 +381,9 @@ namespace QuabeLor.Print
             Rectangle r = new Rectangle((int)X(x), (int)Y(y), (int)XX(xx), (int)YY(yy));
 
             if(sf!=null)
-                g.DrawString(s, font, brush, r, getTopCenter());
+                DrawString(s, font, brush, r, getTopCenter());
             else
-                g.DrawString(s, font, brush, r, getTopCenter());
+                DrawString(s, font, brush, r, getTopCenter());
         }
 
         public void TextL(int x, int y, int xx, int yy, string s){ TextL(x, y, xx, yy, s, true); }
@@ -375,9 +401,9 @@ namespace QuabeLor.Print
             Rectangle r = new Rectangle((int)X(x), (int)Y(y), (int)XX(xx), (int)YY(yy));
 
             if(sf!=null)
-                g.DrawString(s, font, brush, r, getTopLeft());
+                DrawString(s, font, brush, r, getTopLeft());
             else
-                g.DrawString(s, font, brush, r, getTopLeft());
+                DrawString(s, font, brush, r, getTopLeft());
         }
 
         public void Rectangle(int x, int y, int xx, int yy, Pen pen)

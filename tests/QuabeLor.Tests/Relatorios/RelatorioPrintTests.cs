@@ -18,7 +18,7 @@ namespace QuabeLor.Tests.Relatorios
 {
     /// <summary>
     /// J012: a stored report (report, query, group, fields, a drawn line, the school's header) printed to PDF by
-    /// RelatorioPrintBase through the print engine and ReportsInicializer.
+    /// RelatorioPrintBase through the print engine and ReportsInicializer, and on a printer.
     /// </summary>
     public class RelatorioPrintTests
     {
@@ -54,6 +54,13 @@ namespace QuabeLor.Tests.Relatorios
             System.IO.File.WriteAllBytes(ficheiro, pdf);
             Assert.Contains(QuabeLor.Business.Config.Escola.Get().Nome, QuabeLor.Tests.Reports.PosTaloesTests.TextoPdf(ficheiro));
             System.IO.File.Delete(ficheiro);
+
+            // On a printer its PostScript holds its title and the school's header.
+            var impressora = QuabeLor.Tests.Reports.A4.ParaFicheiro(nome);
+            new RelatorioPrintBase(new ReportSettings(impressora, false, SettingsTipos.Relatorio), lido).Print(new FiltrosParametrosList(), null);
+            string texto = QuabeLor.Tests.Reports.A4.Texto(impressora);
+            Assert.Contains(nome, texto);
+            Assert.Contains(QuabeLor.Business.Config.Escola.Get().Nome, texto);
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using QuabeLor.Print;
 
@@ -45,6 +47,29 @@ namespace QuabeLor.Tests.Reports
                 paginas++;
             } while (e.HasMorePages && paginas < 5);
             return paginas;
+        }
+
+        /// <summary>
+        /// A printer's settings whose job's PostScript (as Mono hands it to CUPS) is written to a file of that name
+        /// (PrintToFile), for Texto to read.
+        /// </summary>
+        public static System.Drawing.Printing.PrinterSettings ParaFicheiro(string nome)
+        {
+            string ps = Path.Combine(Path.GetTempPath(), nome + ".ps");
+            if (File.Exists(ps)) File.Delete(ps);
+            return new System.Drawing.Printing.PrinterSettings { PrintToFile = true, PrintFileName = ps };
+        }
+
+        /// <summary>The text of the PostScript printed with those settings, as Ghostscript (Debian's gs) reads it.</summary>
+        public static string Texto(System.Drawing.Printing.PrinterSettings impressora)
+        {
+            var info = new ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -dSAFER -sDEVICE=txtwrite -sOutputFile=- \"" + impressora.PrintFileName + "\"") { RedirectStandardOutput = true, UseShellExecute = false };
+            using (var p = Process.Start(info))
+            {
+                string s = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return s;
+            }
         }
 
         /// <summary>How many pixels of the page are not white (what was drawn on it).</summary>

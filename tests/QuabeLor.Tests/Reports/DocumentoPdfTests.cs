@@ -39,6 +39,13 @@ namespace QuabeLor.Tests.Reports
             var depois = new Documento(db);
             Assert.True(depois.Select(doc.ID));
             Assert.True(depois.SegundaVia);
+
+            // On a printer its PostScript holds the document's text.
+            var impressora = A4.ParaFicheiro("J035");
+            new NewDocumento_Print(depois, TipoEmpressao.Normal).Print(new QuabeLor.Print.ReportSettings(impressora, false));
+            string texto = A4.Texto(impressora);
+            Assert.Contains("Cliente J035", texto);
+            Assert.Contains("Rua do Cliente, 2", texto);
         }
     }
 }

@@ -46,6 +46,15 @@ namespace QuabeLor.Tests.Reports
             try
             {
                 Assert.True(Tinta(string.Join("\n", new string('x', 40), new string('x', 40), new string('x', 40))) > Tinta("Até amanhã."));
+
+                // On a printer its PostScript holds the message.
+                var impressora = A4.ParaFicheiro("J057");
+                var msg = new MensagemOrigem(db) { Assunto = "Reuniao", Text = "Ate amanha na sala 4.", DataEnvio = new DateTime(2001, 3, 5, 9, 0, 0), refRemetente = eu.ID, refMensagemTipo = MensagemTipos.Mensagem };
+                Assert.True(msg.Insert() > 0 && msg.Enviar(outro));
+                var rpt = new rptMensagens();
+                typeof(rptMensagens).GetField("_mensagem", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(rpt, msg);
+                rpt.Print(new ReportSettings(impressora, false, SettingsTipos.Nenhum), null);
+                Assert.Contains("Ate amanha na sala 4.", A4.Texto(impressora));
             }
             finally
             {

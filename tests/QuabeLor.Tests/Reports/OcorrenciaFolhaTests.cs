@@ -9,7 +9,7 @@ namespace QuabeLor.Tests.Reports
 {
     /// <summary>
     /// J056: the incident sheet (PrintOcorrencia, as ivOcorrencia prints it) is one page; observations that no longer
-    /// fit under the incident's fields go alone to a second page.
+    /// fit under the incident's fields go alone to a second page. Printed on a printer, its PostScript holds its text.
     /// </summary>
     [Collection("Sem paralelo")]
     public class OcorrenciaFolhaTests
@@ -28,6 +28,14 @@ namespace QuabeLor.Tests.Reports
 
             Assert.Equal(1, Folhas("Os pais foram avisados."));
             Assert.Equal(2, Folhas(string.Join(" ", Enumerable.Repeat("Os pais foram avisados e vieram à escola.", 100))));
+
+            var impressora = A4.ParaFicheiro("J056");
+            var impressa = new Ocorrencia(db) { Numero = 7, Local = "Recreio", DataRegisto = new DateTime(2001, 3, 5), Descricao = "Empurrao no recreio.", Obs = "Os pais foram avisados." };
+            Assert.True(impressa.Insert() > 0);
+            PrintOcorrencia.Print(impressora, Ocorrencia.GetByID(db, impressa.ID));
+            string texto = A4.Texto(impressora);
+            Assert.Contains("Empurrao no recreio.", texto);
+            Assert.Contains("Os pais foram avisados.", texto);
         }
     }
 }
