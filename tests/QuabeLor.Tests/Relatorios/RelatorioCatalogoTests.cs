@@ -104,6 +104,7 @@ namespace QuabeLor.Tests.Relatorios
             Assert.Contains(daCodigo, x => x is QuabeLor.SIGE3.Reports.Actividades.Activas.rtpActividade);
             Assert.DoesNotContain(daCodigo, x => x is Relatorio);
         }
+
         /// <summary>
         /// J012 (issue 45): the catalogue's Config impressora > OK takes the printer chosen (the system's, the null
         /// printer of stubs/Impressora) with a page of its first paper size.
@@ -115,36 +116,15 @@ namespace QuabeLor.Tests.Relatorios
             System.Drawing.Printing.PrinterSettings escolhida = null;
             using (Dialogos.Quando<frmReports>(f =>
             {
-                var ok = new Timer { Interval = 50 };
-                ok.Tick += (s, e) =>
-                {
-                    var b = Application.OpenForms.Cast<Form>().Where(x => x.Visible && !(x is frmReports))
-                        .SelectMany(Todos).OfType<Button>().FirstOrDefault(x => x.Text == "OK");
-                    if (b == null) return;
-                    ok.Stop();
-                    b.PerformClick();
-                };
-                ok.Start();
-                ((Button)f.Controls.Find("btnPrinterSettings", true)[0]).PerformClick();
-                ok.Dispose();
+                using (Dialogos.ImpressoraOk())
+                    ((Button)f.Controls.Find("btnPrinterSettings", true)[0]).PerformClick();
                 escolhida = (System.Drawing.Printing.PrinterSettings)typeof(frmReports).GetField("_selectedPrinterSettings", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
-                f.Enabled = true;
                 f.Close();
             }))
                 QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("QuabeLor.SIGE3.Reports.FormFilter.frmReports.Run").Invoke(null, null);
 
             Assert.NotNull(escolhida);
             Assert.Equal(escolhida.PaperSizes[0].Width, escolhida.DefaultPageSettings.PaperSize.Width);
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> Todos(Control c)
-        {
-            foreach (Control x in c.Controls)
-            {
-                yield return x;
-                foreach (Control y in Todos(x))
-                    yield return y;
-            }
         }
     }
 }

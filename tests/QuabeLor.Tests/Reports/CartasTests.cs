@@ -32,5 +32,29 @@ namespace QuabeLor.Tests.Reports
             int longa = Tinta(string.Concat(Enumerable.Repeat("Informamos que a pré-inscrição foi aceite. ", 12)));
             Assert.True(longa > curta);
         }
+        /// <summary>
+        /// J192 (issue 45): letters printed from the pre-enrolments' list (frmImprimirCarta.Run, the letter and the
+        /// printer chosen with OK) print and record each one in the pupil's letters' history.
+        /// </summary>
+        [Fact]
+        public void LettersFromTheListArePrintedAndRecorded()
+        {
+            Taloes.Preparar();
+            var db = Sige3AppBase.Database;
+            var grau = new QuabeLor.Business.NotasFaltas.Ano(db) { Nome = "Ano " + System.Guid.NewGuid().ToString("N").Substring(0, 8) };
+            var carta = new PICarta(db) { Nome = "Carta", Titulo = "A Direcção", Assunto = "Pré-inscrição", Assinatura = "Director", Texto = @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\viewkind4\uc1\pard\f0\fs20 Informamos que a pré-inscrição foi aceite.\par" + "\r\n}\r\n" };
+            Assert.True(grau.Insert() > 0 && carta.Insert() > 0);
+            Assert.True(new PICartaAno(db) { refPICarta = carta.ID, refAno = grau.ID }.Insert() > 0);
+            var aluno = new PIUtilizador(db) { Nome = "Aluno", Pai = "Pai do Aluno", refAnoEscolaridade = grau.ID };
+            Assert.True(aluno.Insert() > 0);
+
+            using (Dialogos.Quando<QuabeLor.SIGE3.Gestor.PreInscricoes.Cartas.frmImprimirCarta>(f => Dialogos.Clicar(f, "mioBotao2")))
+            using (Dialogos.ImpressoraOk())
+                QuabeLor.SIGE3.Gestor.PreInscricoes.Cartas.frmImprimirCarta.Run(new PIUtilizadorList(db) { aluno });
+
+            var historico = new PIUtilizadorCartaHistoricoList(db);
+            historico.SelectAll();
+            Assert.Contains(historico, h => h.refPIUtilizador == aluno.ID && h.refPICarta == carta.ID);
+        }
     }
 }

@@ -28,5 +28,32 @@ namespace QuabeLor.Tests.Reports
         {
             ((Button)f.Controls.Find(botao, true).Single()).PerformClick();
         }
+        /// <summary>
+        /// Answers OK to the print dialog (PrintDialog, Mono's own window) that the code under test opens.
+        /// </summary>
+        public static Timer ImpressoraOk()
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                var ok = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Text == "Print").SelectMany(Todos)
+                    .OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                if (ok == null) return;
+                t.Stop();
+                ok.PerformClick();
+            };
+            t.Start();
+            return t;
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Todos(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in Todos(x))
+                    yield return y;
+            }
+        }
     }
 }
