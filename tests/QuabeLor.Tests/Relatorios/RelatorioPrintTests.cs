@@ -18,7 +18,7 @@ namespace QuabeLor.Tests.Relatorios
 {
     /// <summary>
     /// J012: a stored report (report, query, group, fields, a drawn line, the school's header) printed to PDF by
-    /// RelatorioPrintBase through the print engine and ReportsInicializer, and on a printer.
+    /// RelatorioPrintBase through the print engine and ReportsInicializer, on a printer, and exported as CSV.
     /// </summary>
     public class RelatorioPrintTests
     {
@@ -61,6 +61,12 @@ namespace QuabeLor.Tests.Relatorios
             string texto = QuabeLor.Tests.Reports.A4.Texto(impressora);
             Assert.Contains(nome, texto);
             Assert.Contains(QuabeLor.Business.Config.Escola.Get().Nome, texto);
+
+            // Exported as CSV (the path a save dialog gives here) it is a file with the query's rows.
+            string csv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), nome + ".csv");
+            QuabeLor.Relatorios.Classes.ReportPageDesign<QuabeLor.Business.Relatorios.ReportsInicializer>.Exportar(lido, new FiltrosParametrosList(), ExportDocumentoTipos.CSV, new QuabeLor.Business.Relatorios.ReportsInicializer(), csv);
+            Assert.Contains("\"Beta\"", System.IO.File.ReadAllText(csv));
+            System.IO.File.Delete(csv);
         }
     }
 }

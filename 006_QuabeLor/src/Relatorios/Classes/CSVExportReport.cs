@@ -10,16 +10,15 @@ namespace QuabeLor.Relatorios.Classes
     {
 
         /// <summary>
-        /// Writes only when the folder before the last backslash exists; a path without a backslash
-        /// or a missing folder silently skips saving.
+        /// Writes only when the file's folder exists; a missing folder silently skips saving.
         /// </summary>
         public static void ExportToFile(List<ReportLine> items, bool writeHeaders, string filePath)
         {
             string path = "";
-            int ind = -1;
 
-            if (filePath != null && (ind = filePath.LastIndexOf('\\')) > -1)
-                path = filePath.Substring(0, ind);
+            // The folder as this system writes paths (under Mono a save dialog gives "/tmp/x.csv", with no "\\").
+            if (filePath != null)
+                path = Path.GetDirectoryName(filePath);
 
             string csv = CreateCSV(items, writeHeaders);
 
