@@ -86,9 +86,9 @@ namespace QuabeLor.Forms.NewForms
 
         protected override void OnLoad(EventArgs e)
         {
-            base.OnLoad(e);
             if (!_DataBound && !DesignMode)
                 DataBind();
+            base.OnLoad(e);
             TestCommands(Obj);
         }
 

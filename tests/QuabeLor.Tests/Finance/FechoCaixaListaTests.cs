@@ -91,6 +91,26 @@ namespace QuabeLor.Tests.Finance
             Assert.Single(store);
         }
 
+        /// <summary>J279: the list's Novo opens the closing's record on the open cash accounts; its Ok closes the one chosen.</summary>
+        [Fact]
+        public void J279_NovoFechaACaixaEscolhida()
+        {
+            TestApp.Start();
+            string nome = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var caixa = new Plano(Sige3AppBase.Database) { Codigo = "11" + nome, Nome = "Caixa " + nome, Tipo = PlanoTipos.Caixa };
+            caixa.Insert();
+            Assert.True(FechoCaixa.ExecutaAbertura(true, caixa, DateTime.Now.AddSeconds(-1), null, 0m).Ok);
+            Ecras.Correr(() => MenuGestor.GetEntrada("~Fecho_Caixa.lvFechoCaixa.ShowAll").Invoke(null, null),
+                Ecras.Em<lvFechoCaixa>(lv => Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == MioResources.Novo).PerformClick())),
+                Ecras.Em<ivFechoCaixa>(iv =>
+                {
+                    Ecras.Campo<ComboBox>(iv, "cbPlano").SelectedValue = caixa.ID;
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<lvFechoCaixa>(lv => Ecras.Fechar(lv)));
+            Assert.False(caixa.IsInCaixaAberta());
+        }
+
         /// <summary>
         /// J028: the closing total slip gives the closing's value, its payment modes and its sales by product with the
         /// quantity sold.
