@@ -111,6 +111,39 @@ namespace QuabeLor.Tests.Finance
             Assert.False(caixa.IsInCaixaAberta());
         }
 
+        /// <summary>J271: the series kept in Param Config for "Operações diversas" is read at the Gestor's start, and a
+        /// closing's DepositoDeCaixa (Documento.Transferencia) moves the cash into the safe in it.</summary>
+        [Fact]
+        public void J271_DepositoNaSerieDeOperacoesDiversas()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var td = new TipoDocumento(db) { Codigo = "OD", Nome = "Operações diversas", Tipo = TiposDocumento.OPERACOESDIVERSAS };
+            td.Insert();
+            var serie = new TipoDocumentoSerie(db) { Codigo = nome, refTipoDocumento = td.ID };
+            serie.Insert();
+            var caixa = new Plano(db) { Codigo = "11" + nome, Nome = "Caixa " + nome, Tipo = PlanoTipos.Caixa };
+            var cofre = new Plano(db) { Codigo = "12" + nome, Nome = "Cofre " + nome, Tipo = PlanoTipos.CofreCaixa };
+            Assert.True(caixa.Insert() > 0 && cofre.Insert() > 0);
+            var gravado = new ConfigParam(db) { Chave = "Sige3Parameters.Contabilidade.Series.OperacoesDiversas", Valor = serie.ID.ToString() };
+            Assert.True(gravado.Insert() > 0);
+            var contabilidade = MioApplication.SIGE.Params.Contabilidade;
+            var series = contabilidade.Series;
+            try
+            {
+                contabilidade.Series = Sige3Config.LoadParameters(db).Contabilidade.Series;
+                var doc = Documento.Transferencia(true, caixa, cofre, 2m);
+                Assert.NotNull(doc);
+                Assert.Equal(serie.ID, doc.refTipoDocumentoSerie);
+            }
+            finally
+            {
+                contabilidade.Series = series;
+                gravado.Purge();
+            }
+        }
+
         /// <summary>
         /// J028: the closing total slip gives the closing's value, its payment modes and its sales by product with the
         /// quantity sold.

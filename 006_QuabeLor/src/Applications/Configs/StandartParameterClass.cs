@@ -158,11 +158,20 @@ namespace QuabeLor.Applications.Configs
                 {
                     string s = DoGetProperty(GetKeyName(pi));
                     if (string.IsNullOrEmpty(s)) continue;
-                    object v = ToValue(s, pi.PropertyType);
+                    object v = ToValue(s, GetValueType(pi));
                     if (v != null)
                         pi.SetValue(this, v, null);
                 }
             }
+        }
+
+        /// <summary>
+        /// O tipo com que o valor guardado é lido: o da propriedade (as classes com propriedades IDBEntityBase dão o
+        /// registo que guardam).
+        /// </summary>
+        protected virtual Type GetValueType(PropertyInfo pi)
+        {
+            return pi.PropertyType;
         }
 
         private static object CreateInstance(Type type)

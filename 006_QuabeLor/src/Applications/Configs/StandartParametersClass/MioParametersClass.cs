@@ -82,6 +82,12 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
             set { _OperadorPorDefeito = value; }
         }
 
+        /// <summary>O operador por omissão guardado é lido como operador.</summary>
+        protected override Type GetValueType(System.Reflection.PropertyInfo pi)
+        {
+            return pi.Name == "OperadorPorDefeito" ? typeof(QuabeLor.Business.Config.Operadores.Operador) : base.GetValueType(pi);
+        }
+
         [ParameterDescription("Chave de Activação")]
         public String ChaveActivacao { get { return _ChaveActivacao; } set { _ChaveActivacao = value; } }
 

@@ -175,5 +175,11 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
             get { return _Restituicao; }
             set { _Restituicao = value; }
         }
+
+        /// <summary>As séries guardadas são lidas como séries de tipos de documento.</summary>
+        protected override System.Type GetValueType(System.Reflection.PropertyInfo pi)
+        {
+            return pi.PropertyType == typeof(IDBEntityBase) ? typeof(QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie) : base.GetValueType(pi);
+        }
     }
 }
