@@ -173,5 +173,50 @@ namespace QuabeLor.Tests.Documentos
             });
             Assert.Equal(QuabeLor.MioConv.MoneyToStr(5m), saldo);
         }
+
+        /// <summary>J274: on a kind that offers no series, the configuration's Ok asks for the series and stores nothing;
+        /// a configuration stored without a series before is listed under its kind, with no error.</summary>
+        [Fact]
+        public void J274_ConfiguracaoSemSerie()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var entidade = new Entidade(db) { Nome = "Entidade " + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            entidade.Insert();
+            var antiga = new TipoDocumentoSeriePostoAplicacao(db) { Tipo = TipoConfiguracaoSerie.ValeExtorno, Data = DateTime.Now.AddDays(-1) };
+            antiga.ID = antiga.InsertRow();
+            int antes = TipoDocumentoSeriePostoAplicacaoList.GetByTipo(TipoConfiguracaoSerie.ValeExtorno).Count;
+            List<long> listadas = null;
+            bool pediu = false;
+            var escolhida = Sige3AppBase.Info.EntidadeBase;
+            Sige3AppBase.MudarEntidade(entidade);
+            try
+            {
+                QuabeLor.Tests.Forms.Ecras.Correr(() => QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("~Documentos.Series.frmConfiguracaoSerie.ShowAll").Invoke(null, null),
+                    QuabeLor.Tests.Forms.Ecras.Em<lvTipoDocumentoSeriePostoAplicacao>(lv =>
+                    {
+                        var tree = EcrasGestor.Procurar<TreeView>(lv.FindForm());
+                        tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => Equals(n.Tag, TipoConfiguracaoSerie.ValeExtorno));
+                        listadas = lv.List.Cast<TipoDocumentoSeriePostoAplicacao>().Select(c => c.ID).ToList();
+                        QuabeLor.Tests.Forms.Ecras.Clicar(lv, () => lv.btnAcrescentar.PerformClick());
+                    }),
+                    QuabeLor.Tests.Forms.Ecras.Em<ivTipoDocumentoSeriePostoAplicacao>(iv => QuabeLor.Tests.Forms.Ecras.Clicar(iv, () => Campo<Button>(iv, "btnOk").PerformClick())),
+                    new QuabeLor.Tests.Forms.Ecras.Passo
+                    {
+                        Tipo = typeof(MessageBox).GetNestedType("MessageBoxForm", System.Reflection.BindingFlags.NonPublic),
+                        Acao = c => { pediu = true; ((Form)c).Close(); }
+                    },
+                    QuabeLor.Tests.Forms.Ecras.Em<ivTipoDocumentoSeriePostoAplicacao>(iv => QuabeLor.Tests.Forms.Ecras.Fechar(iv)),
+                    QuabeLor.Tests.Forms.Ecras.Em<lvTipoDocumentoSeriePostoAplicacao>(lv => QuabeLor.Tests.Forms.Ecras.Fechar(lv)));
+            }
+            finally
+            {
+                Sige3AppBase.Info.EntidadeBase = escolhida;
+                antiga.Purge();
+            }
+            Assert.Contains(antiga.ID, listadas);
+            Assert.True(pediu);
+            Assert.Equal(antes - 1, TipoDocumentoSeriePostoAplicacaoList.GetByTipo(TipoConfiguracaoSerie.ValeExtorno).Count);
+        }
     }
 }

@@ -28,6 +28,19 @@ namespace QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos
             return new TipoDocumentoSeriePostoAplicacaoList(Database);
         }
 
+        /// <summary>
+        /// Uma configuração guarda-se com a sua série.
+        /// </summary>
+        public override bool CanUpdate()
+        {
+            return refTipoDocumentoSerie != 0;
+        }
+
+        public override string ErrorMsg()
+        {
+            return refTipoDocumentoSerie == 0 ? QuabeLor.Strings.MioResources.FaltaConfigurarSerie : "";
+        }
+
         public TipoDocumentoSerie Serie
         {
             get

@@ -145,9 +145,10 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.Series
             }
             // Runs before EntidadeActual is read below.
             Sige3AppBase.SetEntidadeIfNull();
-            lis.RemoveAll(p => p.Serie.refEntidade != Sige3AppBase.Database.EntidadeActual.ID);
+            // A configuration whose series is gone (none chosen, or deleted) stays listed, to be deleted.
+            lis.RemoveAll(p => p.Serie != null && p.Serie.refEntidade != Sige3AppBase.Database.EntidadeActual.ID);
             // With no Computer info, only series whose refEstablecimento is 0 are kept.
-            lis.RemoveAll(p => p.Serie.refEstablecimento != (Sige3AppBase.Info.Computer==null?0:Sige3AppBase.Info.Computer.refEstablecimento));
+            lis.RemoveAll(p => p.Serie != null && p.Serie.refEstablecimento != (Sige3AppBase.Info.Computer==null?0:Sige3AppBase.Info.Computer.refEstablecimento));
 
             return lis;
         }
