@@ -90,6 +90,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             // 
             // nudCompartecipado
             // 
+            this.nudCompartecipado.DecimalPlaces = 2;
             this.nudCompartecipado.Location = new System.Drawing.Point(133, 56);
             this.nudCompartecipado.Maximum = new decimal(new int[] {
             99999,
@@ -103,6 +104,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             // 
             // nudAbsoluto
             // 
+            this.nudAbsoluto.DecimalPlaces = 2;
             this.nudAbsoluto.Location = new System.Drawing.Point(133, 23);
             this.nudAbsoluto.Maximum = new decimal(new int[] {
             99999,

@@ -89,6 +89,7 @@ namespace QuabeLor.Autocarros.Zonas
                         // 
                         // nudPrecoComparticipado
                         // 
+                        this.nudPrecoComparticipado.DecimalPlaces = 2;
                         this.nudPrecoComparticipado.Location = new System.Drawing.Point(130, 37);
                         this.nudPrecoComparticipado.Maximum = new decimal(new int[] {
             9999999,
@@ -102,6 +103,7 @@ namespace QuabeLor.Autocarros.Zonas
                         // 
                         // nudPrecoBase
                         // 
+                        this.nudPrecoBase.DecimalPlaces = 2;
                         this.nudPrecoBase.Location = new System.Drawing.Point(80, 67);
                         this.nudPrecoBase.Maximum = new decimal(new int[] {
             9999999,

@@ -31,6 +31,20 @@ namespace QuabeLor.Tests.Autocarros
             return p + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
+        /// <summary>Runs a in the Gestor's culture (the .config's Language, pt-PT), in which its screens read what is typed.</summary>
+        private static void EmPtPT(Action a)
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var culturaUI = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            typeof(QuabeLor.Applications.MioApplicationBase).GetMethod("DefinirLingua", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { "pt-PT" });
+            try { a(); }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = culturaUI;
+            }
+        }
+
         /// <summary>The text of column col in the row of item id.</summary>
         static string Celula(ListViewer lv, long id, string col)
         {
@@ -221,6 +235,23 @@ namespace QuabeLor.Tests.Autocarros
                 Assert.Equal(2.5m.ToString("0.00"), Celula(lv, grupo.ID, "PrecoEscolaAsStr"));
                 Ecras.Fechar(lv);
             }));
+            // A price typed with cents in the group's record is kept with them.
+            string mostrado = null;
+            EmPtPT(() => Ecras.Correr(() => new lvBusZonaGrupos().Edit(grupo), Ecras.Em<ivBusZonaGrupos>(iv =>
+            {
+                var preco = Ecras.Campo<NumericUpDown>(iv, "nudPrecoBase");
+                preco.Focus();
+                preco.Text = "1,50";
+                // Leaving the box, as the click on Ok does.
+                Ecras.Campo<Button>(iv, "btnOk").Focus();
+                mostrado = preco.Text;
+                Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+            })));
+            Assert.Equal("1,50", mostrado);
+            Assert.True(grupo.Select(grupo.ID));
+            Assert.Equal(1.50m, grupo.PrecoEscola);
+            grupo.PrecoEscola = 2.5m;
+            Assert.True(grupo.Update());
             // A pass is priced by its buyer's zone group: the groups of the pass (BusProdutoZona) that hold his zone, and
             // among them the one with his zone, as BusPeriodoPasseBusinessBase.GetPreco reads them through his rules.
             var passe = new QuabeLor.Business.Produtos.Produto(db) { Descricao = Nome("Passe"), Tipo = QuabeLor.Business.Produtos.ProdutoTipos.Bus_Passe };

@@ -51,6 +51,20 @@ namespace QuabeLor.Tests.Produtos
             return p;
         }
 
+        /// <summary>Runs a in the Gestor's culture (the .config's Language, pt-PT), in which its screens read what is typed.</summary>
+        private static void EmPtPT(Action a)
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var culturaUI = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            typeof(QuabeLor.Applications.MioApplicationBase).GetMethod("DefinirLingua", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { "pt-PT" });
+            try { a(); }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = culturaUI;
+            }
+        }
+
         /// <summary>Opens the product's editor from the products list, as a double-click on its row does.</summary>
         private static ItemViewer Abrir(Produto p, Form f)
         {
@@ -195,8 +209,24 @@ namespace QuabeLor.Tests.Produtos
         {
             Produto p = NovoProduto();
             dbEscalao e = dbEscalao.GetOrCreate(Sige3AppBase.Database, "Escalão " + p.Codigo);
-            new ProdutoEscalao(Sige3AppBase.Database) { refProduto = p.ID, refEscalao = e.ID, Preco = 0.73m }.Insert();
+            var pe = new ProdutoEscalao(Sige3AppBase.Database) { refProduto = p.ID, refEscalao = e.ID, Preco = 0.73m };
+            pe.Insert();
             Assert.Equal(e.Nome, LinhasDaAba<lvEscaloes>(p).Cast<ProdutoEscalao>().Single().EscalaoNome);
+            // A price typed with cents in the escalão's record is kept with them.
+            string mostrado = null;
+            EmPtPT(() => Ecras.Correr(() => new lvEscaloes().Edit(pe), Ecras.Em<ivEscaloes>(iv =>
+            {
+                var preco = Ecras.Campo<NumericUpDown>(iv, "nudPreco");
+                preco.Focus();
+                preco.Text = "1,80";
+                // Leaving the box, as the click on Ok does.
+                Ecras.Campo<Button>(iv, "btnOk").Focus();
+                mostrado = preco.Text;
+                Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+            })));
+            Assert.Equal("1,80", mostrado);
+            Assert.True(pe.Select(pe.ID));
+            Assert.Equal(1.80m, pe.Preco);
         }
 
         /// <summary>J233: Product suppliers.</summary>
@@ -283,6 +313,22 @@ namespace QuabeLor.Tests.Produtos
             Assert.Equal(7, LinhasDaAba<lvProdutoBusZona>(passe).Cast<BusProdutoZona>().Single().refGrupoZona);
             Assert.Equal(d.ID, LinhasDaAba<lvBusProdutoDesconto>(passe).Cast<BusProdutoDesconto>().Single().ID);
             Assert.Equal(pp.ID, LinhasDaAba<lvBusPeriodoPasse>(passe).Cast<BusPeriodoPasse>().Single().ID);
+            // A school price typed with cents in the period's record is kept with them.
+            pp.UsaPrecos = true;
+            string mostrado = null;
+            EmPtPT(() => Ecras.Correr(() => new lvBusPeriodoPasse().Edit(pp), Ecras.Em<ivBusPeriodoPasse>(iv =>
+            {
+                var preco = Ecras.Campo<NumericUpDown>(iv, "nudAbsoluto");
+                preco.Focus();
+                preco.Text = "25,50";
+                // Leaving the box, as the click on Ok does.
+                Ecras.Campo<Button>(iv, "btnOk").Focus();
+                mostrado = preco.Text;
+                Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+            })));
+            Assert.Equal("25,50", mostrado);
+            Assert.True(pp.Select(pp.ID));
+            Assert.Equal(25.50m, pp.PrecoEscola);
         }
 
         /// <summary>J247: Financial profiles of products (the product's profile is chosen among the clients' ones).</summary>

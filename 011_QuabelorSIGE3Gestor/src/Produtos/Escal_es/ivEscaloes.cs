@@ -171,6 +171,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Escalões
             // 
             // nudValorMulta
             // 
+            this.nudValorMulta.DecimalPlaces = 2;
             this.nudValorMulta.Location = new System.Drawing.Point(189, 67);
             this.nudValorMulta.Maximum = new decimal(new int[] {
             -1,
@@ -207,6 +208,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Escalões
             // 
             // nudPreco
             // 
+            this.nudPreco.DecimalPlaces = 2;
             this.nudPreco.Location = new System.Drawing.Point(101, 14);
             this.nudPreco.Maximum = new decimal(new int[] {
             -1,
