@@ -2,6 +2,8 @@
 -- the scheduled integrations"), loaded once after db/setup.sh: mariadb SIGE3 < stubs/StandIns/exemplos/dados.sql
 -- The devices belong to this computer's posto (the one of db/900_seed_gestor.sql, named as the machine).
 SET @posto = (SELECT PostoID FROM corPosto WHERE Nome = @@hostname AND deleted = 0);
+-- The series belong to the principal company (db/901_seed_escola.sql), whose series Financeiro > Séries offers.
+SET @entidade = (SELECT ID FROM corEntidade WHERE Principal = 1 AND deleted = 0 LIMIT 1);
 
 -- One pupil, "Aluno Exemplo" (code exemplo, class Alunos), with a card of serial 0A1B2C3D4E, PIN 1234 and an account
 -- of 5.00.
@@ -49,13 +51,13 @@ INSERT INTO tblFamilia (Codigo, Nome) VALUES ('BEB', 'Bebidas');
 INSERT INTO tblProduto (Codigo, Descricao, IvaIncluido, PrecoBase, refFamilia) VALUES ('BEBIDA', 'Bebida', 1, 1, LAST_INSERT_ID());
 SET @bebida = LAST_INSERT_ID();
 INSERT INTO tblTipoDocumento (Codigo, Nome, Tipo) VALUES ('FT', 'Fatura', 2);
-INSERT INTO tblTipoDocumentoSerie (Codigo, Nome, refTipoDocumento) VALUES ('VD1', 'Vending', LAST_INSERT_ID());
+INSERT INTO tblTipoDocumentoSerie (Codigo, Nome, refTipoDocumento, refEntidade) VALUES ('VD1', 'Vending', LAST_INSERT_ID(), @entidade);
 INSERT INTO tblVending (Nome, IP, refTipoDocumentoSerie, refProduto) VALUES ('Máquina do bar', '127.0.0.1', LAST_INSERT_ID(), @bebida);
 
 -- Copiers: the copier's board on 127.0.0.1:5103, a copy sold as the product COPIA (0.10) in the series TL1, the
 -- series configured for Ticket.
 INSERT INTO tblTipoDocumento (Codigo, Nome, Tipo) VALUES ('TL', 'Talão', 3);
-INSERT INTO tblTipoDocumentoSerie (Codigo, Nome, refTipoDocumento) VALUES ('TL1', 'Talões', LAST_INSERT_ID());
+INSERT INTO tblTipoDocumentoSerie (Codigo, Nome, refTipoDocumento, refEntidade) VALUES ('TL1', 'Talões', LAST_INSERT_ID(), @entidade);
 INSERT INTO tblTipoDocumentoSeriePostoAplicacao (Tipo, Data, refTipoDocumentoSerie) VALUES (20, '2000-01-01', LAST_INSERT_ID());
 INSERT INTO tblProdutoPlanoProfile (Nome) VALUES ('Cópias');
 INSERT INTO tblProduto (Codigo, Descricao, IvaIncluido, PrecoBase, refProdutoPlanoProfile) VALUES ('COPIA', 'Cópia A4', 1, 0.10, LAST_INSERT_ID());
@@ -96,7 +98,7 @@ SET @caixa = LAST_INSERT_ID();
 INSERT INTO tblModoPagamento (Codigo, Nome) VALUES ('RVM', 'Máquina de reciclagem');
 SET @modo = LAST_INSERT_ID();
 INSERT INTO tblTipoDocumento (Codigo, Nome, Tipo) VALUES ('CR', 'Carregamento', 9);
-INSERT INTO tblTipoDocumentoSerie (Codigo, Nome, refTipoDocumento) VALUES ('CR1', 'Carregamentos REAP', LAST_INSERT_ID());
+INSERT INTO tblTipoDocumentoSerie (Codigo, Nome, refTipoDocumento, refEntidade) VALUES ('CR1', 'Carregamentos REAP', LAST_INSERT_ID(), @entidade);
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.REAPIntegracaoAtiva', 'True'),
   ('Sige3Parameters.Integracoes.REAPTokenURL', 'http://127.0.0.1:8748'), ('Sige3Parameters.Integracoes.REAPAPIURL', 'http://127.0.0.1:8748'),
   ('Sige3Parameters.Integracoes.REAPClientID', 'sige'), ('Sige3Parameters.Integracoes.REAPClientSecret', 'segredo'),
