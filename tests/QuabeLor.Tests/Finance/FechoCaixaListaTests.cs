@@ -91,6 +91,59 @@ namespace QuabeLor.Tests.Finance
             Assert.Single(store);
         }
 
+        /// <summary>J279: the list's Novo opens the closing's record on the open cash accounts; its Ok closes the one chosen.</summary>
+        [Fact]
+        public void J279_NovoFechaACaixaEscolhida()
+        {
+            TestApp.Start();
+            string nome = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var caixa = new Plano(Sige3AppBase.Database) { Codigo = "11" + nome, Nome = "Caixa " + nome, Tipo = PlanoTipos.Caixa };
+            caixa.Insert();
+            Assert.True(FechoCaixa.ExecutaAbertura(true, caixa, DateTime.Now.AddSeconds(-1), null, 0m).Ok);
+            Ecras.Correr(() => MenuGestor.GetEntrada("~Fecho_Caixa.lvFechoCaixa.ShowAll").Invoke(null, null),
+                Ecras.Em<lvFechoCaixa>(lv => Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == MioResources.Novo).PerformClick())),
+                Ecras.Em<ivFechoCaixa>(iv =>
+                {
+                    Ecras.Campo<ComboBox>(iv, "cbPlano").SelectedValue = caixa.ID;
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<lvFechoCaixa>(lv => Ecras.Fechar(lv)));
+            Assert.False(caixa.IsInCaixaAberta());
+        }
+
+        /// <summary>J271: the series kept in Param Config for "Operações diversas" is read at the Gestor's start, and a
+        /// closing's DepositoDeCaixa (Documento.Transferencia) moves the cash into the safe in it.</summary>
+        [Fact]
+        public void J271_DepositoNaSerieDeOperacoesDiversas()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var td = new TipoDocumento(db) { Codigo = "OD", Nome = "Operações diversas", Tipo = TiposDocumento.OPERACOESDIVERSAS };
+            td.Insert();
+            var serie = new TipoDocumentoSerie(db) { Codigo = nome, refTipoDocumento = td.ID };
+            serie.Insert();
+            var caixa = new Plano(db) { Codigo = "11" + nome, Nome = "Caixa " + nome, Tipo = PlanoTipos.Caixa };
+            var cofre = new Plano(db) { Codigo = "12" + nome, Nome = "Cofre " + nome, Tipo = PlanoTipos.CofreCaixa };
+            Assert.True(caixa.Insert() > 0 && cofre.Insert() > 0);
+            var gravado = new ConfigParam(db) { Chave = "Sige3Parameters.Contabilidade.Series.OperacoesDiversas", Valor = serie.ID.ToString() };
+            Assert.True(gravado.Insert() > 0);
+            var contabilidade = MioApplication.SIGE.Params.Contabilidade;
+            var series = contabilidade.Series;
+            try
+            {
+                contabilidade.Series = Sige3Config.LoadParameters(db).Contabilidade.Series;
+                var doc = Documento.Transferencia(true, caixa, cofre, 2m);
+                Assert.NotNull(doc);
+                Assert.Equal(serie.ID, doc.refTipoDocumentoSerie);
+            }
+            finally
+            {
+                contabilidade.Series = series;
+                gravado.Purge();
+            }
+        }
+
         /// <summary>
         /// J028: the closing total slip gives the closing's value, its payment modes and its sales by product with the
         /// quantity sold.
