@@ -28,7 +28,7 @@ namespace QuabeLor.Tests.Reports
             Assert.True(serie.Insert() > 0);
             var doc = new Documento(db) { Data = new DateTime(2001, 3, 5, 12, 0, 0), refTipoDocumentoSerie = serie.ID, Nome = "Cliente J035", Morada = "Rua do Cliente, 2" };
             Assert.True(doc.Insert() > 0);
-            Assert.True(new DocumentoLinha(db) { refDocumento = doc.ID, Tipo = DocumentoLinhaTipos.Artigo, Descricao = "Caderno", Quant = 2, PrecoUnitario = 2.5m, IvaIncluido = true, IvaTaxa = 0.23 }.Insert() > 0);
+            Assert.True(new DocumentoLinha(db) { refDocumento = doc.ID, Tipo = DocumentoLinhaTipos.Produto, Referencia = "CAD", Descricao = "Caderno", Quant = 2, PrecoUnitario = 2.5m, IvaIncluido = true, IvaTaxa = 0.23 }.Insert() > 0);
             var lido = new Documento(db);
             Assert.True(lido.Select(doc.ID));
             Assert.False(lido.SegundaVia);
@@ -46,6 +46,7 @@ namespace QuabeLor.Tests.Reports
             string texto = A4.Texto(impressora);
             Assert.Contains("Cliente J035", texto);
             Assert.Contains("Rua do Cliente, 2", texto);
+            Assert.Contains("Caderno", texto);
         }
     }
 }
