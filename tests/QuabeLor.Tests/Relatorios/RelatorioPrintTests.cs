@@ -34,10 +34,10 @@ namespace QuabeLor.Tests.Relatorios
             Assert.True(query.Insert() > 0 && fonte.Insert() > 0);
             var rel = new Relatorio(db) { Nome = nome, NumeroRelatorio = 9, refRelatorioQuery = query.ID, TipoCaberecalhoRelatorio = CabecalhoReportTipos.Normal };
             Assert.True(rel.Insert() > 0);
-            var grupo = new Grupo(db) { refRelatorio = rel.ID, Nivel = 0, TipoGrupo = GrupoTipos.Sem_Agrupamento };
+            var grupo = new Grupo(db) { refRelatorio = rel.ID, Nivel = 0, TipoGrupo = GrupoTipos.Agrupamento_com_Campos };
             Assert.True(grupo.Insert() > 0);
             for (int i = 0; i < 2; i++)
-                Assert.True(new Campo(db) { refGrupo = grupo.ID, Designacao = i == 0 ? "ID" : "Nome", IndexQuery = i, Ordem = i, PosicaoX = 40 * i, Tamanho = 40, refFont = fonte.ID, refFontLinha = fonte.ID, Visivel = true }.Insert() > 0);
+                Assert.True(new Campo(db) { refGrupo = grupo.ID, Designacao = i == 0 ? "ID" : "Nome", Chave = i == 0, IndexQuery = i, Ordem = i, PosicaoX = 40 * i, Tamanho = 40, refFont = fonte.ID, refFontLinha = fonte.ID, Visivel = true }.Insert() > 0);
             var linha = new DesignLinha(db) { refRelatorio = rel.ID, Grossura = 1, Tamanho = 100, PosicaoY = 2 };
             Assert.True(linha.Insert() > 0);
             var desenho = new Desenho(db) { refRelatorio = rel.ID, Tipo = DesenhoTipos.Linha, TipoLocal = TipoLocais.Relatorio_Cabeçalho, refID = linha.ID, PosicaoAntes = true };
@@ -61,6 +61,8 @@ namespace QuabeLor.Tests.Relatorios
             string texto = QuabeLor.Tests.Reports.A4.Texto(impressora);
             Assert.Contains(nome, texto);
             Assert.Contains(QuabeLor.Business.Config.Escola.Get().Nome, texto);
+            Assert.Contains("Nome", texto);
+            Assert.Contains("Beta", texto);
 
             // Exported as CSV (the path a save dialog gives here) it is a file with the query's rows.
             string csv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), nome + ".csv");

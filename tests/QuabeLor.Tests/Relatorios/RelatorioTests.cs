@@ -52,7 +52,7 @@ namespace QuabeLor.Tests.Relatorios
             Grupo primeiro = lido.Grupos.getGroupByNivel(1);
             Assert.Equal(GrupoTipos.Agrupamento_com_cabeçalho, primeiro.TipoGrupo);
             Assert.Equal(new[] { "Turma", "Nome", "Saldo" }, primeiro.ListaTotal.Select(c => c.Designacao).ToArray());
-            Assert.Equal(new[] { "Nome" }, primeiro.ListaCampos.Select(c => c.Designacao).ToArray());
+            Assert.Equal(new[] { "Nome", "Saldo" }, primeiro.ListaCampos.Select(c => c.Designacao).ToArray());
             var chaves = new CampoList(database);
             chaves.SelectChaveByrefGrupo(g1.ID);
             Assert.Equal(new[] { "Turma" }, chaves.Select(c => c.Designacao).ToArray());

@@ -53,7 +53,7 @@ namespace QuabeLor.Business.Relatorios.Grupos
         }
 
         /// <summary>
-        /// Os campos do grupo que não são chave nem linha de lista.
+        /// Os campos do grupo que não são chave (os campos e as linhas de lista), por ordem: os que se imprimem.
         /// </summary>
         public CampoList ListaCampos
         {
@@ -63,7 +63,8 @@ namespace QuabeLor.Business.Relatorios.Grupos
         public CampoList GetListaCampos()
         {
             var list = new CampoList(Database);
-            list.SelectCampoByrefGrupo(ID);
+            list.SelectByrefGrupo(ID);
+            list.RemoveAll(c => c.Chave);
             return list;
         }
 
