@@ -225,6 +225,9 @@ namespace QuabeLor.Forms.NewForms
         {
             control.ParentObject = parent;
             control.Item = item;
+            // Um editor já mostrado (o ItemViewerInstance de uma lista) liga de novo os controlos ao registo dado.
+            if (control.Dialog != null)
+                control.DataBind();
             return control;
         }
 

@@ -362,6 +362,34 @@ namespace QuabeLor.Tests.Admin
             n.Purge();
         }
 
+        /// <summary>J304: a notice made by the menu list's Novo is saved with the title and text typed; the next Novo opens empty.</summary>
+        [Fact]
+        public void NoticiaNovaGravaOTextoEscrito()
+        {
+            TestApp.Start();
+            string titulo = Novo("Noticia ");
+            System.Func<ListViewer, ToolStripItem> novo = lv => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo);
+            string segundo = null;
+            Ecras.Correr(() => MenuGestor.GetEntrada("~InfoPortal.lvPortalInformacao.ShowAll").Invoke(null, null),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.InfoPortal.lvPortalInformacao>(lv => Ecras.Clicar(lv, () => novo(lv).PerformClick())),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.InfoPortal.ivPortalInformacao>(iv =>
+                {
+                    Ecras.Campo<TextBox>(iv, "txtTitulo").Text = titulo;
+                    Ecras.Campo<TextBox>(iv, "txtTexto").Text = "Aulas";
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.InfoPortal.lvPortalInformacao>(lv => Ecras.Clicar(lv, () => novo(lv).PerformClick())),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.InfoPortal.ivPortalInformacao>(iv => { segundo = Ecras.Campo<TextBox>(iv, "txtTitulo").Text; Ecras.Fechar(iv); }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.InfoPortal.lvPortalInformacao>(lv => Ecras.Fechar(lv)));
+            var l = new PortalInformacaoList(Sige3AppBase.Database);
+            l.SelectAll();
+            var n = l.Single(x => x.Titulo == titulo);
+            Assert.Equal("Aulas", n.Texto);
+            Assert.Equal("", segundo);
+            n.Purge();
+        }
+
         /// <summary>J307: the document requests' list of the menu.</summary>
         [Fact]
         public void PedidosDeDocumentos()
