@@ -350,6 +350,26 @@ namespace QuabeLor.Tests.Admin
             tr.Purge(); mb.Purge();
         }
 
+        /// <summary>J303: Novo in each processing agenda's list opens a slot (day 1 of the month) that its Ok saves in that list.</summary>
+        [Fact]
+        public void AgendaNovaDeCadaLista()
+        {
+            TestApp.Start();
+            foreach (var e in new[] { "Tordelio.lvTordelioAgendas", "TR2000.lvTR2000Agendas", "Multibanco.lvMBAgendas", "Pontos.lvPontosAgendas", "QuiosqueVenda.lvQuiosqueVenda" })
+            {
+                int antes = -1, depois = -1;
+                Ecras.Correr(() => MenuGestor.GetEntrada("~Agenda." + e + ".ShowAll").Invoke(null, null),
+                    Ecras.Em<QuabeLor.SIGE3.Gestor.Agenda.Tordelio.lvAgenda>(lv =>
+                    {
+                        antes = lv.List.Count;
+                        Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo).PerformClick());
+                    }),
+                    Ecras.Em<QuabeLor.SIGE3.Gestor.Agenda.ivAgenda>(iv => Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick())),
+                    Ecras.Em<QuabeLor.SIGE3.Gestor.Agenda.Tordelio.lvAgenda>(lv => { depois = lv.List.Count; Ecras.Fechar(lv); }));
+                Assert.Equal(antes + 1, depois);
+            }
+        }
+
         /// <summary>J304: the portal news list of the menu.</summary>
         [Fact]
         public void NoticiasDoPortal()

@@ -11,12 +11,13 @@ namespace QuabeLor.Business.Agenda
     [Serializable]
     public class Agendas : tblAgenda
     {
-        public Agendas() : base(Sige3AppBase.Database)
+        public Agendas() : this(Sige3AppBase.Database)
         {
         }
 
         public Agendas(Sige3Database database) : base(database)
         {
+            Dia = 1;
         }
 
         public override IDBEntityListBase GetListInstance()
