@@ -5,6 +5,8 @@ using QuabeLor.Business.ControloAcessos;
 using QuabeLor.SIGE3.Gestor.Acessos.AcessoElevador;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
+using System.Windows.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.ControloAcessos
@@ -51,6 +53,27 @@ namespace QuabeLor.Tests.ControloAcessos
             Assert.Equal(new[] { "Elevador A" }, lv.List.Cast<AcessoPontoElevador>().Select(e => e.Nome).ToArray());
 
             e1.Purge(); e2.Purge(); ponto.Purge(); outro.Purge();
+        }
+
+        /// <summary>J199: an access point's "Configuração elevador" opens a new lift (1 floor) that its Ok saves for the point.</summary>
+        [Fact]
+        public void ConfiguracaoElevadorNovo()
+        {
+            TestApp.Start();
+            var database = Sige3AppBase.Database;
+            var ponto = new AcessoPonto(database) { Nome = "Torre " + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            Assert.True(ponto.Insert() > 0);
+            var terminal = new QuabeLor.Business.Biometria.BTerminal(database) { Nome = ponto.Nome };
+            Assert.True(terminal.Insert() > 0);
+            var lv = new QuabeLor.SIGE3.Gestor.Config.Locais.PontosAcesso.lvAcessoPontos();
+            lv.SetListMethod(() => { var l = new AcessoPontoList(database); l.Add(ponto); return l; });
+            Ecras.Correr(() => QuabeLor.Forms.NewForms.Dialog.ShowControl(lv),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Config.Locais.PontosAcesso.lvAcessoPontos>(l => Ecras.Clicar(l, () => l.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == "Configuração elevador").PerformClick())),
+                Ecras.Em<ivAcessoPontoElevador>(iv => Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick())),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Config.Locais.PontosAcesso.lvAcessoPontos>(l => Ecras.Fechar(l)));
+            var elevador = AcessoPontoElevadorList.GetByPonto(ponto).Cast<AcessoPontoElevador>().Single();
+            Assert.Equal(1, elevador.NumeroPisos);
+            elevador.Purge(); terminal.Purge(); ponto.Purge();
         }
     }
 }

@@ -16,6 +16,8 @@ namespace QuabeLor.Business.Acessos
 
         public AcessoPontoElevador(Sige3Database database) : base(database)
         {
+            NumeroPisos = 1;
+            ReleTimeout = 5;
         }
 
         public override IDBEntityListBase GetListInstance()
