@@ -182,7 +182,7 @@ namespace QuabeLor.SIGE3.Gestor.Actividades
             cmbActividade.Bind<ActividadeList>( Item, "refActividade"); 
             cmbActividade.DropDownStyle = ComboBoxStyle.DropDownList;
            
-            if (Item.refActividade != 0)
+            if (Item.ActividadeTurma != null)
             {
 
                 cNivel.DisplayMember = "Nome";
@@ -213,7 +213,7 @@ namespace QuabeLor.SIGE3.Gestor.Actividades
             
             if (Item.refUtilizador == 0)
             {
-                cmbUtilizador.Bind<UtilizadorList>(Item, "refUtilizador", UtilizadorList.GetByTipo(UtilizadorTipos.GestorConta | UtilizadorTipos.Encarregado));
+                cmbUtilizador.Bind<UtilizadorList>(Item, "refUtilizador", UtilizadorList.GetByTipo(UtilizadorTipos.Aluno));
                 cmbUtilizador.DropDownStyle = ComboBoxStyle.DropDownList;
             }
                
@@ -235,6 +235,9 @@ namespace QuabeLor.SIGE3.Gestor.Actividades
                 }
             // Handlers react to user changes only after every control is bound.
             _binded = true;
+            // A new enrolment offers the levels and classes of the activity shown.
+            if (Item.ActividadeTurma == null)
+                cmbActividade_SelectedIndexChanged(cmbActividade, EventArgs.Empty);
         }
 
     }

@@ -127,5 +127,55 @@ namespace QuabeLor.Tests.School
                 a.Purge();
             }
         }
+
+        /// <summary>J187: Novo in a user's enrolments opens the record, whose activity offers its classes; Novo in a class's
+        /// enrolments offers the pupils.</summary>
+        [Fact]
+        public void InscricaoNovaDoUtilizadorEDaTurma()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var a = new Actividade { Nome = Novo("Judo ") };
+            Assert.True(a.Insert() > 0);
+            var nivel = new ActividadeNivel(db) { Nome = Novo("Nível "), refActividade = a.ID };
+            Assert.True(nivel.Insert() > 0);
+            var turma = new ActividadeTurma(db) { Nome = Novo("Turma "), refNivel = nivel.ID };
+            Assert.True(turma.Insert() > 0);
+            var aluno = new Utilizador(db) { Codigo = Novo("a"), Nome = Novo("Aluno "), Tipo = UtilizadorTipos.Aluno };
+            Assert.True(aluno.Insert() > 0);
+            bool turmaOferecida = false, alunoOferecido = false;
+            System.Func<System.Windows.Forms.Control, System.Windows.Forms.ToolStripItem> novo = lv => ((lvUtilizadorInscricaoActividade)lv).Tools.Items
+                .Cast<System.Windows.Forms.ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo);
+            try
+            {
+                Ecras.Correr(() => lvUtilizadorInscricaoActividade.ShowByUser(aluno),
+                    Ecras.Em<lvUtilizadorInscricaoActividade>(lv => Ecras.Clicar(lv, () => novo(lv).PerformClick())),
+                    Ecras.Em<ivUtilizadorInscricaoActividade>(iv =>
+                    {
+                        var actividades = Ecras.Campo<CComboBox>(iv, "cmbActividade");
+                        actividades.SelectedItem = actividades.Items.Cast<Actividade>().Single(x => x.ID == a.ID);
+                        turmaOferecida = Ecras.Campo<CComboBox>(iv, "cmbTurma").Items.Cast<ActividadeTurma>().Any(t => t.ID == turma.ID);
+                        Ecras.Fechar(iv);
+                    }),
+                    Ecras.Em<lvUtilizadorInscricaoActividade>(lv => Ecras.Fechar(lv)));
+                Ecras.Correr(() => lvUtilizadorInscricaoActividade.ShowInscritosByActividadeTurma(turma),
+                    Ecras.Em<lvUtilizadorInscricaoActividade>(lv => Ecras.Clicar(lv, () => novo(lv).PerformClick())),
+                    Ecras.Em<ivUtilizadorInscricaoActividade>(iv =>
+                    {
+                        alunoOferecido = Ecras.Campo<CComboBox>(iv, "cmbUtilizador").Items.Cast<Utilizador>().Any(u => u.ID == aluno.ID);
+                        Ecras.Fechar(iv);
+                    }),
+                    Ecras.Em<lvUtilizadorInscricaoActividade>(lv => Ecras.Fechar(lv)));
+                Assert.True(turmaOferecida);
+                Assert.True(alunoOferecido);
+            }
+            finally
+            {
+                aluno.Filiacao.Purge(); aluno.Purge();
+                turma.Purge();
+                nivel.Purge();
+                a.Purge();
+            }
+        }
     }
 }
