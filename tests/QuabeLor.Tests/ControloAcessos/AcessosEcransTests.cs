@@ -149,6 +149,34 @@ namespace QuabeLor.Tests.ControloAcessos
             lotacao.Purge(); grupo.Purge();
         }
 
+        /// <summary>J198: a place added to a new group limit (the group's Lotação, Novo) is kept with the limit saved by Ok.</summary>
+        [Fact]
+        public void J198_LocalDeUmaLotacaoNova()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var grupo = new UtilizadorGrupo(db) { Nome = Nome("Grupo ") };
+            var local = new AcessoLocal(db) { Nome = Nome("Ginasio ") };
+            Assert.True(grupo.Insert() > 0 && local.Insert() > 0);
+            Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais.lvLotacaoGrupo.ShowbyGrupo(grupo),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais.lvLotacaoGrupo>(lv => Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo).PerformClick())),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais.ivLotacaoGrupo>(iv => Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btAddLocal").PerformClick())),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais.Locais.ucAcessoLocalLotacao>(uc =>
+                {
+                    var cb = Ecras.Campo<ComboBox>(uc, "cbLocal");
+                    cb.SelectedIndex = Enumerable.Range(0, cb.Items.Count).First(i => cb.GetItemText(cb.Items[i]) == local.Nome);
+                    Ecras.Clicar(uc, () => Ecras.Campo<Button>(uc.FindForm(), "botOk").PerformClick());
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais.ivLotacaoGrupo>(iv => Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick())),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais.lvLotacaoGrupo>(lv => Ecras.Fechar(lv)));
+            var lotacao = AcessoLotacaoGrupoUtilizadorList.GetbyGrupo(grupo).Cast<AcessoLotacaoGrupoUtilizador>().Single();
+            var locais = new AcessoLocalLotacaoList(db);
+            locais.SelectByrefAcessoLotacao(lotacao.ID);
+            var ligado = locais.Cast<AcessoLocalLotacao>().Single();
+            Assert.Equal(local.ID, ligado.refAcessoLocal);
+            ligado.Purge(); lotacao.Purge(); local.Purge(); grupo.Purge();
+        }
+
         /// <summary>J202: the zones screen shows the zones in its grid.</summary>
         [Fact]
         public void J202_ZonasNaGrelha()

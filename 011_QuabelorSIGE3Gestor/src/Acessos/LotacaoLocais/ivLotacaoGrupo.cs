@@ -81,6 +81,8 @@ namespace QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais
 
         private void btAddLocal_Click(object sender, EventArgs e)
         {
+            // A new limit is stored first (as ivAgenda does), so the place is linked to its ID.
+            if (this.Item.ID == 0) this.Item.InsertTemp();
             AcessoLocalLotacao ALL = frmAcessoLocalLotacao.Insert(this.Item);
             if (ALL != null) this.Locais.Add(ALL);
             // The grid is rebound after every change so it shows the current list.
