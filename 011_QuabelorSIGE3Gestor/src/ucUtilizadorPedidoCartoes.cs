@@ -105,7 +105,7 @@ namespace QuabeLor.SIGE3.Gestor
             base.grid.Columns.Clear();
             base.grid.Columns.Add("1", QuabeLor.Strings.MioResources.Nome);
             base.grid.Columns.Add("2", QuabeLor.Strings.MioResources.Grupo);
-            DataGridViewImageColumn imgColumn = new DataGridViewImageColumn();
+            DataGridViewCheckBoxColumn imgColumn = new DataGridViewCheckBoxColumn();
             imgColumn.HeaderText = QuabeLor.Strings.MioResources.Foto;
             imgColumn.SortMode = DataGridViewColumnSortMode.Automatic;
             base.grid.Columns.Add(imgColumn);

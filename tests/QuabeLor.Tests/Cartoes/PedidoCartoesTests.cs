@@ -82,5 +82,36 @@ namespace QuabeLor.Tests.Cartoes
                 Directory.Delete(dir, true);
             }
         }
+
+        /// <summary>J176: the request cart's users (frmUtilizadorPedidoCartoes' last page) are drawn, the Foto column telling
+        /// whether each has a photo.</summary>
+        [Fact]
+        public void CarrinhoDesenhaOsUtilizadores()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var u = new Utilizador(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 8), Nome = "Sem Foto" };
+            Assert.True(u.Insert() > 0);
+            try
+            {
+                using (var f = new QuabeLor.SIGE3.Gestor.frmUtilizadorPedidoCartoes())
+                {
+                    var uc = QuabeLor.Tests.Forms.Ecras.Campo<QuabeLor.SIGE3.Gestor.ucUtilizadorPedidoCartoes>(f, "ucUtilizadorPedidoCartoes1");
+                    var lista = new UtilizadorList(db);
+                    lista.Add(u);
+                    uc.Lista = lista;
+                    uc.RefreshGrid();
+                    f.Show();
+                    var grid = QuabeLor.Tests.Forms.Ecras.Campo<System.Windows.Forms.DataGridView>(uc, "grid");
+                    using (var b = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                        grid.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, b.Width, b.Height));
+                    Assert.Equal(false, grid.Rows[0].Cells[2].FormattedValue);
+                }
+            }
+            finally
+            {
+                u.Filiacao.Purge(); u.Purge();
+            }
+        }
     }
 }
