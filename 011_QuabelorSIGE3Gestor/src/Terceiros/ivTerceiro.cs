@@ -309,9 +309,10 @@ namespace QuabeLor.SIGE3.Gestor.Terceiros
             Terceiro oldTerceiro = Terceiro.GetByID(Item.ID);
 
             Terceiro t = new Terceiro(Sige3AppBase.Database);
-            // t refers to Item itself, so this marks the item being saved as a client.
+            // t refers to Item itself, so this marks the item being saved as a client; a supplier stays a supplier.
             t = Item;
-            t.Tipo = TerceiroTipos.Cliente;
+            if (t.Tipo != TerceiroTipos.Fornecedor)
+                t.Tipo = TerceiroTipos.Cliente;
 
             if (Item.Conta == null)
             {

@@ -227,6 +227,30 @@ namespace QuabeLor.Tests.Produtos
             Assert.Equal(TerceiroTipos.Fornecedor.ToString(), tipo);
         }
 
+        /// <summary>J233: a supplier made by the tree's Fornecedores list (Novo, its record's Ok) is offered by the product's supplier picker.</summary>
+        [Fact]
+        public void J233_FornecedorNovoNoEscolherFornecedor()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            string nome = "Fornecedor " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Ecras.Correr(() => ListViewer.Show<QuabeLor.SIGE3.Gestor.Terceiros.lvTerceiroFornecedor>(TerceiroFornecedorList.GetFornecedores()),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Terceiros.lvTerceiroFornecedor>(lv => Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo).PerformClick())),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Terceiros.ivTerceiro>(iv =>
+                {
+                    Ecras.Campo<TextBox>(iv, "txtNome").Text = nome;
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Terceiros.lvTerceiroFornecedor>(lv => Ecras.Fechar(lv)));
+            bool oferecido = false;
+            Ecras.Correr(() => new frmUserPicker(UserPickerControl.PickerTipo.Fornecedor).ShowDialog(), Ecras.Em<frmUserPicker>(u =>
+            {
+                oferecido = Ecras.Campo<DataGridView>(u, "grid").Rows.Cast<DataGridViewRow>().Any(r => ((Terceiro)r.DataBoundItem).Nome == nome);
+                Ecras.Fechar(u);
+            }));
+            Assert.True(oferecido);
+        }
+
         /// <summary>J234: Car-park products (a meal menu keeps the car-park tab with its post-paid list).</summary>
         [Fact]
         public void J234_ParquePosPagoNaFichaDoMenu()
