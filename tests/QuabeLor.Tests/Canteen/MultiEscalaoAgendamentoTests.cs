@@ -54,7 +54,8 @@ namespace QuabeLor.Tests.Canteen
                 var escalao = new dbEscalao(db) { Nome = Novo("A ") };
                 Assert.True(escalao.Insert() > 0);
                 var u = NovoUtilizador();
-                u.refEscalao = escalao.ID;
+                // The tier as the user's record keeps it: in the user's school year.
+                u.UtilizadorAnoLectivo.refEscalao = escalao.ID;
                 Assert.True(u.Update());
                 var plano = new Plano(db) { Codigo = Novo("2113"), Nome = "Conta de " + u.Nome };
                 Assert.True(plano.Insert() > 0);

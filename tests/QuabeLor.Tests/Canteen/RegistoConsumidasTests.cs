@@ -27,6 +27,11 @@ namespace QuabeLor.Tests.Canteen
             string nome = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var aluno = new Utilizador(db) { Codigo = nome, Nome = nome };
             aluno.Insert();
+            // The tier as the user's record keeps it: in the user's school year.
+            var escalao = new QuabeLor.Business.Escaloes.dbEscalao(db) { Nome = nome };
+            escalao.Insert();
+            aluno.UtilizadorAnoLectivo.refEscalao = escalao.ID;
+            aluno.Update();
             var cantina = new Refeitorio(db) { Nome = nome };
             cantina.Insert();
             var periodo = new Periodo(db) { Nome = nome };
@@ -42,7 +47,12 @@ namespace QuabeLor.Tests.Canteen
                 // The tiers' page lists them by name, its only column.
                 var escaloes = (DataGridView)typeof(FrmRegistoReceicoesConsumidas).GetField("gridEscaloes", bf).GetValue(frm);
                 Assert.Equal(new[] { "Nome" }, escaloes.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName));
+                // The users' page offers the users of the tier chosen.
+                escaloes.ClearSelection();
+                escaloes.Rows.Cast<DataGridViewRow>().Single(r => ((QuabeLor.Business.Escaloes.dbEscalao)r.DataBoundItem).ID == escalao.ID).Selected = true;
+                typeof(FrmRegistoReceicoesConsumidas).GetMethod("wpUtilizadores_ShowFromNext", bf).Invoke(frm, new object[] { null, EventArgs.Empty });
                 var seletor = typeof(FrmRegistoReceicoesConsumidas).GetField("userSelector1", bf).GetValue(frm);
+                Assert.Contains(((UserSelector)seletor).listaPermitida.Utilizadores, u => u.ID == aluno.ID);
                 var grelha = (DataGridView)typeof(UserSelector).GetField("usersGrid1", bf).GetValue(seletor);
                 ((UsersGrid)grelha).ShowList(new UtilizadorList(db) { aluno });
                 grelha.Rows[0].Selected = true;

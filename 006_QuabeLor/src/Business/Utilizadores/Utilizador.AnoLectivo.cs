@@ -22,6 +22,15 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
+        /// O escalão do utilizador no ano lectivo activo (UtilizadorAnoLectivo), onde a ficha do utilizador o escreve.
+        /// </summary>
+        public new long refEscalao
+        {
+            get { return UtilizadorAnoLectivo.refEscalao; }
+            set { UtilizadorAnoLectivo.refEscalao = value; }
+        }
+
+        /// <summary>
         /// O escalão alternativo e as autorizações de saída do utilizador no ano lectivo activo (UtilizadorAnoLectivo),
         /// como os escreve o editor de várias fichas das refeições.
         /// </summary>
