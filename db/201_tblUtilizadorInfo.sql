@@ -1,5 +1,5 @@
 -- tblUtilizadorInfo: a read-only view of the users for the user lists (first group's name, third party's code, the
--- number of the user's card as Utilizador.Cartao picks it (the first active, else the first), the escalão's name), with
+-- number of the user's card as Utilizador.Cartao picks it (the first active, else the first), the escalão's name in the school year in force), with
 -- the procedures the lists call (see 006_QuabeLor/src/Data/Sige3/tblIva.cs for the pattern)
 CREATE VIEW tblUtilizadorInfo AS
 SELECT u.UtilizadorID, u.Codigo, u.Processo, u.Nome, u.NomeCompleto, u.BI, u.Tipo, u.Estado,
@@ -7,7 +7,9 @@ SELECT u.UtilizadorID, u.Codigo, u.Processo, u.Nome, u.NomeCompleto, u.BI, u.Tip
     WHERE ug.refUtilizador = u.UtilizadorID AND ug.deleted = 0 ORDER BY ug.UtilizadorGruposID LIMIT 1) AS Grupo,
   t.Codigo AS TerceiroCodigo,
   IFNULL((SELECT c.CardNumber FROM tblCartao c WHERE c.refUtilizador = u.UtilizadorID AND c.deleted = 0 ORDER BY c.Estado <> 0, c.CartaoID LIMIT 1), 0) AS CardNumber,
-  (SELECT e.Nome FROM tblEscaloes e WHERE e.EscalaoID = u.refEscalao AND e.deleted = 0) AS Escalao, u.deleted
+  (SELECT e.Nome FROM tblUtilizadorAnoLectivo a JOIN tblEscaloes e ON e.EscalaoID = a.refEscalao AND e.deleted = 0
+    WHERE a.refUtilizador = u.UtilizadorID AND a.deleted = 0 AND a.refAnoLectivo = (SELECT y.ID FROM tblAnoLectivo y
+      WHERE y.deleted = 0 AND y.Activo <> 0 AND y.Inicio <= NOW() AND y.Fim >= NOW() ORDER BY y.Inicio DESC LIMIT 1) LIMIT 1) AS Escalao, u.deleted
 FROM tblUtilizador u LEFT JOIN tblTerceiro t ON t.TerceiroID = u.refTerceiro;
 DELIMITER //
 CREATE PROCEDURE tblUtilizadorInfo_Select(IN p_ID BIGINT) SELECT * FROM tblUtilizadorInfo WHERE UtilizadorID = p_ID AND deleted = 0 //

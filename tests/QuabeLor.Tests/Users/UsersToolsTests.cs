@@ -129,6 +129,7 @@ namespace QuabeLor.Tests.Users
             inscrito.Update(); fora.Update();
             var ual = UtilizadorAnoLectivoList.GetByForcedUserAno(inscrito.ID, ano.ID);
             Assert.Equal(0, ual.ID);
+            ual.refEscalao = esc.ID;
             Assert.True(ual.Insert() > 0);
 
             var l = new UtilizadorList(db);
