@@ -149,6 +149,16 @@ namespace QuabeLor.Tests.ControloAcessos
             lotacao.Purge(); grupo.Purge();
         }
 
+        /// <summary>J194: Utilizadores Dentro's Imprimir prints the installation's report 1206 of the locals and the users inside.</summary>
+        [Fact]
+        public void J194_UtilizadoresDentroImprime()
+        {
+            TestApp.Start();
+            Assert.NotNull(QuabeLor.Business.Relatorios.Relatorio.GetByCodigo(Sige3AppBase.Database, 1206));
+            using (var f = new QuabeLor.SIGE3.Gestor.Acessos.frmUtilizadoresDentro())
+                typeof(QuabeLor.SIGE3.Gestor.Acessos.frmUtilizadoresDentro).GetMethod("mioPrint_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+        }
+
         /// <summary>J198: a place added to a new group limit (the group's Lotação, Novo) is kept with the limit saved by Ok.</summary>
         [Fact]
         public void J198_LocalDeUmaLotacaoNova()
