@@ -312,6 +312,28 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(adulto.ID, ((AcessosAcompanhados)lv.CreateItem()).refUtilizadorAcompanhante);
         }
 
+        /// <summary>J171: Saida Acompanhada's new exit offers as the escorted the pupils of the pupils' groups, an imported one (Tipo 0) too.</summary>
+        [Fact]
+        public void SaidaAcompanhadaOfereceOsAlunosDosGrupos()
+        {
+            TestApp.Start();
+            var g = new UtilizadorGrupo { Nome = Novo("Turma "), Tipo = Types.Enums2.UtilizadorGrupoTipos.Aluno };
+            Assert.True(g.Insert() > 0);
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("Importado ") };
+            u.Grupos.AddGrupo(g);
+            Assert.True(u.Insert() > 0);
+            bool oferecido = false;
+            QuabeLor.Tests.Forms.Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Adultos.Ferramentas.lvSaidaAcompanhada.ShowAll(),
+                QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Adultos.Ferramentas.lvSaidaAcompanhada>(lv => QuabeLor.Tests.Forms.Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo).PerformClick())),
+                QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Adultos.Ferramentas.ivSaidaAcompanhada>(iv =>
+                {
+                    oferecido = QuabeLor.Tests.Forms.Ecras.Campo<QuabeLor.Forms.NewForms.CommonControls.CComboBoxSpeed>(iv, "cbxAcompanhado").ComboBox.Items.OfType<Utilizador>().Any(x => x.ID == u.ID);
+                    QuabeLor.Tests.Forms.Ecras.Fechar(iv);
+                }),
+                QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Adultos.Ferramentas.lvSaidaAcompanhada>(lv => QuabeLor.Tests.Forms.Ecras.Fechar(lv)));
+            Assert.True(oferecido);
+        }
+
         /// <summary>J150: a user's support articles; the same product twice in one school year is refused.</summary>
         [Fact]
         public void SupportArticlesOfAUserOneAProductAYear()

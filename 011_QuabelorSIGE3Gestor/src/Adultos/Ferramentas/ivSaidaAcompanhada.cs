@@ -35,7 +35,7 @@ namespace QuabeLor.SIGE3.Gestor.Adultos.Ferramentas
             // Each combo takes a loader for its list and a callback for its search dialog. The
             // accompanied side offers students only, and the companion side offers everyone who is
             // not a student.
-            cbxAcompanhado.Bind(Item, "refUtilizadorAcompanhado", "Nome", () => Business.Utilizadores.UtilizadorList.GetByTipo(Business.Utilizadores.UtilizadorTipos.Aluno), () => sbUtilizadores());
+            cbxAcompanhado.Bind(Item, "refUtilizadorAcompanhado", "Nome", () => Business.Utilizadores.UtilizadorList.SelectByGrupoTipo(Sige3.Business.Sige3AppBase.Database, Types.Enums2.UtilizadorGrupoTipos.Aluno), () => sbUtilizadores());
             cbxAcompanhante.Bind(Item, "refUtilizadorAcompanhante", "Nome", () => Business.Utilizadores.UtilizadorList.SelectByNotTipo(Sige3.Business.Sige3AppBase.Database, Business.Utilizadores.UtilizadorTipos.Aluno), () => sbAcompanhantes());
             // The search button here opens the full relationship manager rather than returning a
             // picked user.
