@@ -70,7 +70,8 @@ namespace QuabeLor.Tests.Partners
             var entrada = QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("QuabeLor.Partners.TempoReal2000.Perfis.lvTR2000Perfis.ShowAll");
             Assert.Contains(EcrasGestor.Listar<lvTR2000Perfis>(() => entrada.Invoke(null, null)), x => ((TR2000Perfil)x).ID == perfil.ID && ((TR2000Perfil)x).Nome == "Perfil TR " + n);
 
-            var u = new Utilizador(db) { Nome = "TR " + n, Processo = n, ChaveTr2000 = n.ToString(), ChaveCodutiTr2000 = n.ToString() };
+            // Its keys in TR2000 are its Processo ("Utiliza Chave Processo TR2000", below).
+            var u = new Utilizador(db) { Nome = "TR " + n, Processo = n };
             Assert.True(u.Insert() > 0);
             var porta = new AcessoPonto(db) { Nome = "Porta TR " + n };
             porta.Insert();
@@ -81,6 +82,7 @@ namespace QuabeLor.Tests.Partners
 
             var integracoes = MioApplication.SIGE.Params.Integracoes;
             (integracoes.TR2000 ?? (integracoes.TR2000 = new MioTR2000Parameters())).TRusasql = true;
+            integracoes.TR2000.TRUsaChaveLoguti = true;
             integracoes.ConectTr2000 = Ligacao();
             bool exportou = false;
             var ecra = new Timer { Interval = 200 };
