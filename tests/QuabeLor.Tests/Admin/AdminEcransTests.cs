@@ -350,6 +350,26 @@ namespace QuabeLor.Tests.Admin
             tr.Purge(); mb.Purge();
         }
 
+        /// <summary>J303: Novo in each processing agenda's list opens a slot (day 1 of the month) that its Ok saves in that list.</summary>
+        [Fact]
+        public void AgendaNovaDeCadaLista()
+        {
+            TestApp.Start();
+            foreach (var e in new[] { "Tordelio.lvTordelioAgendas", "TR2000.lvTR2000Agendas", "Multibanco.lvMBAgendas", "Pontos.lvPontosAgendas", "QuiosqueVenda.lvQuiosqueVenda" })
+            {
+                int antes = -1, depois = -1;
+                Ecras.Correr(() => MenuGestor.GetEntrada("~Agenda." + e + ".ShowAll").Invoke(null, null),
+                    Ecras.Em<QuabeLor.SIGE3.Gestor.Agenda.Tordelio.lvAgenda>(lv =>
+                    {
+                        antes = lv.List.Count;
+                        Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo).PerformClick());
+                    }),
+                    Ecras.Em<QuabeLor.SIGE3.Gestor.Agenda.ivAgenda>(iv => Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick())),
+                    Ecras.Em<QuabeLor.SIGE3.Gestor.Agenda.Tordelio.lvAgenda>(lv => { depois = lv.List.Count; Ecras.Fechar(lv); }));
+                Assert.Equal(antes + 1, depois);
+            }
+        }
+
         /// <summary>J304: the portal news list of the menu.</summary>
         [Fact]
         public void NoticiasDoPortal()
@@ -359,6 +379,34 @@ namespace QuabeLor.Tests.Admin
             Assert.True(n.Insert() > 0);
             var lista = Abrir<PortalInformacao>(new QuabeLor.SIGE3.Gestor.InfoPortal.lvPortalInformacao(), () => { var l = new PortalInformacaoList(Sige3AppBase.Database); l.SelectAll(); return l; });
             Assert.Equal("Aulas", lista.Single(x => x.ID == n.ID).Texto);
+            n.Purge();
+        }
+
+        /// <summary>J304: a notice made by the menu list's Novo is saved with the title and text typed; the next Novo opens empty.</summary>
+        [Fact]
+        public void NoticiaNovaGravaOTextoEscrito()
+        {
+            TestApp.Start();
+            string titulo = Novo("Noticia ");
+            System.Func<ListViewer, ToolStripItem> novo = lv => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo);
+            string segundo = null;
+            Ecras.Correr(() => MenuGestor.GetEntrada("~InfoPortal.lvPortalInformacao.ShowAll").Invoke(null, null),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.InfoPortal.lvPortalInformacao>(lv => Ecras.Clicar(lv, () => novo(lv).PerformClick())),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.InfoPortal.ivPortalInformacao>(iv =>
+                {
+                    Ecras.Campo<TextBox>(iv, "txtTitulo").Text = titulo;
+                    Ecras.Campo<TextBox>(iv, "txtTexto").Text = "Aulas";
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.InfoPortal.lvPortalInformacao>(lv => Ecras.Clicar(lv, () => novo(lv).PerformClick())),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.InfoPortal.ivPortalInformacao>(iv => { segundo = Ecras.Campo<TextBox>(iv, "txtTitulo").Text; Ecras.Fechar(iv); }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.InfoPortal.lvPortalInformacao>(lv => Ecras.Fechar(lv)));
+            var l = new PortalInformacaoList(Sige3AppBase.Database);
+            l.SelectAll();
+            var n = l.Single(x => x.Titulo == titulo);
+            Assert.Equal("Aulas", n.Texto);
+            Assert.Equal("", segundo);
             n.Purge();
         }
 
