@@ -36,10 +36,10 @@ namespace QuabeLor.Tests.Reports
         /// <summary>
         /// J054: a letter made from a PDF (rptCartasPDF, as frmImprimirCarta prints a letter with a Ficheiro) is stamped
         /// with the pupil's address and handed to Ghostscript (gsdll32.dll, Debian's libgs), which renders it (with the
-        /// address on its blank page) beside the stamped copy.
+        /// address on its blank page) beside the stamped copy; the rendered page is a job on the default printer.
         /// </summary>
         [Fact]
-        public void ALetterFromAPdfIsStampedAndRendered()
+        public void ALetterFromAPdfIsStampedRenderedAndPrinted()
         {
             Taloes.Preparar();
             string modelo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "J054carta.pdf");
@@ -50,6 +50,7 @@ namespace QuabeLor.Tests.Reports
             var aluno = new PIUtilizador(Sige3AppBase.Database) { Nome = "Aluno", Rua = "Rua do Aluno, 3", Localidade = "Lisboa", CodigoPostal = "1000", CodigoPostalExtencao = "001" };
             string pasta = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
             int antes = System.IO.Directory.GetFiles(pasta, "temp.pdf*.jpg").Length;
+            int trabalhos = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").Length;
 
             new rptCartasPDF(carta, aluno, PIDestinatario.PreInscrito).print();
 
@@ -60,6 +61,7 @@ namespace QuabeLor.Tests.Reports
             foreach (string f in imagens) System.IO.File.Delete(f);
             Assert.Equal(antes + 1, imagens.Length);
             Assert.True(tinta > 0);
+            Assert.Equal(trabalhos + 1, System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").Length);
         }
 
         /// <summary>

@@ -48,5 +48,31 @@ namespace QuabeLor.Tests.Reports
             Assert.Contains("Rua do Cliente, 2", texto);
             Assert.Contains("Caderno", texto);
         }
+
+        /// <summary>
+        /// J035 (issue 45): a user's top-up printed as ivCarregamento prints it (Print2 with the printer chosen in its
+        /// dialog) is an A4 page with the user and the top-up's line on it.
+        /// </summary>
+        [Fact]
+        public void ATopUpPrintedFromItsDialogHasItsUserAndLine()
+        {
+            Taloes.Preparar();
+            var db = Sige3AppBase.Database;
+            var td = new TipoDocumento(db) { Codigo = "NC", Nome = "Carregamento", Tipo = TiposDocumento.NotaDeCarregamento };
+            Assert.True(td.Insert() > 0);
+            var serie = new TipoDocumentoSerie(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 6), Nome = "Série", refTipoDocumento = td.ID, Copias = 1 };
+            Assert.True(serie.Insert() > 0);
+            var aluno = new QuabeLor.Business.Utilizadores.Utilizador(db) { Nome = "Aluno J035" };
+            Assert.True(aluno.Insert() > 0);
+            var doc = new Documento(db) { Data = DateTime.Now, refTipoDocumentoSerie = serie.ID, refUtilizador = aluno.ID };
+            Assert.True(doc.Insert() > 0);
+            Assert.True(new DocumentoLinha(db) { refDocumento = doc.ID, Tipo = DocumentoLinhaTipos.Carregamento, Descricao = "Carregamento de cartão", Quant = 1, PrecoUnitario = 20m, IvaIncluido = true }.Insert() > 0);
+
+            var impressora = A4.ParaFicheiro("J035carregamento");
+            NewDocumento_Print.Print2(Documento.GetByID(doc.ID), new QuabeLor.Print.ReportSettings(impressora, false, QuabeLor.Print.SettingsTipos.PrintDialog));
+            string texto = A4.Texto(impressora);
+            Assert.Contains("Aluno J035", texto);
+            Assert.Contains("Carregamento de cartão", texto);
+        }
     }
 }

@@ -281,6 +281,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                         break;
                     case TiposDocumento.RECIBOESTORNO:
                     case TiposDocumento.Recibo:
+                    case TiposDocumento.NotaDeCarregamento:
                         p = new Draw(e.Graphics);
 
                         PrintVendaDinheiro();
@@ -2366,6 +2367,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                         break;
                     case TiposDocumento.RECIBOESTORNO:
                     case TiposDocumento.Recibo:
+                    case TiposDocumento.NotaDeCarregamento:
                         PrintVendaDinheiro();
                         break;
                 }

@@ -327,6 +327,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                                 PrintFactura();
                                 break;
                             case TiposDocumento.Recibo:
+                            case TiposDocumento.NotaDeCarregamento:
                             case TiposDocumento.Divida:
                             case TiposDocumento.NotaDevolucao:
                             case TiposDocumento.GuiaRemessa:
@@ -2033,6 +2034,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                                 PrintFactura();
                                 break;
                             case TiposDocumento.Recibo:
+                            case TiposDocumento.NotaDeCarregamento:
                             case TiposDocumento.Divida:
                             case TiposDocumento.NotaDevolucao:
                             case TiposDocumento.GuiaRemessa:

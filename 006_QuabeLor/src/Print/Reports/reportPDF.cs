@@ -259,8 +259,8 @@ namespace QuabeLor.Print.Reports
 
 
         /// <summary>
-        /// Renders the PDF to a JPEG with the Ghostscript wrapper; on Windows it returns silently when
-        /// gsdll32.dll is not beside the executable (on Linux QuabeLor.dll.config maps it to Debian's libgs).
+        /// Renders the PDF to a JPEG with the Ghostscript wrapper and prints that image; on Windows it returns silently
+        /// when gsdll32.dll is not beside the executable (on Linux QuabeLor.dll.config maps it to Debian's libgs).
         /// </summary>
         public void PrintDoc(string filename)
         {
@@ -291,6 +291,15 @@ namespace QuabeLor.Print.Reports
                 }
 
                 rtn = converter.Convert(fi.FullName, jpgfname);
+
+                // The rendered page goes to the default printer, filling the sheet.
+                if (rtn)
+                {
+                    PrintDocument pd = new PrintDocument();
+                    pd.DocumentName = fi.Name;
+                    pd.PrintPage += (s, e) => { using (System.Drawing.Image img = System.Drawing.Image.FromFile(jpgfname)) e.Graphics.DrawImage(img, e.PageBounds); };
+                    pd.Print();
+                }
         }
 
         /// <summary>
