@@ -27,7 +27,7 @@ namespace QuabeLor
         {
             System.Globalization.CultureInfo ciCurr = System.Globalization.CultureInfo.CurrentCulture;
             int weekNum = ciCurr.Calendar.GetWeekOfYear(dtPassed,
-                System.Globalization.CalendarWeekRule.FirstFullWeek,
+                System.Globalization.CalendarWeekRule.FirstDay,
                 DayOfWeek.Monday);
             return weekNum;
         }

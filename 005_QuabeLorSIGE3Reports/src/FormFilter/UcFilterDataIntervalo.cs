@@ -96,8 +96,8 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
                     pDiaHoraLimite.Visible = false;
                     rbEntreDatas.Checked = true;
                     // Assigning Checked = true to a button that is already checked raises no
-                    // CheckedChanged, so the panel is shown here as well.
-                    pDiaLimite.Visible = true;
+                    // CheckedChanged, so the panel is shown and the dates taken from its pickers here.
+                    rbEntreDatas_CheckedChanged(null, null);
                 }
             }
             else

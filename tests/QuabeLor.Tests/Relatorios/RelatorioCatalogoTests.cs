@@ -126,5 +126,34 @@ namespace QuabeLor.Tests.Relatorios
             Assert.NotNull(escolhida);
             Assert.Equal(escolhida.PaperSizes[0].Width, escolhida.DefaultPageSettings.PaperSize.Width);
         }
+
+        /// <summary>
+        /// J010 (issue 45): a report with a date filter chosen in the catalogue from the menu filters by the dates its
+        /// pickers show (today, Entre Datas), and Por Semana gives the week that holds today.
+        /// </summary>
+        [Fact]
+        public void CatalogueFiltersByTheDatesShown()
+        {
+            TestApp.Start();
+            DateTime[] entreDatas = null, semana = null;
+            using (Dialogos.Quando<frmReports>(f =>
+            {
+                var cb = (ComboBox)f.Controls.Find("cbRPTGroups", true)[0];
+                var dg = (DataGridView)f.Controls.Find("dg1", true)[0];
+                cb.SelectedItem = cb.Items.Cast<ReportGrupo>().First(g => g.Tipo == ReportGrupoTipos.Codigo && g.ID == (int)QuabeLor.SIGE3.Reports.RPTBase.RPTGroups.Financeiro);
+                dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => ((Report)r.DataBoundItem).Classe is QuabeLor.SIGE3.Reports.Financeiros.CartaPendentes.rptcartapendentes).Cells[0];
+                var uc = ucFilterDataIntervalo.Instance;
+                entreDatas = new[] { uc.DataDe, uc.DataA };
+                ((RadioButton)uc.Controls.Find("rbSemana", true)[0]).Checked = true;
+                semana = new[] { uc.DataDe, uc.DataA };
+                f.Enabled = true;
+                f.Close();
+            }))
+                QuabeLor.SIGE3.Gestor.MenuGestor.GetEntrada("QuabeLor.SIGE3.Reports.FormFilter.frmReports.Run").Invoke(null, null);
+
+            DateTime hoje = Sige3AppBase.Now.Date;
+            Assert.Equal(new[] { hoje, hoje }, entreDatas.Select(d => d.Date).ToArray());
+            Assert.InRange(hoje, semana[0], semana[1]);
+        }
     }
 }
