@@ -268,6 +268,8 @@ namespace QuabeLor.Tests.Produtos
                 Ecras.Em<QuabeLor.SIGE3.Gestor.Terceiros.ivTerceiro>(iv =>
                 {
                     Ecras.Campo<TextBox>(iv, "txtNome").Text = nome;
+                    // a NIF of its own: a supplier's Ok asks first when another third party has the same NIF (an empty one too)
+                    Ecras.Campo<TextBox>(iv, "txtNif").Text = "9" + (Math.Abs(nome.GetHashCode()) % 100000000).ToString("00000000");
                     iv.FindForm().ValidateChildren();
                     Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
                 }),
