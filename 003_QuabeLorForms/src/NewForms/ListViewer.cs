@@ -199,10 +199,11 @@ namespace QuabeLor.Forms.NewForms
             ItemViewerType = typeof(Iv);
         }
 
-        /// <summary>O registo seleccionado.</summary>
+        /// <summary>O registo seleccionado: a linha seleccionada (as listas que escolhem a sua linha com Selected, como a
+        /// conta corrente a última), ou, sem uma só, a linha corrente.</summary>
         protected override object Obj
         {
-            get { return Grid.CurrentRow == null ? null : Grid.CurrentRow.DataBoundItem; }
+            get { return Grid.SelectedRows.Count == 1 ? Grid.SelectedRows[0].DataBoundItem : Grid.CurrentRow == null ? null : Grid.CurrentRow.DataBoundItem; }
             set
             {
                 // Uma lista dada (ShowForm) passa a ser a lista mostrada, salvo se o ecrã já tem o método que a lê (que os

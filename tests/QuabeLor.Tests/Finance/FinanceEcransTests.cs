@@ -82,6 +82,26 @@ namespace QuabeLor.Tests.Finance
             Assert.Equal(conta.ID, ((PlanoCC)lv.CreateItem()).refPlano);
         }
 
+        /// <summary>J270: the current account opens on its last movement (lvPlanoCC selects it), and Ver Documento shows
+        /// that movement's document, not the first movement's.</summary>
+        [Fact]
+        public void VerDocumentoDoMovimentoSeleccionado()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var conta = NovaConta(PlanoTipos.Caixa);
+            Assert.True(new PlanoCC(db) { refPlano = conta.ID, Data = DateTime.Now.AddDays(-2), Descricao = "Saldo inicial", Valor = 5m }.Insert() > 0);
+            var doc = new Documento(db) { Data = DateTime.Now, refTipoDocumentoSerie = NovaSerie(TiposDocumento.NotaDeCarregamento).ID };
+            Assert.True(doc.Insert() > 0);
+            Assert.True(new PlanoCC(db) { refPlano = conta.ID, Data = DateTime.Now, Descricao = "Carregamento", Valor = 10m, refDocumento = doc.ID }.Insert() > 0);
+            string previsto = null;
+            Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Planos.CC.lvPlanoCC.ShowByPlano(conta),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Planos.CC.lvPlanoCC>(lv => Ecras.Clicar(lv, () => lv.Tools.Items.Cast<System.Windows.Forms.ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.VerDocumento).PerformClick())),
+                Ecras.Em<QuabeLor.Print.PrintPreview>(f => { previsto = f.Text; f.Close(); }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Planos.CC.lvPlanoCC>(lv => Ecras.Fechar(lv)));
+            Assert.Equal("SIGE-" + Documento.GetByID(doc.ID).Descricao, previsto);
+        }
+
         /// <summary>J271: a transfer between two cash accounts, in the series of the miscellaneous operations.</summary>
         [Fact]
         public void TransferenciaEntreCaixas()
