@@ -327,7 +327,6 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                                 PrintFactura();
                                 break;
                             case TiposDocumento.Recibo:
-                            case TiposDocumento.NotaDeCarregamento:
                             case TiposDocumento.Divida:
                             case TiposDocumento.NotaDevolucao:
                             case TiposDocumento.GuiaRemessa:
@@ -348,6 +347,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                                 break;
                             case TiposDocumento.GuiaTransferenciaArmazem:
                             case TiposDocumento.FacturaReciboRenda:
+                            case TiposDocumento.NotaDeCarregamento:
                                 PrintVendaDinheiro();
                                 break;
                             case TiposDocumento.FacturaExport:  
@@ -2034,7 +2034,6 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                                 PrintFactura();
                                 break;
                             case TiposDocumento.Recibo:
-                            case TiposDocumento.NotaDeCarregamento:
                             case TiposDocumento.Divida:
                             case TiposDocumento.NotaDevolucao:
                             case TiposDocumento.GuiaRemessa:
@@ -2054,6 +2053,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                                 break;
                             case TiposDocumento.GuiaTransferenciaArmazem:
                             case TiposDocumento.FacturaReciboRenda:
+                            case TiposDocumento.NotaDeCarregamento:
                                 PrintVendaDinheiro();
                                 break;
                             case TiposDocumento.PropostaPedido:
