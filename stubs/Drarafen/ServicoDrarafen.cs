@@ -1,10 +1,11 @@
 // Stand-in for the DRARAFEN ERP web service (SIGE_WS.asmx, namespace http://tempuri.org/) that 009's DRARAFEN client
 // calls: 010's scheduled EnvioDocumentosDrarafen sends the integrated documents (Z_API_INVOICE_REC_WS_V001) and the
 // Gestor's third-party record creates a customer (Z_API_CUSTOMER_WS_V001). URL: the 009 setting
-// QuabeLor_Partners_pt_sellarel_cloud_SIGE_WS (default http://127.0.0.1:8747/SIGE_WS.asmx). A plain HttpListener
-// endpoint on 127.0.0.1 that keeps each customer it is sent and answers the number it gives it (ProximoCliente, then
-// counting up), and keeps each document it is sent, answering "S" (registered), or "E" "Duplicado: Verificar
-// lançamentos anteriores" for a document (type and reference) it was already sent. Any other operation gets a SOAP fault.
+// QuabeLor_Partners_pt_sellarel_cloud_SIGE_WS (http://127.0.0.1:8747/SIGE_WS.asmx in the Host's and the Gestor's
+// .config). A plain HttpListener endpoint on 127.0.0.1 that keeps each customer it is sent and answers the number it
+// gives it (ProximoCliente, then counting up), and keeps each document it is sent, answering "S" (registered), or "E"
+// "Duplicado: Verificar lançamentos anteriores" for a document (type and reference) it was already sent. Any other
+// operation gets a SOAP fault.
 using System;
 using System.Collections.Generic;
 using System.Linq;

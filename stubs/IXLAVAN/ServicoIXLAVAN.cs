@@ -1,7 +1,7 @@
 // Stand-in for the ixlavan schedules SOAP service (wsGestHorarios/Service.asmx, getServicesList) whose employees'
 // services 010's scheduled SelectFromIXLAVAN gives them as access rules (URL: 010's setting
-// QuabeLor_Servers_pt_ixlavan_ghws_Service, default http://127.0.0.1:8764/wsGestHorarios/Service.asmx). A plain
-// HttpListener endpoint on 127.0.0.1 that answers getServicesList with the services a test or a try gives it, one
+// QuabeLor_Servers_pt_ixlavan_ghws_Service, http://127.0.0.1:8764/wsGestHorarios/Service.asmx in the Host's .config). A
+// plain HttpListener endpoint on 127.0.0.1 that answers getServicesList with the services a test or a try gives it, one
 // (employee number, service name and ID) a row. Any other operation gets a SOAP fault.
 using System;
 using System.Collections.Generic;

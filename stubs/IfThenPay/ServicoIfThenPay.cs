@@ -1,10 +1,11 @@
 // Stand-in for the ifthenpay Multibanco payments SOAP service (WsIfmb.asmx, GetPayments) whose payments 010's scheduled
 // IfThenPayImport pays the documents of their references with, through 009's IfThenPayImport (URL: 009's setting
-// QuabeLor_Partners_IfThenPay_WsIfmb, default http://127.0.0.1:8762/IfmbWS/WsIfmb.asmx; key, entity and sub-entity:
-// the IFThenChavebackoffice, IFThenEntidade and IFThenSubEntidade parameters). A plain HttpListener endpoint on
-// 127.0.0.1 that answers GetPayments, with the backoffice key a test or a try gives it, with the payments given of the
-// entity (and sub-entity) asked made between dtHrInicio and dtHrFim (dd-MM-yyyy HH:mm:ss), each as ifthenpay lists it
-// (the value with a decimal comma, the date dd/MM/yyyy HH:mm:ss, CodigoErro 0). Another key or operation gets a SOAP fault.
+// QuabeLor_Partners_IfThenPay_WsIfmb, http://127.0.0.1:8762/IfmbWS/WsIfmb.asmx in the Host's .config; key, entity and
+// sub-entity: the IFThenChavebackoffice, IFThenEntidade and IFThenSubEntidade parameters). A plain HttpListener
+// endpoint on 127.0.0.1 that answers GetPayments, with the backoffice key a test or a try gives it, with the payments
+// given of the entity (and sub-entity) asked made between dtHrInicio and dtHrFim (dd-MM-yyyy HH:mm:ss), each as
+// ifthenpay lists it (the value with a decimal comma, the date dd/MM/yyyy HH:mm:ss, CodigoErro 0). Another key or
+// operation gets a SOAP fault.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -14,7 +14,7 @@ namespace QuabeLor.Partners.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8741/KVSIGE/Import.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/KVSIGE/Import.asmx")]
         public string QuabeLor_Partners_WebReference_Service1 {
             get {
                 return ((string)(this["QuabeLor_Partners_WebReference_Service1"]));
@@ -34,7 +34,8 @@ namespace QuabeLor.Partners.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8743/sap/zulws_dados_picagem")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://erp.university-a.example:8443/sap/bc/srt/rfc/sap/zulws_dados_picagem/100/zulws_d" +
+            "ados_picagem/zulws_dados_picagem")]
         public string QuabeLor_Partners_SAP_assiduidade_ZULWS_DADOS_PICAGEM {
             get {
                 return ((string)(this["QuabeLor_Partners_SAP_assiduidade_ZULWS_DADOS_PICAGEM"]));
@@ -44,7 +45,7 @@ namespace QuabeLor.Partners.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8744/UUExt/UUExt.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://ws-ext.university-b.example/UUExt/UUExt.asmx")]
         public string QuabeLor_Partners_pt_ua_ws_ext_UUExt {
             get {
                 return ((string)(this["QuabeLor_Partners_pt_ua_ws_ext_UUExt"]));
@@ -54,7 +55,7 @@ namespace QuabeLor.Partners.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8745/services/e360/listStudentCodes")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://203.0.113.10/services/e360/listStudentCodes")]
         public string QuabeLor_Partners_E360ListStudentCodes_ListarCodigosAlunosBindingQSService {
             get {
                 return ((string)(this["QuabeLor_Partners_E360ListStudentCodes_ListarCodigosAlunosBindingQSService"]));
@@ -64,7 +65,7 @@ namespace QuabeLor.Partners.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8745/services/e360/studentDetails")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://203.0.113.10/services/e360/studentDetails")]
         public string QuabeLor_Partners_E360ListStudentDetails_DetalheDadosAlunoBindingQSService {
             get {
                 return ((string)(this["QuabeLor_Partners_E360ListStudentDetails_DetalheDadosAlunoBindingQSService"]));
@@ -74,7 +75,7 @@ namespace QuabeLor.Partners.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8762/IfmbWS/WsIfmb.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.ifthenpay.com/IfmbWS/WsIfmb.asmx")]
         public string QuabeLor_Partners_IfThenPay_WsIfmb {
             get {
                 return ((string)(this["QuabeLor_Partners_IfThenPay_WsIfmb"]));
@@ -84,7 +85,7 @@ namespace QuabeLor.Partners.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8742/GPAG_UNICARD_WS")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://academic-dev.example/ng/main/ws/GPAG_UNICARD_WS")]
         public string QuabeLor_Partners_SIGARRA2_GPAG_UNICARD_WSService {
             get {
                 return ((string)(this["QuabeLor_Partners_SIGARRA2_GPAG_UNICARD_WSService"]));
@@ -115,7 +116,7 @@ namespace QuabeLor.Partners.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8747/SIGE_WS.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://cloud.hosting-d.example:44372/SIGE_WS.asmx")]
         public string QuabeLor_Partners_pt_sellarel_cloud_SIGE_WS {
             get {
                 return ((string)(this["QuabeLor_Partners_pt_sellarel_cloud_SIGE_WS"]));

@@ -36,7 +36,7 @@ namespace QuabeLor.Servers.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8748/siag/services/GEDIGenericRecordService")]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://devhost.example:8443/siag/services/GEDIGenericRecordService")]
         public string QuabeLor_Servers_SIAG_RecordServiceService {
             get {
                 return ((string)(this["QuabeLor_Servers_SIAG_RecordServiceService"]));
@@ -46,7 +46,7 @@ namespace QuabeLor.Servers.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8764/wsGestHorarios/Service.asmx")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://schedules.example/wsGestHorarios/Service.asmx")]
         public string QuabeLor_Servers_pt_ixlavan_ghws_Service {
             get {
                 return ((string)(this["QuabeLor_Servers_pt_ixlavan_ghws_Service"]));

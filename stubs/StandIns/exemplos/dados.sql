@@ -87,7 +87,7 @@ INSERT INTO tblEstablecimento (Nome, IDMISI) VALUES ('Escola Básica do Exemplo'
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.UrlE360', 'http://127.0.0.1:8745/e360'),
   ('Sige3Parameters.Integracoes.UserNameE360', 'sige'), ('Sige3Parameters.Integracoes.PasswordE360', 'sige'),
   ('Sige3Parameters.Integracoes.PerfilE360', 'Escola'), ('Sige3Parameters.Integracoes.CodigoAgrupamento', '170000');
--- DRARAFEN (drarafen.json, port 8747: 009's default for SIGE_WS.asmx)
+-- DRARAFEN (drarafen.json, port 8747: SIGE_WS.asmx's address in the Host's .config)
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.DrarafenAplicacao', 'SIGE'),
   ('Sige3Parameters.Integracoes.DrarafenEmpresa', 'E01'), ('Sige3Parameters.Integracoes.DrarafenUser', 'sige'),
   ('Sige3Parameters.Integracoes.DrarafenPassword', 'sige');
@@ -127,8 +127,9 @@ INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
   WHERE s.Chave = 'ImportSELVIRIAAccounts' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.SELVIRIAURL', 'http://127.0.0.1:8761/accounts'),
   ('Sige3Parameters.Integracoes.SELVIRIAApiKey', 'chave-sige');
--- ifthenpay (ifthenpay.json, port 8762: 009's default for WsIfmb.asmx): the task IfThenPayImport due every minute, and
--- the pupil's invoice MB1/1 of 35.50, integrated and unpaid, with its Multibanco reference 123 456 789 (entity 11604).
+-- ifthenpay (ifthenpay.json, port 8762: WsIfmb.asmx's address in the Host's .config): the task IfThenPayImport due
+-- every minute, and the pupil's invoice MB1/1 of 35.50, integrated and unpaid, with its Multibanco reference
+-- 123 456 789 (entity 11604).
 INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
   SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
   WHERE s.Chave = 'IfThenPayImport' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
@@ -145,7 +146,7 @@ INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
   WHERE s.Chave = 'SyncSIGARRA' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.SIGARRAServer', 'http://127.0.0.1:8763/gpag_unicard_ws'),
   ('Sige3Parameters.Integracoes.SIGARRASincronizaDocumentos', 'True');
--- ixlavan (ixlavan.json, port 8764: 010's default for wsGestHorarios/Service.asmx): the task SelectFromIXLAVAN due every
+-- ixlavan (ixlavan.json, port 8764: Service.asmx's address in the Host's .config): the task SelectFromIXLAVAN due every
 -- minute, and an employee, Marta Sousa (number 4712), and the access rule "Cantina" her services name.
 INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
   SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
