@@ -4,7 +4,7 @@ namespace QuabeLor.Servers.Shedules
 {
     public partial class Agenda
     {
-        /// <summary>The employees' services of the ixlavan schedules service, given to them as access rules.</summary>
+        /// <summary>The employees' services of the ixlavan schedules service: each gets the access rules named as his.</summary>
         private void SelectFromIXLAVAN()
         {
             UserServicosList lista = new UserServicosList();

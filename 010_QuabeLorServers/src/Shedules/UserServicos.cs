@@ -18,8 +18,8 @@ namespace QuabeLor.Servers.Shedules
 
         /// <summary>
         /// Gives the employee (the user whose process number is UserID) the access rule of each of his services that he
-        /// does not have yet: the rule named as the service, made (and added to regras) when there is none. False when
-        /// no user has that number.
+        /// does not have yet: the rule of regras named as the service; a service no rule is named after gives none. False
+        /// when no user has that number.
         /// </summary>
         public bool Aplicar(AcessoRegraList regras)
         {
@@ -29,13 +29,7 @@ namespace QuabeLor.Servers.Shedules
             foreach (Regra servico in Servicos)
             {
                 AcessoRegra regra = regras.Find(r => r.Nome == servico.Nome);
-                if (regra == null)
-                {
-                    regra = new AcessoRegra(Sige3AppBase.Database) { Nome = servico.Nome };
-                    regra.Insert();
-                    regras.Add(regra);
-                }
-                if (!atribuidas.Exists(a => a.refAcessoRegra == regra.ID))
+                if (regra != null && !atribuidas.Exists(a => a.refAcessoRegra == regra.ID))
                     new AcessoRegraUtilizador(Sige3AppBase.Database) { refAcessoRegra = regra.ID, refUtilizador = u.ID }.Insert();
             }
             return true;

@@ -43,8 +43,8 @@ namespace QuabeLor.Servers.Shedules
         }
 
         /// <summary>
-        /// Gives each employee his services as access rules (UserServicos.Aplicar); an employee no user has the number
-        /// of is logged.
+        /// Gives each employee the access rules named as his services (UserServicos.Aplicar); an employee no user has
+        /// the number of is logged.
         /// </summary>
         internal void Aplicar()
         {

@@ -16,8 +16,8 @@ namespace QuabeLor.Tests.Servers
 {
     /// <summary>
     /// J126: the scheduler's SelectFromIXLAVAN task: the ixlavan services list (SOAP, answered by its stand-in,
-    /// stubs/IXLAVAN, at the proxy's URL setting) is grouped by employee, and each service becomes an access rule of
-    /// the user with that process number, once.
+    /// stubs/IXLAVAN, at the proxy's URL setting) is grouped by employee, and the user with that process number gets the
+    /// access rule named as each service, once; a service no rule is named after makes none.
     /// </summary>
     // Run on its own (see build-and-test.sh): the database must be opened before the first SOAP client.
     [Trait("Rede", "Web")]
@@ -33,6 +33,7 @@ namespace QuabeLor.Tests.Servers
             var rui = new Utilizador(db) { Nome = "Rui Cantina", Processo = n + 1, Tipo = UtilizadorTipos.Funcionario };
             ana.Insert();
             rui.Insert();
+            new AcessoRegra(db) { Nome = "Cantina " + n }.Insert();
             DateTime agora = Sige3AppBase.Now;
             var tarefa = new ScheduleTasks(db) { Nome = "IXLAVAN", Chave = "SelectFromIXLAVAN", Ativo = true, LastRun = agora.AddDays(-1) };
             tarefa.Insert();
@@ -70,8 +71,9 @@ namespace QuabeLor.Tests.Servers
             }
 
             string[] regras(Utilizador u) => AcessoRegraUtilizadorList.GetByUser(u).Select(a => AcessoRegra.GetByID(db, a.refAcessoRegra).Nome).OrderBy(x => x).ToArray();
-            Assert.Equal(new[] { "Cantina " + n, "Lavandaria " + n }, regras(ana));
+            Assert.Equal(new[] { "Cantina " + n }, regras(ana));
             Assert.Equal(new[] { "Cantina " + n }, regras(rui));
+            Assert.DoesNotContain(AcessoRegraList.SelectAll(db), r => r.Nome == "Lavandaria " + n);
         }
     }
 }
