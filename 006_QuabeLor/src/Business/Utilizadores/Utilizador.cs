@@ -331,24 +331,24 @@ namespace QuabeLor.Business.Utilizadores
         #region TempoReal 2000
         /// <summary>
         /// As chaves do utilizador no TempoReal 2000 (ALTUTI e o pin dos acessos; CODUTI): com "Utiliza Chave Processo
-        /// TR2000", ou sem chave guardada, o número de processo (o LOGUTI com que a exportação o escreve).
+        /// TR2000", o número de processo (o LOGUTI com que a exportação o escreve).
         /// </summary>
         public new string ChaveTr2000
         {
-            get { return UsaChaveProcessoTr2000(base.ChaveTr2000) ? Processo.ToString() : base.ChaveTr2000; }
+            get { return UsaChaveProcessoTr2000() ? Processo.ToString() : base.ChaveTr2000; }
             set { base.ChaveTr2000 = value; }
         }
 
         public new string ChaveCodutiTr2000
         {
-            get { return UsaChaveProcessoTr2000(base.ChaveCodutiTr2000) ? Processo.ToString() : base.ChaveCodutiTr2000; }
+            get { return UsaChaveProcessoTr2000() ? Processo.ToString() : base.ChaveCodutiTr2000; }
             set { base.ChaveCodutiTr2000 = value; }
         }
 
-        static bool UsaChaveProcessoTr2000(string guardada)
+        static bool UsaChaveProcessoTr2000()
         {
             var tr2000 = MioApplication.SIGE.Params.Integracoes.TR2000;
-            return string.IsNullOrEmpty(guardada) || tr2000 != null && tr2000.TRUsaChaveLoguti;
+            return tr2000 != null && tr2000.TRUsaChaveLoguti;
         }
         #endregion
 
