@@ -1,10 +1,10 @@
 // Stand-in for the SELVIRIA accounts REST API whose accounts 010's scheduled ImportSELVIRIAAccounts imports (and whose
-// inactive accounts' cards it blocks) through 009's SELVIRIAAccounts (URL and key: the SELVIRIAURL and SELVIRIAApiKey
-// parameters). A plain HttpListener endpoint on 127.0.0.1 that answers GET Url?api_key=K&branch=B&state=S
-// &organic_unit=O&updated_date_begin=D1&updated_date_end=D2&page=N (each filter but the key and page optional), with
-// the key a test or a try gives it (else 403), with page N (from 1, PorPagina accounts a page) of the accounts given of
-// that branch and state, with an organic unit of that short name, changed (updated_date) between D1 and D2, as
-// {"result":{"number_of_pages":...,"accounts":[...]}}. Anything else is answered 404.
+// inactive accounts' cards it blocks) through 009's SELVIRIAAccounts (URL and key: the ImportSELVIRIAAccountsUrl and
+// ImportSELVIRIAAccountsApiKey parameters). A plain HttpListener endpoint on 127.0.0.1 that answers GET
+// Url?api_key=K&branch=B&state=S&organic_unit=O&updated_date_begin=D1&updated_date_end=D2&page=N (each filter but the
+// key and page optional), with the key a test or a try gives it (else 403), with page N (from 1, PorPagina accounts a
+// page) of the accounts given of that branch and state, with an organic unit of that short name, changed (updated_date)
+// between D1 and D2, as {"result":{"number_of_pages":...,"accounts":[...]}}. Anything else is answered 404.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

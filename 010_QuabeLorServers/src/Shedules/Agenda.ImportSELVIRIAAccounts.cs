@@ -10,10 +10,10 @@ namespace QuabeLor.Servers.Shedules
     {
         /// <summary>Import of the SELVIRIA accounts changed since the task's last run, of each branch (students, staff,
         /// the department's), and the blocking of the cards of those made inactive.</summary>
-        [ProcessParameters("SELVIRIA", "Sige3Parameters.Integracoes.SELVIRIAURL", "Sige3Parameters.Integracoes.SELVIRIAApiKey")]
+        [ProcessParameters("SELVIRIA", "Sige3Parameters.Integracoes.ImportSELVIRIAAccountsUrl", "Sige3Parameters.Integracoes.ImportSELVIRIAAccountsApiKey")]
         private void ImportSELVIRIAAccounts(ScheduleTasks task)
         {
-            string url = MioApplication.SIGE.Params.Integracoes.SELVIRIAURL, chave = MioApplication.SIGE.Params.Integracoes.SELVIRIAApiKey;
+            string url = MioApplication.SIGE.Params.Integracoes.ImportSELVIRIAAccountsUrl, chave = MioApplication.SIGE.Params.Integracoes.ImportSELVIRIAAccountsApiKey;
             DateTime desde = task.LastRun, ate = Sige3AppBase.Now;
             bool ok = SELVIRIAAccounts.ImportSELVIRIAAccountsSTUDENT(url, chave, desde, ate);
             ok &= SELVIRIAAccounts.ImportSELVIRIAAccountsRH(url, chave, desde, ate);

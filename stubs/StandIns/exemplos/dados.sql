@@ -125,8 +125,8 @@ INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.A
 INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
   SELECT s.ScheduleTasksID, '1 min', 1, 1, '2000-01-01' FROM tblScheduleTasks s
   WHERE s.Chave = 'ImportSELVIRIAAccounts' AND s.deleted = 0 AND NOT EXISTS (SELECT 1 FROM tblSchedulePeriodicity p WHERE p.refScheduleTask = s.ScheduleTasksID AND p.deleted = 0);
-INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.SELVIRIAURL', 'http://127.0.0.1:8761/accounts'),
-  ('Sige3Parameters.Integracoes.SELVIRIAApiKey', 'chave-sige');
+INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.ImportSELVIRIAAccountsUrl', 'http://127.0.0.1:8761/accounts'),
+  ('Sige3Parameters.Integracoes.ImportSELVIRIAAccountsApiKey', 'chave-sige');
 -- ifthenpay (ifthenpay.json, port 8762: WsIfmb.asmx's address in the Host's .config): the task IfThenPayImport due
 -- every minute, and the pupil's invoice MB1/1 of 35.50, integrated and unpaid, with its Multibanco reference
 -- 123 456 789 (entity 11604).

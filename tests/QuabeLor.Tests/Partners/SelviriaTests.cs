@@ -48,8 +48,8 @@ namespace QuabeLor.Tests.Partners
             using (var selviria = new ServicoSELVIRIA(Portas.Livre()) { ApiKey = "k1" })
             {
                 selviria.Contas.Add(conta);
-                MioApplication.SIGE.Params.Integracoes.SELVIRIAURL = selviria.Url;
-                MioApplication.SIGE.Params.Integracoes.SELVIRIAApiKey = "k1";
+                MioApplication.SIGE.Params.Integracoes.ImportSELVIRIAAccountsUrl = selviria.Url;
+                MioApplication.SIGE.Params.Integracoes.ImportSELVIRIAAccountsApiKey = "k1";
                 try
                 {
                     new Agenda().Correr();

@@ -67,8 +67,8 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         private bool _SIGARRASincronizaDocumentos;
         private int _SIGARRATempoDocumentos;
         private int _SIGARRATempoUtilizadores;
-        private string _SELVIRIAURL = "";
-        private string _SELVIRIAApiKey = "";
+        private string _ImportSELVIRIAAccountsUrl = "";
+        private string _ImportSELVIRIAAccountsApiKey = "";
         private bool _SyncNaoAlteraEscalao;
         private List<long> _REAPClasses = new List<long>();
         private List<long> _LocaisExportacao = new List<long>();
@@ -232,11 +232,11 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
         [ParameterDescription("SIGARRA - Minutos entre sincronizações de utilizadores")]
         public int SIGARRATempoUtilizadores { get { return _SIGARRATempoUtilizadores; } set { _SIGARRATempoUtilizadores = value; } }
 
-        [ParameterDescription("SELVIRIA - Endereço das contas")]
-        public string SELVIRIAURL { get { return _SELVIRIAURL; } set { _SELVIRIAURL = value ?? ""; } }
+        [ParameterDescription("URL do serviço SELVIRIA")]
+        public string ImportSELVIRIAAccountsUrl { get { return _ImportSELVIRIAAccountsUrl; } set { _ImportSELVIRIAAccountsUrl = value ?? ""; } }
 
-        [ParameterDescription("SELVIRIA - Chave da API")]
-        public string SELVIRIAApiKey { get { return _SELVIRIAApiKey; } set { _SELVIRIAApiKey = value ?? ""; } }
+        [ParameterDescription("Chave de autenticação API")]
+        public string ImportSELVIRIAAccountsApiKey { get { return _ImportSELVIRIAAccountsApiKey; } set { _ImportSELVIRIAAccountsApiKey = value ?? ""; } }
 
         [ParameterDescription("Sincronização não altera o escalão")]
         public bool SyncNaoAlteraEscalao { get { return _SyncNaoAlteraEscalao; } set { _SyncNaoAlteraEscalao = value; } }
