@@ -82,7 +82,7 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
             set { _OperadorPorDefeito = value; }
         }
 
-        /// <summary>O operador por omissão guardado é lido como operador.</summary>
+        /// <summary>The stored default operator is read as an operator.</summary>
         protected override Type GetValueType(System.Reflection.PropertyInfo pi)
         {
             return pi.Name == "OperadorPorDefeito" ? typeof(QuabeLor.Business.Config.Operadores.Operador) : base.GetValueType(pi);

@@ -176,7 +176,7 @@ namespace QuabeLor.Applications.Configs.StandartParametersClass
             set { _Restituicao = value; }
         }
 
-        /// <summary>As séries guardadas são lidas como séries de tipos de documento.</summary>
+        /// <summary>The stored series are read as document types' series.</summary>
         protected override System.Type GetValueType(System.Reflection.PropertyInfo pi)
         {
             return pi.PropertyType == typeof(IDBEntityBase) ? typeof(QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie) : base.GetValueType(pi);

@@ -47,8 +47,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Escaloes.Requerimentos
         }
 
         /// <summary>
-        /// Abre os requerimentos do utilizador escolhido na lista dos utilizadores (nada, sem escolha), como as
-        /// contas (lvContas.ShowBySelectUser): o seu Novo é desse utilizador.
+        /// Opens the requests of the user chosen in the users' list (nothing, with no choice), as the accounts do
+        /// (lvContas.ShowBySelectUser): its Novo is that user's.
         /// </summary>
         public static void RunBySelectUser()
         {
