@@ -17,8 +17,9 @@ using Xunit;
 namespace QuabeLor.Tests.Servers
 {
     /// <summary>
-    /// J123: the directory sync's pass over the stored users (ESEL mapping): a user of no directory domain stays active,
-    /// and the pass logs its counts on the task. No directory server is reachable here, so no user of a domain is tried.
+    /// J123: the directory sync (ESEL mapping). Its pass over the stored users leaves a user of no directory domain
+    /// active and logs its counts on the task; run against a domain's directory (slapd, below), it brings in and
+    /// deactivates the domain's users.
     /// </summary>
     public class ADSyncTests
     {
