@@ -1,17 +1,23 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using QuabeLor.Business.Armazems;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Planos;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Fornecedores;
 using QuabeLor.Business.Terceiros;
 using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.BusinessLayer.IOs;
 using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.Forms.NewForms.Documentos;
 using QuabeLor.SIGE3.Gestor;
 using QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Strings;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 using Xunit;
@@ -83,6 +89,44 @@ namespace QuabeLor.Tests.Produtos
             // The series' re-integration (frmIntegrarDesintegrarSerie) posts the accounts again, not the stock.
             Assert.True(doc.Desintegrar(true).IsOk() && doc.IntegrarApenasContas(true).IsOk());
             Assert.Equal(12, produto.GetStockByArmazem(armazem.ID));
+        }
+        /// <summary>J244: Fatura manual (a product picked from the line's list is saved on the invoice's line).</summary>
+        [Fact]
+        public void J244_FaturaManualGravaOProdutoEscolhidoNaLista()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            var db = Sige3AppBase.Database;
+            Serie(TipoConfiguracaoSerie.PendenteDeCobranca);
+            string nome = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var aluno = new Utilizador(db) { Codigo = nome, Nome = "Aluno " + nome };
+            aluno.Insert();
+            var plano = new Plano(db) { Codigo = "2113" + nome, Nome = "Conta " + nome };
+            plano.Insert();
+            new UtilizadorConta(db) { refUtilizador = aluno.ID, refPlano = plano.ID, Tipo = ContaTipos.Normal }.Insert();
+            var produto = new Produto(db) { Codigo = "F" + nome, Descricao = "Caderno " + nome };
+            produto.Insert();
+
+            QuabeLor.Result gravou = null;
+            long id = 0;
+            EcrasGestor.Responder(() => MenuGestor.GetEntrada("~Produtos.EntradaDeProdutos.ivFacturaManual.New").Invoke(null, null), f =>
+            {
+                var iv = EcrasGestor.Procurar<ivFacturaManual>(f);
+                if (iv == null) return;
+                Escolher<Utilizador>((CComboBox)f.Controls.Find("cmbUtilizador", true)[0], aluno.ID);
+                f.Controls.Find("txtSerieManual", true)[0].Text = "A";
+                f.Controls.Find("txtNumDocumento", true)[0].Text = nome;
+                var grelha = EcrasGestor.Procurar<DocumentGrid>(f);
+                grelha.CurrentCell = grelha.Rows[grelha.NewRowIndex].Cells[0];
+                Assert.True(grelha.BeginEdit(true));
+                var lista = (ComboBox)grelha.EditingControl;
+                lista.SelectedIndex = lista.Items.Cast<Produto>().ToList().FindIndex(p => p.ID == produto.ID);
+                grelha.EndEdit();
+                gravou = iv.Save();
+                id = iv.Item.ID;
+            });
+
+            Assert.True(gravou.Ok, gravou.Message);
+            Assert.Equal(produto.ID, Assert.Single(Documento.GetByID(db, id).Linhas).refProduto);
         }
     }
 }

@@ -38,6 +38,8 @@ namespace QuabeLor.Forms.NewForms.Documentos
             UserAddedRow += DocumentGrid_UserAddedRow;
             UserDeletingRow += (s, e) => RemoverLinha(e.Row);
             DataError += (s, e) => e.ThrowException = false;
+            // A célula do produto guarda o ID e mostra a descrição.
+            CellFormatting += (s, e) => { Produto p = e.ColumnIndex == colProduto.Index && e.Value is long && _Produtos != null ? _Produtos.Find(x => x.ID == (long)e.Value) : null; if (p != null) e.Value = p.Descricao; };
         }
 
         /// <summary>Mostra a coluna da taxa de IVA.</summary>
@@ -91,6 +93,8 @@ namespace QuabeLor.Forms.NewForms.Documentos
                     if (l.Produto != null && !_Produtos.Exists(p => p.ID == l.refProduto)) _Produtos.Add(l.Produto);
             colProduto.DataSource = null;
             colProduto.DataSource = _Produtos;
+            // A lista da coluna só passa às filas criadas depois; as que já existem (a de "nova linha") recebem-na aqui.
+            foreach (DataGridViewRow r in Rows) ((DataGridViewComboBoxCell)r.Cells[colProduto.Index]).DataSource = _Produtos;
         }
 
         /// <summary>Acrescenta ao documento uma linha do tipo TipoDeLinhas.</summary>
@@ -168,7 +172,9 @@ namespace QuabeLor.Forms.NewForms.Documentos
         private void Ler(DataGridViewRow r, DocumentoLinha l)
         {
             object produto = r.Cells[colProduto.Index].Value;
-            long refProduto = produto == null || produto is DBNull ? 0 : Convert.ToInt64(produto);
+            // A lista da célula devolve o texto do produto escolhido (a descrição), não o ID.
+            Produto escolhido = produto is string && _Produtos != null ? _Produtos.Find(p => p.Descricao == (string)produto) : null;
+            long refProduto = escolhido != null ? escolhido.ID : produto == null || produto is DBNull || produto is string ? 0 : Convert.ToInt64(produto);
             if (refProduto != l.refProduto)
             {
                 l.refProduto = refProduto;
