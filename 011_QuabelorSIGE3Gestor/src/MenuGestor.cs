@@ -127,6 +127,7 @@ namespace QuabeLor.SIGE3.Gestor
             { "Produtos", "@EntradaDeProdutos", "ComprasVendasCarregamentos.Produtos.EntradaProdutosEntrada", "~Produtos.EntradaDeProdutos.ivEntradaDeProdutos.New" },
             { "Produtos", "@AutoConsumo", "ComprasVendasCarregamentos.Produtos.EntradaProdutosAutoConsumo", "~Produtos.EntradaDeProdutos.ivAutoConsumo.New" },
             { "Produtos", "@FacturaManual", "ComprasVendasCarregamentos.Produtos.EntradaProdutosEntrada", "~Produtos.EntradaDeProdutos.ivFacturaManual.New" },
+            { "Produtos", "@TiposDocumentos", "ComprasVendasCarregamentos.Produtos.EntradaProdutosTipoDoc", "~Produtos.EntradaDeProdutos.lvEntradaProdutoTipoDocumento.ShowAll" },
             { "Produtos", "Nota Credito Produto", null, "~Produtos.frmNotaCreditoProduto.Run" },
             { "Produtos", "@LevantamentoProdutos", null, "~Produtos.Levantamentos.frmLevantamentoProdutos.Run" },
             { "Produtos", "Tabela Precos", "ComprasVendasCarregamentos.Produtos.TabelaPrecos", "~Produtos.lvTabelaPrecos.ShowAll" },

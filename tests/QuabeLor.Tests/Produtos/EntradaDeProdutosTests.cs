@@ -18,6 +18,7 @@ using QuabeLor.SIGE3.Gestor;
 using QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Strings;
+using QuabeLor.Tests.Forms;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 using Xunit;
@@ -127,6 +128,26 @@ namespace QuabeLor.Tests.Produtos
 
             Assert.True(gravou.Ok, gravou.Message);
             Assert.Equal(produto.ID, Assert.Single(Documento.GetByID(db, id).Linhas).refProduto);
+        }
+
+        /// <summary>J244: the goods entries' document types are made in their list, from the Produtos menu.</summary>
+        [Fact]
+        public void J244_TiposDeDocumentoDaEntradaNoMenu()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            string nome = "Guia " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string entrada = Enumerable.Range(0, MenuGestor.Itens.GetLength(0)).Select(i => MenuGestor.Itens[i, 3]).Single(e => e.Contains(".lvEntradaProdutoTipoDocumento."));
+            Ecras.Correr(() => MenuGestor.GetEntrada(entrada).Invoke(null, null),
+                Ecras.Em<lvEntradaProdutoTipoDocumento>(lv => Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == MioResources.Novo).PerformClick())),
+                Ecras.Em<ivEntradaProdutoTipoDocumento>(iv =>
+                {
+                    Ecras.Campo<Control>(iv, "txtNome").Text = nome;
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<lvEntradaProdutoTipoDocumento>(lv => Ecras.Fechar(lv)));
+            var tipos = new EntradaProdutoTipoDocumentoList(Sige3AppBase.Database);
+            tipos.SelectAll();
+            Assert.Contains(nome, tipos.Select(t => t.Nome));
         }
     }
 }
