@@ -178,5 +178,46 @@ namespace QuabeLor.Tests.Finance
                 pos.FechoDeCaixaInformacaoTipoDocumento.Remove((long)TiposDocumento.VENDADINHEIRO);
             }
         }
+        /// <summary>
+        /// J028: with the Gestor's cash account set (Aplicacoes > Caixa), a top-up made after the opening is a movement of
+        /// that account, and the closing's slip gives it as its closing value.
+        /// </summary>
+        [Fact]
+        public void J028_CarregamentoNaCaixaConfiguradaEntraNoValorDeFecho()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var td = new TipoDocumento(db) { Codigo = "NC", Nome = "Carregamento", Tipo = TiposDocumento.NotaDeCarregamento };
+            td.Insert();
+            var serie = new TipoDocumentoSerie(db) { Codigo = nome, refTipoDocumento = td.ID };
+            serie.Insert();
+            var caixa = new Plano(db) { Codigo = "11" + nome, Nome = "Caixa " + nome, Tipo = PlanoTipos.Caixa };
+            var conta = new Plano(db) { Codigo = "21" + nome, Nome = "Conta " + nome };
+            Assert.True(caixa.Insert() > 0 && conta.Insert() > 0);
+            var aluno = new QuabeLor.Business.Utilizadores.Utilizador(db) { Codigo = nome, Nome = "Aluno " + nome };
+            aluno.Insert();
+            var cc = new QuabeLor.Business.Utilizadores.Contas.UtilizadorConta(db) { refUtilizador = aluno.ID, refPlano = conta.ID, Tipo = QuabeLor.Business.Utilizadores.Contas.ContaTipos.Normal };
+            cc.Insert();
+            var caixaAntes = MioApplication.SIGE.Params.Caixa;
+            MioApplication.SIGE.Params.Caixa = caixa;
+            try
+            {
+                Assert.True(FechoCaixa.ExecutaAbertura(true, caixa, DateTime.Now.AddSeconds(-2), null, 0m).Ok);
+                Assert.True(cc.Carregamento(true, 7.5m, DateTime.Now.AddSeconds(-1), null, "", null, null, "", serie).IsOk);
+                var posto = new QuabeLor.Business.Config.RedeSIGE.Postos.Posto(db) { Nome = "Posto " + nome, IP = "127.0.0.9" };
+                Assert.True(posto.Insert() > 0);
+                var fc = FechoCaixa.Executa(true, caixa, 20, caixa.Saldo, DateTime.Now, null, null, false, "", posto).FechoCaixa;
+                var rpt = new FechoCaixaTotalTicket(Taloes.ParaPdf("J028C"), fc, false);
+                rpt.CalcularTotais();
+                rpt.Print(new System.Collections.Generic.List<object>());
+                var textos = Taloes.Textos(rpt.Draw);
+                Assert.Equal(7.5m.ToStr(), textos[textos.FindIndex(x => x.StartsWith(MioResources.Valor_de_fecho)) + 1]);
+            }
+            finally
+            {
+                MioApplication.SIGE.Params.Caixa = caixaAntes;
+            }
+        }
     }
 }
