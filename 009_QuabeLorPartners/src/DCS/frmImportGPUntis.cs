@@ -427,13 +427,16 @@ namespace QuabeLor.Partners.DCS
             GridGpuvsSIGE.DataSource = bL;
 
             cmbTurmasGpu.DataSource = null;
+            // DisplayMember is set before binding: set after binding an emptied list (the last class paired), it
+            // selects an item that is not there.
+            cmbTurmasGpu.DisplayMember = "TurmaID";
             // The Gpu combo is ordered by TurmaID here, which replaces the TurmaEDesricao order
             // set when the page was loaded.
             ListaGpu.Sort(delegate(GPUTurma t1, GPUTurma t2) { return Comparer<string>.Default.Compare(t1.TurmaID, t2.TurmaID); });
             cmbTurmasGpu.DataSource = ListaGpu;
-            cmbTurmasGpu.DisplayMember = "TurmaID";
 
             cmbTurmasSIGE.DataSource = null;
+            cmbTurmasSIGE.DisplayMember = "NomeAno";
             cmbTurmasSIGE.DataSource = ListaSige;
             // The comparer accepts null entries, so a null class in the list does not throw during
             // Sort.
@@ -446,7 +449,6 @@ namespace QuabeLor.Partners.DCS
                 else
                     return Comparer<string>.Default.Compare(t1.NomeAno, t2.NomeAno);
             });
-            cmbTurmasSIGE.DisplayMember = "NomeAno";
         }
 
 

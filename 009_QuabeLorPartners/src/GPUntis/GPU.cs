@@ -164,8 +164,8 @@ namespace QuabeLor.Partners.GPUntis
 
             horario.ExternalID = externalID;
             horario.Disciplina = h.Disciplina == null ? null : GetSigeDisciplina(h.Disciplina);
-            // GP-Untis counts the days from 1 (Monday); DiaDaSemanaAsInt counts from 0.
-            horario.DiaDaSemanaAsInt = h.DiaSemana - 1;
+            // GP-Untis counts the days from 1 (Monday), as DiaDaSemanaAsInt does (DiasSemana.Segunda).
+            horario.DiaDaSemanaAsInt = h.DiaSemana;
             horario.Inicio = h.Tempo.Inicio;
             horario.Fim = h.Tempo.Fim;
             horario.Turma = turma;

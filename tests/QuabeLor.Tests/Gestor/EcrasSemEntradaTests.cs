@@ -189,17 +189,37 @@ namespace QuabeLor.Tests.Gestor
             Assert.Contains(linhas, i => i.ID == imagem.ID);
         }
 
-        /// <summary>J075: Importações > Importacao horarios GPUntis opens the GP-Untis import beside DCS and THOR.</summary>
+        /// <summary>J075: Importações > Importacao horarios GPUntis: the folder, three periods, the only class paired
+        /// (Acrescentar: pairing the last class threw in the combos' rebinding) and Seguinte imports its Tuesday lesson
+        /// on Tuesday, at its period.</summary>
         [Fact]
         public void J075_ImportacaoGPUntisDoMenu()
         {
-            string titulo = null;
-            Ecras.Correr(Entrada("QuabeLor.Partners.GPUntis.GPU.ShowImport"), Ecras.Em<QuabeLor.Partners.DCS.frmImportGPUntis>(f =>
+            var abrir = Entrada("QuabeLor.Partners.GPUntis.GPU.ShowImport");
+            string k = Novo("").Substring(0, 5);
+            string pasta = QuabeLor.Tests.Partners.GpUntisTests.Ficheiros(k, 500000 + DateTime.Now.Ticks % 99999);
+            var turma = new QuabeLor.Business.Turmas.Turma(Sige3AppBase.Database) { Nome = "9.º GPU " + k, refAnoLectivo = QuabeLor.Business.NotasFaltas.AnoLectivo.GetLastActivo().ID };
+            Assert.True(turma.Insert() > 0);
+            Ecras.Correr(abrir, Ecras.Em<QuabeLor.Partners.DCS.frmImportGPUntis>(f =>
             {
-                titulo = Ecras.Campo<QuabeLor.Forms.Wizard.MioWizardHeader>(f, "mioWizardHeader1").Title;
+                var w = Ecras.Campo<QuabeLor.Forms.Wizard.MioWizard>(f, "mioWizard1");
+                Ecras.Campo<ComboBox>(f, "cmbVersao").SelectedIndex = 0;
+                Ecras.Campo<TextBox>(f, "txtFolder").Text = pasta;
+                w.Next();
+                Ecras.Campo<TextBox>(f, "txtInc").Text = "50";
+                for (int i = 0; i < 3; i++)
+                    Ecras.Campo<Button>(f, "btnAddTempo").PerformClick();
+                w.Next();
+                Ecras.Campo<ComboBox>(f, "cmbTurmasGpu").SelectedIndex = 0;
+                Ecras.Campo<ComboBox>(f, "cmbTurmasSIGE").SelectedIndex = Ecras.Campo<QuabeLor.Business.Turmas.TurmaList>(f, "ListaSige").FindIndex(t => t.ID == turma.ID);
+                Ecras.Campo<Button>(f, "bntAdd").PerformClick();
+                w.Next();
                 Ecras.Fechar(f);
             }));
-            Assert.Equal(MioResources.Importacao_horarios_GPUntis, titulo);
+            System.IO.Directory.Delete(pasta, true);
+            var h = QuabeLor.Business.Utilizadores.Horarios.HorarioList.GetByTurma(turma).Single();
+            Assert.Equal(QuabeLor.Types.Enums2.DiasSemana.Terca, h.DiaDaSemana);
+            Assert.Equal("09:40-10:30", h.Inicio.ToString("HH:mm") + "-" + h.Fim.ToString("HH:mm"));
         }
 
         /// <summary>J266: Refeições > Adicionar Remover Refeitorios Serie opens the canteens' series wizard.</summary>

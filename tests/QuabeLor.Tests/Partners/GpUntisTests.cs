@@ -19,12 +19,9 @@ namespace QuabeLor.Tests.Partners
     /// </summary>
     public class GpUntisTests
     {
-        [Fact]
-        public void LessonOfAPairedClassAtAGivenPeriodBecomesItsTimetable()
+        /// <summary>The GPU00x files of one lesson of the class T+k on day 2 (Tuesday), period 3, in a new folder.</summary>
+        internal static string Ficheiros(string k, long processo)
         {
-            TestApp.Start();
-            string k = Guid.NewGuid().ToString("N").Substring(0, 5);
-            long processo = 600000 + DateTime.Now.Ticks % 99999;
             string pasta = Path.Combine(Path.GetTempPath(), "gpu_" + k);
             Directory.CreateDirectory(pasta);
             Action<string, string> ficheiro = (nome, linha) => File.WriteAllText(Path.Combine(pasta, nome + ".TXT"), linha + "\r\n");
@@ -34,6 +31,16 @@ namespace QuabeLor.Tests.Partners
             ficheiro("GPU004", "P" + k + ";Professor GPU " + k + ";;" + processo + ";");
             ficheiro("GPU005", "S" + k + ";Laboratório " + k);
             ficheiro("GPU006", "D" + k + ";Física " + k);
+            return pasta;
+        }
+
+        [Fact]
+        public void LessonOfAPairedClassAtAGivenPeriodBecomesItsTimetable()
+        {
+            TestApp.Start();
+            string k = Guid.NewGuid().ToString("N").Substring(0, 5);
+            long processo = 600000 + DateTime.Now.Ticks % 99999;
+            string pasta = Ficheiros(k, processo);
             try
             {
                 Assert.True(GPU.CheckForFiles(pasta));
@@ -46,7 +53,7 @@ namespace QuabeLor.Tests.Partners
                 gpu.Import(false);
 
                 Horario h = HorarioList.GetByTurma(turma).Single();
-                Assert.Equal(1, h.DiaDaSemanaAsInt);
+                Assert.Equal(QuabeLor.Types.Enums2.DiasSemana.Terca, h.DiaDaSemana);
                 Assert.Equal("10:00-10:50", h.Inicio.ToString("HH:mm") + "-" + h.Fim.ToString("HH:mm"));
                 Assert.Equal("Física " + k, h.Disciplina.Nome);
                 var salas = new QuabeLor.Business.Salas.SalaList(Sige3AppBase.Database);
