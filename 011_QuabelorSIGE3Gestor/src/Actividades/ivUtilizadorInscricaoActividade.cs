@@ -213,7 +213,7 @@ namespace QuabeLor.SIGE3.Gestor.Actividades
             
             if (Item.refUtilizador == 0)
             {
-                cmbUtilizador.Bind<UtilizadorList>(Item, "refUtilizador", UtilizadorList.GetByTipo(UtilizadorTipos.Aluno));
+                cmbUtilizador.Bind<UtilizadorList>(Item, "refUtilizador", UtilizadorList.SelectByGrupoTipo(Sige3AppBase.Database, Types.Enums2.UtilizadorGrupoTipos.Aluno));
                 cmbUtilizador.DropDownStyle = ComboBoxStyle.DropDownList;
             }
                

@@ -129,7 +129,7 @@ namespace QuabeLor.Tests.School
         }
 
         /// <summary>J187: Novo in a user's enrolments opens the record, whose activity offers its classes; Novo in a class's
-        /// enrolments offers the pupils.</summary>
+        /// enrolments offers the pupils of the pupils' groups, an imported one (Tipo 0) too.</summary>
         [Fact]
         public void InscricaoNovaDoUtilizadorEDaTurma()
         {
@@ -141,7 +141,10 @@ namespace QuabeLor.Tests.School
             Assert.True(nivel.Insert() > 0);
             var turma = new ActividadeTurma(db) { Nome = Novo("Turma "), refNivel = nivel.ID };
             Assert.True(turma.Insert() > 0);
-            var aluno = new Utilizador(db) { Codigo = Novo("a"), Nome = Novo("Aluno "), Tipo = UtilizadorTipos.Aluno };
+            var grupo = new QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo { Nome = Novo("Turma "), Tipo = QuabeLor.Types.Enums2.UtilizadorGrupoTipos.Aluno };
+            Assert.True(grupo.Insert() > 0);
+            var aluno = new Utilizador(db) { Codigo = Novo("a"), Nome = Novo("Aluno ") };
+            aluno.Grupos.AddGrupo(grupo);
             Assert.True(aluno.Insert() > 0);
             bool turmaOferecida = false, alunoOferecido = false;
             System.Func<System.Windows.Forms.Control, System.Windows.Forms.ToolStripItem> novo = lv => ((lvUtilizadorInscricaoActividade)lv).Tools.Items
