@@ -15,6 +15,17 @@ INSERT INTO tblPlano (Codigo, Nome) VALUES ('2110001', 'Conta Aluno Exemplo');
 SET @plano = LAST_INSERT_ID();
 INSERT INTO tblPlanoCC (refPlano, Valor, Descricao, Data) VALUES (@plano, 5, 'Carregamento', NOW());
 INSERT INTO tblUtilizadorConta (refUtilizador, refPlano, Tipo) VALUES (@ut, @plano, 1);
+-- The pupil as the Gestor's screens place one: in the group Alunos (of type Aluno, Utilizadores > Grupos), in the
+-- school year in force with its escalão (the user's record), and in the class 8B of year 8 of that school year
+-- (Turmas > Novo, the record's Alterar Turmas), whom the pickers by group, escalão and year offer.
+SET @anolectivo = (SELECT ID FROM tblAnoLectivo WHERE Activo <> 0 AND deleted = 0 ORDER BY ID DESC LIMIT 1);
+SET @escalao = (SELECT MIN(EscalaoID) FROM tblEscaloes WHERE deleted = 0);
+INSERT INTO tblUtilizadorGrupo (Nome, Tipo, refEscalao) VALUES ('Alunos', -5, @escalao);
+INSERT INTO tblUtilizadorGrupos (refUtilizador, refUtilizadorGrupo) VALUES (@ut, LAST_INSERT_ID());
+INSERT INTO tblUtilizadorAnoLectivo (refUtilizador, refAnoLectivo, refEscalao, refEscalao2) VALUES (@ut, @anolectivo, @escalao, @escalao);
+INSERT INTO tblAno (Nome, refAnoLectivo) VALUES ('8', @anolectivo);
+INSERT INTO tblTurma (Nome, refAno, refAnoLectivo) VALUES ('8B', LAST_INSERT_ID(), @anolectivo);
+INSERT INTO tblTurmaUtilizador (refUtilizador, refTurma) VALUES (@ut, LAST_INSERT_ID());
 
 -- Access: the point "Porta principal" (place "Entrada"), where a rule lets the pupil in at all hours; its turnstile
 -- board on 127.0.0.1:5101.
@@ -163,10 +174,9 @@ INSERT INTO tblSchedulePeriodicity (refScheduleTask, Name, Tipo, Valor, Inicio)
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.CaminhoExportacaoFicheiroVending', '/tmp/sige-vending'),
   ('Sige3Parameters.Integracoes.SAPCaminhoExportacaoDocumentos', '/tmp/sige-sap'),
   ('LastExportVending', DATE_FORMAT(CURDATE() - INTERVAL 2 DAY, '%Y-%m-%d 00:00:00'));
--- EPA (the database EPA of epa.sql) and the school year of its pupil's class.
+-- EPA (the database EPA of epa.sql); its pupil's class is of the year 8 above.
 INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.EPAConnectionString',
   'Server=127.0.0.1;Database=EPA;User ID=sige;Password=sige');
-INSERT INTO tblAno (Nome) VALUES ('8');
 -- Wallet (ProcessaCestoComprasCliente): a customer's basket line of last month, invoiced in the series FW1 configured
 -- for the wallet, and the e-mail server its summary goes through (Debian's aiosmtpd, port 8751).
 INSERT INTO tblTipoDocumento (Codigo, Nome, Tipo) VALUES ('FW', 'Fatura wallet', 2);
