@@ -93,7 +93,9 @@ namespace QuabeLor.Tests.Servers
                 // the first task's record waits two seconds on its row, held by another connection, as a long task would
                 c.Open();
                 MySqlTransaction bloqueio = c.BeginTransaction();
-                new MySqlCommand("SELECT * FROM tblScheduleTasks WHERE ScheduleTasksID = " + primeira.ID + " FOR UPDATE", c, bloqueio).ExecuteNonQuery();
+                var q = new MySqlCommand("SELECT * FROM tblScheduleTasks WHERE ScheduleTasksID = @id FOR UPDATE", c, bloqueio);
+                q.Parameters.AddWithValue("@id", primeira.ID);
+                q.ExecuteNonQuery();
                 using (new System.Threading.Timer(x => bloqueio.Rollback(), null, 2000, -1))
                     new Agenda().Correr();
             }
