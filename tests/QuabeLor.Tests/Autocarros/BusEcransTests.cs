@@ -31,20 +31,6 @@ namespace QuabeLor.Tests.Autocarros
             return p + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
-        /// <summary>Runs a in the Gestor's culture (the .config's Language, pt-PT), in which its screens read what is typed.</summary>
-        private static void EmPtPT(Action a)
-        {
-            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
-            var culturaUI = System.Threading.Thread.CurrentThread.CurrentUICulture;
-            typeof(QuabeLor.Applications.MioApplicationBase).GetMethod("DefinirLingua", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { "pt-PT" });
-            try { a(); }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
-                System.Threading.Thread.CurrentThread.CurrentUICulture = culturaUI;
-            }
-        }
-
         /// <summary>The text of column col in the row of item id.</summary>
         static string Celula(ListViewer lv, long id, string col)
         {
@@ -237,7 +223,7 @@ namespace QuabeLor.Tests.Autocarros
             }));
             // A price typed with cents in the group's record is kept with them.
             string mostrado = null;
-            EmPtPT(() => Ecras.Correr(() => new lvBusZonaGrupos().Edit(grupo), Ecras.Em<ivBusZonaGrupos>(iv =>
+            Ecras.EmPtPT(() => Ecras.Correr(() => new lvBusZonaGrupos().Edit(grupo), Ecras.Em<ivBusZonaGrupos>(iv =>
             {
                 var preco = Ecras.Campo<NumericUpDown>(iv, "nudPrecoBase");
                 preco.Focus();

@@ -108,6 +108,20 @@ namespace QuabeLor.Tests.Forms
             return (T)f.GetValue(o);
         }
 
+        /// <summary>Runs a in the Gestor's culture (the .config's Language, pt-PT), in which its screens read what is typed.</summary>
+        public static void EmPtPT(Action a)
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var culturaUI = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            typeof(QuabeLor.Applications.MioApplicationBase).GetMethod("DefinirLingua", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { "pt-PT" });
+            try { a(); }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = culturaUI;
+            }
+        }
+
         /// <summary>Closes the window of c with the given result.</summary>
         public static void Fechar(Control c, DialogResult r = DialogResult.Cancel)
         {

@@ -51,20 +51,6 @@ namespace QuabeLor.Tests.Produtos
             return p;
         }
 
-        /// <summary>Runs a in the Gestor's culture (the .config's Language, pt-PT), in which its screens read what is typed.</summary>
-        private static void EmPtPT(Action a)
-        {
-            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
-            var culturaUI = System.Threading.Thread.CurrentThread.CurrentUICulture;
-            typeof(QuabeLor.Applications.MioApplicationBase).GetMethod("DefinirLingua", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { "pt-PT" });
-            try { a(); }
-            finally
-            {
-                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
-                System.Threading.Thread.CurrentThread.CurrentUICulture = culturaUI;
-            }
-        }
-
         /// <summary>Opens the product's editor from the products list, as a double-click on its row does.</summary>
         private static ItemViewer Abrir(Produto p, Form f)
         {
@@ -214,7 +200,7 @@ namespace QuabeLor.Tests.Produtos
             Assert.Equal(e.Nome, LinhasDaAba<lvEscaloes>(p).Cast<ProdutoEscalao>().Single().EscalaoNome);
             // A price typed with cents in the escalão's record is kept with them.
             string mostrado = null;
-            EmPtPT(() => Ecras.Correr(() => new lvEscaloes().Edit(pe), Ecras.Em<ivEscaloes>(iv =>
+            Ecras.EmPtPT(() => Ecras.Correr(() => new lvEscaloes().Edit(pe), Ecras.Em<ivEscaloes>(iv =>
             {
                 var preco = Ecras.Campo<NumericUpDown>(iv, "nudPreco");
                 preco.Focus();
@@ -342,7 +328,7 @@ namespace QuabeLor.Tests.Produtos
             // A school price typed with cents in the period's record is kept with them.
             pp.UsaPrecos = true;
             string mostrado = null;
-            EmPtPT(() => Ecras.Correr(() => new lvBusPeriodoPasse().Edit(pp), Ecras.Em<ivBusPeriodoPasse>(iv =>
+            Ecras.EmPtPT(() => Ecras.Correr(() => new lvBusPeriodoPasse().Edit(pp), Ecras.Em<ivBusPeriodoPasse>(iv =>
             {
                 var preco = Ecras.Campo<NumericUpDown>(iv, "nudAbsoluto");
                 preco.Focus();
