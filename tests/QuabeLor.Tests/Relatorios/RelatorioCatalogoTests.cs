@@ -56,7 +56,7 @@ namespace QuabeLor.Tests.Relatorios
         }
 
         /// <summary>
-        /// J010/J012/J050 (issue 45): the catalogue opened from the menu can be used (its window enabled, Visualizar
+        /// J010/J012/J050: the catalogue opened from the menu can be used (its window enabled, Visualizar
         /// of the chosen report enabled), and a stored group numbered as a code group, as a new database numbers
         /// "Cantina H5" 3 (Produtos, rptAtividade's group), is listed beside it with its own reports.
         /// </summary>
@@ -106,7 +106,7 @@ namespace QuabeLor.Tests.Relatorios
         }
 
         /// <summary>
-        /// J012 (issue 45): the catalogue's Config impressora > OK takes the printer chosen (the system's, the null
+        /// J012: the catalogue's Config impressora > OK takes the printer chosen (the system's, the null
         /// printer of stubs/Impressora) with a page of its first paper size.
         /// </summary>
         [Fact]
@@ -128,7 +128,7 @@ namespace QuabeLor.Tests.Relatorios
         }
 
         /// <summary>
-        /// J010 (issue 45): a report with a date filter chosen in the catalogue from the menu filters by the dates its
+        /// J010: a report with a date filter chosen in the catalogue from the menu filters by the dates its
         /// pickers show (today, Entre Datas), and Por Semana gives the week that holds today.
         /// </summary>
         [Fact]

@@ -65,7 +65,7 @@ namespace QuabeLor.Tests.Reports
         }
 
         /// <summary>
-        /// J192 (issue 45): letters printed from the pre-enrolments' list (frmImprimirCarta.Run, the letter and the
+        /// J192: letters printed from the pre-enrolments' list (frmImprimirCarta.Run, the letter and the
         /// printer chosen with OK) print and record each one in the pupil's letters' history.
         /// </summary>
         [Fact]

@@ -50,7 +50,7 @@ namespace QuabeLor.Tests.Reports
         }
 
         /// <summary>
-        /// J035 (issue 45): a user's top-up printed as ivCarregamento prints it (Print2 with the printer chosen in its
+        /// J035: a user's top-up printed as ivCarregamento prints it (Print2 with the printer chosen in its
         /// dialog) is an A4 page with the user and the top-up's line on it.
         /// </summary>
         [Fact]
