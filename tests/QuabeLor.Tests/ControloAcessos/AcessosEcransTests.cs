@@ -42,7 +42,10 @@ namespace QuabeLor.Tests.ControloAcessos
             return p + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
-        /// <summary>J194: a manual entry registered for a user counts him inside the local of the access point.</summary>
+        /// <summary>
+        /// J194: a manual entry registered for a user counts him inside the local of the access point, and Utilizadores
+        /// Dentro's Imprimir prints (a CUPS job) the installation's report 1206 with the local and its one user inside.
+        /// </summary>
         [Fact]
         public void J194_EntradaManualContaOUtilizadorDentroDoLocal()
         {
@@ -59,6 +62,12 @@ namespace QuabeLor.Tests.ControloAcessos
             Assert.True(ut.Acessos.IsIn());
             Assert.Equal(1, UtilizadoresDentroList.GetAll().Single(d => d.ID == local.ID).UtilizadoresDentro);
 
+            int trabalhos = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").Length;
+            using (var f = new QuabeLor.SIGE3.Gestor.Acessos.frmUtilizadoresDentro())
+                typeof(QuabeLor.SIGE3.Gestor.Acessos.frmUtilizadoresDentro).GetMethod("mioPrint_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+            var job = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").OrderBy(n => n).ToArray();
+            Assert.Equal(trabalhos + 1, job.Length);
+            Assert.Matches(local.Nome + @" +1\b", QuabeLor.Tests.Reports.A4.Texto(new System.Drawing.Printing.PrinterSettings { PrintFileName = job.Last() }));
             a.Purge(); ut.Purge(); ponto.Purge(); local.Purge();
         }
 
@@ -147,16 +156,6 @@ namespace QuabeLor.Tests.ControloAcessos
             Assert.Equal(30, linha.Lotacao);
             Assert.Equal(grupo.Nome, linha.GrupoNome);
             lotacao.Purge(); grupo.Purge();
-        }
-
-        /// <summary>J194: Utilizadores Dentro's Imprimir prints the installation's report 1206 of the locals and the users inside.</summary>
-        [Fact]
-        public void J194_UtilizadoresDentroImprime()
-        {
-            TestApp.Start();
-            Assert.NotNull(QuabeLor.Business.Relatorios.Relatorio.GetByCodigo(Sige3AppBase.Database, 1206));
-            using (var f = new QuabeLor.SIGE3.Gestor.Acessos.frmUtilizadoresDentro())
-                typeof(QuabeLor.SIGE3.Gestor.Acessos.frmUtilizadoresDentro).GetMethod("mioPrint_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
         }
 
         /// <summary>J198: a place added to a new group limit (the group's Lotação, Novo) is kept with the limit saved by Ok.</summary>
