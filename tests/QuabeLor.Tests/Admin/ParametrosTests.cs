@@ -25,15 +25,6 @@ namespace QuabeLor.Tests.Admin
     {
         private const BindingFlags Bf = BindingFlags.Instance | BindingFlags.NonPublic;
 
-        private static void ComJanelas(Action acao)
-        {
-            var app = typeof(QuabeLor.Applications.MioApplicationBase).GetField("_app", BindingFlags.Static | BindingFlags.NonPublic);
-            var antes = QuabeLor.Tests.Data.TestApp.Start();
-            app.SetValue(null, new AppJanelas());
-            try { acao(); }
-            finally { app.SetValue(null, antes); }
-        }
-
         private static object Campo(object o, string nome)
         {
             return o.GetType().GetField(nome, Bf).GetValue(o);
@@ -50,7 +41,7 @@ namespace QuabeLor.Tests.Admin
         public void J291_ValorGravadoELidoPelosParametros()
         {
             const string chave = "Sige3Parameters.Gestor.HorarioInicio";
-            ComJanelas(() =>
+            TestApp.ComJanelas(() =>
             {
                 Assert.NotNull(MenuGestor.GetEntrada("~Config.Params.frmParamConfig.Run"));
                 using (var frm = new frmParamConfig())
@@ -98,7 +89,7 @@ namespace QuabeLor.Tests.Admin
         [Fact]
         public void J302_TarefaAbreOsSeusParametros()
         {
-            ComJanelas(() =>
+            TestApp.ComJanelas(() =>
             {
                 Assert.NotNull(MenuGestor.GetEntrada("~Schedule.lvScheduleTask.ShowAll"));
                 var tarefa = new ScheduleTasks(Sige3AppBase.Database) { Chave = "ImportacaoE360" };

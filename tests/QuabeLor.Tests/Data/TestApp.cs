@@ -18,6 +18,16 @@ namespace QuabeLor.Tests.Data
             return (MioApplicationBase.Instance as TestApp) ?? new TestApp();
         }
 
+        /// <summary>Runs acao in the test application as a windows application (AppJanelas), as the Gestor's screens run.</summary>
+        public static void ComJanelas(System.Action acao)
+        {
+            var app = typeof(MioApplicationBase).GetField("_app", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            var antes = Start();
+            app.SetValue(null, new AppJanelas());
+            try { acao(); }
+            finally { app.SetValue(null, antes); }
+        }
+
         /// <summary>This machine's posto as an installation registers it (db/900_seed_gestor.sql): the corPosto row named
         /// as the machine, added when missing.</summary>
         public static Posto PostoDestaMaquina()
