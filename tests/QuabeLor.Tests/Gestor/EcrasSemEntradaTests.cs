@@ -202,17 +202,28 @@ namespace QuabeLor.Tests.Gestor
             Assert.Equal(MioResources.Importacao_horarios_GPUntis, titulo);
         }
 
-        /// <summary>J266: Refeições > Adicionar Remover Refeitorios Serie opens the canteens' series wizard.</summary>
+        /// <summary>J266: Refeições > Adicionar Remover Refeitorios Serie: the wizard's Atribuir gives the canteen chosen to the user chosen.</summary>
         [Fact]
         public void J266_RefeitoriosEmSerieDoMenu()
         {
-            string titulo = null;
-            Ecras.Correr(Entrada("~Refeicoes.RefeitoriosSerie.frmAddRefeitorioSerieWizard.Run"), Ecras.Em<QuabeLor.SIGE3.Gestor.Refeicoes.RefeitoriosSerie.frmAddRefeitorioSerieWizard>(f =>
+            var entrada = Entrada("~Refeicoes.RefeitoriosSerie.frmAddRefeitorioSerieWizard.Run");
+            var cantina = new QuabeLor.Business.Config.RedeSIGE.Refeitorios.Refeitorio(Sige3AppBase.Database) { Nome = Novo("Cantina ") };
+            var aluno = new Utilizador(Sige3AppBase.Database) { Nome = Novo("Aluno ") };
+            Assert.True(cantina.Insert() > 0 && aluno.Insert() > 0);
+            TestApp.ComJanelas(() => Ecras.Correr(entrada, Ecras.Em<QuabeLor.Forms.Wizard.MioWizard>(w =>
             {
-                titulo = f.Text;
-                Ecras.Fechar(f);
-            }));
-            Assert.Equal(MioResources.Adicionar_Remover_Refeitorios_Serie, titulo);
+                w.Next();
+                var grid = Ecras.Campo<ListViewer>(w.FindForm(), "lvRefeitorios1").Grid;
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => ((IDBEntityBase)r.DataBoundItem).ID == cantina.ID).Selected = true;
+                w.Next();
+                var alunos = Ecras.Campo<QuabeLor.Forms.SIGE3.UsersGrid>(Ecras.Campo<QuabeLor.Forms.SIGE3.UserSelector>(w.FindForm(), "userSelector1"), "usersGrid1");
+                alunos.ShowList(new UtilizadorList(Sige3AppBase.Database) { aluno });
+                alunos.Rows[0].Selected = true;
+                Ecras.Clicar(w, () => w.Next());
+            }), new Ecras.Passo { Tipo = typeof(MessageBox).GetNestedType("MessageBoxForm", System.Reflection.BindingFlags.NonPublic), Acao = c => ((Form)c).Close() },
+                Ecras.Em<QuabeLor.Forms.Wizard.MioWizard>(w => Ecras.Fechar(w))));
+            Assert.Equal(new[] { cantina.ID }, QuabeLor.Sige3.Utilizadores.Refeitorios.UtilizadorRefeitorioList.GetByUser(aluno).Select(r => r.refRefeitorio));
         }
 
         private static IEnumerable<ToolStripItem> Itens(ToolStripItemCollection itens)
