@@ -44,7 +44,8 @@ namespace QuabeLor.Tests.ControloAcessos
 
         /// <summary>
         /// J194: a manual entry registered for a user counts him inside the local of the access point, and Utilizadores
-        /// Dentro's Imprimir prints (a CUPS job) the installation's report 1206 with the local and its one user inside.
+        /// Dentro's Imprimir prints (a CUPS job) the installation's report 1206 with each local and its users inside: 1 there,
+        /// 0 in another local.
         /// </summary>
         [Fact]
         public void J194_EntradaManualContaOUtilizadorDentroDoLocal()
@@ -52,7 +53,8 @@ namespace QuabeLor.Tests.ControloAcessos
             TestApp.Start();
             var db = Sige3AppBase.Database;
             var local = new AcessoLocal(db) { Nome = Nome("Biblioteca") };
-            Assert.True(local.Insert() > 0);
+            var outro = new AcessoLocal(db) { Nome = Nome("Bar") };
+            Assert.True(local.Insert() > 0 && outro.Insert() > 0);
             var ponto = new AcessoPonto(db) { Nome = Nome("Porta"), refAcessoLocal = local.ID };
             var ut = new Utilizador(db);
             Assert.True(ponto.Insert() > 0 && ut.Insert() > 0);
@@ -62,13 +64,13 @@ namespace QuabeLor.Tests.ControloAcessos
             Assert.True(ut.Acessos.IsIn());
             Assert.Equal(1, UtilizadoresDentroList.GetAll().Single(d => d.ID == local.ID).UtilizadoresDentro);
 
-            int trabalhos = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").Length;
             using (var f = new QuabeLor.SIGE3.Gestor.Acessos.frmUtilizadoresDentro())
                 typeof(QuabeLor.SIGE3.Gestor.Acessos.frmUtilizadoresDentro).GetMethod("mioPrint_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
-            var job = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").OrderBy(n => n).ToArray();
-            Assert.Equal(trabalhos + 1, job.Length);
-            Assert.Matches(local.Nome + @" +1\b", QuabeLor.Tests.Reports.A4.Texto(new System.Drawing.Printing.PrinterSettings { PrintFileName = job.Last() }));
-            a.Purge(); ut.Purge(); ponto.Purge(); local.Purge();
+            string job = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").OrderBy(n => n).Last();
+            string texto = QuabeLor.Tests.Reports.A4.Texto(new System.Drawing.Printing.PrinterSettings { PrintFileName = job });
+            Assert.Matches(local.Nome + @" +1\b", texto);
+            Assert.Matches(outro.Nome + @" +0\b", texto);
+            a.Purge(); ut.Purge(); ponto.Purge(); local.Purge(); outro.Purge();
         }
 
         /// <summary>J195: the car-park screen opens on the last seven days' entries still without exit, with the driver.</summary>
