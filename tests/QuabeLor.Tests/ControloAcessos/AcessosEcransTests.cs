@@ -42,14 +42,19 @@ namespace QuabeLor.Tests.ControloAcessos
             return p + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
-        /// <summary>J194: a manual entry registered for a user counts him inside the local of the access point.</summary>
+        /// <summary>
+        /// J194: a manual entry registered for a user counts him inside the local of the access point, and Utilizadores
+        /// Dentro's Imprimir prints (a CUPS job) the installation's report 1206 with each local and its users inside: 1 there,
+        /// 0 in another local.
+        /// </summary>
         [Fact]
         public void J194_EntradaManualContaOUtilizadorDentroDoLocal()
         {
             TestApp.Start();
             var db = Sige3AppBase.Database;
             var local = new AcessoLocal(db) { Nome = Nome("Biblioteca") };
-            Assert.True(local.Insert() > 0);
+            var outro = new AcessoLocal(db) { Nome = Nome("Bar") };
+            Assert.True(local.Insert() > 0 && outro.Insert() > 0);
             var ponto = new AcessoPonto(db) { Nome = Nome("Porta"), refAcessoLocal = local.ID };
             var ut = new Utilizador(db);
             Assert.True(ponto.Insert() > 0 && ut.Insert() > 0);
@@ -59,7 +64,13 @@ namespace QuabeLor.Tests.ControloAcessos
             Assert.True(ut.Acessos.IsIn());
             Assert.Equal(1, UtilizadoresDentroList.GetAll().Single(d => d.ID == local.ID).UtilizadoresDentro);
 
-            a.Purge(); ut.Purge(); ponto.Purge(); local.Purge();
+            using (var f = new QuabeLor.SIGE3.Gestor.Acessos.frmUtilizadoresDentro())
+                typeof(QuabeLor.SIGE3.Gestor.Acessos.frmUtilizadoresDentro).GetMethod("mioPrint_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+            string job = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").OrderBy(n => n).Last();
+            string texto = QuabeLor.Tests.Reports.A4.Texto(new System.Drawing.Printing.PrinterSettings { PrintFileName = job });
+            Assert.Matches(local.Nome + @" +1\b", texto);
+            Assert.Matches(outro.Nome + @" +0\b", texto);
+            a.Purge(); ut.Purge(); ponto.Purge(); local.Purge(); outro.Purge();
         }
 
         /// <summary>J195: the car-park screen opens on the last seven days' entries still without exit, with the driver.</summary>
@@ -147,16 +158,6 @@ namespace QuabeLor.Tests.ControloAcessos
             Assert.Equal(30, linha.Lotacao);
             Assert.Equal(grupo.Nome, linha.GrupoNome);
             lotacao.Purge(); grupo.Purge();
-        }
-
-        /// <summary>J194: Utilizadores Dentro's Imprimir prints the installation's report 1206 of the locals and the users inside.</summary>
-        [Fact]
-        public void J194_UtilizadoresDentroImprime()
-        {
-            TestApp.Start();
-            Assert.NotNull(QuabeLor.Business.Relatorios.Relatorio.GetByCodigo(Sige3AppBase.Database, 1206));
-            using (var f = new QuabeLor.SIGE3.Gestor.Acessos.frmUtilizadoresDentro())
-                typeof(QuabeLor.SIGE3.Gestor.Acessos.frmUtilizadoresDentro).GetMethod("mioPrint_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
         }
 
         /// <summary>J198: a place added to a new group limit (the group's Lotação, Novo) is kept with the limit saved by Ok.</summary>
