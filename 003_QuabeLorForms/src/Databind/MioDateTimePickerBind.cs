@@ -47,6 +47,8 @@ namespace QuabeLor.Forms.Databind {
                     this.property = null;
 
                 if (this.property == null) return;
+                // Uma data vazia (de um registo novo) passa a agora antes de ir ao controle, como no BindingHelper.
+                NewForms.BindingHelper.SetPropertyDefault(this._dataSource, this._propertyName);
                 this.DataBingGet();
                 // No lock check is made here, so the picker's Enabled is never changed by this
                 // binder.

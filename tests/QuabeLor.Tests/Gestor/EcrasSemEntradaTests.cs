@@ -142,7 +142,7 @@ namespace QuabeLor.Tests.Gestor
             Assert.Contains(RefeicaoRegraList.SelectAll(Sige3AppBase.Database), r => r.Nome == nome);
         }
 
-        /// <summary>J267: Refeições > Agenda Take Away: an agenda made with Novo, sold at a posto, is stored with it.</summary>
+        /// <summary>J267: Refeições > Agenda Take Away: an agenda made with Novo, sold at a posto, is stored with it and its dates.</summary>
         [Fact]
         public void J267_AgendaTakeAwayFeitaNoMenu()
         {
@@ -156,8 +156,11 @@ namespace QuabeLor.Tests.Gestor
                 var disponiveis = Ecras.Campo<ListBox>(Ecras.Campo<MioListBoxChoose>(iv, "lb"), "lbDisponiveis");
                 disponiveis.SelectedItem = disponiveis.Items.Cast<TakeawayPostos>().Single(p => p.ID == posto.ID);
                 ((Button)Ecras.Campo<FlowLayoutPanel>(Ecras.Campo<MioListBoxChoose>(iv, "lb"), "botoes").Controls[0]).PerformClick();
+                Ecras.Campo<DateTimePicker>(iv, "dpInicio").Value = new DateTime(2026, 12, 15);
+                Ecras.Campo<DateTimePicker>(iv, "dpFim").Value = new DateTime(2026, 12, 20);
             }), Ler<lvTakeAwayAgenda, TakeawayAgenda>(agendas));
             var nova = agendas.Single(a => !antes.Exists(x => x.ID == a.ID));
+            Assert.Equal(new[] { new DateTime(2026, 12, 15), new DateTime(2026, 12, 20) }, new[] { nova.DataInicio.Date, nova.DataFim.Date });
             var postos = new TakeawayAgendaPostoList(Sige3AppBase.Database);
             postos.SelectByTakeawayAgenda(nova.ID);
             Assert.Equal(new[] { posto.ID }, postos.Select(p => p.refPosto));

@@ -169,6 +169,28 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(u.ID, ((UtilizadorSuspensao)lv.CreateItem()).refUtilizador);
         }
 
+        /// <summary>J142: Suspensoes > Novo of a student stores the suspension with the dates chosen in its boxes.</summary>
+        [Fact]
+        public void NewSuspensionOfAStudentKeepsItsDates()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var inicio = DateTime.Today.AddDays(1);
+            QuabeLor.Tests.Forms.Ecras.Correr(() => lvSuspensao.ShowByUtilizador(u),
+                QuabeLor.Tests.Forms.Ecras.Em<lvSuspensao>(lv => QuabeLor.Tests.Forms.Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo).PerformClick())),
+                QuabeLor.Tests.Forms.Ecras.Em<ivSuspensao>(iv =>
+                {
+                    Campo<TextBox>(iv, "txtTitulo").Text = "S";
+                    Campo<DateTimePicker>(iv, "cdtInicio").Value = inicio;
+                    Campo<DateTimePicker>(iv, "cdtFim").Value = inicio.AddDays(2);
+                    iv.FindForm().ValidateChildren();
+                    QuabeLor.Tests.Forms.Ecras.Clicar(iv, () => Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                QuabeLor.Tests.Forms.Ecras.Em<lvSuspensao>(lv => QuabeLor.Tests.Forms.Ecras.Fechar(lv)));
+            var s = UtilizadorSuspensaoList.GetByUser(u).Single();
+            Assert.Equal(new[] { inicio, inicio.AddDays(2) }, new[] { s.DataInicio.Date, s.DataFim.Date });
+        }
+
         /// <summary>J146: a user's Multibanco references.</summary>
         [Fact]
         public void MultibancoReferencesOfAUser()
