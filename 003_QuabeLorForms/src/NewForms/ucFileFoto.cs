@@ -17,7 +17,7 @@ namespace QuabeLor.Forms.NewForms
         {
             pbImagem = new CPictureBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.FixedSingle };
             lblNome = new Label { Dock = DockStyle.Bottom, Height = 18 };
-            pbImagem.PictureChange = () => Nome = null;
+            pbImagem.PictureChange = () => Nome = System.IO.Path.GetFileName(pbImagem.FileName);
             Controls.Add(pbImagem);
             Controls.Add(lblNome);
         }

@@ -36,6 +36,16 @@ namespace QuabeLor.SIGE3.Gestor.Gestão_Imagens
             }
         }
 
+        /// <summary>
+        /// The record is saved with the picture and the name that ucFileFoto1 shows (the chosen file's).
+        /// </summary>
+        public override Result Save()
+        {
+            Item.SetImagem(ucFileFoto1.Imagem as Bitmap);
+            Item.Nome = ucFileFoto1.Nome;
+            return base.Save();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -192,6 +192,21 @@ namespace QuabeLor.Tests.Gestor
             Assert.Contains(linhas, i => i.ID == imagem.ID);
         }
 
+        /// <summary>J305: Sistema > Imagens > Novo stores the picture and the name that the record shows.</summary>
+        [Fact]
+        public void J305_ImagemFeitaNoMenu()
+        {
+            var abrir = Entrada("~Gestão_Imagens.lvImagens.ShowAll");
+            string nome = Novo("Logo ") + ".png";
+            var linhas = new List<QuabeLor.Business.Images.Imagem>();
+            Ecras.Correr(abrir, NovoNa<QuabeLor.SIGE3.Gestor.Gestão_Imagens.lvImagens>(), Gravar<QuabeLor.SIGE3.Gestor.Gestão_Imagens.ivImagens>(iv =>
+            {
+                Ecras.Campo<ucFileFoto>(iv, "ucFileFoto1").Imagem = new System.Drawing.Bitmap(5, 3);
+                Ecras.Campo<ucFileFoto>(iv, "ucFileFoto1").Nome = nome;
+            }), Ler<QuabeLor.SIGE3.Gestor.Gestão_Imagens.lvImagens, QuabeLor.Business.Images.Imagem>(linhas));
+            Assert.Equal(new System.Drawing.Size(5, 3), linhas.Single(i => i.Nome == nome).GetImagem().Size);
+        }
+
         /// <summary>J075: Importações > Importacao horarios GPUntis opens the GP-Untis import beside DCS and THOR.</summary>
         [Fact]
         public void J075_ImportacaoGPUntisDoMenu()

@@ -26,6 +26,9 @@ namespace QuabeLor.Forms.NewForms.CommonControls
         public int ImageWidth { get; set; }
         public int ImageHeight { get; set; }
 
+        /// <summary>O ficheiro de onde o operador tirou a imagem (null antes de escolher).</summary>
+        public string FileName { get; private set; }
+
         /// <summary>Corre depois de o operador mudar a imagem.</summary>
         public Sub PictureChange { get; set; }
 
@@ -46,6 +49,7 @@ namespace QuabeLor.Forms.NewForms.CommonControls
                 if (d.ShowDialog(FindForm()) != DialogResult.OK)
                     return;
                 Image = Ajustar(Image.FromFile(d.FileName));
+                FileName = d.FileName;
             }
             HaveChanges = true;
             Gravar();
