@@ -779,6 +779,8 @@ namespace QuabeLor.Forms.Common
         /// </summary>
         private void InputReal(char c)
         {
+            // The separator joined below is the one MioConv.ToDecimal reads (',' in Portuguese).
+            SetDecimalPoint();
             string s = Text;
             string txtAntigo = s;
             int pos = 0;

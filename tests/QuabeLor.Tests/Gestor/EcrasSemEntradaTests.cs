@@ -264,5 +264,25 @@ namespace QuabeLor.Tests.Gestor
                 Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.ivUtilizadores>(iv => Ecras.Fechar(iv)));
             Assert.Equal(new[] { vector.ID }, linhas.Select(v => v.ID));
         }
+
+        /// <summary>J170: a user's Vector Bases > Novo stores the value typed in Valor, 7,50.</summary>
+        [Fact]
+        public void J170_VectorBaseNovoGuardaOValorEscrito()
+        {
+            TestApp.Start();
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("v"), Nome = Novo("Utilizador "), Tipo = UtilizadorTipos.Funcionario };
+            Assert.True(u.Insert() > 0);
+            UtilizadorVector novo = null;
+            Ecras.Correr(() => novo = QuabeLor.SIGE3.Gestor.Utilizadores.Vectores.frmVectorBase.Insert(u),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.Vectores.ucVectorBase>(uc =>
+                {
+                    var valor = Ecras.Campo<MioTextBox>(uc, "tbValor");
+                    var tecla = typeof(TextBox).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    foreach (char c in "7,50")
+                        tecla.Invoke(valor, new object[] { new KeyPressEventArgs(c) });
+                    Ecras.Campo<Button>(uc.FindForm(), "botOk").PerformClick();
+                }));
+            Assert.Equal(7.50m, new UtilizadorVectorList(Sige3AppBase.Database).GetByID(novo.ID).Valor);
+        }
     }
 }
