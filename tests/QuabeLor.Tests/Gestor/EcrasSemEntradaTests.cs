@@ -142,7 +142,7 @@ namespace QuabeLor.Tests.Gestor
             Assert.Contains(RefeicaoRegraList.SelectAll(Sige3AppBase.Database), r => r.Nome == nome);
         }
 
-        /// <summary>J267: Refeições > Agenda Take Away: an agenda made with Novo, sold at a posto, is stored with it.</summary>
+        /// <summary>J267: Refeições > Agenda Take Away: an agenda made with Novo, sold at a posto, is stored with it and its dates.</summary>
         [Fact]
         public void J267_AgendaTakeAwayFeitaNoMenu()
         {
@@ -156,8 +156,11 @@ namespace QuabeLor.Tests.Gestor
                 var disponiveis = Ecras.Campo<ListBox>(Ecras.Campo<MioListBoxChoose>(iv, "lb"), "lbDisponiveis");
                 disponiveis.SelectedItem = disponiveis.Items.Cast<TakeawayPostos>().Single(p => p.ID == posto.ID);
                 ((Button)Ecras.Campo<FlowLayoutPanel>(Ecras.Campo<MioListBoxChoose>(iv, "lb"), "botoes").Controls[0]).PerformClick();
+                Ecras.Campo<DateTimePicker>(iv, "dpInicio").Value = new DateTime(2026, 12, 15);
+                Ecras.Campo<DateTimePicker>(iv, "dpFim").Value = new DateTime(2026, 12, 20);
             }), Ler<lvTakeAwayAgenda, TakeawayAgenda>(agendas));
             var nova = agendas.Single(a => !antes.Exists(x => x.ID == a.ID));
+            Assert.Equal(new[] { new DateTime(2026, 12, 15), new DateTime(2026, 12, 20) }, new[] { nova.DataInicio.Date, nova.DataFim.Date });
             var postos = new TakeawayAgendaPostoList(Sige3AppBase.Database);
             postos.SelectByTakeawayAgenda(nova.ID);
             Assert.Equal(new[] { posto.ID }, postos.Select(p => p.refPosto));
@@ -176,17 +179,19 @@ namespace QuabeLor.Tests.Gestor
             Assert.Equal(rvm.Nome, linhas.Single(x => x.ID == t.ID).RVMNome);
         }
 
-        /// <summary>J305: Sistema > Imagens: the images of every kind.</summary>
+        /// <summary>J305: Sistema > Imagens > Novo stores the picture and the name that the record shows.</summary>
         [Fact]
-        public void J305_ImagensDoMenu()
+        public void J305_ImagemFeitaNoMenu()
         {
             var abrir = Entrada("~Gestão_Imagens.lvImagens.ShowAll");
-            var imagem = new QuabeLor.Business.Images.Imagem(Sige3AppBase.Database) { Nome = Novo("Logo "), Tipo = QuabeLor.Types.Enums2.ImageTipos.POSPagina };
-            imagem.SetImagem(new System.Drawing.Bitmap(4, 4));
-            Assert.True(imagem.Insert() > 0);
+            string nome = Novo("Logo ") + ".png";
             var linhas = new List<QuabeLor.Business.Images.Imagem>();
-            Ecras.Correr(abrir, Ler<QuabeLor.SIGE3.Gestor.Gestão_Imagens.lvImagens, QuabeLor.Business.Images.Imagem>(linhas));
-            Assert.Contains(linhas, i => i.ID == imagem.ID);
+            Ecras.Correr(abrir, NovoNa<QuabeLor.SIGE3.Gestor.Gestão_Imagens.lvImagens>(), Gravar<QuabeLor.SIGE3.Gestor.Gestão_Imagens.ivImagens>(iv =>
+            {
+                Ecras.Campo<ucFileFoto>(iv, "ucFileFoto1").Imagem = new System.Drawing.Bitmap(5, 3);
+                Ecras.Campo<ucFileFoto>(iv, "ucFileFoto1").Nome = nome;
+            }), Ler<QuabeLor.SIGE3.Gestor.Gestão_Imagens.lvImagens, QuabeLor.Business.Images.Imagem>(linhas));
+            Assert.Equal(new System.Drawing.Size(5, 3), linhas.Single(i => i.Nome == nome).GetImagem().Size);
         }
 
         /// <summary>J075: Importações > Importacao horarios GPUntis: the folder, three periods, the only class paired
@@ -276,6 +281,26 @@ namespace QuabeLor.Tests.Gestor
                 }),
                 Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.ivUtilizadores>(iv => Ecras.Fechar(iv)));
             Assert.Equal(new[] { vector.ID }, linhas.Select(v => v.ID));
+        }
+
+        /// <summary>J170: a user's Vector Bases > Novo stores the value typed in Valor, 7,50.</summary>
+        [Fact]
+        public void J170_VectorBaseNovoGuardaOValorEscrito()
+        {
+            TestApp.Start();
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("v"), Nome = Novo("Utilizador "), Tipo = UtilizadorTipos.Funcionario };
+            Assert.True(u.Insert() > 0);
+            UtilizadorVector novo = null;
+            Ecras.Correr(() => novo = QuabeLor.SIGE3.Gestor.Utilizadores.Vectores.frmVectorBase.Insert(u),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.Vectores.ucVectorBase>(uc =>
+                {
+                    var valor = Ecras.Campo<MioTextBox>(uc, "tbValor");
+                    var tecla = typeof(TextBox).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    foreach (char c in "7,50")
+                        tecla.Invoke(valor, new object[] { new KeyPressEventArgs(c) });
+                    Ecras.Campo<Button>(uc.FindForm(), "botOk").PerformClick();
+                }));
+            Assert.Equal(7.50m, new UtilizadorVectorList(Sige3AppBase.Database).GetByID(novo.ID).Valor);
         }
     }
 }
