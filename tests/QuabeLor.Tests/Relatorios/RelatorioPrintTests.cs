@@ -10,6 +10,8 @@ using QuabeLor.Business.Relatorios.Querys;
 using QuabeLor.Print;
 using QuabeLor.Relatorios.FilterForm;
 using QuabeLor.SIGE3.Reports.Desenhos.Base;
+using QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Chaves;
+using QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Listas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
 using Xunit;
@@ -20,6 +22,7 @@ namespace QuabeLor.Tests.Relatorios
     /// J012: a stored report (report, query, group, fields, a drawn line, the school's header) printed to PDF by
     /// RelatorioPrintBase through the print engine and ReportsInicializer, on a printer, and exported as CSV.
     /// </summary>
+    [Collection("Sem paralelo")]
     public class RelatorioPrintTests
     {
         [Fact]
@@ -69,6 +72,43 @@ namespace QuabeLor.Tests.Relatorios
             QuabeLor.Relatorios.Classes.ReportPageDesign<QuabeLor.Business.Relatorios.ReportsInicializer>.Exportar(lido, new FiltrosParametrosList(), ExportDocumentoTipos.CSV, new QuabeLor.Business.Relatorios.ReportsInicializer(), csv);
             Assert.Contains("\"Beta\"", System.IO.File.ReadAllText(csv));
             System.IO.File.Delete(csv);
+        }
+
+        /// <summary>
+        /// J012/J017: a table's key and columns added through the designer's dialogs (frmTabelaChave, frmTabelaLinha)
+        /// take their places in the group, so each column prints its own field and each key its row, a NULL key too.
+        /// </summary>
+        [Fact]
+        public void FieldsAddedThroughTheDialogsPrintTheirOwnColumns()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var query = new Query(db) { Nome = nome, QuerySQL = "SELECT NULL AS ID, 'Alfa' AS Nome, 'a1' AS Login UNION SELECT 2, 'Beta', 'b1'" };
+            var fonte = new Fonte(db) { Nome = "Arial", TamanhoLetra = 10 };
+            Assert.True(query.Insert() > 0 && fonte.Insert() > 0);
+            var rel = new Relatorio(db) { Nome = nome, NumeroRelatorio = 9, refRelatorioQuery = query.ID };
+            Assert.True(rel.Insert() > 0);
+            var grupo = new Grupo(db) { refRelatorio = rel.ID, Nivel = 0, TipoGrupo = GrupoTipos.Agrupamento_com_Campos };
+            Assert.True(grupo.Insert() > 0);
+            // The dialogs read the query's columns in the company the Gestor works in (its principal one).
+            ((QuabeLor.SIGE3.Gestor.AppGestor)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(QuabeLor.SIGE3.Gestor.AppGestor))).SetEntidadeIfNull2();
+            void Novo<F>(Func<Campo> inserir, int coluna) where F : System.Windows.Forms.Form
+            {
+                Campo c = null;
+                QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests.NoEcra<F>(() => c = inserir(), f => f.DialogResult = System.Windows.Forms.DialogResult.OK);
+                c.IndexQuery = coluna; c.PosicaoX = 40 * coluna; c.Tamanho = 40; c.refFont = c.refFontLinha = fonte.ID;
+                Assert.True(c.Update());
+            }
+            Novo<frmTabelaChave>(() => frmTabelaChave.Insert(grupo, new FiltrosParametrosList()), 0);
+            Novo<frmTabelaLinha>(() => frmTabelaLinha.Insert(grupo, new FiltrosParametrosList()), 1);
+            Novo<frmTabelaLinha>(() => frmTabelaLinha.Insert(grupo, new FiltrosParametrosList()), 2);
+
+            var impressora = QuabeLor.Tests.Reports.A4.ParaFicheiro(nome);
+            new RelatorioPrintBase(new ReportSettings(impressora, false, SettingsTipos.Relatorio), Relatorio.GetByID(db, rel.ID)).Print(new FiltrosParametrosList(), null);
+            string texto = QuabeLor.Tests.Reports.A4.Texto(impressora);
+            Assert.Contains("Alfa", texto);
+            Assert.Contains("b1", texto);
         }
     }
 }

@@ -47,7 +47,7 @@ namespace QuabeLor.Tests.Reports
             Assert.True(rel.Insert() > 0);
             var grupo = new Grupo(db) { refRelatorio = rel.ID, Nivel = 0, TipoGrupo = GrupoTipos.Sem_Agrupamento, Designacao = "Grupo " + nome };
             Assert.True(grupo.Insert() > 0);
-            Assert.True(new Campo(db) { refGrupo = grupo.ID, Designacao = "Nome", IndexQuery = 1, Tamanho = 40, refFont = fonte.ID, refFontLinha = fonte.ID, Visivel = true }.Insert() > 0);
+            Assert.True(new Campo(db) { refGrupo = grupo.ID, Designacao = "Nome", IndexQuery = 1, Ordem = 0, Tamanho = 40, refFont = fonte.ID, refFontLinha = fonte.ID, Visivel = true }.Insert() > 0);
             var outro = new Relatorio(db) { Nome = nome + "b" };
             var formato = new Formatacao(db) { CampoFiltro = "Nome", Format = "0" };
             var formatoOutro = new Formatacao(db) { CampoFiltro = "Nome", Format = "0" };

@@ -16,10 +16,13 @@ namespace QuabeLor.Business.Relatorios.Campos
     {
         public Campo() : base(Sige3AppBase.Database)
         {
+            Ordem = -1;
         }
 
         public Campo(Sige3Database database) : base(database)
         {
+            // Sem ordem (-1): os diálogos do campo dão-lhe a seguinte do grupo (SetGrupo).
+            Ordem = -1;
         }
 
         public override IDBEntityListBase GetListInstance()
