@@ -117,6 +117,8 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
                 rbAno.Enabled = false;
                 rbMes.Enabled = false;
                 rbDia.Enabled = false;
+                // The dates were left at the current week by InitSemana; the date shown is taken here.
+                dtData_ValueChanged(null, null);
             }
             // Must be assigned before UpdateDataLimitsInfo, which reads the option to pick the
             // caption. Handlers fired by the Checked assignments above still saw the previous

@@ -129,13 +129,15 @@ namespace QuabeLor.Tests.Relatorios
 
         /// <summary>
         /// J010 (issue 45): a report with a date filter chosen in the catalogue from the menu filters by the dates its
-        /// pickers show (today, Entre Datas), and Por Semana gives the week that holds today.
+        /// pickers show (today, Entre Datas), and Por Semana gives the week that holds today. J050: the activities'
+        /// report, whose filter is a single date, reads the date it shows (today).
         /// </summary>
         [Fact]
         public void CatalogueFiltersByTheDatesShown()
         {
             TestApp.Start();
             DateTime[] entreDatas = null, semana = null;
+            DateTime data = DateTime.MinValue;
             using (Dialogos.Quando<frmReports>(f =>
             {
                 var cb = (ComboBox)f.Controls.Find("cbRPTGroups", true)[0];
@@ -146,6 +148,9 @@ namespace QuabeLor.Tests.Relatorios
                 entreDatas = new[] { uc.DataDe, uc.DataA };
                 ((RadioButton)uc.Controls.Find("rbSemana", true)[0]).Checked = true;
                 semana = new[] { uc.DataDe, uc.DataA };
+                cb.SelectedItem = cb.Items.Cast<ReportGrupo>().First(g => g.Tipo == ReportGrupoTipos.Codigo && g.ID == (int)QuabeLor.SIGE3.Reports.RPTBase.RPTGroups.Produtos);
+                dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => ((Report)r.DataBoundItem).Classe is QuabeLor.SIGE3.Reports.Actividades.Activas.rtpActividade).Cells[0];
+                data = QuabeLor.SIGE3.Reports.RPTFilterDataIntervalo.Instance.Data;
                 f.Enabled = true;
                 f.Close();
             }))
@@ -154,6 +159,7 @@ namespace QuabeLor.Tests.Relatorios
             DateTime hoje = Sige3AppBase.Now.Date;
             Assert.Equal(new[] { hoje, hoje }, entreDatas.Select(d => d.Date).ToArray());
             Assert.InRange(hoje, semana[0], semana[1]);
+            Assert.Equal(hoje, data.Date);
         }
     }
 }
