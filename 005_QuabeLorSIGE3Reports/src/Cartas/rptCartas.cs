@@ -366,11 +366,12 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 
 		private string RemoveHeaders(string texto)
 		{
-			// Everything up to and including the 19-character marker is dropped. If the marker is
-			// missing, IndexOf returns -1, so only the first 18 characters are removed.
-			int pos = texto.IndexOf(@"\viewkind4\uc1\pard");
+			// Everything up to and including the first \pard, which opens the body (after
+			// \viewkind4\uc1 on Windows, after the generator group in Mono's RichTextBox), is
+			// dropped. If it is missing, IndexOf returns -1, so only the first 4 characters are removed.
+			int pos = texto.IndexOf(@"\pard");
 
-			texto = texto.Substring(pos + 19);
+			texto = texto.Substring(pos + 5);
 
 			return texto;
 		}

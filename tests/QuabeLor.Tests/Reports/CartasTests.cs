@@ -33,6 +33,20 @@ namespace QuabeLor.Tests.Reports
             Assert.True(longa > curta);
         }
 
+        /// <summary>J054: a letter whose text the letters' screen wrote (the RTF of Mono's RichTextBox) prints its text
+        /// without its RTF header.</summary>
+        [Fact]
+        public void ALetterWrittenOnTheScreenPrintsOnlyItsText()
+        {
+            Taloes.Preparar();
+            var carta = new PICarta(Sige3AppBase.Database) { Nome = "Carta", Assunto = "Assunto", Texto = new System.Windows.Forms.RichTextBox { Text = "Informamos que foi aceite." }.Rtf };
+            var impressora = A4.ParaFicheiro("J054texto");
+            new rptCartas(carta, new PIUtilizador(Sige3AppBase.Database) { Nome = "Aluno", Pai = "Pai" }, PIDestinatario.Pai).print(new ReportSettings(impressora, false));
+            string texto = A4.Texto(impressora);
+            Assert.Contains("Informamos", texto);
+            Assert.DoesNotContain("generator", texto);
+        }
+
         /// <summary>
         /// J054: a letter made from a PDF (rptCartasPDF, as frmImprimirCarta prints a letter with a Ficheiro) is stamped
         /// with the pupil's address and handed to Ghostscript (gsdll32.dll, Debian's libgs), which renders it (with the
