@@ -174,7 +174,7 @@ namespace QuabeLor.SIGE3.Reports.PreInscricaos
                 draw.TextVC(x0, y, xxx, 6, "Morada: ");
                 draw.FontUnderline();
                 // Line breaks in the address become commas so it stays on one 6-high row.
-                draw.TextVC(x0 + xxx, y, xx - xxx, 6, _ut.Rua.Replace('\n', ','));
+                draw.TextVC(x0 + xxx, y, xx - xxx, 6, (_ut.Rua ?? "").Replace('\n', ','));
 
                 y += 6;    
 

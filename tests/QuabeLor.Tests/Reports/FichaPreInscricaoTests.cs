@@ -8,7 +8,7 @@ namespace QuabeLor.Tests.Reports
 {
     /// <summary>
     /// J055: the pre-enrolment form of a pre-enrolled pupil (ImprimirFichaPreInscricao, as ivFichaPreInscricao prints
-    /// it) is one page with the pupil's, parents' and siblings' data; the address is the Rua that the screen fills.
+    /// it) is one page with the pupil's, parents' and siblings' data; the address is the Rua that the screen fills, or none.
     /// </summary>
     [Collection("Sem paralelo")]
     public class FichaPreInscricaoTests
@@ -24,6 +24,9 @@ namespace QuabeLor.Tests.Reports
             };
             Assert.True(ut.Insert() > 0);
 
+            Assert.Equal(1, A4.Folhas(new ImprimirFichaPreInscricao(null, ut)));
+            // A pupil without a street (Rua NULL) prints its form too.
+            ut.Rua = null;
             Assert.Equal(1, A4.Folhas(new ImprimirFichaPreInscricao(null, ut)));
         }
     }
