@@ -141,12 +141,14 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 			string text1 = "";
 
 			// The RTF body is parsed by hand below, so only control words this loop recognises
-			// affect the output; the substitutions turn tabs into seven spaces and drop paragraph
-			// resets before parsing starts.
+			// affect the output; the substitutions turn tabs into seven spaces, drop paragraph
+			// resets and give Mono's paragraph ends (a line break before and after \par) the
+			// Windows shape before parsing starts.
 			text1 = QuabeLor.MioStringConverter.ConvertRtfText(RemoveHeaders(_carta.Texto));
 			text1 = text1.Replace("\\f0\\tab", "       ");
 			text1 = text1.Replace("\\tab", "       ");
 			text1 = text1.Replace("\\pard\\ltrpar", "");
+			text1 = text1.Replace("\n\\par\n", "\\par\r\n");
 
 			// Walks the text one character at a time, building the current run in temp; control
 			// words flush temp at xPos and switch the font, and a full run wraps to a new line.

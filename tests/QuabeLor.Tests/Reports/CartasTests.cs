@@ -33,17 +33,18 @@ namespace QuabeLor.Tests.Reports
             Assert.True(longa > curta);
         }
 
-        /// <summary>J054: a letter whose text the letters' screen wrote (the RTF of Mono's RichTextBox) prints its text
-        /// without its RTF header.</summary>
+        /// <summary>J054: a letter whose text the letters' screen wrote (the RTF of Mono's RichTextBox) prints its text,
+        /// each of its lines, without its RTF header.</summary>
         [Fact]
         public void ALetterWrittenOnTheScreenPrintsOnlyItsText()
         {
             Taloes.Preparar();
-            var carta = new PICarta(Sige3AppBase.Database) { Nome = "Carta", Assunto = "Assunto", Texto = new System.Windows.Forms.RichTextBox { Text = "Informamos que foi aceite." }.Rtf };
+            var carta = new PICarta(Sige3AppBase.Database) { Nome = "Carta", Assunto = "Assunto", Texto = new System.Windows.Forms.RichTextBox { Text = "Informamos que foi aceite.\nSegunda linha." }.Rtf };
             var impressora = A4.ParaFicheiro("J054texto");
             new rptCartas(carta, new PIUtilizador(Sige3AppBase.Database) { Nome = "Aluno", Pai = "Pai" }, PIDestinatario.Pai).print(new ReportSettings(impressora, false));
             string texto = A4.Texto(impressora);
             Assert.Contains("Informamos", texto);
+            Assert.Contains("Segunda linha", texto);
             Assert.DoesNotContain("generator", texto);
         }
 
