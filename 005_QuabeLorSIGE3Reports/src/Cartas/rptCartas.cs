@@ -141,12 +141,14 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 			string text1 = "";
 
 			// The RTF body is parsed by hand below, so only control words this loop recognises
-			// affect the output; the substitutions turn tabs into seven spaces and drop paragraph
-			// resets before parsing starts.
+			// affect the output; the substitutions turn tabs into seven spaces, drop paragraph
+			// resets and give Mono's paragraph ends (a line break before and after \par) the
+			// Windows shape before parsing starts.
 			text1 = QuabeLor.MioStringConverter.ConvertRtfText(RemoveHeaders(_carta.Texto));
 			text1 = text1.Replace("\\f0\\tab", "       ");
 			text1 = text1.Replace("\\tab", "       ");
 			text1 = text1.Replace("\\pard\\ltrpar", "");
+			text1 = text1.Replace("\n\\par\n", "\\par\r\n");
 
 			// Walks the text one character at a time, building the current run in temp; control
 			// words flush temp at xPos and switch the font, and a full run wraps to a new line.
@@ -366,11 +368,12 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 
 		private string RemoveHeaders(string texto)
 		{
-			// Everything up to and including the 19-character marker is dropped. If the marker is
-			// missing, IndexOf returns -1, so only the first 18 characters are removed.
-			int pos = texto.IndexOf(@"\viewkind4\uc1\pard");
+			// Everything up to and including the first \pard, which opens the body (after
+			// \viewkind4\uc1 on Windows, after the generator group in Mono's RichTextBox), is
+			// dropped. If it is missing, IndexOf returns -1, so only the first 4 characters are removed.
+			int pos = texto.IndexOf(@"\pard");
 
-			texto = texto.Substring(pos + 19);
+			texto = texto.Substring(pos + 5);
 
 			return texto;
 		}
