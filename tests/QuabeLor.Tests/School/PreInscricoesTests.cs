@@ -26,7 +26,7 @@ namespace QuabeLor.Tests.School
             Assert.True(ano.Insert() > 0);
             var grau = new Ano(db) { Nome = "Ano " + Guid.NewGuid().ToString("N").Substring(0, 8) };
             Assert.True(grau.Insert() > 0);
-            var pi = new PIUtilizador(db) { Nome = "Pré-inscrito", refAnoLectivo = ano.ID, refAnoEscolaridade = grau.ID, NumeroOrdem = PIUtilizador.NewNumero(ano.ID), Estado = PIEstados.Pendente, DataNascimento = new DateTime(2020, 5, 1) };
+            var pi = new PIUtilizador(db) { Nome = "Pré-inscrito", refAnoLectivo = ano.ID, refAnoEscolaridade = grau.ID, NumeroOrdem = PIUtilizador.NewNumero(ano.ID), Estado = PIEstados.Pendente, DataNascimento = new DateTime(2020, 5, 1), NIF = "9" + Guid.NewGuid().ToString("N").Substring(0, 8) };
             try
             {
                 Assert.True(pi.Insert() > 0);
@@ -37,7 +37,8 @@ namespace QuabeLor.Tests.School
                 Assert.Equal(ano.ID, lida.AnoLectivo.ID);
                 Assert.Equal(2, PIUtilizador.NewNumero(ano.ID));
 
-                // The enrolment screen offers the record's grade in its grade box.
+                // The enrolment screen offers the record's grade in its grade box (the documents of its NIF, its own, are
+                // looked at for the fee; a document without a NIF made by another test would ask for the fee's product).
                 Ecras.Correr(() => ivPassarParaAluno.Run(lida), Ecras.Em<ivPassarParaAluno>(iv =>
                 {
                     Assert.Equal(grau.Nome, Ecras.Campo<ComboBox>(iv, "cAno").Text);
