@@ -33,8 +33,17 @@ namespace QuabeLor.Tests.Servers
             cartao.Insert();
             var refeitorio = new Refeitorio(db) { Nome = "Refeitório " + serial };
             refeitorio.Insert();
-            var periodo = new Periodo(db) { Nome = "Dia " + serial, HoraInicio = new DateTime(1900, 1, 1, 0, 0, 0), HoraFim = new DateTime(1900, 1, 1, 23, 59, 59) };
-            periodo.Insert();
+            // The terminal takes the first period that holds the hour (one another test left may hold it): the meal is
+            // marked in that one, or in a whole day's period of its own.
+            var periodos = new PeriodoList(db);
+            periodos.SelectAll();
+            var periodo = periodos.Find(p => p.HoraInicio.TimeOfDay <= Sige3AppBase.Now.TimeOfDay && Sige3AppBase.Now.TimeOfDay <= p.HoraFim.TimeOfDay);
+            bool novo = periodo == null;
+            if (novo)
+            {
+                periodo = new Periodo(db) { Nome = "Dia " + serial, HoraInicio = new DateTime(1900, 1, 1, 0, 0, 0), HoraFim = new DateTime(1900, 1, 1, 23, 59, 59) };
+                periodo.Insert();
+            }
             var refeicao = new Refeicao(db) { refUtilizador = ut.ID, DataRefeicao = Sige3AppBase.Now.Date, refRefeitorio = refeitorio.ID, refPeriodo = periodo.ID, RefeicoesMarcadas = 1 };
             refeicao.Insert();
             long posto = TestApp.PostoDestaMaquina().ID;
@@ -63,7 +72,7 @@ namespace QuabeLor.Tests.Servers
                 {
                     terminais.Close();
                     rede.Purge();
-                    refeicao.Purge(); periodo.Purge(); refeitorio.Purge(); cartao.Purge(); ut.Purge();
+                    refeicao.Purge(); if (novo) periodo.Purge(); refeitorio.Purge(); cartao.Purge(); ut.Purge();
                 }
             }
         }
