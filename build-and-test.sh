@@ -23,6 +23,9 @@ rc=0
 local="-notrait Rede=SOAP -notrait Rede=Web -notrait Rede=Serie"
 for sel in "$local -nonamespace QuabeLor.Tests.Partners" "$local -namespace QuabeLor.Tests.Partners" "-trait Rede=SOAP" "-trait Rede=Web" "-trait Rede=Serie"; do
   pre=""; [ "$sel" = "-trait Rede=Serie" ] && pre="$PWD/tests/QuabeLor.Tests/bin/ptysinais.so"
+  # xvfb-run now and then gives a run a display that cannot be opened (every test of that run fails on it): such a run
+  # is run again, once.
+  for attempt in 1 2; do
   (cd tests/QuabeLor.Tests/bin/Debug && exec setsid xvfb-run -a env LD_PRELOAD="$pre" mono "$runner" QuabeLor.Tests.dll -noshadow -parallel none -diagnostics $sel) > "$run" 2>&1 &
   pid=$!; fim=""
   # Mono now and then deadlocks unloading the tests' AppDomain after the last test (its timer thread, aborted in the
@@ -34,6 +37,8 @@ for sel in "$local -nonamespace QuabeLor.Tests.Partners" "$local -namespace Quab
     if [ -n "$fim" ] && [ $((SECONDS - fim)) -ge 60 ]; then kill -- -"$pid" 2>/dev/null; sleep 5; kill -9 -- -"$pid" 2>/dev/null; break; fi
   done
   wait "$pid"; status=$?
+  grep -q "Could not open display" "$run" || break
+  done
   if [ -n "$fim" ] && ! grep -q "Total: [0-9]" "$run"; then
     failedrun=$(grep -c "\[FAIL\]" "$run"); skippedrun=$(grep -c "\[SKIP\]" "$run")
     echo "   stopped after its last test: Total: $(grep -Eo "found [0-9]+ of" "$run" | grep -Eo "[0-9]+" | head -1), Errors: 0, Failed: $failedrun, Skipped: $skippedrun" >> "$run"
