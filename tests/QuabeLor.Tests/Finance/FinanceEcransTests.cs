@@ -141,6 +141,39 @@ namespace QuabeLor.Tests.Finance
             cliente.Purge(); fornecedor.Purge();
         }
 
+        /// <summary>J272: a payment mode made with the Novo of the list beside the client's payment mode keeps its
+        /// code, type and account, and a station's payment mode record offers it by name.</summary>
+        [Fact]
+        public void ModoPagamentoNovoDaListaDoCliente()
+        {
+            TestApp.Start();
+            var conta = NovaConta(PlanoTipos.Caixa);
+            var nome = Novo("MB WAY ");
+            Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Contabilidade.ModoPagamentos.lvModoPagamento.ShowAll(),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Contabilidade.ModoPagamentos.lvModoPagamento>(lv => Ecras.Clicar(lv, () => lv.Tools.Items.Cast<System.Windows.Forms.ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo).PerformClick())),
+                Ecras.Em<ItemViewer>(iv =>
+                {
+                    Ecras.Campo<System.Windows.Forms.TextBox>(iv, "txtNome").Text = nome;
+                    Ecras.Campo<System.Windows.Forms.TextBox>(iv, "txtCodigo").Text = "MBW";
+                    Ecras.Campo<System.Windows.Forms.ComboBox>(iv, "cmbTipo").SelectedValue = (int)ModoPagamentoTipos.MBWay;
+                    Ecras.Campo<System.Windows.Forms.ComboBox>(iv, "cmbConta").SelectedValue = conta.ID;
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<System.Windows.Forms.Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<QuabeLor.SIGE3.Gestor.Contabilidade.ModoPagamentos.lvModoPagamento>(lv => Ecras.Fechar(lv)));
+            var modo = ModoPagamentoList.GetAll().Single(m => m.Nome == nome);
+            Assert.Equal(new object[] { "MBW", ModoPagamentoTipos.MBWay, conta.ID }, new object[] { modo.Codigo, modo.TipoEnum, modo.refPlano });
+            using (var f = new System.Windows.Forms.Form())
+            {
+                var iv = new QuabeLor.SIGE3.Gestor.Postos.ivPostoModoPagamento { Item = new QuabeLor.Business.Config.RedeSIGE.Postos.PostoModoPagamento() };
+                f.Controls.Add(iv);
+                f.Show();
+                var cmb = Ecras.Campo<System.Windows.Forms.ComboBox>(iv, "cmbEntidade");
+                Assert.Contains(nome, cmb.Items.Cast<object>().Select(cmb.GetItemText));
+            }
+            modo.Purge();
+        }
+
         /// <summary>J274: the document types' list of the menu, by name.</summary>
         [Fact]
         public void TiposDeDocumentoPorNome()

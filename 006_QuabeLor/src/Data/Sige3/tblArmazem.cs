@@ -76,7 +76,7 @@ namespace QuabeLor.Data.Sige3
 
         public override string DisplayName
         {
-            get { return ArmazemID.ToString(); }
+            get { return Nome; }
         }
 
         public override bool CanUpdate()

@@ -82,7 +82,7 @@ namespace QuabeLor.Data.Sige3
 
         public override string DisplayName
         {
-            get { return ID.ToString(); }
+            get { return Descricao; }
         }
 
         public override bool CanUpdate()

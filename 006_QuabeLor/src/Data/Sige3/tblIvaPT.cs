@@ -73,7 +73,7 @@ namespace QuabeLor.Data.Sige3
 
         public override string DisplayName
         {
-            get { return IvaPTID.ToString(); }
+            get { return Descricao; }
         }
 
         public override bool CanUpdate()

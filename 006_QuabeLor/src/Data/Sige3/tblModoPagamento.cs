@@ -79,7 +79,7 @@ namespace QuabeLor.Data.Sige3
 
         public override string DisplayName
         {
-            get { return ModoPagamentoID.ToString(); }
+            get { return Nome; }
         }
 
         public override bool CanUpdate()

@@ -91,7 +91,7 @@ namespace QuabeLor.Data.Sige3
 
         public override string DisplayName
         {
-            get { return POSPaginaID.ToString(); }
+            get { return Nome; }
         }
 
         public override bool CanUpdate()

@@ -79,7 +79,7 @@ namespace QuabeLor.Data.Sige3
 
         public override string DisplayName
         {
-            get { return ID.ToString(); }
+            get { return Descricao; }
         }
 
         public override bool CanUpdate()

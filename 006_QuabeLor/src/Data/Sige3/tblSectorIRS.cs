@@ -70,7 +70,7 @@ namespace QuabeLor.Data.Sige3
 
         public override string DisplayName
         {
-            get { return SectorIRSID.ToString(); }
+            get { return Nome; }
         }
 
         public override bool CanUpdate()

@@ -94,7 +94,7 @@ namespace QuabeLor.Data.Sige3
 
         public override string DisplayName
         {
-            get { return SenhaID.ToString(); }
+            get { return Nome; }
         }
 
         public override bool CanUpdate()

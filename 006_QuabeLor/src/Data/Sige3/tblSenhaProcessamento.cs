@@ -100,7 +100,7 @@ namespace QuabeLor.Data.Sige3
 
         public override string DisplayName
         {
-            get { return SenhaProcessamentoID.ToString(); }
+            get { return Nome; }
         }
 
         public override bool CanUpdate()

@@ -12,6 +12,7 @@ namespace QuabeLor.SIGE3.Gestor.Contabilidade.ModoPagamentos
     {
         public lvModoPagamento()
         {
+            SetViewerType<ivModoPagamento>();
             Action = SecurityNS.Securities.Financeiro.Configuracao.ModosPagamento;
             Title = MioResources.ModosPagamento;
         }
