@@ -30,11 +30,6 @@ namespace QuabeLor.Business.Contabilidade.Processamento
             return new ContabProcList(Database);
         }
 
-        public override string DisplayName
-        {
-            get { return Nome; }
-        }
-
         public DatePeriod Periodo
         {
             get { return new DatePeriod(Inicio, Fim); }

@@ -23,10 +23,5 @@ namespace QuabeLor.Business.Contabilidade.Processamento
         {
             return new ContabProcDocList(Database);
         }
-
-        public override string DisplayName
-        {
-            get { return Descricao; }
-        }
     }
 }

@@ -41,11 +41,6 @@ namespace QuabeLor.Business.SIGE3.POS.Paginas
             return new POSPaginaList(Database);
         }
 
-        public override string DisplayName
-        {
-            get { return Nome; }
-        }
-
         private Imagem _Imagem;
 
         /// <summary>
