@@ -3,6 +3,7 @@ using System.Linq;
 using QuabeLor.Business.TempoIO;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Grupos;
+using QuabeLor.Forms.NewForms.CommonControls;
 using QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
@@ -81,6 +82,39 @@ namespace QuabeLor.Tests.Utilizadores
             {
                 foreach (var r in registos) r.Purge();
             }
+        }
+
+        /// <summary>J158: an entry and an exit the operator records in a user's Registos, at an access point of his group's
+        /// schedule, count in his worked time.</summary>
+        [Fact]
+        public void PunchesRecordedInRegistosCountInTheWorkedTime()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var ponto = new QuabeLor.Business.ControloAcessos.AcessoPonto(db) { Nome = "Relogio " + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            var grupo = new UtilizadorGrupo(db) { Nome = ponto.Nome };
+            Assert.True(ponto.Insert() > 0 && grupo.Insert() > 0);
+            var ut = new Utilizador(db) { Nome = "Relogio", Tipo = UtilizadorTipos.Funcionario };
+            ut.Grupos.AddGrupo(grupo);
+            Assert.True(ut.Insert() > 0);
+            var horario = new HorarioUtilizadoresGrupo(db) { refUtilizadorGrupo = grupo.ID, NumHoraTrabalhoDia = 8, Seg = true };
+            Assert.True(horario.Insert() > 0);
+            Assert.True(new UtilizadorGrupoAcessos(db) { refHorarioUtilizadoresGrupo = horario.ID, refPontoAcesso = ponto.ID }.Insert() > 0);
+            var dia = DateTime.Today.AddDays(-1);
+            foreach (var entrada in new[] { true, false })
+                using (var f = new System.Windows.Forms.Form())
+                {
+                    var iv = new ivRegistoAcessoUtilizador { Item = new RelogioRegisto(db) { refUtilizador = ut.ID } };
+                    f.Controls.Add(iv);
+                    f.Show();
+                    FichaUtilizadorTabsTests.Campo<CComboBox>(iv, "cmbLocal").SelectedIndex = 0;
+                    FichaUtilizadorTabsTests.Campo<CDateTime>(iv, "dpData").Value = dia.AddMinutes(entrada ? 8 * 60 + 30 : 17 * 60 + 15);
+                    FichaUtilizadorTabsTests.Campo<CRadioButton>(iv, entrada ? "rbtnEntrada" : "rbtnSaida").Checked = true;
+                    Assert.True(iv.Save().Ok);
+                }
+            var periodo = new RelogioDiasList();
+            periodo.SelectByUtilizadorDatas(ut.ID, dia, dia);
+            Assert.Equal("08:45 / 08:00", periodo.GetTempoTrabalho(8, dia));
         }
 
         [Fact]

@@ -15,12 +15,13 @@ namespace QuabeLor.Business.TempoIO
     [Serializable]
     public class RelogioRegisto : tblRelogioRegisto
     {
-        public RelogioRegisto() : base(Sige3AppBase.Database)
+        public RelogioRegisto() : this(Sige3AppBase.Database)
         {
         }
 
         public RelogioRegisto(Sige3Database database) : base(database)
         {
+            Valido = true;
         }
 
         public override IDBEntityListBase GetListInstance()
