@@ -57,8 +57,8 @@ namespace QuabeLor.Tests.Utilizadores
             });
         }
 
-        /// <summary>J165: Convert users to clients (a student of a class this year, with no payer, gets a client of his own
-        /// with a client account under the configured prefix, paying all of him).</summary>
+        /// <summary>J165: Convert users to clients (a student of a pupils' group in a class this year, with no payer, gets a
+        /// client of his own, listed among the clients, with a client account under the configured prefix, paying all of him).</summary>
         [Fact]
         public void J165_AlunoPassaACliente()
         {
@@ -69,8 +69,11 @@ namespace QuabeLor.Tests.Utilizadores
                 condicoes.SelectAll();
                 if (condicoes.Count == 0)
                     Assert.True(new CondicaoPagamento(db) { Codigo = "PP", Nome = "Pronto pagamento" }.Insert() > 0);
-                var u = NovoUtilizador();
+                var grupo = new QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo { Nome = Novo("Alunos "), Tipo = QuabeLor.Types.Enums2.UtilizadorGrupoTipos.Aluno };
+                Assert.True(grupo.Insert() > 0);
+                var u = NovoUtilizador(UtilizadorTipos.Todos);
                 u.Processo = 4242;
+                u.Grupos.AddGrupo(grupo);
                 Assert.True(u.UpdateRow());
                 Assert.True(u.GetUtilizadorAnoLectivo(Sige3AppBase.AnoLectivoID).Insert() > 0);
                 var turma = new Turma(db) { Nome = Novo("T "), refAnoLectivo = Sige3AppBase.AnoLectivoID };
@@ -101,6 +104,7 @@ namespace QuabeLor.Tests.Utilizadores
                 var cliente = dependente.Terceiro;
                 Assert.Equal(u.Nome, cliente.Nome);
                 Assert.Equal(u.Codigo, cliente.Codigo);
+                Assert.Contains(TerceiroList.GetClientes(), t => t.ID == cliente.ID);
                 Plano conta = cliente.Conta;
                 Assert.Equal(QuabeLor.Types.Enums2.PlanoTipos.Cliente, conta.Tipo);
                 Assert.Equal(u.Nome, conta.Nome);

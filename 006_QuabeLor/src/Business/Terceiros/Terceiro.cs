@@ -18,12 +18,13 @@ namespace QuabeLor.Business.Terceiros
     {
         UtilizadorList _dependentes;
 
-        public Terceiro() : base(Sige3AppBase.Database)
+        public Terceiro() : this(Sige3AppBase.Database)
         {
         }
 
         public Terceiro(Sige3Database database) : base(database)
         {
+            Tipo = TerceiroTipos.Cliente;
         }
 
         public override IDBEntityListBase GetListInstance()

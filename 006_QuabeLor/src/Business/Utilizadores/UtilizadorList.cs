@@ -247,12 +247,12 @@ namespace QuabeLor.Business.Utilizadores
         }
 
         /// <summary>
-        /// A selecção de todos os alunos.
+        /// A selecção de todos os alunos (os dos grupos de alunos).
         /// </summary>
         public static UilizadorMegaGroup MegaGroupSoAlunos()
         {
             UilizadorMegaGroup grupo = new UilizadorMegaGroup();
-            grupo.Utilizadores.AddRange(GetByTipo(UtilizadorTipos.Aluno));
+            grupo.Utilizadores.AddRange(SelectByGrupoTipo(Sige3AppBase.Database, QuabeLor.Types.Enums2.UtilizadorGrupoTipos.Aluno));
             return grupo;
         }
 
