@@ -127,7 +127,7 @@ namespace QuabeLor.Tests.Finance
             }
         }
 
-        /// <summary>J272: the tree's clients node lists the clients, not the suppliers.</summary>
+        /// <summary>J272: the tree's clients node lists the clients, not the suppliers; a client deleted (Apagar) leaves it.</summary>
         [Fact]
         public void Clientes()
         {
@@ -138,6 +138,8 @@ namespace QuabeLor.Tests.Finance
             var lista = Abrir<Terceiro>(new QuabeLor.SIGE3.Gestor.Terceiros.lvTerceiro(), TerceiroList.GetClientes);
             Assert.Equal("123456789", lista.Single(t => t.ID == cliente.ID).NIF);
             Assert.DoesNotContain(lista, t => t.ID == fornecedor.ID);
+            Assert.True(cliente.Delete());
+            Assert.DoesNotContain(TerceiroList.GetClientes(), t => t.ID == cliente.ID);
             cliente.Purge(); fornecedor.Purge();
         }
 
