@@ -1,10 +1,17 @@
 using System;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
+using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Documentos;
+using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Produtos.Refeicoes;
+using QuabeLor.Business.Refeicoes;
+using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.SIGE3.Reports.Refeicoes.MapaVendas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Types.Enums2;
 using Xunit;
 
 namespace QuabeLor.Tests.Reports
@@ -48,6 +55,42 @@ namespace QuabeLor.Tests.Reports
             Assert.Equal(12.5m, doPosto.Vendas);
             Assert.Equal(2.5m, doPosto.Anulacoes);
             Assert.Equal(10m, doPosto.Total);
+        }
+
+        /// <summary>J046: meals sold in the Gestor (a user's Refeicoes > Marcar) are on the map of the workstation that sold them.</summary>
+        [Fact]
+        public void MealsSoldAreOnTheMapOfTheirWorkstation()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string n = "MV" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var posto = new Posto(db) { Nome = n, IP = "127.0.0.9" };
+            var td = new TipoDocumento(db) { Codigo = "FS", Nome = "Venda", Tipo = TiposDocumento.FaturaSimplificada };
+            var aluno = new Utilizador(db) { Nome = "Aluno " + n };
+            var cantina = new Refeitorio(db) { Nome = "Cantina " + n };
+            var almoco = new Periodo(db) { Nome = "Almoço " + n };
+            var prato = new Produto(db) { Codigo = n, Descricao = "Almoço", Tipo = ProdutoTipos.Refeicao, PrecoBase = 2.50m, IvaIncluido = true };
+            Assert.True(posto.Insert() > 0 && td.Insert() > 0 && aluno.Insert() > 0 && cantina.Insert() > 0 && almoco.Insert() > 0 && prato.Insert() > 0);
+            var serie = new TipoDocumentoSerie(db) { Codigo = n, Nome = "Série", refTipoDocumento = td.ID };
+            Assert.True(serie.Insert() > 0 && new UtilizadorConta(db) { refUtilizador = aluno.ID, Tipo = ContaTipos.Normal }.Insert() > 0);
+            var refeitorios = new RefeitorioList(db) { cantina };
+            DateTime hoje = Sige3AppBase.Now.Date;
+            var antes = Sige3AppBase.Info.Computer;
+            try
+            {
+                Sige3AppBase.MudarPosto(posto);
+                for (int i = 0; i < 2; i++)
+                    Assert.True(new ProdutoRefeicao(hoje.AddDays(1), refeitorios, almoco, prato, null, null, 0)
+                        .SellTicket(true, serie, Utilizador.GetByID(aluno.ID).Conta, refeitorios, 1, false, false, true, null, null, null, false, null).IsOk());
+            }
+            finally
+            {
+                Sige3AppBase.Info.Computer = antes;
+            }
+
+            VendasRefeicaoList doPosto = Assert.Single(new VendasRefeicaoPostoList(new PostoList(db) { posto }, new DatePeriod(hoje, hoje)));
+            Assert.Equal(2, doPosto.Numero);
+            Assert.Equal(5m, doPosto.Total);
         }
     }
 }

@@ -65,7 +65,7 @@ namespace QuabeLor.Business.Refeicoes
         }
 
         /// <summary>
-        /// Vende quant refeições ao utilizador da conta: um documento da série dada (integrado, debita a conta) e a
+        /// Vende quant refeições ao utilizador da conta: um documento deste posto na série dada (integrado, debita a conta) e a
         /// marcação da refeição no primeiro refeitório, com o registo da marcação ligado à linha do documento.
         /// testaSaldo recusa a venda que a conta não paga; verificaData recusa um dia já passado; escalao, quando dado,
         /// é o escalão gravado na marcação (senão o do utilizador).
@@ -90,6 +90,7 @@ namespace QuabeLor.Business.Refeicoes
 
             Documento doc = new Documento(Database);
             doc.FillUtilizador(serie, Now, ut, conta, null);
+            doc.refPosto = MioApplication.PostoID;
             doc.DataVencimento = Now;
             QuabeLor.Business.Taxes.IVA.Iva iva = _produto.Iva;
             DocumentoLinha linha = doc.AddLinha(_produto.ProdutoID, _produto.Descricao, quant, preco.PrecoComMulta, iva == null ? 0 : iva.Taxa, true);
