@@ -1,9 +1,18 @@
 using System;
+using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
+using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Planos;
+using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Refeicoes;
 using QuabeLor.Business.Refeicoes;
+using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Gestor;
+using QuabeLor.Sige3.Refeicoes;
+using QuabeLor.Types.Enums;
+using QuabeLor.Types.Enums2;
 using QuabeLor.Tests.Data;
 using Xunit;
 
@@ -36,6 +45,42 @@ namespace QuabeLor.Tests.Canteen
             lista = new RefeicaoList(db);
             lista.SelectByUtilizador(aluno.ID);
             Assert.Equal(2, lista[0].RefeicoesAnuladas);
+        }
+
+        /// <summary>J257: the meal agenda's Anular on two paid bookings gives each one's price back to the account, and
+        /// leaves nothing of them to cancel.</summary>
+        [Fact]
+        public void CancellingPaidBookingsFromTheAgendaRefundsThem()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string n = Guid.NewGuid().ToString("N").Substring(0, 6);
+            var td = new TipoDocumento(db) { Codigo = "FS", Nome = "Venda", Tipo = TiposDocumento.FaturaSimplificada };
+            var aluno = new Utilizador(db) { Nome = "Aluno " + n };
+            var plano = new Plano(db) { Codigo = "2113" + n, Nome = "Conta de " + aluno.Nome };
+            var cantina = new Refeitorio(db) { Nome = "Cantina " + n };
+            var almoco = new Periodo(db) { Nome = "Almoço " + n };
+            var prato = new Produto(db) { Codigo = "R" + n, Descricao = "Almoço", PrecoBase = 2.50m, IvaIncluido = true };
+            Assert.True(td.Insert() > 0 && aluno.Insert() > 0 && plano.Insert() > 0 && cantina.Insert() > 0 && almoco.Insert() > 0 && prato.Insert() > 0);
+            var serie = new TipoDocumentoSerie(db) { Codigo = n, Nome = "Série", refTipoDocumento = td.ID };
+            Assert.True(serie.Insert() > 0 && new UtilizadorConta(db) { refUtilizador = aluno.ID, refPlano = plano.ID, Tipo = ContaTipos.Normal }.Insert() > 0);
+            new TipoDocumentoSeriePostoAplicacao(db) { Tipo = TipoConfiguracaoSerie.NotaCredito, Data = new DateTime(2000, 1, 1), refTipoDocumentoSerie = serie.ID }.Insert();
+            plano.Movimentar(10m, "Carregamento", 0);
+            var refeitorios = new RefeitorioList(db) { cantina };
+            DateTime dia = Sige3AppBase.Now.Date.AddDays(1);
+            for (int i = 0; i < 2; i++)
+                Assert.True(new ProdutoRefeicao(dia, refeitorios, almoco, prato, null, null, 0)
+                    .SellTicket(true, serie, Utilizador.GetByID(aluno.ID).Conta, refeitorios, 1, true, false, true, null, null, null, false, null).IsOk());
+            var agenda = new RefeicaoAgenda(db) { refCantina = cantina.ID, refPeriodo = almoco.ID, refProduto = prato.ID, Inicio = dia, Fim = dia };
+            Assert.Equal(2, agenda.ListaRefeicoes.Count);
+
+            foreach (Refeicao r in agenda.ListaRefeicoes)
+                Assert.True(GestorRefeicoes.Anula(true, r.Utilizador, r, 1).IsOk());
+
+            Assert.Equal(10m, Plano.GetByID(plano.ID).Saldo);
+            agenda.ListaRefeicoesRefresh();
+            Assert.All(agenda.ListaRefeicoes, r => Assert.Equal(0, r.Saldo));
+            Assert.Equal(RefeicaoAnulacaoResult.Results.MarcacaoInsuficiente, GestorRefeicoes.Anula(true, aluno, agenda.ListaRefeicoes[0], 1).Result);
         }
     }
 }

@@ -54,7 +54,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Refeicoes
             {
                 int n = Math.Min(quant, r.Saldo);
                 if (n <= 0) continue;
-                if (!r.Anular(n)) { MsgBox.Go(MsgTipo.Erro, MioResources.ErroGravarDocumento, MsgBots.Ok); return; }
+                if (!r.Anular(n, true)) { MsgBox.Go(MsgTipo.Erro, MioResources.ErroGravarDocumento, MsgBots.Ok); return; }
                 quant -= n;
             }
         }

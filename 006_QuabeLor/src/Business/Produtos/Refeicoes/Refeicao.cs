@@ -33,11 +33,11 @@ namespace QuabeLor.Business.Produtos.Refeicoes
         }
 
         /// <summary>
-        /// Refeições marcadas ainda por consumir.
+        /// Refeições marcadas ainda por consumir nem anuladas.
         /// </summary>
         public int Saldo
         {
-            get { return RefeicoesMarcadas - RefeicoesConsumidas; }
+            get { return RefeicoesMarcadas - RefeicoesConsumidas - RefeicoesAnuladas; }
         }
 
         public string RefeitorioNome
@@ -100,22 +100,21 @@ namespace QuabeLor.Business.Produtos.Refeicoes
         }
 
         /// <summary>
-        /// Anula quant refeições marcadas por consumir: passam de marcadas a anuladas, com um registo de anulação; quando
-        /// a marcação foi paga (a linha do documento da marcação lançou numa conta), a conta recebe o valor de volta
-        /// numa nota de crédito. False quando não há quant refeições por consumir ou não gravou.
+        /// Anula quant refeições marcadas por consumir: somam-se às anuladas (as marcadas ficam), com um registo de
+        /// anulação; com devolucao, quando a marcação foi paga (a linha do documento da marcação lançou numa conta), a
+        /// conta recebe o valor de volta numa nota de crédito. False quando não há quant refeições por consumir ou não gravou.
         /// </summary>
-        public bool Anular(int quant)
+        public bool Anular(int quant, bool devolucao)
         {
             if (quant <= 0 || quant > Saldo) return false;
             bool TransStart = !Database.IsInTransaction;
             Database.StartTransactionIfStartedByMe(TransStart);
             try
             {
-                RefeicoesMarcadas -= quant;
                 RefeicoesAnuladas += quant;
                 var marcacao = GetMarcacao();
                 QuabeLor.Business.Documentos.DocumentoLinha paga = null;
-                if (marcacao != null && marcacao.refDocumentoLinha != 0)
+                if (devolucao && marcacao != null && marcacao.refDocumentoLinha != 0)
                 {
                     paga = new QuabeLor.Business.Documentos.DocumentoLinha(Database);
                     if (!paga.Select(marcacao.refDocumentoLinha) || paga.refPlano == 0) paga = null;

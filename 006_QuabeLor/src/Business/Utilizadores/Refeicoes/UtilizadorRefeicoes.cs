@@ -45,7 +45,7 @@ namespace QuabeLor.Business.Utilizadores.Refeicoes
         {
             RefeicaoList l = new RefeicaoList(_ut.Database);
             l.SelectByUtilizadorData(_ut, data);
-            l.RemoveAll(r => r.Saldo - r.RefeicoesAnuladas <= 0 || (refeitorio != null && r.refRefeitorio != refeitorio.ID) || (periodo != null && r.refPeriodo != periodo.ID));
+            l.RemoveAll(r => r.Saldo <= 0 || (refeitorio != null && r.refRefeitorio != refeitorio.ID) || (periodo != null && r.refPeriodo != periodo.ID));
             return l;
         }
 

@@ -11,9 +11,9 @@ namespace QuabeLor.Sige3.Gestor
     public static class GestorRefeicoes
     {
         /// <summary>
-        /// Anula quantidade refeições da marcação (as marcadas que não foram consumidas nem anuladas).
-        /// devolucao: a anulação a pedido (true) ou por penalização (false); o documento de devolução não é gerado
-        /// aqui (ver o relatório do helper).
+        /// Anula quantidade refeições da marcação (as marcadas que não foram consumidas nem anuladas) com
+        /// Refeicao.Anular: somam-se às anuladas, com um registo de anulação. devolucao: a anulação a pedido (true), em
+        /// que a marcação paga é devolvida à conta numa nota de crédito, ou por penalização (false), sem devolução.
         /// </summary>
         public static RefeicaoAnulacaoResult Anula(bool devolucao, Utilizador utilizador, Refeicao refeicao, int quantidade)
         {
@@ -24,17 +24,10 @@ namespace QuabeLor.Sige3.Gestor
             if (quantidade <= 0 || quantidade > porAnular) return RefeicaoAnulacaoResult.MarcacoesInsuficientes();
             try
             {
-                refeicao.RefeicoesAnuladas += quantidade;
-                if (!refeicao.Update())
-                {
-                    refeicao.RefeicoesAnuladas -= quantidade;
-                    return RefeicaoAnulacaoResult.InsertError();
-                }
-                return RefeicaoAnulacaoResult.Ok();
+                return refeicao.Anular(quantidade, devolucao) ? RefeicaoAnulacaoResult.Ok() : RefeicaoAnulacaoResult.InsertError();
             }
             catch (Exception ex)
             {
-                refeicao.RefeicoesAnuladas -= quantidade;
                 return RefeicaoAnulacaoResult.Error(ex);
             }
         }
