@@ -54,6 +54,7 @@ namespace QuabeLor.Stubs
                 case "placa": s = new PlacaMxs(porto); break;
                 case "vending": s = new MaquinaVending(porto); break;
                 case "can": s = new PlacaCan(); break;
+                case "leitor": s = new Leitor.LeitorRF(); break;
                 case "multibanco": s = new MultibancoCentral(porto); break;
                 case "ua": s = new ServicoUtilizadoresUA(porto); break;
                 case "primavera": s = new ServicoPrimavera(porto); break;
@@ -98,6 +99,7 @@ namespace QuabeLor.Stubs
             if (s is PlacaMxs) return "127.0.0.1:" + ((PlacaMxs)s).Porto;
             if (s is MaquinaVending) return "127.0.0.1:" + ((MaquinaVending)s).Porto;
             if (s is PlacaCan) return ((PlacaCan)s).Porta;
+            if (s is Leitor.LeitorRF) return ((Leitor.LeitorRF)s).Porta;
             return (string)s.GetType().GetProperty("Url").GetValue(s);
         }
 
@@ -115,6 +117,7 @@ namespace QuabeLor.Stubs
                 decimal? saldo = maquina.Comprar(a[1], a[2], a[3], decimal.Parse(a[4], CultureInfo.InvariantCulture));
                 return saldo == null ? "recusado" : "saldo " + saldo.Value.ToString("0.00", CultureInfo.InvariantCulture) + ", vendido " + a[3] + " por " + a[4];
             }
+            if (s is Leitor.LeitorRF && a[0] == "passar") { ((Leitor.LeitorRF)s).Passar(a[1]); return "passou " + a[1]; }
             if (can != null && a[0] == "passar")
                 return Acesso(can.Passar(int.Parse(a[1]), int.Parse(a[2]), Enumerable.Range(0, a[3].Length / 2).Select(i => Convert.ToByte(a[3].Substring(2 * i, 2), 16)).ToArray(), 60000), 6);
             if (placa == null && maquina == null && can == null && a[0] == "ver") return JsonConvert.SerializeObject(s, Formatting.Indented);

@@ -175,6 +175,44 @@ namespace QuabeLor.Tests.Login
             }
         }
 
+        /// <summary>J175: the posto's RF reader (Postos > Hardware), opened by the program's start (Hardware.Start), gives the
+        /// login (frmLogin connects as below) the swiped card's user.</summary>
+        [Fact]
+        [Trait("Rede", "Serie")]
+        public void CardSwipedAtThePostosReaderReachesTheLoginWithItsUser()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string serial = Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            var ut = new Utilizador(db) { Codigo = serial, Nome = "Cartao RF" };
+            ut.Insert();
+            var cartao = new QuabeLor.Business.Cartoes.Cartao(db) { CardNumber = QuabeLor.Business.Cartoes.CartaoList.DefaultCardNumber(), Serial = serial, refUtilizador = ut.ID };
+            cartao.Insert();
+            var perifericos = MioApplicationBase.Hardware;
+            var lido = new System.Threading.Tasks.TaskCompletionSource<QuabeLor.Business.Cartoes.ConnectCardResponse>();
+            QuabeLor.Business.Cartoes.ConnectCardResponse.EventResponse login = r => lido.TrySetResult(r);
+            using (var leitor = new QuabeLor.Stubs.Leitor.LeitorRF())
+            {
+                var rf = new QuabeLor.Business.Config.RedeSIGE.Postos.PostoHardware(db) { refPosto = TestApp.PostoDestaMaquina().ID, Tipo = (int)QuabeLor.Hardware.HardwareTipos.CardReader_RF2, Porta = leitor.Porta };
+                rf.Insert();
+                try
+                {
+                    perifericos.GetType().GetMethod("Start", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(perifericos, null);
+                    Sige3AppBase.Instance.CardReadersConnect(login);
+                    leitor.Passar(serial);
+                    Assert.True(lido.Task.Wait(10000));
+                    Assert.Equal(ut.ID, lido.Task.Result.Utilizador.ID);
+                }
+                finally
+                {
+                    Sige3AppBase.Instance.CardReadersDisConnect(login);
+                    perifericos.GetType().GetMethod("Stop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(perifericos, null);
+                    perifericos.Clear();
+                    rf.Purge(); cartao.Purge(); ut.Purge();
+                }
+            }
+        }
+
         [Fact]
         public void NewPasswordsMeetTheOperatorAndUserRules()
         {

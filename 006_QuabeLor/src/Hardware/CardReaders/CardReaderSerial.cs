@@ -11,6 +11,7 @@ namespace QuabeLor.Hardware.CardReaders
     public class CardReaderSerial : CardReaderBase
     {
         Timer TimerReconect;
+        Timer TimerRead;
         private SerialPort sp;
         protected string port;
         private bool UseEvent = true;
@@ -29,6 +30,10 @@ namespace QuabeLor.Hardware.CardReaders
             TimerReconect.Interval = 2500;
             TimerReconect.Elapsed += new ElapsedEventHandler(TimerReconect_Elapsed);
             TimerReconect.AutoReset = true;
+
+            // Mono never raises the port's DataReceived: while the port is open, this timer reads what it received.
+            TimerRead = new Timer(50);
+            TimerRead.Elapsed += new ElapsedEventHandler(TimerRead_Elapsed);
         }
 
         public CardReaderSerial(string port, bool useEvent) : this(port) {
@@ -129,6 +134,7 @@ namespace QuabeLor.Hardware.CardReaders
                 // When UseEvent is false nothing calls ReadCard automatically; the owner must poll
                 // it.
                 if(UseEvent)sp.DataReceived += new SerialDataReceivedEventHandler(sp_DataReceived);
+                TimerRead.Enabled = UseEvent;
                 isOpened = true;
             }
             catch (Exception e)
@@ -141,7 +147,12 @@ namespace QuabeLor.Hardware.CardReaders
 
         void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            ReadCard();
+            lock (buf) ReadCard();
+        }
+
+        void TimerRead_Elapsed(object sender, ElapsedEventArgs e)
+        {
+            if (BytesToRead() > 0) lock (buf) ReadCard();
         }
 
         public override void Close()
@@ -151,6 +162,7 @@ namespace QuabeLor.Hardware.CardReaders
             // skipped.
             if (!isOpened) return;
             isOpened = false;
+            TimerRead.Enabled = false;
             try
             {
                 sp.Close();

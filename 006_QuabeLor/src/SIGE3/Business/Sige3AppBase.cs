@@ -102,6 +102,23 @@ namespace QuabeLor.Sige3.Business
             get { return Sistema.ToString(); }
         }
 
+        /// <summary>
+        /// Os periféricos do posto em curso (Postos > Hardware), cada um na sua porta; os serviços abrem os seus
+        /// equipamentos (placas, redes) das suas próprias tabelas.
+        /// </summary>
+        public override void HardwareInitList()
+        {
+            if (this is IMioService || Info.Computer == null)
+                return;
+            foreach (QuabeLor.Business.Config.RedeSIGE.Postos.PostoHardware h in Info.Computer.Hardware)
+            {
+                Periferico p = new Periferico(!h.NotLocal, (QuabeLor.Hardware.HardwareTipos)h.TipoAsInt, h.refAcessoPonto, h.InOut, h.CodigoAtivacao);
+                p.ID = h.ID;
+                p.Fill(h.Porta);
+                AddHardware(p);
+            }
+        }
+
         public void CardReadersConnect(CardReaders.EventConnect lerCartao)
         {
             Hardware.CardReaders.Connect(lerCartao);
