@@ -3,10 +3,11 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using QuabeLor.Business;
 using QuabeLor.Forms.Forms;
 using QuabeLor.Forms.Forms.Splash;
 using QuabeLor.Licences;
+using QuabeLor.SIGE3.Gestor;
+using QuabeLor.Tests.Data;
 using Xunit;
 
 namespace QuabeLor.Tests.Forms
@@ -24,7 +25,7 @@ namespace QuabeLor.Tests.Forms
 
         /// <summary>
         /// J001: a service's .config: the biometrics service's client keys and notify flag, and the bus server's
-        /// database keys with the password kept encrypted under the salt given.
+        /// database keys with the password kept encrypted, which a program reads back as its .config (MioConfigBase).
         /// </summary>
         [Fact]
         public void J001_ConfigDoServicoEscritaDoFormulario()
@@ -44,7 +45,7 @@ namespace QuabeLor.Tests.Forms
             Assert.Contains("QuabeLor Biometria 2", xml);
 
             var bus = new StringWriter();
-            Ecras.Correr(() => frmAppConfigBus.Run(bus, "sal"), Ecras.Em<frmAppConfigBus>(f =>
+            Ecras.Correr(() => frmAppConfigBus.Run(bus, TestApp.Start().Ppass), Ecras.Em<frmAppConfigBus>(f =>
             {
                 Ecras.Campo<TextBox>(f, "tbDBserver").Text = "127.0.0.1";
                 Ecras.Campo<TextBox>(f, "tbDBnome").Text = "SIGE3";
@@ -56,7 +57,17 @@ namespace QuabeLor.Tests.Forms
             Assert.Equal("SIGE3", Chave(xml, "DBdatabase"));
             Assert.Equal("sige", Chave(xml, "DBUserID"));
             Assert.NotEqual("segredo", Chave(xml, "DBPassword"));
-            Assert.Equal("segredo", SecurityRGPD.DecryptData(Chave(xml, "DBPassword"), "sal", "PASSPHRASE_PLACEHOLDER", "SHA1", 2, 256));
+            string ficheiro = Path.GetTempFileName();
+            File.WriteAllText(ficheiro, xml);
+            AppDomain d = AppDomain.CreateDomain("bus", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = ficheiro });
+            try { Assert.Equal("segredo", ((LeitorConfig)d.CreateInstanceAndUnwrap(typeof(LeitorConfig).Assembly.FullName, typeof(LeitorConfig).FullName)).Password()); }
+            finally { AppDomain.Unload(d); File.Delete(ficheiro); }
+        }
+
+        /// <summary>A program of the SIGE reading the database password of its .config, in the domain whose .config it is.</summary>
+        public class LeitorConfig : MarshalByRefObject
+        {
+            public string Password() { return new GestorConfig(TestApp.Start()).GetConnectionFromAppConfig("SIGE3").Password; }
         }
 
         /// <summary>J002, J070: the SIGE server address and port written by frmAppConfig beside the program (008's copy repeats 003's, which is built).</summary>

@@ -72,7 +72,7 @@ namespace QuabeLor.Forms.Forms.Splash
             form.ShowDialog();
             // The salt and the remaining arguments must match whatever later decrypts DBPassword.
             // Save passes the same ones.
-            form.encriptedPassword = SecurityRGPD.EncryptData(form.tbDBpassword.Text, salt,"PASSPHRASE_PLACEHOLDER", "SHA1", 2, 256);
+            form.encriptedPassword = SecurityRGPD.EncryptData(form.tbDBpassword.Text, salt,"<ENCRYPTION_SALT>", "SHA1", 2, 256);
             form.dbServer = form.tbDBserver.Text;
             form.dbNome = form.tbDBnome.Text;
             form.dbUser = form.tbDBuser.Text;
@@ -87,7 +87,7 @@ namespace QuabeLor.Forms.Forms.Splash
         /// </summary>
         public void Save(string FileName, string salt)
         {
-            encriptedPassword = SecurityRGPD.EncryptData(tbDBpassword.Text, salt, "PASSPHRASE_PLACEHOLDER", "SHA1", 2, 256);
+            encriptedPassword = SecurityRGPD.EncryptData(tbDBpassword.Text, salt, "<ENCRYPTION_SALT>", "SHA1", 2, 256);
             dbServer = tbDBserver.Text;
             dbNome = tbDBnome.Text;
             dbUser = tbDBuser.Text;

@@ -68,7 +68,7 @@ namespace QuabeLor.SIGE3.ServerConfig
         /// </summary>
         public void Save(string FileName, string salt)
         {
-            encriptedPassword = SecurityRGPD.EncryptData(tbDBpassword.Text, salt, "PASSPHRASE_PLACEHOLDER", "SHA1", 2, 256);
+            encriptedPassword = SecurityRGPD.EncryptData(tbDBpassword.Text, salt, "<ENCRYPTION_SALT>", "SHA1", 2, 256);
             using (StreamWriter f = new StreamWriter(FileName))
                 ConfigHelper.AddConfig(this, f);
         }
