@@ -16,7 +16,7 @@ namespace QuabeLor.Tests.Partners
 {
     /// <summary>
     /// GPS monthly-invoice aggregation (J099): the monthly invoices of the period on accounts of the given type are
-    /// joined, per person, into one document of the monthly-invoice user.
+    /// joined, per person, into one document of the monthly-invoice user, each person's lines under their heading.
     /// </summary>
     public class ExportaFacturaMensalTests
     {
@@ -42,19 +42,23 @@ namespace QuabeLor.Tests.Partners
             gps.Insert();
             MioApplication.SIGE.Params.Integracoes.UtilizadorFacturaMensal = gps;
 
-            var aluno = new Utilizador(db) { Nome = "Aluno " + mensal.Codigo, Processo = 4711 };
-            aluno.Insert();
-            var conta = new UtilizadorConta(db) { refUtilizador = aluno.ID, Tipo = ContaTipos.Subsidiada };
-            conta.Insert();
             // The period's year comes after every document of the database, so the export joins only these invoices (a year
             // drawn at random took one of a few values, DateTime.Ticks being a multiple of 10 here, and joined another run's).
             int ano = Convert.ToInt32(((QuabeLor.Data.MioDatabase)db.MioDatabase).ExecuteScalar("SELECT GREATEST(2200, IFNULL(YEAR(MAX(Data)), 0) + 1) FROM tblDocumento"));
             var dia = new DateTime(ano, 5, 10);
-            foreach (string artigo in new[] { "Almoço", "Lanche" })
+            // two people, each invoice's line the first of its own invoice
+            foreach (int processo in new[] { 4711, 4712 })
             {
-                var doc = new Documento(db) { refTipoDocumentoSerie = mensal.ID, refUtilizador = aluno.ID, refUtilizadorConta = conta.ID, Data = dia, DataVencimento = dia };
-                doc.AddLinha(0, artigo, 1, 3m, 0, true);
-                Assert.True(doc.Insert() > 0);
+                var aluno = new Utilizador(db) { Nome = "Aluno " + mensal.Codigo + processo, Processo = processo };
+                aluno.Insert();
+                var conta = new UtilizadorConta(db) { refUtilizador = aluno.ID, Tipo = ContaTipos.Subsidiada };
+                conta.Insert();
+                foreach (string artigo in processo == 4711 ? new[] { "Almoço", "Lanche" } : new[] { "Jantar" })
+                {
+                    var doc = new Documento(db) { refTipoDocumentoSerie = mensal.ID, refUtilizador = aluno.ID, refUtilizadorConta = conta.ID, Data = dia, DataVencimento = dia };
+                    doc.AddLinha(0, artigo, 1, 3m, 0, true);
+                    Assert.True(doc.Insert() > 0);
+                }
             }
 
             Assert.True(ExportaFacturaMensal.Exportar(new DateTime(ano, 5, 1), new DateTime(ano, 5, 31), ContaTipos.Subsidiada));
@@ -62,8 +66,9 @@ namespace QuabeLor.Tests.Partners
             DocumentoList docs = DocumentoList.GetByUtilizador(gps.ID);
             Assert.Single(docs);
             DocumentoLinhaList linhas = Documento.GetByID(db, docs[0].ID).Linhas;
-            Assert.Equal(new[] { "4711 - " + aluno.Nome, "Almoço", "Lanche" }, Array.ConvertAll(linhas.ToArray(), l => l.Descricao));
-            Assert.Equal(6m, linhas.TotalComIva);
+            string nome = "Aluno " + mensal.Codigo;
+            Assert.Equal(new[] { "4711 - " + nome + 4711, "Almoço", "Lanche", "4712 - " + nome + 4712, "Jantar" }, Array.ConvertAll(linhas.ToArray(), l => l.Descricao));
+            Assert.Equal(9m, linhas.TotalComIva);
             Assert.Equal(geral.ID, docs[0].refTipoDocumentoSerie);
         }
     }

@@ -338,9 +338,12 @@ namespace QuabeLor.Business.Documentos
                     Database.RollbackIfStartedByMe(TransStart);
                     return 0;
                 }
+                // As linhas ficam na ordem em que foram juntadas (uma linha copiada de outro documento traz a sua Ordem).
+                int ordem = 0;
                 foreach (DocumentoLinha l in Linhas)
                 {
                     l.refDocumento = DocumentoID;
+                    l.Ordem = ++ordem;
                     if (l.Insert() == 0)
                     {
                         Database.RollbackIfStartedByMe(TransStart);
