@@ -22,6 +22,7 @@ using QuabeLor.Stubs.Drarafen;
 using QuabeLor.Stubs.E360;
 using QuabeLor.Stubs.IfThenPay;
 using QuabeLor.Stubs.IXLAVAN;
+using QuabeLor.Stubs.MBWay;
 using QuabeLor.Stubs.Multibanco;
 using QuabeLor.Stubs.Mxs;
 using QuabeLor.Stubs.Primavera;
@@ -67,6 +68,7 @@ namespace QuabeLor.Stubs
                 case "ifthenpay": s = new ServicoIfThenPay(porto); break;
                 case "sigarra": s = new ServicoSIGARRA(porto); break;
                 case "ixlavan": s = new ServicoIXLAVAN(porto); break;
+                case "mbway": s = new ServicoMBWay(porto); break;
                 default:
                     Console.Error.WriteLine("Uso: StandIns.exe placa|vending|can|multibanco|ua|primavera|e360|drarafen|reap|sap|brateria|apiad|selviria|ifthenpay|sigarra|ixlavan [FICHEIRO]");
                     return 1;

@@ -190,3 +190,8 @@ INSERT INTO tblConfigEmailServer (SMTP, Porta, DE) VALUES ('127.0.0.1', 8751, 's
 -- AD (SincronizacaoAD): the domain whose directory is Debian's slapd of stubs/LDAP/slapd.sh on port 8752.
 INSERT INTO tblDominio (Nome, Dominio, Caminho, Username, Pass) VALUES ('Escola', 'LDAP://127.0.0.1:8752',
   'dc=escola,dc=example', 'cn=admin,dc=escola,dc=example', 'sige');
+-- MB WAY events (mbway.json, port 8765): the top-up API and the SIGE web's payment gateway that Financeiro > Eventos
+-- MBWay calls, the gateway's client id, and the payments refunded through the gateway (APIPagamentoTipos 1, Epayments).
+INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.POS.UrlCarregamentoAPI', 'http://127.0.0.1:8765'),
+  ('Sige3Parameters.UrlSIGEWeb', 'http://127.0.0.1:8765'), ('Sige3Parameters.Sistema.SIBSGatewayEntityId', 'sige'),
+  ('Sige3Parameters.Multibanco.APIPagamentoTipos', '1');

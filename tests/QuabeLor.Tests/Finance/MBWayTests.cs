@@ -1,10 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using QuabeLor.Business;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Planos;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Stubs.MBWay;
+using QuabeLor.Tests.Forms;
+using QuabeLor.Tests.Produtos;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Router;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
 using Xunit;
@@ -12,8 +19,8 @@ using Xunit;
 namespace QuabeLor.Tests.Finance
 {
     /// <summary>
-    /// MB WAY payments (J285): the list shows the payments of the period, and a refund reverses the paid
-    /// document once, on MariaDB.
+    /// MB WAY payments (J285): the list shows the payments of the period, and its Reembolsar, answered by the payment
+    /// gateway (stubs/MBWay), reverses the paid document once, on MariaDB.
     /// </summary>
     public class MBWayTests
     {
@@ -36,20 +43,32 @@ namespace QuabeLor.Tests.Finance
             Assert.True(doc.InsertAndIntegrate(true).IsOk());
             var api = new DocumentoAPI(database) { Data = DateTime.Now, Nome = "Cliente", Valor = 320, refDocumento = doc.ID, Estado = "Pago", DataEstado = DateTime.Now };
             api.Insert();
+            var outro = new DocumentoAPI(database) { Data = DateTime.Now, Nome = "Outro", Valor = 320, refDocumento = doc.ID, Estado = "Pago", DataEstado = DateTime.Now };
+            outro.Insert();
+            MioApplication.SIGE.Params.Multibanco.APIPagamentoTipos = APIPagamentoTipos.Epayments;
+            MioApplication.SIGE.Sistema.Params.SIBSGatewayEntityId = "sige";
 
+            // the gateway knows the one payment: the other is refused with its message, the known one reverses the document
+            var caixas = new List<string>();
+            using (var gateway = new ServicoMBWay(Portas.Livre()) { ClienteID = "sige", Transacoes = { new TransacaoMBWay { ID = api.ID, Valor = 3.20m } } })
             using (var f = new System.Windows.Forms.Form())
             {
+                MioApplication.Params.UrlSIGEWeb = gateway.Url;
                 var lv = new QuabeLor.SIGE3.Gestor.Eventos.lvMBWay();
                 lv.SetListMethod(() => { var l = new DocumentoAPIList(database); l.SelectRowByDatas(DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1)); return l; });
                 f.Controls.Add(lv);
                 f.Show();
                 Assert.Equal("Venda MB WAY", lv.List.Cast<DocumentoAPI>().Single(x => x.ID == api.ID).Documento);
+                foreach (DocumentoAPI e in new[] { outro, api })
+                {
+                    lv.Grid.CurrentCell = lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((DocumentoAPI)r.DataBoundItem).ID == e.ID).Cells[0];
+                    EcrasGestor.Responder(() => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == "Reembolsar").PerformClick(),
+                        g => caixas.Add(Ecras.Campo<string>(g, "msgbox_text")));
+                }
             }
-
-            Documento estorno;
-            Assert.True(Documento.GetByID(database, doc.ID).Extornar(true, out estorno, false).IsOk());
+            Assert.Equal(new[] { "Transação " + outro.ID + " desconhecida", "Documento estornado e valor reembolsado." }, caixas);
             Assert.Equal(0m, caixa.Saldo);
-            Assert.Equal(doc.ID, estorno.refDocumentoExtorno);
+            Documento estorno;
             Assert.False(Documento.GetByID(database, doc.ID).Extornar(true, out estorno, false).IsOk());
         }
     }
