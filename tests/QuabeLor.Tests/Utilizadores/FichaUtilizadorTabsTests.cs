@@ -191,6 +191,22 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(new[] { inicio, inicio.AddDays(2) }, new[] { s.DataInicio.Date, s.DataFim.Date });
         }
 
+        /// <summary>J142: Suspensoes > Editar of a stored one-day suspension in the future keeps its dates on Ok.</summary>
+        [Fact]
+        public void StoredOneDaySuspensionKeepsItsDates()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            var dia = DateTime.Today.AddDays(5);
+            Assert.True(new UtilizadorSuspensao { refUtilizador = u.ID, Nome = Novo("S "), DataInicio = dia, DataFim = dia }.Insert() > 0);
+            QuabeLor.Tests.Forms.Ecras.Correr(() => lvSuspensao.ShowByUtilizador(u),
+                QuabeLor.Tests.Forms.Ecras.Em<lvSuspensao>(lv => QuabeLor.Tests.Forms.Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Editar).PerformClick())),
+                QuabeLor.Tests.Forms.Ecras.Em<ivSuspensao>(iv => QuabeLor.Tests.Forms.Ecras.Clicar(iv, () => Campo<Button>(iv, "btnOk").PerformClick())),
+                QuabeLor.Tests.Forms.Ecras.Em<lvSuspensao>(lv => QuabeLor.Tests.Forms.Ecras.Fechar(lv)));
+            var s = UtilizadorSuspensaoList.GetByUser(u).Single();
+            Assert.Equal(new[] { dia, dia }, new[] { s.DataInicio.Date, s.DataFim.Date });
+        }
+
         /// <summary>J146: a user's Multibanco references.</summary>
         [Fact]
         public void MultibancoReferencesOfAUser()

@@ -1,9 +1,14 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using QuabeLor.Business.CestoCompras;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.SaidasAutorizadas;
+using QuabeLor.SIGE3.Gestor.Utilizadores;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Strings;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.Utilizadores
@@ -73,6 +78,30 @@ namespace QuabeLor.Tests.Utilizadores
                 a.Purge();
                 b.Purge();
             }
+        }
+
+        /// <summary>J133: a stored one-day exit opens with its dates; arrowing its end day below the start is refused.</summary>
+        [Fact]
+        public void EndDayOfAStoredExitStaysFromItsStart()
+        {
+            TestApp.Start();
+            var ut = NovoUtilizador();
+            var dia = DateTime.Today.AddDays(5);
+            new UtilizadorSaidaAutorizada(Sige3AppBase.Database) { refUtilizador = ut.ID, Tipo = SaidaAutorizadaTipos.Dias, DataInicio = dia, DataFim = dia }.Insert();
+            var bf = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            Ecras.Correr(() => lvSaidaAutorizada.ShowByUser(ut),
+                Ecras.Em<lvSaidaAutorizada>(lv => Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == MioResources.Editar).PerformClick())),
+                Ecras.Em<ivSaidaAutorizada>(iv =>
+                {
+                    // The operator clicks the end box's day and presses the down arrow.
+                    var fim = Ecras.Campo<DateTimePicker>(iv, "cdtDataFim");
+                    typeof(Control).GetMethod("OnMouseDown", bf).Invoke(fim, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 8, fim.Height / 2, 0) });
+                    typeof(Control).GetMethod("OnKeyDown", bf).Invoke(fim, new object[] { new KeyEventArgs(Keys.Down) });
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }),
+                Ecras.Em<lvSaidaAutorizada>(lv => Ecras.Fechar(lv)));
+            var s = UtilizadorSaidaAutorizadaList.GetByUser(ut)[0];
+            Assert.Equal(new[] { dia, dia }, new[] { s.DataInicio.Date, s.DataFim.Date });
         }
 
         [Fact]
