@@ -91,7 +91,7 @@ namespace QuabeLor.Tests.Produtos
             Assert.True(doc.Desintegrar(true).IsOk() && doc.IntegrarApenasContas(true).IsOk());
             Assert.Equal(12, produto.GetStockByArmazem(armazem.ID));
         }
-        /// <summary>J244: Fatura manual (a product picked from the line's list is saved on the invoice's line).</summary>
+        /// <summary>J244: Fatura manual (the product picked from the line's list, not another of its description, is saved on the invoice's line).</summary>
         [Fact]
         public void J244_FaturaManualGravaOProdutoEscolhidoNaLista()
         {
@@ -104,6 +104,8 @@ namespace QuabeLor.Tests.Produtos
             var plano = new Plano(db) { Codigo = "2113" + nome, Nome = "Conta " + nome };
             plano.Insert();
             new UtilizadorConta(db) { refUtilizador = aluno.ID, refPlano = plano.ID, Tipo = ContaTipos.Normal }.Insert();
+            // Another product of the same description (free text) comes first in the list.
+            new Produto(db) { Codigo = "G" + nome, Descricao = "Caderno " + nome }.Insert();
             var produto = new Produto(db) { Codigo = "F" + nome, Descricao = "Caderno " + nome };
             produto.Insert();
 

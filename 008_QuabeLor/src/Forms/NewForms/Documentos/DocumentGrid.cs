@@ -38,6 +38,8 @@ namespace QuabeLor.Forms.NewForms.Documentos
             UserAddedRow += DocumentGrid_UserAddedRow;
             UserDeletingRow += (s, e) => RemoverLinha(e.Row);
             DataError += (s, e) => e.ThrowException = false;
+            // O produto escolhido na lista da célula fica na Tag da célula (a lista devolve só o seu texto, a descrição).
+            EditingControlShowing += (s, e) => { ComboBox c = e.Control as ComboBox; if (c != null) { c.SelectedIndexChanged -= ListaProdutos_SelectedIndexChanged; c.SelectedIndexChanged += ListaProdutos_SelectedIndexChanged; } };
             // A célula do produto guarda o ID e mostra a descrição.
             CellFormatting += (s, e) => { Produto p = e.ColumnIndex == colProduto.Index && e.Value is long && _Produtos != null ? _Produtos.Find(x => x.ID == (long)e.Value) : null; if (p != null) e.Value = p.Descricao; };
         }
@@ -172,8 +174,8 @@ namespace QuabeLor.Forms.NewForms.Documentos
         private void Ler(DataGridViewRow r, DocumentoLinha l)
         {
             object produto = r.Cells[colProduto.Index].Value;
-            // A lista da célula devolve o texto do produto escolhido (a descrição), não o ID.
-            Produto escolhido = produto is string && _Produtos != null ? _Produtos.Find(p => p.Descricao == (string)produto) : null;
+            // A lista da célula devolve o texto do produto escolhido (a descrição), não o ID: vale o produto escolhido nela.
+            Produto escolhido = produto is string ? r.Cells[colProduto.Index].Tag as Produto : null;
             long refProduto = escolhido != null ? escolhido.ID : produto == null || produto is DBNull || produto is string ? 0 : Convert.ToInt64(produto);
             if (refProduto != l.refProduto)
             {
@@ -211,6 +213,11 @@ namespace QuabeLor.Forms.NewForms.Documentos
         protected virtual decimal PrecoDoProduto(Produto p)
         {
             return TipoDeLinhas == DocumentoLinhaTipos.EntradaProdutos ? p.Custo : p.PrecoComIva;
+        }
+
+        private void ListaProdutos_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (CurrentCell != null) CurrentCell.Tag = ((ComboBox)sender).SelectedItem;
         }
 
         private void DocumentGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
