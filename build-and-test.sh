@@ -3,8 +3,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build QuabeLor.slnx -v q -clp:NoSummary -nologo
-# The CAN service's serial network test (Rede=Serie) opens a pseudo-terminal as its COM port: Mono sets the port's
-# modem lines, which a pseudo-terminal refuses, so that run alone gets stubs/Can/ptysinais.c preloaded.
+# The serial tests (Rede=Serie: the CAN service's network, a posto's card reader) open a pseudo-terminal as their COM port:
+# Mono sets the port's modem lines, which a pseudo-terminal refuses, so that run alone gets stubs/Can/ptysinais.c preloaded.
 gcc -shared -fPIC -O2 -o tests/QuabeLor.Tests/bin/ptysinais.so stubs/Can/ptysinais.c -ldl
 # The Windows print spooler's stand-in (stubs/Impressora/winspool.c: each slip to a CUPS printer), which QuabeLor.dll.config
 # maps winspool.drv to, beside each program that prints slips: the Gestor, the services' host and the tests.

@@ -1,12 +1,13 @@
 // Starts one stand-in of stubs/ on this machine, to try a service or a scheduled integration by hand:
 //   mono StandIns.exe NOME [FICHEIRO]
 // NOME: placa (an mXS board, stubs/Mxs), vending (a vending machine, stubs/Vending), can (a CAN network, stubs/Can),
-// multibanco, ua, primavera, e360, drarafen, reap, sap, brateria, apiad, selviria, ifthenpay, sigarra, ixlavan (the services
-// of stubs/Multibanco, UA, Primavera, E360, Drarafen, REAP, SAP, BRATERIA, APIAD, SELVIRIA, IfThenPay, SIGARRA, IXLAVAN). FICHEIRO (JSON): "Porto", the port it listens on (none or 0: a free one; the CAN
+// leitor (a posto's card reader, stubs/Leitor), multibanco, ua, primavera, e360, drarafen, reap, sap, brateria, apiad,
+// selviria, ifthenpay, sigarra, ixlavan, mbway (the services of stubs/Multibanco, UA, Primavera, E360, Drarafen, REAP, SAP,
+// BRATERIA, APIAD, SELVIRIA, IfThenPay, SIGARRA, IXLAVAN, MBWay). FICHEIRO (JSON): "Porto", the port it listens on (none or 0: a free one; the CAN
 // network has none), and the data it answers by the names of the stand-in's fields (users, pupils, machines, ...).
 // Then one command a line, each answered on the next: placa "passar SERIAL" (a card read: the service's answer) and
 // "pedir TRAMA" (any frame of the board, e.g. a copier's card read aA1SERIALP, a copy c10P, the end c0); vending
-// "comprar SERIAL PIN PRODUTO PRECO"; can "passar REDE PLACA CARTAO" (the card's bytes in hex); the services "ver"
+// "comprar SERIAL PIN PRODUTO PRECO"; leitor "passar SERIAL"; can "passar REDE PLACA CARTAO" (the card's bytes in hex); the services "ver"
 // (their data and what they were sent); "sair" ends.
 using System;
 using System.Globalization;
@@ -71,7 +72,7 @@ namespace QuabeLor.Stubs
                 case "ixlavan": s = new ServicoIXLAVAN(porto); break;
                 case "mbway": s = new ServicoMBWay(porto); break;
                 default:
-                    Console.Error.WriteLine("Uso: StandIns.exe placa|vending|can|multibanco|ua|primavera|e360|drarafen|reap|sap|brateria|apiad|selviria|ifthenpay|sigarra|ixlavan [FICHEIRO]");
+                    Console.Error.WriteLine("Uso: StandIns.exe placa|vending|can|multibanco|ua|primavera|e360|drarafen|reap|sap|brateria|apiad|selviria|ifthenpay|sigarra|ixlavan|mbway|leitor [FICHEIRO]");
                     return 1;
             }
             using (s)
