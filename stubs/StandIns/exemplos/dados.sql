@@ -183,7 +183,7 @@ INSERT INTO corConfigParam (Chave, Valor) VALUES ('Sige3Parameters.Integracoes.E
 INSERT INTO tblTipoDocumento (Codigo, Nome, Tipo) VALUES ('FW', 'Fatura wallet', 2);
 INSERT INTO tblTipoDocumentoSerie (Codigo, Nome, refTipoDocumento) VALUES ('FW1', 'Wallet', LAST_INSERT_ID());
 INSERT INTO tblTipoDocumentoSeriePostoAplicacao (Tipo, Data, refTipoDocumentoSerie) VALUES (61, '2000-01-01', LAST_INSERT_ID());
-INSERT INTO tblTerceiro (Codigo, Nome) VALUES ('C001', 'Cafetaria Exemplo');
+INSERT INTO tblTerceiro (Codigo, Nome, Tipo) VALUES ('C001', 'Cafetaria Exemplo', 1);
 INSERT INTO tblCestoCompraProdutosTerceiro (refTerceiro, refProduto, TipoLinha, Quantidade, ValorUnitario, Data)
   VALUES (LAST_INSERT_ID(), (SELECT MIN(ProdutoID) FROM tblProduto WHERE Codigo = 'COPIA'), 0, 3, 0.70, CURDATE() - INTERVAL 1 MONTH);
 INSERT INTO tblConfigEmailServer (SMTP, Porta, DE) VALUES ('127.0.0.1', 8751, 'sige@escola.example');
