@@ -387,7 +387,11 @@ namespace QuabeLor.Forms.NewForms
         {
             if (_ListMethod != null)
             {
-                Grid.DataSource = _ListMethod() as IList;
+                IList lista = _ListMethod() as IList;
+                // A mesma lista, mudada em memória (SetList): o DataGridView só lê as suas linhas quando a fonte muda.
+                if (Grid.DataSource == lista)
+                    Grid.DataSource = null;
+                Grid.DataSource = lista;
                 if (ListChanged != null)
                     ListChanged(this, EventArgs.Empty);
             }

@@ -57,6 +57,9 @@ namespace QuabeLor.Tests.Finance
             Assert.True(ticket.Insert() > 0);
 
             var lv = new lvDocumentoModoPagamentoTicket();
+            var lista = new Form();
+            lista.Controls.Add(lv);
+            lista.Show();
             lv.SetParentObject(ticket);
             lv.SetList(ticket.Pagamentos);
             var pag = (DocumentoPagamentoTicket)lv.CreateItem();
@@ -72,6 +75,9 @@ namespace QuabeLor.Tests.Finance
                 Assert.True(iv.Save().Ok);
             }
             Assert.Same(pag, ticket.Pagamentos.Single());
+            // The list shows the payment its Novo added (NewItem gives it the ticket's payments again).
+            lv.SetList(ticket.Pagamentos);
+            Assert.Equal(1, lv.Grid.Rows.Count);
             Assert.Equal(0m, lv.valorFalta);
             Assert.True(ticket.Liquidar(1));
 
@@ -86,6 +92,7 @@ namespace QuabeLor.Tests.Finance
             Assert.False(new lvDocumentoTicket().RecebimentoTester(lido));
             using (var m = new QuabeLor.SIGE3.Gestor.Documentos.frmMPagamento(lido))
                 Assert.Equal(0m, m.ValorEmFalta);
+            lista.Dispose();
         }
     }
 }
