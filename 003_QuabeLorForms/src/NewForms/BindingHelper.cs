@@ -107,8 +107,7 @@ namespace QuabeLor.Forms.NewForms
 
         static void bind_Format(object sender, ConvertEventArgs e)
         {
-            // Uma data vazia (DateTime.MinValue) mostra-se num DateTimePicker como a menor data que ele aceita: o seu
-            // MinDate, que o ecrã pode ter subido (o fim não vem antes do início).
+            // Uma data vazia (DateTime.MinValue) mostra-se num DateTimePicker como a menor data que ele aceita: o seu MinDate.
             if (e.Value is DateTime && (DateTime)e.Value < DateTimePicker.MinimumDateTime && ((Binding)sender).Control is DateTimePicker)
                 e.Value = ((DateTimePicker)((Binding)sender).Control).MinDate;
         }

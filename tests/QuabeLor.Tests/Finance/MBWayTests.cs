@@ -22,7 +22,7 @@ namespace QuabeLor.Tests.Finance
     /// MB WAY payments (J285): the list shows the payments of the period, and its Reembolsar, answered by the payment
     /// gateway (stubs/MBWay), reverses the paid document once, on MariaDB.
     /// </summary>
-    // Run on its own (see build-and-test.sh): in the screens' run, its first request to the gateway once timed out.
+    // With the web tests (see build-and-test.sh): it opens the database before the gateway's web client.
     [Trait("Rede", "Web")]
     public class MBWayTests
     {

@@ -65,18 +65,10 @@ namespace QuabeLor.Tests.Finance
             var pag = (DocumentoPagamentoTicket)lv.CreateItem();
             Assert.Equal(12.5m, pag.ValorEntregue);
             pag.refModoPagamento = modo.ID;
-            using (var frm = new Form())
-            {
-                var iv = new ivDocumentoModoPagamentoTicket();
-                typeof(ItemViewer).GetProperty("ParentObject", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(iv, ticket);
-                iv.Item = pag;
-                frm.Controls.Add(iv);
-                frm.Show();
-                Assert.True(iv.Save().Ok);
-            }
+            // The list's Novo: the payment's record, saved with Ok, and the list shows the payment.
+            QuabeLor.Tests.Forms.Ecras.Correr(() => lv.NewItem(pag), QuabeLor.Tests.Forms.Ecras.Em<ivDocumentoModoPagamentoTicket>(iv =>
+                QuabeLor.Tests.Forms.Ecras.Clicar(iv, () => QuabeLor.Tests.Forms.Ecras.Campo<Button>(iv, "btnOk").PerformClick())));
             Assert.Same(pag, ticket.Pagamentos.Single());
-            // The list shows the payment its Novo added (NewItem gives it the ticket's payments again).
-            lv.SetList(ticket.Pagamentos);
             Assert.Equal(1, lv.Grid.Rows.Count);
             Assert.Equal(0m, lv.valorFalta);
             Assert.True(ticket.Liquidar(1));

@@ -43,11 +43,12 @@ namespace QuabeLor.Tests.Router
             var estacao = new ConnectionRouterClient("127.0.0.1", "127.0.0.1", porta);
             var servico = new Refeitório.SigeServer.RouterClient();
             string recebida = null;
-            ErrorFrame erro = null;
+            string erro = null;
             ManualResetEvent chegou = new ManualResetEvent(false), confirmada = new ManualResetEvent(false), recusada = new ManualResetEvent(false);
+            // an error that comes in one read with an earlier frame is handed over as a ConnectionFrame: its code is in Frame
             estacao.OnFrameRecived = f =>
             {
-                if (f.IsError) { erro = f as ErrorFrame; recusada.Set(); return; }
+                if (f.IsError) { erro = f.Frame; recusada.Set(); return; }
                 if (f.IsReponse) return;
                 recebida = f.Frame;
                 chegou.Set();
@@ -73,7 +74,7 @@ namespace QuabeLor.Tests.Router
 
                     estacao.Send(new ConnectionFrame("127.0.0.254", "X1"));
                     Assert.True(recusada.WaitOne(10000));
-                    Assert.Equal(ErrorFrame.ClientNotConnected, erro.Error);
+                    Assert.Equal(ErrorFrame.ClientNotConnected, erro);
                 }
                 finally
                 {
