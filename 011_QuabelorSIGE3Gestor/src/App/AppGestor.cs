@@ -206,6 +206,7 @@ namespace QuabeLor.SIGE3.Gestor
 
         /// <summary>
         /// "1|" (base de dados) e "3|" (servidor) são erros de ligação: o utilizador tenta de novo ou sai.
+        /// Um erro de um periférico (Continue) tenta de novo a porta ou continua sem ele.
         /// </summary>
         public bool ShowError(string Message, bool Continue)
         {
@@ -222,7 +223,8 @@ namespace QuabeLor.SIGE3.Gestor
             if (MessageBox.Show(Message, Name, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry)
                 return true;
 
-            MioApplicationBase.Stop();
+            if (ligacao)
+                MioApplicationBase.Stop();
             return false;
         }
 

@@ -213,6 +213,23 @@ namespace QuabeLor.Tests.Login
             }
         }
 
+        /// <summary>J060/J175: a posto's reader on a port that does not open (MioApplicationBase.CommError) asks Retry/Cancel;
+        /// Cancel goes on without the reader (the device code's Open gets false) and does not stop the Gestor.</summary>
+        [Fact]
+        public void CancelOnAReadersPortErrorGoesOnWithoutStopping()
+        {
+            var gestor = (IMioAppForms)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(QuabeLor.SIGE3.Gestor.AppGestor));
+            bool repetir = true, parou = false;
+            TestApp.ComJanelas(() =>
+            {
+                Assert.Equal(1, Utilizadores.FichaUtilizadorTabsTests.Respondidas(() => repetir = gestor.ShowError("Erro de hardware Portas COM:/dev/nao-existe", true)));
+                parou = MioApplicationBase.Closing;
+                MioApplicationBase.Closing = false;
+            });
+            Assert.False(repetir);
+            Assert.False(parou);
+        }
+
         [Fact]
         public void NewPasswordsMeetTheOperatorAndUserRules()
         {
