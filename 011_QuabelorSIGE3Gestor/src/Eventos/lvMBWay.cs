@@ -63,6 +63,7 @@ namespace QuabeLor.SIGE3.Gestor.Eventos
                 Stream data = request.GetResponse().GetResponseStream();
                 StreamReader reader = new StreamReader(data);
                 String response = reader.ReadToEnd();
+                reader.Close();
 
                 Result Result = JsonConvert.DeserializeObject<Result>(response);
                 // The list reloads before the message, whether or not the cancellation succeeded.
@@ -97,6 +98,7 @@ namespace QuabeLor.SIGE3.Gestor.Eventos
                 Stream data = request.GetResponse().GetResponseStream();
                 StreamReader reader = new StreamReader(data);
                 String response = reader.ReadToEnd();
+                reader.Close();
 
                 Result<long> Result = JsonConvert.DeserializeObject<Result<long>>(response);
                 if (Result.Ok)

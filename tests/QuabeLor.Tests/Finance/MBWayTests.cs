@@ -50,7 +50,8 @@ namespace QuabeLor.Tests.Finance
             MioApplication.SIGE.Params.Multibanco.APIPagamentoTipos = APIPagamentoTipos.Epayments;
             MioApplication.SIGE.Sistema.Params.SIBSGatewayEntityId = "sige";
 
-            // the gateway knows the one payment: the other is refused with its message, the known one reverses the document
+            // the gateway knows the one payment: the other is refused with its message (twice: each call in the session
+            // is answered), the known one reverses the document
             var caixas = new List<string>();
             using (var gateway = new ServicoMBWay(Portas.Livre()) { ClienteID = "sige", Transacoes = { new TransacaoMBWay { ID = api.ID, Valor = 3.20m } } })
             using (var f = new System.Windows.Forms.Form())
@@ -61,14 +62,14 @@ namespace QuabeLor.Tests.Finance
                 f.Controls.Add(lv);
                 f.Show();
                 Assert.Equal("Venda MB WAY", lv.List.Cast<DocumentoAPI>().Single(x => x.ID == api.ID).Documento);
-                foreach (DocumentoAPI e in new[] { outro, api })
+                foreach (DocumentoAPI e in new[] { outro, outro, api })
                 {
                     lv.Grid.CurrentCell = lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((DocumentoAPI)r.DataBoundItem).ID == e.ID).Cells[0];
                     EcrasGestor.Responder(() => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == "Reembolsar").PerformClick(),
                         g => caixas.Add(Ecras.Campo<string>(g, "msgbox_text")));
                 }
             }
-            Assert.Equal(new[] { "Transação " + outro.ID + " desconhecida", "Documento estornado e valor reembolsado." }, caixas);
+            Assert.Equal(new[] { "Transação " + outro.ID + " desconhecida", "Transação " + outro.ID + " desconhecida", "Documento estornado e valor reembolsado." }, caixas);
             Assert.Equal(0m, caixa.Saldo);
             Documento estorno;
             Assert.False(Documento.GetByID(database, doc.ID).Extornar(true, out estorno, false).IsOk());
