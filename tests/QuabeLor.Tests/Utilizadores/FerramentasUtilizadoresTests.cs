@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Planos;
 using QuabeLor.Business.Terceiros;
-using QuabeLor.Business.Terceiros.CondicoesPagamentos;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Turmas.Ciclos;
 using QuabeLor.Business.Utilizadores;
@@ -65,10 +64,6 @@ namespace QuabeLor.Tests.Utilizadores
             ComoGestor(() =>
             {
                 var db = Sige3AppBase.Database;
-                var condicoes = new CondicaoPagamentoList(db);
-                condicoes.SelectAll();
-                if (condicoes.Count == 0)
-                    Assert.True(new CondicaoPagamento(db) { Codigo = "PP", Nome = "Pronto pagamento" }.Insert() > 0);
                 var grupo = new QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo { Nome = Novo("Alunos "), Tipo = QuabeLor.Types.Enums2.UtilizadorGrupoTipos.Aluno };
                 Assert.True(grupo.Insert() > 0);
                 var u = NovoUtilizador(UtilizadorTipos.Todos);
