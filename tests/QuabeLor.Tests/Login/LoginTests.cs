@@ -230,6 +230,39 @@ namespace QuabeLor.Tests.Login
             Assert.False(parou);
         }
 
+        /// <summary>J175: in the Gestor (application 1) a card read reaches the screen's handler (frmLogin's lercartao sets
+        /// its text boxes) on the main window's thread: set from the reader's thread, Mono left its caret's timer there and
+        /// the Gestor's message loop never slept again.</summary>
+        [Fact]
+        public void GestorsCardReadReachesTheScreenOnTheWindowsThread()
+        {
+            var app = typeof(MioApplicationBase).GetField("_app", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            var antes = TestApp.Start();
+            var gestor = new AppGestor();
+            System.Threading.Thread lido = null;
+            QuabeLor.Applications.Hard.CardReaders.EventConnect ecra = (s, c) => lido = System.Threading.Thread.CurrentThread;
+            using (var janela = new Form())
+            {
+                Assert.NotEqual(IntPtr.Zero, janela.Handle);
+                typeof(MioApplicationBase).GetField("_mainForm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(gestor, janela);
+                app.SetValue(null, gestor);
+                MioApplicationBase.Hardware.CardReaders.Connect(ecra);
+                try
+                {
+                    MioApplicationBase.Hardware.CardReaders.ReadManual("900002");
+                    for (int i = 0; i < 1000 && lido == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    Assert.Same(System.Threading.Thread.CurrentThread, lido);
+                }
+                finally
+                {
+                    MioApplicationBase.Hardware.CardReaders.Disconnect(ecra);
+                    app.SetValue(null, antes);
+                }
+            }
+        }
+
+        class AppGestor : AppJanelas { public override int Aplicacao { get { return 1; } } }
+
         [Fact]
         public void NewPasswordsMeetTheOperatorAndUserRules()
         {

@@ -82,9 +82,9 @@ namespace QuabeLor.Applications.Hard
         {
             if (_events.Count > 0)
             {
-                // For application type 1, reads from anything except the Biomet_F3 are handled on
-                // a new thread. CardRead is raised both here and inside that thread, so
-                // subscribers receive such a read twice.
+                // For application type 1, reads from anything except the Biomet_F3 are handed on a
+                // new thread to the main window's thread. CardRead is raised both here and inside that
+                // thread, so subscribers receive such a read twice.
                 if (MioApplicationBase.Config.App.Aplicacao == 1 && (sender == null || sender.Tipo != HardwareTipos.Biomet_F3))
                 {
 
@@ -107,8 +107,10 @@ namespace QuabeLor.Applications.Hard
                 return;
 
             // This runs later on another thread and reads the handler list again; if the list was
-            // emptied in the meantime, the index is -1 and the call throws.
-            ct.CardReaders._events[ct.CardReaders._events.Count - 1](ct.Sender, ct.Card);
+            // emptied in the meantime, the index is -1 and the call throws. The handler sets its
+            // screen's controls, so it runs on the main window's thread: under Mono a text box set
+            // from this thread moves the caret's timer to it, and the main loop then never sleeps.
+            MioApplicationBase.Invoke(ct.CardReaders._events[ct.CardReaders._events.Count - 1], ct.Sender, ct.Card);
             
 
             if (CardRead != null)
