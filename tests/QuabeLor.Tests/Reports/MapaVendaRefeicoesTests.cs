@@ -3,13 +3,18 @@ using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Tipos;
+using QuabeLor.Business.Planos;
 using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Produtos.Refeicoes;
 using QuabeLor.Business.Refeicoes;
+using QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.SIGE3.Reports.Refeicoes.MapaVendas;
 using QuabeLor.Sige3.Business;
+using QuabeLor.Sige3.Gestor;
+using QuabeLor.Sige3.Refeicoes;
+using QuabeLor.Types.Enums;
 using QuabeLor.Tests.Data;
 using QuabeLor.Types.Enums2;
 using Xunit;
@@ -57,7 +62,8 @@ namespace QuabeLor.Tests.Reports
             Assert.Equal(10m, doPosto.Total);
         }
 
-        /// <summary>J046: meals sold in the Gestor (a user's Refeicoes > Marcar) are on the map of the workstation that sold them.</summary>
+        /// <summary>J046: meals sold in the Gestor (a user's Refeicoes > Marcar) are on the map of the workstation that sold them,
+        /// and one cancelled with refund from the meal agenda (J257) is there as a cancellation.</summary>
         [Fact]
         public void MealsSoldAreOnTheMapOfTheirWorkstation()
         {
@@ -67,12 +73,14 @@ namespace QuabeLor.Tests.Reports
             var posto = new Posto(db) { Nome = n, IP = "127.0.0.9" };
             var td = new TipoDocumento(db) { Codigo = "FS", Nome = "Venda", Tipo = TiposDocumento.FaturaSimplificada };
             var aluno = new Utilizador(db) { Nome = "Aluno " + n };
+            var plano = new Plano(db) { Codigo = "2113" + n, Nome = "Conta de " + aluno.Nome };
             var cantina = new Refeitorio(db) { Nome = "Cantina " + n };
             var almoco = new Periodo(db) { Nome = "Almoço " + n };
             var prato = new Produto(db) { Codigo = n, Descricao = "Almoço", Tipo = ProdutoTipos.Refeicao, PrecoBase = 2.50m, IvaIncluido = true };
-            Assert.True(posto.Insert() > 0 && td.Insert() > 0 && aluno.Insert() > 0 && cantina.Insert() > 0 && almoco.Insert() > 0 && prato.Insert() > 0);
+            Assert.True(posto.Insert() > 0 && td.Insert() > 0 && aluno.Insert() > 0 && plano.Insert() > 0 && cantina.Insert() > 0 && almoco.Insert() > 0 && prato.Insert() > 0);
             var serie = new TipoDocumentoSerie(db) { Codigo = n, Nome = "Série", refTipoDocumento = td.ID };
-            Assert.True(serie.Insert() > 0 && new UtilizadorConta(db) { refUtilizador = aluno.ID, Tipo = ContaTipos.Normal }.Insert() > 0);
+            Assert.True(serie.Insert() > 0 && new UtilizadorConta(db) { refUtilizador = aluno.ID, refPlano = plano.ID, Tipo = ContaTipos.Normal }.Insert() > 0);
+            new TipoDocumentoSeriePostoAplicacao(db) { Tipo = TipoConfiguracaoSerie.NotaCredito, Data = new DateTime(2000, 1, 1), refTipoDocumentoSerie = serie.ID }.Insert();
             var refeitorios = new RefeitorioList(db) { cantina };
             DateTime hoje = Sige3AppBase.Now.Date;
             var antes = Sige3AppBase.Info.Computer;
@@ -82,6 +90,9 @@ namespace QuabeLor.Tests.Reports
                 for (int i = 0; i < 2; i++)
                     Assert.True(new ProdutoRefeicao(hoje.AddDays(1), refeitorios, almoco, prato, null, null, 0)
                         .SellTicket(true, serie, Utilizador.GetByID(aluno.ID).Conta, refeitorios, 1, false, false, true, null, null, null, false, null).IsOk());
+                var agenda = new RefeicaoAgenda(db) { refCantina = cantina.ID, refPeriodo = almoco.ID, refProduto = prato.ID, Inicio = hoje.AddDays(1), Fim = hoje.AddDays(1) };
+                Refeicao r = agenda.ListaRefeicoes[0];
+                Assert.True(GestorRefeicoes.Anula(true, r.Utilizador, r, 1).IsOk());
             }
             finally
             {
@@ -89,8 +100,10 @@ namespace QuabeLor.Tests.Reports
             }
 
             VendasRefeicaoList doPosto = Assert.Single(new VendasRefeicaoPostoList(new PostoList(db) { posto }, new DatePeriod(hoje, hoje)));
-            Assert.Equal(2, doPosto.Numero);
-            Assert.Equal(5m, doPosto.Total);
+            Assert.Equal(3, doPosto.Numero);
+            Assert.Equal(5m, doPosto.Vendas);
+            Assert.Equal(2.5m, doPosto.Anulacoes);
+            Assert.Equal(2.5m, doPosto.Total);
         }
     }
 }

@@ -125,6 +125,7 @@ namespace QuabeLor.Business.Produtos.Refeicoes
                     var serie = MioApplication.SIGE.Params.Serie.GetSerie(Sige3AppBase.Now, QuabeLor.Types.Enums.TipoConfiguracaoSerie.NotaCredito, null);
                     var nc = new QuabeLor.Business.Documentos.Documento(Database);
                     nc.FillUtilizador(serie, Sige3AppBase.Now, QuabeLor.Business.Utilizadores.Utilizador.GetByID(refUtilizador), null, null);
+                    nc.refPosto = MioApplication.PostoID;
                     nc.DataVencimento = Sige3AppBase.Now;
                     var linha = nc.AddLinha(refProduto, paga.Descricao, -quant, paga.PrecoUnitario, paga.IvaTaxa, true);
                     linha.refPlano = paga.refPlano;
