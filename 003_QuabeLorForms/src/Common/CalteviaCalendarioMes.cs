@@ -97,6 +97,8 @@ namespace QuabeLor.Forms.Common
                     dateEnd = Today;
                     dt = Today;
                     Invalidate();
+                    if (onDateChanged != null)
+                        onDateChanged(this, new EventArgs());
                 }
         }
 
@@ -237,6 +239,7 @@ namespace QuabeLor.Forms.Common
                         rect = new Rectangle((27 * x1) + 2, (17 * y1) + 53, 27, 17);
                         titleBrush = new SolidBrush(selectColor);
                         Canvas.FillRectangle(titleBrush, rect);
+                        titleBrush.Dispose();
                     }
                     s = days[x1, y1].dia;
                     sz = Canvas.MeasureString(s, fTitle);
@@ -245,6 +248,7 @@ namespace QuabeLor.Forms.Common
                     if (selected) titleBrush = new SolidBrush(selectTextColor);
                     else titleBrush = new SolidBrush(days[x1, y1].cor);
                     Canvas.DrawString(s, fTitle, titleBrush, dlt_ctr, dlt_mid);
+                    titleBrush.Dispose();
 
                     if (DateComp(days[x1, y1].dt, Today) == 0)
                     {
