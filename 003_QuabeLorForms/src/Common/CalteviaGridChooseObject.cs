@@ -207,7 +207,7 @@ namespace QuabeLor.Forms.Common {
             if(list == null) list = new List<object>();
 
             //COMPARA COM LISTA 1
-            for(int i = 0; i < grid1.Rows.Count; i++) {
+            for(int i = grid1.Rows.Count - 1; i >= 0; i--) {
                 int @int = IndexOfList(list, grid1.Rows[i].DataBoundItem);
                 if(@int > -1) //Remove Já que existe na grid1
                     grid1.DeleteBindRow(i);
