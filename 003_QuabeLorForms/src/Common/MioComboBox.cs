@@ -44,7 +44,7 @@ namespace QuabeLor.Forms.Common
         public int IndexOf(object obj) {
             int c = 0;
             while (c < Items.Count) {
-                if (Items[c].GetType() == typeof(ComboItem) && ((ComboItem)Items[c]).Item.Equals(obj)) return c;
+                if (Items[c].GetType() == typeof(ComboItem) && object.Equals(((ComboItem)Items[c]).Item, obj)) return c;
                 if (Items[c].Equals(obj)) return c;
                 c++;
             }
@@ -192,7 +192,7 @@ namespace QuabeLor.Forms.Common
         }
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (this.DropDownStyle == ComboBoxStyle.DropDown) return;
+            if (this.DropDownStyle == ComboBoxStyle.DropDown) { base.OnKeyDown(e); return; }
             // Every key is suppressed except navigation and Return, which are let through below.
             e.SuppressKeyPress = true;
             _F3Search = false;
