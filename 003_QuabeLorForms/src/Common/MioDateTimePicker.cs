@@ -68,7 +68,7 @@ namespace QuabeLor.Forms.Common
             _block = true;
             // Unlike the other controls, _block is set after the base call, so any enabled change
             // the base raises still goes through the lock check.
-            if (this.Parent.Enabled) Enabled = _oldvalue;
+            if (this.Parent.Enabled) Enabled = _oldvalue && !Bloqueado;
             _block = false;
         }
         #endregion Enabled
