@@ -47,8 +47,8 @@ namespace QuabeLor.Forms.Common
             // The dialog only starts at the typed folder when that folder exists.
             if (FolderExists)
                 d.SelectedPath = txtFolder.Text;
-            d.ShowDialog();
-            this.txtFolder.Text = d.SelectedPath;
+            if (d.ShowDialog() == DialogResult.OK)
+                this.txtFolder.Text = d.SelectedPath;
         }
         void MioSelectFolder_Resize(object sender, EventArgs e)
         {
