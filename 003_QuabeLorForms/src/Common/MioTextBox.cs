@@ -187,16 +187,16 @@ namespace QuabeLor.Forms.Common
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            if (SetedByME)
-                return;
-            if (MioEnv.InDesignMode || _internalTextChange)
-                return;
-
             if (_onSearchDelay != null)
             {
                 delayTime = 0;
                 TimerDelay.Enabled = true;
             }
+
+            if (SetedByME)
+                return;
+            if (MioEnv.InDesignMode || _internalTextChange)
+                return;
 
             FormatText();
         }
@@ -348,8 +348,7 @@ namespace QuabeLor.Forms.Common
             // The string "false" means there is no digit to insert.
             if (hour != "false")
                 first = hour.Replace(":", ""); 
-            if (_hourFormat.IndexOf(':') != _hourFormat.LastIndexOf(':'))
-                _dt_hasSeconds = true;
+            _dt_hasSeconds = _hourFormat.IndexOf(':') != _hourFormat.LastIndexOf(':');
 
             if (Text.Length <= 1)
             {
@@ -527,7 +526,7 @@ namespace QuabeLor.Forms.Common
                     length = 1;
                 }
                 else
-                    s = s.Substring(0, pos - 2);
+                    s = s.Substring(0, this.SelectionStart - 1);
             }
             else if (e.KeyCode == Keys.Back)
             {
