@@ -39,12 +39,12 @@ namespace QuabeLor.Forms.Common
             //256 && 13 - Enter | 256 && 32 - Space
             //WM_KEYUP -> 257 - Release key detect
             //WM_MOUSELEAVE -> 675 - Mouse leave the control 
-            int key = m.WParam.ToInt32();
+            int key = unchecked((int)m.WParam.ToInt64());
             Debug.WriteLine(m.Msg.ToString());
             // Space (32) or Enter (13) is raised once and the message is swallowed, but only when
             // it differs from the last such key, so a repeat of the same key falls through.
             // previousKey is never reset here.
-            if ((key == 32 || key == 13) && !(previousKey == key)) 
+            if (m.Msg >= 256 && m.Msg <= 265 && (key == 32 || key == 13) && !(previousKey == key)) 
             {
                 previousKey = key;
                 RaiseKeyPress((byte)key);
