@@ -63,7 +63,8 @@ namespace QuabeLor.Forms.Common {
         }
 
         private void _vKeyBoardMessageFilter_OnKeyPress(byte value) {
-            CheckKeys(value);
+            if (this.Visible)
+                CheckKeys(value);
         }
 
 
@@ -138,6 +139,8 @@ namespace QuabeLor.Forms.Common {
         //Do not modify it using the code editor.
         [System.Diagnostics.DebuggerStepThrough()]
         protected override void Dispose(bool disposing) {
+            if (disposing)
+                System.Windows.Forms.Application.RemoveMessageFilter(VKeyBoardMessageFilter);
             if (disposing && components != null) {
                 components.Dispose();
             }
