@@ -47,6 +47,7 @@ namespace QuabeLor.Forms.Data
         private bool _internalSelectionChanged;
         private bool _loading;
         private bool _searching;
+        private bool _baseKeyDownDone;
 
         private string errText = "";
         private bool showError = false;
@@ -990,7 +991,15 @@ namespace QuabeLor.Forms.Data
         {
             base.OnKeyDown(e);
 
-            gridKeyDown(e);
+            _baseKeyDownDone = true;
+            try
+            {
+                gridKeyDown(e);
+            }
+            finally
+            {
+                _baseKeyDownDone = false;
+            }
         }
         public void gridKeyDown(KeyEventArgs e)
         {
@@ -1026,9 +1035,10 @@ namespace QuabeLor.Forms.Data
                 if (RowCount != 0)
                     this[indice_coluna, indice_linha].Selected = true;
 
-                // The base handler runs twice for a non-shortcut key: once in OnKeyDown and again
-                // here.
-                base.OnKeyDown(e);
+                // The base handler runs here only when gridKeyDown is called directly; OnKeyDown
+                // has already run it.
+                if (!_baseKeyDownDone)
+                    base.OnKeyDown(e);
 
                 // With no rows left, typed text cannot match anything, so backspace trims the
                 // buffer here and the search is rerun.
@@ -1223,9 +1233,15 @@ namespace QuabeLor.Forms.Data
         {
             if (SelectedRows.Count == 0)
                 return;
-            // Replaces the entry in list at the selected row's position. This assumes grid row
-            // order matches list order.
-            list[SelectedRows[0].Index] = obj;
+            // Replaces the record shown at the selected row in list and, in found-only mode, in
+            // foundList, which the grid then shows.
+            object shown = SelectedRows[0].DataBoundItem;
+            int listIndex = list.IndexOf(shown);
+            if (listIndex >= 0)
+                list[listIndex] = obj;
+            int foundIndex = _showOnlyFoundRecords && foundList != null ? foundList.IndexOf(shown) : -1;
+            if (foundIndex >= 0)
+                foundList[foundIndex] = obj;
             Focus();
             RefreshSelectedRow();
             RaiseDataChanged(this, GetObjAsList(obj));
@@ -1345,7 +1361,7 @@ namespace QuabeLor.Forms.Data
         /// <param name="AutoGenerateColumns">Especifica se o grid será ou não preenchido automaticamente.</param>
         public void SetDataSource(List<object> List, bool AutoGenerateColumns)
         {
-            // ResumeLayout runs only on the non-null path. A null list leaves layout suspended.
+            // ResumeLayout runs on both the null and the non-null path.
             SuspendLayout();
             _isDataBound = true;
             _loading = true;
@@ -1357,6 +1373,7 @@ namespace QuabeLor.Forms.Data
             // <-- no new list null !!! due to filtering. no records to show
             {
                 _loading = false;
+                ResumeLayout();
             }
             else
             {
@@ -1643,9 +1660,9 @@ namespace QuabeLor.Forms.Data
             _f3Index = 0;
             _searching = true;
             _internalSelectionChanged = true;
-            // The handler is added on every search and removed only in OnChange once the search
-            // reports done. A search that is cancelled before then leaves it attached, so a later
-            // search adds a second copy.
+            // The handler is added on every search and removed in OnChange once the search
+            // reports done. Any copy left attached by an earlier search is removed first.
+            SearchGrid1.Searches.OnSearchItemFound -= new SearchGrid1.Searches._OnSearchItemFound(Searches_OnSearchItemFound);
             SearchGrid1.Searches.OnSearchItemFound += new SearchGrid1.Searches._OnSearchItemFound(Searches_OnSearchItemFound);
             // The search runs over list, the full bound list, even when found-only mode is showing
             // a subset.
@@ -1694,16 +1711,16 @@ namespace QuabeLor.Forms.Data
                 }
                 else
                 {
-                    // The second test repeats the first: both are true only when indexList is
-                    // empty. An empty result returns early, so RecordsFound and the F3 list stay
-                    // unchanged.
-                    if (indexList.Count == 0 || 0 > indexList.Count - 1)
-                        return;
-                    UpdateSource(indexList, recordsFoundList);
-                    if (indexList[0] < Rows.Count)
+                    // An empty result selects nothing but still completes the search below, so
+                    // RecordsFound becomes zero.
+                    if (indexList.Count != 0)
                     {
-                        Rows[indexList[0]].Selected = true;
-                        FirstDisplayedScrollingRowIndex = indexList[0];
+                        UpdateSource(indexList, recordsFoundList);
+                        if (indexList[0] < Rows.Count)
+                        {
+                            Rows[indexList[0]].Selected = true;
+                            FirstDisplayedScrollingRowIndex = indexList[0];
+                        }
                     }
                 }
                 SearchGrid1.Searches.OnSearchItemFound -= new SearchGrid1.Searches._OnSearchItemFound(Searches_OnSearchItemFound);
