@@ -61,7 +61,8 @@ namespace QuabeLor.Forms.Data
             foreach ( DataGridViewColumn col in SelectedColumns )
             {
                 // The icon sits 20 pixels left of the column's right edge, at the top of the grid.
-                gr.DrawIcon( new Icon( Resources.Resources.GetIcon( "botOkIcon" ) , 16 , 16 ) , new Rectangle( GetColumnLocation( col ).X + col.Width - 20 , GetColumnLocation( col ).Y , 16 , 16 ) );            
+                using ( Icon icon = new Icon( Resources.Resources.GetIcon( "botOkIcon" ) , 16 , 16 ) )
+                    gr.DrawIcon( icon , new Rectangle( GetColumnLocation( col ).X + col.Width - 20 , GetColumnLocation( col ).Y , 16 , 16 ) );
             }
         }
 
@@ -83,21 +84,23 @@ namespace QuabeLor.Forms.Data
             // The clicked index is stored because the menu handler receives no column argument.
             coluna = e.ColumnIndex;
 
-            this.ContextMenu = new ContextMenu( new MenuItem[] {
+            ContextMenu menu = new ContextMenu( new MenuItem[] {
                 new MenuItem( 
                     selectStr,
                     onMenuClick)
             });
-            this.ContextMenu.Show( this , p , LeftRightAlignment.Right );
+            menu.Show( this , p , LeftRightAlignment.Right );
         }
        
         /// <summary>
-        /// Sums widths of visible columns before the given one in collection order, not display
-        /// order; y is always 0. Example: visible widths 50 and 80 before it give x = 130.
+        /// Starts at the row header width less the horizontal scroll offset and adds widths of
+        /// visible columns before the given one in collection order, not display order; y is
+        /// always 0. Example: with no row headers and no scrolling, visible widths 50 and 80
+        /// before it give x = 130.
         /// </summary>
         private Point GetColumnLocation( DataGridViewColumn column )
         {
-            int x = 0;
+            int x = ( RowHeadersVisible ? RowHeadersWidth : 0 ) - HorizontalScrollingOffset;
             int y = 0;
 
             foreach ( DataGridViewColumn col in Columns )
