@@ -13,6 +13,8 @@ namespace QuabeLor.Forms.Data
 	{
 		private bool _doNotTranslateEnums;
 		private bool _doNotTranslate;
+		private Icon _iconYes;
+		private Icon _iconNo;
 
 	    public MioDataGridView()
 		{
@@ -76,7 +78,9 @@ namespace QuabeLor.Forms.Data
 			if ((p != null) && (p.PropertyType == typeof(bool)))
 			{
 				bool value = (bool)p.GetValue(Rows[e.RowIndex].DataBoundItem, null);
-				e.Value = value ? new Icon(Resources.Resources.GetIcon("botOkIcon"), new Size(16,16)) : new Icon(Resources.Resources.GetIcon("icon_no"), new Size(16,16));
+				if (value && _iconYes == null) _iconYes = new Icon(Resources.Resources.GetIcon("botOkIcon"), new Size(16,16));
+				if (!value && _iconNo == null) _iconNo = new Icon(Resources.Resources.GetIcon("icon_no"), new Size(16,16));
+				e.Value = value ? _iconYes : _iconNo;
 			}
 		}
 
@@ -93,6 +97,13 @@ namespace QuabeLor.Forms.Data
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				if (_iconYes != null) _iconYes.Dispose();
+				if (_iconNo != null) _iconNo.Dispose();
+				_iconYes = null;
+				_iconNo = null;
 			}
 			base.Dispose(disposing);
 		}
