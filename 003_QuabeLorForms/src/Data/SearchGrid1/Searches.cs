@@ -47,11 +47,15 @@ namespace QuabeLor.Forms.Data.SearchGrid1
         private delegate void RecordsFoundDelegate(string dataPropertyName, string gridSearchCriteria, List<object> list, List<string> searchStrList);
 
         private static bool _searching;
+        private static volatile int _searchGeneration;
+        [ThreadStatic]
+        private static int _runningGeneration;
 
         internal static void Search(MioDataGridSearch grid, int coluna, List<object> list)
         {
             // Sets the cancel flag so a running FindRecords loop stops at its next pass.
             CancelPendingSearch();
+            int generation = ++_searchGeneration;
             _searching = true;
             string gridSearchCriteria = grid.SearchBuffer;
             string dataPropertyName = grid.Columns[coluna].DataPropertyName;
@@ -61,7 +65,15 @@ namespace QuabeLor.Forms.Data.SearchGrid1
                 _ColunIsInt = false;
             List<string> searchItemList = null;
             searchItemList = LoadItemsToSearch(grid, list, coluna);
-            RecordsFoundDelegate del = new RecordsFoundDelegate(FindRecords);
+            RecordsFoundDelegate del = delegate(string p, string c, List<object> l, List<string> s)
+            {
+                lock (searchEventLock)
+                {
+                    if (generation != _searchGeneration) return;
+                    _runningGeneration = generation;
+                    FindRecords(p, c, l, s);
+                }
+            };
             AsyncCallback callBack = new AsyncCallback(SearchCompleted);
             IAsyncResult result = del.BeginInvoke(dataPropertyName, gridSearchCriteria, list, searchItemList, callBack, null);
         }
@@ -116,7 +128,7 @@ namespace QuabeLor.Forms.Data.SearchGrid1
             // show up early.
             do
             {
-                if (_searchCanceled)
+                if (_searchCanceled || _runningGeneration != _searchGeneration)
                 {
                     _searching = false;
                     return;
