@@ -21,10 +21,9 @@ namespace QuabeLor.Forms.Data
         List<T> items;
 
         /// <summary>
-        /// Static, so one snapshot is shared by every instance with the same T and is used as the
-        /// source for Reset and Find.
+        /// Snapshot of this list's items, used as the source for Reset and Find.
         /// </summary>
-        private static List<T> originalList;
+        private List<T> originalList;
 
         private IList<T> actualList;
         private SortableBindingList<T> actualSortableBindingList;
@@ -92,6 +91,7 @@ namespace QuabeLor.Forms.Data
             }
             for (int i = 0; i < items.Count; i++) actualList.Add(items[i]);
             actualSortableBindingList = new SortableBindingList<T>(actualList);
+            ResetBindings();
         }
 
         /// <summary>
@@ -230,6 +230,7 @@ namespace QuabeLor.Forms.Data
                     ((List<T>)Items).AddRange( (IEnumerable<T>)b.ReadObject( stream ) );
                 }
             }
+            originalList = new List<T>( Items );
             OnListChanged( new ListChangedEventArgs( ListChangedType.Reset , -1 ) );
         }
     }
