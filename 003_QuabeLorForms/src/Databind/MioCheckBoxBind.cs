@@ -45,7 +45,7 @@ namespace QuabeLor.Forms.Databind {
             this.property = this._dataSource.GetType().GetProperty(this._propertyName);
             // Only a Boolean property is bound; any other type leaves property null and the
             // binding does nothing.
-            if (this.property.PropertyType != typeof(Boolean))
+            if (this.property != null && this.property.PropertyType != typeof(Boolean))
                 this.property = null;
 
             if (this.property == null) return;
