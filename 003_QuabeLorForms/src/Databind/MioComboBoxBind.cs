@@ -92,11 +92,11 @@ namespace QuabeLor.Forms.Databind {
 
             if (this._dataSource == null) return;
 
-            // Find returns null for a missing name, and the next line then throws, because
-            // property is read before the null check.
+            // Find returns null for a missing name, and the combo is then left unbound.
             List<PropertyInfo> props = new List<PropertyInfo>(this._dataSource.GetType().GetProperties());
             this.property = props.Find(p => p.Name == this._propertyName);
 
+            if (this.property == null) return;
             this.ReturnType = property.PropertyType;
             // Only long or Int32 ID properties are bound; the selection is mapped to the item's
             // _valor field.
