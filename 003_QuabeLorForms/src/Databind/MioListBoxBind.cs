@@ -83,9 +83,11 @@ namespace QuabeLor.Forms.Databind {
         // por exemplo, se algum item foi excluído ou incluído ou alterado seu nome
         // Para refazer a lista, podendo adicionar ou excluir itens, a associação é refeita
         public void RefreshList(List<object> list) {
+            this.onget = true;
             this._parent.Items.Clear();
             this._list = list;
             this.LoadList();
+            this.onget = false;
             // Reselects the object's current ID among the rebuilt items; if it is gone the list
             // ends with no selection.
             this.DataBingGet();
