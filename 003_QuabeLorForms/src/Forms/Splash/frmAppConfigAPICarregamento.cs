@@ -49,7 +49,8 @@ namespace QuabeLor.Forms.Forms.Splash
         public static void Run(TextWriter f, SistemaTipos tipo)
         {
             frmAppConfigAPICarregamento form = new frmAppConfigAPICarregamento();
-            form.ShowDialog();
+            if (form.ShowDialog() != DialogResult.OK)
+                return;
             form.sistema = tipo;
             form.ip = form.tbIP.Text;
             form.port = form.tbPort.Text;
