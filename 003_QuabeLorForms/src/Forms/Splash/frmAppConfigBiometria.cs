@@ -62,7 +62,8 @@ namespace QuabeLor.Forms.Forms.Splash
         public static void Run(TextWriter f, SistemaTipos tipo)
         {
             frmAppConfigBiometria form = new frmAppConfigBiometria();
-            form.ShowDialog();
+            if (form.ShowDialog() != DialogResult.OK)
+                return;
             form.sistema = tipo;
             form.ip = form.SSip.Text;
             form.port = form.SSport.Text;
