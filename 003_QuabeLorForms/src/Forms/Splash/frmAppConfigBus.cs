@@ -69,7 +69,11 @@ namespace QuabeLor.Forms.Forms.Splash
         public static bool Run(TextWriter file, string salt)
         {
             frmAppConfigBus form = new frmAppConfigBus();
-            form.ShowDialog();
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                file.Close();
+                return false;
+            }
             // The salt and the remaining arguments must match whatever later decrypts DBPassword.
             // Save passes the same ones.
             form.encriptedPassword = SecurityRGPD.EncryptData(form.tbDBpassword.Text, salt,"<ENCRYPTION_SALT>", "SHA1", 2, 256);
@@ -257,6 +261,7 @@ namespace QuabeLor.Forms.Forms.Splash
             this.button2.TabIndex = 3;
             this.button2.Text = "OK";
             this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // frmAppConfigBus
             // 
