@@ -89,7 +89,8 @@ namespace QuabeLor.Forms.Forms.Splash
         public static void Run(TextWriter f, SistemaTipos tipo)
         {
             frmAppConfigMXReaderServer c = new frmAppConfigMXReaderServer();
-            c.ShowDialog();
+            if (c.ShowDialog() != DialogResult.OK)
+                return;
             c.sistema = tipo;
             // A form shown with ShowDialog is hidden, not disposed, when it closes, so its text
             // boxes can still be read here.
