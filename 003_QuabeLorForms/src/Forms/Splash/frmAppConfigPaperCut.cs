@@ -74,7 +74,8 @@ namespace QuabeLor.Forms.Forms.Splash
         public static void Run(TextWriter f, SistemaTipos tipo)
         {
             frmAppConfigPaperCut form = new frmAppConfigPaperCut();
-            form.ShowDialog();
+            if (form.ShowDialog() != DialogResult.OK)
+                return;
             form.sistema = tipo;
             form.ip = form.SSip.Text;
             form.port = form.SSport.Text;
