@@ -143,7 +143,8 @@ namespace QuabeLor.Forms.Forms
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            TreeNodeInfo node = Tree.SelectedNode.Tag as TreeNodeInfo;
+            TreeNodeInfo node = SelectedPropertyInfo;
+            if (node == null) return;
             // Nodes whose value is a nested parameter class act as containers. Add and Remove do
             // nothing for them, so subscribers only ever receive leaf properties.
             if (node.Value is QuabeLor.Applications.Configs.StandartParameterClass) return;
@@ -153,7 +154,8 @@ namespace QuabeLor.Forms.Forms
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            TreeNodeInfo node = Tree.SelectedNode.Tag as TreeNodeInfo;
+            TreeNodeInfo node = SelectedPropertyInfo;
+            if (node == null) return;
             if (node.Value is QuabeLor.Applications.Configs.StandartParameterClass) return;
 
             if (OnAdd != null) OnAdd(node);
@@ -283,7 +285,7 @@ namespace QuabeLor.Forms.Forms
 
             QuabeLor.Applications.Configs.StandartParameterClass spc = Value as QuabeLor.Applications.Configs.StandartParameterClass;
 
-            return spc.Icon;
+            return spc == null ? null : spc.Icon;
         }
 
         /// <summary>
@@ -316,7 +318,7 @@ namespace QuabeLor.Forms.Forms
             // when it is selected.
             node.ImageIndex = Index;
             node.SelectedImageIndex = Index;
-            node.StateImageIndex = Index;
+            node.StateImageIndex = -1;
         }
         #endregion Métodos
 
