@@ -47,13 +47,13 @@ namespace QuabeLor.Forms.GridCilumns
             _visible = false;
         }
         /// <summary>
-        /// Unlike the other constructors, this one puts headerText into PropertyName and leaves the
-        /// type as Boolean, the first enum value.
+        /// Unlike the other constructors, this one leaves the type as Boolean, the first enum
+        /// value.
         /// </summary>
         public DataGridColumn(string propertyName, string headerText)
         {
-            _name = propertyName;
-            _propertyName = headerText;
+            _name = headerText;
+            _propertyName = propertyName;
             _visible = true;
         }
         public DataGridColumn(string propertyName)
