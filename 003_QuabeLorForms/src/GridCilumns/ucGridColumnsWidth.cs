@@ -132,7 +132,13 @@ namespace QuabeLor.Forms.GridCilumns
         {
             if (Columns == null)
                 return;
-            Columns[e.Column.Index].ColFillWeight = e.Column.FillWeight;
+            int visibleIndex = -1;
+            foreach (DataGridColumn col in Columns)
+                if (col.Visible && ++visibleIndex == e.Column.Index)
+                {
+                    col.ColFillWeight = e.Column.FillWeight;
+                    return;
+                }
         }
 
         private void grid1_ColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)
