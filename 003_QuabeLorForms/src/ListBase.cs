@@ -262,6 +262,7 @@ namespace QuabeLor.Forms
             InitializeComponent();
 
             Instances.Add(this);
+            this.Disposed += delegate { Instances.Remove(this); };
 
             InitObjectos();
 
@@ -340,12 +341,12 @@ namespace QuabeLor.Forms
                 {
                     row = 0;
                     while
-                        ((row <= grid.Rows.Count -1) &&
+                        ((row <= grid.SelectedRows.Count -1) &&
                          !grid.SelectedRows[row].DataBoundItem.Equals(objListChange[i]) &&
                          ((row++) <= grid.SelectedRows.Count))
                         ;
 
-                    if (row <= grid.Rows.Count - 1)
+                    if (row <= grid.SelectedRows.Count - 1)
                         grid.DeleteBindRow(grid.SelectedRows[row].Index);
                 }
 
@@ -1046,7 +1047,7 @@ namespace QuabeLor.Forms
 
             Menu_Add_Item(MioResources.Visualizar, CommandKey,
                 QuabeLor.Forms.Resources.Resources.GetIcon("icon_ok"),
-                AplicacaoTipos.Null);
+                ItemsTipo.visualizar, AplicacaoTipos.Null);
 
             int itens = _panel_botoes.Controls.Count;
             if (itens == 0) return;
@@ -1386,9 +1387,6 @@ namespace QuabeLor.Forms
         private void RemoveCommands()
         {
             Form.Commands.RemoveAll();
-
-            if (_onOk != null)
-                _onOk();
         }
 
         Event _onGridResize;
