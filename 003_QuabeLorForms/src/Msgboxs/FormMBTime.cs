@@ -52,7 +52,6 @@ namespace QuabeLor.Forms.Msgboxs
             // Stopped first so DoEvents below cannot run a nested tick.
             timerProgress.Enabled = false;
             count++;
-            lMsg.Text = count.ToString() + " " + time.ToString();
             // Percent of ticks done: 15 of 30 gives 50.
             pBar.Value = ((100*count) /time);
 
@@ -60,11 +59,8 @@ namespace QuabeLor.Forms.Msgboxs
             timerProgress.Enabled = (count < time);
             if (count >= time)
             {
-                // Closes every open window, this one included.
-                for (int i = 0; i < Application.OpenForms.Count; i++)
-                {
-                    Application.OpenForms[i].Close();
-                }
+                // Closes this window only.
+                Close();
             }
         }
 
