@@ -128,7 +128,7 @@ namespace QuabeLor.Forms.NewForms
             // Enabled.
             for (int i = 0; i < control.DataBindings.Count; i++)
             {
-                if (!BindingHelper.VerificaBloqueio(control.Enabled, control.DataBindings[i].DataSource, control.DataBindings[i].PropertyName))
+                if (!BindingHelper.VerificaBloqueio(control.Enabled, control.DataBindings[i].DataSource, control.DataBindings[i].BindingMemberInfo.BindingMember))
                     return false;
             }
             return control.Enabled;
@@ -307,7 +307,7 @@ namespace QuabeLor.Forms.NewForms
 
                        // _passa is shared with the code below; once the handler has run, the
                        // explicit write-back is skipped.
-                       _passa = ValueChange(p as CComboBox, _Parent, PropertyName, _passa);                       
+                       _passa = ValueChange(p as ComboBox, _Parent, PropertyName, _passa);                       
                    });
 
             cCombBox.SelectedValueChanged += (cCombBox.Tag as EventHandler);
