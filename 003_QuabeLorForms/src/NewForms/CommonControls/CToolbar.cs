@@ -192,10 +192,12 @@ namespace QuabeLor.Forms.NewForms.CommonControls {
             w.ImageScaling = ToolStripItemImageScaling.None;
             w.AutoSize = true;
             if (size == ButtonSize.Big) {
-                // Settings is null unless the layout is Table, so these span calls throw in any
-                // other layout. The spans are set again below once the cell is placed.
-                Settings.SetRowSpan(w, 2);
-                Settings.SetColumnSpan(w, 2);
+                // Settings is null unless the layout is Table, so these span calls run only in
+                // that layout. The spans are set again below once the cell is placed.
+                if (Settings != null) {
+                    Settings.SetRowSpan(w, 2);
+                    Settings.SetColumnSpan(w, 2);
+                }
                 w.TextImageRelation = TextImageRelation.ImageAboveText;
                 w.ImageScaling = ToolStripItemImageScaling.None;
                 w.AutoSize = true;
@@ -311,7 +313,7 @@ namespace QuabeLor.Forms.NewForms.CommonControls {
 
             // With no ExecuteCommand handler, item commands get no result and r stays Ok. Any
             // failed Result, from either path, is reported in an error box.
-            if (ExecuteCommand == null && !i.ItemCommand) r = i.Execute(null); else {
+            if (ExecuteCommand == null) { if (!i.ItemCommand) r = i.Execute(null); } else {
                 r = ExecuteCommand(i);
             }
             if (!r.Ok) {
