@@ -141,7 +141,8 @@ namespace QuabeLor.Forms.NewForms
             flowLayoutPanel1.Controls.Add(ctb);
             ctb.BindList<ListT>(formatter);
             ctb.SelectedItem = def;
-            ctb.SelectedIndex = 0;
+            if (ctb.SelectedIndex < 0)
+                ctb.SelectedIndex = 0;
         }
 
         public void AddParameter<ListT>(string name, Func<String, ListT> formatter, int selectedIndex)
