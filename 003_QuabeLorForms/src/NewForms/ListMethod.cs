@@ -39,13 +39,13 @@ namespace QuabeLor.Forms.NewForms
         }
 
         /// <summary>
-        /// Keeps only the delegate's method, not its target, so Instance stays null, which suits
-        /// static methods.
+        /// Keeps the delegate's method and its target; the target is null for static methods.
         /// </summary>
         public static ListMethod New(Func<IDBEntityListBase> Getter, params Object[] par)
         {
             var h = new ListMethod();
             h.Getter = Getter.Method;
+            h.Instance = Getter.Target;
             h.Parameters.AddRange(par);
             return h;
         }
