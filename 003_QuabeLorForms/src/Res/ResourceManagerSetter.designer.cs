@@ -22,7 +22,7 @@ namespace QuabeLor.Forms.Res
             if (innerList == null)
                 return;
 
-            if (innerList.IndexOf(component) > 1)
+            if (innerList.IndexOf(component) > 0)
             {
                 innerList.Remove(component);
                 innerList.Insert(0, component);
