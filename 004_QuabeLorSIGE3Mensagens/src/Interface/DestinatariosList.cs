@@ -38,7 +38,9 @@ namespace QuabeLor.SIGE3.Mensagens.Interface
 
         public DestinatariosList Clone()
         {
-            return (DestinatariosList)this.MemberwiseClone();
+            DestinatariosList res = new DestinatariosList();
+            res.AddRange(this);
+            return res;
         }
 
         /// <summary>
