@@ -55,13 +55,16 @@ namespace QuabeLor.SIGE3.Mensagens.Interface
         public static MensagemOrigem Insert(MensagemTipos t)
         {
             // InsertTemp creates the record before the dialog opens. Delete runs only when the
-            // dialog was not confirmed, and null is returned when it succeeds.
+            // dialog was not confirmed, and null is then returned.
             form = new frmMensagemOrigem();
             form.Val.InsertTemp();
             form.Val.refMensagemTipo = t;
             form.Val.refRemetente = MioApplication.Operador.refUtilizador;
-            if ((form.ShowDialog() != DialogResult.OK) && (form.Val.Delete()))
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.Val.Delete();
                 return null;
+            }
             
             // Clearing deleted and calling Update keeps the record created by InsertTemp.
             form.Val.deleted = 0;
@@ -99,8 +102,11 @@ namespace QuabeLor.SIGE3.Mensagens.Interface
             form.Val.DataEnvio = Sige3AppBase.Now;
             form.Val.Text = mo.Text;
             form.Val.refMensagemTipo = mo.refMensagemTipo;
-            if ((form.ShowDialog() != DialogResult.OK) && (form.Val.Delete()))
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.Val.Delete();
                 return null;
+            }
 
             form.Val.deleted = 0;
             form.Val.Update();
