@@ -175,13 +175,13 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 					// prints the whole run too.
 					if (ret == 0)
 					{
-						draw.Text(x0, y0, 175, height, temp);
+						draw.Text(xPos, y0, 175 - (xPos - x0), height, temp);
 						y0 += height;
 						temp = "";
 					}
 					else
 					{
-						draw.Text(x0, y0, 175, height, temp.Substring(0, ret));
+						draw.Text(xPos, y0, 175 - (xPos - x0), height, temp.Substring(0, ret));
 						y0 += height;
 						temp = temp.Substring(ret + 1);
 					}
@@ -201,6 +201,7 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 							// twips adds one space to letras, which later prefixes each new
 							// paragraph. For example, \fi567 gives 9 spaces.
 							ret2 = Int32.Parse(text1.Substring(pos+3, index - (pos+3)));
+							letras = "";
 							for (int kk = 0; kk < ret2 / 57; kk++)
 								letras += " ";
 							pos = index;
@@ -353,7 +354,16 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 								temp = letras;
 							}
 							else
-								temp = letras;
+							{
+								while (pos + 1 < text1.Length && Char.IsLetter(text1[pos + 1]))
+									pos++;
+								if (pos + 2 < text1.Length && text1[pos + 1] == '-' && Char.IsDigit(text1[pos + 2]))
+									pos++;
+								while (pos + 1 < text1.Length && Char.IsDigit(text1[pos + 1]))
+									pos++;
+								if (pos + 1 < text1.Length && text1[pos + 1] == ' ')
+									pos++;
+							}
 							break;
 					}
 
