@@ -105,10 +105,14 @@ namespace QuabeLor.SIGE3.Reports.Contexto
             base.DataBind();
             cmbRelatorio.Bind<RelatorioList>(Item, "refRelatorio");
             cmbLocal.Bind<RelatorioLocalList>(Item, "refRelatorioLocal");
-            // Item.Relatorio and Item.FiltroGrupo are dereferenced here, so both must be non-null
-            // when binding.
+            // Item.Relatorio is dereferenced here, so it must be non-null when binding. With no
+            // filter group (or the empty one, ID 0), the filters fall back to all of the report's
+            // filters, as cmbRelatorio_SelectedIndexChanged does.
             cmbFiltroGrupo.Bind<FiltroGrupoList>(Item, "refFiltroGrupo", Item.Relatorio.GruposFiltros);
-            cmbFiltro.Bind<FiltroList>(Item, "refFiltro", Item.FiltroGrupo.Filtros);
+            if (Item.FiltroGrupo != null && Item.FiltroGrupo.ID != 0)
+                cmbFiltro.Bind<FiltroList>(Item, "refFiltro", Item.FiltroGrupo.Filtros);
+            else
+                cmbFiltro.Bind<FiltroList>(Item, "refFiltro", Item.Relatorio.Filtros);
             _start = false;
         }
         #endregion
