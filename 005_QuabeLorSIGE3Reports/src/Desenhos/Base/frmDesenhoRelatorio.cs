@@ -443,6 +443,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Base
             }
             catch (Exception e)
             {
+                this._rpd = null;
                 MsgBox.Go(MsgTipo.Erro, e.Message, MsgBots.Ok);
             }
         }
@@ -473,7 +474,8 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Base
                 // Writes the selection into the report before repainting, so the preview reflects
                 // it.
                 this._rel.TipoCabecalhoPagina = this._ucpagina.GetSelectedItem();
-                this._rpd.Repaint(this._rel.Grupos);
+                if (this._rpd != null)
+                    this._rpd.Repaint(this._rel.Grupos);
             }
         }
 
@@ -482,7 +484,8 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Base
             if (this._ucrodape != null)
             {
                 this._rel.TipoRodape = this._ucrodape.GetSelectedItem();
-                this._rpd.Repaint(this._rel.Grupos);
+                if (this._rpd != null)
+                    this._rpd.Repaint(this._rel.Grupos);
             }
         }
 
@@ -491,7 +494,8 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Base
             if (this._ucr != null)
             {
                 this._rel.TipoCaberecalhoRelatorio = this._ucr.GetSelectedItem();
-                this._rpd.Repaint(this._rel.Grupos);
+                if (this._rpd != null)
+                    this._rpd.Repaint(this._rel.Grupos);
             }
         }
 
