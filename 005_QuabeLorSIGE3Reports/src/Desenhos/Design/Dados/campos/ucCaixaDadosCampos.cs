@@ -114,15 +114,15 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Dados.campos
             {
                 columns = "";
                 ini = query.IndexOf("<#");
-                c = query.IndexOf("?");
-                e = query.IndexOf("!");
+                c = ini != -1 ? query.IndexOf("?", ini) : -1;
+                e = c != -1 ? query.IndexOf("!", c) : -1;
                 fim = query.IndexOf("#>");
 
                 if (ini != -1 && fim != -1)
                 {
                     if (c != -1 && c < fim && c > ini + 2)
                     {
-                        if (e == -1)
+                        if (e == -1 || e > fim)
                             columns = parametros.GetSelectedValuesByID(CalteviaConv.ToLong(query.Substring(ini + 2, c - ini - 2)));
                         else
                             columns = parametros.GetSelectedValuesByID(CalteviaConv.ToLong(query.Substring(ini + 2, c - ini - 2)) , query.Substring( c+1 , e-c-1));
