@@ -62,8 +62,10 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Espacamentos
 			form.ucEspacamento1.SetRelatorioDesenho(r, d);
 
 			if (form.ShowDialog() != DialogResult.OK)
-				if (form.Espacamento.Delete())
-					return null;
+			{
+				form.Espacamento.Delete();
+				return null;
+			}
 
 			// The temporary record is marked not deleted before Update so that it is kept.
 			form.Espacamento.deleted = Deleteds.no;
