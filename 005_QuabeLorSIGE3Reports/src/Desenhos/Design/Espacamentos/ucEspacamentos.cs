@@ -238,7 +238,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Espacamentos
         private bool EditTest()
         {
             // Edit works on one record only; Delete accepts any number of selected rows.
-            return GetEspacamento() != null && grid.SelectedRows.Count == 1;
+            return GetEspacamento() != null && grid.SelectedRows.Count == 1 && FilterD != null;
         }
 
         protected override void Delete(object sender, object tag)
