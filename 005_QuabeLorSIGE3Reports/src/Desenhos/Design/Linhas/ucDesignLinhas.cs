@@ -211,7 +211,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Linhas
             // Reloads the line from the database by ID, so the dialog works on stored values
             // rather than the grid's copy.
             d.Select(d.ID);
-            // GetDesenho searches FilterD, so this needs FilterByDesenhoList to have been called.
+            // GetDesenho searches FilterD and gives null when FilterByDesenhoList was never called.
             QuabeLor.Business.Relatorios.Desenhos.Desenho dd = GetDesenho();
             frmDesignLinha.Update(ref d, ref dd, _Relatorio);
             UpdateRow(d);
@@ -237,7 +237,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Linhas
 
         public Desenho GetDesenho()
         {
-            if (grid.SelectedRows.Count == 0) return null;
+            if (grid.SelectedRows.Count == 0 || FilterD == null) return null;
             DesignLinha el = (DesignLinha)grid.SelectedRows[0].DataBoundItem;
             // Finds the drawing in FilterD whose type is Linha and whose ID matches the selected
             // line's ID.
