@@ -170,8 +170,8 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Campos
 				replaceStr = "";
 				ini = querySQL.IndexOf("<#");
 				indexseta = querySQL.IndexOf("?");
-				indexexclamacao = querySQL.IndexOf("!");
 				fim = querySQL.IndexOf("#>");
+				indexexclamacao = (indexseta != -1 && fim > indexseta) ? querySQL.IndexOf("!", indexseta, fim - indexseta) : -1;
 
 				if (ini != -1 && fim != -1)
 				{
@@ -191,7 +191,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Campos
 
 					querySQL = querySQL.Substring(0, ini) + replaceStr + querySQL.Substring(fim + 2);
 				}
-			} while (ini != -1 || fim != -1);
+			} while (ini != -1 && fim != -1);
 
 			List<ReportField> list = Sige3.Business.Sige3AppBase.Database.MioDatabase.GetSelectFields(querySQL);
 
