@@ -158,7 +158,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Chaves
                 //busca os indexes do inicio de fim dos parametros e subreports
                 subS = sql.IndexOf("<#");
                 subSE1 = sql.IndexOf("?");
-                subSE2 = sql.IndexOf("!");
+                subSE2 = sql.IndexOf("!", subSE1 + 1);
                 subE = sql.IndexOf("#>");
 
                 //verifica se há parametro para substituir
@@ -170,14 +170,14 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Chaves
                         //trata parametro 
                         //parametro sem caracter final
 
-                        if (subSE2 == -1)
+                        if (subSE2 == -1 || subSE2 > subE)
                             sub = parametros.GetSelectedValuesByID(
                             MioConv.ToLong(sql.Substring(subS + 2, subSE1 - subS - 2)));
                         else
                                 //parametro com caracter final
                             sub = parametros.GetSelectedValuesByID(
                                 MioConv.ToLong(sql.Substring(subS + 2, subSE1 - subS - 2)),
-                                 sql.Substring(subSE1+1, subSE2 - subSE1+1));
+                                 sql.Substring(subSE1+1, subSE2 - subSE1-1));
                     }
                     if (string.IsNullOrEmpty(sub))
                     {
@@ -193,7 +193,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Chaves
 
 
             }
-            while (subS != -1 || subE != -1);
+            while (subS != -1 && subE != -1);
 
             List<ReportField> l = Sige3AppBase.Database.MioDatabase.GetSelectFields(sql);
 
