@@ -200,8 +200,8 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Listas
             do
             {
                 inicio = sql.IndexOf("<#");
-                int interrogacao = sql.IndexOf("?");
-                int exclamacao = sql.IndexOf("!");
+                int interrogacao = inicio != -1 ? sql.IndexOf("?", inicio) : -1;
+                int exclamacao = inicio != -1 ? sql.IndexOf("!", inicio) : -1;
                 fim = sql.IndexOf("#>");
 
                 if (inicio != -1 && fim != -1)
