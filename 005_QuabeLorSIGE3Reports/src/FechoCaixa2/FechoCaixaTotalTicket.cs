@@ -138,7 +138,7 @@ namespace QuabeLor.SIGE3.Reports.FechoCaixa2
                         // An event counts as change handed out only when both its value and its
                         // coin amount are negative.
                         if (listaeventos[j].Valor < 0 && listaeventos[j].Moedas < 0)
-                            _troco += listaeventos[j].Valor;
+                            _troco -= listaeventos[j].Valor;
                     }
 
                 }
@@ -156,7 +156,7 @@ namespace QuabeLor.SIGE3.Reports.FechoCaixa2
                         case TiposDocumento.Factura:
                         case TiposDocumento.FaturaOnline:
                             {
-                                TotalVendaDinheiro += pcc.Valor;
+                                TotalVendaDireta += pcc.Valor;
                                 break;
                             }
                         case TiposDocumento.Recibo:
