@@ -64,9 +64,9 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos.CashDro
 
 			draw.Line();
 
-			// The amount owed back is what was paid in, minus the sale total, plus what was
+			// The amount owed back is what was paid in, minus the sale total, minus what was
 			// already paid out. For example, 20 in, 12.50 total and 5 out gives 2.5 €.
-			draw.TextR(0, xx, 3, (_cashDroResult.TotalIn - _cashDroResult.Total + _cashDroResult.TotalOut).ToString("0.##") + " €", false);
+			draw.TextR(0, xx, 3, (_cashDroResult.TotalIn - _cashDroResult.Total - _cashDroResult.TotalOut).ToString("0.##") + " €", false);
 			draw.TextL(0, xx, 3, "Valor: ");
 		}
 
