@@ -141,7 +141,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 
                         if (linha.Documento.ImprimeColunaIvas())
                         {
-                            draw.TextR(cutimg + 8, xx -cutimg - 8, 3, MioConv.ToStr(linha.TotalComIvaGuardado),false);
+                            draw.TextR(cutimg + 8, xx -cutimg - 8 - 5, 3, MioConv.ToStr(linha.TotalComIvaGuardado),false);
                             // The VAT rate is shown as a whole percent, truncated; for example,
                             // 0.23 prints as 23.
                             draw.TextRL(xx - 5, 5, 3, MioConv.ToStr((int)(linha.IvaTaxa * 100.0)));
