@@ -66,9 +66,9 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
                 c = doc.Serie.Demo;
 
             numeropaginas = 1;
-            // When there is no series or no series type, copias keeps the value from the previous
-            // call, because it is static. The check below only stops it from being zero or
-            // negative.
+            copias = 1;
+            // When there is no series or no series type, copias stays at one. The check below
+            // only stops it from being zero or negative.
             if (doc.Serie != null &&doc.Serie.TipoDocumento != null)
                 copias = doc.Serie.GetCopias();
             if (!(copias > 0))
