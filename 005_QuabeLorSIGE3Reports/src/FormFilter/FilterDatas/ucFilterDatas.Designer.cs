@@ -416,7 +416,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
             // nudAnoMesAno
             // 
             this.nudAnoMesAno.Location = new System.Drawing.Point(41, 6);
-            this.nudAnoMesAno.Maximum = new decimal(new int[] { 52, 0, 0, 0 });
+            this.nudAnoMesAno.Maximum = new decimal(new int[] { 3000, 0, 0, 0 });
             this.nudAnoMesAno.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.nudAnoMesAno.Name = "nudAnoMesAno";
             this.nudAnoMesAno.Size = new System.Drawing.Size(60, 20);
@@ -448,7 +448,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
             // nudAnoMesMes
             // 
             this.nudAnoMesMes.Location = new System.Drawing.Point(164, 6);
-            this.nudAnoMesMes.Maximum = new decimal(new int[] { 52, 0, 0, 0 });
+            this.nudAnoMesMes.Maximum = new decimal(new int[] { 12, 0, 0, 0 });
             this.nudAnoMesMes.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.nudAnoMesMes.Name = "nudAnoMesMes";
             this.nudAnoMesMes.Size = new System.Drawing.Size(40, 20);
