@@ -366,8 +366,14 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
             rbMesAnoFIxo.Text = MioResources.PorAnoMes;
         }
 
+        private bool _eventsInitialized;
+
         private void InitEvents()
         {
+            if (_eventsInitialized)
+                return;
+            _eventsInitialized = true;
+
             this.dtDe.ValueChanged += dtDe_ValueChanged;
             this.dtA.ValueChanged += dtA_ValueChanged;
             this.dtData.ValueChanged += dtData_ValueChanged;
@@ -819,7 +825,8 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
             pMesAnoFixo.Visible = true;
 
             DataLimitsTipo = DataLimitsTipos.MesAnoFixo;
-            nudMesA_ValueChanged(null, null);
+            mioNumericUpDown3_ValueChanged(null, null);
+            mioNumericUpDown1_ValueChanged(null, null);
             UpdateDataLimitsInfo();
         }
 
