@@ -150,7 +150,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterList
 			// Every column gets the weight 1/count of all fields, including a hidden filter field.
 			// With 4 fields each weight is 0.25. FillWeight is relative, so three shown columns of
 			// 0.25 still share the width equally.
-			wd = (decimal)(1.0 / campos.Count);
+			wd = campos.Count > 0 ? (decimal)(1.0 / campos.Count) : 0;
 
 			for (int i = 0; i < campos.Count; i++)
 			{
@@ -389,6 +389,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterList
 		public void InitList(System.Collections.IList list)
 		{
 			base.Rows.Clear();
+			if (list == null) return;
 
 			QuabeLor.Data.Reports.ReportLine rl;
 			string[] arr;
