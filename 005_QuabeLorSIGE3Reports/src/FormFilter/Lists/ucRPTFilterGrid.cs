@@ -64,10 +64,13 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.Lists
 
 			if (this.ContextMenuStrip != null) this.ContextMenuStrip.Enabled = asl.Count > 0;
 
-			// asl was captured before this, so the list still receives the multi-row selection of
-			// this event.
+			// asl is captured again after this, so the list receives only the selection that
+			// remains once multi-row selection is turned off.
 			if (_notList && SelectedRows.Count > 1)
+			{
 				this.MultiSelect = false;
+				asl = GetSelectedItems();
+			}
 
 			for (int i = 0; i < asl.Count; i++) _filterList.Add(asl[i]);
 		}
