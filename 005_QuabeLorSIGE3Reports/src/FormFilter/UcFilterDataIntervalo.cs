@@ -37,6 +37,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
         {
             InitializeComponent();
             InitObjects();
+            InitEvents();
         }
 
         public static ucFilterDataIntervalo Instance
@@ -217,7 +218,6 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
             rbEntreDatasHoras.Enabled = true;
             InitYears();
             InitSemana();
-            InitEvents();
         }
 
         private void InitEvents()
@@ -225,6 +225,8 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
             dtDe.ValueChanged += dtDe_ValueChanged;
             dtA.ValueChanged += dtA_ValueChanged;
             dtData.ValueChanged += dtData_ValueChanged;
+            dtDeHora.ValueChanged += dtDeHora_ValueChanged;
+            dtAHora.ValueChanged += dtAHora_ValueChanged;
             nudAnoDe.ValueChanged += nudAnoDe_ValueChanged;
             nudAnoA.ValueChanged += nudAnoA_ValueChanged;
             // The start-month and start-year boxes are wired to the end-side handlers. Changing
@@ -400,8 +402,8 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
             pSemana.Visible = false;
             pDia.Visible = false;
             DataLimitsTipo = DataLimitsTipos.EntreDatas;
-            dtDe_ValueChanged(null, null);
-            dtA_ValueChanged(null, null);
+            dtDeHora_ValueChanged(null, null);
+            dtAHora_ValueChanged(null, null);
             UpdateDataLimitsInfo();
         }
 
@@ -414,10 +416,8 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
             pSemana.Visible = false;
             pDia.Visible = true;
             DataLimitsTipo = DataLimitsTipos.Diário;
-            // Uses DateTime.Now with its time of day, not Sige3AppBase.Now and not the dtData
-            // value.
-            DataDe = DateTime.Now;
-            DataA = DateTime.Now;
+            // Uses the whole day selected in dtData.
+            dtData_ValueChanged(null, null);
             UpdateDataLimitsInfo();
         }
 
