@@ -195,9 +195,9 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
                     OnLoad(e);
                 this.Cursor = Cursors.Default;
 
-                btnPrint.Enabled = btPrint;
-                btnVisualiza.Enabled = btVisualiza;
-                btExportar.Enabled = btExport;
+                btnPrint.Enabled = btPrint && Contexto != null;
+                btnVisualiza.Enabled = btVisualiza && Contexto != null;
+                btExportar.Enabled = btExport && Contexto != null;
                 return;
             }
 
@@ -617,9 +617,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
                 // The chosen printer's first listed paper size is copied into a custom default
                 // page size.
                 _selectedPrinterSettings = dlg.PrinterSettings;
-                _selectedPrinterSettings.DefaultPageSettings.PaperSize.RawKind = (int)PaperKind.Custom;
-                _selectedPrinterSettings.DefaultPageSettings.PaperSize.Width = _selectedPrinterSettings.PaperSizes[0].Width;
-                _selectedPrinterSettings.DefaultPageSettings.PaperSize.Height = _selectedPrinterSettings.PaperSizes[0].Height;
+                _selectedPrinterSettings.DefaultPageSettings.PaperSize = new PaperSize(PaperKind.Custom.ToString(), _selectedPrinterSettings.PaperSizes[0].Width, _selectedPrinterSettings.PaperSizes[0].Height);
             }
         }
 
