@@ -56,9 +56,8 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
         private void SetFilterTrueFalseOption(string value)
         {
             _filterTrueFalseOption = value;
-            // Captions the shared instance rather than this one; Instance must have been read
-            // first, otherwise _instance is null and this throws.
-            _instance.Text = QuabeLor.Strings.Translator.Translate("Filtro", true) + " " + QuabeLor.Strings.Translator.Translate(value, true);
+            // Captions this control.
+            this.Text = QuabeLor.Strings.Translator.Translate("Filtro", true) + " " + QuabeLor.Strings.Translator.Translate(value, true);
             chkTodos.Text = QuabeLor.Strings.Translator.Translate(value, true); ;
         }
         private void InitEvents()
