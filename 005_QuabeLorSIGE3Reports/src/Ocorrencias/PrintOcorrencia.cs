@@ -28,9 +28,13 @@ namespace QuabeLor.SIGE3.Reports.Ocorrencias
         private int y = 0;
         /// <summary>
         /// Set once the first page has drawn everything except the observations, so the next page
-        /// prints only the observations.
+        /// prints only the observations (and the description, when it was held back).
         /// </summary>
         private bool printobs = false;
+        /// <summary>
+        /// Set when the description did not fit on the first page, so it is printed on the next page.
+        /// </summary>
+        private bool printdesc = false;
 
 
 
@@ -52,6 +56,7 @@ namespace QuabeLor.SIGE3.Reports.Ocorrencias
             // Cleared before each print so a reused instance starts again from the full sheet and
             // not from the observations-only page.
             printobs = false;
+            printdesc = false;
             pd.PrinterSettings = this._ps;
             pd.DefaultPageSettings.Landscape = false;
             pd.DocumentName = MioResources.Ocorrencia + " " + _oc.Numero.ToString() + System.DateTime.Now.Year.ToString();
@@ -98,9 +103,9 @@ namespace QuabeLor.SIGE3.Reports.Ocorrencias
         }
 
         /// <summary>
-        /// Returns true when another page is needed. That happens only when the observations do not
-        /// fit above y = 240 on this page; they are then printed alone on the next page, under the
-        /// letterhead.
+        /// Returns true when another page is needed. That happens when the description or the
+        /// observations do not fit above y = 240 on this page; they are then printed on the next
+        /// page, under the letterhead.
         /// </summary>
         private bool PrintDocumento()
         {
@@ -164,9 +169,8 @@ namespace QuabeLor.SIGE3.Reports.Ocorrencias
                 }
                 draw.Line(x0, y, 170, 0);
                 y += 5;
-                // The description is printed only when its measured height fits between y and the
-                // limit of 240. Otherwise it is left out, and nothing carries it onto a later
-                // page.
+                // The description is printed here only when its measured height fits between y and
+                // the limit of 240. Otherwise it is printed on the next page.
                 float s = draw.Measure(MioResources.Descricao + ": " + _oc.Descricao, xx);
                 if (s <= 240 - y)
                 {
@@ -181,6 +185,8 @@ namespace QuabeLor.SIGE3.Reports.Ocorrencias
                     y += (int)s;
                     y += 10;
                 }
+                else
+                    printdesc = true;
                 draw.FontBold();
                 draw.TextVC(x0, y, labelWidth + 50, 5, MioResources.Pre_decisao_diretor + ": ");
                 draw.FontNormal();
@@ -205,13 +211,31 @@ namespace QuabeLor.SIGE3.Reports.Ocorrencias
                 draw.Line(x0, y, 170, 0);
                 y += 10;
             }
+            bool descnestapagina = false;
+            if (printobs && printdesc)
+            {
+                draw.FontSet(9);
+                draw.FontNormal();
+                float sd = draw.Measure(MioResources.Descricao + ": " + _oc.Descricao, xx);
+                draw.FontBold();
+                draw.TextVC(x0, y, xx, 5, MioResources.Descricao + ": ");
+                y += 5;
+                draw.FontNormal();
+                draw.TextVC(x0, y, xx, (int)sd, _oc.Descricao);
+                y += (int)sd;
+                y += 10;
+                printdesc = false;
+                descnestapagina = true;
+            }
             // The height is measured with the label included, so the check allows a little more
-            // than the body text needs.
+            // than the body text needs. It is measured at the size and style it is drawn in (the
+            // letterhead leaves the font at 7 on a page holding only the observations).
+            draw.FontSet(9);
+            draw.FontNormal();
             float M = draw.Measure(MioResources.Observacoes + ": " + _oc.Obs, xx);
-            // On the second page this check runs again. If the observations are still too tall it
-            // sets printobs again and asks for another page, so the same outcome repeats on every
-            // page.
-            if (M <= 240 - y)
+            // On a page holding only the observations they are printed even if still too tall, so
+            // printing always ends.
+            if (!printdesc && (M <= 240 - y || (printobs && !descnestapagina)))
             {
                 draw.FontSet(9);
                 draw.FontBold();
