@@ -585,12 +585,15 @@ namespace QuabeLor.SIGE3.Reports.PreInscricaos
             }
 
             // Height of the remarks wrapped to width xx, measured with the label text included.
+            draw.FontSet(9);
+            draw.FontNormal();
             xvxv = draw.Measure("Observações: " + _ut.Obs, xx);
 
             // 240 is the lowest y the remarks block may reach. On a continuation page y is 32, so
             // 208 is available.
-            if (xvxv <= 240 - y)
+            if (xvxv <= 240 - y || printobs)
             {
+                if (xvxv > 240 - y) xvxv = 240 - y;
                 draw.FontSet(9);
                 draw.FontBold();
                 draw.TextVC(x0, y, xx, 5, "Observações: ");
