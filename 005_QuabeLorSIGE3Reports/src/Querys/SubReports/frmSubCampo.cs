@@ -29,12 +29,12 @@ namespace QuabeLor.SIGE3.Reports.Querys.SubReports
 
         /// <summary>
         /// Opens a new modal dialog and returns whatever was typed, read after the dialog has
-        /// closed.
+        /// closed, or an empty string when the dialog was not confirmed with Ok.
         /// </summary>
         public static string Run()
         {
             form = new frmSubCampo();
-            form.ShowDialog(); 
+            if (form.ShowDialog() != DialogResult.OK) return "";
 
             return form.Campo;
         }
