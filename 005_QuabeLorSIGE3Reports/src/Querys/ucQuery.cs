@@ -38,10 +38,6 @@ namespace QuabeLor.SIGE3.Reports.Querys
             // the filters for that new query's ID.
             _rfl.SelectbyQuery(Query.ID);
 
-            // Runs only when the list is first built. It sets the default deleted state and type
-            // on the current Query.
-            CleanRecord();
-
             return _rfl;
         }
 
