@@ -84,7 +84,7 @@ namespace QuabeLor.SIGE3.Reports
         }
 
         /// <summary>
-        /// Used to build a standalone filter form. Only the filter objects are created here. _rpt
+        /// Used to build a standalone filter form. The filter objects and their controls are created here. _rpt
         /// is left null, and no NotList or necessary-filter lists are built.
         /// </summary>
         public RPTFilters(Form form, RPTFilterTypes filter)
@@ -93,6 +93,7 @@ namespace QuabeLor.SIGE3.Reports
             _filters = filter;
 
             InitFilters();
+            InitControls();
 
             AddControlsToForm();
         }
@@ -540,7 +541,8 @@ namespace QuabeLor.SIGE3.Reports
                 // The report's Opcoes value is cast directly to this filter's option enum, so its
                 // numeric value must match a FilterProdutoOptions member. The same Opcoes value is
                 // also cast to RPTFilterSignature.Options below.
-                _RPTFilterProdutos.Option = (RPTFilterProdutos.FilterProdutoOptions)_rpt.Opcoes;
+                if (_rpt != null)
+                    _RPTFilterProdutos.Option = (RPTFilterProdutos.FilterProdutoOptions)_rpt.Opcoes;
             }
             
             // Clientes takes precedence. Only Clientes_e_Dependentes switches the filter to
@@ -563,7 +565,8 @@ namespace QuabeLor.SIGE3.Reports
             if ((_filters & RPTFilterTypes.Signature) > 0)
             {
                 _RPTFilterSignature = new RPTFilterSignature();
-                _RPTFilterSignature.Option = (RPTFilterSignature.Options)_rpt.Opcoes;
+                if (_rpt != null)
+                    _RPTFilterSignature.Option = (RPTFilterSignature.Options)_rpt.Opcoes;
             }
 
             if ((_filters & RPTFilterTypes.DiasAtraso) > 0)
