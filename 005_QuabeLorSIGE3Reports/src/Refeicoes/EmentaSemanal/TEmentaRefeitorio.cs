@@ -26,7 +26,7 @@ namespace QuabeLor.SIGE3.Reports.Refeicoes.EmentaSemanal
 
             // Loops over whole Monday-to-Sunday weeks while the range end has not been passed; the
             // last week may run past the end date.
-            while (CalteviaCompare.Dates(period.Fim,_date) == -1)//verificar se nao avançou ao ponto de ser maior que o final da marcação.
+            while (CalteviaCompare.Dates(period.Fim,_date) <= 0)//verificar se nao avançou ao ponto de ser maior que o final da marcação.
             {
                 DateTime finalsemana = _date.AddDays(6);
                 DatePeriod MyPeriod = new DatePeriod(_date, finalsemana);
