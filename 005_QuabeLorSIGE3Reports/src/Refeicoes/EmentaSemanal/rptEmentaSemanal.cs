@@ -149,9 +149,9 @@ namespace QuabeLor.SIGE3.Reports.Refeicoes.EmentaSemanal
                             for (int i = 0; i < f.Count; i++)
                             {
                                 TEmenta item = f[i];
-                                // Splits only once, at the sixth menu; a product with more than
-                                // ten menus in one week would put all the rest on the second page.
-                                if (i == 5) //cada vez que fica com 5 linhas, fica com uma pagina
+                                // Splits whenever the current page already holds five menus of the
+                                // same week; a change of week is handled by the check below.
+                                if (tl.Ementas.Count == 5 && CalteviaConv.GetWeek(item.Data) == semana) //cada vez que fica com 5 linhas, fica com uma pagina
                                 {
                                     listapaginas.Add(tl);
                                     tl = new ListaPaginas(r.Refeitorio, pl.Periodo, f.Produto);
