@@ -222,10 +222,11 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.GruposRelatorios
         }
 
         /// <summary>
-        /// Deletion is enabled for one or more selected rows, and this tester checks no permission.
+        /// Deletion is enabled for one or more selected rows, with the delete permission of GrupoFiltros, the action used for inserting.
         /// </summary>
         protected override bool DeleteTest() {
-            return GetGrupoRelatorio() != null;
+            return GetGrupoRelatorio() != null
+                   && Sige3AppBase.CheckSecurity(QuabeLor.Types.Enums.ActionType.Delete, SecurityNS.Securities.QuabeLor.GrupoFiltros);
         }
 
         private void ReadOnly(object sender, object tag)
