@@ -46,8 +46,11 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.SubRelatorios.Campos
             form.SubRelatorio.InsertTemp();
             form.ucSubCampo1.SetRelatorio(r);
 
-            if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK && form.SubRelatorio.Delete())
+            if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            {
+                form.SubRelatorio.Delete();
                 return null;
+            }
 
             // The record is saved as live and linked to r.
             form.SubRelatorio.deleted = 0;
