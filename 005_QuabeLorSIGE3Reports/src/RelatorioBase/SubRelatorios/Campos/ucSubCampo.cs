@@ -88,8 +88,8 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.SubRelatorios.Campos
             Query q = Query.GetByID(Sige3AppBase.Database, queryid);
             if (q == null)
                 return lista;
-            txt = q.QuerySQL.ToLower();
-            indexOf = txt.IndexOf("where");
+            txt = q.QuerySQL;
+            indexOf = txt.ToLower().IndexOf("where");
             if (indexOf != -1)
                 txt = txt.Substring(0, indexOf - 1);
             txt = txt.Replace("<#0?Operador#>", MioApplicationBase.GetOperadorID().ToString());
