@@ -163,6 +163,8 @@ namespace QuabeLor.SIGE3.Reports
         /// </summary>
         private bool CheckNecessaryFiltersQuery()
         {
+            if (this._ReportFilters == null)
+                return true;
             foreach (RelatorioFiltroListBase filter in this._ReportFilters.Lista)
             {
                 if (((QuabeLor.Business.Relatorios.Filters.Filtro)filter.Filtro).Obrigatorio && filter.ReportList.Count == 0)
