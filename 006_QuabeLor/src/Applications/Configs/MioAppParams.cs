@@ -111,7 +111,7 @@ namespace QuabeLor.Applications.Configs
                 return 1;
 
             if (p1.ID != p2.ID)     //se forem diferentes e nao 0
-                return 0;
+                return -1;
 
             return 1;
         }
