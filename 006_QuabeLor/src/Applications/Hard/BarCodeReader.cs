@@ -302,7 +302,7 @@ namespace QuabeLor.Applications.Hard
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
-            int readValue = m.WParam.ToInt32();
+            int readValue = unchecked((int)m.WParam.ToInt64());
 
             if (BarCodeLocked)
             {
