@@ -43,9 +43,9 @@ namespace QuabeLor.Applications.Hard
                         actualsize += 1;
                         // && binds tighter than ||, so the record closes either on nine zeros
                         // starting at contsize or on a full buffer. Each contsize bound is checked
-                        // before its index, but templ[contsize] itself is read first, so templ
-                        // must be longer than contsize here.
-                        if (templ[contsize] == 0 &&
+                        // before its index, and the length check first keeps every read inside
+                        // templ.
+                        if (contsize + 8 < templ.Length && templ[contsize] == 0 &&
                             contsize < 1535 && templ[contsize + 1] == 0 &&
                             contsize < 1534 && templ[contsize + 2] == 0 &&
                             contsize < 1533 && templ[contsize + 3] == 0 &&
