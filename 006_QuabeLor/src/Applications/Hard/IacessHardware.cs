@@ -595,6 +595,7 @@ namespace QuabeLor.Applications.Hard
         {
             switch (_Tipo)
             {
+                case HardwareTipos.CardReader_RFW26:
                 case HardwareTipos.CardReader_Magnetico:
                 case HardwareTipos.CardReader_RF1A:
                 case HardwareTipos.CardReader_RF1B:
@@ -605,6 +606,9 @@ namespace QuabeLor.Applications.Hard
                 case HardwareTipos.CardReader_Kaba:
                 case HardwareTipos.CardReader_CartaoCidadao:
                 case HardwareTipos.CardReader_Teclado:
+                case HardwareTipos.CardReader_mPL:
+                case HardwareTipos.SerialReader_Teclado:
+                case HardwareTipos.CardReader_Legic_TWN3:
                 case HardwareTipos.CardReader_PROMAG_MF7:
                 case HardwareTipos.CardReader_Mini_125:
                 case HardwareTipos.CardReader_DiamontBarcode:
