@@ -127,15 +127,17 @@ namespace QuabeLor.Applications.Infos
         }
         
         /// <summary>
-        /// Calls the factory on every get and never returns the value stored by the setter, so each
-        /// read can yield a new object.
+        /// Created through the factory on the first get and then cached; a value assigned by the
+        /// setter is returned instead.
         /// </summary>
         public IEntidadeBase EntidadeBase
         {
             get
             {
 
-                return GetEntidadeBase();
+                if (_EntidadeBase == null)
+                    _EntidadeBase = GetEntidadeBase();
+                return _EntidadeBase;
             }
             set
             {
@@ -148,15 +150,17 @@ namespace QuabeLor.Applications.Infos
         }
 
         /// <summary>
-        /// As with EntidadeBase, every get builds a new object from the factory and ignores the
-        /// setter.
+        /// As with EntidadeBase, the object is built once from the factory and cached, unless the
+        /// setter assigns one.
         /// </summary>
         public IEscolaBase EscolaBase
         {
             get
             {
 
-                return GetEscolaBase();
+                if (_EscolaBase == null)
+                    _EscolaBase = GetEscolaBase();
+                return _EscolaBase;
             }
             set
             {
