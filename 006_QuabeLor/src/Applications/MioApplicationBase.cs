@@ -716,6 +716,7 @@ namespace QuabeLor.Applications
                         {
                             if (!ShowServerError("Não é possivel ligar ao servidor"))
                             {
+                                DoStop();
                                 return;
                             }
                         }
@@ -814,8 +815,9 @@ namespace QuabeLor.Applications
                 // Writes to the "QuabeLor" source directly, because Log itself may be what failed.
                 System.Diagnostics.EventLog.WriteEntry("QuabeLor", ex.ToString(), EventLogEntryType.Error);
 
-                // The message box is shown for every application type, including services.
-                MessageBox.Show(ex.ToString(),
+                // The message box is shown only for forms applications.
+                if (this is IMioAppForms)
+                    MessageBox.Show(ex.ToString(),
                             _info.Application != null ? _info.Application.Nome : "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 DoStop();
