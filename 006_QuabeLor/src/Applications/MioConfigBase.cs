@@ -198,7 +198,11 @@ namespace QuabeLor.Applications
             MioAppParam p = _DbParams.Get(Key, computer, app, null);
 
             // se não existe obj parametro vai criar
-            if (p == null) return;
+            if (p == null)
+            {
+                _DbParams.Add(Key, computer, app, null, Value);
+                return;
+            }
 
             // Overwrites only an entry tied to this same computer and application; otherwise a new
             // specific entry is added. Null computer or app arguments throw here.
