@@ -65,8 +65,7 @@ namespace QuabeLor.Applications
 
 
         /// <summary>
-        /// Only ever returns -1 or 0, never 1, so the ordering it gives Sort is not symmetric; a
-        /// non-group item is placed before a group item only when it comes first in the pair.
+        /// Places non-group items before group items; items of the same kind compare equal.
         /// </summary>
         private int CompareGroup(ParameterTreeItem item1, ParameterTreeItem item2)
         {
@@ -74,6 +73,8 @@ namespace QuabeLor.Applications
             {
                 return -1;
             }
+            else if (item1.IsGroup && !item2.IsGroup)
+                return 1;
             else
                 return 0;
         }
