@@ -68,8 +68,10 @@ namespace QuabeLor.Applications
             {
                 value = false;
             }
-            // The polling timer is enabled even when the update attempt failed.
-            timerCheckUpdateAvialable.Enabled = true;
+            // The polling timer is enabled even when the update attempt failed; during a timer
+            // check the handler enables it again when it finishes.
+            if (!_checkingFromTimer)
+                timerCheckUpdateAvialable.Enabled = true;
             // Runs outside the try so that the exception thrown here reaches the caller instead of
             // being swallowed.
             if (upd != null && !upd.GetCanRanWithThisDBLocal())
@@ -87,6 +89,7 @@ namespace QuabeLor.Applications
         /// Interval of 60000 ms, that is one check per minute.
         /// </summary>
         System.Timers.Timer timerCheckUpdateAvialable = new System.Timers.Timer(60000);
+        private volatile bool _checkingFromTimer;
         void timerCheckUpdateAvialable_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
 
@@ -101,6 +104,7 @@ namespace QuabeLor.Applications
                 // Disabled during the check so a slow query cannot overlap the next tick; the
                 // finally block enables it again.
                 timerCheckUpdateAvialable.Enabled = false;
+                _checkingFromTimer = true;
                 DbDataReader drd = dh.ExecuteReader("SELECT AppID,Versao from tblUpdatesDisponiveis " +
                                                  "where deleted=0 and CanUpdate=1 order by data asc");
                 while (drd.Read())
@@ -117,9 +121,9 @@ namespace QuabeLor.Applications
                         // indexing throws and the error is logged.
                         int[] intversio = Array.ConvertAll<string, int>(ver.Split('.'), p => int.Parse(p));
                         if (intversio[0] > actual.Major ||
-                                (intversio[0] == actual.Major && intversio[1] > actual.MajorRevision) ||
-                                (intversio[0] == actual.Major && intversio[1] == actual.MajorRevision && intversio[2] > actual.Minor) ||
-                                (intversio[0] == actual.Major && intversio[1] == actual.MajorRevision && intversio[2] == actual.Minor && intversio[3] > actual.MinorRevision)
+                                (intversio[0] == actual.Major && intversio[1] > actual.Minor) ||
+                                (intversio[0] == actual.Major && intversio[1] == actual.Minor && intversio[2] > actual.Build) ||
+                                (intversio[0] == actual.Major && intversio[1] == actual.Minor && intversio[2] == actual.Build && intversio[3] > actual.Revision)
                             )
                         {
                             if (AutoUpdate())
@@ -139,6 +143,7 @@ namespace QuabeLor.Applications
             {
                 if (dh != null)
                     dh.Dispose();
+                _checkingFromTimer = false;
                 timerCheckUpdateAvialable.Enabled = true;
             }
 
