@@ -245,7 +245,7 @@ namespace QuabeLor.Business.Autocarros
 
                 // In the school network the subsidised price applies with the product's council
                 // and cycle discounts.
-                if (zona.RedeEscolar)
+                if (zona != null && zona.RedeEscolar)
                     return GetPrecoBus(prod, _parent.PrecoComparticipado, 1, 1, quant, GetDesconto(prod.IDescontos, ut));
 
                 return GetPrecoBus(prod, _parent.PrecoEscola, 1, 1, quant, GetDescontoGeral(ut));
