@@ -280,7 +280,7 @@ namespace QuabeLor.Business.Documentos
                 case ProdutoTipos.Refeicao:
                     return CanIntegarRefeicao();
                 case ProdutoTipos.Prolongamento:
-                    return IntegracaoResult.Ok();
+                    return CanIntegarProlongamento();
                 case ProdutoTipos.Bus_Ticket:
                     return CanIntegarBus();
                 default:
