@@ -518,7 +518,7 @@ namespace QuabeLor.Business.Pos
             {
                 pc = (ItblProdutoComposto)pcl[x];
                 if (pc.ProdutoComponente.IsComposto)
-                    quantidade += GetQuantComponente(produto, pc.ProdutoComponente);
+                    quantidade += GetQuantComponente(pc.ProdutoComponente, produto);
                 else
                 {
                     if (pc.ProdutoComponente.ID == produto.ID)
