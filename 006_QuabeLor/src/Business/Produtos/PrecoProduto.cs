@@ -77,11 +77,11 @@ namespace QuabeLor.Business.Produtos
         }
 
         /// <summary>
-        /// The VAT-inclusive results subtract the other price's plain values, not its VAT values.
+        /// The VAT-inclusive results subtract the other price's VAT-inclusive values.
         /// </summary>
         public PrecoProduto SubtraidoDe(PrecoProduto valor)
         {
-            return new PrecoProduto(Valor - valor.Valor, Valor2 - valor.Valor2, ValorComIva - valor.Valor, Valor2ComIva - valor.Valor2, Desconto);
+            return new PrecoProduto(Valor - valor.Valor, Valor2 - valor.Valor2, ValorComIva - valor.ValorComIva, Valor2ComIva - valor.Valor2ComIva, Desconto);
         }
 
         /// <summary>
