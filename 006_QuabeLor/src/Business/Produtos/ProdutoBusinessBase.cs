@@ -790,7 +790,7 @@ namespace QuabeLor.Business.Produtos
         {
             if (!this.row.PodeVender) return BusVendaResult.BilheteInactivo();
 
-            ProdutoRestricoesVendaResult pr = Restricoes.CanSell(ut, ut == null ? null : ut.GetBusiness().GetEscalaoProduto());
+            ProdutoRestricoesVendaResult pr = CanSellRestricoes(ut, ut == null ? null : ut.GetBusiness().GetEscalaoProduto());
             if (!pr.IsOk()) return BusVendaResult.UtilizadorNaoAutorizado();
 
             if (Tipo == ProdutoTipos.Bus_Passe)
