@@ -196,7 +196,7 @@ namespace QuabeLor.Business.Refeicoes
             int result = (int)_result;
             string frame = "";
             frame += result.ToString() + "|";
-            frame += MioConv.DateToStr(_data, "") + "|";
+            frame += MioConv.DateToStr((_list != null && _list.Count > 0) ? Data : _data, "") + "|";
             frame += utID.ToString() + "|";
             frame += refeitorioID.ToString() + "|";
             frame += periodoID.ToString() + "|";
