@@ -70,9 +70,8 @@ namespace QuabeLor.Business.Refeicoes
             {
                 DateTime com = dt.Date.AddDays(-_parent.ComMultaDias);
                 com = com.Add(new TimeSpan(_parent.ComMultaHora.Hour, _parent.ComMultaHora.Minute, 0));
-                // The penalty deadline is compared with _parent.Now, not with datalocal as in the
-                // free deadline above.
-                if (_parent.Now.CompareTo(com) <= 0 || !marcarDesmarcarSemContaConsideraRegras)
+                // The penalty deadline is compared with datalocal, as in the free deadline above.
+                if (datalocal.CompareTo(com) <= 0 || !marcarDesmarcarSemContaConsideraRegras)
                     return CanSellResults.Ok_ComMulta;
             }
             return CanSellResults.ForaDePrazo;
