@@ -61,7 +61,7 @@ namespace QuabeLor.Business.Utilizadores.Contas {
 					// test it against the normal account.
 					if(this.GetSaldoComCreditoInv()>=valor) return AnaliseSaldoResult.Ok();
 					if(this.GetSaldoComCreditoInv() + ct.GetBusiness().GetSaldoComCreditoInv() < (valor+valor2)) return AnaliseSaldoResult.Insuficiente();
-					return AnaliseSaldoResult.SoComTransferencia(this.GetSaldoComCreditoInv(), valor2-this.GetSaldoComCreditoInv());
+					return AnaliseSaldoResult.SoComTransferencia(valor2-this.GetSaldoComCreditoInv(), this.GetSaldoComCreditoInv());
 				case ContaTipos.Artigos_de_apoio:
 					// A zero value is always accepted, even when the available amount is negative.
 					if(valor!=0 && GetSaldoComCreditoInv()<valor) return AnaliseSaldoResult.Insuficiente();
