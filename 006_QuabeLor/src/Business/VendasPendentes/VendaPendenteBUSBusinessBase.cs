@@ -78,6 +78,7 @@ namespace QuabeLor.Business.VendasPendentes
             // Needs a document line that exists; GetDocumentoLinha returns null when none is
             // found.
             ItblDocumentoLinha row = GetDocumentoLinha();
+            if (row == null) return false;
             return row.refBusPasse == passe.Produto.ProdutoID && row.refBusPeriodo == passe.Periodo.ID;
         }
 
