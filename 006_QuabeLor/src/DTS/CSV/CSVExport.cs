@@ -128,7 +128,7 @@ namespace QuabeLor.DTS.CSV
 
 					//Enumeradores
 					if(val.GetType().IsEnum)
-						nVal = ((int)val).ToString();
+						nVal = Convert.ChangeType(val, Enum.GetUnderlyingType(val.GetType())).ToString();
 					// String
                     else if (val.GetType() == typeof(String) & SeparaString )
                         nVal = "\"" + val.ToString() +"\"";
