@@ -179,7 +179,7 @@ namespace QuabeLor.DTS.CSV
 
 		public static List<Object> ImportFromFile(Type objType)
 		{
-			return ImportFromFile(objType, false, false, null);
+			return ImportFromFile(objType, false, false, null, true);
 		}
 
 		/// <summary>
@@ -310,6 +310,7 @@ namespace QuabeLor.DTS.CSV
 						list[i - 1] = list[i - 1] + ";" + list[i];
 						list[i - 1] = list[i - 1].Replace("\"", "");
 						list.RemoveAt(i);
+						continue;
 					}
 				}
 				list[i] = list[i].Replace("\"", "");
@@ -465,12 +466,12 @@ namespace QuabeLor.DTS.CSV
 			}
             else if (propType == typeof(DateTime))
             {
+                DateTime temp;
                 if (string.IsNullOrEmpty(str)) o = new DateTime(1900, 1, 1);
                 else if (str.ToUpper() == "NULL") o = new DateTime(1900, 1, 1);
-                DateTime temp;
                 // Parsing uses the current culture. Any text that cannot be parsed becomes 1 Jan
-                // 2000, which replaces the 1900 default set for "NULL".
-                if (DateTime.TryParse(str, out temp))
+                // 2000.
+                else if (DateTime.TryParse(str, out temp))
                 {                    
                     o = temp;
                 }
