@@ -165,7 +165,7 @@ namespace QuabeLor.DTS.CSV
 							if (Fields[j].Attribute.DataType==typeof(bool)){
 								if  (O==null)
 									Fields[j].Property.SetValue(obj,false,null);
-								if (O.ToString()=="1")
+								else if (O.ToString()=="1")
 									Fields[j].Property.SetValue(obj,true,null);
 								else if (O.ToString()=="0")
 									Fields[j].Property.SetValue(obj,false,null);
@@ -419,12 +419,12 @@ namespace QuabeLor.DTS.CSV
 					{
 						last_ind = i;
 
-						for (int j = ind_base + 1; j < last_ind - (ind_base + 1); j++)
+						for (int j = ind_base + 1; j < last_ind; j++)
 						{
 							if (line.Substring(j, 1) == _Separator.ToString())
 							{
-								string As = line.Substring(0, 9);
-								line = line.Substring(0, j) + " " + line.Substring(j + 2);
+								string As = line.Substring(0, Math.Min(9, line.Length));
+								line = line.Substring(0, j) + " " + line.Substring(j + 1);
 							}
 						}
 						ind_base = -1;
@@ -452,14 +452,14 @@ namespace QuabeLor.DTS.CSV
 		/// </summary>
 		private bool isFieldWithSeparator(string[] Values, int Index)
 		{
-			// Needs the value to both start and not start with a quote, which can never be true,
-			// so adjacent pieces are never merged.
+			// Needs the value to open a quote without closing it, and the next piece to close it
+			// without opening one, so those adjacent pieces are merged.
 			return 
 				Values[Index].Trim().StartsWith(Cote.ToString()) 
 				&& !Values[Index].Trim().EndsWith(Cote.ToString()) 
 				&& Index + 1 < Values.Length 
-				&& !Values[Index].Trim().StartsWith(Cote.ToString()) 
-				&& Values[Index].Trim().EndsWith(Cote.ToString());
+				&& !Values[Index + 1].Trim().StartsWith(Cote.ToString()) 
+				&& Values[Index + 1].Trim().EndsWith(Cote.ToString());
 		
 		}
 		
