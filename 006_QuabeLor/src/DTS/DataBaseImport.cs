@@ -18,6 +18,7 @@ namespace QuabeLor.DTS
     public class DataBaseImport
     {
         private DatabaseHelper db;
+        private static DataBaseImport current;
         public DatabaseHelper Db
         {
             get { return db; }
@@ -26,8 +27,11 @@ namespace QuabeLor.DTS
         public DataBaseImport(Providers provider, string ConnString)
         {
             db = new DatabaseHelper(ConnString, provider);
-            // Every name lookup made by a VariableFieldNameAttribute is routed through this
-            // instance's OnFieldNameRequired event.
+            // Every name lookup made by a VariableFieldNameAttribute is routed through the most
+            // recently created instance's OnFieldNameRequired event.
+            if (current != null)
+                VariableFieldNameAttribute.OnFieldNameRequired -= new VariableFieldNameAttribute.OnFieldNameRequiredDelegate(current.VariableFieldNameAttribute_OnFieldNameRequired);
+            current = this;
             VariableFieldNameAttribute.OnFieldNameRequired += new VariableFieldNameAttribute.OnFieldNameRequiredDelegate(VariableFieldNameAttribute_OnFieldNameRequired);
         }
 
@@ -91,7 +95,8 @@ namespace QuabeLor.DTS
 
                     // The percentage is the number of rows read so far divided by the reader's
                     // RecordsAffected.
-                    ImportEvents.ReportProgress(Message, (int)(100.0 * Count / dt.RecordsAffected));
+                    if (dt.RecordsAffected > 0)
+                        ImportEvents.ReportProgress(Message, (int)(100.0 * Count / dt.RecordsAffected));
 
                     T objectNew = new T();
 
