@@ -409,7 +409,7 @@ namespace QuabeLor.Data.Access
         {
             if (!item.CanDelete()) return false;
             DbCommand cmd = GetDeleteQuery(item);
-            DB.SetParameterValue(cmd, "ID", item.KeyValue);
+            AddParameter(cmd, item.KeyValue.GetType(), "ID", item.KeyValue);
             if (IsInTransaction)
                 return DB.ExecuteNonQuery(cmd,LocalTransaction) > 0;
             else
@@ -446,7 +446,7 @@ namespace QuabeLor.Data.Access
         {
 
             object p = DB.ExecuteScalar(CommandType.Text, Query);
-            if (p == DBNull.Value)
+            if (p == null || p == DBNull.Value)
                 return default(JJ);
             return (JJ)p;
         }
@@ -596,6 +596,10 @@ namespace QuabeLor.Data.Access
             catch (System.Exception e)
             {
                 System.Diagnostics.Debug.WriteLine (e.ToString());
+                if (Connection != null && Connection.State != ConnectionState.Closed)
+                    Connection.Close();
+                _LocalTransaction = null;
+                throw;
             }
             finally
             {
