@@ -203,7 +203,7 @@ namespace QuabeLor.Data
 
         /// <summary>
         /// Commit always releases the mutex in finally, even when no transaction was open or commit
-        /// failed; exceptions are only written to the debug output, never raised.
+        /// failed; exceptions are written to the debug output and then rethrown.
         /// </summary>
         public void Commit()
         {
@@ -216,8 +216,8 @@ namespace QuabeLor.Data
                 if (_LocalTransaction != null)
                 {
                     _LocalTransaction.Commit();
-                    // The connection is closed only after a successful commit; if Commit throws,
-                    // the transaction field stays set.
+                    // The connection is closed here after a successful commit; if Commit throws,
+                    // the catch closes it and clears the transaction field before rethrowing.
                     if (Connection != null && Connection.State != System.Data.ConnectionState.Closed)
                         Connection.Close();
                     _LocalTransaction = null;
@@ -226,6 +226,10 @@ namespace QuabeLor.Data
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.ToString());
+                if (Connection != null && Connection.State != System.Data.ConnectionState.Closed)
+                    Connection.Close();
+                _LocalTransaction = null;
+                throw;
             }
             finally
             {
