@@ -142,7 +142,7 @@ namespace QuabeLor.Data
 
                     // Protected records must match their stored hash when checking is enabled. A
                     // mismatch clears the loaded links and throws.
-                    if (this is QuabeLor.Business.ISecTables)
+                    if (Success && this is QuabeLor.Business.ISecTables)
                     {
                         if (MioApplicationBase.Instance.VerificaBloqueados)
                         {
@@ -205,7 +205,7 @@ namespace QuabeLor.Data
                     // Temp was cleared before the read, so a successful pass ends the loop.
                     var reader = (Database.IsInTransaction) ? db.ExecuteReader(Database.LocalTransaction, LoadIncludingDeletesSP, ID) : db.ExecuteReader(LoadIncludingDeletesSP, ID);
                     Success = (reader.Read() && InitFromReader(reader));
-                    if (this is QuabeLor.Business.ISecTables)
+                    if (Success && this is QuabeLor.Business.ISecTables)
                     {
                         if (MioApplicationBase.Instance.VerificaBloqueados)
                         {
