@@ -225,15 +225,16 @@ namespace QuabeLor.Data
                     MioApplicationBase.Log(SpLogger.GetDetails(storedProcedureName, parameterValues), ex);
 
                     // i counts failures. Failures 0 to 2 may be retried if the user agrees, and
-                    // the fourth failure is rethrown, so there are at most four attempts. Retry is
-                    // asked again in the else branch.
-                    if (Retry() && i >= 3)
+                    // the fourth failure is rethrown, so there are at most four attempts. The user
+                    // is asked once per failure.
+                    bool userRetry = Retry();
+                    if (userRetry && i >= 3)
                     {
                         retry = false;
                         throw;
 
                     }
-                    else if (!Retry())
+                    else if (!userRetry)
                     {
                         retry = false;
                         throw;
@@ -291,6 +292,14 @@ namespace QuabeLor.Data
                 // Callers must accept a null reader.
                 if (!MioApplicationBase.Closing)
                     throw;
+            }
+            catch (Exception)
+            {
+                if (reader != null)
+                    reader.Close();
+                if (mutex.IsWating)
+                    mutex.ReleaseMutex("ExecuteReader");
+                throw;
             }
            
 
@@ -361,19 +370,26 @@ namespace QuabeLor.Data
 
                     // Same limit as the reader: at most four attempts, each retry only with the
                     // user's consent.
-                    if (Retry() && i >= 3)
+                    bool userRetry = Retry();
+                    if (userRetry && i >= 3)
                     {
                         retry = false;
                         throw;
 
                     }
-                    else if (!Retry())
+                    else if (!userRetry)
                     {
                         retry = false;
                         throw;
 
                     }
                     i++;
+                }
+                catch (Exception)
+                {
+                    if (mutex.IsWating)
+                        mutex.ReleaseMutex("ExecuteScalar");
+                    throw;
                 }
             }
             while (retry);
@@ -430,19 +446,26 @@ namespace QuabeLor.Data
                     retry = true;
                     success = true;
 
-                    if (Retry() && i >= 3)
+                    bool userRetry = Retry();
+                    if (userRetry && i >= 3)
                     {
                         retry = false;
                         throw;
 
                     }
-                    else if (!Retry())
+                    else if (!userRetry)
                     {
                         retry = false;
                         throw;
 
                     }
                     i++;
+                }
+                catch (Exception)
+                {
+                    if (mutex.IsWating)
+                        mutex.ReleaseMutex("ExecuteScalar");
+                    throw;
                 }
             }
             while (retry);
@@ -484,6 +507,12 @@ namespace QuabeLor.Data
                 _database = null;
                 throw;
 
+            }
+            catch (Exception)
+            {
+                if (mutex.IsWating)
+                    mutex.ReleaseMutex("ExecuteScalar");
+                throw;
             }
             return value;
         }
@@ -591,13 +620,14 @@ namespace QuabeLor.Data
                     MioApplicationBase.Log(SpLogger.GetDetails(storedProcedureName, parameterValues), e);
 
                     // Same retry limit as ExecuteReader: at most four attempts.
-                    if (Retry() && i >= 3)
+                    bool userRetry = Retry();
+                    if (userRetry && i >= 3)
                     {
                         retry = false;
                         throw;
 
                     }
-                    else if (!Retry())
+                    else if (!userRetry)
                     {
                         retry = false;
                         throw;
@@ -650,13 +680,14 @@ namespace QuabeLor.Data
 
                     MioApplicationBase.Log(SpLogger.GetDetails(storedProcedureName, parameterValues), e);
 
-                    if (Retry() && i >= 3)
+                    bool userRetry = Retry();
+                    if (userRetry && i >= 3)
                     {
                         retry = false;
                         throw;
 
                     }
-                    else if (!Retry())
+                    else if (!userRetry)
                     {
                         retry = false;
                         throw;
@@ -768,8 +799,15 @@ namespace QuabeLor.Data
 
             if (reader != null)
             {
-                QuabeLor.Data.Reports.ReportList report = new QuabeLor.Data.Reports.ReportList(reader);
-                Close(reader);
+                QuabeLor.Data.Reports.ReportList report;
+                try
+                {
+                    report = new QuabeLor.Data.Reports.ReportList(reader);
+                }
+                finally
+                {
+                    Close(reader);
+                }
                 return report;
 
             }
