@@ -40,6 +40,7 @@ namespace QuabeLor.Data.RemotingData
                 Object[] a = new object[reader.FieldCount];
                 reader.GetValues(a);
                 Add(a);
+                _Values.Add(a);
             }
             reader.Close();
         }
