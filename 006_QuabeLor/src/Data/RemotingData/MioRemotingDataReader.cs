@@ -94,9 +94,11 @@ namespace QuabeLor.Data.RemotingData
         {
             if (IsDBNull(i)) return 0;
             byte[] values = (byte[])_data[Current][i];
-            for (long k = fieldOffset; k < fieldOffset + length; k++)
+            if (buffer == null) return values.Length;
+            long count = Math.Max(0, Math.Min(length, values.Length - fieldOffset));
+            for (long k = fieldOffset; k < fieldOffset + count; k++)
                 buffer[bufferoffset + k - fieldOffset] = values[k];
-            return length;
+            return count;
         }
 
         public byte[] GetBytes(int i)
@@ -114,7 +116,7 @@ namespace QuabeLor.Data.RemotingData
         public long GetChars(int i, long fieldoffset, char[] buffer, int bufferoffset, int length)
         {
             if (IsDBNull(i)) return 0;
-            char[] values = (char[])_data[Current][i];
+            char[] values = _data[Current][i] is string ? ((string)_data[Current][i]).ToCharArray() : (char[])_data[Current][i];
             for (long k = fieldoffset; k < fieldoffset + length; k++)
                 buffer[bufferoffset + k - fieldoffset] = values[k];
             return length;
@@ -192,7 +194,7 @@ namespace QuabeLor.Data.RemotingData
         {
             for (int x = 0; x < _data.Fields.Length; x++)
             {
-                if (_data.Fields[x].Name.ToUpper() == name)
+                if (string.Compare(_data.Fields[x].Name, name, StringComparison.OrdinalIgnoreCase) == 0)
                     return x;
             }
             return -1;
@@ -215,7 +217,10 @@ namespace QuabeLor.Data.RemotingData
             for (int x = 0; x < _data.Fields.Length; x++)
             {
                 if (_data[Current][x] == DBNull.Value)
-                    return 0;   
+                {
+                    values[x] = DBNull.Value;
+                    continue;
+                }
                 values[x] = _data[Current][x];
             }
        
@@ -255,7 +260,9 @@ namespace QuabeLor.Data.RemotingData
 
         public bool? GetBoolean(string name)
         {
-            return GetBoolean(GetOrdinal(name));
+            int i = GetOrdinal(name);
+            if (IsDBNull(i)) return null;
+            return GetBoolean(i);
         }
 
         #endregion
