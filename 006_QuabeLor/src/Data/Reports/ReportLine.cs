@@ -31,7 +31,9 @@ namespace QuabeLor.Data.Reports
 
         public ReportLine Clone()
         {
-            return (ReportLine)this.MemberwiseClone();
+            ReportLine clone = (ReportLine)this.MemberwiseClone();
+            clone._List = new List<ReportField>(_List);
+            return clone;
         }
 
         public ReportLine(IEnumerable<ReportField> list)
