@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 
@@ -63,9 +64,8 @@ namespace QuabeLor.Data
         {
             int checkDigit = 0;
             Int64 c = 0;
-            // TryParse also accepts a leading sign or whitespace, but the first-digit switch below
-            // rejects those.
-            if (Contribuinte.Length != 9 || !Int64.TryParse(Contribuinte , out c) )
+            // TryParse with NumberStyles.None accepts only digits, with no sign or whitespace.
+            if (Contribuinte.Length != 9 || !Int64.TryParse(Contribuinte, NumberStyles.None, CultureInfo.InvariantCulture, out c) )
                 return false;
 
             switch (Contribuinte[0])
