@@ -86,6 +86,7 @@ namespace QuabeLor.DataAcess.Database
                 DbCommand cmd = GetCommand(SelectQuery);
                 using (DbConnection conn = cmd.Connection)
                 {
+                    _connection = null;
                     DbDataReader dr = cmd.ExecuteReader(CommandBehavior.SingleRow);
                     for (int i = 0; i < dr.FieldCount; i++)
                     {
@@ -284,6 +285,7 @@ namespace QuabeLor.DataAcess.Database
             int ret = -1;
             try
             {
+                if (LocalTransaction != null) cmd.Connection = LocalTransaction.Connection as DbConnection;
                 if (LocalTransaction != null) cmd.Transaction = LocalTransaction as DbTransaction;
                 if (objConnection.State == ConnectionState.Closed)
                 {
@@ -331,6 +333,7 @@ namespace QuabeLor.DataAcess.Database
             object key = null;
             try
             {
+                if (LocalTransaction != null) cmd.Connection = LocalTransaction.Connection as DbConnection;
                 if (LocalTransaction != null) cmd.Transaction = LocalTransaction as DbTransaction;
                 if (objConnection.State == ConnectionState.Closed)
                 {
@@ -400,7 +403,7 @@ namespace QuabeLor.DataAcess.Database
             DbCommand cmd = GetSelectByKeyQuery( item, Key.ToString());
 
             IDataReader dr = ExecuteReader(cmd);
-            if (!dr.Read()) return false;
+            if (!dr.Read()) { dr.Close(); return false; }
 
             bool retorno =  InitFromReader(dr, item);
 
@@ -441,7 +444,7 @@ namespace QuabeLor.DataAcess.Database
         {
             object retorno = ExecuteScalar(GetCommand(Query), null);
 
-            if (retorno == DBNull.Value) return default(JJ);
+            if (retorno == null || retorno == DBNull.Value) return default(JJ);
 
             return (JJ)retorno;
 
@@ -493,7 +496,7 @@ namespace QuabeLor.DataAcess.Database
         public string TableInfo(string TableName)
         {
             string CodeGen = "";
-            DbDataReader dr = GetCommand(string.Format("SELECT TOP 1 * FROM {0}", TableName)).ExecuteReader();
+            DbDataReader dr = GetCommand(string.Format("SELECT * FROM {0} LIMIT 1", TableName)).ExecuteReader();
             for (int i = 0; i < dr.FieldCount; i++)
             {
                 CodeGen += string.Format("AddField<{0}>(\"{1}\");\r\n", dr.GetFieldType(i), dr.GetName(i));
@@ -506,7 +509,7 @@ namespace QuabeLor.DataAcess.Database
         public string TableProps(string TableName)
         {
             string CodeGen = "";
-            DbDataReader dr = GetCommand(string.Format("SELECT TOP 1 * FROM {0}", TableName)).ExecuteReader();
+            DbDataReader dr = GetCommand(string.Format("SELECT * FROM {0} LIMIT 1", TableName)).ExecuteReader();
             for (int i = 0; i < dr.FieldCount; i++)
             {
                 CodeGen += string.Format(
@@ -600,6 +603,10 @@ namespace QuabeLor.DataAcess.Database
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.ToString());
+                if (objConnection != null)
+                    if (objConnection.State != ConnectionState.Closed) objConnection.Close();
+                _LocalTransaction = null;
+                throw;
             }
             finally
             {
@@ -680,6 +687,7 @@ namespace QuabeLor.DataAcess.Database
                 DbCommand cmd = GetCommand(SelectQuery);
                 using (DbConnection conn = cmd.Connection)
                 {
+                    _connection = null;
                     DbDataReader dr = cmd.ExecuteReader(CommandBehavior.SingleRow);
 
                     while (dr.Read())
