@@ -51,7 +51,8 @@ namespace QuabeLor.Databases
 
         public List<T> Query(string query)
         {
-            return Read(Database.ExecuteReader(query));
+            using (var reader = Database.ExecuteReader(query))
+                return Read(reader);
         }
         List<System.Func<DbDataReader, object>> Readers;
         private void MakeReaders()
@@ -202,7 +203,7 @@ namespace QuabeLor.Databases
 
 
             // The reader is not closed here. Database.GetFromCommand closes it; Query and ReadAll
-            // leave it open.
+            // dispose it.
             while (reader.Read())
             {
 
@@ -237,7 +238,8 @@ namespace QuabeLor.Databases
         public List<T> ReadAll(string Append)
         {
             // Append is placed after FROM as it is, for example a WHERE or ORDER BY clause.
-            return Read(Database.ExecuteReader(DefaultQuery + " " + Append));
+            using (var reader = Database.ExecuteReader(DefaultQuery + " " + Append))
+                return Read(reader);
         }
         private string MakeDefaultQuery()
         {
