@@ -12,6 +12,7 @@ namespace QuabeLor
     public class FileLog
     {
         private TextWriter writer;
+        private string writerFileName;
         public void Close()
         {
             if (writer != null)
@@ -21,6 +22,7 @@ namespace QuabeLor
 
         public void WriteFile(string nome, string info)
         {
+            m.WaitOne();
             try
             {
                 MakeNewFileIfNeeded(nome);
@@ -32,6 +34,10 @@ namespace QuabeLor
             {
                 // On failure the entry is sent to the application log together with the exception.
                 MioApplicationBase.Log(info + "|" + ex);
+            }
+            finally
+            {
+                m.ReleaseMutex();
             }
         }
 
@@ -65,15 +71,14 @@ namespace QuabeLor
         private void MakeNewFileIfNeeded(string nome)
         {
             // The mutex keeps concurrent writers from closing and reopening the file at the same
-            // time; WriteFile itself writes outside it.
+            // time; WriteFile also holds it while writing.
             m.WaitOne();
             try
             {
                 string fn = GetFileName(nome);
 
-                // Only the file's existence is checked, so switching to a different name on the
-                // same day keeps writing to the file already open.
-                if (writer == null || !File.Exists(fn))
+                // The writer is reopened when the file name changes or the file no longer exists.
+                if (writer == null || fn != writerFileName || !File.Exists(fn))
                 {
                     if (writer != null)
                     {
@@ -82,6 +87,7 @@ namespace QuabeLor
                     }
 
                     writer = new StreamWriter(fn, true);
+                    writerFileName = fn;
                     // The header line is also written when an existing file is reopened for
                     // append.
                     writer.WriteLine("Data|Informação");
