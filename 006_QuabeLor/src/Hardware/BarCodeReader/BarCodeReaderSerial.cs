@@ -115,6 +115,7 @@ namespace QuabeLor.Hardware.BarCodeReader
 		{
  			base.Open();
 			if (isOpened) return;
+			while (true)
 			try
 			{
 				if (!IsComConfig) ConfigCom();
@@ -123,12 +124,12 @@ namespace QuabeLor.Hardware.BarCodeReader
 				ClearSerial();
 				Timer1.Enabled = true;
 				isOpened = true;
+				return;
 			}
 			catch (Exception ex)
 			{
-				// Open calls itself again for as long as the handler returns true, with no delay
-				// and no limit.
-				if (RaiseComOpenError(port, ex)) Open();
+				// While the handler returns true the open is retried here, in a loop.
+				if (!RaiseComOpenError(port, ex)) return;
 			}
 		}
 
