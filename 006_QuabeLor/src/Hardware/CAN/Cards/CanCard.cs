@@ -126,11 +126,14 @@ namespace QuabeLor.Hardware.CAN.Cards
                 if (!sendavail) return CanResult.Error();
 
                 sendavail = false;
-                SendCmdNoAns(cmd, data);
-                CanResult res = WaitAnswer(wait);
-
-                sendavail = true;
-                return res;
+                try {
+                    SendCmdNoAns(cmd, data);
+                    CanResult res = WaitAnswer(wait);
+                    return res;
+                }
+                finally {
+                    sendavail = true;
+                }
             }
         }
 
