@@ -283,9 +283,10 @@ namespace QuabeLor.Hardware.CAN.Cards
                         break;
 
                     case CanAnswerTypes.Status:
-                        // Status results are returned directly and never cached, so a repeated
-                        // status frame returns whatever lastResult held before.
-                        return CanResult.FromFrameStatus1(frame);
+                        // Status results are cached like the others, so a repeated status frame
+                        // returns this status.
+                        lastResult = CanResult.FromFrameStatus1(frame);
+                        break;
 
                     case CanAnswerTypes.Access:
                         AccessRequest(frame);
