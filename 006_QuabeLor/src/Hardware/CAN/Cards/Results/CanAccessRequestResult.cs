@@ -187,8 +187,10 @@ namespace QuabeLor.Hardware.CAN.Cards.Results
         {
             get
             {
-                // Decided only from the canteen result; an access-only answer has the default
-                // Outros (0) and so reports true.
+                // An access-only answer is decided from the access result; the others from the
+                // canteen result.
+                if (_tipo == CanCardModes.Acessos)
+                    return _accessResult == AccessResults.Autorizado || _accessResult == AccessResults.EntradasExcedidas;
                 switch (RefeitorioResult)
                 {
                     case RefeitorioResults.Autorizado_OutroPrato:
