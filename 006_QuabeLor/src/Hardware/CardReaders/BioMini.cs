@@ -119,6 +119,7 @@ namespace QuabeLor.Hardware.CardReaders
 						}
 					}
 					catch (Exception) { }
+					finally { readtimeout.Enabled = false; }
 				}
 			}
 		}
