@@ -133,7 +133,7 @@ namespace QuabeLor.Hardware.CardReaders
                 ClearSerial();
                 // When UseEvent is false nothing calls ReadCard automatically; the owner must poll
                 // it.
-                if(UseEvent)sp.DataReceived += new SerialDataReceivedEventHandler(sp_DataReceived);
+                if(UseEvent){ sp.DataReceived -= sp_DataReceived; sp.DataReceived += new SerialDataReceivedEventHandler(sp_DataReceived); }
                 TimerRead.Enabled = UseEvent;
                 isOpened = true;
             }
