@@ -382,13 +382,13 @@ namespace QuabeLor.Hardware.CardReaders
                 if (RC == ResponseCode.Block) FrameLen = 20;
                 if (BufRcvLen >= FrameLen)
                 {
-                    // BufRcv still holds the bytes after the removed frame, so the CSN copy below
-                    // reads the buffer after the shift.
+                    // The CSN is copied before the frame is removed from BufRcv.
+                    // CSN bytes are taken in reverse order from indexes 6 down to 3.
+                    if (FrameLen == 20) for (int i = 0; i < 4; i++) CSN[i] = BufRcv[6 - i];
                     BufRemove(FrameLen);
                     if (FrameLen == 5) ResponseRcv(RC, SC, cntr);
                     if (FrameLen == 10) { ResponseRcv(RC, SC, cntr); }
-                    // CSN bytes are taken in reverse order from indexes 6 down to 3.
-                    if (FrameLen == 20) { for (int i = 0; i < 4; i++) CSN[i] = BufRcv[6 - i]; ResponseRcv(RC, cntr, CSN); }
+                    if (FrameLen == 20) { ResponseRcv(RC, cntr, CSN); }
                 }
             }
         }
