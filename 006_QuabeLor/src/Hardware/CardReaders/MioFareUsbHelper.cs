@@ -124,6 +124,17 @@ namespace QuabeLor.Hardware.CardReaders
 		
 
 		
+		private bool SendReceivePacket(byte[] SendData, uint SendLength, byte[] ReceiveData, ref uint ReceiveLength)
+		{
+			uint writetimeout = 70;
+			uint readtimeout = 70;
+			OpenPipes();
+			bool ok = _MPUSBWrite(myOutPipe, SendData, SendLength, ref SendLength, writetimeout) == 1
+				&& _MPUSBRead(myInPipe, ReceiveData, ReceiveLength, ref ReceiveLength, readtimeout) == 1;
+			ClosePipes();
+			return ok;
+		}
+
 		public int GetDLLVersion()
 		{
 			return _MPUSBGetDLLVersion();
@@ -156,7 +167,7 @@ namespace QuabeLor.Hardware.CardReaders
 			
 			send_buf = System.Text.Encoding.ASCII.GetBytes(Pool4IDs);
 
-			if (SendReceivePacket(send_buf , 3, receive_buf, ReceivedDataLength))
+			if (SendReceivePacket(send_buf , 3, receive_buf, ref ReceivedDataLength))
 			{
 				// Copy data from the receive_buf up to first and String.
 				if (ReceivedDataLength == 12)
@@ -188,7 +199,7 @@ namespace QuabeLor.Hardware.CardReaders
 			send_buf = System.Text.Encoding.ASCII.GetBytes( string.Format(ChangeMode , Moo));
 			
 
-			if (SendReceivePacket(send_buf , 5 , receive_buf , ReceivedDataLength))
+			if (SendReceivePacket(send_buf , (uint)send_buf.Length , receive_buf , ref ReceivedDataLength))
 			{
 				// Copy data from the receive_buf up to first and String.
 				if (ReceivedDataLength == 4)
@@ -274,14 +285,14 @@ namespace QuabeLor.Hardware.CardReaders
 			byte[] receive_buf = new byte[64];
 			
 			int IsCommandSplit = -1; 
-			byte ReceivedDataLength  = 4;
+			uint ReceivedDataLength  = 4;
 			
 			//convert "display mode"  variable to  String 
 			//and use the  String to assign a command to "send_data"  variable 
 			send_buf = System.Text.Encoding.ASCII.GetBytes(string.Format(ChangeDisplayMode , mode));
 			
 			//  Send data to device and receive back *********
-			if (SendReceivePacket(send_buf,4,receive_buf,ReceivedDataLength))
+			if (SendReceivePacket(send_buf,(uint)send_buf.Length,receive_buf,ref ReceivedDataLength))
 			{
 				if (ReceivedDataLength == 4)
 				{
