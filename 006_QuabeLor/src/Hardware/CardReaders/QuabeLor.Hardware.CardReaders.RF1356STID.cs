@@ -12,6 +12,7 @@ namespace QuabeLor.Hardware.CardReaders
     public class RF1356STID : CardReaderSerial
     {
         protected System.Timers.Timer Timer1;
+        private bool polling = false;
         
         public bool ReadOnlySerial = false;
         public byte Protocol = 0X01;
@@ -42,13 +43,21 @@ namespace QuabeLor.Hardware.CardReaders
             base.Open();
             // Polling starts only after the port is open, so ReadCard never writes to a closed
             // port.
-            Timer1.Enabled = true;
+            lock (Timer1)
+            {
+                polling = true;
+                Timer1.Enabled = true;
+            }
         }
 
         public override void Close()
         {
             // The timer is stopped before the port closes so a tick cannot write to a closed port.
-            Timer1.Enabled=false;
+            lock (Timer1)
+            {
+                polling = false;
+                Timer1.Enabled=false;
+            }
             base.Close();
         }
 
@@ -220,7 +229,10 @@ namespace QuabeLor.Hardware.CardReaders
             // The timer is disabled while reading, so a slow read cannot overlap the next tick.
             Timer1.Enabled = false;
             ReadCard();
-            Timer1.Enabled = true;
+            lock (Timer1)
+            {
+                if (polling) Timer1.Enabled = true;
+            }
         }
     }
 }
