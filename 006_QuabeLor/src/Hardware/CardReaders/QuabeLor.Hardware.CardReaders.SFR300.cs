@@ -59,8 +59,14 @@ namespace QuabeLor.Hardware.CardReaders
         {
             // The timer is paused during a scan so scans never overlap.
             pooling.Enabled = false;
-            ReadFinger();
-            pooling.Enabled = true;
+            try
+            {
+                ReadFinger();
+            }
+            finally
+            {
+                pooling.Enabled = true;
+            }
         }
 
         // interroga, se existir caso seja detectado algum dedo ele i le as suas imagens e compara com as existentes
@@ -73,15 +79,17 @@ namespace QuabeLor.Hardware.CardReaders
             {
                 try
                 {
-                    // Arms the abort timer before the scan blocks. It is not disarmed after a
-                    // successful scan, so it can still fire AbortScan up to 2 seconds later.
+                    // Arms the abort timer before the scan blocks and disarms it once the scan
+                    // returns, so it cannot fire AbortScan on a later scan.
                     readtimeout.Enabled = true;
                     array = sfr.ScanTemplate(false, false);
+                    readtimeout.Enabled = false;
                     // Only a return code of 1 raises an event; other codes are dropped silently.
                     if (sfr.ReturnCode == 1) CardGetData(array, sfr.GetLastImage(), GetQualidade(sfr.Quality), sfr.Quality);
                 }
                 catch (Exception error)
                 {
+                    readtimeout.Enabled = false;
                     MioApplicationBase.Log(error);
                 }
 
