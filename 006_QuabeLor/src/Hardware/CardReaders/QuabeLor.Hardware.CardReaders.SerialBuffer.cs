@@ -20,10 +20,13 @@ namespace QuabeLor.Hardware.CardReaders
         {
             int BytesToRead = sp.BytesToRead;
             
-            // len is never checked against 4096, so the buffer must be drained by frame detection
-            // before it fills.
+            // When the buffer fills without being drained by frame detection, its content is
+            // discarded and filling starts again from the beginning.
             for (int i = 0; i<BytesToRead; i++)
+            {
+                if (len == buf.Length) len = 0;
                 buf[len++] = (byte)sp.ReadByte();
+            }
         }
 
         // procura dentro do buf[] a localização de determinado byte
@@ -65,9 +68,10 @@ namespace QuabeLor.Hardware.CardReaders
             FrameFound = !(SOFpos == -1);
             if (FrameFound)
             {
-                // Searches for EOF from the start, not from SOF. If an EOF byte comes before the
-                // SOF, the copy range is reversed and garbage before it is deleted.
-                EOFpos = IndexOf(EOF);
+                // Searches for EOF only after SOF, so an EOF byte before the SOF is ignored.
+                EOFpos = -1;
+                for (int i = SOFpos + 1; i < len && EOFpos < 0; i++)
+                    if (buf[i] == EOF) EOFpos = i;
                 FrameFound = !(EOFpos == -1);
                 if (FrameFound)
                 {
