@@ -47,7 +47,7 @@ namespace QuabeLor.Hardware.CardReaders
             if (valores[4] == "0") return;
 
             // Third field "0" reports card "-1"; any other value reports card "1".
-            if (valores[3] == "0") RaiseCardReaded(new Card("-1")); //penalty
+            if (valores[2] == "0") RaiseCardReaded(new Card("-1")); //penalty
             else RaiseCardReaded(new Card("1")); // code master
 
         }
