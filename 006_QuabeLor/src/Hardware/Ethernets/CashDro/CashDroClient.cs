@@ -28,11 +28,6 @@ namespace QuabeLor.Hardware.Ethernets.CashDro
         {
             try
             {
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
-                {
-                    return (true);
-                };
-
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + _ip + 
                                                                            "/Cashdro3WS/index.php?operation=startOperation&name=" + 
                                                                            _name + "&password=" + 
@@ -43,6 +38,8 @@ namespace QuabeLor.Hardware.Ethernets.CashDro
                                                                            "&parameters={\"amount\":\"" + 
                                                                            amount.ToString() + "\"}");
                 request.Method = "GET";
+                // Only requests to the machine skip the certificate check; other connections keep it.
+                request.ServerCertificateValidationCallback = delegate (object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors) { return (true); };
 
                 Response response = new Response();
 
@@ -82,16 +79,13 @@ namespace QuabeLor.Hardware.Ethernets.CashDro
             try
             {
 
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
-                {
-                    return (true);
-                };
-
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + _ip +
                                                                            "/Cashdro3WS/index.php?operation=acknowledgeOperationId&name=" +
                                                                            _name + "&password=" +
                                                                            _password + "&operationId= " + operationID.ToString());
                 request.Method = "GET";
+                // Only requests to the machine skip the certificate check; other connections keep it.
+                request.ServerCertificateValidationCallback = delegate (object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors) { return (true); };
 
                 Response response = new Response();
 
@@ -130,16 +124,13 @@ namespace QuabeLor.Hardware.Ethernets.CashDro
         {
             try
             {
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
-                {
-                    return (true);
-                };
-
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + _ip +
                                                                            "/Cashdro3WS/index.php?operation=askOperation&name=" +
                                                                            _name + "&password=" +
                                                                            _password + "&operationId= " + operationID.ToString());
                 request.Method = "GET";
+                // Only requests to the machine skip the certificate check; other connections keep it.
+                request.ServerCertificateValidationCallback = delegate (object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors) { return (true); };
 
                 Response response = new Response();
                 JsonSerializer ser = new JsonSerializer();
@@ -179,11 +170,6 @@ namespace QuabeLor.Hardware.Ethernets.CashDro
         {
             try
             {
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
-                {
-                    return (true);
-                };
-
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + _ip +
                                                                            "/Cashdro3WS/index.php?operation=finishOperation&name=" +
                                                                            _name + "&password=" +
@@ -192,6 +178,8 @@ namespace QuabeLor.Hardware.Ethernets.CashDro
                                                                            "&type=" + ((int)type).ToString());
 
                 request.Method = "GET";
+                // Only requests to the machine skip the certificate check; other connections keep it.
+                request.ServerCertificateValidationCallback = delegate (object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors) { return (true); };
 
                 Response response = new Response();
                 JsonSerializer ser = new JsonSerializer();
@@ -230,17 +218,14 @@ namespace QuabeLor.Hardware.Ethernets.CashDro
         {
             try
             {
-                ServicePointManager.ServerCertificateValidationCallback = delegate (object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
-                {
-                    return (true);
-                };
-
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://" + _ip +
                                                                            "/Cashdro3WS/index.php?operation=setOperationImported&name=" +
                                                                            _name + "&password=" +
                                                                            _password + "&operationId= " + 
                                                                            operationID.ToString());
                 request.Method = "GET";
+                // Only requests to the machine skip the certificate check; other connections keep it.
+                request.ServerCertificateValidationCallback = delegate (object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors) { return (true); };
 
                 Response response = new Response();
                 JsonSerializer ser = new JsonSerializer();
