@@ -117,12 +117,16 @@ namespace QuabeLor.Hardware.Ethernets.CashlogyConnector
             CashlogyConnectorClientInitializeResult CCRet;
             lock (CashlogyClientLock)
             {
+                Closing = false;
                 CCRet = new CashlogyConnectorClientInitializeResult(this.IsConnected(), this.IsInitialized());
 
                 if (!CCRet.Connected && NoError)
                 {
                     try
                     {
+                        _sender.Close();
+                        _sender = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                        _sender.SendTimeout = 120000; //120 sec timeout to wait for the notes to be recycled and count
                         _sender.Connect(_IP, _port);
                     }
                     catch (Exception ex)
