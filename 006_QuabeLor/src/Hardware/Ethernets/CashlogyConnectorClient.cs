@@ -131,8 +131,8 @@ namespace QuabeLor.Hardware.Ethernets
                 QuabeLor.Applications.MioApplicationBase.Log("Error Cashlogy Connector | " + CashlogyConnectorCommands.CLOSE.ToString() + " | " + ex.ToString(), System.Diagnostics.EventLogEntryType.Error);
                 return false;
             }
-            // true only when a reply with no error cleared Connected. On a timeout Connected stays
-            // true even though the socket was closed.
+            // true only when Connected was cleared, by a reply with no error or by a timeout that
+            // closed the socket.
             return !Connected;
         }
         
@@ -175,7 +175,8 @@ namespace QuabeLor.Hardware.Ethernets
             // Incremented after every completed wait, including a timeout or an error reply, so
             // each charge uses a fresh operation number.
             OperationNumber++;
-            return true;
+            // A level warning still reports a completed charge.
+            return Connected && (NoError || Error == CashlogyConnectorErrors.WarningLevel);
         }
         #region funções compartilhadas
         private void OnDataRecived(TalvoTorClient Client, string DataReceived)
@@ -207,6 +208,7 @@ namespace QuabeLor.Hardware.Ethernets
             WaitReply = false;
             timerTCP.Enabled = false;
             tcp.Close();
+            Connected = false;
         }
 
         private bool Send(CashlogyConnectorCommands Command, string Amount = "0")
@@ -241,9 +243,8 @@ namespace QuabeLor.Hardware.Ethernets
         {
             string[] Split = DataReceived.Split('#');
             ProcessError(Split[0]);
-            // A reply without a second field throws IndexOutOfRange here, and that escapes
-            // OnDataRecived.
-            string OpStatus = Split[1];
+            // A reply without a second field leaves OpStatus null.
+            string OpStatus = Split.Length > 1 ? Split[1] : null;
         }
         #endregion
         #region funções de recebimento de dinheiro
@@ -251,6 +252,7 @@ namespace QuabeLor.Hardware.Ethernets
         {
             string[] Split = DataReceived.Split('#');
             ProcessError(Split[0]);
+            if (Split.Length < 4) return;
             int NumeroOp = int.Parse(Split[1]);
             int NumeroOperacaoCorrente = int.Parse(Split[2]);
             int ACC = int.Parse(Split[3]);
