@@ -158,12 +158,12 @@ namespace QuabeLor.Hardware.Ethernets
                     // Short pause between opening the socket and sending the first command.
                     Thread.Sleep(500);
                     
+                    bool rr = DoWaitForReply("r", 15000);
                     bool b = SendData("#R1*");
 
-                    if (!b) return false;
+                    if (!b) { WaitForReply.Enabled = false; return false; }
                     Debug.WriteLine("New Vending Connect ok ");
 
-                    bool rr = DoWaitForReply("r", 15000);
                     Debug.WriteLine("New Vending Connect ok fim ");
                     return rr;
                 }
@@ -242,19 +242,21 @@ namespace QuabeLor.Hardware.Ethernets
 
                 if (_listaprodutos != null && _listaprodutos.Count > 0)
                 {
+                    Reply = "l";
+                    DoWaitForReply(Reply);
                     // Each product code is padded to 3 digits: [5, 42] gives "005042". Codes above
                     // 999 keep all their digits and lengthen the frame.
                     ret = SendData("#L" + String.Format("{0:00000}", _valor) + GetAsStr(_listaprodutos) + "*");
-                    Reply = "l";
                 }
                 else
                 {
-                    ret = SendData("#B" + String.Format("{0:00000}", _valor) + "*");
                     Reply = "b";
+                    DoWaitForReply(Reply);
+                    ret = SendData("#B" + String.Format("{0:00000}", _valor) + "*");
                 }
 
-                if (ret)
-                    ret &= DoWaitForReply(Reply);
+                if (!ret)
+                    WaitForReply.Enabled = false;
                 return ret;
             }
             else
@@ -281,9 +283,9 @@ namespace QuabeLor.Hardware.Ethernets
             // Clearing the balance stops WaitForReply_Elapsed from resending a session after a
             // cancel.
             SaldoCartao = 0;
+            DoWaitForReply("e");
             bool ret = SendData("#E1*");
-            if (!ret) return false;
-            ret = DoWaitForReply("e");
+            if (!ret) WaitForReply.Enabled = false;
             return ret;
         }
 
@@ -416,6 +418,7 @@ namespace QuabeLor.Hardware.Ethernets
                             // more.
                             case "x": // Aguarda por seccao
                                 {
+                                    WaitForReply.Enabled = false;
                                     ReplyToWait = "";
                                     PrecoProducto = 0;
                                     ItemProducto = 0;
