@@ -99,7 +99,10 @@ namespace QuabeLor.Hardware.Ethernets
             // values run 0 to 255 before wrapping.
             uint ret = (uint)sn++;
             if (ret > 255)
+            {
                 ret = 0;
+                sn = 1;
+            }
             if (sn > 255)
                 sn = 0;
 
@@ -254,9 +257,12 @@ namespace QuabeLor.Hardware.Ethernets
         {
             // Dispose stops the timer and disconnects; Connect then builds a new client and
             // restarts pinging.
-            this.Dispose();
-            Thread.Sleep(1000);
-            this.Connect();
+            lock (ClientLock)
+            {
+                this.Dispose();
+                Thread.Sleep(1000);
+                this.Connect();
+            }
         }
         #endregion
         #region client eventos privados
