@@ -1017,8 +1017,9 @@ namespace QuabeLor.Hardware.MXS
                                         CanAccessRequest.Tipos.Mxs_K,
                                         CanCardModes.Acessos,
                                         _pontoID);
-                // With no OnAccessMXSReq handler this is null, and ToFrameMxs4K throws on it.
+                // With no OnAccessMXSReq handler this is null, and no answer is sent.
                 CanAccessRequestResult result = EventAccessMXSReq(rq);
+                if (result == null) return;
                 string cmd = "";
                 var data = result.ToFrameMxs4K(ref cmd);
                 // The data is hex-encoded and padded with ten zeros at the end.
