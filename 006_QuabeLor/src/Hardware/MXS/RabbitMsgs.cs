@@ -60,9 +60,9 @@ namespace QuabeLor.Hardware.MXS
 
         private int GetTimeout()
         {
-            // A negative timeout becomes a 1 ms interval, and the elapsed handler then skips
+            // A timeout of zero or less becomes a 1 ms interval, and the elapsed handler then skips
             // raising the error because _timeout is not above zero.
-            if (_timeout < 0) return 1;
+            if (_timeout <= 0) return 1;
             return _timeout;
         }
 
@@ -119,9 +119,9 @@ namespace QuabeLor.Hardware.MXS
             {
                 RabbitMsg m = new RabbitMsg(_parent, NextIndex, msg, cmd);
                 list.Add(m);
-                if (list.Count >= 1 && !TimerTimeOut.Enabled) mxsMsg = list[0]; //mensagem atual eh a primeira mensagem da lista
+                if (list.Count >= 1 && !TimerTimeOut.Enabled) { mxsMsg = list[0]; TimerTimeOut.Enabled = true; } //mensagem atual eh a primeira mensagem da lista
             }
-            // Sent outside the lock; the timer is enabled inside SendMsg.
+            // Sent outside the lock; the timer is enabled under the lock before sending.
             if (mxsMsg != null) SendMsg(mxsMsg);
         }
 
