@@ -41,7 +41,7 @@ namespace QuabeLor.Hardware.MXS
                 ContinueRecover();
             }
 
-            if (RecoverState == 2)
+            else if (RecoverState == 2)
             {
                 _Parent.BeginReset();
             }
