@@ -80,17 +80,19 @@ namespace QuabeLor.Hardware.Moedeiros
 
         }
         /// <summary>
-        /// If the open fails and an OnOpenCommError handler returns true, Open is called again,
-        /// which retries until the handler returns false.
+        /// If the open fails and an OnOpenCommError handler returns true, the open is retried here,
+        /// in a loop, until it succeeds or the handler returns false; Open then goes on once.
         /// </summary>
         private void OpenSP()
         {
-            try { sp.Open(); }
-            catch (Exception ex)
+            while (true)
             {
-                if (this.RaiseComOpenError(this.port, ex))
-                    this.Open();
-
+                try { sp.Open(); return; }
+                catch (Exception ex)
+                {
+                    if (!this.RaiseComOpenError(this.port, ex))
+                        return;
+                }
             }
         }
 
