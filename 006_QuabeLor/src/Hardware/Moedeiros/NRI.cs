@@ -55,10 +55,9 @@ namespace QuabeLor.Hardware.Moedeiros
                 AcceptManual = true;
                 AcceptStarting();
                 InitTimeOut(2000);
-                // The loop only waits while the state is RejectStarting, which AcceptStarting
-                // never sets, so in practice it exits at once and Activo depends on whether '$'
-                // had already come back.
-                while (State == MoedeiroState.RejectStarting && NotTimeOut)
+                // The loop waits while the state is AcceptStarting, until '$' comes back or the
+                // timeout expires.
+                while (State == MoedeiroState.AcceptStarting && NotTimeOut)
                     Application.DoEvents();
 
                 DisposeTimeOut();
