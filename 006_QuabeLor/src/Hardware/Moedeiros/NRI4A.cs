@@ -79,7 +79,7 @@ namespace QuabeLor.Hardware.Moedeiros
 
         #region Closing
         Timer timerClosing;
-        bool InClosing = false;
+        volatile bool InClosing = false;
         private void Closing()
         {
             this.TimerClosingInit();
@@ -87,7 +87,7 @@ namespace QuabeLor.Hardware.Moedeiros
             this.timerClosing.Enabled = true;
             this.InClosing = true;
             while (this.InClosing)
-            { }
+            { System.Threading.Thread.Sleep(100); }
         }
         private void TimerClosingInit()
         {
