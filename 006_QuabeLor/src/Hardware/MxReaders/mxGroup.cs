@@ -29,7 +29,7 @@ namespace QuabeLor.Hardware.MxReaders
         public long id { get; set; }
         public string name { get; set; }
         /// <summary>
-        /// Sends this single group to the AddAll endpoint as one object rather than an array.
+        /// Sends this single group to the AddAll endpoint as a one-element array.
         /// </summary>
         public bool Add()
         {
@@ -40,7 +40,7 @@ namespace QuabeLor.Hardware.MxReaders
                 request.Timeout = 30000;
                 request.Method = "PUT";
                 Stream streamWriter = request.GetRequestStream();
-                string objJsonString = JsonConvert.SerializeObject(this);
+                string objJsonString = JsonConvert.SerializeObject(new List<mxGroup> { this }, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 byte[] data = encoding.GetBytes(objJsonString);
                 streamWriter.Write(data, 0, data.Length);
@@ -55,7 +55,8 @@ namespace QuabeLor.Hardware.MxReaders
 
                 using (var resp = new StreamReader(httpResponse.GetResponseStream(), true))
                 {
-                    ret = JsonConvert.DeserializeObject<bool>(resp.ReadToEnd());
+                    List<bool> results = JsonConvert.DeserializeObject<List<bool>>(resp.ReadToEnd());
+                    ret = results != null && results.Count > 0 && results.TrueForAll(r => r);
                 }
 
                 return ret;
@@ -144,7 +145,7 @@ namespace QuabeLor.Hardware.MxReaders
                 request.Timeout = 30000;
                 request.Method = "POST";
                 Stream streamWriter = request.GetRequestStream();
-                string objJsonString = JsonConvert.SerializeObject(this);
+                string objJsonString = JsonConvert.SerializeObject(this, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 byte[] data = encoding.GetBytes(objJsonString);
                 streamWriter.Write(data, 0, data.Length);
@@ -183,7 +184,7 @@ namespace QuabeLor.Hardware.MxReaders
                 request.Timeout = 30000;
                 request.Method = "PUT";
                 Stream streamWriter = request.GetRequestStream();
-                string objJsonString = JsonConvert.SerializeObject(this);
+                string objJsonString = JsonConvert.SerializeObject(this, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 byte[] data = encoding.GetBytes(objJsonString);
                 streamWriter.Write(data, 0, data.Length);
