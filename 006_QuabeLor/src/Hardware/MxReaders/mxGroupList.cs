@@ -40,7 +40,7 @@ namespace QuabeLor.Hardware.MxReaders
                 request.Timeout = 30000;
                 request.Method = "PUT";
                 Stream streamWriter = request.GetRequestStream();
-                string objJsonString = JsonConvert.SerializeObject(this);
+                string objJsonString = JsonConvert.SerializeObject(this, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 byte[] data = encoding.GetBytes(objJsonString);
                 streamWriter.Write(data, 0, data.Length);
@@ -122,7 +122,7 @@ namespace QuabeLor.Hardware.MxReaders
                 request.Timeout = 30000;
                 request.Method = "POST";
                 Stream streamWriter = request.GetRequestStream();
-                string objJsonString = JsonConvert.SerializeObject(this);
+                string objJsonString = JsonConvert.SerializeObject(this, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 byte[] data = encoding.GetBytes(objJsonString);
                 streamWriter.Write(data, 0, data.Length);
@@ -164,7 +164,7 @@ namespace QuabeLor.Hardware.MxReaders
                 request.Timeout = 30000;
                 request.Method = "PUT";
                 Stream streamWriter = request.GetRequestStream();
-                string objJsonString = JsonConvert.SerializeObject(this);
+                string objJsonString = JsonConvert.SerializeObject(this, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 byte[] data = encoding.GetBytes(objJsonString);
                 streamWriter.Write(data, 0, data.Length);
