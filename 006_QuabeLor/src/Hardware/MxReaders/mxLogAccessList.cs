@@ -92,8 +92,7 @@ namespace QuabeLor.Hardware.MxReaders
             return ret;
         }
         /// <summary>
-        /// The page counter is never put in this URL, so every pass asks for the same range; a
-        /// range with 1000 or more records keeps repeating the same request.
+        /// Pages through the records the reader lists for this period, page numbers starting at 0.
         /// </summary>
         public static mxLogAccessList GetListByPeriodo(string ip, string chave, DateTime datai, DateTime dataf)
         {
@@ -106,7 +105,7 @@ namespace QuabeLor.Hardware.MxReaders
                 {
                     // Both dates go through MioConv.DataToMXReader to match the format the reader
                     // expects in the path.
-                    WebRequest request = WebRequest.CreateDefault(new Uri("http://" + ip + "/rest/index.php/logaccess/ListByPeriodo/" + MioConv.DataToMXReader(datai) + "/" + MioConv.DataToMXReader(dataf) + "/?mxsSeckey=" + chave));
+                    WebRequest request = WebRequest.CreateDefault(new Uri("http://" + ip + "/rest/index.php/logaccess/ListByPeriodo/" + MioConv.DataToMXReader(datai) + "/" + MioConv.DataToMXReader(dataf) + "/" + page.ToString() + "?mxsSeckey=" + chave));
                     request.Timeout = 30000;
                     request.Method = "GET";
                     WebResponse response = ((HttpWebRequest)request).GetResponse();
