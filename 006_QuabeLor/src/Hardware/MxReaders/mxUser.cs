@@ -16,8 +16,8 @@ namespace QuabeLor.Hardware.MxReaders
     public class mxUser
     {
         /// <summary>
-        /// Only the two-argument constructor sets these; instance methods on objects from the empty
-        /// constructor or from deserialization have no address or key.
+        /// Set by the two-argument constructor, GetByID and GetByCard; instance methods on objects
+        /// from the empty constructor or from other deserialization have no address or key.
         /// </summary>
         private string _ip;
         private string _chave;
@@ -61,6 +61,11 @@ namespace QuabeLor.Hardware.MxReaders
                 {
                     ret = JsonConvert.DeserializeObject<mxUser>(reader.ReadToEnd());
                 }
+                if (ret != null)
+                {
+                    ret._ip = ip;
+                    ret._chave = chave;
+                }
                 return ret;
             }
             catch (Exception ex)
@@ -92,6 +97,11 @@ namespace QuabeLor.Hardware.MxReaders
                 using (TextReader reader = new StreamReader(httpResponse.GetResponseStream(), true))
                 {
                     ret = JsonConvert.DeserializeObject<mxUser>(reader.ReadToEnd());
+                }
+                if (ret != null)
+                {
+                    ret._ip = ip;
+                    ret._chave = chave;
                 }
                 return ret;
             }
