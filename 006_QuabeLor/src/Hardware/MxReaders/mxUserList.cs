@@ -85,7 +85,7 @@ namespace QuabeLor.Hardware.MxReaders
                 request.Method = "PUT";
 
                 Stream dataStream = request.GetRequestStream();
-                string json = JsonConvert.SerializeObject(this);
+                string json = JsonConvert.SerializeObject(this, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 Byte[] postBytes = encoding.GetBytes(json);
 
@@ -172,7 +172,7 @@ namespace QuabeLor.Hardware.MxReaders
                 request.Method = "POST";
 
                 Stream dataStream = request.GetRequestStream();
-                string json = JsonConvert.SerializeObject(this);
+                string json = JsonConvert.SerializeObject(this, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 Byte[] postBytes = encoding.GetBytes(json);
 
@@ -216,7 +216,7 @@ namespace QuabeLor.Hardware.MxReaders
                 request.Method = "PUT";
 
                 Stream dataStream = request.GetRequestStream();
-                string json = JsonConvert.SerializeObject(this);
+                string json = JsonConvert.SerializeObject(this, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 Byte[] postBytes = encoding.GetBytes(json);
 
