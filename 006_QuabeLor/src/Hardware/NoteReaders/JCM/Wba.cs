@@ -54,6 +54,7 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
         /// a frame exchange short.
         /// </summary>
         private bool _inPooling = false;
+        private volatile bool _stopped = false;
 
         private ResponseJCM _lastResp;
         private States _state;
@@ -95,6 +96,7 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
             // OpenStart tries the short path first: configure directly when the device already
             // reports Initializing or DisableInhibit.
             _state = States.OpenStart;
+            _stopped = false;
             timerPooling.Enabled = true;
         }
 
@@ -111,10 +113,11 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
                 Thread.Sleep(100);
                 _timeout++;
             }
-            // Disable sends its frames while the port is still open and before polling stops.
-            Disable();
+            // Polling stops first, then Disable sends its frames while the port is still open.
+            _stopped = true;
             if (timerPooling != null)
                 timerPooling.Enabled = false;
+            Disable();
             base.Close();
             _mutex.ReleaseMutex();
         }
@@ -278,12 +281,15 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
         private void timerPooling_Elapsed(object sender, ElapsedEventArgs e)
         {
             // The timer is stopped during the work so ticks cannot overlap when replies are slow,
-            // then restarted.
+            // then restarted unless Close has stopped polling.
+            if (_stopped)
+                return;
             timerPooling.Enabled = false;
             _inPooling = true;
             PoolingAnalizer();
             _inPooling = false;
-            timerPooling.Enabled = true;
+            if (!_stopped)
+                timerPooling.Enabled = true;
         }
 
         /// <summary>
@@ -451,8 +457,8 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
                     break;
 
                 case States.Accepting2:
-                    // Stack1 is sent only once per note. If its reply is not ACK, later ticks just
-                    // keep checking the stored reply and do not resend.
+                    // Stack1 is sent once per tick until its reply is ACK; a reply that is not ACK
+                    // lets the next tick send it again.
                     if (!StackSended)
                     {
                         s = SendStack1();
@@ -460,6 +466,7 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
                         StackSended = true;
                     }
                     if (lastResp.Frame.Result == AcceptorResult.Results.ACK) _state = States.Accepting3;
+                    else StackSended = false;
                     break;
 
                 case States.Accepting3:
@@ -471,6 +478,7 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
                         RaiseNoteReaded(_lastBill);
                         _state = States.Accepting4;
                     }
+                    else if (lastResp.Frame.Result == AcceptorResult.Results.Idling || lastResp.Frame.Result == AcceptorResult.Results.Rejecting) _state = States.Ok;
                     break;
 
                 case States.Accepting4:
@@ -529,6 +537,11 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
                 return false;
 
             int end = buffer[1];
+            if (end == 0)
+            {
+                buffer = buffer.Substring(1);
+                return DetectFrame();
+            }
             // Waits for more bytes until the full declared length has arrived. Example: length
             // byte 6 needs 6 characters in the buffer.
             if(buffer.Length < end)
