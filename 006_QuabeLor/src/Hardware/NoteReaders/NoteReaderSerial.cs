@@ -65,10 +65,11 @@ namespace QuabeLor.Hardware.NoteReaders
             if (active)
                 return;
 
-            // An open failure with no retrying handler is swallowed, yet active is still set to
-            // true.
+            // If the port cannot be opened, the reader stays inactive; a retrying handler reopens
+            // it itself.
             if (!(sp.IsOpen))
-                OpenSP();
+                if (!OpenSP())
+                    return;
 
             active = true;
 
@@ -101,11 +102,12 @@ namespace QuabeLor.Hardware.NoteReaders
         protected virtual void ConfigSerialPort()
         { }
 
-        private void OpenSP()
+        private bool OpenSP()
         {
             try
             {
                 sp.Open();
+                return true;
             }
             catch (Exception ex)
             {
@@ -113,6 +115,7 @@ namespace QuabeLor.Hardware.NoteReaders
                 // no limit.
                 if (RaiseComOpenError(port, ex))
                     Open();
+                return false;
             }
         }
         protected bool RaiseComOpenError(string port, Exception ex)
