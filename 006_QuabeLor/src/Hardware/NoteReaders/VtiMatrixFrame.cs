@@ -99,15 +99,15 @@ namespace QuabeLor.Hardware.NoteReaders
 
         public bool Note5
         {
-            get { return Note == 1; }
+            get { return Note == 5; }
         }
         public bool Note10
         {
-            get { return Note == 2; }
+            get { return Note == 10; }
         }
         public bool Note20
         {
-            get { return Note == 3; }
+            get { return Note == 20; }
         }
         public bool NoteUnknown
         {
