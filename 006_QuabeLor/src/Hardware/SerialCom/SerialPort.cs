@@ -264,7 +264,12 @@ namespace QuabeLor.Hardware.SerialCom
         public void Read(byte[] buf, int offset, int len)
         {
             if (offset >= 0 && len > 0)
-                sp.Read(buf, offset, len);
+                while (len > 0)
+                {
+                    int n = sp.Read(buf, offset, len);
+                    offset += n;
+                    len -= n;
+                }
         }
 
         /// <summary>
