@@ -83,7 +83,10 @@ namespace QuabeLor.Hardware.SerialCom
         private void TimerReadInit()
         {
             if (timerRead != null)
+            {
+                timerRead.Enabled = true;
                 return;
+            }
             // Polls every 50 ms; the timer runs on the thread pool, so reads happen off the UI
             // thread.
             timerRead = new Timer(50);
@@ -129,24 +132,27 @@ namespace QuabeLor.Hardware.SerialCom
             if (!_active)
                 return;
 
-            int len = sp.BytesToRead;
-            // Drains until no bytes remain, raising OnRead once per chunk; the return value of
-            // OnRead is ignored.
-            while (len > 0)
+            try
             {
-                byte[] bb = new byte[len];
+                int len = sp.BytesToRead;
+                // Drains until no bytes remain, raising OnRead once per chunk; the return value of
+                // OnRead is ignored.
+                while (len > 0)
+                {
+                    byte[] bb = new byte[len];
 
-                sp.Read(bb, 0, len);
+                    sp.Read(bb, 0, len);
 
-                this.Debug(bb, len);
+                    this.Debug(bb, len);
 
-                RaiseOnRead(bb, len);
-                len = sp.BytesToRead;
+                    RaiseOnRead(bb, len);
+                    len = sp.BytesToRead;
+                }
             }
-
-
-
-            timerRead.Enabled = _active;
+            finally
+            {
+                timerRead.Enabled = _active;
+            }
         }
 
         public delegate bool EventOnRead(byte[] buf, int len);
