@@ -79,6 +79,7 @@ namespace QuabeLor.Hardware.Vending
             readBuffer = "";
             sendBuf = new List<Message>();
             waitAns = false;
+            waitReset = false;
             Debug("TCP Open");
             tcp.Open();
             BeginReset();
@@ -111,7 +112,8 @@ namespace QuabeLor.Hardware.Vending
                 AnsTimeOut.Enabled = false;
             vsm.Reset();
             readBuffer = "";
-            sendBuf = new List<Message>();
+            lock (sendLock)
+                sendBuf = new List<Message>();
             waitAns = false;
 
             Debug("TCP Reconnect");
@@ -370,7 +372,8 @@ namespace QuabeLor.Hardware.Vending
                 return;
 
             pingTimeout.Enabled = false;
-            timerReset.Enabled = false;
+            if (!waitReset)
+                timerReset.Enabled = false;
 
             if (AnsTimeOut != null)
                 AnsTimeOut.Enabled = false;
@@ -428,13 +431,19 @@ namespace QuabeLor.Hardware.Vending
                 mutexDetect.WaitOne();
                 int idx = IndexOfSOF(readBuffer);
                 if (idx == -1)
+                {
+                    mutexDetect.ReleaseMutex();
                     return false;
+                }
 
                 readBuffer = readBuffer.Substring(idx);
 
                 int eof = IndexOfEOF(readBuffer);
                 if (eof == -1)
+                {
+                    mutexDetect.ReleaseMutex();
                     return false;
+                }
 
                 // The substring skips the two "##" characters; the buffer then resumes after "**".
                 String frm = readBuffer.Substring(2, eof - 2);
@@ -504,6 +513,7 @@ namespace QuabeLor.Hardware.Vending
         #region Envio
 
         List<Message> sendBuf;
+        readonly object sendLock = new object();
         Message lastMessage;
 
         /// <summary>
@@ -512,7 +522,7 @@ namespace QuabeLor.Hardware.Vending
         /// </summary>
         bool TrySend()
         {
-            lock (sendBuf)
+            lock (sendLock)
             {
                 try
                 {
@@ -564,7 +574,8 @@ namespace QuabeLor.Hardware.Vending
             Message cmd = default(Message);
             cmd.Cmd = Message;
             cmd.Wait = Wait;
-            sendBuf.Add(cmd);
+            lock (sendLock)
+                sendBuf.Add(cmd);
         }
 
         private void SendReset()
