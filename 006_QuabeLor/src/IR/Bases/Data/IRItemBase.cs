@@ -149,14 +149,16 @@ namespace IR.Bases.Data
         {
             get
             {
-                // -1 means the table has no key; the getter then returns null, while the setter
-                // has no such guard and would index -1.
+                // -1 means the table has no key; the getter then returns null, and the setter
+                // discards the value.
                 if (TableInfo.KeyIndex == -1) return null;
 
                 return FieldValues[TableInfo.KeyIndex];
             }
             set
             {
+                if (TableInfo.KeyIndex == -1) return;
+
                 FieldValues[TableInfo.KeyIndex] = value;
             }
         }
