@@ -220,8 +220,8 @@ namespace QuabeLor
 
         /// <summary>
         /// Insertion sort of file paths by header date, then by serial within a date; each
-        /// comparison reopens both files. A file without a valid header has an empty date, and
-        /// comparing it with a dated file throws in Substring.
+        /// comparison reopens both files. A file without a valid header has an empty date and
+        /// is placed before dated files.
         /// </summary>
         public static string[] OrderByDataSerie(string[] dados)
         {
@@ -267,7 +267,7 @@ namespace QuabeLor
                         }
                         else
                         {
-                            if (new DateTime(MioConv.ToInt(dataatual.Substring(0, 4)), MioConv.ToInt(dataatual.Substring(4, 2)), MioConv.ToInt(dataatual.Substring(6, 2))) < new DateTime(MioConv.ToInt(dataficheiro.Substring(0, 4)), MioConv.ToInt(dataficheiro.Substring(4, 2)), MioConv.ToInt(dataficheiro.Substring(6, 2))))
+                            if (dataatual.Length == 0 || (dataficheiro.Length != 0 && new DateTime(MioConv.ToInt(dataatual.Substring(0, 4)), MioConv.ToInt(dataatual.Substring(4, 2)), MioConv.ToInt(dataatual.Substring(6, 2))) < new DateTime(MioConv.ToInt(dataficheiro.Substring(0, 4)), MioConv.ToInt(dataficheiro.Substring(4, 2)), MioConv.ToInt(dataficheiro.Substring(6, 2)))))
                             {
                                 for (int l = i; l > j; l--)
                                 {
