@@ -7,16 +7,16 @@ namespace QuabeLor
     {
         public static int Percentage(int current, int max)
         {
-            if (current > max) return 100;
+            if (current >= max) return 100;
 
-            // max of 0 with current 0 gives NaN cast to int; a negative current gives a negative
+            // A negative current gives a negative
             // percentage.
             return (int)(((double)current/(double)max)*100.0);
         }
 
         public static int Percentage(long current, long max)
         {
-            if (current > max) return 100;
+            if (current >= max) return 100;
 
             return (int)(((double)current / (double)max) * 100.0);
         }
