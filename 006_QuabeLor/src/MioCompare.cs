@@ -339,7 +339,7 @@ namespace QuabeLor
 
             for (int r = 0; r < d1.Rank; r++)
             {
-                if ( d1.GetLength(r) != d2.GetLength(r) ) return(false);
+                if ( d2.GetLength(r) < iTam ) iTam = d2.GetLength(r);
 
                 if ( d1.GetLength(r) < iTam ) iTam = d1.GetLength(r);
                 
