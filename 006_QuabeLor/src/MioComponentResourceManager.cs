@@ -28,18 +28,23 @@ namespace QuabeLor
         /// <returns>The reaquested resource otherwise null</returns>
         public override object GetObject(string name, System.Globalization.CultureInfo ci)
         {
-            // The cache key is only the name, and the culture is not part of it. The first value
-            // fetched for a name, including null, is returned for every later culture and for
-            // every resource manager that shares MioResourceManager.Cache.
+            // The cache key combines this manager's base name, the culture and the resource name,
+            // so each manager and culture keeps its own cached value in MioResourceManager.Cache.
             object value;
-            if ( !MioResourceManager.Cache.TryGetValue(name, out value) )
+            string key = CacheKey(name, ci);
+            if ( !MioResourceManager.Cache.TryGetValue(key, out value) )
             {
                 // Only a cache miss reaches the base lookup, and the result is stored before it is
                 // returned.
                 value = base.GetObject(name, ci);
-                MioResourceManager.Cache.Add(name, value);
+                MioResourceManager.Cache.Add(key, value);
             }
             return value;
+        }
+
+        private string CacheKey(string name, CultureInfo ci)
+        {
+            return BaseName + "|" + (ci ?? CultureInfo.CurrentUICulture).Name + "|" + name;
         }
 
         /// <summary>
@@ -50,12 +55,13 @@ namespace QuabeLor
         public override object GetObject(string name)
         {
             object value;
-            if ( !MioResourceManager.Cache.TryGetValue(name, out value) )
+            string key = CacheKey(name, CultureInfo.CurrentCulture);
+            if ( !MioResourceManager.Cache.TryGetValue(key, out value) )
             {
-                // Uses the current culture for the lookup, but the value is cached under the same
-                // name-only key as the overload above.
+                // Uses the current culture for the lookup, and the value is cached under the same
+                // kind of key as the overload above.
                 value = base.GetObject(name, CultureInfo.CurrentCulture);
-                MioResourceManager.Cache.Add(name, value);
+                MioResourceManager.Cache.Add(key, value);
             }
             return value;
         }
