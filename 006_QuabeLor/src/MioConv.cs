@@ -201,9 +201,11 @@ namespace QuabeLor
 
         public static string ToStr(double value, int decinalPalces)
         {
-            string real = "#" + RegionalSettings.SelectedLanguage.Settings.DecimalSymbol + "0" + 
-                RegionalSettings.SelectedLanguage.Settings.GroupSymbol + "".PadRight(decinalPalces, '0');
-            return value.ToString(real);
+            string real = "#,0." + "".PadRight(decinalPalces, '0');
+            System.Globalization.NumberFormatInfo nfi = (System.Globalization.NumberFormatInfo)System.Globalization.NumberFormatInfo.InvariantInfo.Clone();
+            nfi.NumberDecimalSeparator = RegionalSettings.SelectedLanguage.Settings.DecimalSymbol;
+            nfi.NumberGroupSeparator = RegionalSettings.SelectedLanguage.Settings.GroupSymbol;
+            return value.ToString(real, nfi);
         }
 
         public static string DateToLongStr(DateTime dt)
@@ -254,7 +256,7 @@ namespace QuabeLor
             if (sp.Length > 1)
             {
                 string[] tsp = sp[1].Split(':');
-                return new DateTime(ToInt(a), ToInt(m), ToInt(d), ToInt(tsp[0]), ToInt(tsp[1]), ToInt(tsp[2]));
+                return new DateTime(ToInt(a), ToInt(m), ToInt(d), ToInt(tsp[0]), ToInt(tsp[1]), tsp.Length > 2 ? ToInt(tsp[2]) : 0);
             }
             else
                 return new DateTime(ToInt(a), ToInt(m), ToInt(d));
@@ -354,7 +356,7 @@ namespace QuabeLor
                 return "";
             if (mes > 12)
                 return "";
-            if (RegionalSettings.SelectedLanguage.Settings.DateMonths.Length <= mes)
+            if (RegionalSettings.SelectedLanguage.Settings.DateMonths.Length < mes)
                 return "";
             return RegionalSettings.SelectedLanguage.Settings.DateMonths[mes - 1];
         }
@@ -612,6 +614,11 @@ namespace QuabeLor
             string unt, dmt, real;
             unidades = (long)Math.Truncate(value);
             decimais_ret = (int)Math.Ceiling((value * casasdecimais) - (unidades * casasdecimais));
+            if (decimais_ret >= casasdecimais)
+            {
+                unidades++;
+                decimais_ret -= (int)casasdecimais;
+            }
 
             unt = unidades.ToString();
             if (unt.Length > 12) unt = unt.Insert(unt.Length - 12, RegionalSettings.SelectedLanguage.Settings.GroupSymbol);
@@ -903,7 +910,7 @@ namespace QuabeLor
             }
             else
                 str3 = valor.Substring(index + 1, conta);
-            decimal d = decimal.Parse(valor.Substring(0, index)) + a0;
+            decimal d = decimal.Parse(valor.Substring(0, index)) + (value < 0 ? -a0 : a0);
             str2 = a + d.ToString() + valor.Substring(index, 1) + str3;
             return decimal.Parse(str2.Replace("--", "-"));
         }
@@ -1213,7 +1220,7 @@ namespace QuabeLor
             {
                 if (yearshort)
                 {
-                    return new DateTime(int.Parse(p.Substring(0, 2)),
+                    return new DateTime(System.Globalization.CultureInfo.CurrentCulture.Calendar.ToFourDigitYear(int.Parse(p.Substring(0, 2))),
                 int.Parse(p.Substring(2, 2)),
                 int.Parse(p.Substring(4, 2)),
                 int.Parse(p.Substring(6, 2)),
