@@ -20,11 +20,13 @@ namespace QuabeLor
         public override object GetObject(string name, CultureInfo ci)
         {
             Object obj;
+            CultureInfo culture = ci ?? CultureInfo.CurrentCulture;
+            string key = BaseName + "|" + culture.Name + "|" + name;
 
-            if(!Cache.TryGetValue(name,out obj))
+            if(!Cache.TryGetValue(key,out obj))
             {
-                obj = base.GetObject(name, ci ?? CultureInfo.CurrentCulture);
-                Cache.Add(name, obj);
+                obj = base.GetObject(name, culture);
+                Cache.Add(key, obj);
             }
 
              return obj;
@@ -33,11 +35,13 @@ namespace QuabeLor
         public override object GetObject(string name)
         {
             Object obj;
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            string key = BaseName + "|" + culture.Name + "|" + name;
 
-            if (!Cache.TryGetValue(name, out obj))
+            if (!Cache.TryGetValue(key, out obj))
             {
-                obj = base.GetObject(name, CultureInfo.CurrentCulture);
-                Cache.Add(name, obj);
+                obj = base.GetObject(name, culture);
+                Cache.Add(key, obj);
             }
 
             return obj;
