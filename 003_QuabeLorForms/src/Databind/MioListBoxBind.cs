@@ -54,7 +54,8 @@ namespace QuabeLor.Forms.Databind {
             if (this._dataSource == null) return;
 
             this.property = this._dataSource.GetType().GetProperty(this._propertyName);
-            // A missing property name gives null here and this line throws before the null check.
+            // A missing property name gives null here, and the list box is then left unbound.
+            if (this.property == null) return;
             this.ReturnType = property.PropertyType;
             if (this.ReturnType != typeof(long) && this.ReturnType != typeof(System.Int32))
                 this.property = null;
