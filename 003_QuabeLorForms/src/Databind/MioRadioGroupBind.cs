@@ -42,7 +42,7 @@ namespace QuabeLor.Forms.Databind {
             this.property = this._dataSource.GetType().GetProperty(this._propertyName);
             // Only an Int32 property is bound; each radio button's Value is the number it stands
             // for.
-            if (this.property.PropertyType != typeof(Int32))
+            if (this.property != null && this.property.PropertyType != typeof(Int32))
                 this.property = null;
 
 
