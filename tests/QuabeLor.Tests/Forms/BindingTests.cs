@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using QuabeLor.Forms.Data;
 using QuabeLor.Forms.NewForms.CommonControls;
 using Xunit;
 
@@ -53,6 +55,20 @@ namespace QuabeLor.Tests.Forms
                 cb.SelectedIndex = 0;
                 Assert.Equal(1L, p.refEscola);
             }
+        }
+
+        /// <summary>
+        /// A grid's "show only found records" filter (SortableBindingList.Find) keeps the matches of the grid's own
+        /// list, though another grid's list of the same item type was loaded before it.
+        /// </summary>
+        [Fact]
+        public void TheFoundRecordsFilterKeepsTheMatchesOfItsOwnList()
+        {
+            var outraLista = new SortableBindingList<object>(new List<object> { new Pessoa { Nome = "Ana" }, new Pessoa { Nome = "Rui" } });
+            var lista = new SortableBindingList<object>(new List<object> { new Pessoa { Nome = "Rita" }, new Pessoa { Nome = "Luis" } });
+            lista.Find("Nome", "ri");
+            Assert.Equal(new[] { "Rita" }, lista.Cast<Pessoa>().Select(p => p.Nome));
+            Assert.Equal(2, outraLista.Count);
         }
     }
 }
