@@ -247,7 +247,7 @@ namespace QuabeLor.Applications.Hard
         public bool PreFilterMessage(ref Message m)
         {
             // Se Passou Muito Tempo Desde o inicio de uma Etiqueta.
-            int readValue = m.WParam.ToInt32();
+            int readValue = unchecked((int)m.WParam.ToInt64());
 
             // If a capture has stayed open too long, all state is reset and the key passes
             // through.
