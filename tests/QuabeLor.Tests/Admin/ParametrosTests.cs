@@ -85,6 +85,26 @@ namespace QuabeLor.Tests.Admin
             finally { gravado.Purge(); }
         }
 
+        /// <summary>A value kept for another application (on every posto) is not read by this program.</summary>
+        [Fact]
+        public void ValorDeOutraAplicacaoNaoELidoPorEsta()
+        {
+            QuabeLor.Tests.Data.TestApp.Start();
+            var lidos = new Sige3Parameters();
+            lidos.Load();
+            int antes = lidos.Gestor.HorarioInicio;
+            long app = Sige3AppBase.Info.Application == null ? 0 : Sige3AppBase.Info.Application.ID;
+            var gravado = new ConfigParam(Sige3AppBase.Database) { Chave = "Sige3Parameters.Gestor.HorarioInicio", Valor = (antes + 7).ToString(), refApp = app + 1000 };
+            Assert.True(gravado.Insert() > 0);
+            try
+            {
+                lidos = new Sige3Parameters();
+                lidos.Load();
+                Assert.Equal(antes, lidos.Gestor.HorarioInicio);
+            }
+            finally { gravado.Purge(); }
+        }
+
         /// <summary>J302: Scheduler tasks (a task's parameters open in the configuration, only those its process names).</summary>
         [Fact]
         public void J302_TarefaAbreOsSeusParametros()
