@@ -40,5 +40,20 @@ namespace QuabeLor.Tests.Autocarros
             Assert.True(lido.Select(periodo.ID));
             Assert.Equal(BusVendaResult.Results.PeriodoInactivo, lido.GetBusiness().CanBuyPeriodo(new DateTime(2026, 9, 1)).Result);
         }
+
+        /// <summary>A pass on sale whose product has no sale restrictions may be bought.</summary>
+        [Fact]
+        public void PassWithoutRestrictionsMayBeBought()
+        {
+            TestApp.Start();
+            var passe = new QuabeLor.Business.Produtos.Produto(Sige3AppBase.Database)
+            {
+                Codigo = "B" + Guid.NewGuid().ToString("N").Substring(0, 8), Descricao = "Passe",
+                Tipo = QuabeLor.Business.Produtos.ProdutoTipos.Bus_Passe, PodeVender = true
+            };
+            Assert.True(passe.Insert() > 0);
+            try { Assert.True(passe.GetBusiness().CanBuyBilhete(null, DateTime.Today, 1).IsOk()); }
+            finally { passe.Purge(); }
+        }
     }
 }
