@@ -123,6 +123,7 @@ namespace QuabeLor.Hardware.CardReaders
             base.Open();
             if (isOpened) return;
             
+            while (true)
             try
             {
                 if (!IsComConfig) ConfigCom();
@@ -136,12 +137,12 @@ namespace QuabeLor.Hardware.CardReaders
                 if(UseEvent){ sp.DataReceived -= sp_DataReceived; sp.DataReceived += new SerialDataReceivedEventHandler(sp_DataReceived); }
                 TimerRead.Enabled = UseEvent;
                 isOpened = true;
+                return;
             }
             catch (Exception e)
             {
-                // Retries recursively for as long as RaiseComOpenError returns true, so that
-                // handler decides when to stop.
-                if (RaiseComOpenError(port, e)) Open();
+                // While the handler returns true the open is retried here, in a loop.
+                if (!RaiseComOpenError(port, e)) return;
             }
         }
 
