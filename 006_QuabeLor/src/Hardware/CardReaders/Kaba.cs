@@ -41,15 +41,18 @@ namespace QuabeLor.Hardware.CardReaders
         {
             if (sp.IsOpen) return;
 
+            while (true)
             try
             {
                 this.Debug("OPEN");
                 sp.Open();
                 AskForCard();
+                return;
             }
             catch (Exception ex)
             {
-                if (RaiseComOpenError(sp.PortName, ex)) Open();
+                // While the handler returns true the open is retried here, in a loop.
+                if (!RaiseComOpenError(sp.PortName, ex)) return;
             }
         }
 
