@@ -137,7 +137,7 @@ namespace QuabeLor.Hardware.BarCodeReader
 		{
 			base.Close();
 			if (!isOpened) return;
-			isOpened = false;
+			lock (Timer1) isOpened = false;
 			try
 			{
 				Timer1.Enabled = false;
@@ -151,13 +151,14 @@ namespace QuabeLor.Hardware.BarCodeReader
 
 
 		/// <summary>
-		/// The timer is stopped during the read so a slow read can't overlap with the next tick.
+		/// The timer is stopped during the read so a slow read can't overlap with the next tick;
+		/// it restarts only while the reader is still open.
 		/// </summary>
 		private void Timer1_Elapsed(object sender, ElapsedEventArgs e)
 		{
 			Timer1.Enabled = false;
 			ReadCard();
-			Timer1.Enabled = true;
+			lock (Timer1) if (isOpened) Timer1.Enabled = true;
 		}
 
 		public virtual void ReadCard()
