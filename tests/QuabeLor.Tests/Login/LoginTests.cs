@@ -213,6 +213,34 @@ namespace QuabeLor.Tests.Login
             }
         }
 
+        /// <summary>J175: noise longer than the posto's RF reader's buffer (4096 bytes) before a card: the reader goes on
+        /// and reads that card, once, with no empty read before it.</summary>
+        [Fact]
+        [Trait("Rede", "Serie")]
+        public void PostosReaderReadsTheCardAfterNoiseLongerThanItsBuffer()
+        {
+            using (var leitor = new QuabeLor.Stubs.Leitor.LeitorRF())
+            {
+                var rf = new QuabeLor.Hardware.CardReaders.RF2(leitor.Porta, false);
+                var lidos = new System.Collections.Concurrent.BlockingCollection<string>();
+                rf.OnCardReaded += c => lidos.Add(c.Serial);
+                rf.Open();
+                try
+                {
+                    leitor.Passar(new string('0', 5000));
+                    leitor.Passar("CARTAO0001");
+                    string lido;
+                    Assert.True(lidos.TryTake(out lido, 10000));
+                    Assert.Equal("CARTAO0001", lido);
+                    Assert.False(lidos.TryTake(out lido, 500));
+                }
+                finally
+                {
+                    rf.Close();
+                }
+            }
+        }
+
         /// <summary>J060/J175: a posto's reader on a port that does not open (MioApplicationBase.CommError) asks Retry/Cancel;
         /// Cancel goes on without the reader (the device code's Open gets false) and does not stop the Gestor.</summary>
         [Fact]
