@@ -128,13 +128,13 @@ namespace QuabeLor.Hardware.Ethernets
 
         /// <summary>
         /// Frame sequence numbers wrap in 0..0xFF. Starting from sn = -1 the call returns 0 and
-        /// leaves sn at 1 on the next call; at sn = 0xFF it returns 0xFF and resets sn to 0.
+        /// leaves sn at 1, so the next call returns 1; at sn = 0xFF it returns 0xFF and resets sn to 0.
         /// </summary>
         public uint GetNextSN()
         {
             // The post-increment is not atomic, but every caller in this class holds ClientLock.
             uint res = (uint)sn++;
-            if (res > 0xff) res = 0;
+            if (res > 0xff) { res = 0; sn = 1; }
             if (sn > 0xff) sn = 0;
             return res;
         }
