@@ -65,8 +65,8 @@ namespace QuabeLor.Hardware.NoteReaders
             if (active)
                 return;
 
-            // If the port cannot be opened, the reader stays inactive; a retrying handler reopens
-            // it itself.
+            // If the port cannot be opened and the handler does not retry, the reader stays
+            // inactive.
             if (!(sp.IsOpen))
                 if (!OpenSP())
                     return;
@@ -104,18 +104,19 @@ namespace QuabeLor.Hardware.NoteReaders
 
         private bool OpenSP()
         {
-            try
+            while (true)
             {
-                sp.Open();
-                return true;
-            }
-            catch (Exception ex)
-            {
-                // Returning true from the handler calls Open again, which retries recursively with
-                // no limit.
-                if (RaiseComOpenError(port, ex))
-                    Open();
-                return false;
+                try
+                {
+                    sp.Open();
+                    return true;
+                }
+                catch (Exception ex)
+                {
+                    // While the handler returns true the open is retried here, in a loop.
+                    if (!RaiseComOpenError(port, ex))
+                        return false;
+                }
             }
         }
         protected bool RaiseComOpenError(string port, Exception ex)
