@@ -215,6 +215,7 @@ namespace QuabeLor.Hardware.SerialCom
         /// </summary>
         public void Open()
         {
+        while (true)
         try
             {
                 if (_active)
@@ -222,15 +223,14 @@ namespace QuabeLor.Hardware.SerialCom
 
                 sp.Open();
                 _active = true;
+                return;
             }
             catch (Exception ex)
             {
                 _active = false;
-                // If a handler returns true the open is retried recursively with no limit, so a
-                // handler that always returns true on a port that never opens recurses until the
-                // stack overflows.
-                if (RaiseComOpenError(Port, ex))
-                    Open();
+                // While a handler returns true the open is retried here, in a loop.
+                if (!RaiseComOpenError(Port, ex))
+                    return;
                    
             }
         }
