@@ -156,9 +156,7 @@ namespace QuabeLor.Hardware.MxReaders
                 request.Method = "POST";
 
                 Stream dataStream = request.GetRequestStream();
-                string json = JsonConvert.SerializeObject(this);
-                // ASCIIEncoding turns non-ASCII characters in name or card into '?', so such names
-                // are stored altered.
+                string json = JsonConvert.SerializeObject(this, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 Byte[] postBytes = encoding.GetBytes(json);
 
@@ -202,7 +200,7 @@ namespace QuabeLor.Hardware.MxReaders
                 request.Method = "PUT";
 
                 Stream dataStream = request.GetRequestStream();
-                string json = JsonConvert.SerializeObject(this);
+                string json = JsonConvert.SerializeObject(this, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 Byte[] postBytes = encoding.GetBytes(json);
 
@@ -230,8 +228,7 @@ namespace QuabeLor.Hardware.MxReaders
         }
 
         /// <summary>
-        /// Sends a single holder object to the AddAll endpoint, which mxUserList.AddAll also uses
-        /// with a JSON array; the reader's single boolean is the result.
+        /// Sends this single holder to the AddAll endpoint as a one-element array.
         /// </summary>
         public bool Add()
         {
@@ -243,7 +240,7 @@ namespace QuabeLor.Hardware.MxReaders
                 request.Method = "PUT";
 
                 Stream dataStream = request.GetRequestStream();
-                string json = JsonConvert.SerializeObject(this);
+                string json = JsonConvert.SerializeObject(new List<mxUser> { this }, new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeNonAscii });
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 Byte[] postBytes = encoding.GetBytes(json);
 
@@ -259,7 +256,8 @@ namespace QuabeLor.Hardware.MxReaders
                     return false;
                 using (TextReader reader = new StreamReader(httpResponse.GetResponseStream(), true))
                 {
-                    ret = JsonConvert.DeserializeObject<bool>(reader.ReadToEnd());
+                    List<bool> results = JsonConvert.DeserializeObject<List<bool>>(reader.ReadToEnd());
+                    ret = results != null && results.Count > 0 && results.TrueForAll(r => r);
                 }
                 return ret;
             }
