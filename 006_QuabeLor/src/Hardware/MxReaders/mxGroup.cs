@@ -91,6 +91,11 @@ namespace QuabeLor.Hardware.MxReaders
                 {
                     ret = JsonConvert.DeserializeObject<mxGroup>(resp.ReadToEnd());
                 }
+                if (ret != null)
+                {
+                    ret._ip = ip;
+                    ret._chave = chave;
+                }
                 return ret;
             }
             catch (Exception er)
