@@ -57,6 +57,11 @@ namespace QuabeLor.Hardware.MxReaders
                 {
                     period = JsonConvert.DeserializeObject<mxAccessPeriod>(tr.ReadToEnd());
                 }
+                if (period != null)
+                {
+                    period._ip = ip;
+                    period._chave = chave;
+                }
                 return period;
             }
             catch (Exception ex)
