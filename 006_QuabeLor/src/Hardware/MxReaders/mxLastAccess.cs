@@ -62,6 +62,11 @@ namespace QuabeLor.Hardware.MxReaders
                     // JSON null or an empty body deserializes to null, which is returned as is.
                     ret = JsonConvert.DeserializeObject<mxLastAccess>(reader.ReadToEnd());
                 }
+                if (ret != null)
+                {
+                    ret._ip = ip;
+                    ret._chave = chave;
+                }
                 return ret;
             }
             catch (Exception ex)
