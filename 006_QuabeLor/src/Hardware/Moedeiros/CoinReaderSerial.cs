@@ -38,8 +38,10 @@ namespace QuabeLor.Hardware.Moedeiros
             if (this.active) return;
             if (!this.sp.IsOpen)
                 this.OpenSP();
-            // The reader is marked active even if opening the port failed and no retry succeeded;
-            // Write checks sp.IsOpen as well for that reason.
+            // If the port could not be opened and the handler does not retry, the reader stays
+            // inactive.
+            if (!this.sp.IsOpen)
+                return;
             this.active = true;
             base.Open();
         }
