@@ -1020,6 +1020,8 @@ namespace QuabeLor.DataAcess.Database
             }
             set
             {
+                if (TableInfo.KeyIndex == -1) return;
+
                 FieldValues[TableInfo.KeyIndex] = value;
             }
         }
