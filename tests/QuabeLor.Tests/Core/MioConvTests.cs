@@ -33,6 +33,18 @@ namespace QuabeLor.Tests.Core
         }
 
         [Fact]
+        public void AnAmountThatRoundsUpToTheNextUnitCarriesIntoIt()
+        {
+            Assert.Equal("2,00", MioConv.ToStr(1.999m, -1, false, ","));
+        }
+
+        [Fact]
+        public void ADateWhoseTimeHasNoSecondsIsRead()
+        {
+            Assert.Equal(new DateTime(2024, 3, 5, 8, 30, 0), MioConv.ToDate("05/03/2024 08:30", "/", "dmy"));
+        }
+
+        [Fact]
         public void SqlDatesAreYearMonthDay()
         {
             Assert.Equal("20240229", MioConv.DateToStrSQL(new DateTime(2024, 2, 29)));
