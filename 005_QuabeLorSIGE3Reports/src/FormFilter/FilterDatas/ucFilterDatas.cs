@@ -646,8 +646,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
             pMesAnoFixo.Visible = false;
 
             DataLimitsTipo = DataLimitsTipos.Diário;
-            DataDe = new DateTime(Sige3AppBase.Now.Year, Sige3AppBase.Now.Month, Sige3AppBase.Now.Day, 0, 0, 0);
-            DataA = new DateTime(Sige3AppBase.Now.Year, Sige3AppBase.Now.Month, Sige3AppBase.Now.Day, 23, 59, 59);
+            dtData_ValueChanged(null, null);
             UpdateDataLimitsInfo();
         }
 
