@@ -239,11 +239,7 @@ namespace QuabeLor.SIGE3.Reports
                 // printer's first listed size. This requires the printer to report at least one
                 // paper size.
                 _selectedPrinterSettings = PD.PrinterSettings;
-                _selectedPrinterSettings.DefaultPageSettings.PaperSize.RawKind =
-                        (int)System.Drawing.Printing.PaperKind.Custom;
-
-                _selectedPrinterSettings.DefaultPageSettings.PaperSize.Width = _selectedPrinterSettings.PaperSizes[0].Width;
-                _selectedPrinterSettings.DefaultPageSettings.PaperSize.Height = _selectedPrinterSettings.PaperSizes[0].Height;
+                _selectedPrinterSettings.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize(System.Drawing.Printing.PaperKind.Custom.ToString(), _selectedPrinterSettings.PaperSizes[0].Width, _selectedPrinterSettings.PaperSizes[0].Height);
             }
         }
 
