@@ -212,7 +212,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Imagens
         }
         private bool EditTest()
         {
-            return (GetDesignImagem() != null && grid.SelectedRows.Count == 1);
+            return (GetDesignImagem() != null && grid.SelectedRows.Count == 1 && FilterD != null);
         }
 
         /// <summary>
