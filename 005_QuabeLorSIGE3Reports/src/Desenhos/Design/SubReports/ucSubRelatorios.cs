@@ -201,7 +201,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports
         private bool EditTest()
         {
             // Edit needs exactly one selected row, while Delete accepts several.
-            return (GetRelatorio() != null && grid.SelectedRows.Count == 1);
+            return (GetRelatorio() != null && grid.SelectedRows.Count == 1 && FilterD != null);
         }
 
         protected override void Delete(object sender, object tag)
