@@ -197,7 +197,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Dados
             frmCaixaDado.Update(ref d, ref opcoes, _Relatorio, param);
             UpdateRow(d);
         }
-        bool EditTest() { return GetCaixaDado() != null && grid.SelectedRows.Count == 1; }
+        bool EditTest() { return GetCaixaDado() != null && grid.SelectedRows.Count == 1 && FilterD != null; }
 
         protected override void Delete(object sender, object tag)
         {
