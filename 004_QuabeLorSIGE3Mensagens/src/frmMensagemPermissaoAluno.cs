@@ -52,7 +52,10 @@ namespace QuabeLor.SIGE3.Mensagens
             // The record is written before the dialog opens and is removed again on cancel.
             form.Val.InsertTemp();
             if (form.ShowDialog() != DialogResult.OK)
-                if (form.Val.Delete()) return null;
+            {
+                form.Val.Delete();
+                return null;
+            }
             // Reset deleted to None before Update so the record written by InsertTemp is kept as a
             // normal one.
             form.Val.deleted = Deleteds.None;
