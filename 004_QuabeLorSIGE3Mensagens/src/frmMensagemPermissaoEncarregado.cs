@@ -53,7 +53,10 @@ namespace QuabeLor.SIGE3.Mensagens
             // cancels.
             form.Val.InsertTemp();
             if (form.ShowDialog() != DialogResult.OK)
-                if (form.Val.Delete()) return null;
+            {
+                form.Val.Delete();
+                return null;
+            }
             // Reset deleted to None before Update so the record written by InsertTemp is kept as a
             // normal one.
             form.Val.deleted = Deleteds.None;
