@@ -90,8 +90,10 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.Dados
             form.ucCaixaDado1.SetFiltros(param);
 
             if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK)
-                if (form.CaixaDado.Delete())
-                    return null;
+            {
+                form.CaixaDado.Delete();
+                return null;
+            }
 
             form.CaixaDado.deleted = 0;
 
