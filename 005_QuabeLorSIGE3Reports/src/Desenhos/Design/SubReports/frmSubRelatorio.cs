@@ -75,10 +75,13 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports
             form = new frmSubRelatorio();
             form.ucSubRelatorio1.SetRelatorioDesenho(r, d);
 
-            // Delete is only tried when the dialog was not confirmed. Null is returned only when
-            // that delete reports success.
-            if (form.ShowDialog() != DialogResult.OK && form.Relatorio.Delete())
+            // When the dialog was not confirmed, the temporary record is deleted and null is
+            // returned.
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.Relatorio.Delete();
                 return null;
+            }
 
             // Clears the deleted flag before saving. The drawing then takes the sub-report's ID
             // and TipoLocal.
