@@ -64,7 +64,11 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Chaves
             form.ucTabelaChave1.SetGrupo(r);
             form.ucTabelaChave1.SetFiltros(param);
             //Show Form
-            if (form.ShowDialog() != DialogResult.OK && form.Campo.Delete()) return null;
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.Campo.Delete();
+                return null;
+            }
             //Return Values 
             form.Campo.deleted = 0;
             form.Campo.Update();
