@@ -58,10 +58,13 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Listas {
             form.Campo.InsertTemp();
             form.ucTabelaCampo1.SetGrupo(r);
             form.ucTabelaCampo1.SetFiltros(param);
-            // Delete runs only when the dialog was not confirmed, and null is returned only if
-            // that delete succeeds.
-            if ((form.ShowDialog() != DialogResult.OK) && form.Campo.Delete())
+            // When the dialog was not confirmed, the temporary record is deleted and null is
+            // returned.
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.Campo.Delete();
                 return null;
+            }
             form.Campo.deleted = Deleteds.None;
             form.Campo.Update();
             form.FonteCampo.Update();
