@@ -68,7 +68,10 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Ordenacao
 
       // Verificar se o utilizador confirmou
       if (form.ShowDialog() != DialogResult.OK)
-        if (form.Val.Delete()) return null;   // Anular a inserçao do objecto automaticamente criado! 
+      {
+        form.Val.Delete();   // Anular a inserçao do objecto automaticamente criado! 
+        return null;
+      }
 
       // Confirmar a inserção da registo
       form.Val.deleted = QuabeLor.Data.Deleteds.NotDeleted;
