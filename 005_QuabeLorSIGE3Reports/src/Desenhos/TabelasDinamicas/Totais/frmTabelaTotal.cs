@@ -59,13 +59,16 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Totais
         {
             form = new frmTabelaTotal();
             // A temporary record is stored before the dialog opens, so the editor works on a saved
-            // total. If the dialog is not confirmed and the delete succeeds, null is returned.
+            // total. If the dialog is not confirmed, it is deleted and null is returned.
             form.Total.InsertTemp();
 
             form.ucTabelaTotal1.SetGrupo(r);
            
-            if (form.ShowDialog() != DialogResult.OK && form.Total.Delete())
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.Total.Delete();
                 return null;
+            }
 
             // Clears the deleted mark so the temporary record is saved as a normal total. The
             // total is saved before its source.
