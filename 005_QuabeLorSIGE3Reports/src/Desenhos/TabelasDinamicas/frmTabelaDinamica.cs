@@ -62,8 +62,8 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas
 
             if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
-                if (form.Grupo.Delete())
-                    return null;
+                form.Grupo.Delete();
+                return null;
             }
 
             // Only after OK is the group made active and given the report's next level.
