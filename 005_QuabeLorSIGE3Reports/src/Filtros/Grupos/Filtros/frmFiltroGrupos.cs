@@ -52,7 +52,7 @@ namespace QuabeLor.SIGE3.Reports.Filtros.Grupos.Filtros
         #region CRUD
         /// <summary>
         /// Returns null for a null group. A temporary record is created first and linked to the
-        /// group by ID. If the dialog is not accepted and Delete succeeds, the result is null.
+        /// group by ID. If the dialog is not accepted, it is deleted and the result is null.
         /// Otherwise the record is marked Normal and saved.
         /// </summary>
         public static QuabeLor.Business.Relatorios.Filters.FiltroGrupos Insert(FiltroGrupo fg)
@@ -64,8 +64,11 @@ namespace QuabeLor.SIGE3.Reports.Filtros.Grupos.Filtros
             form.FiltroGrupos.InsertTemp();            
             form.FiltroGrupos.refFiltroGrupo = fg.ID;            
 
-            if ((form.ShowDialog() != DialogResult.OK) && form.FiltroGrupos.Delete())
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.FiltroGrupos.Delete();
                 return null;
+            }
 
             form.FiltroGrupos.deleted = QuabeLor.Data.Deleteds.Normal;
             form.FiltroGrupos.Update();
