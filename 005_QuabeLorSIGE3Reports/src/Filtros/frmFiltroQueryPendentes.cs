@@ -70,11 +70,12 @@ namespace QuabeLor.SIGE3.Reports.Filtros
             // control works on a saved record.
             form.Query.InsertTemp();
 
-            // On cancel the temporary record is deleted, and null is returned when that deletion
-            // succeeds.
+            // On cancel the temporary record is deleted and null is returned.
             if (form.ShowDialog() != DialogResult.OK)
-                if (form.Query.Delete())
-                    return null;
+            {
+                form.Query.Delete();
+                return null;
+            }
 
             // The record is marked Visible and saved only after the dialog ends in OK.
             form.Query.deleted = Deleteds.Visible;
