@@ -44,8 +44,10 @@ namespace QuabeLor.SIGE3.Reports.FiltrosGrupo
 			form.Val.refRelatorio = r.ID ;
 
 			if (form.ShowDialog() != DialogResult.OK)
-				if (form.Val.Delete())
-					return null;
+			{
+				form.Val.Delete();
+				return null;
+			}
 
 			// Clearing deleted and saving keeps the record that InsertTemp stored.
 			form.Val.deleted = 0;
