@@ -47,8 +47,11 @@ namespace QuabeLor.SIGE3.Reports.Querys
 
 
             // A cancelled dialog removes the temporary record and returns null.
-            if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK && form.Query.Delete())
+            if (form.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            {
+                form.Query.Delete();
                 return null;
+            }
 
             form.Query.deleted = QuabeLor.Data.Deleteds.NotDeleted;
             form.Query.Update();
