@@ -40,8 +40,11 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.FiltrosExtra {
 
         form.Val.refRelatorio = r.ID;
 
-        if (form.ShowDialog() != DialogResult.OK && form.Val.Delete()) 
-			return null;
+        if (form.ShowDialog() != DialogResult.OK)
+        {
+            form.Val.Delete();
+            return null;
+        }
 
         // Clears the deleted flag so the record becomes live when saved.
         form.Val.deleted = Deleteds.Nao;
