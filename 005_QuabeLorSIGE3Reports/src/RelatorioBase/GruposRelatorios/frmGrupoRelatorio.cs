@@ -55,10 +55,14 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.GruposRelatorios
         {
             form = new frmGrupoRelatorio();
             // A temporary record is stored before the dialog opens. On anything but OK it is
-            // deleted, and null is returned when that delete succeeds.
+            // deleted and null is returned.
             form.GrupoRelatorio.InsertTemp();
 
-            if (!(form.ShowDialog() == DialogResult.OK)) if (form.GrupoRelatorio.Delete()) return null;
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.GrupoRelatorio.Delete();
+                return null;
+            }
 
             // deleted is set back to 0 before the final Update.
             form.GrupoRelatorio.deleted = 0;
