@@ -54,10 +54,13 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.RelatoriosExtra
             // A temporary record is created before the dialog opens and linked to the report.
             form.Val.InsertTemp();
             form.Val.refRelatorio = r.ID;
-            // Returns null only when the dialog is cancelled and the temporary record is deleted.
-            // Otherwise the record is marked not deleted and saved.
-            if (form.ShowDialog() != DialogResult.OK && form.Val.Delete())
+            // A cancelled dialog deletes the temporary record and returns null. Otherwise the
+            // record is marked not deleted and saved.
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.Val.Delete();
                 return null;
+            }
 
             form.Val.deleted = Deleteds.NotDeleted;
             form.Val.Update();
