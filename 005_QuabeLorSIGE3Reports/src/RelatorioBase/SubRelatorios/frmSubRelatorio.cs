@@ -62,10 +62,14 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.SubRelatorios
 		{
 			form = new frmSubRelatorio();
 			// The record is inserted as temporary before the dialog opens. If the dialog is
-			// cancelled and the record is deleted, null is returned.
+			// cancelled, the record is deleted and null is returned.
 			form.Relatorio.InsertTemp();
 			form.ucSubRelatorio1.SetRelatorioPai(rpai);
-			if (form.ShowDialog() != DialogResult.OK && form.Relatorio.Delete()) return null;
+			if (form.ShowDialog() != DialogResult.OK)
+			{
+				form.Relatorio.Delete();
+				return null;
+			}
 
 			// Clearing the deleted mark makes the temporary record permanent. It also takes the
 			// parent's group, so rpai must not be null.
