@@ -50,9 +50,13 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase
             form.Relatorio.InsertTemp();
             form.ucRelatorio1.SetGrupoRelatorio(gr);
 
-            // Delete runs only when the dialog is not OK. Null is returned only if deleting the
-            // temporary record succeeds; otherwise the record is marked not deleted and saved.
-            if (form.ShowDialog() != DialogResult.OK && form.Relatorio.Delete()) return null;
+            // When the dialog is not OK, the temporary record is deleted and null is returned;
+            // otherwise the record is marked not deleted and saved.
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.Relatorio.Delete();
+                return null;
+            }
 
             form.Relatorio.deleted = Data.Deleteds.No;
             form.Relatorio.Update();
