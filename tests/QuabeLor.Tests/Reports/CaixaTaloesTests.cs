@@ -16,7 +16,7 @@ namespace QuabeLor.Tests.Reports
     [Collection("Sem paralelo")]
     public class CaixaTaloesTests
     {
-        /// <summary>J034: the no-change slip of the cash machine owes what was paid in, less the total, plus what was paid out.</summary>
+        /// <summary>J034: the no-change slip of the cash machine owes what was paid in, less the total, less what was already paid out.</summary>
         [Fact]
         public void NoChangeSlipOwesTheDifference()
         {
@@ -41,7 +41,7 @@ namespace QuabeLor.Tests.Reports
             Assert.Contains("Troco não disponível", textos);
             Assert.Contains(nome, textos);
             Assert.Contains("77", textos);
-            Assert.Contains((12.5m).ToString("0.##") + " €", textos);
+            Assert.Contains((2.5m).ToString("0.##") + " €", textos);
         }
 
         /// <summary>J029: the withdrawal slip of a cash closing names its workstation, operator and safe bag.</summary>
