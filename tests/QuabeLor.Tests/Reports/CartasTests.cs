@@ -48,6 +48,21 @@ namespace QuabeLor.Tests.Reports
             Assert.DoesNotContain("generator", texto);
         }
 
+        /// <summary>J054: a control word the letter does not know (\cf1) is skipped: the text before it stays and the word
+        /// itself is not printed.</summary>
+        [Fact]
+        public void AnUnknownControlWordKeepsTheTextAroundIt()
+        {
+            Taloes.Preparar();
+            var carta = new PICarta(Sige3AppBase.Database) { Nome = "Carta", Assunto = "Assunto", Texto = @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\viewkind4\uc1\pard\f0\fs20 Caro encarregado, \cf1 informamos que foi aceite.\par" + "\r\n}\r\n" };
+            var impressora = A4.ParaFicheiro("J054cf");
+            new rptCartas(carta, new PIUtilizador(Sige3AppBase.Database) { Nome = "Aluno", Pai = "Pai" }, PIDestinatario.Pai).print(new ReportSettings(impressora, false));
+            string texto = A4.Texto(impressora);
+            Assert.Contains("Caro encarregado", texto);
+            Assert.Contains("informamos", texto);
+            Assert.DoesNotContain("cf1", texto);
+        }
+
         /// <summary>
         /// J054: a letter made from a PDF (rptCartasPDF, as frmImprimirCarta prints a letter with a Ficheiro) is stamped
         /// with the pupil's address and handed to Ghostscript (gsdll32.dll, Debian's libgs), which renders it (with the
