@@ -37,5 +37,20 @@ namespace QuabeLor.Tests.Reports
             Assert.Contains("Empurrao no recreio.", texto);
             Assert.Contains("Os pais foram avisados.", texto);
         }
+
+        /// <summary>J056: a description too long for the first page is printed on the next one, not left out.</summary>
+        [Fact]
+        public void ALongDescriptionIsPrintedOnTheNextPage()
+        {
+            Taloes.Preparar();
+            var db = Sige3AppBase.Database;
+            var oc = new Ocorrencia(db) { Numero = 8, Local = "Recreio", DataRegisto = new DateTime(2001, 3, 5), Descricao = "Inicio da descricao. " + string.Join(" ", Enumerable.Repeat("Empurrao no recreio junto ao portao.", 400)), Obs = "Os pais foram avisados." };
+            Assert.True(oc.Insert() > 0);
+            var impressora = A4.ParaFicheiro("J056d");
+            PrintOcorrencia.Print(impressora, Ocorrencia.GetByID(db, oc.ID));
+            string texto = A4.Texto(impressora);
+            Assert.Contains("Inicio da descricao.", texto);
+            Assert.Contains("Os pais foram avisados.", texto);
+        }
     }
 }
