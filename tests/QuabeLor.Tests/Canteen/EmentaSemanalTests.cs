@@ -52,6 +52,8 @@ namespace QuabeLor.Tests.Canteen
             Assert.Equal("", refeicao[0].AlergenicoSopaSimplificado);
             Assert.Equal("530 kcal", refeicao[0].TotalCalorias);
             Assert.Empty(new TEmentaRefeitorio(new DatePeriod(segunda, segunda.AddDays(6)), new RefeitorioList(db) { outra }));
+            // a period that ends on the Monday it starts on still holds that week
+            Assert.Equal(cantina.ID, Assert.Single(new TEmentaRefeitorio(new DatePeriod(segunda, segunda), filtro)).ID);
         }
     }
 }
