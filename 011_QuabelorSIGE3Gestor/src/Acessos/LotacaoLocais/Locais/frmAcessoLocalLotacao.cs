@@ -48,10 +48,13 @@ namespace QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais.Locais
             // The record is written to the database before the dialog opens.
             form.AcessoLocalLotacao.InsertTemp();
 
-            // Null is returned only when the dialog is not confirmed and the temporary record is
-            // deleted. In every other case the record is kept and returned.
-            if (form.ShowDialog() != DialogResult.OK && form.AcessoLocalLotacao.Delete())
+            // When the dialog is not confirmed, the temporary record is deleted and null is
+            // returned. Otherwise the record is kept and returned.
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.AcessoLocalLotacao.Delete();
                 return null;
+            }
 
             // Clearing the deleted flag and saving is what keeps the record after this point.
             form.AcessoLocalLotacao.deleted = 0;
@@ -68,8 +71,11 @@ namespace QuabeLor.SIGE3.Gestor.Acessos.LotacaoLocais.Locais
             // Links the new location to the group capacity before the user edits it.
             form.AcessoLocalLotacao.AcessoLotacao = ALGU;
 
-            if (form.ShowDialog() != DialogResult.OK && form.AcessoLocalLotacao.Delete())
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.AcessoLocalLotacao.Delete();
                 return null;
+            }
 
             form.AcessoLocalLotacao.deleted = 0;
             form.AcessoLocalLotacao.Update();
