@@ -48,8 +48,11 @@ namespace QuabeLor.SIGE3.Gestor.Config.Locais.Zonas
             // The record is written before the dialog opens, so it already exists while it is
             // edited. An insert that is not confirmed deletes it again.
             form.AcessoZona.InsertTemp();
-            if (form.ShowDialog() != DialogResult.OK && form.AcessoZona.Delete())
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.AcessoZona.Delete();
                 return null;
+            }
 
             // After confirmation the record is marked enabled and saved a second time.
             form.AcessoZona.deleted = QuabeLor.Data.Deleteds.Enabled;
