@@ -46,8 +46,9 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes.Configuracoes
             form = new frmPIVagas();
 
             form.Val.InsertTemp();
-            if (form.ShowDialog() != DialogResult.OK && form.Val.Delete())
+            if (form.ShowDialog() != DialogResult.OK)
             {
+                form.Val.Delete();
                 return null;
             }
 
