@@ -47,10 +47,11 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes.Configuracoes
         {
             form = new frmPISerie();
             form.Val.InsertTemp();
-            // Delete runs only when the dialog was not confirmed. If it fails, the method falls
-            // through and saves and returns the record.
-            if ((form.ShowDialog() != DialogResult.OK) && (form.Val.Delete()))
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.Val.Delete();
                 return null;
+            }
             else
             {
                 form.Val.deleted = Deleteds.No;
