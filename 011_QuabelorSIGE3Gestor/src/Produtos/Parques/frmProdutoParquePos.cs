@@ -67,8 +67,8 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Parques
 
 
         /// <summary>
-        /// A temporary record is created before the dialog opens. If the dialog is not accepted and
-        /// that record is deleted, null is returned. Otherwise the record is marked as not deleted
+        /// A temporary record is created before the dialog opens. If the dialog is not accepted,
+        /// that record is deleted and null is returned. Otherwise the record is marked as not deleted
         /// and saved.
         /// </summary>
         public static ProdutoParquePos Insert(Produto prod)
@@ -79,8 +79,11 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Parques
             // Links the rule to the product by its ID, in addition to handing the product to the
             // user control.
             form.ProdutoParquePos.refProduto = prod.ProdutoID;
-            if (form.ShowDialog() != DialogResult.OK && form.ProdutoParquePos.Delete())
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.ProdutoParquePos.Delete();
                 return null;
+            }
             form.ProdutoParquePos.deleted = Deleteds.NotDeleted;
             form.ProdutoParquePos.Update();
             return form.ProdutoParquePos;            
