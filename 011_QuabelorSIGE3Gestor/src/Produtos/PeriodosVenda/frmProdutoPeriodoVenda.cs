@@ -64,7 +64,11 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.PeriodosVenda
             form = new frmProdutoPeriodoVenda();
             form.ProdutoPeriodo.InsertTemp();
             form.ProdutoPeriodo.refProduto = produto.ID;
-            if (form.ShowDialog() != DialogResult.OK && form.ProdutoPeriodo.Delete()) return null;
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.ProdutoPeriodo.Delete();
+                return null;
+            }
             // After OK, the record from InsertTemp is kept by clearing its deleted flag and saving
             // it.
             form.ProdutoPeriodo.deleted = 0;
