@@ -114,9 +114,12 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Avencas
             form.Avenca.InsertTemp();
             form.Avenca.refUtilizador = ut.UtilizadorID;
 
-            // Delete runs only when the dialog was not confirmed, because && short-circuits.
-            if ((form.ShowDialog() != DialogResult.OK) && (form.Avenca.Delete()) )
+            // A dialog that was not confirmed deletes the temporary record and returns null.
+            if (form.ShowDialog() != DialogResult.OK)
+            {
+                form.Avenca.Delete();
                 return null;
+            }
 
             // Marking the record as not deleted turns the temporary record into a permanent one
             // when Update saves it.
