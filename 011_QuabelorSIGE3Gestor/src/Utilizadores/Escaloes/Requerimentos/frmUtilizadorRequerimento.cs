@@ -53,11 +53,12 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Escaloes.Requerimentos
 
             form.ucUtilizadorEscalaoRequerimento1.SetUtilizador(ut);
 
-            // Cancel deletes the temporary record. If Delete returns false, execution falls
-            // through and the record is saved below.
+            // Cancel deletes the temporary record and returns null.
             if(form.ShowDialog() != DialogResult.OK)
-                if(form.Val.Delete())
-                    return null;
+            {
+                form.Val.Delete();
+                return null;
+            }
 
             form.Val.deleted = Deleteds.NotDeleted;
 
