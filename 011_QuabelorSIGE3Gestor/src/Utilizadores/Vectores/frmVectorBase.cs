@@ -67,8 +67,10 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Vectores
       form.ucVectorBase1.Utilizador = ut;
 
       if (form.ShowDialog() != DialogResult.OK)
-        if (form.Vector.Delete())
-          return null;                      // Cancelar inserção
+      {
+        form.Vector.Delete();
+        return null;                        // Cancelar inserção
+      }
 
       form.Vector.deleted = Deleteds.Nao;   // Para ser inserido
       form.Vector.refUtilizador = ut.UtilizadorID;
