@@ -44,11 +44,11 @@ namespace QuabeLor.SIGE3.Gestor {
 
              // A temporary record exists before the dialog opens, so a cancel has to delete it.
              form.UltimoTempo.InsertTemp();
-             // Null is returned only when the cancelled temporary record is deleted; if that
-             // delete fails, flow falls through and the record is saved.
-             if(form.ShowDialog()!=System.Windows.Forms.DialogResult.OK)
-               if(form.UltimoTempo.Delete())
-                  return null;
+             // A cancel deletes the temporary record and returns null.
+             if(form.ShowDialog()!=System.Windows.Forms.DialogResult.OK) {
+               form.UltimoTempo.Delete();
+               return null;
+             }
               
              form.UltimoTempo.deleted = Deleteds.Ok;
              form.UltimoTempo.Update();
