@@ -70,15 +70,13 @@ namespace QuabeLor.SIGE3.Gestor
         public static QuabeLor.Business.Turmas.Turma Insert()
         {
             form = new frmTurma();
-            // A temporary record exists while the dialog is open. Cancelling deletes it, and null
-            // is returned when that delete succeeds.
+            // A temporary record exists while the dialog is open. Cancelling deletes it and
+            // returns null.
             form.Turma.InsertTemp();
             if (form.ShowDialog() != DialogResult.OK)
             {
-                if (form.Turma.Delete())
-                {
-                    return null;
-                }
+                form.Turma.Delete();
+                return null;
             }
             // Clearing the deleted mark turns the temporary record into a saved one.
             form.Turma.deleted = Deleteds.NotDeleted;
