@@ -36,8 +36,7 @@ namespace QuabeLor.SIGE3.Gestor.Planos
 
         /// <summary>
         /// A temporary account is inserted before the dialog opens. On cancel it is deleted and
-        /// null returned. If that delete fails, the account is still marked temporary, saved and
-        /// returned.
+        /// null returned.
         /// </summary>
         internal static Plano Insert(string PlanoNome, Terceiro terceiro)
         {
@@ -50,8 +49,8 @@ namespace QuabeLor.SIGE3.Gestor.Planos
             
             if (form.ShowDialog() != DialogResult.OK)
             {
-                if (form.Plano.Delete())
-                    return null;
+                form.Plano.Delete();
+                return null;
             }
             form.Plano.deleted = QuabeLor.Data.Deleteds.Temporario;
             form.Plano.Update();
