@@ -60,7 +60,10 @@ namespace QuabeLor.Autocarros.Passes.Periodos {
 			// before the dialog shows it.
 			form.BusPeriodoPasse.InsertTemp();
 			form.BusPeriodoPasse.refProduto = busPasse.ProdutoID;
-			if( form.ShowDialog() != DialogResult.OK && form.BusPeriodoPasse.Delete() ) return null;
+			if( form.ShowDialog() != DialogResult.OK ) {
+				form.BusPeriodoPasse.Delete();
+				return null;
+			}
 
 			// Marking the record not deleted is what makes the temporary insert permanent.
 			form.BusPeriodoPasse.deleted = Deleteds.NotDeleted;
