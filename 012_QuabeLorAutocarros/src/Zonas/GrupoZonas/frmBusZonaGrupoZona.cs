@@ -82,9 +82,9 @@ namespace QuabeLor.Autocarros.Zonas.GrupoZonas
             form.BusZonaGrupoZona.InsertTemp();
             form.BusZonaGrupoZona.refZonaGrupo = busZonaGrupo.ID;
 
-            // Because || short-circuits, Delete runs only when the dialog was not closed with OK.
-            // The record is kept either on OK or when that Delete returns false.
-            if (form.ShowDialog() == DialogResult.OK || form.BusZonaGrupoZona.Delete() == false) 
+            // The record is kept on OK; otherwise the temporary record is deleted and null is
+            // returned.
+            if (form.ShowDialog() == DialogResult.OK)
             {
                 // Set before Update so the record is saved as not deleted.
                 form.BusZonaGrupoZona.deleted = Deleteds.NotDeleted;
@@ -92,6 +92,7 @@ namespace QuabeLor.Autocarros.Zonas.GrupoZonas
                 return form.BusZonaGrupoZona;
             }
 
+            form.BusZonaGrupoZona.Delete();
             return null;
         }
 
