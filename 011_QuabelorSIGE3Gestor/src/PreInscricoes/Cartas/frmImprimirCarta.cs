@@ -162,12 +162,9 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes.Cartas
             if (e.ShowDialog() == DialogResult.OK)
             {
                 p = e.PrinterSettings; //evitar corte da etiqueta nas margens
-                // A RawKind of 0 is PaperKind.Custom, so the Width and Height set next take
-                // effect. The size comes from the printer's first paper size, so PaperSizes must
-                // hold at least one entry.
-                p.DefaultPageSettings.PaperSize.RawKind = 0;
-                p.DefaultPageSettings.PaperSize.Width = p.PaperSizes[0].Width;
-                p.DefaultPageSettings.PaperSize.Height = p.PaperSizes[0].Height;
+                // The paper size becomes a custom one as large as the printer's first paper size,
+                // so PaperSizes must hold at least one entry.
+                p.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize(System.Drawing.Printing.PaperKind.Custom.ToString(), p.PaperSizes[0].Width, p.PaperSizes[0].Height);
             }
             return p;
         }
