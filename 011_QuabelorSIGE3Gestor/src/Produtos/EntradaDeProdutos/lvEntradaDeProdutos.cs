@@ -211,11 +211,9 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
             if (pvw.ShowDialog() == DialogResult.OK)
             {
                 PrinterSettings psettings = pvw.PrinterSettings;
-                // RawKind 0 marks a custom paper size, and its dimensions are taken from the first
-                // size the chosen printer reports.
-                psettings.DefaultPageSettings.PaperSize.RawKind = 0;
-                psettings.DefaultPageSettings.PaperSize.Width = psettings.PaperSizes[0].Width;
-                psettings.DefaultPageSettings.PaperSize.Height = psettings.PaperSizes[0].Height;
+                // A custom paper size is set, with the dimensions of the first size the chosen
+                // printer reports.
+                psettings.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize(System.Drawing.Printing.PaperKind.Custom.ToString(), psettings.PaperSizes[0].Width, psettings.PaperSizes[0].Height);
 
                 NewDocumento_Print.Print2(item, new ReportSettings(psettings, false, default(SettingsTipos)));
             }
