@@ -362,14 +362,14 @@ namespace QuabeLor.Relatorios.Classes
             do
             {
                 startchar = sSQL.IndexOf("<#");
-                endchar = sSQL.IndexOf("?");
-                endexp = sSQL.IndexOf("!");
+                endchar = sSQL.IndexOf("?", startchar + 1);
+                endexp = sSQL.IndexOf("!", endchar + 1);
                 divchar = sSQL.IndexOf("#>");
                 if ((startchar != -1) && (divchar != -1))
                 {
                     if (((endchar != -1) && (endchar < divchar)) && (endchar > (startchar + 2)))
                     {
-                        if (endexp == -1)
+                        if ((endexp == -1) || (endexp > divchar))
                         {
                             exp = parametros.GetSelectedValuesByID(MioConv.ToLong(sSQL.Substring(startchar + 2, (endchar - startchar) + 2)));
                         }
@@ -381,7 +381,7 @@ namespace QuabeLor.Relatorios.Classes
                     sSQL = sSQL.Substring(0, startchar) + exp + sSQL.Substring(divchar + 2);
                 }
             }
-            while ((startchar != -1) || (divchar != -1));
+            while ((startchar != -1) && (divchar != -1));
             try
             {
                 r.RepostList = repbusiness.GetMioDatabase().ExecuteSelect(sSQL);
@@ -1236,14 +1236,14 @@ namespace QuabeLor.Relatorios.Classes
                     do
                     {
                         startchar = sSQL.IndexOf("<#");
-                        endchar = sSQL.IndexOf("?");
-                        endexp = sSQL.IndexOf("!");
+                        endchar = sSQL.IndexOf("?", startchar + 1);
+                        endexp = sSQL.IndexOf("!", endchar + 1);
                         divchar = sSQL.IndexOf("#>");
                         if ((startchar != -1) && (divchar != -1))
                         {
                             if (((endchar != -1) && (endchar < divchar)) && (endchar > (startchar + 2)))
                             {
-                                if (endexp == -1)
+                                if ((endexp == -1) || (endexp > divchar))
                                 {
                                     exp = this._parametros.GetSelectedValuesByID(MioConv.ToLong(sSQL.Substring(startchar + 2, (endchar - startchar) + 2)));
                                 }
@@ -1255,7 +1255,7 @@ namespace QuabeLor.Relatorios.Classes
                             sSQL = sSQL.Substring(0, startchar) + exp + sSQL.Substring(divchar + 2);
                         }
                     }
-                    while ((startchar != -1) || (divchar != -1));
+                    while ((startchar != -1) && (divchar != -1));
                 }
                 else
                 {
@@ -1279,12 +1279,12 @@ namespace QuabeLor.Relatorios.Classes
                     {
                         tempstart = startchar;
                         startchar = sSQL.IndexOf("<#");
-                        endchar = sSQL.IndexOf("?");
-                        endexp = sSQL.IndexOf("!");
+                        endchar = sSQL.IndexOf("?", startchar + 1);
+                        endexp = sSQL.IndexOf("!", endchar + 1);
                         divchar = sSQL.IndexOf("#>");
                         if (((startchar != -1) && (divchar != -1)) && (((endchar != -1) && (endchar < divchar)) && (endchar > (startchar + 2))))
                         {
-                            if (endexp == -1)
+                            if ((endexp == -1) || (endexp > divchar))
                             {
                                 exp = this._parametros.GetSelectedValuesByID(MioConv.ToLong(sSQL.Substring(startchar + 2, (endchar - startchar) + 2)));
                             }
@@ -1323,7 +1323,7 @@ namespace QuabeLor.Relatorios.Classes
                         }
                     }
                 }
-                while ((startchar != -1) || (divchar != -1));
+                while ((startchar != -1) && (divchar != -1));
             }
             QuabeLor.Data.Reports.ReportList list = null;
             try
@@ -1398,8 +1398,8 @@ namespace QuabeLor.Relatorios.Classes
                 }
                 endcol = sSQL.IndexOf("}", startcol + 1);
                 startchar = sSQL.IndexOf("<#");
-                endchar = sSQL.IndexOf("?");
-                endexp = sSQL.IndexOf("!");
+                endchar = sSQL.IndexOf("?", startchar + 1);
+                endexp = sSQL.IndexOf("!", endchar + 1);
                 divchar = sSQL.IndexOf("#>");
                 if (endexp > divchar)
                 {
@@ -1445,7 +1445,7 @@ namespace QuabeLor.Relatorios.Classes
                     divchar = (divchar - (divchar - startchar)) + exp.Length;
                 }
             }
-            while ((startchar != -1) || (divchar != -1));
+            while ((startchar != -1) && (divchar != -1));
             sSQL = VerificaFiltrosExtra(sSQL, r, parametros, this.RepBusiness, avoids);
             sSQL = VerificaOrdenacoes(sSQL, r, this.RepBusiness);
             InitRealtoriosExtra(r, parametros, this.RepBusiness);
@@ -1548,8 +1548,8 @@ namespace QuabeLor.Relatorios.Classes
                 }
                 endcol = sSQL.IndexOf("}", startcol + 1);
                 startchar = sSQL.IndexOf("<#");
-                endchar = sSQL.IndexOf("?");
-                endexp = sSQL.IndexOf("!");
+                endchar = sSQL.IndexOf("?", startchar + 1);
+                endexp = sSQL.IndexOf("!", endchar + 1);
                 divchar = sSQL.IndexOf("#>");
                 if (endexp > divchar)
                 {
@@ -1595,7 +1595,7 @@ namespace QuabeLor.Relatorios.Classes
                     divchar = (divchar - (divchar - startchar)) + exp.Length;
                 }
             }
-            while ((startchar != -1) || (divchar != -1));
+            while ((startchar != -1) && (divchar != -1));
             sSQL = VerificaFiltrosExtra(sSQL, r, parametros, repbusiness, avoids);
             sSQL = VerificaOrdenacoes(sSQL, r, repbusiness);
             sSQL = DropTabelasTemporarias(sSQL);
@@ -1733,7 +1733,7 @@ namespace QuabeLor.Relatorios.Classes
                         }
                     }
                 }
-                while (((startchar != -1) || (endchar != -1)) && !errored);
+                while (((startchar != -1) && (endchar != -1)) && !errored);
                 if (((sSQL != "") && !errored) && ok)
                 {
                     QuabeLor.Data.Reports.ReportList sublist = null;
