@@ -34,7 +34,8 @@ namespace QuabeLor.Tests.Reports
         }
 
         /// <summary>J054: a letter whose text the letters' screen wrote (the RTF of Mono's RichTextBox) prints its text,
-        /// each of its lines, without its RTF header.</summary>
+        /// each of its lines, without its RTF header; a control word the letter does not know (\cf1) is skipped, and the
+        /// text around it stays.</summary>
         [Fact]
         public void ALetterWrittenOnTheScreenPrintsOnlyItsText()
         {
@@ -46,18 +47,11 @@ namespace QuabeLor.Tests.Reports
             Assert.Contains("Informamos", texto);
             Assert.Contains("Segunda linha", texto);
             Assert.DoesNotContain("generator", texto);
-        }
 
-        /// <summary>J054: a control word the letter does not know (\cf1) is skipped: the text before it stays and the word
-        /// itself is not printed.</summary>
-        [Fact]
-        public void AnUnknownControlWordKeepsTheTextAroundIt()
-        {
-            Taloes.Preparar();
-            var carta = new PICarta(Sige3AppBase.Database) { Nome = "Carta", Assunto = "Assunto", Texto = @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\viewkind4\uc1\pard\f0\fs20 Caro encarregado, \cf1 informamos que foi aceite.\par" + "\r\n}\r\n" };
-            var impressora = A4.ParaFicheiro("J054cf");
+            carta.Texto = @"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}\viewkind4\uc1\pard\f0\fs20 Caro encarregado, \cf1 informamos que foi aceite.\par" + "\r\n}\r\n";
+            impressora = A4.ParaFicheiro("J054cf");
             new rptCartas(carta, new PIUtilizador(Sige3AppBase.Database) { Nome = "Aluno", Pai = "Pai" }, PIDestinatario.Pai).print(new ReportSettings(impressora, false));
-            string texto = A4.Texto(impressora);
+            texto = A4.Texto(impressora);
             Assert.Contains("Caro encarregado", texto);
             Assert.Contains("informamos", texto);
             Assert.DoesNotContain("cf1", texto);
