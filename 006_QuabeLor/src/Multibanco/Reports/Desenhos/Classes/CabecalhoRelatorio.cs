@@ -90,7 +90,7 @@ namespace QuabeLor.Multibanco.Reports.Desenhos.Classes
         }
         /// <summary>
         /// Logo at the top left, with the text 22 below it. The text is offset at draw time rather
-        /// than through y0, so the recorded height does not include the 22.
+        /// than through y0, so the 22 is added to the recorded height.
         /// </summary>
         private static void ImprimiraoEsquerda(QuabeLor.Business.Relatorios.IRelatorio r, QuabeLor.Print.IDraw draw, int x0, int y0, int xx, QuabeLor.Business.IInfoEmpresa info)
         {
@@ -129,8 +129,8 @@ namespace QuabeLor.Multibanco.Reports.Desenhos.Classes
 
             draw.FontSet(7, System.Drawing.FontStyle.Regular);
             // With the two-line contact branch, y0 moves 5+4+4+4+4+4+4+5 = 34, so the stored value
-            // is 36.
-            _tamanhoesquerda = (y0 - yInicial + 2);
+            // is 34+22+2 = 58.
+            _tamanhoesquerda = (y0 - yInicial + 22 + 2);
         }
         /// <summary>
         /// Same as ImprimirNormal, but without the grey band showing the group and report names.
@@ -208,10 +208,10 @@ namespace QuabeLor.Multibanco.Reports.Desenhos.Classes
             y0 += 5;
             
             draw.FontSet(7, System.Drawing.FontStyle.Regular);
-            // The 10 lead space is subtracted, so the stored value is less than the vertical space
-            // actually used. With the two-line branch, y0 moves 10+20+3*6+5 = 53, so the stored
-            // value is 43.
-            _tamanhomeio = (y0 - yInicial - 10);
+            // The stored value is the vertical space actually used, including the 10 lead space.
+            // With the two-line branch, y0 moves 10+20+3*6+5 = 53, so the stored
+            // value is 53.
+            _tamanhomeio = (y0 - yInicial);
         }
 
 
