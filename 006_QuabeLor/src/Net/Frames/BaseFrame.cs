@@ -20,7 +20,8 @@ namespace QuabeLor.Net.Frames
                 return null;
             if (int.Parse(Parts[1]) > int.Parse(Version))
                 FrameError();
-            HandleFramePart(GetFramePart(Parts, 2));
+            if (!HandleFramePart(GetFramePart(Parts, 2)))
+                FrameError();
             return MemberwiseClone();
         }
 
