@@ -99,13 +99,13 @@ namespace QuabeLor.Net.Frames
             get { return _database; }
         }
 
-        private string _user = "admin";
+        private string _user = "";
         public string User
         {
             get { return _user; }
         }
 
-        private string _password = "<password>";
+        private string _password = "";
         public string Password
         {
             get { return _password; }
