@@ -68,10 +68,11 @@ namespace QuabeLor.Net.Frames
 
         public override object HandleFrame(string frame)
         {
+            string full = frame;
             if (QuabeLor.Net.Frames.Frm.Extract(ref frame) != Name) return null;
             if (QuabeLor.Net.Frames.Frm.Extract(ref frame) != Version) return null;
 
-            return MemberwiseClone();
+            return base.HandleFrame(full);
         }
 
         public static FrameConnection Answer(FrameDatabaseConnection db)
