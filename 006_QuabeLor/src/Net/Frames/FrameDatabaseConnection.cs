@@ -10,8 +10,8 @@ namespace QuabeLor.Net.Frames
         private string _providerName;
         private string _server = "127.0.0.1";
         private string _database = "SIGEV3";
-        private string _userID = "sigeadmin";
-        private string _password = "<password>";
+        private string _userID = "";
+        private string _password = "";
         //------mudar aqui caso usar provider com id diferente
         private int _connectionFailedExeceptionNumber = -2146232060;
 
@@ -21,8 +21,8 @@ namespace QuabeLor.Net.Frames
             _providerName = "";
             _server = "127.0.0.1";
             _database = "SIGEV3";
-            _userID = "sigeadmin";
-            _password = "<password>";
+            _userID = "";
+            _password = "";
             _connectionFailedExeceptionNumber = -2146232060;
         }
 
