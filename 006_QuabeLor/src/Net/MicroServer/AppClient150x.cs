@@ -104,7 +104,7 @@ namespace QuabeLor.Net.MicroServer
                 QuabeLor.Debugs.D.W(ex.ToString());
             }
             _retryConnect.Enabled = true;
-            while (respConnect == null)
+            while (respConnect == null && !Closing)
             {
                 MioApplicationBase.DoEvents();
             }
