@@ -11,6 +11,7 @@ namespace QuabeLor.Net.MicroServer
     {
         private CTcpServer server;
         private List<ServerConnection> clients;
+        private Dictionary<CTcpClient, ServerConnection> connections = new Dictionary<CTcpClient, ServerConnection>();
         public abstract ServerConnection NewClient(TCPClient2 tcp);
 
 
@@ -24,7 +25,16 @@ namespace QuabeLor.Net.MicroServer
 
         void server_OnDataRecived(CTcpClient t1, byte[] t2)
         {
-            var sc = NewClient(new TCPClient2(t1, false));
+            ServerConnection sc;
+            lock (connections)
+            {
+                if (!connections.TryGetValue(t1, out sc))
+                {
+                    sc = NewClient(new TCPClient2(t1, false));
+                    connections[t1] = sc;
+                    t1.OnDisconnected += () => { lock (connections) connections.Remove(t1); };
+                }
+            }
             sc.tcp_OnBufferReceived(sc.tcp, Encoding.ASCII.GetString(t2));
         }
 
@@ -48,6 +58,10 @@ namespace QuabeLor.Net.MicroServer
                 }
                 
                 server.Stop();
+                lock (connections)
+                {
+                    connections.Clear();
+                }
             }
         }
     }
