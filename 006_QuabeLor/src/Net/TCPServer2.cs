@@ -51,6 +51,8 @@ namespace QuabeLor.Net
                 {
                     Error(TCPServer2.Errors.Start_Fail);
                     failedOpenning = false;
+                    _active = false;
+                    break;
                 }
             }
             if (_active)
