@@ -41,6 +41,11 @@ namespace QuabeLor.Network
         /// Set while a Manage step runs, to drop overlapping timer ticks.
         /// </summary>
         private bool _isManaging = false;
+        /// <summary>
+        /// Set while monitoring is stopped or paused, so a finishing tick does not start the timer
+        /// again.
+        /// </summary>
+        private volatile bool _halted = false;
 
         public VPN(string VPNName, string IPtoPing, string Username, string Password)
         {
@@ -710,13 +715,16 @@ namespace QuabeLor.Network
         }
 
         /// <summary>
-        /// Stops the periodic checks. Network or power events can start the timer again, because
-        /// their handlers stay subscribed.
+        /// Stops the periodic checks. The network and power handlers are detached, so those events
+        /// cannot start the timer again.
         /// </summary>
         public void StopManaging()
         {
+            _halted = true;
             MonitorTimer.Enabled = false;
             MonitorTimer.Stop();
+            NetworkChange.NetworkAvailabilityChanged -= NetworkChange_NetworkAvailabilityChanged;
+            SystemEvents.PowerModeChanged -= SystemEvents_PowerModeChanged;
         }
 
         /// <summary>
@@ -729,6 +737,12 @@ namespace QuabeLor.Network
             {
                 // MonitorTimer is created only here, so StopManaging and the power and network
                 // handlers expect a start with both values set to have happened first.
+                if (MonitorTimer != null)
+                {
+                    StopManaging();
+                    MonitorTimer.Dispose();
+                }
+                _halted = false;
                 MonitorTimer = new Timer(1000);
                 MonitorTimer.Enabled = true;
                 MonitorTimer.Elapsed += MonitorTimer_Elapsed;
@@ -748,14 +762,17 @@ namespace QuabeLor.Network
         {
             if (e.Mode == PowerModes.Resume)
             {
+                _halted = true;
                 MonitorTimer.Stop();
                 // Blocks the thread that delivers power events for the whole 15 seconds.
                 Thread.Sleep(15000);
+                _halted = false;
                 MonitorTimer.Start();
             }
 
             if (e.Mode == PowerModes.Suspend)
             {
+                _halted = true;
                 MonitorTimer.Stop();
             }
         }
@@ -767,6 +784,7 @@ namespace QuabeLor.Network
             // redials are not attempted with no network.
             if (e.IsAvailable)
             {
+                _halted = false;
                 if (!MonitorTimer.Enabled)
                 {
                     MonitorTimer.Start();
@@ -774,6 +792,7 @@ namespace QuabeLor.Network
             }
             else
             {
+                _halted = true;
                 MonitorTimer.Stop();
             }
         }
@@ -796,7 +815,8 @@ namespace QuabeLor.Network
                 // This pause also throttles redials. A failed host is retried about every 25
                 // seconds at most, counting the 8 second connect wait.
                 Thread.Sleep(15000);
-                MonitorTimer.Enabled = true;
+                if (!_halted)
+                    MonitorTimer.Enabled = true;
             }
         }
     }
