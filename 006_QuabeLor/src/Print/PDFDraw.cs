@@ -215,10 +215,10 @@ namespace QuabeLor.Print {
         }
 
         public void Text(int x, int y, string s) {
-            // A zero-size rectangle gives the formatter no layout area.
+            // The text is drawn from this point, top-left aligned, without a layout area.
             RectangleF r = new RectangleF((int)X(x + 1), (int)Y(y), 0F, 0F);
             tf.Alignment = getTopLeft();
-            tf.DrawString(s, this.GetFonte(), this.GetXbrush(brush), r);
+            g.DrawString(s, this.GetFonte(), this.GetXbrush(brush), r.X, r.Y, XStringFormats.TopLeft);
         }
 
         public void Text(int x, int y, int xx, int yy, string s) {
@@ -482,8 +482,8 @@ namespace QuabeLor.Print {
         }
 
         /// <summary>
-        /// Takes the larger ratio and multiplies the box size, not the image size, by it. The drawn
-        /// size therefore depends on the image's pixel count, and the image is pinned top-left.
+        /// Takes the larger ratio and multiplies the image size by it, so the image keeps its shape
+        /// and covers the box, and the image is pinned top-left.
         /// </summary>
         public void BitmapLVC(int x, int y, int xx, int yy, Image img) {
             RectangleF region = new RectangleF((int)X(x), (int)Y(y), (int)XX(xx), (int)YY(yy));
@@ -500,8 +500,8 @@ namespace QuabeLor.Print {
 
             if (ratioX < ratioY) ratio = ratioY;
 
-            newxx = (float)(newxx * ratio);
-            newyy = (float)(newyy * ratio);
+            newxx = (float)(img.Width * ratio);
+            newyy = (float)(img.Height * ratio);
 
             g.DrawImage(img, newx, newy, newxx, newyy);
         }
@@ -515,8 +515,8 @@ namespace QuabeLor.Print {
             float y1 = Y(y);
             float xx1 = XX(xx);
             float yy1 = YY(yy);
-            // The image ends up centred on the box's right edge, not on its middle.
-            x1 += xx1;
+            // The image ends up centred on the box's middle.
+            x1 += xx1 / 2;
             xx1 = rs * yy1;
             x1 -= xx1 / 2;
 
@@ -704,6 +704,8 @@ namespace QuabeLor.Print {
             myXPen.LineJoin = (XLineJoin)pen.LineJoin;
             myXPen.LineCap = XLineCap.Flat;
             myXPen.DashStyle = (XDashStyle)pen.DashStyle;
+            if (pen.DashStyle == System.Drawing.Drawing2D.DashStyle.Custom)
+                myXPen.DashPattern = Array.ConvertAll(pen.DashPattern, d => (double)d);
             myXPen.DashOffset = pen.DashOffset;
 
             return myXPen;
