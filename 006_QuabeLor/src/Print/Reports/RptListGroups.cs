@@ -216,9 +216,9 @@ namespace QuabeLor.Print.Reports
 		// Imprime a proxima linha.
 		private PrintLineResult PrintNextLine(ListRow row, ref int y)
 		{
-			// The root row built by Print has no record of its own, so it is marked printed and
-			// only its children, header and footer are walked.
-			if(row.row == null) row.LinePrinted = true;
+			// The root row built by Print has no record of its own, so its line, header and footer
+			// are marked printed and only its children are walked.
+			if(row.row == null) { row.LinePrinted = true; row.HeaderPrinted = true; row.FooterPrinted = true; }
 
 			if (!row.LinePrinted) return PrintLine(row, ref y);
 			else {
@@ -230,9 +230,9 @@ namespace QuabeLor.Print.Reports
 						// Recursion descends one level per nesting; a child that returns DoNotFit
 						// keeps Index unchanged so the same child resumes on the next page.
 						PrintLineResult r = PrintNextLine(row.list[row.Index], ref y);
-						// Index advances only once a child reports Ok, meaning that child consumed
-						// one step; End and DoNotFit both stop the page loop.
-						if (r == PrintLineResult.Ok) row.Index++;
+						// Index advances only once a child reports End, meaning that child is
+						// finished; DoNotFit stops the page loop.
+						if (r == PrintLineResult.End) { row.Index++; return PrintLineResult.Ok; }
 						return r;
 					}
 					else {
