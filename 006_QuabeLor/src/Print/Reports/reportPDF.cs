@@ -218,6 +218,7 @@ namespace QuabeLor.Print.Reports
                         PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(document.Pages[i]);
                         draw = new PDFDraw(gfx, true);
                         imprimirnovamente = PrintPageVariavel(draw);
+                        gfx.Dispose();
                     } while (imprimirnovamente);
                 }
 
