@@ -160,12 +160,13 @@ namespace QuabeLor.Print.Tickets
                     dr.TextVC(_x, Y + yadd, _width, _heigth, _text);
                     break;
             }
+            // Uses the possibly enlarged height, so the returned bottom includes any overflow.
+            int bottom = (this.Y + yadd) + this.Heigth;
             // Only a block marked as the last one pushes the running yadd down by its overflow;
             // other blocks grow without shifting what follows.
             if (_end)
                 yadd = yadd + old_h;
-            // Uses the possibly enlarged height, so the returned bottom includes any overflow.
-            return (this.Y + yadd) + this.Heigth;
+            return bottom;
         }
     }
 }
