@@ -570,8 +570,8 @@ namespace QuabeLor.Print
             if (w < h)
                 w = h;
 
-            wwmax *= w;
-            hhmax *= w;
+            wwmax = (img.Width * w);
+            hhmax = (img.Height * w);
 
             g.DrawImage(img, xx1, yy1, wwmax, hhmax);
         }
