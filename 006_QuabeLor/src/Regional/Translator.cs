@@ -89,10 +89,11 @@ namespace QuabeLor.Regional
         public static string TranslateFormat(string text, params object[] pars)
         {
             if (string.IsNullOrEmpty(text)) return "";
-            if (!_active) return text;
+            if (!_active) return string.Format(text, pars);
             string[] words = text.Split('@');
-            foreach (string word in words)
-                text = text.Replace(word, GetTranslation(word));
+            for (int i = 0; i < words.Length; i++)
+                if (words[i].Length > 0) words[i] = GetTranslation(words[i]);
+            text = string.Join("@", words);
             text = string.Format(text, pars);
             return text;
         }
