@@ -160,7 +160,7 @@ namespace QuabeLor.Relatorios.Classes
             {
                 if (this.Tipo.Equals(typeof(System.Int64))) _valor = (Int64)_valor + (Int64)valor; else
                     if (this.Tipo.Equals(typeof(System.Int32))) _valor = (Int32)_valor + (Int32)valor; else
-                        if (this.Tipo.Equals(typeof(System.Int16))) _valor = (Int16)_valor + (Int16)valor; else
+                        if (this.Tipo.Equals(typeof(System.Int16))) _valor = (Int16)((Int16)_valor + (Int16)valor); else
                             if (this.Tipo.Equals(typeof(System.Decimal))) _valor = (Decimal)_valor + (Decimal)valor; else
                                 if (this.Tipo.Equals(typeof(System.Double))) _valor = (Double)_valor + (Double)valor;
             }
