@@ -137,7 +137,7 @@ namespace QuabeLor.Relatorios.Classes
         {
             if (this.Tipo.Equals(typeof(System.Int64))) return (Int64)_Total + (Int64)p; else
                 if (this.Tipo.Equals(typeof(System.Int32))) return (Int32)_Total + (Int32)p; else
-                    if (this.Tipo.Equals(typeof(System.Int16))) return (Int16)_Total + (Int16)p; else
+                    if (this.Tipo.Equals(typeof(System.Int16))) return (Int16)((Int16)_Total + (Int16)p); else
                         if (this.Tipo.Equals(typeof(System.Decimal))) return (Decimal)_Total + (Decimal)p; else
                             if (this.Tipo.Equals(typeof(System.Double))) return (Double)_Total + (Double)p; else
                 if(this.Tipo.Equals(typeof(System.DateTime)))
