@@ -8,6 +8,7 @@ namespace QuabeLor.Relatorios.Classes
     using System.Collections.Generic;
     using System.Drawing;
     using System.Drawing.Printing;
+    using System.Globalization;
     using System.Windows.Forms;
 
     public class ReportPageDesign<T> : ReportDesign where T: ReportsBusiness, new()
@@ -128,8 +129,8 @@ namespace QuabeLor.Relatorios.Classes
             {
                 return "";
             }
-            TimeSpan thisDate = (TimeSpan) value;
-            return CustomFormatter.Format(thisDate, "yyyyMMdd hh:mm:ss");
+            DateTime thisDate = (DateTime) value;
+            return thisDate.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         private int GetHeigthDesigns(long ReportID, QuabeLor.Business.Relatorios.Enums.TipoLocais tipo)
@@ -1303,10 +1304,12 @@ namespace QuabeLor.Relatorios.Classes
                     divchar = sSQL.IndexOf("#>");
                     if ((startchar != -1) && (divchar != -1))
                     {
+                        bool found = false;
                         for (int i = 0; i < line.ReportLine.Count; i++)
                         {
                             if (line.ReportLine[i].Name == sSQL.Substring(startchar + 2, (divchar - startchar) - 2))
                             {
+                                found = true;
                                 repl = GetValorStr(line.ReportLine[i].Type, line.ReportLine[i].Value);
                                 if (repl == "")
                                 {
@@ -1320,6 +1323,10 @@ namespace QuabeLor.Relatorios.Classes
                                 sSQL = sSQL.Substring(0, startchar) + repl + sSQL.Substring(divchar + 2);
                                 break;
                             }
+                        }
+                        if (!found)
+                        {
+                            return d;
                         }
                     }
                 }
