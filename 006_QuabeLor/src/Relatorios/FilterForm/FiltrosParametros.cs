@@ -298,7 +298,7 @@ namespace QuabeLor.Relatorios.FilterForm
 
         /// <summary>
         /// Builds a comma-separated IN-style list: strings quoted with quotes doubled, DateTime
-        /// quoted as ToString() gives it, other values unquoted.
+        /// quoted in the SQL date and time format, other values unquoted.
         /// </summary>
         private string GetValores(List<object> list , IFiltro f)
         {
@@ -325,7 +325,7 @@ namespace QuabeLor.Relatorios.FilterForm
                                     if (reportline[ii].Type.Equals(typeof(string)))
                                         str += "'" + reportline[ii].Value.ToString().Replace("'", "''") + "',";
                                     else if (reportline[ii].Type.Equals(typeof(DateTime)))
-                                        str += "'" + reportline[ii].Value.ToString() + "',";
+                                        str += "'" + CalteviaConv.DateToStrSQL((DateTime)reportline[ii].Value, "") + " " + CalteviaConv.TimeToStr((DateTime)reportline[ii].Value) + "',";
                                     else
                                         str += reportline[ii].Value.ToString() + ",";
                                     break;
@@ -342,7 +342,7 @@ namespace QuabeLor.Relatorios.FilterForm
                         if (list[i].GetType().Equals(typeof(string)))
                             str += "'" + list[i].ToString().Replace("'", "''") + "',";
                         else if (list[i].GetType().Equals(typeof(DateTime)))
-                            str += "'" + list[i].ToString() + "',";
+                            str += "'" + CalteviaConv.DateToStrSQL((DateTime)list[i], "") + " " + CalteviaConv.TimeToStr((DateTime)list[i]) + "',";
                         else
                             str += list[i].ToString() + ",";
                     }
