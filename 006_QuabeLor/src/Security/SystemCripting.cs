@@ -40,13 +40,13 @@ namespace QuabeLor.Security
         public string Encrypting(string sourceData, string keyValue)
         {
             ///Faz a criptografia do dado na origem em uma string
-            Byte[] bDataToEncrypt = ASCIIEncoding.ASCII.GetBytes(sourceData);
+            Byte[] bDataToEncrypt = Encoding.UTF8.GetBytes(sourceData);
             MemoryStream msMemoryStream = new MemoryStream();
             Byte[] bKey = GetKey(keyValue);
 
             //Chave para encriptar e decriptar: A mesma utilizada aqui
             caSymmetricAlgorithm.Key = bKey;
-            caSymmetricAlgorithm.IV = bKey;
+            caSymmetricAlgorithm.IV = GetIV(bKey);
 
 
             ICryptoTransform ictEncryptor = caSymmetricAlgorithm.CreateEncryptor();
@@ -73,19 +73,26 @@ namespace QuabeLor.Security
                 int nKeySize = caSymmetricAlgorithm.LegalKeySizes[0].MinSize;
 
 
-                while (keyValue.Length * 8 > nKeySize)
+                while (keyValue.Length * 8 > nKeySize && nKeySize < caSymmetricAlgorithm.LegalKeySizes[0].MaxSize)
                 {
                     nSize = nKeySize;
                     nKeySize += caSymmetricAlgorithm.LegalKeySizes[0].SkipSize;
                 }
 
-                sTemp = keyValue.PadRight(nKeySize / 8, ' ');
+                sTemp = keyValue.PadRight(nKeySize / 8, ' ').Substring(0, nKeySize / 8);
             }
             else
             {
                 sTemp = keyValue;
             }
             return ASCIIEncoding.ASCII.GetBytes(sTemp);
+        }
+
+        private Byte[] GetIV(Byte[] bKey)
+        {
+            Byte[] bIV = new Byte[caSymmetricAlgorithm.BlockSize / 8];
+            Array.Copy(bKey, bIV, Math.Min(bKey.Length, bIV.Length));
+            return bIV;
         }
 
         public string Decrypting(String sourceData, String keyValue)
@@ -99,7 +106,7 @@ namespace QuabeLor.Security
 
                 //Chave para encriptar e decriptar: A mesma utilizada aqui
                 caSymmetricAlgorithm.Key = bKey;
-                caSymmetricAlgorithm.IV = bKey;
+                caSymmetricAlgorithm.IV = GetIV(bKey);
                 ICryptoTransform ictEncryptor = caSymmetricAlgorithm.CreateDecryptor();
 
                 CryptoStream csCryptoStream = new CryptoStream(msMemoryStream, ictEncryptor, CryptoStreamMode.Read);
