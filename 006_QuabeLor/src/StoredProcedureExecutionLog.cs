@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 using System.Threading;
 using QuabeLor.Applications;
 
@@ -200,8 +201,8 @@ namespace QuabeLor
         }
 
         /// <summary>
-        /// Deletes files in the root whose name contains the stamp of now minus 15 days, formatted
-        /// to the second.
+        /// Deletes files in the root whose name ends with a stamp, formatted to the second, older
+        /// than now minus 15 days.
         /// </summary>
         private void ApagaAntigos()
         {
@@ -212,7 +213,9 @@ namespace QuabeLor
                     String[] files = Directory.GetFiles(LogFileRoot);
                     for (int i = 0; i < files.Length; i++)
                     {
-                        if (files[i].IndexOf(DateTime.Now.AddDays(-15).ToString("yyyyMMddHHmmss")) != -1)
+                        string stamp = Path.GetFileNameWithoutExtension(files[i]);
+                        DateTime data;
+                        if (stamp.Length >= 14 && DateTime.TryParseExact(stamp.Substring(stamp.Length - 14), "yyyyMMddHHmmss", CultureInfo.CurrentCulture, DateTimeStyles.None, out data) && data < DateTime.Now.AddDays(-15))
                             try { File.Delete(files[i]); }
                             catch { }
                     }
