@@ -26,7 +26,7 @@ namespace TalvoTor
            
             enabled = (!string.IsNullOrEmpty(postUrl));
             Timeout = 8;
-            PostUrl = postUrl.Trim();
+            PostUrl = (postUrl ?? "").Trim();
             if (!PostUrl.EndsWith("/")) PostUrl += "/";
         }
 
@@ -64,7 +64,7 @@ namespace TalvoTor
                 MioApplicationBase.Log("Post:"+ex.ToString());
             }
         }
-        string data = "";
+        Dictionary<CTcpClient, string> buffers = new Dictionary<CTcpClient, string>();
 
         object Key = new object();
         void ConnectionRouter_OnDataRecived(CTcpClient t1, byte[] t2)
@@ -88,7 +88,14 @@ namespace TalvoTor
                     }
                 }
 
+                string data;
+                if (!buffers.TryGetValue(t1, out data))
+                {
+                    data = "";
+                    t1.OnDisconnected += () => { lock (Key) buffers.Remove(t1); };
+                }
                 data += source;
+                buffers[t1] = data;
                 if(data!="")
                     System.Diagnostics.Debug.WriteLine("Add:" + t1.Address + "d:" + data);
               
@@ -99,6 +106,7 @@ namespace TalvoTor
                 string tmpFrame = "";
                 while ((tmpFrame = ConnectionFrame.GetNextFrame(ref data)) != "")
                 {
+                    buffers[t1] = data;
                     ConnectionFrame frame = ConnectionFrame.FromString(tmpFrame);
                     if (frame == null) return;
                     Log("Router>Parse Frame:" + frame.ToStr() + "| Clientes: " + _Clients.Count);
@@ -175,6 +183,7 @@ namespace TalvoTor
 
                 }
 
+                buffers[t1] = data;
             }
         }
 
