@@ -51,19 +51,19 @@ namespace TalvoTor
                 if (!ConnectionFrame.CheckConnectionFrame(data)) return;
                 
                 ConnectionFrame frame;
-                if (ConnectionFrame.CheckIfIsError(data))
-                {
-                    frame = new ErrorFrame();
-                }
-                else
-                {
-                    frame = new ConnectionFrame();
-                }
 
                     string tmpFrame = "";
                 while ((tmpFrame = ConnectionFrame.GetNextFrame(ref data)) != "")
                 {
                     Log("RC>frame:" + tmpFrame);     
+                    if (ConnectionFrame.CheckIfIsError(ConnectionFrame.SOF + tmpFrame + ConnectionFrame.EOF))
+                    {
+                        frame = new ErrorFrame();
+                    }
+                    else
+                    {
+                        frame = new ConnectionFrame();
+                    }
                     frame.FromStr(tmpFrame);
 
 
