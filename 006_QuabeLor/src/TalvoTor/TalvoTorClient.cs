@@ -252,10 +252,10 @@ namespace TalvoTor
                 try
                 {
                     IPHostEntry host = Dns.GetHostEntry(ServerAddress);
-                    // Only the first resolved address is used, and resolution errors are swallowed
+                    // Only the first resolved IPv4 address is used, and resolution errors are swallowed
                     // so that the null check below decides the outcome.
-                    if (host.AddressList.Length > 0)
-                        ipad = host.AddressList[0];
+                    foreach (IPAddress a in host.AddressList)
+                        if (a.AddressFamily == AddressFamily.InterNetwork) { ipad = a; break; }
                 }
                 catch (Exception)
                 { }
@@ -289,8 +289,8 @@ namespace TalvoTor
                 try
                 {
                     IPHostEntry host = Dns.GetHostEntry(ServerAddress);
-                    if (host.AddressList.Length > 0)
-                        ipad = host.AddressList[0];
+                    foreach (IPAddress a in host.AddressList)
+                        if (a.AddressFamily == AddressFamily.InterNetwork) { ipad = a; break; }
                 }
                 catch (Exception)
                 { }
@@ -630,10 +630,11 @@ namespace TalvoTor
                 if (!string.IsNullOrEmpty(stringData))
                 {
                     RaiseDataReceived(stringData);
-                    // The whole 1000-byte buffer is passed, not just the received count. Bytes
-                    // after the first recv may be left over from earlier reads, and the same array
-                    // is overwritten by the next receive.
-                    RaiseDataReceived(data);
+                    // Only the received bytes are passed, copied out of the buffer so the next
+                    // receive does not overwrite them.
+                    byte[] received = new byte[recv];
+                    Array.Copy(data, received, recv);
+                    RaiseDataReceived(received);
 
                     remote.BeginReceive(data, 0, data.Length, SocketFlags.None, new AsyncCallback(ReceiveData), remote);
                 }
