@@ -158,8 +158,9 @@ public class TalvoTorServer : TalvoTor.ITcpComunicator
 
     /// <summary>
     /// The listener binds to every local IPv4 address on the port. Address reports only the first
-    /// address of the host name, which may differ from the one a client used. A second call does
-    /// nothing.
+    /// address of the host name, which may differ from the one a client used. When the port cannot
+    /// be bound or listened on, the error is logged and OnSocketClosed is raised, and a later call
+    /// tries again; after a successful start a second call does nothing.
     /// </summary>
     public void StartListening()
     {
@@ -178,8 +179,12 @@ public class TalvoTorServer : TalvoTor.ITcpComunicator
 
                 listener.BeginAccept(new AsyncCallback(AcceptCallback), listener);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.Error(ex);
+                listener.Close();
+                RaiseSocketClosed();
+                return;
             }
             Started = true;
         }
@@ -192,7 +197,10 @@ public class TalvoTorServer : TalvoTor.ITcpComunicator
     public bool Send(String Message)
     {
         bool Result = true;
-        foreach (TalvoTorClient cli in ConnectedClients)
+        TalvoTorClient[] Clients;
+        lock (ConnectedClients)
+            Clients = ConnectedClients.ToArray();
+        foreach (TalvoTorClient cli in Clients)
             Result &= cli.Send(Message);
         return Result;
     }
@@ -207,7 +215,10 @@ public class TalvoTorServer : TalvoTor.ITcpComunicator
         listener.Close();
         // The loop walks a copy of the list: RemoveClient shrinks it, and so does a client that
         // leaves on its own while the server stops.
-        foreach (TalvoTorClient client in ConnectedClients.ToArray())
+        TalvoTorClient[] Clients;
+        lock (ConnectedClients)
+            Clients = ConnectedClients.ToArray();
+        foreach (TalvoTorClient client in Clients)
         {
             client.Stop();
             RemoveClient(client);
@@ -279,7 +290,10 @@ public class TalvoTorServer : TalvoTor.ITcpComunicator
                 Logger.Error("Read Fail:" + Err);
                 RaiseReadFail();
                 if (handler != null)
+                {
                     RemoveClient(handler);
+                    handler.Close();
+                }
                 return;
             }
 
@@ -315,6 +329,7 @@ public class TalvoTorServer : TalvoTor.ITcpComunicator
             else
             {
                 RemoveClient(handler);
+                handler.Close();
             }
         }
         catch (Exception ex)
@@ -384,7 +399,8 @@ public class TalvoTorServer : TalvoTor.ITcpComunicator
     private void AddClient(Socket handler)
     {
         TalvoTorClient cli = new TalvoTorClient(handler);
-        ConnectedClients.Add(cli);
+        lock (ConnectedClients)
+            ConnectedClients.Add(cli);
 
         // Forwards a client's write failures to the server's OnWriteFail subscribers.
         cli.OnWriteFail += RaiseWriteFail;
@@ -401,7 +417,8 @@ public class TalvoTorServer : TalvoTor.ITcpComunicator
         // this path.
         if (client != null)
         {
-            ConnectedClients.Remove(client);
+            lock (ConnectedClients)
+                ConnectedClients.Remove(client);
             if (OnClientDisconnect != null)
                 OnClientDisconnect(client);
         }
@@ -411,7 +428,8 @@ public class TalvoTorServer : TalvoTor.ITcpComunicator
     {
         if (handler != null)
         {
-            ConnectedClients.Remove(handler);
+            lock (ConnectedClients)
+                ConnectedClients.Remove(handler);
             if (OnClientDisconnect != null)
                 OnClientDisconnect(handler);
         }
@@ -419,19 +437,25 @@ public class TalvoTorServer : TalvoTor.ITcpComunicator
 
     private TalvoTorClient FindClient(Socket socket)
     {
-        for (int i = 0; i < ConnectedClients.Count; i++)
+        lock (ConnectedClients)
         {
-            if (ConnectedClients[i].IsMe(socket))
-                return ConnectedClients[i];
+            for (int i = 0; i < ConnectedClients.Count; i++)
+            {
+                if (ConnectedClients[i].IsMe(socket))
+                    return ConnectedClients[i];
+            }
         }
         return null;
     }
     public TalvoTorClient FindClient(string Address)
     {
-        for (int i = 0; i < ConnectedClients.Count; i++)
+        lock (ConnectedClients)
         {
-            if (ConnectedClients[i].RemoteAddress == Address)
-                return ConnectedClients[i];
+            for (int i = 0; i < ConnectedClients.Count; i++)
+            {
+                if (ConnectedClients[i].RemoteAddress == Address)
+                    return ConnectedClients[i];
+            }
         }
         return null;
     }
@@ -444,11 +468,14 @@ public class TalvoTorServer : TalvoTor.ITcpComunicator
     {
         List<TalvoTorClient> Result = new List<TalvoTorClient>();
 
-        for (int i = 0; i < ConnectedClients.Count; i++)
+        lock (ConnectedClients)
         {
-            if (ConnectedClients[i].RemoteAddress == Address)
+            for (int i = 0; i < ConnectedClients.Count; i++)
             {
-                Result.Add(ConnectedClients[i]);
+                if (ConnectedClients[i].RemoteAddress == Address)
+                {
+                    Result.Add(ConnectedClients[i]);
+                }
             }
         }
         return Result;
