@@ -98,9 +98,9 @@ namespace QuabeLor.Utils {
 			Int32 ix, iy;
 			for (ix = 0, iy = 0; ix < xs.Length && iy < ys.Length; ++ix, ++iy) {
 				char cx = xs[ix], cy = ys[iy], hx, hy;
-				// Tests the bitwise OR of both characters, then parses each string's run of
+				// Tests that both characters are uppercase letters, then parses each string's run of
 				// letters as a numeral.
-				if (IsSetUp(NaturalComparerOptions.RomanNumbers) && (cx | cy) is var rx && Char.IsUpper((Char)rx) && Char.IsLetter((Char)rx)) {
+				if (IsSetUp(NaturalComparerOptions.RomanNumbers) && Char.IsUpper(cx) && Char.IsUpper(cy)) {
 					var lenToParseX = ix;
 					while (lenToParseX < xs.Length && Char.IsLetter(xs[lenToParseX])) {
 						lenToParseX += 1;
@@ -117,14 +117,13 @@ namespace QuabeLor.Utils {
 						if (rix != riy) {
 							return rix.CompareTo(riy);
 						}
-						ix = lenToParseX;
-						iy = lenToParseY;
+						ix = lenToParseX - 1;
+						iy = lenToParseY - 1;
 						continue;
 					}
 				}
-				// The numeric path runs only when both sides hold the same digit. Different digits
-				// are compared as characters.
-				if (cx == cy && Char.IsDigit(cx)) {
+				// The numeric path runs when both sides hold a digit.
+				if (Char.IsDigit(cx) && Char.IsDigit(cy)) {
 					// get any leading zeros
 					int zx = ix, zy = iy;
 					while (zx < xs.Length && xs[zx] == '0')
@@ -135,7 +134,7 @@ namespace QuabeLor.Utils {
 					int tx = zx, ty = zy, cmp = 0;
 
 					// skip 'full' numeric comparison if both are zeroes
-					if (tx != xs.Length && ty != ys.Length) {
+					if (tx != xs.Length || ty != ys.Length) {
 						// compare the numbers at face value
 						while (tx < xs.Length && Char.IsDigit(xs[tx])) {
 							++tx;
@@ -143,10 +142,10 @@ namespace QuabeLor.Utils {
 						while (ty < ys.Length && Char.IsDigit(ys[ty])) {
 							++ty;
 						}
-						// Compares where the digit runs end: "a12" vs "a134" gives 3 - 4 = -1.
-						if (0 != (cmp = tx - ty))
+						// Compares the significant digit counts: "a12" vs "a134" gives 2 - 3 = -1.
+						if (0 != (cmp = (tx - zx) - (ty - zy)))
 							return cmp;
-						// With equal ends, the first differing digit decides: "15" vs "17" gives
+						// With equal counts, the first differing digit decides: "15" vs "17" gives
 						// '5' - '7' = -2.
 						while (zx != tx) {
 							if (0 != (cmp = xs[zx++] - ys[zy++]))
