@@ -204,20 +204,19 @@ namespace QuabeLor.Forms.SIGE3
                 case All.SemGrupo:
                     UtilizadorList lusers = new UtilizadorList(Sige3AppBase.Database);
                     lusers.SelectRowBySemGrupo();
-                    // Throws if GetUtilizadorAnoLectivo returns null for someone, because it is
-                    // dereferenced without a check. Users whose year record points at another
-                    // school year are dropped.
-                    lusers.RemoveAll(p => p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado).refAnoLectivo != AnoLectivoSelecionado.ID);
+                    // Users whose year record is missing (null) or points at another school year
+                    // are dropped.
+                    lusers.RemoveAll(p => p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado) == null || p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado).refAnoLectivo != AnoLectivoSelecionado.ID);
                     if (e != null)
                         lusers.RemoveAll(p => p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado).refEstabelecimento != e.ID);
-                    usersGrid1.ShowList(lusers);
+                    usersGrid1.ShowList(Filter(lusers));
                     break;
                 case All.SemTurma:
                     UtilizadorList luserssemturma = new UtilizadorList(Sige3AppBase.Database);
                     luserssemturma.SelectRowBySemTurma(AnoLectivoSelecionado.ID);
                     if (e != null)
                         luserssemturma.RemoveAll(p => p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado).refEstabelecimento != e.ID);
-                    usersGrid1.ShowList(luserssemturma);
+                    usersGrid1.ShowList(Filter(luserssemturma));
                     break;
             }
         }
@@ -329,7 +328,7 @@ namespace QuabeLor.Forms.SIGE3
             UtilizadorList lst;
             lst = grupo.GetUtilizadoresAnoLectivo(AnoLectivoSelecionado);
             // The null checks keep users with no record for the selected year in the list, unlike
-            // the SemGrupo branch, which dereferences the record directly.
+            // the SemGrupo branch, which drops them.
             lst.RemoveAll(p => p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado) != null && p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado).refAnoLectivo != AnoLectivoSelecionado.ID);
             if (e != null)
                 lst.RemoveAll(p => e != null && p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado) != null && p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado).refEstabelecimento != e.ID);
