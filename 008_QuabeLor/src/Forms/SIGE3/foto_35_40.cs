@@ -184,19 +184,19 @@ namespace QuabeLor.Forms.SIGE3 {
                 if (f.Height + top <= coordenadas.Height - 8)
                 {
                     gr.DrawString(MioResources.Nome + ": " + ut.Nome, f,
-                                    new SolidBrush(cor_texto), new RectangleF(coordenadas.Left + 10, top, coordenadas.Width - 10, f.Height + 2));
+                                    new SolidBrush(cor_texto), new RectangleF(coordenadas.Left + 10, coordenadas.Top + top, coordenadas.Width - 10, f.Height + 2));
                 }
                 top = top + f.Height + 2;
                 if (f.Height + top <= coordenadas.Height - 8)
                 {
                     gr.DrawString(MioResources.Cartao + ": " + ut.CardNumber.ToString(),
-                                f, new SolidBrush(cor_texto), new RectangleF(coordenadas.Left + 10, top, coordenadas.Width - 10, f.Height + 2));
+                                f, new SolidBrush(cor_texto), new RectangleF(coordenadas.Left + 10, coordenadas.Top + top, coordenadas.Width - 10, f.Height + 2));
                 }
                 top = top + f.Height + 2;
                 if (f.Height + top <= coordenadas.Height - 8)
                 {
                     gr.DrawString(MioResources.Grupo + ": " + ut.GrupoNome,
-                            f, new SolidBrush(cor_texto), new RectangleF(coordenadas.Left + 10, top, coordenadas.Width - 10, f.Height + 2));
+                            f, new SolidBrush(cor_texto), new RectangleF(coordenadas.Left + 10, coordenadas.Top + top, coordenadas.Width - 10, f.Height + 2));
                 }
                 top = top + f.Height + 2;
                 // The class and expiry lines advance top only when their objects exist, so any
@@ -206,7 +206,7 @@ namespace QuabeLor.Forms.SIGE3 {
                     if (f.Height + top <= coordenadas.Height - 8)
                     {
                         gr.DrawString(MioResources.Turma + ": " + ut.TurmaNome,
-                                    f, new SolidBrush(cor_texto), new RectangleF(coordenadas.Left + 10, top, coordenadas.Width - 10, f.Height + 2));
+                                    f, new SolidBrush(cor_texto), new RectangleF(coordenadas.Left + 10, coordenadas.Top + top, coordenadas.Width - 10, f.Height + 2));
                     }
                     top = top + f.Height + 2;
                 }
@@ -217,14 +217,14 @@ namespace QuabeLor.Forms.SIGE3 {
                         // When expiry is not enforced, a "does not control" text is shown in place
                         // of a date.
                         gr.DrawString(MioResources.Validade + ": " + (ut.Cartao.ValidadeActiva ? MioConv.DateToStr(ut.Cartao.DataValidade) : MioResources.Nao_controla),
-                                    f, new SolidBrush(cor_texto), new RectangleF(coordenadas.Left + 10, top, coordenadas.Width - 10, f.Height + 2));
+                                    f, new SolidBrush(cor_texto), new RectangleF(coordenadas.Left + 10, coordenadas.Top + top, coordenadas.Width - 10, f.Height + 2));
                     }
                     top = top + f.Height + 2;
                 }
                 // The free text gets a looser 2-pixel bottom margin than the fixed fields.
                 if (f.Height + top <= coordenadas.Height - 2)
                 {
-                    gr.DrawString(texto_detalhes, f, new SolidBrush(cor_texto), new RectangleF(coordenadas.Left + 10, top, coordenadas.Width - 10, f.Height + 2));
+                    gr.DrawString(texto_detalhes, f, new SolidBrush(cor_texto), new RectangleF(coordenadas.Left + 10, coordenadas.Top + top, coordenadas.Width - 10, f.Height + 2));
                 }
             }
 
