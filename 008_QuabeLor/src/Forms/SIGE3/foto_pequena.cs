@@ -245,7 +245,7 @@ namespace QuabeLor.Forms.SIGE3 {
             // moves to 75.
             if (birthday)
             {
-                e.Graphics.DrawImage(BitmapCache.GetBitmap(QuabeLor.Resources.Properties.Resources.candle, 0), distancia_entre_icones, wText - 40);
+                e.Graphics.DrawImage(BitmapCache.GetBitmap(QuabeLor.Resources.Properties.Resources.candle, 0), distancia_entre_icones, h - 40);
                 distancia_entre_icones -= 30;
             }
 
@@ -254,8 +254,8 @@ namespace QuabeLor.Forms.SIGE3 {
                 Bitmap bm = BitmapCache.GetBitmap(QuabeLor.Resources.Properties.Resources.message, 0);
                 // This records the area the message icon covers, so that area is known after
                 // painting.
-                espaco_ocupado_por_mensagens = new RectangleF(distancia_entre_icones, wText - 40, distancia_entre_icones + bm.Width, wText - 40 + bm.Height);
-                e.Graphics.DrawImage(BitmapCache.GetBitmap(QuabeLor.Resources.Properties.Resources.message, 0), distancia_entre_icones, wText - 40);
+                espaco_ocupado_por_mensagens = new RectangleF(distancia_entre_icones, h - 40, distancia_entre_icones + bm.Width, h - 40 + bm.Height);
+                e.Graphics.DrawImage(BitmapCache.GetBitmap(QuabeLor.Resources.Properties.Resources.message, 0), distancia_entre_icones, h - 40);
                 distancia_entre_icones -= 30;
             }
         }
