@@ -72,15 +72,13 @@ namespace QuabeLor.Forms.SIGE3
 
 			if (inicio == 24)
 				inicio = 0;
-			if (fim == 24)
-				fim = 0;
 			if (inicio > fim)
 				inicio = fim;
 			if (fim < inicio)
 				fim = inicio;
 
 			this.vhora_inicio = new DateTime(2006, 05, 08, inicio, 00, 00);
-			this.vhora_fim = new DateTime(2006, 05, 08, fim, 00, 00);
+			this.vhora_fim = new DateTime(2006, 05, 08, 00, 00, 00).AddHours(fim);
 
 			evento_dados = new List<dados_evento>();
 
@@ -247,7 +245,7 @@ namespace QuabeLor.Forms.SIGE3
                     {
                         aux2 = aux % vhora_tempo;
                         this.vhora_fim = vhora_fim.AddMinutes(-aux2);
-                        aux = aux2;
+                        aux -= aux2;
                     }
                     this.hora_quantidade = (int)(aux / vhora_tempo) + 1;
                     this.Invalidate();
@@ -636,7 +634,7 @@ namespace QuabeLor.Forms.SIGE3
             args = null;
             if (this.vdados == null)
                 return false;
-            for (int pos = 0; pos < vdados.Count; pos++)
+            for (int pos = 0; pos < evento_dados.Count; pos++)
             {
                 if (evento_dados.Count == 0)
                     continue;
@@ -654,7 +652,7 @@ namespace QuabeLor.Forms.SIGE3
             args = null;
             if (this.vdados == null || this.evento_dados.Count == 0)
                 return false;
-            for (int pos = 0; pos < vdados.Count; pos++)
+            for (int pos = 0; pos < evento_dados.Count; pos++)
             {
                 if (evento_dados[pos].posicao_bloco.Contains(coord_rato))
                 {
@@ -884,6 +882,7 @@ namespace QuabeLor.Forms.SIGE3
             int x1 = 0;
             int dif_horas = 0;
 
+            evento_dados.Clear();
             for (int i = 0; i < vdados.Count; i++)
             {
                 if( vdados[i].Fim <= vdados[i].Inicio )
