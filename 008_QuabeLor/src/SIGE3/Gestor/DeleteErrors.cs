@@ -46,7 +46,7 @@ namespace QuabeLor.SIGE3.Gestor
 					{
 						msg = Translator.Translate( mERR_MSG.Invoke(
 							item, (object[])null).ToString());
-                       itemDescription = pITEM.GetValue(item, null).ToString();
+                       itemDescription = Convert.ToString(pITEM.GetValue(item, null));
                        l.Add(  itemDescription + " - " + msg);
                     }
                 }
