@@ -90,14 +90,18 @@ namespace QuabeLor.Partners.APIID
             else
                 _ultimadata = _param.Valor;
 
-            // Pages start at 1 with 100 users each. A null or empty page ends the loop, and that
-            // includes a page lost to a request error.
+            // Pages start at 1 with 100 users each. An empty page ends the loop. A page lost to a
+            // request error stops the sync without storing the watermark.
             while (true)
             {
                 i++;
                 Utilizadores lstusr = GetUtilizadores(i, 100, MioApplication.SIGE.Params.Integracoes.APIADBaseUtilizadores, _ultimadata , today);
                 MioApplicationBase.Log("Importação utilizadores APIAD: " + (lstusr == null || lstusr.data == null ? 0 : lstusr.data.Count).ToString() + " pagina: " + i.ToString(), System.Diagnostics.EventLogEntryType.Warning);
-                if (lstusr == null || lstusr.data == null || lstusr.data.Count == 0)
+                if (lstusr == null)
+                {
+                    return false;
+                }
+                if (lstusr.data == null || lstusr.data.Count == 0)
                 {
                     break;
                 }
