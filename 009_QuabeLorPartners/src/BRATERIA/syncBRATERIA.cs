@@ -93,8 +93,16 @@ namespace QuabeLor.Partners.BRATERIA
                 // Both lookups load the same record. utilizador_after is never modified, so it
                 // keeps the stored state for the audit log at the end, while utilizador_before
                 // receives the changes. For a new user it stays null.
-                Utilizador utilizador_after = Utilizador.GetByProcessoTipo(long.Parse(user.PROCESSO), (int)utztype);
-                Utilizador utilizador_before = Utilizador.GetByProcessoTipo(long.Parse(user.PROCESSO), (int)utztype);
+                long processo;
+                if (!long.TryParse(user.PROCESSO, out processo))
+                {
+                    //inativo por não cumprir os campos obrigatórios
+                    this.userComErro++;
+                    inativos++;
+                    return;
+                }
+                Utilizador utilizador_after = Utilizador.GetByProcessoTipo(processo, (int)utztype);
+                Utilizador utilizador_before = Utilizador.GetByProcessoTipo(processo, (int)utztype);
 
                 if (utilizador_before == null)
                 {
