@@ -256,8 +256,8 @@ namespace QuabeLor.Partners.DCS
         {
             for (int i = 0; i < _Horarios.Count; i++)
             {
-                // Every exception inside a row is swallowed, so one bad row never stops the rest
-                // of the import and leaves no error behind.
+                // An exception inside a row is reported and the loop goes on, so one bad row never
+                // stops the rest of the import.
                 bool r = false;
                 try
                 {
@@ -294,8 +294,9 @@ namespace QuabeLor.Partners.DCS
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    ShowError(ex.Message);
                 }
 
             }
