@@ -115,7 +115,7 @@ namespace QuabeLor.Partners.DCS
                 }
                 else
                 {
-                    DefaultDriverDir      = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetCallingAssembly().CodeBase);
+                    DefaultDriverDir      = System.IO.Path.GetDirectoryName(new System.Uri(System.Reflection.Assembly.GetCallingAssembly().CodeBase).LocalPath);
                     DriverFile = System.IO.Path.Combine(DefaultDriverDir, "dbisamod.dll");
                     if (System.IO.File.Exists(DriverFile))
                     {
