@@ -52,11 +52,11 @@ namespace QuabeLor.Partners.DRARAFEN
                 //apenas 1 cliente
                 CustomerResponse[] oResponse = ws.Z_API_CUSTOMER_WS_V001(Request);
                 // The service gets exactly one customer, so only the first response entry is read.
-                // An "E" status only shows the description; execution continues and still returns
-                // that entry's CustomerNumber.
+                // An "E" status shows the description and returns the empty failure result.
                 if (oResponse[0].Status == "E")
                 {
                     MessageBox.Show(oResponse[0].Description);
+                    return "";
                 }
 
                 int CustomerNumer = oResponse[0].CustomerNumber;
@@ -114,7 +114,7 @@ namespace QuabeLor.Partners.DRARAFEN
             CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.SpecificCultures);
             foreach (CultureInfo culture in cultures)
             {
-                RegionInfo region = new RegionInfo(culture.LCID);
+                RegionInfo region = new RegionInfo(culture.Name);
 
                 // The list is never filled, so this check never skips a region; duplicate regions
                 // from several cultures are simply compared again.
