@@ -519,9 +519,11 @@ namespace QuabeLor.Partners.DRARAFEN
                     continue;
 
 
-                // Advance receipts take the profile from the third party with no fallback, so
-                // doc.Terceiro must be set.
-                var profile = doc.Terceiro.Codigo;
+                // Advance receipts take the profile from the third party, falling back to the
+                // fixed profile code when none is set.
+                var profile = "50025260";
+                if (doc.Terceiro != null)
+                    profile = doc.Terceiro.Codigo;
                 AdditionalFieldsItens[] extras = new AdditionalFieldsItens[] {
                    new AdditionalFieldsItens{ ADD_FIELD_NAME = "PROFILE", ADD_FIELD_VALUE = profile },
                    new AdditionalFieldsItens{ ADD_FIELD_NAME = "LINE_TEXT", ADD_FIELD_VALUE = l.Descricao }
