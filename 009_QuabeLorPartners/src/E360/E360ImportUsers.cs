@@ -109,19 +109,19 @@ namespace QuabeLor.Partners.E360
                         });
                 if(r == null)
                 {
-                    OnProgress("Erro na pesquisa E360: resposta null", 0);
+                    if (OnProgress != null) OnProgress("Erro na pesquisa E360: resposta null", 0);
                     CalteviaApplicationBase.Log("Erro na pesquisa E360: resposta null", EventLogEntryType.Error);                 
                     continue;
                 }
                 if (r.ResultadoOperacao == null)
                 {
-                    OnProgress("Erro na pesquisa E360: resultado da operação null", 0);
+                    if (OnProgress != null) OnProgress("Erro na pesquisa E360: resultado da operação null", 0);
                     CalteviaApplicationBase.Log("Erro na pesquisa E360: resultado da operação  null", EventLogEntryType.Error);
                     continue;
                 }
                 if (r.ResultadoOperacao.EstadoOperacao != "Sucesso")
                 {
-                    OnProgress("Erro ao importar: " + establecimento.Nome + " > " + r.ResultadoOperacao.MensagemErro, 0);
+                    if (OnProgress != null) OnProgress("Erro ao importar: " + establecimento.Nome + " > " + r.ResultadoOperacao.MensagemErro, 0);
                     CalteviaApplicationBase.Log("Erro ao importar E360:" + r.ResultadoOperacao.MensagemErro, EventLogEntryType.Error);
                     continue;
                 }
@@ -132,7 +132,7 @@ namespace QuabeLor.Partners.E360
                 // The progress counter restarts per establishment, and each pupil advances it
                 // once, whether it succeeds, fails or is skipped.
                 index = 0;
-                OnProgress("A importar estabelecimento " + establecimento.Nome + ", " + r.NumerosUnicosAlunos.Length.ToString() +" utilizadores", 0);
+                if (OnProgress != null) OnProgress("A importar estabelecimento " + establecimento.Nome + ", " + r.NumerosUnicosAlunos.Length.ToString() +" utilizadores", 0);
                 foreach (string code in r.NumerosUnicosAlunos)
                 {
                     try { 
