@@ -452,7 +452,7 @@ namespace QuabeLor.Partners.E360ListStudentDetails
                 "NumeroUnicoAluno: " + NumeroUnicoAluno + "; " +
                 "NumeroProcessoInterno: " + NumeroProcessoInterno + "; " +
                 "Nome: " + Nome + "; " +
-                "DataNascimento: " + DataNascimento.ToString() + "; " +
+                "DataNascimento: " + (dataNascimentoField != null ? DataNascimento.ToString() : "") + "; " +
                 "Genero: " + Genero + "; " +
                 "Email: " + Email + "; " +
                 "Telefone: " + Telefone + "; " +
