@@ -413,7 +413,7 @@ namespace QuabeLor.Partners.E360ListStudentDetails {
         public System.Nullable<System.DateTime> DataInicio {
             get {
                 System.Nullable<System.DateTime> retorno =  new System.Nullable<System.DateTime>();
-                if (this.dataInicioField!=null)
+                if (!string.IsNullOrEmpty(this.dataInicioField))
                     retorno = System.DateTime.Parse(this.dataInicioField);
                 return retorno;
             }
@@ -435,7 +435,7 @@ namespace QuabeLor.Partners.E360ListStudentDetails {
         public System.Nullable<System.DateTime> DataFim {
             get {
                 System.Nullable<System.DateTime> retorno = new System.Nullable<System.DateTime>();
-                if (this.dataFimField!=null)
+                if (!string.IsNullOrEmpty(this.dataFimField))
                     retorno = System.DateTime.Parse(this.dataFimField);
                 return retorno;
             }
@@ -1027,7 +1027,7 @@ namespace QuabeLor.Partners.E360ListStudentDetails {
         public System.Nullable<System.DateTime> DataAtribEscalaoAbonoFamilia {
             get {
                 System.Nullable<System.DateTime> retorno = new System.Nullable<System.DateTime>();
-                if (this.dataAtribEscalaoAbonoFamiliaField != null)
+                if (!string.IsNullOrEmpty(this.dataAtribEscalaoAbonoFamiliaField))
                     retorno = System.DateTime.Parse(this.dataAtribEscalaoAbonoFamiliaField);
                 return retorno;
             }
@@ -1079,7 +1079,7 @@ namespace QuabeLor.Partners.E360ListStudentDetails {
         public System.Nullable<System.DateTime> DataInicioReforco {
             get {
                 System.Nullable<System.DateTime> retorno = new System.Nullable<System.DateTime>();
-                if (this.dataInicioReforcoField != null)
+                if (!string.IsNullOrEmpty(this.dataInicioReforcoField))
                     retorno = System.DateTime.Parse(this.dataInicioReforcoField);
                 return retorno;
             }
@@ -1101,7 +1101,7 @@ namespace QuabeLor.Partners.E360ListStudentDetails {
         public System.Nullable<System.DateTime> DataFimReforco {
             get {
                 System.Nullable<System.DateTime> retorno = new System.Nullable<System.DateTime>();
-                if (this.dataFimReforcoField != null)
+                if (!string.IsNullOrEmpty(this.dataFimReforcoField))
                     retorno = System.DateTime.Parse(this.dataFimReforcoField);
                 return retorno;
             }
