@@ -196,9 +196,14 @@ namespace QuabeLor.Partners.EPA
                     ute.Grupos.AddGrupo(g);
 
                 }
-                // Saving comes after cards and groups, so a new user's ID is read from ute before
-                // it is inserted.
+                // Saving comes after cards and groups, so a new user's card is linked again once
+                // the user has its ID.
                 ute.UpdateOrInsert();
+                if (u == null)
+                {
+                    c.refUtilizador = ute.ID;
+                    c.Update();
+                }
                 // u is null for new users, which marks the log entry as a creation.
                 RegistoAcessoInformacaoHelper.LogCreateOrUpdate(u, ute);
 
@@ -278,14 +283,13 @@ namespace QuabeLor.Partners.EPA
         }
 
         /// <summary>
-        /// Declared as long in InitFields but cast to int here, so the boxed value must match this
-        /// cast.
+        /// Declared as long in InitFields and converted to int here.
         /// </summary>
         public int numTurma
         {
             get
             {
-                return (int)FieldValues[1];
+                return Convert.ToInt32(FieldValues[1]);
             }
 
             set
@@ -321,14 +325,13 @@ namespace QuabeLor.Partners.EPA
         }
 
         /// <summary>
-        /// Declared as string in InitFields but cast to byte here; the boxed value must be a byte
-        /// for this read to work.
+        /// Declared as string in InitFields and converted to byte here.
         /// </summary>
         public byte ano
         {
             get
             {
-                return (byte)FieldValues[4];
+                return Convert.ToByte(FieldValues[4]);
             }
 
             set
