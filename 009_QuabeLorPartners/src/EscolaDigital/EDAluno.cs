@@ -68,7 +68,7 @@ namespace QuabeLor.Partners.EscolaDigital
                         EscalaoObj.SaveToSige();
                 // When the setting forbids changing brackets, an existing student's bracket is
                 // kept.
-                if (!MioApplication.SIGE.Params.Integracoes.SyncNaoAlteraEscalao)
+                if (!MioApplication.SIGE.Params.Integracoes.SyncNaoAlteraEscalao && EscalaoObj != null)
                     SigeEntity.refEscalao = EscalaoObj.SigeID;
             }
             Result res = base.SaveToSige();
