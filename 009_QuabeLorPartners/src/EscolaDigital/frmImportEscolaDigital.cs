@@ -101,10 +101,11 @@ namespace QuabeLor.Partners.EscolaDigital
 
     private void mwpDatabase_ShowFromBack(object sender, EventArgs e)
     {
-      // Shown on every return to the database page. Next stays off until a field changes
-      // (VerificaDados) or a group box is toggled.
-      MsgBox.ShowError(MioResources.Erro_ao_ligar_a_Base_de_Dados + "\r\n" + MioResources.Verifique_os_parametros);
-      this.mioWizard1.NextEnabled = false;
+      // Shown on a return to the database page after a failed connection test. Next then stays off
+      // until a field changes (VerificaDados) or a group box is toggled.
+      if (!this.LigacaoBDValida)
+        MsgBox.ShowError(MioResources.Erro_ao_ligar_a_Base_de_Dados + "\r\n" + MioResources.Verifique_os_parametros);
+      this.mioWizard1.NextEnabled = this.LigacaoBDValida;
     }
 
     private void mwpSelect_ShowFromNext(object sender, EventArgs e)
@@ -194,6 +195,7 @@ namespace QuabeLor.Partners.EscolaDigital
 			// is saved, and only from the check boxes, without checking the group box.
 			EDArtigo.ImportaStock = this.chkStocks.Checked;
       EDUtente.ImportarSaldos = this.chkSaldos.Checked;
+      EDEscalao.Importar = this.chkEscaloes.Checked;
 
       // Verifica se o perfil financeiro default está definido nos parametros de integração.
       if ( ImportaProdutos && (QuabeLor.Business.MioApplication.SIGE.Params.Integracoes.PerfilFinanceiroDefaultIntegracao == null ))
