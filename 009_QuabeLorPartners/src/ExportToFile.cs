@@ -91,6 +91,7 @@ namespace QuabeLor.Partners
 
 							// acesso becomes true only when the record's access point is one of
 							// the profile's points.
+							acesso = false;
 							for (int j = 0; j < apList.Count; j++)
 							{
 								if (uEnt[i].AcessoPonto != null && uEnt[i].AcessoPonto.ID == apList[j].ID)
