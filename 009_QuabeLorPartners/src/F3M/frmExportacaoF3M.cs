@@ -225,7 +225,7 @@ namespace QuabeLor.Partners.F3M
                         var tc = 1;
                         if (itm.Pagamentos.Count == 0)
                         {
-                            f.AddLineM(i, tc, itm.InvoiceNo, GetCodigoConvertido(itm.Terceiro, itm.Data), id, extorno ? "D" : "C", extorno ? "C" : "D", itm.Total, itm.InvoiceNo, "0111");
+                            f.AddLineM(i, tc, itm.InvoiceNo, GetCodigoConvertido(itm.Terceiro, itm.Data), id, extorno ? "D" : "C", extorno ? "C" : "D", Math.Abs(itm.Total), itm.InvoiceNo, "0111");
                             tc++;
                             f.AddLineM(i, tc, "Numerario", "111", id, extorno ? "C" : "D", extorno ? "D" : "C", Math.Abs(itm.Total), itm.InvoiceNo, "");
                         }
