@@ -47,10 +47,10 @@ namespace QuabeLor.Partners.Generico
 
         public void AdicionaCampo(CamposImportar _campo)
         {
-            // A field is added when either its Indice or its Nome is absent; only when both are
-            // present is the entry with that Indice overwritten instead.
+            // A field is added when its Indice is absent; when it is present, the entry with
+            // that Indice is overwritten instead.
             if (_campo.Indice != -1)
-                if (IndexOfcampo(_campo.Indice) == -1 || IndexOfcampo(_campo.Nome) == -1)
+                if (IndexOfcampo(_campo.Indice) == -1)
                     Add(_campo);
                 else
                 {
