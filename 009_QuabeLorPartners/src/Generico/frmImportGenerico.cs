@@ -545,6 +545,7 @@ namespace QuabeLor.Partners.Generico
           foreach (string nomeGrupo in gruposUser)
           {
             grupoUtilizador = new UtilizadorGrupo(Sige3AppBase.Database);
+            idsGrupo.Clear();
 
             for (int i = 0; i < gruposExistentes.Count; i++)
             {
@@ -600,6 +601,7 @@ namespace QuabeLor.Partners.Generico
             List<string> turmasUser = new List<string>();
             turmasUser.AddRange(row.TurmasUtilizador.Split('/'));
 
+            novoUser.Turmas.RemoveTurmas(true);
             foreach (string nomeTurma in turmasUser)
             {
               Turma turma = Turma.GetByAnoNome(Sige3AppBase.Database, row.Ano, nomeTurma);
@@ -619,7 +621,6 @@ namespace QuabeLor.Partners.Generico
                   turma.Insert();
               }
 
-              novoUser.Turmas.RemoveTurmas(true);
               novoUser.Turmas.AddTurma(turma);
             }
           }
@@ -679,6 +680,7 @@ namespace QuabeLor.Partners.Generico
 
         // Apanhar o numero de headers
         int num_colunas_header = 0;
+        List<int> colunas = new List<int>();
         // Row 0 of CsvValues is the header line. A blank header is kept under a generated name
         // only when the first data line has a value in that column. Otherwise the column is
         // dropped and not counted.
@@ -689,12 +691,14 @@ namespace QuabeLor.Partners.Generico
             // CellValueChanged looks up this trimmed text with IndexOf, so its position in
             // _headers becomes the column index into each row of _dados.
             _headers.Add(csv.CsvValues[0][i].Trim());
+            colunas.Add(i);
             num_colunas_header++;
           }
           else
             if ((csv.CsvValues[0][i] == "" || csv.CsvValues[0][i] == null) && csv.CsvValues[1][i] != "")
           {
             _headers.Add(MioResources.Desconhecido+i.ToString());
+            colunas.Add(i);
             num_colunas_header++;
           }
         }
@@ -714,8 +718,9 @@ namespace QuabeLor.Partners.Generico
           string[] row = new string[num_colunas_header];
           for (int j = 0; j < num_colunas_header; j++)
           {
-            row[j] = csv.CsvValues[i][j - offset];
-            if (j + 1 < num_colunas_header - 1 && csv.CsvValues[i][j - offset + 1] == null)
+            int desvio = offset == 0 ? 0 : colunas[offset];
+            row[j] = csv.CsvValues[i][colunas[j] - desvio];
+            if (j + 1 < num_colunas_header - 1 && csv.CsvValues[i][colunas[j + 1] - desvio] == null)
             {
               bool getindexrow = true;
               while (getindexrow)
