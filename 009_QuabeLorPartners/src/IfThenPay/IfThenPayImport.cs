@@ -29,6 +29,7 @@ namespace QuabeLor.Partners.IfThenPay
         public static void Start()
         {
 
+            APIPagamentos.OnCarregamento -= OnCarregamento;
             APIPagamentos.OnCarregamento += OnCarregamento;
 
             var wsIFMB = new WsIfmb();
@@ -103,7 +104,7 @@ namespace QuabeLor.Partners.IfThenPay
                     if (com == null)
                     {
                         MioApplicationBase.Log("Referencia não encontrada: " + t1 + " - " + t2 + " - " + doc.Valor + " > " + dataPagamento.ToString(), EventLogEntryType.Error);
-                        return;
+                        continue;
                     }
 
                     var docMultibanco = Business.Documentos.Documento.GetByID(Sige3AppBase.Database, com.refDocumento);
