@@ -29,7 +29,7 @@ namespace QuabeLor.Partners.ImportAcompanhantes
         /// Each instance wraps the shared stream in its own writer. Failed rows from Import are
         /// logged here as plain lines.
         /// </summary>
-        private System.IO.TextWriter errorWriter = new StreamWriter(errorFile);
+        private System.IO.TextWriter errorWriter = new StreamWriter(errorFile) { AutoFlush = true };
 
         NPOI.SS.UserModel.ISheet sheet = null;
         IWorkbook hssfwb;
@@ -167,7 +167,10 @@ namespace QuabeLor.Partners.ImportAcompanhantes
 
                         // A row that was never written in the file comes back null from NPOI.
                         if (sheet.GetRow(rowNum) == null)
+                        {
+                            Sige3AppBase.Database.Rollback();
                             continue;
+                        }
                         NPOI.SS.UserModel.IRow row = sheet.GetRow(rowNum);
                         string nomeAluno = GetCellValueCoalesce(row, NumeroCCAluno);
                         string NumeroCCPaiS = GetCellValueCoalesce(row, NumeroCCPai);
@@ -256,8 +259,10 @@ namespace QuabeLor.Partners.ImportAcompanhantes
                             enc.UpdateOrInsert();
 
                             // An ID of 0 after UpdateOrInsert means the guardian was not saved.
-                            // The row still continues with linking.
+                            // The group and link are then skipped for this guardian.
                             if (enc.ID == 0) errorWriter.WriteLine(aluno.ErrorMsg() + " Encarregado NumeroCC = " + NumeroCCMaeS);
+                            else
+                            {
 
                             UtilizadorGrupo grupo = UtilizadorGrupo.AddDefaultUserGroup(enc.Tipo, "Encarregado de Educação");
                             enc.Grupos.AddGrupo(grupo);
@@ -291,6 +296,7 @@ namespace QuabeLor.Partners.ImportAcompanhantes
                                 ac.UtilizadorAcompanhado = aluno;
                                 ac.UtilizadorAcompanhante = enc;
                                 ac.Insert();
+                            }
                             }
                         }
                         if (NomeAcomp1S != "")
