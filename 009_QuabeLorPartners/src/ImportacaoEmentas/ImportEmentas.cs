@@ -123,9 +123,9 @@ namespace QuabeLor.Partners.ImportacaoEmentas
                     IRow row = sheet.GetRow(i);
                     if (row == null) continue;
 
-                    if (row.Cells.Count < 3) continue;
-                    if (string.IsNullOrEmpty(row.Cells[2].StringCellValue)) continue;
-                    if (!IsPrato(row.Cells[1].StringCellValue)) continue;
+                    if (row.GetCell(1) == null || row.GetCell(2) == null) continue;
+                    if (string.IsNullOrEmpty(row.GetCell(2).StringCellValue)) continue;
+                    if (!IsPrato(row.GetCell(1).StringCellValue)) continue;
 
                     numLinhas++;
                 }
@@ -211,7 +211,7 @@ namespace QuabeLor.Partners.ImportacaoEmentas
             // throws, which Import turns into a rollback.
             var cell = sheet.GetRow(cellIndex).GetCell(2);
             if (cell != null)
-                return sheet.GetRow(cellIndex).Cells[2].StringCellValue;
+                return cell.StringCellValue;
 
             return "";
         }
