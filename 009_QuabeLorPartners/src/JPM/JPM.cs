@@ -305,9 +305,9 @@ namespace QuabeLor.Partners.JPM
                     Utilizador jpmAluno = Utilizador.GetByProcessoTipo(jPMAluno.N_Processo, (int)UtilizadorTipos.Aluno);
                     if (jpmAluno != null)
                     {
-                        // Removing while indexing forward skips the element that moves into each
-                        // removed slot, so not every class may be removed.
-                        for (int x = 0; x < jpmAluno.Turmas.Count; x++)
+                        // Classes are removed from the last index down, so no class shifts into a
+                        // slot that has already been visited.
+                        for (int x = jpmAluno.Turmas.Count - 1; x >= 0; x--)
                         {
                             jpmAluno.Turmas.RemoveTurma(jpmAluno.Turmas[x]);
                         }
