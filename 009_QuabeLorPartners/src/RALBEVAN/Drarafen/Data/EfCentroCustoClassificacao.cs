@@ -21,10 +21,10 @@ namespace QuabeLor.Partners.RALBEVAN.Drarafen.Data
 		public Int64 ID { get { return (Int64)FieldValues[0]; } set { FieldValues[0] = value; } }
 		public Int64 refCentroCusto { get { return (Int64)FieldValues[1]; } set { FieldValues[1] = value; } }
 		/// <summary>
-		/// The column is declared as String in InitFields but this property casts FieldValues[2] to
-		/// Int64, so the stored value must be an Int64 when read.
+		/// The column is declared as String in InitFields, so this property converts FieldValues[2] to
+		/// Int64 when read.
 		/// </summary>
-		public Int64 refDocumentoLinha { get { return (Int64)FieldValues[2]; } set { FieldValues[2] = value; } }
+		public Int64 refDocumentoLinha { get { return Convert.ToInt64(FieldValues[2]); } set { FieldValues[2] = value; } }
 		public DateTime DataExportacao { get { return (DateTime)FieldValues[3]; } set { FieldValues[3] = value; } }
 
 		/// <summary>
