@@ -27,6 +27,7 @@ namespace QuabeLor.Partners.SAP_Assiduidades
         {
             private DateTime _lastdata;
             private IvaList _listaIva;
+            private List<Documento> _pendentes = new List<Documento>();
             
             public ExportSAP2()
             {
@@ -102,12 +103,16 @@ namespace QuabeLor.Partners.SAP_Assiduidades
             private void GerarFicheiro(DocumentoList ll)
             {
                 if (ll == null || ll.Count == 0) return;
+                _pendentes.Clear();
                 List<string> ks = SyncDocumentos(ll);
                 // Encoding.Default writes with the machine's ANSI code page. The same data can
                 // produce different bytes on machines with different regional settings.
                 System.IO.File.WriteAllLines(
                     Path.Combine(MioApplication.SIGE.Params.Integracoes.SAPCaminhoExportacaoDocumentos, GetFileName(_lastdata)),
                     ks.ToArray(), Encoding.Default);
+                foreach (var d in _pendentes)
+                    DocumentoTransferido.InsertTransferencia(d.ID);
+                _pendentes.Clear();
             }
 
             private List<string> SyncDocumentos(DocumentoList dl)
@@ -417,11 +422,10 @@ namespace QuabeLor.Partners.SAP_Assiduidades
                         }
                     }
 
-                    // Each document is marked as transferred while its lines are built, before the
-                    // day's file is written. If the write fails, those documents stay marked and
-                    // are not picked up again. Zero-value receipts skip this call and remain
-                    // unsent.
-                    DocumentoTransferido.InsertTransferencia(d.ID);
+                    // Each document is queued while its lines are built and marked as transferred
+                    // only after the day's file is written. Zero-value receipts skip this call and
+                    // remain unsent.
+                    _pendentes.Add(d);
                 }
                 return list;
             } 
