@@ -310,7 +310,7 @@ namespace QuabeLor.Partners.SIGARA
         {
             try
             {
-                if (user == null) return;
+                if (user == null || String.IsNullOrEmpty(user.PROCESSO)) return;
                 Business.Utilizadores.UtilizadorTipos t = GetByClasse(user.CLASSE);
                 Business.Utilizadores.Utilizador u = Business.Utilizadores.Utilizador.GetByProcessoTipo(long.Parse(user.PROCESSO), (int)t);
                 // A second lookup keeps an unmodified copy of the record, which LogCreateOrUpdate
