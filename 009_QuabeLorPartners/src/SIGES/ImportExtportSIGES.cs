@@ -668,9 +668,13 @@ namespace QuabeLor.Partners.SIGES
                 {
                     if (list[i].Pagamentos.Count > 0)
                         pagamentoTipo = GetModoPagamento(list[i].Pagamentos, list[i]);
+                    else
+                        pagamentoTipo = 0;
 
                     if (list[i].Posto != null && list[i].Posto.PontosRefeitorio.Count > 0 && list[i].Posto.PontosRefeitorio.FirstOrDefault() != null)
                         posto = list[i].Posto.PontosRefeitorio.FirstOrDefault().Nome;
+                    else
+                        posto = "";
 
 
                     // Daily revenue counts only documents paid with neither an account nor a meal
