@@ -102,11 +102,11 @@ namespace QuabeLor.Partners.TempoReal2000
             for (int i = 0;i < utlist.Count;i++)
             {
                 found = false;
+                // This log call runs once per user.
+                RegistoAcessoInformacaoHelper.LogRead<Utilizador>(ActivityLogs.ActivityType.Exportado, utlist[i].ID.ToString(), null);
 
                 for (int t = 0; t < tuclist.Count; t++)
                 {
-                    // This log call runs once per TABUTI row compared, not once per user.
-                    RegistoAcessoInformacaoHelper.LogRead<Utilizador>(ActivityLogs.ActivityType.Exportado, utlist[i].ID.ToString(), null);
                     // Users are matched on ALTUTI against ChaveTr2000; an empty ALTUTI never
                     // matches, so such rows cause a new insert.
                     if (tuclist[t].ALTUTI != "" && tuclist[t].ALTUTI == utlist[i].ChaveTr2000)
@@ -324,10 +324,11 @@ namespace QuabeLor.Partners.TempoReal2000
                     {
                         if(utal[i].TipoAcesso == AccessValidation.WithAuthorization)
                         {
+                            existe = false;
                             for (int j = 0; j < apLista.Count; j++)
                             {
-                                // existe is only set inside this loop, so with an empty apLista it
-                                // keeps the value from the previous record.
+                                // existe is reset before this loop, so with an empty apLista it
+                                // stays false.
                                 if (utal[i].AcessoPonto != null && utal[i].AcessoPonto.ID == apLista[j].ID) { existe = true; break; } else { existe = false; }
                             }
 
