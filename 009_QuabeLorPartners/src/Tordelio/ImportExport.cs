@@ -255,6 +255,7 @@ namespace Tordelio
                             // inserir becomes true only when the access has a Local and its access
                             // point belongs to this profile. The break keeps it true once a match
                             // is found.
+                            inserir = false;
                             for (int j = 0; j < pontos.Count; j++)
                             {
                                 if (lista[i].Local != null && lista[i].refPontoAcesso == pontos[j].ID)
