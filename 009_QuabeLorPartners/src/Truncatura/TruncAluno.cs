@@ -337,8 +337,7 @@ namespace QuabeLor.Partners.Truncatura
             ta.Arquivo = XmlAluno.SelectSingleNode(XArquivo).InnerText;
             ta.Bi = XmlAluno.SelectSingleNode(XBI).InnerText;
             ta.Cedula = XmlAluno.SelectSingleNode(XCedula).InnerText;
-            // A missing or unreadable date becomes the current moment rather than an empty date,
-            // so a blank birth date reads as today.
+            // A missing or unreadable date becomes an empty date (DateTime.MinValue).
             ta.DataBi = ParseDate(XmlAluno.SelectSingleNode(XDATA_BI).InnerText);
             ta.DataNascimento = ParseDate(XmlAluno.SelectSingleNode(XNascimento).InnerText);
             ta.Email = XmlAluno.SelectSingleNode(XEMAIL).InnerText;            
@@ -400,7 +399,7 @@ namespace QuabeLor.Partners.Truncatura
         }
         /// <summary>
         /// Parses with the current culture's date rules. The same text can read differently, or
-        /// fail and become DateTime.Now, on machines with other regional settings.
+        /// fail and become DateTime.MinValue, on machines with other regional settings.
         /// </summary>
         private static DateTime ParseDate(string Number)
         {
@@ -408,7 +407,7 @@ namespace QuabeLor.Partners.Truncatura
             if (DateTime.TryParse(Number, out result))
                 return result;
             else
-                return DateTime.Now;
+                return DateTime.MinValue;
         }
         /// <summary>
         /// Only the name is shown wherever the record is turned into text. It is null when Nome was
