@@ -673,6 +673,8 @@ namespace QuabeLor.Partners.Truncatura
                     Regime = "Normal";
                     break;
                 default:
+                    re = RegimesList.Find(p => p.Nome == Regime);
+                    if (re != null) break;
                     re = new RegimeEnsino(Sige3AppBase.Database);
                     re.Nome = Regime;
                     RegimesList.Add(re);
