@@ -282,7 +282,7 @@ namespace QuabeLor.Partners.Truncatura
             {
                 ListaTurmas = iw.GetListaTurmas();
                 Debug.WriteLine(MioResources.ListaTurmas);
-                foreach (TruncTurma turma in ListaTurmas)
+                foreach (TruncTurma turma in ListaTurmas ?? new List<TruncTurma>())
                 {
                     Debug.WriteLine(MioResources.Turma + ":" + turma.Regime.ToString() + "," + turma.Ano + "," + turma.Turma);
                 }
@@ -295,7 +295,7 @@ namespace QuabeLor.Partners.Truncatura
             {
                 ListaAlunos = iw.GetListaAlunos();
                 Debug.WriteLine(MioResources.ListaAlunos);
-                foreach (TruncAluno aluno in ListaAlunos)
+                foreach (TruncAluno aluno in ListaAlunos ?? new List<TruncAluno>())
                 {
                     Debug.WriteLine(MioResources.Aluno + ":" + aluno.Regime + "," + aluno.AnoTurma);
                 }
@@ -461,7 +461,12 @@ namespace QuabeLor.Partners.Truncatura
                                 ImportNota(utilizador, utilizadorAnoLectivo, nota, disciplina, nota.Tipo, nota.NotaTerceiroPeriodo, "3");
                         }
                         if (chkPG1.Checked)
-                            ImportNota(utilizador, utilizadorAnoLectivo, nota, disciplina, nota.Tipo, nota.PG, "PG");
+                        {
+                            if (Prova1 != null)
+                                ImportNota(utilizador, utilizadorAnoLectivo, nota, disciplina, nota.Tipo, nota.PG, Prova1);
+                            else
+                                ImportNota(utilizador, utilizadorAnoLectivo, nota, disciplina, nota.Tipo, nota.PG, "PG");
+                        }
                         if (ckExames.Checked)
                         {
                             ImportNotaExame(utilizador, utilizadorAnoLectivo, nota, disciplina, nota.Tipo, nota.CI, "CI");
