@@ -21,9 +21,9 @@ namespace QuabeLor.Partners.VendingInfo
             var config = new ConfigParamList(Sige3.Business.Sige3AppBase.Database);
             config.SelectByChave("LastExportVending");
 
-            // With no stored key the start is 1900-01-01, so the first export targets 1900-01-02
-            // and walks forward from there.
-            var d = config.FirstOrDefault()!=null? DateTime.Parse(config.FirstOrDefault().Valor) : new DateTime(1900, 1, 1);
+            // With no stored key the start is two days before today, so the first export targets
+            // yesterday and walks forward from there.
+            var d = config.FirstOrDefault()!=null? DateTime.Parse(config.FirstOrDefault().Valor) : DateTime.Now.Date.AddDays(-2);
             d = d.AddDays(1);
 
             // Runs only from 01:00 and only when today is past the target day, so the exported day
