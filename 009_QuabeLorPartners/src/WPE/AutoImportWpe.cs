@@ -4,6 +4,7 @@ using QuabeLor.Types.Enums2;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.ExceptionServices;
 
 namespace QuabeLor.Partners.WPE
 {
@@ -49,8 +50,8 @@ namespace QuabeLor.Partners.WPE
                 LerDadosFicheiro(MioApplication.SIGE.Params.Integracoes.CaminhoImportWPE);
                 ConverteDados();
                 ImportaRegistos();
-                // The file is removed only after ImportaRegistos returns, even if that loop
-                // stopped early. Existence is checked again because the file may have gone during
+                // The file is removed only after ImportaRegistos returns without error.
+                // Existence is checked again because the file may have gone during
                 // the import.
                 if (File.Exists(MioApplication.SIGE.Params.Integracoes.CaminhoImportWPE)) File.Delete(MioApplication.SIGE.Params.Integracoes.CaminhoImportWPE);
             }
@@ -65,8 +66,8 @@ namespace QuabeLor.Partners.WPE
             _headers = new List<string>();
             _dados = new List<string[]>();
             int linha = 1;
-            // Any read error is swallowed. _headers and _dados keep whatever was filled before the
-            // failure, and the later steps run on that partial content.
+            // Any read error is passed on to the caller, so the later steps and the removal of
+            // the file do not run on partial content.
             try
             {
                 DTS.CSV.CSVReader csvreader = new DTS.CSV.CSVReader(path, ';', true, true);
@@ -129,6 +130,7 @@ namespace QuabeLor.Partners.WPE
             }
             catch
             {
+                throw;
             }
         }
 
@@ -165,6 +167,7 @@ namespace QuabeLor.Partners.WPE
         /// </summary>
         private void ImportaRegistos()
         {
+            ExceptionDispatchInfo falha = null;
             foreach (UserRegistoImport reg in _listaImport)
             {
                 try
@@ -211,7 +214,7 @@ namespace QuabeLor.Partners.WPE
                         if (List[i].Nome.ToLower() == reg.Local.ToLower())
                         {
                             o_AcessoLocal = new Business.ControloAcessos.AcessoLocal(Sige3.Business.Sige3AppBase.Database);
-                            o_Acesso = new Business.ControloAcessos.AcessoPonto(Sige3.Business.Sige3AppBase.Database);
+                            o_Acesso = null;
                             o_AcessoLocal = List[i];
                             if (o_AcessoLocal.AcessoPontos.Count > 0) o_Acesso = o_AcessoLocal.AcessoPontos[0];
                         }
@@ -260,13 +263,14 @@ namespace QuabeLor.Partners.WPE
                         novo.Update();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // The first failing record stops the whole loop, so later records in the list
-                    // are not imported.
-                    break;
+                    // A failing record does not stop the loop. The first failure is raised after
+                    // the remaining records have been imported.
+                    if (falha == null) falha = ExceptionDispatchInfo.Capture(ex);
                 }
             }
+            if (falha != null) falha.Throw();
         }
 
         /// <summary>
