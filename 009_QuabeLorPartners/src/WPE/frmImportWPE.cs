@@ -134,7 +134,7 @@ namespace QuabeLor.Partners.WPE
                         // column 3 is read from index 1 of that line.
                         _dadosArray[col] = _csvReader.CsvValues[lin][col - count];
                         //Se a próxima coluna do registo está a nulo, é porque o campo tem \r\n
-                        if (col + 1 < num_Cols - 1 && _csvReader.CsvValues[lin][(col - count) + 1] == null)
+                        if (col + 1 < num_Cols && _csvReader.CsvValues[lin][(col - count) + 1] == null)
                         {
                             bool _temDados = true;
                             while (_temDados)
@@ -224,7 +224,7 @@ namespace QuabeLor.Partners.WPE
                     }
                     // CriaLocal adds a point to a matched local that has none, or creates both the
                     // local and a point when no local matched.
-                    if (_pontoAcesso == null)
+                    if (_localAcesso == null || _localAcesso.AcessoPontos.Count == 0)
                         _localAcesso = CriaLocal(_localAcesso, _userRegistoImport.Local);
 
                     // Either way, index 0 now holds a point: the existing first point, or the one
@@ -238,9 +238,9 @@ namespace QuabeLor.Partners.WPE
                         for (int acess = 0; acess < _utilizadorAcessoList.Count; acess++)
                         {
                             // A record counts as already imported when a user access has the same
-                            // date and time and the same local name. This name comparison is
-                            // exact, unlike the lookup above.
-                            if (_utilizadorAcessoList[acess].Local != null && _utilizadorAcessoList[acess].Data == _userRegistoImport.DataHora && _utilizadorAcessoList[acess].Local.Nome == _userRegistoImport.Local)
+                            // date and time and the same local name. This name comparison
+                            // ignores case, like the lookup above.
+                            if (_utilizadorAcessoList[acess].Local != null && _utilizadorAcessoList[acess].Data == _userRegistoImport.DataHora && _utilizadorAcessoList[acess].Local.Nome.ToLower() == _userRegistoImport.Local.ToLower())
                             {
                                 _existRegisto = true;
                                 // An existing match is reactivated rather than inserted again, so
@@ -366,6 +366,8 @@ namespace QuabeLor.Partners.WPE
                 pb.Maximum = _dados.Count;
                 ConverteDados();
                 ImportaRegistos();
+                if (Erros.Count > 0)
+                    MessageBox.Show(string.Join(Environment.NewLine, Erros.ToArray()));
             }
             catch
             {
