@@ -82,6 +82,10 @@ namespace QuabeLor.Partners
                     this.Log.Add(MioResources.O_valor + " " + strArray[0] + " " + MioResources.Nao_e_um_numero_de_cartao_valido, i);
                     continue;
                 }
+                if (strArray.Length < 2)
+                {
+                    continue;
+                }
                 Cartao cartao = Cartao.GetByNumber(num2);
                 if (cartao == null)
                 {
