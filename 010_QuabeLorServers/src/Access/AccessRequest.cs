@@ -123,7 +123,7 @@ namespace QuabeLor.Servers.Access
         public static AccessResults RequestIdentificacao(MsgAccess msg, RedeEthernet _redeethernet)
         {
             // Identification only: it does not check validity or register anything, and a null
-            // card here makes card.Utilizador throw.
+            // card here becomes NumeroInvalido.
             Cartao card;
             switch (_redeethernet.LerNCartao)
             {
@@ -146,6 +146,7 @@ namespace QuabeLor.Servers.Access
             }
 
             // Only the first access point of the network is used for the result.
+            if (card == null) return new AccessResults(AccessResults.Results.NumeroInvalido, msg.Tipo, _redeethernet.AcessoPontos[0], SemaforoTipos.Nenhum);
             return AccessResults.IdentificacaoResult(card.Utilizador, _redeethernet.AcessoPontos[0]);
         }
 
