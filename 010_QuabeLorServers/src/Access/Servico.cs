@@ -489,7 +489,7 @@ namespace QuabeLor.Servers.Access
             if (lastAccessPonto == null
                 || lastAccessPonto.GetType() == typeof(DBNull)) return;
 
-            long id = 0;
+            long id = Convert.ToInt64(lastAccessPonto);
 
             UtilizadorAcesso userAcess = new UtilizadorAcesso(Sige3AppBase.Database);
             if (userAcess.Select(id))
