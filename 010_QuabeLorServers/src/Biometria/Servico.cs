@@ -271,7 +271,7 @@ namespace QuabeLor.Servers.Biometria
                 AccessResults res2 = res.Clone();
                 res2.Posto = ps;
 
-                // One thread per workstation; a send that throws here is not caught, unlike the
+                // One thread per workstation; a send that throws is swallowed, as on the
                 // canteen path.
                 t = new Thread(new ParameterizedThreadStart(SendNotification));
                 t.Start(res2);
@@ -287,7 +287,13 @@ namespace QuabeLor.Servers.Biometria
             if (SSErver == null)
                 return;
             // The "A" prefix marks an access result; the canteen path uses "R".
-            SSErver.Send(res.Posto, "A" + res.ToFrame());
+            try
+            {
+                SSErver.Send(res.Posto, "A" + res.ToFrame());
+            }
+            catch
+            {
+            }
         }
 
         public static void SendRefeitorioNotifications(RefeicaoConsumoResult res, BTerminal rede, PostoList pl)
