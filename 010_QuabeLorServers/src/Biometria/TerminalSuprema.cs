@@ -426,7 +426,7 @@ namespace QuabeLor.Servers.Biometria
                             if (_bterminal.IsV2 && _bterminal.IsAdmin((uint)cart.ID))
                             {
                                 ServiceBiometria2.Log("TerminalSuprema | TransferUser | " + _bterminal.Nome + " " + _bterminal.IP + " -> SetAuthOperatorLevel");
-                                resadmin = hard.SetAuthOperatorLevel((uint)GetUserID(u));
+                                resadmin = hard.SetAuthOperatorLevel((uint)cart.ID);
                                 if (!resadmin.Ok)
                                 {
                                     erroal = resadmin.Retorno;
@@ -1602,6 +1602,8 @@ namespace QuabeLor.Servers.Biometria
                         var card = Cartao.GetByID(Business.Biometria.Terminais.SupremaUtil.UserGetID(item));
                         if (card != null && card.Utilizador != null)
                             utilizador = card.Utilizador;
+                        else
+                            utilizador = null;
                     }
                     else if (Business.MioApplication.Params.BiometriaUsaProcesso && Business.Biometria.Terminais.SupremaUtil.UserGetID(item) > 0)
                     {
@@ -1675,7 +1677,7 @@ namespace QuabeLor.Servers.Biometria
 
                             // Face records sit back to back in unmanaged memory. The pointer moves
                             // forward by the size of BS2Face for each one read.
-                            _face = (IntPtr)((int)_face + sizeofbs2face);
+                            _face = (IntPtr)((long)_face + sizeofbs2face);
                         }
                     }
 
