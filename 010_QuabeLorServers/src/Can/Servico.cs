@@ -216,12 +216,13 @@ namespace QuabeLor.Servers.Can
 
             QuabeLor.Business.Refeicoes.RefeicaoConsumoResult res = QuabeLor.Servers.Canteens.RefeitorioRequest.Request(req);
             SendRefeitorioNotifications(res, req);
-            _CanAccessRequestResult = CanAccessRequestResult.Access(req, res, "");
+            CanAccessRequestResult result = CanAccessRequestResult.Access(req, res, "");
+            _CanAccessRequestResult = result;
             // Both the request frame and the answer frame go to the application log on every
             // badge.
             Log(req.ToTcpFrame(), EventLogEntryType.Information);
-            Log(_CanAccessRequestResult.ToTcpFrame(), EventLogEntryType.Information);
-            return _CanAccessRequestResult;
+            Log(result.ToTcpFrame(), EventLogEntryType.Information);
+            return result;
         }
 
         internal CanAccessRequestResult RaiseCanAccessRequest(CanAccessRequest req)
@@ -232,10 +233,11 @@ namespace QuabeLor.Servers.Can
             // rules, stamped with the platform clock.
             QuabeLor.Business.ControloAcessos.Results.AccessResults res = QuabeLor.Servers.Access.AccessRequest.Request(req);
             SendAccessNotifications(res, req);
-            _CanAccessRequestResult = CanAccessRequestResult.Access(req, res.Permit, res.Valor, Sige3AppBase.Now, res.AccessTypes);
+            CanAccessRequestResult result = CanAccessRequestResult.Access(req, res.Permit, res.Valor, Sige3AppBase.Now, res.AccessTypes);
+            _CanAccessRequestResult = result;
             Log(req.ToTcpFrame(), EventLogEntryType.Information);
-            Log(_CanAccessRequestResult.ToTcpFrame(), EventLogEntryType.Information);
-            return _CanAccessRequestResult;
+            Log(result.ToTcpFrame(), EventLogEntryType.Information);
+            return result;
         }
         /// <summary>
         /// One thread per workstation, each with its own cloned result, so setting Posto on one
