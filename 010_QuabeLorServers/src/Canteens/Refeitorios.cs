@@ -39,7 +39,7 @@ namespace QuabeLor.Servers.Canteens
             get { return _parent; }
         }
 
-        bool wait;
+        volatile bool wait;
         int index;
         List<Thread> tlist;
         Refeitorio ethernet;
