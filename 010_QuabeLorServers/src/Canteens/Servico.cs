@@ -84,6 +84,7 @@ namespace QuabeLor.Servers.Canteens
         /// </summary>
         public StartResults Start()
         {
+            _stop = false;
             tmr = new System.Timers.Timer(20000);
             tmr.Elapsed += new System.Timers.ElapsedEventHandler(tmr_Elapsed);
             tmr.Enabled = true;
@@ -121,6 +122,8 @@ namespace QuabeLor.Servers.Canteens
         {
             // Disabled before the work begins, so this one-time startup runs only once.
             tmr.Enabled = false;
+            if (_stop)
+                return;
             st();
         }
 
@@ -146,6 +149,8 @@ namespace QuabeLor.Servers.Canteens
         private void timerOpen_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
             timerOpen.Enabled = false;
+            if (_stop)
+                return;
             InitAll();
 
             if (ethernets != null)
@@ -187,10 +192,16 @@ namespace QuabeLor.Servers.Canteens
         public void Stop()
         {
             Debug("Stoping ...");
+            _stop = true;
+            if (tmr != null)
+                tmr.Enabled = false;
+            if (timerOpen != null)
+                timerOpen.Enabled = false;
             if (ethernets != null)
                 ethernets.Close();
-            // Throws if Stop runs before InitAll has created Servers.
-            Servers.ForEach(p => p.Stop());
+            // Servers is null if Stop runs before InitAll has created it.
+            if (Servers != null)
+                Servers.ForEach(p => p.Stop());
             if (SServer != null)
                 SServer.Close();
             
