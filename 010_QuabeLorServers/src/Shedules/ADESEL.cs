@@ -226,25 +226,29 @@ namespace QuabeLor.Servers.Shedules
             string Caminho = dominio.Caminho;
             // Builds the path as the domain name, a space, a slash and the stored path.
             string SetCaminho = string.Format(" /" + Caminho);
-            DirectoryEntry de = new DirectoryEntry(dominio.Dominio + SetCaminho, dominio.Username, dominio.Pass);
-            DirectorySearcher ds = new DirectorySearcher(de);
+            using (DirectoryEntry de = new DirectoryEntry(dominio.Dominio + SetCaminho, dominio.Username, dominio.Pass))
+            using (DirectorySearcher ds = new DirectorySearcher(de))
+            {
             ds.Filter = "(&(objectClass=user)(extensionAttribute14=" + usr.Processo.ToString() + "))";
             // The search runs again for the second check, so the directory is queried twice for
             // any user not matched exactly once.
-            if (ds.FindAll().Count == 1)
+            using (SearchResultCollection resultados = ds.FindAll())
+            if (resultados.Count == 1)
             {
                 ++FindCount;
                 return true;
             }
             // Duplicate process numbers are logged but the user is kept active and counted in no
             // total.
-            if (ds.FindAll().Count > 1)
+            using (SearchResultCollection resultados = ds.FindAll())
+            if (resultados.Count > 1)
             {
                 MioApplicationBase.Log("Processo Repetido/Inválido: " + usr.Processo.ToString());
                 return true;
             }
             ++NotFindCount;
             return false;
+            }
         }
 
         public override void AddCustomProperties(Utilizador utilizador)
