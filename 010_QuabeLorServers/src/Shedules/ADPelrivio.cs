@@ -248,21 +248,24 @@ namespace QuabeLor.Servers.Shedules
             {
                 string sgrande = string.Format(" /" + d.Caminho);
 
-                var search = new DirectoryEntry(d.Dominio + sgrande, d.Username, d.Pass);
-
-                var ds = new DirectorySearcher(search);
+                using (var search = new DirectoryEntry(d.Dominio + sgrande, d.Username, d.Pass))
+                using (var ds = new DirectorySearcher(search))
+                {
                 ds.Filter = "(&(objectClass=user)(employeeNumber=" + usr.Processo + "))";
 
-                var find = ds.FindAll();
+                using (var find = ds.FindAll())
                 foreach (SearchResult str in find)
                 {
-                    DirectoryEntry entry = str.GetDirectoryEntry();
+                    using (DirectoryEntry entry = str.GetDirectoryEntry())
+                    {
                     int flags = (int)entry.Properties["userAccountControl"].Value;
                     if (!Convert.ToBoolean(flags & 0x0002))
                     {
                         _findCount++;
                         return true;
                     }
+                    }
+                }
                 }
             }
             _notFindCount++;
