@@ -192,7 +192,7 @@ namespace QuabeLor.Servers.Shedules
         {
             var grupo = GetGrupo();
 
-            switch (grupo.Nome)
+            switch (grupo == null ? null : grupo.Nome)
             {
                 case "ESGTS":
                 case "ESES":
@@ -318,10 +318,10 @@ namespace QuabeLor.Servers.Shedules
                         {
                             mySearcher.Filter
                                 = ("(&(objectClass=user)(mail=" + EscapeLdapFilter(usr.ExternalID) + "))");
-                            SearchResultCollection result = mySearcher.FindAll();
+                            using (SearchResultCollection result = mySearcher.FindAll())
                             foreach (SearchResult sr in result)
                             {
-                                description = (string)sr.GetDirectoryEntry().Properties["description"].Value;
+                                description = (string)sr.GetDirectoryEntry().Properties["description"].Value ?? "";
                                 object mail = sr.GetDirectoryEntry().Properties["mail"].Value;
                                 if (mail != null)
                                 {
@@ -373,11 +373,11 @@ namespace QuabeLor.Servers.Shedules
                         // match.
                         mySearcher.Filter
                             = ("(&(objectClass=user)(mail=*" + EscapeLdapFilter(usr.ExternalID) + "*))");
-                        SearchResultCollection result = mySearcher.FindAll();
+                        using (SearchResultCollection result = mySearcher.FindAll())
 
                         foreach (SearchResult sr in result)
                         {
-                            description = (string)sr.GetDirectoryEntry().Properties["description"].Value;
+                            description = (string)sr.GetDirectoryEntry().Properties["description"].Value ?? "";
                             object mail = sr.GetDirectoryEntry().Properties["mail"].Value;
                             if (mail != null)
                             {
