@@ -25,7 +25,7 @@ namespace QuabeLor.Servers.Shedules
             {
                 DateTime dataTime = MakeToDay(p.Inicio);
                 if (dataTime > agora) //Ainda não é para iniciar
-                    return null;
+                    continue;
 
                 switch (p.Tipo)
                 {
