@@ -52,12 +52,12 @@ namespace QuabeLor.Servers
 
 
         string buffer = "";
+        private readonly object bufferLock = new object();
 
         void tcp_OnBufferReceived(TCPClient2 sender, string s)
         {
-            // Locks on the string itself, which is replaced on every append, so successive calls
-            // can take different locks.
-            lock (buffer)
+            // Locks on a dedicated object, so every call takes the same lock.
+            lock (bufferLock)
             {
                 buffer += s;
 
