@@ -8,7 +8,7 @@ namespace QuabeLor.Servers.Vending
 {
     public class Maquinas : List<Maquina>
     {
-        private bool wait;
+        private volatile bool wait;
         private Maquina maquina;
         private int index;
         private List<Thread> tlist;
@@ -39,7 +39,7 @@ namespace QuabeLor.Servers.Vending
                 tlist.Add(th);
                 th.Start();
                 Debug.WriteLine("Start End" + i.ToString());
-                while (wait) ;
+                while (wait) Thread.Yield();
             }
         }
 
