@@ -120,10 +120,12 @@ namespace QuabeLor.SIGE3.Gestor.Acessos.Regras.Perfis.AcessoElevador
         }
 
         /// <summary>
-        /// Saves the queued moves whenever the form closes, then reloads both lists.
+        /// Saves the queued moves when the form closes with Ok, then reloads both lists.
         /// </summary>
         private void frmAcessoPontoElevador_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (this.DialogResult != DialogResult.OK)
+                return;
             //guarda na base de dados as alterações. 
             AcessoRegraElevadorProfilesList toApagar = AcessoRegraElevadorProfilesList.GetByAcessoRegraProfile(AcessoRegra.AcessoRegraProfilesID);
             // Deletes run before inserts, so a floor queued in both lists ends with a single row.
