@@ -821,7 +821,11 @@ namespace QuabeLor.SIGE3.Gestor.Acessos.Regras.Perfis
                             // this schedule is removed. If it has only one, its schedule is
                             // cleared to 0, so the target stays in the rule without a schedule.
                             if (ARProfiles.GetGrupoCount(grupo) > 1)
+                            {
+                                if (ARProfilesDeleteds.IndexOf(ARProfiles[index]) == -1)
+                                    ARProfilesDeleteds.Add(ARProfiles[index]);
                                 ARProfiles.RemoveAt(index);
+                            }
                             else
                                 ARProfiles[index].refAcessoRegraTimeProfile = 0;
                         }
@@ -834,7 +838,11 @@ namespace QuabeLor.SIGE3.Gestor.Acessos.Regras.Perfis
                         if (index != -1)
                         {
                             if (ARProfiles.GetPontoCount(ponto) > 1)
+                            {
+                                if (ARProfilesDeleteds.IndexOf(ARProfiles[index]) == -1)
+                                    ARProfilesDeleteds.Add(ARProfiles[index]);
                                 ARProfiles.RemoveAt(index);
+                            }
                             else
                                 ARProfiles[index].refAcessoRegraTimeProfile = 0;
                         }
@@ -847,7 +855,11 @@ namespace QuabeLor.SIGE3.Gestor.Acessos.Regras.Perfis
                         if (index != -1)
                         {
                             if (ARProfiles.GetBlocoCount(bloco) > 1)
+                            {
+                                if (ARProfilesDeleteds.IndexOf(ARProfiles[index]) == -1)
+                                    ARProfilesDeleteds.Add(ARProfiles[index]);
                                 ARProfiles.RemoveAt(index);
+                            }
                             else
                                 ARProfiles[index].refAcessoRegraTimeProfile = 0;
                         }
@@ -860,7 +872,11 @@ namespace QuabeLor.SIGE3.Gestor.Acessos.Regras.Perfis
                         if (index != -1)
                         {
                             if (ARProfiles.GetSalaCount(sala) > 1)
+                            {
+                                if (ARProfilesDeleteds.IndexOf(ARProfiles[index]) == -1)
+                                    ARProfilesDeleteds.Add(ARProfiles[index]);
                                 ARProfiles.RemoveAt(index);
+                            }
                             else
                                 ARProfiles[index].refAcessoRegraTimeProfile = 0;
                         }
