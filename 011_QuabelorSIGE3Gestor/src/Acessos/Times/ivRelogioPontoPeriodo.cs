@@ -53,6 +53,8 @@ namespace QuabeLor.SIGE3.Gestor.Acessos.Times
         {
             base.DataBind();
 
+            if (Item == null) return;
+
             // An ID of 0 marks an item not yet stored. It gets InsertTemp and week 1 before the
             // controls bind, and 1 matches nSemana's minimum.
             if (Item.ID == 0)
