@@ -105,12 +105,14 @@ namespace QuabeLor.SIGE3.Gestor.Acessos
             }
             if (_Seleccao.Anos.Count > 0)
             {
+                lista = new UtilizadorList(Sige3AppBase.Database);
                 for (int i = 0; i < _Seleccao.Anos.Count; i++)
                     lista.AddRange(GetListaFromTurmas(_Seleccao.Anos[i].Turmas));
                 ExecuteAsync(ProcessaAcessos, lista, data);
             }
             if (_Seleccao.Utilizadores.Count > 0)
             {
+                lista = new UtilizadorList(Sige3AppBase.Database);
                 lista.AddRange(_Seleccao.Utilizadores);
                 ExecuteAsync(ProcessaAcessos, lista, data);
             }
