@@ -53,7 +53,7 @@ namespace QuabeLor.SIGE3.Gestor.Actividades
 
         public static DialogResult ShowAll()
         {
-            return ShowAll<lvActividadeTurma, QuabeLor.Business.ActividadeTurmas.ActividadeTurmaList>();
+            return ShowAll<lvActividadeTurmaArvore, QuabeLor.Business.ActividadeTurmas.ActividadeTurmaList>();
         }
 
         /// <summary>
