@@ -82,11 +82,17 @@ namespace Quabelor.SIGE3.Gestor.App.Forms
             // inclusive: 2 to 4 exports indexes 2, 3 and 4.
             ul.SortByProcesso();
             Boolean ex = false;
+            int desde, ate;
+            if (!int.TryParse(tuser1.Text, out desde) || !int.TryParse(tuser2.Text, out ate))
+            {
+                MsgBox.Go(MsgTipo.Erro, QuabeLor.Strings.CalteviaResources.NaoForamExportadosDados, MsgBots.Ok);
+                return;
+            }
             for (int i = 0; i < ul.Count; i++)
             {
-                if (i < int.Parse(tuser1.Text))
+                if (i < desde)
                     continue;
-                if (i > int.Parse(tuser2.Text))
+                if (i > ate)
                     break;
 
                 QuabeLor.Applications.CalteviaApplicationBase.Log("user: " + ul[i].UtilizadorID);
