@@ -106,7 +106,7 @@ namespace QuabeLor.SIGE3.Gestor.Arvore {
 		/// these fields. With clearOld false, the new nodes are appended after the existing ones.
 		/// </summary>
 		public void MakeTree(bool clearOld = true) {
-			if(clearOld) Nodes.Clear();
+			if(clearOld) CTreeView.SafeInvoke(this, () => Nodes.Clear());
 			anos = AnoList.GetAll();
 			ciclos = TurmaCicloList.GetAll();
 			regimes = RegimeEnsinoList.GetAll();
