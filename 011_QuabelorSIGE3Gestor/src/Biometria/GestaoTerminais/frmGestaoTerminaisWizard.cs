@@ -273,7 +273,7 @@ namespace QuabeLor.SIGE3.Gestor.Biometria.GestaoTerminais
                     {
                         if (listaTerminais.IndexOfID(UtlAcessoTerminalList[i].refTerminalID) != -1)
                         {
-                            UtlAcessoTerminalList[i].deleted = QuabeLor.Data.Deleteds.Nao;
+                            UtlAcessoTerminalList[i].deleted = QuabeLor.Data.Deleteds.Deleted;
                             UtlAcessoTerminalList[i].Update();
                         }
 
