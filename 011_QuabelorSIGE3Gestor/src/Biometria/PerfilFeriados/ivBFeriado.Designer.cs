@@ -27,8 +27,9 @@ namespace QuabeLor.SIGE3.Gestor.Biometria.PerfilFeriados
         {
             base.DataBind();
 
+            int dia = Item.Dia;
             nudMes.Value = Item.Mes;
-            nudDia.Value = Item.Dia;
+            nudDia.Value = dia;
         }
         #region Component Designer generated code
 
@@ -41,7 +42,7 @@ namespace QuabeLor.SIGE3.Gestor.Biometria.PerfilFeriados
         {
             Item.Mes = (int)nudMes.Value;
             if (DateTime.DaysInMonth(Sige3AppBase.Now.Year, Item.Mes) >= (int)nudDia.Value) Item.Dia = (int)nudDia.Value;
-            else nudDia.Value = Item.Dia;
+            else nudDia.Value = DateTime.DaysInMonth(Sige3AppBase.Now.Year, Item.Mes);
         }
 
         private void nudDia_ValueChanged(object sender, EventArgs e)
