@@ -338,6 +338,7 @@ namespace QuabeLor.SIGE3.Gestor.Carregamentos
                         ret.Troco = 0;
                         frm.Total = valor;
                         frm.Valor = valor;
+                        ret.ValorEntregue = frm.Valor;
                     }
                     if (frm.Modo.TipoEnum == ModoPagamentoTipos.Cheque)
                     {
