@@ -59,8 +59,7 @@ namespace QuabeLor.SIGE3.Gestor.CarregamentosSocial
     {
       posto = cbPosto.SelectedItem as Posto;
 
-      if (posto != null && posto.ID > 0) 
-        btnOk.Enabled = true;
+      btnOk.Enabled = (posto != null && posto.ID > 0);
     }
 
     public override QuabeLor.Result Save()
