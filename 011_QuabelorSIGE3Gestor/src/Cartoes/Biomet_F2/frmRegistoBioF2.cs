@@ -11,6 +11,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.Biomet_F2
 		public frmRegistoBioF2()
 		{
 			InitializeComponent();
+			nmDedos.ValueChanged += nmAlarme_ValueChanged;
 
 			mioLabel2.Text = MioResources.DedoAlarme_;
 			mioLabel1.Text = MioResources.NumeroDedosRegistar_;
