@@ -170,7 +170,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes.Historico
         /// </summary>
         bool ExportarTester(CartaoPedido cp)
         {
-            return !(cp.Estado == CartaoPedido.CartaoPedidoEstados.Processado);
+            return cp != null && !(cp.Estado == CartaoPedido.CartaoPedidoEstados.Processado);
         }
         /// <summary>
         /// The export runs in a transaction. An error result rolls back and warns, ok commits and
