@@ -158,10 +158,11 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes
                 if (!String.IsNullOrEmpty(strError))
                     MsgBox.Go(MsgTipo.Erro, strError, MsgBots.Ok);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any exception undoes the order and ends without a message.
+                // Any exception undoes the order and shows an error message.
                 Sige3Base.Database.RollbackIfStartedByMe(true);
+                MsgBox.Go(MsgTipo.Erro, MioResources.OcorreuUmErro + "\r\n" + MioResources.AoCriarPedidoCartoes + "\r\n" + ex.Message, MsgBots.Ok);
             }
            
             #endregion
