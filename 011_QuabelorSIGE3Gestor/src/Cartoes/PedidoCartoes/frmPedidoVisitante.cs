@@ -163,8 +163,9 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes
             }
             catch (Exception)
             {
-                // Any exception ends here after the rollback, and the operator sees no message.
+                // Any exception ends here: the transaction is rolled back and the operator is alerted.
                 Sige3AppBase.Database.RollbackIfStartedByMe(true);
+                MsgBox.Go(MsgTipo.Alerta, CalteviaResources.OcorreuUmErro + "\r\n" + CalteviaResources.AoCriarPedidoCartoes, MsgBots.Ok);
             }
 
         }
