@@ -135,7 +135,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
                     else
                         encontrou = true;
                 }
-            } while (_cartaoList.Count != 0);
+            } while (_cartaoList.Count != 0 || encontrou);
             Form.ucCartaoRFAtribuir1.StopTimer();
             Form.Close();
         }
