@@ -206,6 +206,10 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
 		private void page_ShowFromNext(object sender, EventArgs e)
 		{
       CardList = GetCartoesSeleccaoList();
+      mioRBtn2_Bloquear.Checked = mioRBtn2_Eliminar.Checked = mioRBtn2_RemoverUser.Checked = false;
+      mioRBtn3_AtribuirUsers.Checked = mioRBtn3_BloquearCartoes.Checked = mioRBtn3_EliminarCartoes.Checked = false;
+      mioRBtn4_AtivarCartoes.Checked = mioRBtn4_Eliminar.Checked = mioRBtn4_RemoverUser.Checked = false;
+      mioRBtn5_Ativar.Checked = mioRBtn5_RemoverUser.Checked = false;
       mioWizardGestorCartoes.NextEnabled =false;
 
       if (cBoxEstado.SelectedIndex ==-1)
