@@ -251,7 +251,6 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
         public static DialogResult ShowAll()
         {
             lvCartoes frm = new lvCartoes();
-            frm.InitCommands();
 
             // Lists only cards in the normal state, loaded through the given delegate.
             return Viewer.ShowForm(
