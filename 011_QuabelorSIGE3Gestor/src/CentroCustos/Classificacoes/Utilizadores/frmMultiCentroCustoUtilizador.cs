@@ -159,6 +159,7 @@ namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores
             }
             else
             {
+                ccuList[0].refcentrocusto = c.ID;
                 ccuList[0].PercentagemValor = 100;
                 ccuList[0].Update();
             }
@@ -179,6 +180,7 @@ namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores
             }
             else
             {
+                ccuList[0].refcentrocusto = c.ID;
                 ccuList[0].PercentagemValor = 100;
                 ccuList[0].Update();
             }
@@ -200,6 +202,7 @@ namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores
             }
             else
             {
+                ccuList[0].refcentrocusto = c.ID;
                 ccuList[0].PercentagemValor = 100;
                 ccuList[0].Update();
             }
@@ -221,6 +224,7 @@ namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores
             }
             else
             {
+                ccuList[0].refcentrocusto = c.ID;
                 ccuList[0].PercentagemValor = 100;
                 ccuList[0].Update();
             }
