@@ -144,8 +144,10 @@ namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores
                 // filters. Any unknown value is treated as this kind.
                 case TipoCCU.Aluno: default:
                     MostraFiltrosTurmas(true);
-                    cBoxAno.SelectedIndex = 0;
                     SetColunasAluno();
+                    if (cBoxAno.Items.Count == 0) SetLista(new UtilizadorList(QuabeLor.Sige3.Business.Sige3AppBase.Database));
+                    else if (cBoxAno.SelectedIndex == 0) cBoxTurma_SelectedIndexChanged(cBoxTurma, EventArgs.Empty);
+                    else cBoxAno.SelectedIndex = 0;
                     break;
             }
         }
