@@ -163,13 +163,21 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
         }
 
         /// <summary>
-        /// The linked record is written before the card itself. If the insert or update fails, the
-        /// card is not saved, and the linked record's message is returned.
+        /// A new card is saved first so it has an ID. For an existing card, the linked record is
+        /// written before the card itself. If the insert or update fails, the card changes are not
+        /// saved, and the linked record's message is returned.
         /// </summary>
         public override Result Save()
         {
             bool error = false;
             string error_str = "";
+
+            if (Item.ID == 0)
+            {
+                Result created = base.Save();
+                if (Item.ID == 0)
+                    return created;
+            }
 
             // The access terminal is marked active on every save, whatever the mode.
             Item.AcessoTerminal.deleted = Deleteds.Active;
