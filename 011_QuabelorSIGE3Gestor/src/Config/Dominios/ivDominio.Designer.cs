@@ -129,6 +129,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Dominios
             this.txtPass.Location = new System.Drawing.Point(99, 159);
             this.txtPass.Name = "txtPass";
             this.txtPass.OnlyNumbers = false;
+            this.txtPass.UseSystemPasswordChar = true;
             this.txtPass.Size = new System.Drawing.Size(224, 20);
             this.txtPass.TabIndex = 9;
             // 
