@@ -43,7 +43,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Ferias
 
         public static new DialogResult ShowAll()
         {
-            return ListViewer.ShowAll<lvFerias, FeriasPerfilList>();
+            return ListViewer.ShowAll<lvFerias, FeriasList>();
         }
 
         public static DialogResult ShowByPerfil(FeriasPerfil perfil)
