@@ -52,7 +52,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Locais.PontosAcesso
             BTerminalList list = new BTerminalList(Sige3AppBase.Database);
             list.SelectAll();
 
-            if (list.Find(p => p.refAcessoPonto != acessoPonto.ID) != null)
+            if (list.Find(p => p.refAcessoPonto == acessoPonto.ID) != null)
                 return true;
 
             return false;
