@@ -42,13 +42,14 @@ namespace QuabeLor.SIGE3.Gestor.Config.Operadores.Alertas
         }
 
         /// <summary>
-        /// A new alert is linked to the parent operator through its ID, so this needs a
+        /// A new alert is linked to the parent operator through its ID when there is a
         /// ParentObject. The cast yields null if the base creates another type.
         /// </summary>
         public override IDBEntityBase CreateItem()
         {
             OperadorAlerta job = base.CreateItem() as OperadorAlerta;
-            job.refoperador = ParentObject.ID;
+            if (ParentObject != null)
+                job.refoperador = ParentObject.ID;
             return job;
         }
 
