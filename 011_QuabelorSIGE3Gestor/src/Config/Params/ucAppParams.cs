@@ -41,6 +41,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
         bool _canInsert = false;
         ParamRow _paramRow;
         string FilterKey = "";
+        List<string> _keys = null;
         private System.ComponentModel.IContainer components = null;
 
         public ucAppParams()
@@ -116,6 +117,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
             ConfigParamList _list = new ConfigParamList(Sige3AppBase.Database);
             _list.AddRange(lista.FindAll(p => keysList.Contains(p.Chave)));
             lista = _list;
+            _keys = keysList;
             LoadGrid();
 
             this.Form.Commands.Set("01", ActionType.Insert, new EventHandlerCommand(Execute), null);
@@ -851,6 +853,12 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
             if (FilterKey != "")
             {
                 lista.SelectByChave(FilterKey);
+                if (_keys != null)
+                {
+                    var _found = lista.FindAll(p => _keys.Contains(p.Chave));
+                    lista.Clear();
+                    lista.AddRange(_found);
+                }
                 for (int i = 0; i < lista.Count; i++)
                 { 
                     if (lista[i].AplicacaoNome.Length == 0)
