@@ -134,8 +134,8 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.Componetes
             if (_Type == ImageEditType.Color)
             {
                 ColorDialog cBox = new ColorDialog();
-                cBox.ShowDialog();
-                Color = cBox.Color;
+                if (cBox.ShowDialog() == DialogResult.OK)
+                    Color = cBox.Color;
             }
         }
 
