@@ -45,9 +45,11 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.DocumentosPagamento
 		private void txtValor_ValueChanged(object sender, EventArgs e)
 		{
 			// Change is updated only when the amount covers the total. For example, total 12.50
-			// and amount 20.00 give 7.50. A smaller amount leaves the previous change as it was.
+			// and amount 20.00 give 7.50. A smaller amount sets the change to zero.
 			if (txtValor.Value - txtTotal.Value >= 0)
 				txtTroco.Value = txtValor.Value - txtTotal.Value;
+			else
+				txtTroco.Value = 0;
 
 			txtTroco.Invalidate();
 		}
