@@ -111,7 +111,8 @@ namespace QuabeLor.SIGE3.Gestor.Encomendas.Schedule.WizardAgendaEscalao
 			// The product list is loaded, ordered by name, before the dialog opens.
 			frm.InitGrid();
 			
-			return frm.ShowDialog();
+			frm.ShowDialog();
+			return frm.result;
 		}
 
 		private void InitGrid()
