@@ -91,10 +91,10 @@ namespace QuabeLor.SIGE3.Gestor.Fecho_Caixa
                 // click time.
                 if (!plano.IsInCaixaAberta())
                 {
-                    // The amount recorded is the balance minus the edited value, so a balance of
-                    // 100 with 80 entered records 20, and an untouched field records 0.
+                    // The amount recorded is the entered value, which starts at the register's
+                    // balance when the field is left untouched.
                     var result = FechoCaixa.ExecutaAbertura(true, plano, Sige3AppBase.Now, Sige3AppBase.Info.Operator,
-                        plano.Saldo - fc.Valor);
+                        fc.Valor);
                     if (!result.Ok)
                         MsgBox.Go(MsgTipo.ErrorMessage, result.ToString());
                     else
