@@ -66,7 +66,7 @@ namespace QuabeLor.SIGE3.Gestor.Horarios
                 return true;
             }
 
-            return true;
+            return false;
         }
 
         /// <summary>
