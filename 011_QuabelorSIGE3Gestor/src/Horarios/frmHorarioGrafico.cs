@@ -63,12 +63,10 @@ namespace QuabeLor.SIGE3.Gestor.Horarios
             int hinicio = SIGE.Gestor.Params.HorarioInicio;
             int hfim = SIGE.Gestor.Params.HorarioFim;
 
-            // The hour 24 is stored as 0 because the DateTime constructor only accepts hours from
-            // 0 to 23.
+            // The start hour 24 is stored as 0 because the DateTime constructor only accepts hours
+            // from 0 to 23. An end of 24 is kept and means midnight at the end of the day.
             if (hinicio == 24)
                 hinicio = 0;
-            if (hfim == 24)
-                hfim = 0;
 
             // The start is lowered to the end when it is later, so the grid never gets a start
             // after its end. For example, a start of 9 and an end of 7 both become 7.
@@ -79,9 +77,9 @@ namespace QuabeLor.SIGE3.Gestor.Horarios
             if (hfim < hinicio)
                 hfim = hinicio;
 
-            // Both times share the same fixed date, so only their hours differ.
+            // Both times count from the same fixed date, so only their hours differ.
             horario1.hora_inicio = new DateTime(2006, 5, 8, (int)hinicio, 0, 0);
-            horario1.hora_fim = new DateTime(2006, 5, 8, (int)hfim, 0, 0);
+            horario1.hora_fim = new DateTime(2006, 5, 8, 0, 0, 0).AddHours(hfim);
             this.horario1.AlteraCorBlocoSeleccionado = true;
             horario1.ItemMouseOver += new QuabeLor.Forms.SIGE3.horario.BlocoMouseOver(horario1_ItemMouseOver);
             horario1.ItemMouseClick += new QuabeLor.Forms.SIGE3.horario.BlocoMouseClick(horario1_ItemMouseClick);
