@@ -98,6 +98,8 @@ namespace QuabeLor.SIGE3.Gestor.Horarios
             else
             {
                 readOnly = false;
+                if (user == null)
+                    return DialogResult.Cancel;
                 user.RefreshHorarios();
                 return ListViewer.Show<lvHorarios, QuabeLor.Business.Utilizadores.Utilizador>(p => QuabeLor.Business.Utilizadores.Horarios.HorarioList.GetByUser(p), user, user, QuabeLor.Strings.MioResources.HorarioDoUtilizador);
             }
