@@ -142,6 +142,7 @@ namespace QuabeLor.SIGE3.Gestor.InfoPortal
             // disabled combo still holds.
             if (cCheckImagem.Checked)
                 Item.refImagem = 0;
+            Item.FormatacaoAutomatica = chkAutoFormat.Checked;
             return base.Save();
         }
     }
