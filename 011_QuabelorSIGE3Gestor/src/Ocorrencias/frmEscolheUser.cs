@@ -73,10 +73,11 @@ namespace QuabeLor.SIGE3.Gestor.Ocorrencias
 
         private void mioBtnOK_Click(object sender, EventArgs e)
         {
-            // With more than one user selected, a notice is shown and users is not assigned.
-            if (userSelector1.Seleccao.Utilizadores.Count > 1)
+            // In single-user mode, with more than one user selected, a notice is shown, users is not assigned and the dialog stays open.
+            if (!this.multiuser && userSelector1.Seleccao.Utilizadores.Count > 1)
             {
                 MsgBox.Go(MsgTipo.Informa, Strings.MioResources.EscolhaUtilizadores, MsgBots.Ok);
+                this.DialogResult = DialogResult.None;
             }
             else
                 users = userSelector1.Seleccao.Utilizadores;
