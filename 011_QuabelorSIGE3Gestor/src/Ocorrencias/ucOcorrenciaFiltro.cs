@@ -143,8 +143,15 @@ namespace QuabeLor.SIGE3.Gestor.Ocorrencias {
                 return null;
 
             Utilizador u = Utilizador.GetByProcessoTipo( processo, (int)UtilizadorTipos.Aluno);
-            if ( u != null )
-                return GetListaDiretorTurma( OcorrenciaList.GetByUtilizador(u));
+            if ( u != null ) {
+                OcorrenciaList oListRet = new OcorrenciaList( Sige3AppBase.Database );
+                // Keep only incidents from the selected school year, compared by ID.
+                foreach ( Ocorrencia o in OcorrenciaList.GetByUtilizador(u) ) {
+                    if ( al == null || o.AnoLetivo.ID == al.ID )
+                        oListRet.Add( o );
+                }
+                return GetListaDiretorTurma( oListRet );
+            }
 
             return null;
         }
