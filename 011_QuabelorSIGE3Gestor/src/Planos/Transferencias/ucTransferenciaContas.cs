@@ -221,7 +221,9 @@ namespace QuabeLor.SIGE3.Gestor.Planos.Transferencias
 			// has stored.
 			p = lvPlano.ShowSelect(PlanoTipos.Caixa);
 			
-			if(p != null)
+			if(p != null && p.PlanoID == ContaDestino.PlanoID)
+				MsgBox.Go(MsgTipo.Aviso, MioResources.ContaOrigemContaDestino+"\r\n"+MioResources.NaoPodemSerMesmaConta, MsgBots.Ok);
+			else if(p != null)
 			{
 				_contaOrigem = p;
 				
@@ -450,7 +452,7 @@ namespace QuabeLor.SIGE3.Gestor.Planos.Transferencias
 			// 
 			this.btnTransfer.CommandKey = "";
 			this.btnTransfer.DefaultButton = false;
-			this.btnTransfer.Enabled = false;
+			this.btnTransfer.Enabled = true;
 			this.btnTransfer.Enabled2 = true;
 			this.btnTransfer.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.Texto;
 			this.btnTransfer.Icone = ((System.Drawing.Icon)(resources.GetObject("btnTransfer.Icone")));
