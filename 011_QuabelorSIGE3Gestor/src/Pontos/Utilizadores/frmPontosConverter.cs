@@ -80,7 +80,10 @@ namespace QuabeLor.SIGE3.Gestor.Pontos.Utilizadores
             form.tbPontos.Text = MioConv.ToStr(pu.Pontos);
 
             if (form.ShowDialog() != DialogResult.OK)
+            {
+                pu.Pontos = form._pontosstart;
                 return null;
+            }
 
             return form.PontosUtilizador;
         }
