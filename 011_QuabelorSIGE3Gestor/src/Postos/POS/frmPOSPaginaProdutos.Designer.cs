@@ -126,6 +126,14 @@ namespace QuabeLor.SIGE3.Gestor.Postos.POS
             Business.Produtos.ProdutoList listGeral = new Business.Produtos.ProdutoList( Sige3.Business.Sige3AppBase.Database );
             listGeral.SelectAll();
 
+            listGeral.ExcludeByTipo( Business.Produtos.ProdutoTipos.Modificador );
+            listGeral.ExcludeByTipo( Business.Produtos.ProdutoTipos.Opcional );
+            listGeral.ExcludeByTipo( Business.Produtos.ProdutoTipos.KitComposto );
+            listGeral.ExcludeByTipo( Business.Produtos.ProdutoTipos.Kit );
+            listGeral.ExcludeByTipo( Business.Produtos.ProdutoTipos.Serie );
+            listGeral.ExcludeByTipo( Business.Produtos.ProdutoTipos.AuxiliarFabrico );
+            listGeral.ExcludeByTipo( Business.Produtos.ProdutoTipos.MateriaPrimaConsumo );
+
             lb.RefreshList2( listGeral.AsGeneric );
 
         }
