@@ -41,10 +41,6 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
         {
             base.DataBind();
 
-            // An entry with ID 0 has not been stored yet, so its combos are left unbound.
-            if (Item.ID == 0)
-                return;
-
             cbAnolectivo.Bind<AnoLectivoList>(Item, "refAnoLectivo");
             cbAnoEscolar.Bind<AnoList>(Item, "refAnoEscolar");
             // The status is stored as an int through EstadoAsInt and shown with the same formatter
