@@ -127,7 +127,7 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
             if (PIUtilizador == null) return;
 
             // Changing the guardian source drops any client picked earlier.
-            cliente = new Terceiro(Sige3AppBase.Database);
+            cliente = null;
 
 
             EncarregadoCopiarDe copiarDe = cmbEncarregado.GetSelected<EncarregadoCopiarDe>();
@@ -271,6 +271,7 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
                     case ClienteCopiarDe.Outro:
                         break;
                 }
+                if (cliente == null) return Result.Error("Tem de escolher um cliente.");
             }
             catch (Exception ex)
             {
