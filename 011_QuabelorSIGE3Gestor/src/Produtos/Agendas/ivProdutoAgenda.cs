@@ -68,6 +68,8 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Agendas
                 case ProdutoAgendaTipos.Data:
                     lbData.Visible = true;
                     cDataI.Visible = true;
+                    cDataI.Format = DateTimePickerFormat.Short;
+                    cDataI.ShowUpDown = false;
                     lbA.Visible = false;
                     cDataF.Visible = false;
                     cSeg.Visible = false;
