@@ -61,11 +61,12 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Agendas
 		}
 		public override Result Save()
 		{
-			// utilizador is set only by the picker button, so saving needs a user picked on this
-			// screen, even when editing an existing entry.
-			if (utilizador == null) return Result.Error(MioResources.Utilizador_nao_indicado);
+			// utilizador is set only by the picker button; an existing entry keeps its stored user
+			// when none is picked on this screen.
+			if (utilizador == null && Item.refUtilizador == 0) return Result.Error(MioResources.Utilizador_nao_indicado);
 
-			Item.refUtilizador = utilizador.ID;
+			if (utilizador != null)
+				Item.refUtilizador = utilizador.ID;
 			return base.Save();
 		}
 		#endregion
