@@ -31,7 +31,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
         protected System.Windows.Forms.DataGridViewSelectedRowCollection Selecionados;
         private MioLabel lblEntityName;
         private MioProgressBar Progress;
-        private MioGroupBox mioGroupBox4;
+        private QuabeLor.Forms.Containers.MioGroupBox mioGroupBox4;
         private MioBotao botOK;
         private MioBotao botCancel;
         private System.ComponentModel.IContainer components = null;
