@@ -56,6 +56,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
 			dbEscalao sel = (dbEscalao)cbEscalao.SelectedItem;
 
 			// One step per selected row, so after three rows Value reaches Maximum 3.
+			Progress.Value = 0;
 			Progress.Maximum = Selecionados.Count;
 			foreach (DataGridViewRow row in Selecionados)
 			{
