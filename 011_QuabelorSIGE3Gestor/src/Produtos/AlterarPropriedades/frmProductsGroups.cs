@@ -301,8 +301,15 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
             this.cmbGrupo.Enabled = this.chkGrupo.Checked;
         }
 
+        private bool emProcessamento;
+
         private void botOK_Click(object sender, EventArgs e)
         {
+            if (this.emProcessamento)
+                return;
+            this.emProcessamento = true;
+            try
+            {
             // Value starts at zero and rises by one per row, so it ends exactly at Maximum, e.g. 4
             // selected rows step it 1, 2, 3, 4.
             this.Progress.Maximum = this.Selecionados.Count;
@@ -331,6 +338,11 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
             }
             // Shown only after every row succeeds; an exception in the loop skips it.
             MsgBox.Go(MsgTipo.Sucesso, MioResources.AlteracaoConcluida, MsgBots.Ok);
+            }
+            finally
+            {
+                this.emProcessamento = false;
+            }
         }
     }
 }
