@@ -57,8 +57,8 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
       lblTurma.Tag = "Turma";
       cbTurma.Tag = "Turma";
 
-      lbEscalao.Tag = "Escalão";
-      cbEscalao.Tag = "Escalão";
+      lbEscalao.Tag = "Escalao";
+      cbEscalao.Tag = "Escalao";
 
       lbGrupo.Tag = "Grupo";
       cbGrupo.Tag = "Grupo";
@@ -335,6 +335,8 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
       // Value steps once per product and reaches Maximum on the last one. For example, 5 rows go
       // from 0 to 5.
       Progress.Maximum = Selecionados.Count;
+      Progress.Value = 0;
+      botOK.Enabled = false;
       ProdutoRestricao r;
       foreach (DataGridViewRow Selected in Selecionados)
       {
@@ -370,6 +372,46 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
             else if (_tipo == ProdutoRestricaoTipos.Escalao)
             {
               if (exceptions[i].refEscalao == _tipoID && exceptions[i].Tipo == _tipo)
+              {
+                Existe = true;
+                break;
+              }
+            }
+            else if (_tipo == ProdutoRestricaoTipos.Ano)
+            {
+              if (exceptions[i].refAno == _tipoID && exceptions[i].Tipo == _tipo)
+              {
+                Existe = true;
+                break;
+              }
+            }
+            else if (_tipo == ProdutoRestricaoTipos.Armazem)
+            {
+              if (exceptions[i].refArmazem == _tipoID && exceptions[i].Tipo == _tipo)
+              {
+                Existe = true;
+                break;
+              }
+            }
+            else if (_tipo == ProdutoRestricaoTipos.Ciclo)
+            {
+              if (exceptions[i].refCiclo == _tipoID && exceptions[i].Tipo == _tipo)
+              {
+                Existe = true;
+                break;
+              }
+            }
+            else if (_tipo == ProdutoRestricaoTipos.Turma)
+            {
+              if (exceptions[i].refTurma == _tipoID && exceptions[i].Tipo == _tipo)
+              {
+                Existe = true;
+                break;
+              }
+            }
+            else if (_tipo == ProdutoRestricaoTipos.Ninguem)
+            {
+              if (exceptions[i].Tipo == _tipo)
               {
                 Existe = true;
                 break;
@@ -512,13 +554,18 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
         // finishes.
         System.Windows.Forms.Application.DoEvents();
       }
+      botOK.Enabled = true;
       MsgBox.Go(MsgTipo.Aviso, MioResources.AlteracaoConcluida, MsgBots.Ok);
     }
 
     private void cbTipo_SelectedIndexChanged(object sender, EventArgs e)
     {
       // EnumItem.Value holds the numeric value of a ProdutoRestricaoTipos member.
-      _tipo = (ProdutoRestricaoTipos)((EnumItem)cbTipo.SelectedItem).Value;
+      ProdutoRestricaoTipos novoTipo = (ProdutoRestricaoTipos)((EnumItem)cbTipo.SelectedItem).Value;
+      // A target chosen for another type does not carry over to the new type.
+      if (novoTipo != _tipo)
+        _tipoID = 0;
+      _tipo = novoTipo;
 
       // Ninguem has no target entity, so the ID is cleared. No pair carries that Tag, so the loop
       // below hides every pair.
