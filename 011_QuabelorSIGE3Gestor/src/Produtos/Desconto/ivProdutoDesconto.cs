@@ -64,6 +64,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Desconto
             cmbTurma.DropDownStyle = ComboBoxStyle.DropDownList;
 
             //----Utilizador
+            ucUserPicker1.Utilizador = Item.Utilizador;
             ucUserPicker1.UserSelectionChanged += new EventHandler(ucUserPicker1_UserSelectionChanged);
 
             //----Utilizador Grupo
