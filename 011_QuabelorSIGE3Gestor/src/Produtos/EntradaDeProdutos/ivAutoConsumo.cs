@@ -325,7 +325,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
                 // Every step until Commit shares one transaction, so a failed save, a failed
                 // integration or any exception rolls back the document and its posting together.
                 Sige3AppBase.Database.StartTransaction();
-                var serie = GetSerieAutoConsumo();
+                var serie = GetSerieAutoConsumo(dtpData.Value);
                 // The series, date and user account must be filled in before base.Save so they are
                 // stored with the document.
                 this.Item.FillUtilizador(serie, dtpData.Value, iUtilizador.GetForcedContaAutoConsumo());
@@ -379,10 +379,10 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
             ivAutoConsumo.ShowForm<ivAutoConsumo>(doc);
         }
 
-        private static TipoDocumentoSerie GetSerieAutoConsumo()
+        private static TipoDocumentoSerie GetSerieAutoConsumo(DateTime data)
         {
-            // The series is chosen by the current time, not by the date picked in dtpData.
-            return MioApplication.SIGE.Params.Serie.GetSerie(Sige3AppBase.Now, QuabeLor.Types.Enums.TipoConfiguracaoSerie.AutoConsumo, null);                
+            // The series is chosen for the date the document carries, the one picked in dtpData.
+            return MioApplication.SIGE.Params.Serie.GetSerie(data, QuabeLor.Types.Enums.TipoConfiguracaoSerie.AutoConsumo, null);                
         }
     }
 }
