@@ -159,7 +159,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.EntradaDeProdutos
         public bool ShowFornecedores()
         {
             lvTerceiro.ShowByTipo(TerceiroTipos.Fornecedor);
-            this.cmbFornecedor.Bind<TerceiroList>(this.Item, "refTerceiro", TerceiroList.GetFornecedores());
+            this.cmbFornecedor.Bind<TerceiroList>(this.Item, "refFornecedor", TerceiroList.GetFornecedores());
             this.Refresh();
             return true;
         }
