@@ -48,6 +48,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Fornecedores
                 Item.InsertTemp();
             // The supplier is not data-bound like the price. It is copied from the picker only
             // when the user changes the selection.
+            ucFornecedorPicker1.Terceiro = Item.Fornecedor;
             ucFornecedorPicker1.UserSelectionChanged += new EventHandler(ucFornecedorPicker1_UserSelectionChanged);
             nudPreco.Bind(Item, "Preco");
         }
