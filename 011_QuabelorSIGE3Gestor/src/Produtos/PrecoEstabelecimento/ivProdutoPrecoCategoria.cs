@@ -134,6 +134,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.PrecoEstabelecimento
             else
             {
                 Item.refUtilizadorClasse = 0;
+                Item.refTabelaPreco = 0;
                 lbClasse.Visible = false;
                 cbClasse.Visible = false;
 
