@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace QuabeLor.SIGE3.Gestor.Produtos.PrecoEstabelecimento
 {
-    public class lvProdutoPrecoEstabelecimento : QuabeLor.Forms.NewForms.ListViewer
+    public partial class lvProdutoPrecoEstabelecimento : QuabeLor.Forms.NewForms.ListViewer
     {
         private System.ComponentModel.IContainer components = null;
 
