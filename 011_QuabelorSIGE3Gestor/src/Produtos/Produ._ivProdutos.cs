@@ -338,11 +338,10 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             }
             else if (Item.SubsidioTotal == ProdutoSubsidioTipos.Parcial)
             {
-                // Manual-value type: the field is locked and shows the product's average cost
-                // instead of a typed amount. Any other type leaves the field enabled with its
+                // Manual-value type: the field stays enabled with its current value so the amount
+                // can be typed. Any other type leaves the field enabled with its
                 // current value.
-                nudValorSubsidio.Enabled = false;
-                nudValorSubsidio.Value = Item.PrecoMedioCusto;
+                nudValorSubsidio.Enabled = true;
             }
         }
 
