@@ -61,6 +61,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.Restricoes
             cmbTurma.Bind<TurmaList>(Item, "refTurma", "NomeAno", GetTurmaList());
             cmbCiclo.Bind<TurmaCicloList>(Item, "refCiclo");
             cmbEscalao.Bind<EscalaoList>(Item, "refEscalao");
+            ucUserSelector.Utilizador = Item.Utilizador;
             ucUserSelector.UserSelectionChanged += ucUserSelector_UserSelectionChanged;
             UtilizadorList uList = new UtilizadorList(Sige3AppBase.Database);
             uList.SelectRowAll1(Sige3AppBase.AnoLectivoID);
