@@ -68,7 +68,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             cmbGrupo.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbUtilizadorClasse.Bind(Item, "refUtilizadorClasse", GetUtilizadorClasseList());
             cmbUtilizadorClasse.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbTipo_SelectedIndexChanged(null, null);
+            cmbTipo_SelectedIndexChanged_1(null, null);
         }
 
         protected override bool DoOk()
