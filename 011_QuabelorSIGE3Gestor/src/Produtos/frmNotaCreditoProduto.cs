@@ -138,7 +138,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
         {
 			// Back stays disabled once processing starts.
 			mioWizard1.BackEnabled = false;
-			mioWizard1.NextEnabled = true;
+			mioWizard1.NextEnabled = false;
 			dgsInfo.Columns.Clear();
 			dgsInfo.Columns.Add("1", "Documento");
 			dgsInfo.Columns.Add("2", "Utilizador");
@@ -158,9 +158,15 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
 		{
 			SafeInvoke(loadingPanel, () => loadingPanel.Visible = true);
 			int contador = 0;
-			foreach (DataGridViewRow row in dgsDocumentos.SelectedRows)
+			Documento[] documentos = null;
+			SafeInvoke(dgsDocumentos, () =>
 			{
-				Documento documento = row.DataBoundItem as Documento;
+				documentos = new Documento[dgsDocumentos.SelectedRows.Count];
+				for (int i = 0; i < documentos.Length; i++)
+					documentos[i] = dgsDocumentos.SelectedRows[i].DataBoundItem as Documento;
+			});
+			foreach (Documento documento in documentos)
+			{
 				Documento estorno;
 				// Each document is reversed on its own; a failure is listed with its error and the
 				// loop goes on. Success lists the reversal document, failure the original.
@@ -172,7 +178,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
 				contador++;
 			}
 			SafeInvoke(loadingPanel, () => loadingPanel.Visible = false);
-			mioWizard1.NextEnabled = true;
+			SafeInvoke(mioWizard1, () => mioWizard1.NextEnabled = true);
 		}
 
         public static DialogResult Run()
