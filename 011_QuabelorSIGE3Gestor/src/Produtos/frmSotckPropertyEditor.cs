@@ -59,20 +59,25 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
         protected override bool DoOk()
         {
             int i = 0;
+            string naoAlterados = "";
             foreach (DataGridViewRow row in Selecionados)
             {
                 Produto Prod = (row.DataBoundItem as ProdutoInfo).Produto;
                 // The same warehouse is used for every row.
                 Armazem arm = (Armazem)cbArmazem.SelectedItem;
-                SetStock(Prod.ProdutoID, arm.ID,
+                if (!SetStock(Prod.ProdutoID, arm.ID,
                     MioResources.AjusteStock,
                     (double)nQtd.Value,
-                    DateTime.Now);
+                    DateTime.Now))
+                    naoAlterados += Environment.NewLine + Prod.Descricao;
 
                 // The counter is passed before it is incremented, so rows report 0 to Count-1.
                 SetProgress(this.Selecionados.Count, i++, Prod.Descricao);
             }
-            MsgBox.Go(MsgTipo.Informação, MioResources.ProdutosAlterados_, QuabeLor.Forms.MsgBots.Ok);
+            if (naoAlterados.Length == 0)
+                MsgBox.Go(MsgTipo.Informação, MioResources.ProdutosAlterados_, QuabeLor.Forms.MsgBots.Ok);
+            else
+                MsgBox.Go(MsgTipo.Informação, "Produtos não alterados:" + naoAlterados, QuabeLor.Forms.MsgBots.Ok);
 
             return base.DoOk();
         }
