@@ -189,9 +189,9 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
 
             ProlongamentoLayoutConfig();
                         
-            // Forces the support-items box to checked on every bind. This overwrites the value
-            // bound from Apoio_Active earlier in SubsidiosBind.
-            chkAAAtivo.Checked = true;
+            // Sets the support-items box on every bind from Apoio_Active, the same value
+            // bound earlier in SubsidiosBind.
+            chkAAAtivo.Checked = Item.Apoio_Active;
 
 
             // In licence region 3 the withholding-tax selector and its label are hidden.
