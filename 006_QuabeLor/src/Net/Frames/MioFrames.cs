@@ -59,8 +59,8 @@ namespace QuabeLor.Net.Frames
         private string _providerName;
         private string _server = "127.0.0.1";
         private string _database = "SIGEV3";
-        private string _userID = "sigeadmin";
-        private string _password = "<password>";
+        private string _userID = "";
+        private string _password = "";
         //------mudar aqui caso usar provider com id diferente
         private int _connectionFailedExeceptionNumber = -2146232060;
 
