@@ -62,7 +62,7 @@ namespace QuabeLor.Net.MicroServer
                 if (OnGetDBConnectionStringResponse != null)
                     dbc = OnGetDBConnectionStringResponse(dcsr.Nome, !string.IsNullOrEmpty(dcsr.UpdateVersion));
                 else
-                    dbc = new DBConnectionStringResponse("MioML", @"devhost.example\sqlexpress", "mioML", "admin", "<password>");
+                    dbc = new DBConnectionStringResponse("MioML", @"devhost.example\sqlexpress", "mioML", "", "");
 
                 dbc.UpdateVersion = dcsr.UpdateVersion;
                 SendFrame(dbc);
