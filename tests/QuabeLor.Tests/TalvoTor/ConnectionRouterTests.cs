@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Concurrent;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using QuabeLor.Business.Config.RedeSIGE.Postos;
 using QuabeLor.Business.ControloAcessos;
@@ -45,7 +49,7 @@ namespace QuabeLor.Tests.Router
             string recebida = null;
             string erro = null;
             ManualResetEvent chegou = new ManualResetEvent(false), confirmada = new ManualResetEvent(false), recusada = new ManualResetEvent(false);
-            // an error that comes in one read with an earlier frame is handed over as a ConnectionFrame: its code is in Frame
+            // an error frame's code is in Frame
             estacao.OnFrameRecived = f =>
             {
                 if (f.IsError) { erro = f.Frame; recusada.Set(); return; }
@@ -84,6 +88,37 @@ namespace QuabeLor.Tests.Router
                     hw.Purge();
                     ponto.Purge();
                 }
+            }
+        }
+
+        [Fact]
+        public void AFrameAndAnErrorThatComeInOneReadReachTheWorkstationEachAsItsOwnFrame()
+        {
+            int porta = Portas.Livre();
+            TcpListener router = new TcpListener(IPAddress.Loopback, porta);
+            router.Start();
+            var estacao = new ConnectionRouterClient("127.0.0.1", "127.0.0.1", porta);
+            var recebidas = new BlockingCollection<ConnectionFrame>();
+            estacao.OnFrameRecived = f => recebidas.Add(f);
+            try
+            {
+                Assert.True(estacao.Connect());
+                using (TcpClient ligacao = router.AcceptTcpClient())
+                {
+                    byte[] b = Encoding.ASCII.GetBytes("\u0002127.0.0.2;127.0.0.1;1;0;ACK\u0003\u0002192.168.1.1;127.0.0.1;1;1;CNC\u0003");
+                    ligacao.GetStream().Write(b, 0, b.Length);
+                    ConnectionFrame ack, erro;
+                    Assert.True(recebidas.TryTake(out ack, 5000));
+                    Assert.True(recebidas.TryTake(out erro, 5000));
+                    Assert.Equal(AckFrame.Acknolage, ack.Frame);
+                    Assert.False(ack.IsError);
+                    Assert.Equal(ErrorFrame.ClientNotConnected, Assert.IsType<ErrorFrame>(erro).Error);
+                }
+            }
+            finally
+            {
+                estacao.Stop();
+                router.Stop();
             }
         }
     }
