@@ -121,5 +121,55 @@ namespace QuabeLor.Tests.Router
                 router.Stop();
             }
         }
+
+        [Fact]
+        public void AFrameThatComesInTwoReadsIsNotMixedWithAnotherClientsFrame()
+        {
+            int porta = Portas.Livre();
+            var router = new ConnectionRouter(porta, "");
+            router.Start();
+            try
+            {
+                using (TcpClient estacao = Ligar("127.0.0.2", porta))
+                using (TcpClient a = Ligar("127.0.0.1", porta))
+                using (TcpClient b = Ligar("127.0.0.3", porta))
+                {
+                    Thread.Sleep(500);
+                    Escrever(a, "\u0002127.0.0.1;127.0.0.2;0;0;X");
+                    Thread.Sleep(500);
+                    Escrever(b, "\u0002127.0.0.3;127.0.0.2;0;0;B1\u0003");
+                    Assert.Equal("\u0002127.0.0.3;127.0.0.2;0;0;B1\u0003", Ler(estacao));
+                    Escrever(a, "1\u0003");
+                    Assert.Equal("\u0002127.0.0.1;127.0.0.2;0;0;X1\u0003", Ler(estacao));
+                }
+            }
+            finally
+            {
+                router.Stop();
+            }
+        }
+
+        static TcpClient Ligar(string origem, int porta)
+        {
+            TcpClient c = new TcpClient(new IPEndPoint(IPAddress.Parse(origem), 0));
+            c.Connect(IPAddress.Loopback, porta);
+            return c;
+        }
+
+        static string Ler(TcpClient c)
+        {
+            c.ReceiveTimeout = 5000;
+            string lido = "";
+            byte[] buffer = new byte[1024];
+            while (!lido.EndsWith("\u0003"))
+                lido += Encoding.ASCII.GetString(buffer, 0, c.GetStream().Read(buffer, 0, buffer.Length));
+            return lido;
+        }
+
+        static void Escrever(TcpClient c, string s)
+        {
+            byte[] b = Encoding.ASCII.GetBytes(s);
+            c.GetStream().Write(b, 0, b.Length);
+        }
     }
 }
