@@ -27,10 +27,10 @@ namespace QuabeLor.Tests.Router
                     byte[] b = Encoding.ASCII.GetBytes("ola TalvoTor");
                     cliente.GetStream().Write(b, 0, b.Length);
                     Assert.True(chegou.WaitOne(5000));
+                    Assert.NotNull(novo);
+                    Assert.Equal("127.0.0.1", novo.RemoteAddress);
                 }
                 Assert.Equal("ola TalvoTor", recebido);
-                Assert.NotNull(novo);
-                Assert.Equal("127.0.0.1", novo.RemoteAddress);
             }
             finally
             {
