@@ -592,10 +592,10 @@ namespace QuabeLor.Print
             float yy2 = Y(y);
             float wwmax2 = XX(xx);
             float hhmax2 = YY(yy);
-            xx3 = xx3 + wwmax2;
+            xx3 = xx3 + wwmax2 / 2;
             wwmax2 = r2 * hhmax2;
-            // Centres the image horizontally on the right edge of the box, not on its middle.
-            // Example: box edge at 200, width 60 gives start 170.
+            // Centres the image horizontally on the middle of the box.
+            // Example: box middle at 200, width 60 gives start 170.
             xx3 = xx3 - (wwmax2 / 2);
             g.DrawImage(img, xx3, yy2, wwmax2, hhmax2);
         }
