@@ -117,8 +117,7 @@ namespace QuabeLor.Relatorios.Classes
 
 			draw.FontSet(7, System.Drawing.FontStyle.Regular);
 
-			// Stores into the same field that ImprimirNormalSemDescricao and ImprimiraoEsquerda
-			// also overwrite.
+			// Stores into the same field that ImprimirNormalSemDescricao also overwrites.
 			_tamanhorelatorio = y0 - old + 4;
 		}
 
@@ -148,8 +147,7 @@ namespace QuabeLor.Relatorios.Classes
 		{
 			int old = y0;
 			draw.FontSet(10, System.Drawing.FontStyle.Bold);
-			// Ten units of top space before the centered logo, subtracted again when the height is
-			// stored.
+			// Ten units of top space before the centered logo, counted in the stored height.
 			y0 += 10;
 			draw.Bitmap(x0, y0, 175, 20, info.Image, Business.Relatorios.Enums.Alinhamento.Center, Business.Relatorios.Enums.Alinhamento.Center);
 			y0 += 20;
@@ -166,7 +164,7 @@ namespace QuabeLor.Relatorios.Classes
 
 			draw.FontSet(7, System.Drawing.FontStyle.Regular);
 
-			_tamanhomeio = y0 - old - 10;
+			_tamanhomeio = y0 - old;
 		}
 
 		public static Int32 TamanhoMeio
@@ -192,7 +190,7 @@ namespace QuabeLor.Relatorios.Classes
 
 			draw.FontSet(10, System.Drawing.FontStyle.Bold);
 			// The text block starts 22 units down, below the 20 unit logo, while y0 tracks only
-			// the text lines.
+			// the text lines, so the 22 is added to the stored height.
 			draw.TextVC(x0, y0 + 22, 100, 5, info.Nome);
 			y0 += 5;
 			draw.FontSet(8, System.Drawing.FontStyle.Regular);
@@ -208,7 +206,7 @@ namespace QuabeLor.Relatorios.Classes
 
 			draw.FontSet(7, System.Drawing.FontStyle.Regular);
 
-			_tamanhorelatorio = y0 - old + 4;
+			_tamanhoesquerda = y0 - old + 22 + 4;
 		}
 
 		internal static void ImprimiraoSoLogo(Business.Relatorios.IRelatorio r, IDraw draw, int x0, int y0, int xx, Business.IInfoEmpresa info)
