@@ -33,7 +33,7 @@ namespace QuabeLor.Forms.GLOBAL
                 if ((mInfo = obj.GetType().GetMethod("ErrorMsg", new Type[] { })) == null)
                     continue;
                 errMsg = Translator.Translate(mInfo.Invoke(obj, null).ToString());
-                info11 = pInfo.GetValue(obj, null).ToString();
+                info11 = Convert.ToString(pInfo.GetValue(obj, null));
                 errList.Add(info11 + " - " + errMsg);
             }
             // With one failure, info11 and errMsg still hold that item's values, so a plain
