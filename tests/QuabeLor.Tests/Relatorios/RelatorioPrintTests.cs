@@ -103,6 +103,38 @@ namespace QuabeLor.Tests.Relatorios
         }
 
         /// <summary>
+        /// J012/J018: a sub-report drawn on each line of its report and linked to it by a date column ("<#Dia#>") is
+        /// printed with that line's date and hour in its query.
+        /// </summary>
+        [Fact]
+        public void SubReportLinkedByADateColumnPrintsTheLinesDate()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var fonte = new Fonte(db) { Nome = "Arial", TamanhoLetra = 10 };
+            var query = new Query(db) { Nome = nome, QuerySQL = "SELECT 1 AS ID, CAST('2020-01-31 15:00:00' AS DATETIME) AS Dia" };
+            var subQuery = new Query(db) { Nome = nome + "s", QuerySQL = "SELECT 1 AS ID, CONCAT('S', LEFT(<#Dia#>, 8), 'H', SUBSTRING(<#Dia#>, 10, 2)) AS Nome" };
+            Assert.True(fonte.Insert() > 0 && query.Insert() > 0 && subQuery.Insert() > 0);
+            var rel = new Relatorio(db) { Nome = nome, NumeroRelatorio = 9, refRelatorioQuery = query.ID };
+            Assert.True(rel.Insert() > 0);
+            var sub = new Relatorio(db) { Nome = nome + " linhas", refRelatorioPai = rel.ID, refRelatorioQuery = subQuery.ID };
+            Assert.True(sub.Insert() > 0);
+            foreach (var r in new[] { rel, sub })
+            {
+                var grupo = new Grupo(db) { refRelatorio = r.ID, Nivel = 0, TipoGrupo = GrupoTipos.Agrupamento_com_Campos };
+                Assert.True(grupo.Insert() > 0);
+                for (int i = 0; i < 2; i++)
+                    Assert.True(new Campo(db) { refGrupo = grupo.ID, Designacao = i == 0 ? "ID" : "Nome", Chave = i == 0, IndexQuery = i, Ordem = i, PosicaoX = 40 * i, Tamanho = 40, refFont = fonte.ID, refFontLinha = fonte.ID, Visivel = true }.Insert() > 0);
+            }
+            Assert.True(new Desenho(db) { refRelatorio = rel.ID, Tipo = DesenhoTipos.subRelatorio, TipoLocal = TipoLocais.Lista, refID = sub.ID }.Insert() > 0);
+
+            var impressora = QuabeLor.Tests.Reports.A4.ParaFicheiro(nome);
+            new RelatorioPrintBase(new ReportSettings(impressora, false, SettingsTipos.Relatorio), Relatorio.GetByID(db, rel.ID)).Print(new FiltrosParametrosList(), null);
+            Assert.Contains("S20200131H15", QuabeLor.Tests.Reports.A4.Texto(impressora));
+        }
+
+        /// <summary>
         /// J012/J017: a table's key and columns added through the designer's dialogs (frmTabelaChave, frmTabelaLinha)
         /// take their places in the group, so each column prints its own field and each key its row, a NULL key too.
         /// </summary>
