@@ -103,6 +103,36 @@ namespace QuabeLor.Tests.Relatorios
         }
 
         /// <summary>
+        /// J012: a list filter's chosen row whose filtered column is a date puts that date in the query in the database's
+        /// date format.
+        /// </summary>
+        [Fact]
+        public void ListFilterOfADateColumnPutsTheDateInTheDatabaseFormat()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var filtro = new QuabeLor.Business.Relatorios.Filters.Filtro(db) { Titulo = nome };
+            var fonte = new Fonte(db) { Nome = "Arial", TamanhoLetra = 10 };
+            Assert.True(filtro.Insert() > 0 && fonte.Insert() > 0);
+            var query = new Query(db) { Nome = nome, QuerySQL = "SELECT 1 AS ID, CONCAT('D', LEFT(<#" + filtro.ID + "?#>, 8)) AS Nome" };
+            Assert.True(query.Insert() > 0);
+            var rel = new Relatorio(db) { Nome = nome, NumeroRelatorio = 9, refRelatorioQuery = query.ID };
+            Assert.True(rel.Insert() > 0);
+            var grupo = new Grupo(db) { refRelatorio = rel.ID, Nivel = 0, TipoGrupo = GrupoTipos.Agrupamento_com_Campos };
+            Assert.True(grupo.Insert() > 0);
+            for (int i = 0; i < 2; i++)
+                Assert.True(new Campo(db) { refGrupo = grupo.ID, Designacao = i == 0 ? "ID" : "Nome", Chave = i == 0, IndexQuery = i, Ordem = i, PosicaoX = 40 * i, Tamanho = 40, refFont = fonte.ID, refFontLinha = fonte.ID, Visivel = true }.Insert() > 0);
+            var linha = new QuabeLor.Data.Reports.ReportLine();
+            linha.AddField("Dia", filtro.IndexFiltroQuery, typeof(DateTime), new DateTime(2020, 1, 31, 15, 0, 0));
+            var parametros = new FiltrosParametrosList { new FiltrosParametros(ParamentroTipos.Lista, new System.Collections.Generic.List<object> { linha }, filtro) };
+
+            var impressora = QuabeLor.Tests.Reports.A4.ParaFicheiro(nome);
+            new RelatorioPrintBase(new ReportSettings(impressora, false, SettingsTipos.Relatorio), Relatorio.GetByID(db, rel.ID)).Print(parametros, null);
+            Assert.Contains("D20200131", QuabeLor.Tests.Reports.A4.Texto(impressora));
+        }
+
+        /// <summary>
         /// J012/J018: a sub-report drawn on each line of its report and linked to it by a date column ("<#Dia#>") is
         /// printed with that line's date and hour in its query.
         /// </summary>
