@@ -48,6 +48,32 @@ namespace QuabeLor.Tests.Utilizadores
             }
         }
 
+        /// <summary>J131: the groups and classes given to the chosen users offer the classes in natural order, 2 before 10.</summary>
+        [Fact]
+        public void ClassesAreOfferedInNaturalOrder()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = "N" + Guid.NewGuid().ToString("N").Substring(0, 8) + " ";
+            var dez = new QuabeLor.Business.Turmas.Turma(db) { Nome = nome + "10" };
+            var dois = new QuabeLor.Business.Turmas.Turma(db) { Nome = nome + "2" };
+            dez.Insert();
+            dois.Insert();
+            try
+            {
+                using (var f = new frmUsersGroupsAndClasses(null))
+                {
+                    var turmas = (QuabeLor.Business.Turmas.TurmaList)((ComboBox)f.Controls.Find("cmbTurma", true).Single()).DataSource;
+                    Assert.True(turmas.FindIndex(t => t.ID == dois.ID) < turmas.FindIndex(t => t.ID == dez.ID));
+                }
+            }
+            finally
+            {
+                dez.Purge();
+                dois.Purge();
+            }
+        }
+
         [Fact]
         public void ExitClonedForEachUserBelongsToThatUserOnly()
         {
