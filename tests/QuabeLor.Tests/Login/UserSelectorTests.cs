@@ -52,5 +52,37 @@ namespace QuabeLor.Tests.Login
                 foreach (long id in ids) Utilizador.GetByID(id).Delete();
             }
         }
+
+        /// <summary>J071: the users without a group that the tree's establishment node lists leave out the blocked ones too.</summary>
+        [Fact]
+        public void SemGrupoDaEntidadeSemOsNegados()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var livre = new Utilizador(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 10), Nome = "Sem grupo" };
+            var negado = new Utilizador(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 10), Nome = "Sem grupo negado" };
+            Assert.True(livre.Insert() > 0 && negado.Insert() > 0);
+            try
+            {
+                using (var frm = new Form())
+                {
+                    var sel = new UserSelector { Dock = DockStyle.Fill, ListaNegada = new List<Utilizador> { negado } };
+                    frm.Controls.Add(sel);
+                    frm.Show();
+                    typeof(UserSelector).GetMethod("usersTree1_OnEntidadesSelected", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(sel, new object[] { All.SemGrupo, null, false });
+                    Application.DoEvents();
+                    var grelha = (UsersGrid)typeof(UserSelector).GetField("usersGrid1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sel);
+                    var mostrados = grelha.Rows.Cast<DataGridViewRow>().Select(r => ((Utilizador)r.DataBoundItem).ID).ToList();
+                    Assert.Contains(livre.ID, mostrados);
+                    Assert.DoesNotContain(negado.ID, mostrados);
+                }
+            }
+            finally
+            {
+                livre.Delete();
+                negado.Delete();
+            }
+        }
     }
 }
