@@ -319,6 +319,8 @@ namespace QuabeLor.Partners.ImportAcompanhantes
                             utAcompanhante1.UpdateOrInsert();
 
                             if (utAcompanhante1.ID == 0) errorWriter.WriteLine(aluno.ErrorMsg() + " Encarregado NumeroCC = " + NumeroCCAcomp1S);
+                            else
+                            {
 
                             UtilizadorGrupo grupo = UtilizadorGrupo.AddDefaultUserGroup(utAcompanhante1.Tipo, "Acompanhante");
                             utAcompanhante1.Grupos.AddGrupo(grupo);
@@ -349,6 +351,7 @@ namespace QuabeLor.Partners.ImportAcompanhantes
                                 ac.UtilizadorAcompanhante = utAcompanhante1;
                                 ac.Insert();
                             }
+                            }
                         }
                         if (NomeAcomp2S != "")
                         {
@@ -369,6 +372,8 @@ namespace QuabeLor.Partners.ImportAcompanhantes
                             utAcompanhante2.UpdateOrInsert();
 
                             if (utAcompanhante2.ID == 0) errorWriter.WriteLine(aluno.ErrorMsg() + " Acompanhante2 NumeroCC = " + NumeroCCAcomp2S);
+                            else
+                            {
 
                             UtilizadorGrupo grupo = UtilizadorGrupo.AddDefaultUserGroup(utAcompanhante2.Tipo, "Acompanhante");
                             utAcompanhante2.Grupos.AddGrupo(grupo);
@@ -397,6 +402,7 @@ namespace QuabeLor.Partners.ImportAcompanhantes
                                 ac.UtilizadorAcompanhante = utAcompanhante2;
                                 ac.Insert();
                             }
+                            }
                         }
 
 
@@ -419,6 +425,8 @@ namespace QuabeLor.Partners.ImportAcompanhantes
                             utAcompanhante3.UpdateOrInsert();
 
                             if (utAcompanhante3.ID == 0) errorWriter.WriteLine(aluno.ErrorMsg() + " Acompanhante3 NumeroCC = " + NumeroCCAcomp3S);
+                            else
+                            {
 
                             UtilizadorGrupo grupo = UtilizadorGrupo.AddDefaultUserGroup(utAcompanhante3.Tipo, "Acompanhante");
                             utAcompanhante3.Grupos.AddGrupo(grupo);
@@ -447,6 +455,7 @@ namespace QuabeLor.Partners.ImportAcompanhantes
                                 ac.UtilizadorAcompanhante = utAcompanhante3;
                                 ac.Insert();
                             }
+                            }
                         }
                         if (NomeAcomp4S != "")
                         {
@@ -467,6 +476,8 @@ namespace QuabeLor.Partners.ImportAcompanhantes
                             utAcompanhante4.UpdateOrInsert();
 
                             if (utAcompanhante4.ID == 0) errorWriter.WriteLine(aluno.ErrorMsg() + " Acompanhante4 NumeroCC = " + NumeroCCAcomp4S);
+                            else
+                            {
 
                             UtilizadorGrupo grupo = UtilizadorGrupo.AddDefaultUserGroup(utAcompanhante4.Tipo, "Acompanhante");
                             utAcompanhante4.Grupos.AddGrupo(grupo);
@@ -494,6 +505,7 @@ namespace QuabeLor.Partners.ImportAcompanhantes
                                 ac.UtilizadorAcompanhado = aluno;
                                 ac.UtilizadorAcompanhante = utAcompanhante4;
                                 ac.Insert();
+                            }
                             }
                         }
                         // Reached only when the student was saved. Every person, group and link
