@@ -78,8 +78,9 @@ namespace QuabeLor.Tests.Partners
             return u.ContaList.Find(c => c.Tipo == tipo).Plano.Saldo;
         }
 
-        /// <summary>J081: Escola Digital import: the pupil becomes a user in the pupils' group with its process number,
-        /// escalão, class and balances (account and latest subsidy); the teacher becomes a user too.</summary>
+        /// <summary>J081: Escola Digital import, users, escalões and balances ticked: the pupil becomes a user in the
+        /// pupils' group with its process number, escalão, class and balances (account and latest subsidy); the teacher
+        /// becomes a user too.</summary>
         [Fact]
         public void J081_ImportaAlunoComEscalaoTurmaESaldos()
         {
@@ -99,6 +100,7 @@ namespace QuabeLor.Tests.Partners
                     w.Next();
                     Ecras.Campo<GroupBoxWithCheck>(f, "gbUtilizadores").Checked = true;
                     Ecras.Campo<CheckBox>(f, "chkUtilizadores").Checked = true;
+                    Ecras.Campo<CheckBox>(f, "chkEscaloes").Checked = true;
                     Ecras.Campo<CheckBox>(f, "chkSaldos").Checked = true;
                     w.Next();
                 });
