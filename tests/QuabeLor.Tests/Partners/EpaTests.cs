@@ -27,7 +27,7 @@ namespace QuabeLor.Tests.Partners
         }
 
         /// <summary>J079: EPA people import, run by the scheduler (SyncEPAUtilizadores): a student of the EPA list becomes
-        /// a user of type student with its card serial; the next run links the card and places the user in its year's class.</summary>
+        /// a user of type student with its card serial, linked to it; the next run places the user in its year's class.</summary>
         [Fact]
         public void StudentOfTheListBecomesUserWithCardAndClass()
         {
@@ -58,8 +58,9 @@ namespace QuabeLor.Tests.Partners
             Assert.Equal(QuabeLor.Types.Enums2.Sexos.Feminino, u.Sexo);
             Assert.Equal("jpires" + id, u.WindowsUserName);
             Assert.Equal(new DateTime(2027, 8, 31), QuabeLor.Business.Cartoes.Cartao.GetBySerial("EPA" + id).DataValidade);
+            Assert.Equal(u.ID, QuabeLor.Business.Cartoes.Cartao.GetBySerial("EPA" + id).refUtilizador);
 
-            // a new user has no ID while its card and class are set: the next run links them
+            // a new user has no ID while its class is set: the next run places it
             Assert.True(SyncEPA.RunUtilizadores());
             u = Utilizador.GetByExternalID(id.ToString());
             Turma turma = Turma.GetByAnoNome(Sige3AppBase.Database, "7", "7C" + id);
