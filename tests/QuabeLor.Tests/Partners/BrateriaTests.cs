@@ -28,6 +28,7 @@ namespace QuabeLor.Tests.Partners
             long processo = 600000 + DateTime.Now.Ticks % 100000;
             var ok = new UtilizadorBRATERIA { PROCESSO = processo.ToString(), USERNAME = "ana", NOME = "Ana Braga", NIF = "123456789", EMAIL = "ana@x.pt", ESTADO = "1", TIPO = "Aluno", CLASSE = "Z", SerialCartao = "305419896" };
             var semNif = new UtilizadorBRATERIA { PROCESSO = (processo + 1).ToString(), USERNAME = "rui", NOME = "Rui", EMAIL = "r@x.pt", ESTADO = "1", TIPO = "Aluno", CLASSE = "Z" };
+            var semProcesso = new UtilizadorBRATERIA { USERNAME = "eva", NOME = "Eva", NIF = "223456789", EMAIL = "e@x.pt", ESTADO = "1", TIPO = "Aluno", CLASSE = "Z" };
             DateTime agora = Sige3AppBase.Now;
             var tarefa = new ScheduleTasks(db) { Nome = "BRATERIA", Chave = "ProcessaBRATERIA", Ativo = true, LastRun = agora.AddDays(-1) };
             tarefa.Insert();
@@ -39,6 +40,8 @@ namespace QuabeLor.Tests.Partners
             var p = MioApplication.SIGE.Params.Integracoes;
             using (var brateria = new ServicoBRATERIA(Portas.Livre()) { Utilizador = "sige", Password = "segredo" })
             {
+                // a user without a process number is left out, and the users after it are still imported
+                brateria.Utilizadores.Add(semProcesso);
                 brateria.Utilizadores.Add(ok);
                 brateria.Utilizadores.Add(semNif);
                 p.BRATERIAURL = brateria.Url;
