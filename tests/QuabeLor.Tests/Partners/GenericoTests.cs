@@ -35,7 +35,8 @@ namespace QuabeLor.Tests.Partners
             grupo.Insert();
             long cartao = CartaoList.DefaultCardNumber();
             string ficheiro = Path.Combine(Path.GetTempPath(), "gen_" + n + ".csv");
-            File.WriteAllText(ficheiro, "Processo;Nome;Email;NumCartao;GruposUtilizador\r\n" + n + ";Tiago Reis;tiago@escola.example;" + cartao + ";Alunos CSV " + n + "\r\n");
+            // the empty column (no header, no value) before GruposUtilizador is left out
+            File.WriteAllText(ficheiro, "Processo;Nome;Email;NumCartao;;GruposUtilizador\r\n" + n + ";Tiago Reis;tiago@escola.example;" + cartao + ";;Alunos CSV " + n + "\r\n");
             try
             {
                 using (var frm = new frmImportGenerico())
