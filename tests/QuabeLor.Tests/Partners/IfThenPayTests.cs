@@ -53,6 +53,8 @@ namespace QuabeLor.Tests.Partners
             using (new ConfiguracaoDoTeste())
             using (var ifthen = new ServicoIfThenPay(Portas.Livre()) { ChaveBackoffice = "chave-" + referencia })
             {
+                // a payment of a reference that no document has is left, and the payments after it are still made
+                ifthen.Pagamentos.Add(new PagamentoIfThenPay { Entidade = "11604", Referencia = "999 999 999", Valor = 1.23m, DtHrPagamento = pago.AddMinutes(-5) });
                 ifthen.Pagamentos.Add(new PagamentoIfThenPay { Entidade = "11604", Referencia = referencia.Substring(0, 3) + " " + referencia.Substring(3, 3) + " " + referencia.Substring(6), Valor = 35.50m, DtHrPagamento = pago });
                 var settings = (ApplicationSettingsBase)typeof(IfThenPayImport).Assembly.GetType("QuabeLor.Partners.Properties.Settings").GetProperty("Default").GetValue(null);
                 settings["QuabeLor_Partners_IfThenPay_WsIfmb"] = ifthen.Url;
