@@ -31,6 +31,10 @@ namespace QuabeLor.Tests.Partners
             linha.CreateCell(5).SetCellValue("Mãe " + sufixo);
             linha.CreateCell(6).SetCellValue(biMae);
             linha.CreateCell(7).SetCellValue("Mãe");
+            // row 2 is never written: the row after it is imported all the same
+            var depois = sheet.CreateRow(3);
+            depois.CreateCell(1).SetCellValue("Outro " + sufixo);
+            depois.CreateCell(2).SetCellValue("B" + sufixo);
             using (var fs = File.Create(ficheiro)) wb.Write(fs);
             try
             {
@@ -46,6 +50,7 @@ namespace QuabeLor.Tests.Partners
                 var autorizados = aluno.AdultosAutorizados;
                 Assert.Single(autorizados);
                 Assert.Equal(mae.ID, autorizados[0].refUtilizadorAcompanhante);
+                Assert.Equal("Outro " + sufixo, Utilizador.GetByBi(Sige3AppBase.Database, "B" + sufixo).Nome);
 
                 // importing the same sheet again finds both by BI and adds no second link
                 Assert.True(new ImportAcompanhantes { FilePath = ficheiro }.Import().Ok);
