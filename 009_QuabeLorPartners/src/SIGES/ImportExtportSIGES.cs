@@ -789,6 +789,8 @@ namespace QuabeLor.Partners.SIGES
 
                     if (list[i].Posto != null && list[i].Posto.PontosRefeitorio.Count > 0 && list[i].Posto.PontosRefeitorio.FirstOrDefault() != null)
                         posto = list[i].Posto.PontosRefeitorio.FirstOrDefault().Nome;
+                    else
+                        posto = "";
 
 
 
@@ -906,6 +908,8 @@ namespace QuabeLor.Partners.SIGES
 
                     if (list[i].Posto != null && list[i].Posto.PontosRefeitorio.Count > 0 && list[i].Posto.PontosRefeitorio.FirstOrDefault() != null)
                         posto = list[i].Posto.PontosRefeitorio.FirstOrDefault().Nome;
+                    else
+                        posto = "";
 
 
 
