@@ -108,7 +108,7 @@ namespace QuabeLor.Partners.WPE
                         // second cell is not null. Then colunasAdd shifts the source index, so the
                         // rest of the columns are read from that last row.
                         registo[j] = csvreader.CsvValues[i][j - colunasAdd];
-                        if (j + 1 < nrColuns - 1 && csvreader.CsvValues[i][j - colunasAdd + 1] == null)
+                        if (j + 1 < nrColuns && csvreader.CsvValues[i][j - colunasAdd + 1] == null)
                         {
                             bool repete = true;
                             while (repete)
@@ -232,9 +232,10 @@ namespace QuabeLor.Partners.WPE
                         for (int i = 0; i < listAcessos.Count; i++)
                         {
                             // A record counts as already imported only when the date-time is
-                            // exactly equal and the location name is equal with case. A matching
-                            // record that was deleted is restored instead of being inserted again.
-                            if (listAcessos[i].Local != null && listAcessos[i].Data == reg.DataHora && listAcessos[i].Local.Nome == reg.Local)
+                            // exactly equal and the location name is equal ignoring case, like the
+                            // lookup above. A matching record that was deleted is restored instead
+                            // of being inserted again.
+                            if (listAcessos[i].Local != null && listAcessos[i].Data == reg.DataHora && listAcessos[i].Local.Nome.ToLower() == reg.Local.ToLower())
                             {
                                 encontrado = true;
                                 if (listAcessos[i].deleted != Deleteds.NotDeleted)
