@@ -120,7 +120,7 @@ namespace QuabeLor.Partners.Common
         }
 
         /// <summary>
-        /// Tries to detach every user from each of their turmas.
+        /// Detaches every user from each of their turmas.
         /// </summary>
         public static void TodosParaSemTurma()
         {
@@ -129,7 +129,7 @@ namespace QuabeLor.Partners.Common
 
             for (int i = 0; i < _list.Count; i++)
             {
-                for (int c = 0; c < _list[i].Turmas.Count; c++)
+                for (int c = _list[i].Turmas.Count - 1; c >= 0; c--)
                 {
                     _list[i].Turmas.RemoveTurma(_list[i].Turmas[c]);
                 }
