@@ -51,6 +51,10 @@ namespace QuabeLor.Tests.Partners
             Directory.CreateDirectory(pasta);
             try
             {
+                // a day's file that cannot be written leaves its documents to the next run
+                MioApplication.SIGE.Params.Integracoes.SAPCaminhoExportacaoDocumentos = Path.Combine(pasta, "falta");
+                Assert.False(new ExportSAP2().Sync());
+
                 MioApplication.SIGE.Params.Integracoes.SAPCaminhoExportacaoDocumentos = pasta;
                 Assert.Equal("OK", TarefaAgendada.Correr("DocumentosSAP"));
                 Assert.False(new ExportSAP2().Sync());
