@@ -38,6 +38,8 @@ namespace QuabeLor.Tests.Partners
             using (new ConfiguracaoDoTeste())
             using (var sigarra = new ServicoSIGARRA(Portas.Livre()))
             {
+                // a person without a process number is left out, and the others are imported
+                sigarra.Pessoas.Add(new PessoaSIGARRA { PROCESSO = "", NOME = "Sem processo", SERIALCARTAO = "4094", CLASSE = "1" });
                 var pessoa = new PessoaSIGARRA { PROCESSO = processo.ToString(), NOME = "Miguel Ângelo Rocha", NOMECARTAO = "Miguel Rocha", SERIALCARTAO = "4095", CLASSE = "1", GRUPO = "Engenharia " + processo, SEXO = "M", DATANASCIMENTO = "2003-02-01" };
                 sigarra.Pessoas.Add(pessoa);
                 var p = MioApplication.SIGE.Params.Integracoes;
