@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using QuabeLor.Business;
 using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.Utilizadores;
@@ -53,6 +54,43 @@ namespace QuabeLor.Tests.Partners
                 AutoImportWpe.Run();
                 acessos.SelectByUtilizador(ut);
                 Assert.Equal(3, acessos.Count);
+            }
+            finally
+            {
+                integ.CaminhoImportWPE = antes;
+                if (File.Exists(ficheiro)) File.Delete(ficheiro);
+            }
+        }
+
+        [Fact]
+        public void ImportGivesAPointToAnExistingLocalThatHasNone()
+        {
+            TestApp.Start();
+            var integ = MioApplication.SIGE.Params.Integracoes;
+            string antes = integ.CaminhoImportWPE;
+            long processo = 700000 + DateTime.Now.Ticks % 90000;
+            var local = new AcessoLocal(Sige3AppBase.Database) { Nome = "Cantina WPE " + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            local.Insert();
+            string ficheiro = Path.Combine(Path.GetTempPath(), "wpe_" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(ficheiro, "CodigoColaborador;DataHora;Local;Observacoes;TipoMovimento\r\n"
+                + processo + ";2026-12-14 12:05:00;" + local.Nome + ";almoço;1\r\n");
+            try
+            {
+                integ.CaminhoImportWPE = ficheiro;
+                AutoImportWpe.Run();
+
+                Utilizador ut = Utilizador.GetByProcessoTipo(processo, 0);
+                var acessos = new UtilizadorAcessoList(Sige3AppBase.Database);
+                acessos.SelectByUtilizador(ut);
+                Assert.Equal(local.ID, acessos.Single().refLocal);
+                Assert.Equal(local.ID, acessos[0].AcessoPonto.refAcessoLocal);
+
+                // the same movement with the local's name in capitals adds nothing
+                File.WriteAllText(ficheiro, "CodigoColaborador;DataHora;Local;Observacoes;TipoMovimento\r\n"
+                    + processo + ";2026-12-14 12:05:00;" + local.Nome.ToUpper() + ";almoço;1\r\n");
+                AutoImportWpe.Run();
+                acessos.SelectByUtilizador(ut);
+                Assert.Single(acessos);
             }
             finally
             {
