@@ -53,6 +53,18 @@ namespace QuabeLor.Tests.Schedule
                 minutos.Inicio = agora.Date.AddHours(23).AddMinutes(59);
                 Assert.True(minutos.Update());
                 Assert.Null(new TaskInfo(task).IsTimeToRun());
+
+                // a second periodicity, due now, runs although the first one starts later today
+                var outra = new SchedulePeriodicity(database)
+                {
+                    refScheduleTask = task.ID, Name = "10 min", Tipo = (int)SchedulePeriodicityTypes.Minutos, Valor = 10,
+                    Inicio = agora.Date, LastRun = agora.AddMinutes(-15)
+                };
+                Assert.True(outra.Insert() > 0);
+                SchedulePeriodicity segunda = new TaskInfo(task).IsTimeToRun();
+                outra.Purge();
+                Assert.NotNull(segunda);
+                Assert.Equal(outra.ID, segunda.ID);
             }
 
             Assert.True(ScheduleLog.Log(ScheduleLogTipo.Error, task, "Teste", "falhou"));
