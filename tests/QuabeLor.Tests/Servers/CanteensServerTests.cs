@@ -76,5 +76,16 @@ namespace QuabeLor.Tests.Servers
                 }
             }
         }
+
+        /// <summary>
+        /// Stopped before its deferred start has opened the terminals, the service stops without an error.
+        /// </summary>
+        [Fact]
+        public void ServiceStoppedBeforeItOpensTheTerminalsStops()
+        {
+            var servico = new Servico();
+            Assert.Equal(Servico.StartResults.Ok, servico.Start());
+            servico.Stop();
+        }
     }
 }
