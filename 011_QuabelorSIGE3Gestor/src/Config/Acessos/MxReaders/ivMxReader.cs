@@ -98,6 +98,14 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.MxReaders
             Boolean error = false;
             String errormsg = "";
 
+            // A new board is saved first so that its terminal refers to its ID.
+            if (Item.ID == 0)
+            {
+                Result created = base.Save();
+                if (Item.ID == 0)
+                    return created;
+            }
+
             // Runs for every mode, before the branch that may delete this record.
             Item.AcessoTerminal.deleted = Data.Deleteds.NonDeleted;
             // A board keeps one terminal record per mode: a room terminal for the room modes and
@@ -142,8 +150,8 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.MxReaders
                 }
             }
 
-            // The terminal is written before the board itself. If the terminal step fails, the
-            // board is not saved.
+            // The terminal is written before the board's changes. If the terminal step fails, the
+            // changes are not saved.
             if (error)
                 return Result.Error(errormsg);
             else
