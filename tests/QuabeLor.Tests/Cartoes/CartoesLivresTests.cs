@@ -120,5 +120,46 @@ namespace QuabeLor.Tests.Cartoes
                 bloqueado.Purge(); outro.Purge();
             }
         }
+
+        /// <summary>J175: an option chosen for one state and left by going back does not run for the state chosen after it.</summary>
+        [Fact]
+        public void AnOptionLeftByGoingBackDoesNotRun()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var u = NovoUtilizador();
+            long numero = CartaoList.DefaultCardNumber();
+            var activo = new Cartao(db) { CardNumber = numero, Tipo = CartaoTipo.Default, Estado = CartaoEstados.Activo, refUtilizador = u.ID };
+            var bloqueado = new Cartao(db) { CardNumber = numero + 1, Tipo = CartaoTipo.Default, Estado = CartaoEstados.Bloqueado, refUtilizador = u.ID };
+            Assert.True(activo.Insert() > 0 && bloqueado.Insert() > 0);
+            try
+            {
+                NoEcra<frmGestaoCartoes>(() => frmGestaoCartoes.Run(), f =>
+                {
+                    var assistente = Campo<QuabeLor.Forms.Wizard.MioWizard>(f, "mioWizardGestorCartoes");
+                    void Escolher(CartaoEstados estado, Cartao cartao)
+                    {
+                        Campo<ComboBox>(f, "cBoxEstado").SelectedItem = estado;
+                        var lista = Campo<QuabeLor.Forms.NewForms.ListViewer>(f, "ListViewerCartoes");
+                        lista.Refresh();
+                        foreach (DataGridViewRow r in lista.Grid.Rows)
+                            r.Selected = ((Cartao)r.DataBoundItem).ID == cartao.ID;
+                        assistente.ButtonNext.PerformClick();
+                    }
+                    // Eliminar, chosen for the active card, is left by going back; Activar is then chosen for the blocked one
+                    Escolher(CartaoEstados.Activo, activo);
+                    Campo<RadioButton>(f, "mioRBtn2_Eliminar").Checked = true;
+                    assistente.ButtonBack.PerformClick();
+                    Escolher(CartaoEstados.Bloqueado, bloqueado);
+                    Campo<RadioButton>(f, "mioRBtn4_AtivarCartoes").Checked = true;
+                    assistente.ButtonNext.PerformClick();
+                });
+                Assert.Equal(CartaoEstados.Activo, Cartao.GetByID(bloqueado.ID).Estado);
+            }
+            finally
+            {
+                activo.Purge(); bloqueado.Purge();
+            }
+        }
     }
 }
