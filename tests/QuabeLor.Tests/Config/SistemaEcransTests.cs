@@ -93,5 +93,26 @@ namespace QuabeLor.Tests.Config
 
             lida.AcessoTerminal.Purge(); placa.Purge(); ponto.Purge(); rede.Purge();
         }
+
+        /// <summary>A new CAN board saved in its record (lvRedeCANCard's Novo, Ok) keeps the access point in its own terminal.</summary>
+        [Fact]
+        public void PlacaCanNovaGuardaOPontoDeAcessoNoSeuTerminal()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var rede = new RedeCan(db) { Nome = "CAN " + Guid.NewGuid().ToString("N").Substring(0, 6), Tipo = QuabeLor.Hardware.CanNetTypes.Ethernet };
+            var ponto = new AcessoPonto(db) { Nome = "Portão " + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            Assert.True(rede.Insert() > 0 && ponto.Insert() > 0);
+            var placa = new RedeCanCard(db) { Nome = "Placa 2", CardID = 8, refRedeCan = rede.ID, Modo = QuabeLor.Hardware.CanCardModes.Acessos };
+            placa.refAcessoPonto = ponto.ID;
+
+            QuabeLor.Tests.Forms.Ecras.Correr(() => new QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan.lvRedeCANCard().NewItem(placa),
+                QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan.ivRedeCANCard>(iv => QuabeLor.Tests.Forms.Ecras.Clicar(iv,
+                    () => QuabeLor.Tests.Forms.Ecras.Campo<System.Windows.Forms.Button>(iv, "btnOk").PerformClick())));
+            var lida = RedeCanCardList.SelectByRedeCan(db, rede).Cast<RedeCanCard>().Single();
+            Assert.Equal(ponto.Nome, lida.NomeLocal);
+
+            lida.AcessoTerminal.Purge(); lida.Purge(); ponto.Purge(); rede.Purge();
+        }
     }
 }
