@@ -58,6 +58,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
 			// One step per selected row, so after three rows Value reaches Maximum 3.
 			Progress.Value = 0;
 			Progress.Maximum = Selecionados.Count;
+			botOK.Enabled = false;
 			foreach (DataGridViewRow row in Selecionados)
 			{
 				var prod = (row.DataBoundItem as QuabeLor.Business.UtilizadorInfos.ProdutoInfo).Produto;
@@ -106,6 +107,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
 				// loop holds the UI thread.
 				Application.DoEvents();
 			}
+			botOK.Enabled = true;
 
 			Forms.MsgBox.Go(Forms.MsgTipo.Informacao, MioResources.AlteracaoConcluida, Forms.MsgBots.Ok);
 		}
