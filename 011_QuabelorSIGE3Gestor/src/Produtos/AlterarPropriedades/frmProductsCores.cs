@@ -70,6 +70,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
 
             // One step per selected row, so Value reaches Maximum after the last product.
             Progress.Maximum = Selecionados.Count;
+            botOK.Enabled = false;
 
             foreach (DataGridViewRow Linha in Selecionados)
             {
@@ -83,6 +84,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
                 // Lets the progress bar and label repaint between updates.
                 Application.DoEvents();
             }
+            botOK.Enabled = true;
             // botOK has DialogResult OK, so a modal form closes once this message is dismissed.
             MsgBox.Go(MsgTipo.Info, MioResources.AlteracaoConcluida, MsgBots.Ok);
         }
@@ -96,6 +98,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
                 return;
 
             Progress.Maximum = Selecionados.Count;
+            btnDeleteCor.Enabled = false;
 
             foreach (DataGridViewRow Linha in Selecionados)
             {
@@ -111,6 +114,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
                 lblEntityName.Text = p.Descricao;
                 Application.DoEvents();
             }
+            btnDeleteCor.Enabled = true;
             MsgBox.Go(MsgTipo.Info, MioResources.AlteracaoConcluida, MsgBots.Ok);
         }
         #region Windows Form Designer generated code
