@@ -69,6 +69,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
         private void botOK_Click_1(object sender, EventArgs e)
         {
             Progress.Maximum = Selecionados.Count;
+            botOK.Enabled = false;
             foreach (DataGridViewRow row in Selecionados)
             {
                 // Every selected row must be bound to a ProdutoInfo.
@@ -94,6 +95,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
                 Application.DoEvents();
                 prod.RefreshPaginas();
             }
+            botOK.Enabled = true;
             MsgBox.Go(MsgTipo.Sucesso, QuabeLor.Strings.MioResources.AlteracaoConcluida, MsgBots.Ok);
         }
 
