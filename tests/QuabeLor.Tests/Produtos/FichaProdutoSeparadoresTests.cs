@@ -131,7 +131,19 @@ namespace QuabeLor.Tests.Produtos
             Produto p = NovoProduto();
             var u = new Utilizador(Sige3AppBase.Database) { Nome = "Aluno " + p.Codigo };
             u.Insert();
-            new UtilizadorProdutoPreco(Sige3AppBase.Database) { refProduto = p.ID, refUtilizador = u.ID, Preco = 0.5m }.Insert();
+            var preco = new UtilizadorProdutoPreco(Sige3AppBase.Database) { refProduto = p.ID, refUtilizador = u.ID, Preco = 0.4m };
+            preco.Insert();
+            // Its record, opened from the tab's list, saves a new price for the user it already has.
+            using (var f = new Form())
+            {
+                var lv = EcrasGestor.Procurar<lvUtilizadorProdutoPreco>(Abrir(p, f));
+                Ecras.Correr(() => lv.Edit(preco), Ecras.Em<ivUtilizadorProdutoPreco>(iv =>
+                {
+                    Ecras.Campo<NumericUpDown>(iv, "nudPreco").Value = 0.5m;
+                    iv.FindForm().ValidateChildren();
+                    Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
+                }));
+            }
             var linha = LinhasDaAba<lvUtilizadorProdutoPreco>(p).Cast<UtilizadorProdutoPreco>().Single();
             Assert.Equal(u.ID, linha.refUtilizador);
             Assert.Equal(0.5m, linha.Preco);
