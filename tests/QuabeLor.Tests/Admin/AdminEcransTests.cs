@@ -382,7 +382,7 @@ namespace QuabeLor.Tests.Admin
             n.Purge();
         }
 
-        /// <summary>J304: a notice made by the menu list's Novo is saved with the title and text typed; the next Novo opens empty.</summary>
+        /// <summary>J304: a notice made by the menu list's Novo is saved with the title, text and automatic formatting chosen; the next Novo opens empty.</summary>
         [Fact]
         public void NoticiaNovaGravaOTextoEscrito()
         {
@@ -396,6 +396,7 @@ namespace QuabeLor.Tests.Admin
                 {
                     Ecras.Campo<TextBox>(iv, "txtTitulo").Text = titulo;
                     Ecras.Campo<TextBox>(iv, "txtTexto").Text = "Aulas";
+                    Ecras.Campo<CheckBox>(iv, "chkAutoFormat").Checked = true;
                     iv.FindForm().ValidateChildren();
                     Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
                 }),
@@ -406,6 +407,7 @@ namespace QuabeLor.Tests.Admin
             l.SelectAll();
             var n = l.Single(x => x.Titulo == titulo);
             Assert.Equal("Aulas", n.Texto);
+            Assert.True(n.FormatacaoAutomatica);
             Assert.Equal("", segundo);
             n.Purge();
         }
