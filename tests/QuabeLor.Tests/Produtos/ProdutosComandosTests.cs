@@ -23,7 +23,7 @@ namespace QuabeLor.Tests.Produtos
     {
         private const BindingFlags Bf = BindingFlags.Instance | BindingFlags.NonPublic;
 
-        /// <summary>J238: Bulk product property changes (the chosen products are added to a group).</summary>
+        /// <summary>J238: Bulk product property changes (the chosen products are added to a group, given a subsidy type and an escalão's exception).</summary>
         [Fact]
         public void J238_ProdutosEscolhidosPassamAoGrupo()
         {
@@ -33,6 +33,7 @@ namespace QuabeLor.Tests.Produtos
             grupo.Insert();
             var p = new Produto(db) { Codigo = "G" + Guid.NewGuid().ToString("N").Substring(0, 8), Descricao = "Bolo" };
             p.Insert();
+            var escalao = QuabeLor.Business.Escaloes.dbEscalao.GetOrCreate(db, "Escalão " + p.Codigo);
             using (var f = new Form())
             {
                 var lv = new lvProdutos();
@@ -61,9 +62,22 @@ namespace QuabeLor.Tests.Produtos
                     Ecras.Campo<ComboBox>(pe, "cmbValue").SelectedIndex = QuabeLor.BusinessLayer.Enums.EnumList.ProdutoSubsidioTipos.FindIndex(x => ((QuabeLor.BusinessLayer.Enums.EnumItem)x).Value == (int)ProdutoSubsidioTipos.PrecoCusto);
                     EcrasGestor.Responder(() => Ecras.Campo<Button>(frm, "btnOk").PerformClick());
                 }
+                // The restrictions' form gives the chosen products an exception for the escalão picked in it.
+                lv.Grid.ClearSelection();
+                lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((ProdutoInfo)r.DataBoundItem).ID == p.ID).Selected = true;
+                using (var frm = new frmProductsRestrictions(lv.Grid.SelectedRows))
+                {
+                    frm.Show();
+                    Ecras.Campo<ComboBox>(frm, "cbTipo").SelectedIndex = QuabeLor.BusinessLayer.Enums.EnumList.ProdutoRestricaoTipos.FindIndex(x => ((QuabeLor.BusinessLayer.Enums.EnumItem)x).Value == (int)ProdutoRestricaoTipos.Escalao);
+                    Ecras.Campo<ComboBox>(frm, "cbEscalao").SelectedValue = escalao.ID;
+                    EcrasGestor.Responder(() => typeof(frmProductsRestrictions).GetMethod("botOK_Click", Bf).Invoke(frm, new object[] { null, EventArgs.Empty }));
+                }
             }
             Assert.Equal(new[] { grupo.ID }, Produto.GetByID(p.ID).Grupos.Select(g => g.ID));
             Assert.Equal(ProdutoSubsidioTipos.PrecoCusto, Produto.GetByID(p.ID).SubsidioTotal);
+            var excepcao = ((ProdutoRestricaoList)Produto.GetByID(p.ID).Restricoes.GetExcepcoes()).Cast<ProdutoRestricao>().Single();
+            Assert.Equal(ProdutoRestricaoTipos.Escalao, excepcao.Tipo);
+            Assert.Equal(escalao.ID, excepcao.refEscalao);
         }
 
         /// <summary>J242: Stock movements and count (the average cost is recalculated from the purchases since a date).</summary>
