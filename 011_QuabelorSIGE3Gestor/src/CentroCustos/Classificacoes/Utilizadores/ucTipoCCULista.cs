@@ -42,6 +42,15 @@ namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores
         public ucTipoCCULista()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The list takes its commands from the hosting form, so it is given the form before anything is bound.
+        /// </summary>
+        public void Init(FormMioBase form)
+        {
+            ListCCU.HideCloseButton();
+            ListCCU.Init(form, null);
             AtribuirNomes();
             Databind();
             // When the list loads, the kind is reset to the first entry, which overrides the
@@ -67,8 +76,9 @@ namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores
 
         private void SetListaTurmaAnos()
         {
-            TurmaAnoList anos = TurmaAnoList.GetAll();
-            anos.Sort(delegate(TurmaAno a, TurmaAno b) { return a.Ano.CompareTo(b.Ano); });
+            // Bound as Ano, the type GetSelectedAnos reads the selected rows as.
+            AnoList anos = AnoList.GetAll();
+            anos.Sort(delegate(Ano a, Ano b) { return a.Ano.CompareTo(b.Ano); });
             SetColunas(TipoCCU.Ano);
             SetLista(anos);
         }
@@ -155,12 +165,15 @@ namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores
 
         #region ======================= Outros Métodos =======================
         /// <summary>
-        /// The columns are cleared first, so switching kinds never adds up columns.
+        /// The columns are cleared first, so switching kinds never adds up columns. The previous
+        /// kind's rows are unbound before, as the grid's selection handler reads the columns of the
+        /// rows it deselects (Mono clears the columns before the rows).
         /// DataPropertyName must match the property on the bound type: Ano for years, NomeAno for
         /// classes, and Nome for groups and cycles.
         /// </summary>
         private void SetColunas(TipoCCU t)
         {
+            this.ListCCU.Grid.DataSource = null;
             this.ListCCU.Grid.Columns.Clear();
             DataGridViewTextBoxColumn colNome = new DataGridViewTextBoxColumn();
 
@@ -178,6 +191,7 @@ namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores
         /// </summary>
         private void SetColunasAluno()
         {
+            this.ListCCU.Grid.DataSource = null;
             this.ListCCU.Grid.Columns.Clear();
             DataGridViewTextBoxColumn colNome = new DataGridViewTextBoxColumn();
             colNome.DataPropertyName = "NomeCompleto";
