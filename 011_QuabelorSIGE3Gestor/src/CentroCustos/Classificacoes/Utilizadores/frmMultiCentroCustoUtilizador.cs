@@ -24,13 +24,14 @@ using QuabeLor.Business.CentroCustos;
 
 namespace QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores 
 {
-    public partial class frmMultiCentroCustoUtilizador : FormBase
+    public partial class frmMultiCentroCustoUtilizador : FormMioBase
     {
         private IList _Seleccao;
                
         public frmMultiCentroCustoUtilizador()
         {
             InitializeComponent();
+            this.ucTipoCCULista1.Init(this);
 
             InitPages();
 
