@@ -1465,12 +1465,13 @@ namespace QuabeLor.Forms
 
         /// <summary>
         /// The grid is bound to a copy of the list, so later adds or removes on the caller's list
-        /// do not reach the grid. A null list shows an empty grid. The main form becomes the owning
-        /// form.
+        /// do not reach the grid. A null list shows an empty grid. A list that Init gave no form takes
+        /// the main form as its owning form.
         /// </summary>
         public virtual void SetList(IList list)
         {
-            _form = MioApplicationBase.Instance.MainForm as FormMioBase;
+            if (_form == null)
+                _form = MioApplicationBase.Instance.MainForm as FormMioBase;
             grid.SetDataSource(GetGenericList(list));   
             InitCommands(MioApplicationBase.Instance.MainForm as FormMioBase, null);
         }
