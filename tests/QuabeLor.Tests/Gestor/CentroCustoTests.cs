@@ -12,6 +12,7 @@ using QuabeLor.Sige3.Business;
 using QuabeLor.SIGE3.Gestor.CentroCustos.Classificacoes.Utilizadores;
 using QuabeLor.SIGE3.Gestor.CentroCustos.Processamentos;
 using QuabeLor.Tests.Data;
+using QuabeLor.Tests.Forms;
 using Xunit;
 
 namespace QuabeLor.Tests.Gestor
@@ -82,6 +83,40 @@ namespace QuabeLor.Tests.Gestor
             Assert.Equal(150m, Soma(b.ID, comProduto.ID));
             Assert.Equal(0m, Soma(u.ID, comProduto.ID));
             Assert.Equal(10m, Soma(u.ID, semCentro.ID));
+        }
+
+        /// <summary>J283: the list's Novo opens the wizard, which gives the groups picked the cost centre chosen.</summary>
+        [Fact]
+        public void TheListsNewGivesTheGroupPickedTheCostCentreChosen()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            string nome = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var centro = new CentroCusto(db) { Codigo = "G" + nome, Descricao = "G" + nome };
+            centro.Insert();
+            var grupo = new UtilizadorGrupo(db) { Nome = "Grupo " + nome };
+            grupo.Insert();
+            Ecras.Correr(() => lvCentroCustoutilizadores.ShowAll(),
+                Ecras.Em<lvCentroCustoutilizadores>(lv => Ecras.Clicar(lv, () => lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo).PerformClick())),
+                Ecras.Em<ucTipoCCULista>(uc =>
+                {
+                    var tipo = Ecras.Campo<ComboBox>(uc, "cBoxTipoCCU");
+                    tipo.SelectedIndex = tipo.Items.Cast<QuabeLor.IEnumItem>().ToList().FindIndex(o => o.Value == (int)ucTipoCCULista.TipoCCU.Grupo);
+                    var grid = Ecras.Campo<QuabeLor.Forms.ListBase>(uc, "ListCCU").Grid;
+                    grid.ClearSelection();
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => ((UtilizadorGrupo)r.DataBoundItem).ID == grupo.ID).Selected = true;
+                    var w = Ecras.Campo<QuabeLor.Forms.Wizard.MioWizard>(uc.FindForm(), "mioWizard1");
+                    w.Next();
+                    var cb = Ecras.Campo<ComboBox>(uc.FindForm(), "cbCentroCusto");
+                    cb.SelectedItem = cb.Items.Cast<CentroCusto>().Single(c => c.ID == centro.ID);
+                    w.Next();
+                    Ecras.Fechar(w, DialogResult.OK);
+                }),
+                Ecras.Em<lvCentroCustoutilizadores>(lv =>
+                {
+                    Assert.Contains(lv.Grid.Rows.Cast<DataGridViewRow>(), r => ((CentroCustoUtilizadores)r.DataBoundItem).refUtilizadorGrupo == grupo.ID && ((CentroCustoUtilizadores)r.DataBoundItem).refcentrocusto == centro.ID);
+                    Ecras.Fechar(lv);
+                }));
         }
     }
 }
