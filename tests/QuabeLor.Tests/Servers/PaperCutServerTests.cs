@@ -28,10 +28,15 @@ namespace QuabeLor.Tests.Servers
             try
             {
                 HttpStatusCode? estado = null;
+                // The bridge opens its listener 5 s after Open: under Mono a request that comes while the listener starts
+                // can go unanswered (its connection closed, the request waiting), so the requests begin after it.
+                Thread.Sleep(5000);
                 for (int i = 0; i < 40 && estado == null; i++)
                 {
                     Thread.Sleep(500);
-                    try { WebRequest.Create("http://127.0.0.1:" + porta + "/rpc/api/xmlrpc").GetResponse().Close(); }
+                    WebRequest pedido = WebRequest.Create("http://127.0.0.1:" + porta + "/rpc/api/xmlrpc");
+                    pedido.Timeout = 5000;
+                    try { pedido.GetResponse().Close(); }
                     catch (System.Net.WebException ex) when (ex.Response != null) { estado = ((HttpWebResponse)ex.Response).StatusCode; }
                     catch (System.Net.WebException) { }
                 }
