@@ -236,7 +236,7 @@ namespace QuabeLor.Tests.ControloAcessos
             eth.Purge();
         }
 
-        /// <summary>J207: the terminals wizard gives the chosen group's users the chosen profile on the chosen terminal.</summary>
+        /// <summary>J207: the terminals wizard gives the chosen group's users the chosen profile on the chosen terminal; with Substituir it replaces the one they had there.</summary>
         [Fact]
         public void J207_AssistenteAtribuiPerfilNoTerminal()
         {
@@ -253,70 +253,41 @@ namespace QuabeLor.Tests.ControloAcessos
 
             var tipo = typeof(QuabeLor.SIGE3.Gestor.Biometria.GestaoTerminais.frmGestaoTerminaisWizard);
             const BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
-            using (var f = new QuabeLor.SIGE3.Gestor.Biometria.GestaoTerminais.frmGestaoTerminaisWizard())
+            void Atribuir(BPerfilAcesso p, bool substituir)
             {
-                f.Show();
-                void Escolher(string grelha, long id)
+                using (var f = new QuabeLor.SIGE3.Gestor.Biometria.GestaoTerminais.frmGestaoTerminaisWizard())
                 {
-                    var g = (DataGridView)tipo.GetField(grelha, bf).GetValue(f);
-                    g.ClearSelection();
-                    g.Rows.Cast<DataGridViewRow>().Single(r => ((QuabeLor.Data.IDBEntityBase)r.DataBoundItem).ID == id).Selected = true;
+                    f.Show();
+                    void Escolher(string grelha, long id)
+                    {
+                        var g = (DataGridView)tipo.GetField(grelha, bf).GetValue(f);
+                        g.ClearSelection();
+                        g.Rows.Cast<DataGridViewRow>().Single(r => ((QuabeLor.Data.IDBEntityBase)r.DataBoundItem).ID == id).Selected = true;
+                    }
+                    Escolher("gridTerminais", terminal.ID);
+                    Escolher("gridPerfis", p.ID);
+                    Escolher("gridGrupos", grupo.ID);
+                    tipo.GetMethod("mioPageUtilizadores_ShowFromNext", bf).Invoke(f, new object[] { null, EventArgs.Empty });
+                    Escolher("gridUtilizadores", ut.ID);
+                    ((RadioButton)tipo.GetField("rbSubstituir", bf).GetValue(f)).Checked = substituir;
+                    tipo.GetMethod("ActualizarUtilizadoresTerminais", bf).Invoke(f, null);
                 }
-                Escolher("gridTerminais", terminal.ID);
-                Escolher("gridPerfis", perfil.ID);
-                Escolher("gridGrupos", grupo.ID);
-                tipo.GetMethod("mioPageUtilizadores_ShowFromNext", bf).Invoke(f, new object[] { null, EventArgs.Empty });
-                Escolher("gridUtilizadores", ut.ID);
-                tipo.GetMethod("ActualizarUtilizadoresTerminais", bf).Invoke(f, null);
             }
+            Atribuir(perfil, false);
             var dados = new BUtilizadorAcessoTerminalList(db);
             dados.SelectRowByUtilizadorID(ut.ID);
             var a = dados.Single();
             Assert.Equal(new[] { terminal.ID, perfil.ID }, new[] { a.refTerminalID, a.refPerfilAcessoID });
             Assert.True(ut.EnviaTerminal(terminal));
-            a.Purge(); membro.Purge(); ut.Purge(); grupo.Purge(); perfil.Purge(); terminal.Purge();
-        }
 
-        /// <summary>J207: with Substituir, the wizard's profile replaces the one the user had on the chosen terminal.</summary>
-        [Fact]
-        public void J207_SubstituirTiraOPerfilAnteriorNoTerminal()
-        {
-            TestApp.Start();
-            var db = Sige3AppBase.Database;
-            var terminal = new BTerminal(db) { Nome = Nome("Bio "), IP = "127.0.0.1", TerminalID = 4243 };
-            var antigo = new BPerfilAcesso(db) { Nome = Nome("Perfil ") };
-            var perfil = new BPerfilAcesso(db) { Nome = Nome("Perfil ") };
-            var grupo = new UtilizadorGrupo(db) { Nome = Nome("Grupo ") };
-            var ut = new Utilizador(db);
-            Assert.True(terminal.Insert() > 0 && antigo.Insert() > 0 && perfil.Insert() > 0 && grupo.Insert() > 0 && ut.Insert() > 0);
-            var membro = new UtilizadorGrupos(db) { refUtilizador = ut.ID, refUtilizadorGrupo = grupo.ID };
-            var anterior = new BUtilizadorAcessoTerminal(db) { refUtilizadorID = ut.ID, refTerminalID = terminal.ID, refPerfilAcessoID = antigo.ID };
-            Assert.True(membro.Insert() > 0 && anterior.Insert() > 0);
-
-            var tipo = typeof(QuabeLor.SIGE3.Gestor.Biometria.GestaoTerminais.frmGestaoTerminaisWizard);
-            const BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
-            using (var f = new QuabeLor.SIGE3.Gestor.Biometria.GestaoTerminais.frmGestaoTerminaisWizard())
-            {
-                f.Show();
-                void Escolher(string grelha, long id)
-                {
-                    var g = (DataGridView)tipo.GetField(grelha, bf).GetValue(f);
-                    g.ClearSelection();
-                    g.Rows.Cast<DataGridViewRow>().Single(r => ((QuabeLor.Data.IDBEntityBase)r.DataBoundItem).ID == id).Selected = true;
-                }
-                Escolher("gridTerminais", terminal.ID);
-                Escolher("gridPerfis", perfil.ID);
-                Escolher("gridGrupos", grupo.ID);
-                tipo.GetMethod("mioPageUtilizadores_ShowFromNext", bf).Invoke(f, new object[] { null, EventArgs.Empty });
-                Escolher("gridUtilizadores", ut.ID);
-                ((RadioButton)tipo.GetField("rbSubstituir", bf).GetValue(f)).Checked = true;
-                tipo.GetMethod("ActualizarUtilizadoresTerminais", bf).Invoke(f, null);
-            }
-            var dados = new BUtilizadorAcessoTerminalList(db);
+            // with Substituir, another profile replaces the one the user had on the terminal
+            var novo = new BPerfilAcesso(db) { Nome = Nome("Perfil ") };
+            Assert.True(novo.Insert() > 0);
+            Atribuir(novo, true);
             dados.SelectRowByUtilizadorID(ut.ID);
-            var a = dados.Single();
-            Assert.Equal(perfil.ID, a.refPerfilAcessoID);
-            a.Purge(); anterior.Purge(); membro.Purge(); ut.Purge(); grupo.Purge(); perfil.Purge(); antigo.Purge(); terminal.Purge();
+            var b = dados.Single();
+            Assert.Equal(novo.ID, b.refPerfilAcessoID);
+            a.Purge(); b.Purge(); membro.Purge(); ut.Purge(); grupo.Purge(); perfil.Purge(); novo.Purge(); terminal.Purge();
         }
 
         /// <summary>J208: the biometric messages screens list the message and the user's message.</summary>

@@ -106,54 +106,26 @@ namespace QuabeLor.Tests.Partners
 
                 // a start that is not a Monday is refused
                 Assert.False(new ImportEmentas { FilePath = ficheiro, Inicio = segunda.AddDays(1), Periodo = periodo, Refeitorio = cantina, ProdutoNormal = normal, ProdutoDieta = dieta, Regra = regra }.Import().Ok);
-            }
-            finally
-            {
-                File.Delete(ficheiro);
-            }
-        }
 
-        [Fact]
-        public void DishRowsWithoutACellInTheFirstColumnAreImported()
-        {
-            TestApp.Start();
-            var db = Sige3AppBase.Database;
-            string n = Guid.NewGuid().ToString("N").Substring(0, 6);
-            var periodo = new Periodo(db) { Nome = "Almoço " + n };
-            periodo.Insert();
-            var cantina = new Refeitorio(db) { Nome = "Cantina " + n };
-            cantina.Insert();
-            var normal = new Produto(db) { Descricao = "Almoço " + n };
-            normal.Insert();
-            var regra = new RefeicaoRegra(db) { Nome = "Regra " + n };
-            regra.Insert();
-
-            // only the day's row has a cell in column 0, as a sheet keeps no cell where nothing was typed
-            string ficheiro = Path.Combine(Path.GetTempPath(), "ementa_" + n + ".xls");
-            var wb = new HSSFWorkbook();
-            var sheet = wb.CreateSheet("Semana");
-            string[,] linhas = { { "Sopa", "Creme " + n }, { "Prato", "Bacalhau " + n }, { "Dieta", "" }, { "Vegetariano", "" }, { "Outro", "" }, { "Opção", "" }, { "Sobremesa", "" }, { "", "" } };
-            for (int r = 0; r < 8; r++)
-            {
-                var row = sheet.CreateRow(r);
-                if (r == 0) row.CreateCell(0).SetCellValue("2ª Feira");
-                row.CreateCell(1).SetCellValue(linhas[r, 0]);
-                row.CreateCell(2).SetCellValue(linhas[r, 1]);
-            }
-            using (var fs = File.Create(ficheiro)) wb.Write(fs);
-            try
-            {
+                // a sheet keeps no cell where nothing was typed: the dish rows without a cell in the first column are
+                // imported too, and the progress ends at 100
+                var outra = new Refeitorio(db) { Nome = "Cantina B " + n };
+                outra.Insert();
+                wb = new HSSFWorkbook();
+                sheet = wb.CreateSheet("Semana");
+                for (int r = 0; r < 8; r++)
+                {
+                    var row = sheet.CreateRow(r);
+                    for (int c = r == 0 ? 0 : 1; c < 3; c++) row.CreateCell(c).SetCellValue(linhas[r, c]);
+                }
+                using (var fs = File.Create(ficheiro)) wb.Write(fs);
                 var progresso = new List<int>();
-                var import = new ImportEmentas { FilePath = ficheiro, Inicio = new DateTime(2026, 12, 14), Periodo = periodo, Refeitorio = cantina, ProdutoNormal = normal, Regra = regra };
+                var import = new ImportEmentas { FilePath = ficheiro, Inicio = segunda, Periodo = periodo, Refeitorio = outra, ProdutoNormal = normal, ProdutoDieta = dieta, Regra = regra };
                 import.OnProgress = p => progresso.Add(p);
                 Assert.True(import.Import().Ok);
                 Assert.Equal(100, progresso.Last());
-
-                var agenda = new RefeicaoAgendaList(db);
                 agenda.SelectAll();
-                var dia = agenda.FindAll(a => a.refCantina == cantina.ID).Single();
-                Assert.Equal("Bacalhau " + n, dia.Prato1);
-                Assert.Equal("Creme " + n, dia.Sopa);
+                Assert.Equal(new[] { "Bacalhau " + n, "Pescada " + n }, agenda.FindAll(a => a.refCantina == outra.ID).Select(a => a.Prato1).OrderBy(x => x));
             }
             finally
             {

@@ -76,7 +76,7 @@ namespace QuabeLor.Tests.Relatorios
 
         /// <summary>
         /// J012: a filter's placeholder with a bound ("<#id?F!#>", the end date) in a query that holds a "!=" before it
-        /// prints the end date the filter gives.
+        /// prints the end date the filter gives, in the database's date format.
         /// </summary>
         [Fact]
         public void PlaceholderWithABoundAfterANotEqualPrintsTheFilterValue()
@@ -85,9 +85,11 @@ namespace QuabeLor.Tests.Relatorios
             var db = Sige3AppBase.Database;
             string nome = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var filtro = new QuabeLor.Business.Relatorios.Filters.Filtro(db) { Titulo = nome };
+            var lista = new QuabeLor.Business.Relatorios.Filters.Filtro(db) { Titulo = nome + "L" };
             var fonte = new Fonte(db) { Nome = "Arial", TamanhoLetra = 10 };
-            Assert.True(filtro.Insert() > 0 && fonte.Insert() > 0);
-            var query = new Query(db) { Nome = nome, QuerySQL = "SELECT 1 AS ID, 'Alfa' AS Nome FROM DUAL WHERE 1 != 2 UNION SELECT 2, CONCAT('D', LEFT(<#" + filtro.ID + "?F!#>, 8))" };
+            Assert.True(filtro.Insert() > 0 && lista.Insert() > 0 && fonte.Insert() > 0);
+            var query = new Query(db) { Nome = nome, QuerySQL = "SELECT 1 AS ID, 'Alfa' AS Nome FROM DUAL WHERE 1 != 2 UNION SELECT 2, CONCAT('D', LEFT(<#" + filtro.ID + "?F!#>, 8))"
+                + " UNION SELECT 3, CONCAT('L', LEFT(<#" + lista.ID + "?#>, 8))" };
             Assert.True(query.Insert() > 0);
             var rel = new Relatorio(db) { Nome = nome, NumeroRelatorio = 9, refRelatorioQuery = query.ID };
             Assert.True(rel.Insert() > 0);
@@ -95,41 +97,17 @@ namespace QuabeLor.Tests.Relatorios
             Assert.True(grupo.Insert() > 0);
             for (int i = 0; i < 2; i++)
                 Assert.True(new Campo(db) { refGrupo = grupo.ID, Designacao = i == 0 ? "ID" : "Nome", Chave = i == 0, IndexQuery = i, Ordem = i, PosicaoX = 40 * i, Tamanho = 40, refFont = fonte.ID, refFontLinha = fonte.ID, Visivel = true }.Insert() > 0);
-            var parametros = new FiltrosParametrosList { new FiltrosParametros(ParamentroTipos.DataIntervalo, new System.Collections.Generic.List<object> { new DateTime(2020, 1, 1), new DateTime(2020, 1, 31) }, filtro) };
-
-            var impressora = QuabeLor.Tests.Reports.A4.ParaFicheiro(nome);
-            new RelatorioPrintBase(new ReportSettings(impressora, false, SettingsTipos.Relatorio), Relatorio.GetByID(db, rel.ID)).Print(parametros, null);
-            Assert.Contains("D20200131", QuabeLor.Tests.Reports.A4.Texto(impressora));
-        }
-
-        /// <summary>
-        /// J012: a list filter's chosen row whose filtered column is a date puts that date in the query in the database's
-        /// date format.
-        /// </summary>
-        [Fact]
-        public void ListFilterOfADateColumnPutsTheDateInTheDatabaseFormat()
-        {
-            TestApp.Start();
-            var db = Sige3AppBase.Database;
-            string nome = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var filtro = new QuabeLor.Business.Relatorios.Filters.Filtro(db) { Titulo = nome };
-            var fonte = new Fonte(db) { Nome = "Arial", TamanhoLetra = 10 };
-            Assert.True(filtro.Insert() > 0 && fonte.Insert() > 0);
-            var query = new Query(db) { Nome = nome, QuerySQL = "SELECT 1 AS ID, CONCAT('D', LEFT(<#" + filtro.ID + "?#>, 8)) AS Nome" };
-            Assert.True(query.Insert() > 0);
-            var rel = new Relatorio(db) { Nome = nome, NumeroRelatorio = 9, refRelatorioQuery = query.ID };
-            Assert.True(rel.Insert() > 0);
-            var grupo = new Grupo(db) { refRelatorio = rel.ID, Nivel = 0, TipoGrupo = GrupoTipos.Agrupamento_com_Campos };
-            Assert.True(grupo.Insert() > 0);
-            for (int i = 0; i < 2; i++)
-                Assert.True(new Campo(db) { refGrupo = grupo.ID, Designacao = i == 0 ? "ID" : "Nome", Chave = i == 0, IndexQuery = i, Ordem = i, PosicaoX = 40 * i, Tamanho = 40, refFont = fonte.ID, refFontLinha = fonte.ID, Visivel = true }.Insert() > 0);
+            // a list filter's chosen row whose filtered column is a date gives the query that date in the same format
             var linha = new QuabeLor.Data.Reports.ReportLine();
-            linha.AddField("Dia", filtro.IndexFiltroQuery, typeof(DateTime), new DateTime(2020, 1, 31, 15, 0, 0));
-            var parametros = new FiltrosParametrosList { new FiltrosParametros(ParamentroTipos.Lista, new System.Collections.Generic.List<object> { linha }, filtro) };
+            linha.AddField("Dia", lista.IndexFiltroQuery, typeof(DateTime), new DateTime(2020, 1, 31, 15, 0, 0));
+            var parametros = new FiltrosParametrosList { new FiltrosParametros(ParamentroTipos.DataIntervalo, new System.Collections.Generic.List<object> { new DateTime(2020, 1, 1), new DateTime(2020, 1, 31) }, filtro),
+                new FiltrosParametros(ParamentroTipos.Lista, new System.Collections.Generic.List<object> { linha }, lista) };
 
             var impressora = QuabeLor.Tests.Reports.A4.ParaFicheiro(nome);
             new RelatorioPrintBase(new ReportSettings(impressora, false, SettingsTipos.Relatorio), Relatorio.GetByID(db, rel.ID)).Print(parametros, null);
-            Assert.Contains("D20200131", QuabeLor.Tests.Reports.A4.Texto(impressora));
+            string texto = QuabeLor.Tests.Reports.A4.Texto(impressora);
+            Assert.Contains("D20200131", texto);
+            Assert.Contains("L20200131", texto);
         }
 
         /// <summary>
