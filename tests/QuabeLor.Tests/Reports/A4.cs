@@ -60,7 +60,10 @@ namespace QuabeLor.Tests.Reports
             return new System.Drawing.Printing.PrinterSettings { PrintToFile = true, PrintFileName = ps };
         }
 
-        /// <summary>The text of the PostScript printed with those settings, as Ghostscript (Debian's gs) reads it.</summary>
+        /// <summary>
+        /// The text of the PostScript printed with those settings, as Ghostscript (Debian's gs) reads it, with the
+        /// ligatures the fonts draw for "ff", "fi" and "fl" (a name such as "Biblioteca0cddffc1") read as their letters.
+        /// </summary>
         public static string Texto(System.Drawing.Printing.PrinterSettings impressora)
         {
             var info = new ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -dSAFER -sDEVICE=txtwrite -sOutputFile=- \"" + impressora.PrintFileName + "\"") { RedirectStandardOutput = true, UseShellExecute = false };
@@ -68,7 +71,7 @@ namespace QuabeLor.Tests.Reports
             {
                 string s = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
-                return s;
+                return s.Replace("\uFB00", "ff").Replace("\uFB01", "fi").Replace("\uFB02", "fl");
             }
         }
 
