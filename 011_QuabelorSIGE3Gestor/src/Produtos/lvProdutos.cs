@@ -77,6 +77,8 @@ namespace QuabeLor.SIGE3.Gestor.Produtos
             if ((Grid.Columns["StockDisplay"] != null && e.ColumnIndex == Grid.Columns["StockDisplay"].Index) || 
                 (Grid.Columns["StockGeralDisplay"] != null && e.ColumnIndex == Grid.Columns["StockGeralDisplay"].Index))
             {
+                if (e.RowIndex < 0)
+                    return;
                 ProdutoInfo pInfo = Grid.Rows[e.RowIndex].DataBoundItem as ProdutoInfo;
 
                 // Composite items and anything whose type is not ProdutoTipos.Produto show an
