@@ -389,7 +389,7 @@ namespace QuabeLor.Forms.NewForms
 
         private void btnApagar_Click(object sender, EventArgs e)
         {
-            IDBEntityBase entity = Obj as IDBEntityBase;
+            IDBEntityBase entity = tree.SelectedNode == null ? null : tree.SelectedNode.Tag as IDBEntityBase;
             if (entity == null || tree.SelectedNode == null) return;
             entity.Delete();
             if (tree.SelectedNode.Parent != null)
@@ -406,7 +406,7 @@ namespace QuabeLor.Forms.NewForms
         {
             if (Obj != null && this.CanEdit && tree.SelectedNode != null)
             {
-                IDBEntityBase entity = Obj as IDBEntityBase;
+                IDBEntityBase entity = tree.SelectedNode.Tag as IDBEntityBase;
                 Viewer f = Activator.CreateInstance(ItemViewerType) as Viewer;
                 DialogResult result = ItemViewer.ShowForm(f, entity);
                 if (result == DialogResult.OK)
