@@ -88,7 +88,7 @@ namespace QuabeLor.SIGE3.Gestor.REAP
             Filter.AddParameterDateTime(MioResources.De, _datai);
             Filter.AddParameterDateTime(MioResources.A, _dataf);
             Filter.AddParameter("RVM", new REAPRVM(Sige3AppBase.Database) { Nome = "Selecionar" }, rvmList, "Nome");
-            Filter.AddParameter<REAPTransactionStatus>("Status", EnumT.ToString, REAPTransactionStatus.UNKNOWN_STATUS);
+            Filter.AddParameter<REAPTransactionStatus>("Status", EnumT.ToString, REAPTransactionStatus.NOT_SET);
             Filter.Method = FilterList;
         }
 
