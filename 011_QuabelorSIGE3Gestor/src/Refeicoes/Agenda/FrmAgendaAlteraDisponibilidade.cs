@@ -13,7 +13,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Agenda
         public FrmAgendaAlteraDisponibilidade(IList selected)
         {
             InitializeComponent();
-            RefeicaoAgendas = new List<RefeicaoAgenda>((IEnumerable<RefeicaoAgenda>)selected);
+            RefeicaoAgendas = new List<RefeicaoAgenda>(System.Linq.Enumerable.Cast<RefeicaoAgenda>(selected));
         }
         public static System.Windows.Forms.DialogResult Run(IList selected, RefeicaoAgenda t1)
         {
@@ -35,6 +35,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Agenda
                 // Each slot saves separately, so a failure midway leaves earlier ones saved.
                 a.UpdateOrInsert();
             }
+            DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();
         }
     }
