@@ -43,7 +43,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.Refeitorios
 
         /// <summary>
         /// Offers every canteen except the schedule's own, which already applies to it.
-        /// ParentObject must be a RefeicaoAgenda. The list is rebuilt from the database on each
+        /// When ParentObject is not a RefeicaoAgenda, every canteen is offered. The list is rebuilt from the database on each
         /// read.
         /// </summary>
         private RefeitorioList refeitorios
@@ -53,7 +53,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Agenda.Refeitorios
                 RefeicaoAgenda parentObject = base.ParentObject as RefeicaoAgenda;
                 RefeitorioList list = new RefeitorioList(Sige3AppBase.Database);
                 list.SelectAll();
-                if (parentObject.Refeitorio != null)
+                if (parentObject != null && parentObject.Refeitorio != null)
                 {
                     list.Remove(parentObject.Refeitorio);
                 }
