@@ -63,9 +63,9 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Agenda
 			}
 			else
 			{
-				// Compares full DateTime values, time of day included; dDe after dAte saves
+				// Compares dates only, time of day ignored; dDe after dAte saves
 				// nothing.
-				for (DateTime i = dDe.Value; i <= dAte.Value; i = i.AddDays(1))
+				for (DateTime i = dDe.Value.Date; i <= dAte.Value.Date; i = i.AddDays(1))
 				{
 					if (CalteviaConv.IsDiaSemana(i, chkSeg.Checked, chkTer.Checked, chkQua.Checked, chkQui.Checked, chkSex.Checked, chkSab.Checked, chkDom.Checked))
 					{
