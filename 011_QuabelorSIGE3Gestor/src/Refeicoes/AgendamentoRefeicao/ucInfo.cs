@@ -90,7 +90,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.AgendamentoRefeicao
         /// </summary>
         private void ListSelect()
         {
-            lista.Clear();
+            if (!object.ReferenceEquals(lista, _ul)) lista.Clear();
             lista = Lista;
 
             GridAddRows();
