@@ -230,8 +230,9 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.CancelamentoRefeicao
                 
                 // The amount sent is the part of the booking not yet consumed or cancelled. The
                 // counter only grows when Anula reports success.
-                if (GestorRefeicoes.Anula(true, rmv.Utilizador, rmv.GetAsIRefeicao(), rmv.Marcadas - rmv.Consumidas - rmv.Anuladas).IsOk())
-                    anuladas += rmv.Marcadas;
+                int porAnular = rmv.Marcadas - rmv.Consumidas - rmv.Anuladas;
+                if (GestorRefeicoes.Anula(true, rmv.Utilizador, rmv.GetAsIRefeicao(), porAnular).IsOk())
+                    anuladas += porAnular;
 
                 mpbProcessamento.Value = i;
                 this.miolbInfo.Text = rmv.Utilizador.NomeCompleto;
