@@ -353,6 +353,8 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Penalizacao
             LerDadosFicheiro(_path);
             lblProgresso.Text = MioResources.A_gerar_penalizacoes_;
             GeraListaPenalizacoes();
+            if (_ERROS.Count > 0)
+                MsgBox.ShowError(string.Join("\r\n", _ERROS.ToArray()));
             lblProgresso.Visible = false;
             mioProgressBar1.Visible = false;
             SetListaGrelha();
