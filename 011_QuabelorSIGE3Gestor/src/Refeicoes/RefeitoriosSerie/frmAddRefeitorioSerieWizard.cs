@@ -266,13 +266,13 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.RefeitoriosSerie
 					//Elimina o refeitorio se for igual ao da lista a eliminar
 					if (rListRemove.Contains(ur.refRefeitorio))
 						ur.Delete();
+				}
 
-					//Caso o refeitorio seja identico ao que o utilizador tem no seu cadastro apagar... 
-					if (utilizador.refRefeitorio == ur.refRefeitorio)
-					{
-						utilizador.refRefeitorio = 0;
-						utilizador.Update();
-					}
+				//Caso o refeitorio seja identico ao que o utilizador tem no seu cadastro apagar... 
+				if (rListRemove.Contains(utilizador.refRefeitorio))
+				{
+					utilizador.refRefeitorio = 0;
+					utilizador.Update();
 				}
 			}
 		}
