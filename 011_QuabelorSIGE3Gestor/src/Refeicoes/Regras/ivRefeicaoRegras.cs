@@ -72,7 +72,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Regras
 
             // Written here as well as by the binding so that Item.Activa is already current when
             // checkAll reads it next.
-            Item.Activa = chkAtiva.Checked;
+            if (Item != null) Item.Activa = chkAtiva.Checked;
             // The lines above enable every section at once. checkAll then disables any section
             // whose own checkbox on the item is off.
             checkAll();
@@ -120,6 +120,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Regras
         /// </summary>
         private void SEdit()
         {
+            if (Item == null) return;
             if (crbMaxMMultaValor.Checked) Item.MultaMaximoTipo = MultaMaximoTipos.Valor;
             else if (crbMaxMMultaPercent.Checked) Item.MultaMaximoTipo = MultaMaximoTipos.Percentagem;
             else Item.MultaMaximoTipo = MultaMaximoTipos.Inativo;
