@@ -123,8 +123,8 @@ namespace QuabeLor.SIGE3.Gestor.Senhas
             cDiaUnico.Bind(Senha, "IsDiaUnico");
             CDataInicio.Bind(Senha, "DataInicio");
             cDataFim.Bind(Senha, "DataFim");
-            // The end date starts hidden. Only cDiaUnico's CheckedChanged shows it again.
-            cDataFim.Visible = false;
+            // The end date starts shown only for a multi-day batch. cDiaUnico's CheckedChanged updates it.
+            cDataFim.Visible = !Senha.IsDiaUnico;
 
             // This applies the same visibility rule as cTipo_SelectedIndexChanged, for the type
             // loaded at bind time.
