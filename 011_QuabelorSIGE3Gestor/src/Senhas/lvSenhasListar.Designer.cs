@@ -95,6 +95,9 @@ namespace QuabeLor.SIGE3.Gestor.Senhas
 
             }
 
+            if (erros.Count > 0)
+                MsgBox.ShowError(String.Join(Environment.NewLine, erros.ToArray()));
+
             return DialogResult.OK;
         }
 
