@@ -51,10 +51,12 @@ namespace QuabeLor.SIGE3.Gestor.Terceiros
         }
 
         /// <summary>
-        /// Runs on both check and uncheck, since nothing here tests Checked.
+        /// Copies the student's data only when this option becomes checked.
         /// </summary>
         private void RbtnAluno_CheckedChanged(object sender, EventArgs e)
         {
+            if (!RbtnAluno.Checked)
+                return;
             terceiro.Nome = ut.Nome;
             terceiro.NIF = ut.NContribuinte;
             terceiro.Morada = ut.Morada;
