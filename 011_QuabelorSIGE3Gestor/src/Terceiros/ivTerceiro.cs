@@ -161,7 +161,7 @@ namespace QuabeLor.SIGE3.Gestor.Terceiros
                 
                 
                 // FindStringExact returns -1 when the stored name is not in the list. That leaves
-                // nothing selected, and Save then writes SelectedItem, which is null, to Pais.
+                // nothing selected, and Save then keeps the stored Pais.
                 cbPais.DataSource = CarregarPaises();
                 int itemIndex = cbPais.FindStringExact(pais);
                 cbPais.SelectedIndex = itemIndex;
@@ -215,7 +215,7 @@ namespace QuabeLor.SIGE3.Gestor.Terceiros
             foreach (System.Globalization.CultureInfo culture in cultures)
             {
                 System.Globalization.RegionInfo region =
-                    new System.Globalization.RegionInfo(culture.LCID);
+                    new System.Globalization.RegionInfo(culture.Name);
                 if (!(paises.Contains(region.DisplayName)))
                 {
                     paises.Add(region.DisplayName);
@@ -280,22 +280,25 @@ namespace QuabeLor.SIGE3.Gestor.Terceiros
         {
 
             // The duplicate-NIF check only warns. If the user declines, an Ok result is returned
-            // without calling base.Save, so nothing is written and the shared field is left as it
-            // was.
+            // without calling base.Save, so nothing is written and the shared field is cleared.
             Terceiro findT = Terceiro.GetByNIF(Item.NIF);
 
             if (findT != null && findT.ID != Item.ID)
             {
                 bool ok = MsgBox.AskYesOrNo(MioResources.JaExisteOutroTerceiroComOMesmoNifPretendeContinuar);
                 if (!ok)
+                {
+                    terceiro = null;
                     return Result.NewOk();
+                }
             }
 
             if (Licenca.SYSID == "EFANORBA") 
             {
                 // The external client is created on every save, before the local save. A non-empty
                 // code it returns becomes ExternalID and is stored with the item.
-                Item.Pais = (string)cbPais.SelectedItem;
+                if (cbPais.SelectedItem != null)
+                    Item.Pais = (string)cbPais.SelectedItem;
                 DrarafenCliente ec = new DrarafenCliente();
 		
                 string c = ec.CriarCliente(Item);
