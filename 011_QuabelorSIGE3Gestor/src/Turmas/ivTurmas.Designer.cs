@@ -345,7 +345,7 @@ namespace QuabeLor.SIGE3.Gestor.Turmas
             this.btnDisciplinas.IconKey = null;
             this.btnDisciplinas.Image = null;
             this.btnDisciplinas.IsTranslated = false;
-            this.btnDisciplinas.Location = new System.Drawing.Point(-2011, -555);
+            this.btnDisciplinas.Location = new System.Drawing.Point(307, 266);
             this.btnDisciplinas.Name = "btnDisciplinas";
             this.btnDisciplinas.ShortcutText = "";
             this.btnDisciplinas.ShowShortcut = false;
