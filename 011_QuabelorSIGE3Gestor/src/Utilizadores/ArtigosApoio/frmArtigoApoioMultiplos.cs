@@ -99,6 +99,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.ArtigosApoio
             //Actualizar em formulario
             form.Progress.Maximum =uts.Count;
             long lId = 0;
+            bool falhou = false;
 
             UtilizadorConta conta;
             QuabeLor.Business.Utilizadores.Utilizador ut;
@@ -130,6 +131,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.ArtigosApoio
                 // processed.
                 if (lId == 0 && artigoApoio.Error != QuabeLor.Sige3.ArtigosApoio.ArtigoApoio.Errors.ExisteUtilizadorProduto) //Existe artigo de apoio para este utilizador
                 {
+                    falhou = true;
                     break;
                 }
 
@@ -140,10 +142,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.ArtigosApoio
                 form.lblCurrentEntity.Text = ut.Nome;
             }
 
-            // lId holds only the last Insert result. It is 0 after a break, when the selection is
-            // empty, and when the last user already had the product, and in all three cases the
-            // error message is shown.
-            if (lId == 0)
+            // The error message is shown only when the loop stopped on a failed insert.
+            if (falhou)
             {
                 MsgBox.Go(MsgTipo.Error, MioResources.ErroInserirArtigosApoio_ + artigoApoio.ErrorMsg(), MsgBots.Ok);
                 return DialogResult.None;
