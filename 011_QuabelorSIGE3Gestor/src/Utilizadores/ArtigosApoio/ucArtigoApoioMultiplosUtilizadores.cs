@@ -135,7 +135,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.ArtigosApoio
             chkProduto.DataBind(ArtigoApoio, "PrecoProduto");
             tbPreco.Bind(ArtigoApoio, "Preco");
 
-            tbFim.Enabled = false;
+            tbFim.Enabled = chkFim.Checked;
         }
 
         private void BindProduto()
