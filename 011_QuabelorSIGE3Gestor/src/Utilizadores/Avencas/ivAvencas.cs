@@ -202,6 +202,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Avencas
             // Each new product overwrites any description already typed, replacing it with that
             // product's name.
             Item.Descricao = Item.ProdutoNome;
+            lblPreco.Text = Item.Preco.MoneyToStr();
         }
         
         /// <summary>
