@@ -60,6 +60,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Biometria
     {
       // hard is only set once a registration has started, so the terminal is disconnected only if
       // a driver was created.
+      exit = true;
       if(hard != null)
       {
         hard.DisConnect();
@@ -92,7 +93,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Biometria
 
     public void btnRegistar_Click(object sender, EventArgs e)
     {
-      this.btnCancel.Enabled = false;
+      exit = false;
+      this.btnCancel.Enabled = true;
       this.btnRegistar.Visible = false;
       // The type combo is locked so that SaveForm, which reads it again, sees the same type that
       // was enrolled.
@@ -115,10 +117,22 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Biometria
       while (tempo_max > DateTime.Now && online == false && exit == false)
       {
         MioApplication.DoEvents();
+        if (exit == true)
+          break;
         System.Threading.Thread.Sleep(1000);
         NextPB();
         var ret = hard.DoConnect(Sige3.Business.Sige3AppBase.Now);
         online = ret.Dados;
+      }
+      if (online == false)
+      {
+        lbInfo.Text = "";
+        if (exit == false)
+          MessageBox.Show("Não foi possível ligar ao terminal.", "Erro");
+        this.btnCancel.Enabled = true;
+        this.btnRegistar.Visible = true;
+        cbTipoRegisto.Enabled = true;
+        return;
       }
       lbInfo.Text = "Ligado ao terminal";
       _FingerprintTemplates = new List<FPITemplate>();
@@ -207,7 +221,11 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Biometria
         lbInfo.Text = "A ler configuração facial";
         var resFace = this.hard.GetFaceConfig();
         if (resFace.Dados == false)
+        {
+          MessageBox.Show("Não foi possível ler a configuração facial.", "Erro");
+          btnCancel.Enabled = true;
           return false;
+        }
 
         enrollThresholdFace = hard.FaceConfig.enrollThreshold;
       }
@@ -291,6 +309,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Biometria
           break;
 
         case BioTerminalTipos.BioStation_A2:
+          hard = new BioV2(_ip, (short)_porto, _tipo);
           break;
 
         case BioTerminalTipos.BioStation_L2:
