@@ -79,6 +79,10 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Contas {
                     MessageBox.Show(MioResources.ContaNull);
                     return;
                 }
+                if (userA.UtilizadorID == userB.UtilizadorID) {
+                    MessageBox.Show("A conta de origem e a conta de destino são a mesma.");
+                    return;
+                }
                 // Every failure path below rolls back before returning, so the steps shown commit
                 // together or not at all.
                 Sige3AppBase.Database.StartTransactionIfStartedByMe(true);
@@ -157,7 +161,11 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Contas {
                     Business.Produtos.Refeicoes.RefeicaoList refList = Business.Produtos.Refeicoes.RefeicaoList.SelectByUtilizador(Sige3AppBase.Database, userA);
                     foreach (var item in refList) {
                         item.refUtilizador = userB.UtilizadorID;
-                        item.UpdateRow();
+                        if (!item.UpdateRow()) {
+                            Sige3AppBase.Database.RollbackIfStartedByMe(true);
+                            MessageBox.Show("Erro a transferir refeição.");
+                            return;
+                        }
                     }
 
                     userA.SIGA.Delete();
