@@ -22,6 +22,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Entidades
 
         private UtilizadorAvenca Item;
 
+        private bool aInserir;
+
         public frmUsersAvencas(DataGridViewSelectedRowCollection Selecteds)
         {
             InitializeComponent();
@@ -97,7 +99,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Entidades
             cmbPeriodicidade.Bind<AvencaPeriodicidadeList>(Item, "refAvencaPeriodicidade");
 
             cmbTipo.Bind<AvencaTipos>(Item, "TipoAsInt", EnumT.ToString);
-            txtDescricao.Bind(Item, "ProdutoNome");
+            txtDescricao.Bind(Item, "Descricao");
 
             lblPreco.Text = MioConv.MoneyToStr(Item.Preco);
 
@@ -171,6 +173,10 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Entidades
 
         private void botOK_Click(object sender, EventArgs e)
         {
+            if (aInserir)
+                return;
+            aInserir = true;
+
             // One step per selected row, so the bar fills exactly at the last insert. With no rows
             // selected nothing is inserted but the message still shows.
             Progress.Maximum = Selecionados.Count;
