@@ -28,9 +28,9 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos
         public override IDBEntityBase CreateItem()
         {
             var item = base.CreateItem() as UtilizadorGrupoArmazem;
-            // Links each new row to the parent group. ParentObject must be set, as ShowByGrupo
-            // does, or this dereference throws.
-            item.refUtilizadorGrupo = ParentObject.ID;
+            // Links each new row to the parent group when one is set, as ShowByGrupo does.
+            if (ParentObject != null)
+                item.refUtilizadorGrupo = ParentObject.ID;
             return item;
         }
 
