@@ -40,6 +40,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes
             cbUtilizadorGrupo.DataSource = _utilizadorGrupoList;
 
             mioWizard1.Load += mioWizard1_Load;
+            cbAnoLetivoDestino.SelectedIndexChanged += cbUtilizadorGrupo_SelectedIndexChanged;
 
             wpUtilizadores.ShowFromNext += wpUtilizadores_ShowFromNext;
             wpProdutos.ShowFromNext += wpProdutos_ShowFromNext;
@@ -199,7 +200,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes
             }
 
             SafeInvoke(loadingPanel, () => loadingPanel.Visible = false);
-            mioWizard1.NextEnabled = true;
+            SafeInvoke(mioWizard1, () => mioWizard1.NextEnabled = true);
         }
 
         public static DialogResult Run()
@@ -211,8 +212,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes
 
         private void cbUtilizadorGrupo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The source year is read only when the group changes, so the group must be picked
-            // after the year for the user list and the later pages to use it.
+            // The source year is read whenever the group or the year changes, so the user list
+            // and the later pages always use the chosen year.
             anoLectivo = cbAnoLetivoDestino.GetSelected<AnoLectivo>();
             utilizadorList.Clear();
             //todos os grupos
