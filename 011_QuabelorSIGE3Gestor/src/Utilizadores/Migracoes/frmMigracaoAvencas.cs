@@ -19,6 +19,9 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes {
         private RegimeEnsinoList regimeEnsinoList;
         private TurmaCicloList turmaCicloList;
         private AnoList anoList;
+        private RegimeEnsinoList regimeEnsinoListComTodos;
+        private TurmaCicloList turmaCicloListComTodos;
+        private AnoList anoListComTodos;
         private TurmaList turmaList;
         private UtilizadorList utilizadorList;
         private ProdutoList produtoList;
@@ -70,9 +73,12 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes {
         }
 
         private void RefreshRegimeEnsino() {
-            RegimeEnsino todos = new RegimeEnsino(QuabeLor.Sige3.Business.Sige3AppBase.Database);
-            todos.Nome = "Todos";
-            regimeEnsinoList.Insert(0, todos);
+            if(!ReferenceEquals(regimeEnsinoList, regimeEnsinoListComTodos)) {
+                RegimeEnsino todos = new RegimeEnsino(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+                todos.Nome = "Todos";
+                regimeEnsinoList.Insert(0, todos);
+                regimeEnsinoListComTodos = regimeEnsinoList;
+            }
 
             this.cbRegime.DataSource = regimeEnsinoList;
 
@@ -81,9 +87,12 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes {
         }
 
         private void RefreshTurmaCiclo() {
-            TurmaCiclo todos = new TurmaCiclo(QuabeLor.Sige3.Business.Sige3AppBase.Database);
-            todos.Nome = "Todos";
-            turmaCicloList.Insert(0, todos);
+            if(!ReferenceEquals(turmaCicloList, turmaCicloListComTodos)) {
+                TurmaCiclo todos = new TurmaCiclo(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+                todos.Nome = "Todos";
+                turmaCicloList.Insert(0, todos);
+                turmaCicloListComTodos = turmaCicloList;
+            }
 
             this.cbCiclo.DataSource = turmaCicloList;
 
@@ -92,9 +101,12 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes {
         }
 
         private void RefreshAno() {
-            Ano todos = new Ano(QuabeLor.Sige3.Business.Sige3AppBase.Database);
-            todos.Nome = "Todos";
-            anoList.Insert(0, todos);
+            if(!ReferenceEquals(anoList, anoListComTodos)) {
+                Ano todos = new Ano(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+                todos.Nome = "Todos";
+                anoList.Insert(0, todos);
+                anoListComTodos = anoList;
+            }
 
             this.cbAno.DataSource = anoList;
 
@@ -264,8 +276,15 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes {
             dgsAvencas.AutoGenerateColumns = false;
             dgsAvencas.Show_integrated_search = false;
             
-            // Read on the UI thread before the worker starts; the worker only uses this field.
+            // Read on the UI thread before the worker starts; the worker only uses these fields.
             anoLectivoID = cbAnoLetivoDestino.GetSelected<AnoLectivo>().ID;
+
+            utilizadorList = new UtilizadorList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+            produtoList = new ProdutoList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+            foreach(DataGridViewRow utilizadoresRow in dgvUtilizadores.SelectedRows)
+                utilizadorList.Add(utilizadoresRow.DataBoundItem as Utilizador);
+            foreach(DataGridViewRow produtoRow in dgvProdutos.SelectedRows)
+                produtoList.Add(produtoRow.DataBoundItem as Produto);
 
             ThreadProcessaAvencas();
         }
@@ -282,16 +301,10 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes {
         private void ProcessaAvencas() {
             SafeInvoke(loadingPanel, () => loadingPanel.Visible = true);
 
-            utilizadorList = new UtilizadorList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
-            produtoList = new ProdutoList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
-
             // Every selected pupil is paired with every selected product. With nothing selected on
             // either grid, no rows are produced.
-            foreach(DataGridViewRow utilizadoresRow in dgvUtilizadores.SelectedRows) {
-                Utilizador utilizador = utilizadoresRow.DataBoundItem as Utilizador;
-
-                foreach(DataGridViewRow produtoRow in dgvProdutos.SelectedRows) {
-                    Produto produto = produtoRow.DataBoundItem as Produto;
+            foreach(Utilizador utilizador in utilizadorList) {
+                foreach(Produto produto in produtoList) {
 
                     UtilizadorAvencaList avencasUtilizador = new UtilizadorAvencaList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
                     avencasUtilizador.SelectByrefUtilizador(utilizador.UtilizadorID);
@@ -358,7 +371,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes {
 
             SafeInvoke(loadingPanel, () => loadingPanel.Visible = false);
             // Finishing is enabled only after every pair has been processed.
-            mioWizard1.NextEnabled = true;
+            SafeInvoke(mioWizard1, () => mioWizard1.NextEnabled = true);
         }
 
         /// <summary>
