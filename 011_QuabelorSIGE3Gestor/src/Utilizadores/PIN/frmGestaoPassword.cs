@@ -97,6 +97,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
                 RegistoAcessoInformacaoHelper.Log(desc, "Update", "corOperador");
             }
 
+            this.DialogResult = DialogResult.OK;
         }
 
         private void btnApagar_Click(object sender, EventArgs e)
@@ -198,7 +199,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
             this.btnOk.CommandID = 0L;
             this.btnOk.CommandKey = "";
             this.btnOk.DefaultButton = true;
-            this.btnOk.DialogResult = DialogResult.OK;
+            this.btnOk.DialogResult = DialogResult.None;
             this.btnOk.Enabled2 = true;
             this.btnOk.Formato = MioBotao.Formatos.Normal;
             this.btnOk.Hash = "Ok";
