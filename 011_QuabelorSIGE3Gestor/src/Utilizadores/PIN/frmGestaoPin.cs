@@ -142,6 +142,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
                         // before this call.
                         ut.Pin = Validacao.CalculateSha256(this.tPinDepois.Text, ut.Salt);
                         ut.UpdateRow();
+                        this.DialogResult = System.Windows.Forms.DialogResult.OK;
                         return;
 
                     case GestaoPinTipos.WebUtilizador:
@@ -157,6 +158,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
                         // The web code uses the same salt field as the staff PIN.
                         ut.AcesoWeb = Validacao.CalculateSha256(this.tPinDepois.Text, ut.Salt);
                         ut.UpdateRow();
+                        this.DialogResult = System.Windows.Forms.DialogResult.OK;
                         return;
 
                     case GestaoPinTipos.Terceiro:
@@ -182,6 +184,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
                                     ter.Pin = Validacao.CalculateSha256(this.tPinDepois.Text, ter.Salt);
 
                                     ter.UpdateRow();
+                                    this.DialogResult = System.Windows.Forms.DialogResult.OK;
                                 }
                             }
                             return;
@@ -258,7 +261,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
             this.btnOk.CommandID = ((long)(0));
             this.btnOk.CommandKey = "";
             this.btnOk.DefaultButton = true;
-            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnOk.Enabled2 = true;
             this.btnOk.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.Text;
             this.btnOk.Hash = "Ok";
