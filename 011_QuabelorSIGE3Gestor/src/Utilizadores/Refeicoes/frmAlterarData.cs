@@ -20,6 +20,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Refeicoes
         public static DateTime Run(DateTime data)
         {
             frmAlterarData frm = new frmAlterarData();
+            frm.cData.Value = data;
             // Only OK returns the picked value; Cancel or closing the window returns data
             // unchanged.
             if(frm.ShowDialog() == DialogResult.OK)
