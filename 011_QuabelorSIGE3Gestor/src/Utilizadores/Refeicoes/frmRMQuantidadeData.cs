@@ -155,10 +155,10 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Refeicoes
                 if (jaeExisteRefeicao) sb.AppendLine(MioResources.JaExisteRefeicaoParaEsseDia);
                 if (getEstraCredit) sb.AppendLine(MioResources.UtilizadorIraFicarComSaldoNegativo);
                 sb.AppendLine(MioResources.DesejaContinuar);
-                // For a CreditoAdiantado account the dialog stops with an error asking for another
-                // account, and the composed question is not shown, even when the only reason is an
-                // existing booking.
-                if (uc.Tipo == ContaTipos.CreditoAdiantado)
+                // For a CreditoAdiantado account without enough balance the dialog stops with an
+                // error asking for another account, and the composed question is not shown; an
+                // existing booking alone leads to the question.
+                if (getEstraCredit && uc.Tipo == ContaTipos.CreditoAdiantado)
                 {
                     MsgBox.Go(MsgTipo.Erro, "Utilizador sem saldo suficiente na conta selecionada. Deve selecionar outra conta.", MsgBots.Ok);
                     return;
