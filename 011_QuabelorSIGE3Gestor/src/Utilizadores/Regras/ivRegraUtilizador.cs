@@ -123,7 +123,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Regras
                 chkUsaValidade.Enabled = true;
                 cmbProduto.Enabled = true;
                 cmbRegra.Enabled = true;
-                cmbTipo.Enabled = true;
+                cmbTipo.Enabled = Item.tipoproduto == ParqueProdutoTipos.Null;
 
                 cmbRegra.Enabled = true;
                 cmbProduto.Enabled = true;
