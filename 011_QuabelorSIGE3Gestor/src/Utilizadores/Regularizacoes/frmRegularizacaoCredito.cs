@@ -141,7 +141,23 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Regularizacoes
 
             // Written only after every row is processed, so an exception in the loop leaves no
             // file. Overwrites resultados.csv in the chosen folder.
-            System.IO.File.WriteAllLines(System.IO.Path.Combine(tbFicheiro.Text, @"resultados.csv"), linhasExcel.ToArray());
+            string pasta = tbFicheiro.Text;
+            bool gravado = false;
+            while (!gravado)
+            {
+                try
+                {
+                    System.IO.File.WriteAllLines(System.IO.Path.Combine(pasta, @"resultados.csv"), linhasExcel.ToArray());
+                    gravado = true;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, MioResources.Regularizacao_Credito, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    FolderBrowserDialog dlg = new FolderBrowserDialog();
+                    if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK) break;
+                    pasta = dlg.SelectedPath;
+                }
+            }
             mioWizard1.NextEnabled = true;
         }
 
