@@ -110,6 +110,10 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Suplementos
             this.backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
             this.backgroundWorker1.WorkerReportsProgress = true;           
             this.backgroundWorker1.RunWorkerAsync();
+        }
+
+        private void ReativarControlos()
+        {
             
             this.bCancelar.Enabled = true;
             this.nudValor.Enabled = true;
@@ -198,6 +202,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Suplementos
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            ReativarControlos();
 
         }
 
