@@ -170,7 +170,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
             RelogioRegistoList l = new RelogioRegistoList(Sige3AppBase.Database);
             if (u != null)
             {
-                int horarioAplicado = 0;
+                double minutosPrevistos = 0d;
                 double dblHoras = 8d;
                 HorarioUtilizadoresGrupoList histHorarios = HorarioUtilizadoresGrupo.GetByUtilizador(u.UtilizadorID);
                 DateTime iniPeriodo = new DateTime(int.Parse(cmbAno.SelectedItem.ToString()), int.Parse(cmbMes.SelectedValue.ToString()), 1);
@@ -197,16 +197,14 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
                 // date.
                 while (MioCompare.Dates(iniPeriodo, finPeriodo) != -1)
                 {
-                    // Days with no valid schedule get 0 scheduled hours and are not counted in
-                    // horarioAplicado. After the loop, dblHoras holds the value for the month's
-                    // last day only.
+                    // Days with no valid schedule get 0 scheduled hours.
                     HorarioUtilizadoresGrupo h = histHorarios.DiaValido(iniPeriodo);
                     if (h != null)
                     {
-                        horarioAplicado++;
                         dblHoras = (double)h.NumHoraTrabalhoDia;
                     }
                     else dblHoras = 0;
+                    minutosPrevistos += dblHoras * 60d;
                     System.Windows.Forms.ListViewGroup listViewGroup = new System.Windows.Forms.ListViewGroup(MioConv.DateToStr(iniPeriodo, "") + " " + periodo.GetTempoTrabalho(dblHoras, iniPeriodo));
                     listView1.Groups.Add(listViewGroup);
                     flag = true;
@@ -246,22 +244,15 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
                     }
                     iniPeriodo = iniPeriodo.AddDays(1);
                 }
-                // Turns dblHoras into hours and minutes by splitting its text on ','. An 8 becomes
-                // 8 hours, 0 minutes.
-                string[] hsAux = MioConv.ToStr(dblHoras).Split(',');
-                int horasAux = 0;
-                if (hsAux.Length > 0) int.TryParse(hsAux[0], out horasAux);
-                int minHoraAuxDia = 0;
-                if (hsAux.Length > 1) int.TryParse(hsAux[1], out minHoraAuxDia);
-                // Uses one daily figure for every scheduled day. With 8 hours and 22 scheduled
+                // Sums each scheduled day's own hours. With 8 hours on 22 scheduled
                 // days, this is 480 × 22 = 10560 minutes.
-                int minutosTrabalho = ((horasAux * 60) + minHoraAuxDia) * horarioAplicado;
+                int minutosTrabalho = (int)Math.Round(minutosPrevistos);
                 int saldo = periodo.GetTotalMinutos() - minutosTrabalho;
                 // Integer division truncates toward zero, and the minutes part is always taken as
                 // positive. A saldo of -90 gives -1 and 30, shown as "-01:30".
                 int saldo_htrab = saldo / 60;
                 int saldo_mtrab = Math.Abs(saldo) - Math.Abs(saldo_htrab * 60);
-                toolStripLabel1.Text = MioResources.Total + " " + MioResources.Horas + ": " + periodo.GetTotal() + " " + MioResources.Saldo + ": " + saldo_htrab.ToString("00") + ":" + saldo_mtrab.ToString("00");
+                toolStripLabel1.Text = MioResources.Total + " " + MioResources.Horas + ": " + periodo.GetTotal() + " " + MioResources.Saldo + ": " + (saldo < 0 ? "-" : "") + Math.Abs(saldo_htrab).ToString("00") + ":" + saldo_mtrab.ToString("00");
             }
         }
     }
