@@ -181,10 +181,10 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
 						relRegisto.ContaHorario = Item.RelogioMotivo.ContaTempoHorario;
 
 						// Minutes added to the start time to get the closing entry's time in days
-						// mode. NumHoraTrabalhoDia 7.5 gives 7*60 + 7 = 427. Only hour, minute and
+						// mode. NumHoraTrabalhoDia 7.5 gives 7.5*60 = 450. Only hour, minute and
 						// second are taken, so a sum past midnight wraps onto the same day: 22:00
-						// + 427 min gives 05:07 on dtiFalta.
-						int horasTrabalho = ((int)horarioRegisto.NumHoraTrabalhoDia * 60) + (int)Math.Floor(horarioRegisto.NumHoraTrabalhoDia);
+						// + 450 min gives 05:30 on dtiFalta.
+						int horasTrabalho = (int)Math.Round(horarioRegisto.NumHoraTrabalhoDia * 60);
 
 						// Se horas o registo tem que ser de acordo com a hora de fim da falta
 						if (rdbtnHoras.Checked)
