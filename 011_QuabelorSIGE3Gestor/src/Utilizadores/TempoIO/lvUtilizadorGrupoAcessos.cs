@@ -46,9 +46,11 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
         public override Data.IDBEntityBase CreateItem()
         {
             var e = base.CreateItem();
-            // The parent's ID goes into refHorarioUtilizadoresGrupo of the new row; with no
-            // parent, the value from base.CreateItem stays.
-            if (ParentObject != null)
+            // The parent's group reference (or, for other parents, the parent's ID) goes into
+            // refHorarioUtilizadoresGrupo of the new row; with no parent, the value from base.CreateItem stays.
+            if (ParentObject is UtilizadorGrupoAcessos)
+                (e as UtilizadorGrupoAcessos).refHorarioUtilizadoresGrupo = (ParentObject as UtilizadorGrupoAcessos).refHorarioUtilizadoresGrupo;
+            else if (ParentObject != null)
                 (e as UtilizadorGrupoAcessos).refHorarioUtilizadoresGrupo = ParentObject.ID;
             return e;
         }
