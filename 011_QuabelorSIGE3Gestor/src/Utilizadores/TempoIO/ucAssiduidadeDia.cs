@@ -12,6 +12,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
         /// </summary>
         private bool _curto = true;
 
+        private int _alturaLista = 0;
+
         // ========================================
         // -- Construtores
         // ========================================
@@ -28,11 +30,11 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
             this.lDia.Text = QuabeLor.Strings.MioResources.Dia + ": " + dia.DiaAsStr;
             this.lTotalDia.Text = dia.Saldo;
             RefreshDia(dia);
-            // Must come after RefreshDia, because pgeral.Height is only recomputed there.
+            // Must come after RefreshDia, because the list height is only recomputed there.
             if (_curto)
                 this.Height = pdia.Height;
             else
-                this.Height = pdia.Height + pgeral.Height;
+                this.Height = pdia.Height + _alturaLista;
         }
 
         private void RefreshDia(Infodia dia)
@@ -52,6 +54,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
             // The list height is the sum of the row heights. Three rows of 30 give 90, and an
             // empty list gives 0.
             pgeral.Height = tempo;
+            _alturaLista = tempo;
         }
         // ========================================
         private void bDrop_Click(object sender, EventArgs e)
@@ -64,7 +67,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
             }
             else
             {
-                this.Height = pdia.Height + pgeral.Height;
+                this.Height = pdia.Height + _alturaLista;
             }
             _curto = !_curto;
         }
