@@ -485,9 +485,10 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools.AlterarTurmas
 
                         currentUserAno.UpdateOrInsert();
 
-                        // This clears the ID on the very object held by the destination combo, so
-                        // every later user in the loop gets it already zeroed.
+                        // This clears the ID on the very object held by the destination combo for
+                        // the lookup; it is put back once the user is linked.
                         Turma turmaFiltrada = (Turma)cbUtilizadorAnoTurmaFiltrado.SelectedItem;
+                        long turmaFiltradaID = turmaFiltrada.ID;
                         turmaFiltrada.ID = 0;
                         // Fetches or builds the matching class in the chosen year; its year is
                         // then set and saved before the user is linked.
@@ -496,6 +497,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools.AlterarTurmas
                         turmaDestino.UpdateOrInsert();
 
                         user.Turmas.AddTurma(turmaDestino);
+                        turmaFiltrada.ID = turmaFiltradaID;
 
                     }
                     else
