@@ -229,9 +229,9 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
             int index = -1;
             for (int i = Count - 1; i >= 0; i--)
             {
-                // Compares names, not references, and dereferences Ciclo and Escalao, so both must
-                // resolve for every item.
-                if (this[i].Ciclo.Nome == Item.Ciclo.Nome && this[i].Escalao.Nome == Item.Escalao.Nome && this[i].ID != Item.ID)
+                // Compares names, not references; a cycle or tier that cannot be loaded compares
+                // as an empty name.
+                if (this[i].CicloNome == Item.CicloNome && this[i].EscalaoNome == Item.EscalaoNome && this[i].ID != Item.ID)
                 {
                     if (MsgBox.Go(MsgTipo.Atencao, MioResources.Ja_existe_esta_configuracao, MsgBots.Abort) == System.Windows.Forms.DialogResult.Abort)
                     {
