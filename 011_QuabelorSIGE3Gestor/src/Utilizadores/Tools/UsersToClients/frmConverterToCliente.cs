@@ -138,7 +138,10 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools.UsersToClients
             Application.DoEvents();
             foreach (Utilizador item in list)
             {
+                int errosAntes = erros.Count;
                 CriarCliente(item, erros);
+                if (erros.Count > errosAntes)
+                    items.Remove(item);
 
                 mioProgressBar1.Value++;
             }
@@ -171,6 +174,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools.UsersToClients
             if (!terceiro.NoError)
             {
                 listErros.Add("Erro ao adicionar \"" + item.DisplayName + "\": " + terceiro.ErrorMsg());
+                return;
             }
             // The student is linked to the new record with a 100% share.
             item.Dependentes.Add(TerceiroDependente.SetDependente(terceiro, item, percent: 100));
