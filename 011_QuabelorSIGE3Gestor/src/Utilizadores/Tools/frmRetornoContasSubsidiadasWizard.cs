@@ -348,6 +348,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
             UtilizadorList uttemp = new UtilizadorList(Sige3AppBase.Database);
 
             listConta = new UtilizadorContaList(Sige3AppBase.Database);
+            HashSet<long> vistos = new HashSet<long>();
 
 
             if (this.rbOutras.Checked)
@@ -359,8 +360,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
                     // Users come from the current school year only. The group branch below uses
                     // SelectByGrupoTodosAnoLectivos instead.
                     uttemp.SelectByCiclo(Ciclo.ID, Sige3AppBase.AnoLectivoID);
-                    // Results from every selected cycle or group are appended. Nothing here
-                    // removes a user reached through two selections.
+                    // Results from every selected cycle or group are appended. A user reached
+                    // through two selections is skipped below after the first time.
                     list.AddRange(uttemp);
                 }
             }
@@ -381,6 +382,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
                 for (int i = 0; i < list.Count; i++)
                 {
                     Utilizador ut = list[i];
+                    if (!vistos.Add(ut.ID))
+                        continue;
                     
                     // Keeps only support (Apoio) accounts, and only while the user's own ut.Conta
                     // balance is below zero and MovimentosUltimosXDias finds no rows. The test
@@ -395,6 +398,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
                 for (int i = 0; i < list.Count; i++)
                 {
                     Utilizador ut = list[i];
+                    if (!vistos.Add(ut.ID))
+                        continue;
                     UtilizadorContaList contas = new UtilizadorContaList(Sige3AppBase.Database);
 
                     // With Activas the filter below works on ut.ContaList itself. With Todas it
