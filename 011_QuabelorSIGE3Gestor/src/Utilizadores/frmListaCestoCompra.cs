@@ -39,8 +39,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
         private IList GetList()
         {
             Business.CestoCompras.CestoCompraList lista = new Business.CestoCompras.CestoCompraList(Sige3.Business.Sige3AppBase.Database);
-            // Both picker values are passed as they are, including any time of day.
-            lista.SelectByrefUtilizadorComprouDatas(Utilizador.ID, dtpInicio.Value, dtpFim.Value);
+            // The start value is passed as it is; the end is taken to the last moment of its day.
+            lista.SelectByrefUtilizadorComprouDatas(Utilizador.ID, dtpInicio.Value, dtpFim.Value.Date.AddDays(1).AddTicks(-1));
 
             return lista;
         }
