@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 using QuabeLor;
@@ -264,6 +265,15 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
         {
             btnOk.Enabled = !p;
 
+            // Each control's own Enabled is kept before any is locked: a child's reads false once
+            // its parent is locked, and unlocking gives each back what it had.
+            if (p)
+            {
+                GuardaEnabled(cGroupBox1);
+                foreach (TabPage tab in this.Tabs.TabPages)
+                    GuardaEnabled(tab);
+            }
+
             DisableControls(cGroupBox1, p);
             foreach (TabPage tab in this.Tabs.TabPages)
             {
@@ -285,6 +295,16 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
             }
         }
 
+        private readonly Dictionary<Control, bool> enabledAntesDoBloqueio = new Dictionary<Control, bool>();
+
+        private void GuardaEnabled(Control t)
+        {
+            if (!(t.Tag is MouseButtonMessageFilter))
+                enabledAntesDoBloqueio[t] = t.Enabled;
+            foreach (Control control in t.Controls)
+                GuardaEnabled(control);
+        }
+
         /// <summary>
         /// Every control is locked in several ways at once. Enabled is set directly, and Enabled2,
         /// ReadOnly and AutoCheck are set by reflection, so a control gets whichever of these it
@@ -292,14 +312,20 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
         /// </summary>
         private void DisableControl(Control c, bool p)
         {
-            c.Enabled = !p;
-            SetPropertyByName(c, "Enabled2", !p);
+            bool bloqueado = c.Tag is MouseButtonMessageFilter;
+            bool enabledAntes = false;
+            if (!p && !enabledAntesDoBloqueio.TryGetValue(c, out enabledAntes))
+                return;
+
+            bool novoEnabled = p ? false : enabledAntes;
+            c.Enabled = novoEnabled;
+            SetPropertyByName(c, "Enabled2", novoEnabled);
             SetPropertyByName(c, "ReadOnly", (p));
             SetPropertyByName(c, "AutoCheck", (!p));
 
             // When locking, the mouse filter is kept in the control's Tag so that unlocking can
             // find the same instance and remove it from the application-wide filter list.
-            if (p)
+            if (p && !bloqueado)
             {
                 MouseButtonMessageFilter t = new MouseButtonMessageFilter(c);
                 c.Tag = t;
@@ -309,7 +335,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
 
                 System.Windows.Forms.Application.AddMessageFilter(t);
             }
-            else
+            else if (!p)
             {
                 // Removing a freshly created delegate works because delegate equality compares the
                 // target and the method, so this undoes the subscription made when the control was
@@ -320,7 +346,11 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
                 // The type check matters because Tag may hold something other than a filter, and a
                 // filter is only present if the control was locked before.
                 if (c.Tag != null && c.Tag is MouseButtonMessageFilter)
+                {
                     System.Windows.Forms.Application.RemoveMessageFilter((MouseButtonMessageFilter)c.Tag);
+                    c.Tag = null;
+                }
+                enabledAntesDoBloqueio.Remove(c);
             }
         }
 
