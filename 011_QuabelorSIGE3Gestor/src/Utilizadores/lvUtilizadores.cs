@@ -660,7 +660,12 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
         {
             var result = QuabeLor.Business.UtilizadorInfos.UtilizadorInfoList.GetAll();
             // Multiple selection is allowed. The chosen infos are converted into a UtilizadorList.
-            return Convert(ShowSelectList<lvUtilizadores, Business.UtilizadorInfos.UtilizadorInfoList>(result, true) as Business.UtilizadorInfos.UtilizadorInfoList);
+            // Returns null when the dialog is cancelled or closed.
+            var sel = ShowSelectList<lvUtilizadores, Business.UtilizadorInfos.UtilizadorInfoList>(result, true) as Business.UtilizadorInfos.UtilizadorInfoList;
+            if (sel == null)
+                return null;
+
+            return Convert(sel);
         }
 
         /// <summary>
