@@ -147,7 +147,7 @@ namespace QuabeLor.SIGE3.Gestor
             this.txtbLocalidade.HasSearchDelay = false;
             this.txtbLocalidade.HourFormat = "HH:MM";
             this.txtbLocalidade.Location = new System.Drawing.Point(140, 104);
-            this.txtbLocalidade.MaxLength = 9;
+            this.txtbLocalidade.MaxLength = 32767;
             this.txtbLocalidade.Name = "txtbLocalidade";
             this.txtbLocalidade.Size = new System.Drawing.Size(180, 22);
             this.txtbLocalidade.TabIndex = 15;
