@@ -35,6 +35,7 @@ namespace QuabeLor.SIGE3.Gestor {
         void ucUtilizadorRefeicaoMarcacoes1_OnOk() {
             // Closing a modal form whose DialogResult is still None makes ShowDialog return
             // Cancel.
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
