@@ -160,7 +160,7 @@ namespace Quabelor.SIGE3.Gestor
         {
             DialogResult r = tvAction.ShowSelect(p);
             // The tree is rebuilt only when the selection was confirmed.
-            if (r == DialogResult.OK) BuildTree();
+            if (r == DialogResult.OK) { _all = null; BuildTree(); }
             return r;
         }
         #endregion
