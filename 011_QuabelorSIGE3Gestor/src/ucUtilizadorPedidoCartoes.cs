@@ -194,20 +194,22 @@ namespace QuabeLor.SIGE3.Gestor
         {
             List<Int32> l;
 
-            // Inserting adds one request line per user to the current order. Removing deletes each
-            // user's own CartaoPedido.
+            // Inserting adds one request line per user without a request to the current order.
+            // Removing deletes the own CartaoPedido of each user that has one.
             if (insert)
             {
                 CartaoPedido cpedido = PedidoCartoes.lvPedidoCartoes.Pedido;
 
 
                 foreach (Utilizador u in utilizadorList)
-                    PedidoCartoes.lvPedidoCartoes.AddCartaoPedidoLinha(u, cpedido);
+                    if (!u.HasCardRequest)
+                        PedidoCartoes.lvPedidoCartoes.AddCartaoPedidoLinha(u, cpedido);
             }
             else
             {
                 foreach (Utilizador u in utilizadorList)
-                    u.CartaoPedido.Delete();
+                    if (u.HasCardRequest)
+                        u.CartaoPedido.Delete();
             }
 
             l = new List<Int32>();
@@ -229,7 +231,8 @@ namespace QuabeLor.SIGE3.Gestor
                 return;
 
             // The whole selection follows the row GetUtilizador returns. If that user has no card
-            // request, every selected user is added; otherwise every selected user is removed.
+            // request, every selected user without one is added; otherwise every selected user
+            // with one is removed.
             UpdateCartaoPedido(u, !GetUtilizador().HasCardRequest);
         }
 
