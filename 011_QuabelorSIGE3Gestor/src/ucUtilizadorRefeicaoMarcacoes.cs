@@ -376,6 +376,7 @@ namespace QuabeLor.SIGE3.Gestor
         {
             // Replaces the whole grouped list after every command, so counts changed by the forms
             // show at once.
+            _ut.Refeicoes.Refresh(); // refrescar a lista dos refeicaoMarcacao
             lista = GroupRefeicaoList(RefeicaoList.SelectByUtilizador(Sige3AppBase.Database, GetUtilizador()));
             GridAddRows();
         }
