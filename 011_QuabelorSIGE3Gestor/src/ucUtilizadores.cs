@@ -141,7 +141,7 @@ namespace QuabeLor.SIGE3.Gestor
             Form.Commands.Set("07", new EventHandlerCommand(Horarios));
             Form.Commands.AddTester("07", new EventHandlerCommandTester(HorariosTest));
 
-            Form.Commands.Set("08", new EventHandlerCommand(PermissoesDeAcesso));
+            Form.Commands.Set("09", new EventHandlerCommand(PermissoesDeAcesso));
             Form.Commands.AddTester("09", new EventHandlerCommandTester(PermissoesDeAcessoTest));
 
             Form.Commands.Set("10", new EventHandlerCommand(EditarRefeicoes));
@@ -214,7 +214,7 @@ namespace QuabeLor.SIGE3.Gestor
                 bt.DropDownItems.Add(NewMenu(MioResources.PermissoesRefeicoes, "10", Resources.Resources.GetIcon("Alterarpropriedades_ref")));
                 bt.DropDownItems.Add(NewMenu(MioResources.TurmasEGrupos, "11", Resources.Resources.GetIcon("turmas_grupos")));
                 bt.DropDownItems.Add(NewMenu(MioResources.Adicionar + " " + MioResources.ArtigoApoio, "12", Resources.Resources.GetIcon("adicionar_artigo")));
-                bt.DropDownItems.Add(NewMenu(MioResources.SaidasAutorizadas, SecurityNS.Securities.Acessos.SaidasAutorizadas.ActionName, Resources.Properties.Resources.SaidasAutorizadas));
+                bt.DropDownItems.Add(NewMenu(MioResources.SaidasAutorizadas, "13", Resources.Properties.Resources.SaidasAutorizadas));
                 bt.DropDownItems.Add(NewMenu(MioResources.Adicionar + " " + MioResources.RegrasAcesso, "14", Resources.Resources.GetIcon("icon_acesso")));
                 bt.DropDownItems.Add(NewMenu(MioResources.Remover + " " + MioResources.RegrasAcesso, "15", Resources.Resources.GetIcon("icon_acesso")));
                 bt.DropDownItems.Add(NewMenu(MioResources.Configuracoes, "16", Resources.Resources.GetIcon("icon_configurar")));
