@@ -73,7 +73,7 @@ namespace QuabeLor.Tests.Partners
                 string deRui = "000000000017" + cartaoRui.CardNumber.ToString().PadLeft(12, '0') + "53" + quando;
                 Assert.Contains(deAna, linhas);
                 Assert.Contains(deRui, linhas);
-                Assert.Equal(2, Array.FindAll(linhas, l => l.Contains(cartaoAna.CardNumber.ToString().PadLeft(12, '0')) || l.Contains(cartaoRui.CardNumber.ToString().PadLeft(12, '0'))).Length);
+                Assert.Equal(2, Array.FindAll(linhas, l => l.Length > 24 && (l.Substring(12, 12) == cartaoAna.CardNumber.ToString().PadLeft(12, '0') || l.Substring(12, 12) == cartaoRui.CardNumber.ToString().PadLeft(12, '0'))).Length);
             }
             finally
             {
