@@ -97,6 +97,22 @@ namespace QuabeLor.Tests.Canteen
             Assert.Equal(nova.ID, ((RefeicaoAgenda)pai).ID);
             Assert.Contains(outra.Nome, oferecidas);
             Assert.DoesNotContain(propria.Nome, oferecidas);
+
+            // The list's Disponibilidade Marcacao on the chosen agenda: Disponível and Ok save it as active.
+            Ecras.Correr(() => lvRefeicaoAgenda.ShowAll(),
+                Ecras.Em<lvRefeicaoAgenda>(lv =>
+                {
+                    lv.Grid.CurrentCell = lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((RefeicaoAgenda)r.DataBoundItem).ID == nova.ID).Cells[0];
+                    var disponibilidade = lv.Tools.Items.Cast<ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.DisponibilidadeMarcacao);
+                    Ecras.Clicar(lv, () => disponibilidade.PerformClick());
+                }),
+                Ecras.Em<FrmAgendaAlteraDisponibilidade>(f =>
+                {
+                    Ecras.Campo<RadioButton>(f, "rbDisponivel").Checked = true;
+                    Ecras.Clicar(f, () => Ecras.Campo<Button>(f, "mioBotao2").PerformClick());
+                }),
+                Ecras.Em<lvRefeicaoAgenda>(lv => Ecras.Fechar(lv)));
+            Assert.True(RefeicaoAgendaList.GetAllOrderByDate().Cast<RefeicaoAgenda>().Single(a => a.ID == nova.ID).Ativo);
         }
 
         /// <summary>J262: Dish menus (ementas).</summary>
