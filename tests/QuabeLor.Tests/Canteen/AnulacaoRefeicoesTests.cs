@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using QuabeLor.Business.Config.RedeSIGE.Refeitorios;
 using QuabeLor.Business.Documentos.Tipos;
 using QuabeLor.Business.Planos;
@@ -10,6 +11,8 @@ using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Contas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Sige3.Gestor;
+using QuabeLor.SIGE3.Gestor;
+using QuabeLor.SIGE3.Gestor.Refeicoes.CancelamentoRefeicao;
 using QuabeLor.Sige3.Refeicoes;
 using QuabeLor.Types.Enums;
 using QuabeLor.Types.Enums2;
@@ -45,6 +48,27 @@ namespace QuabeLor.Tests.Canteen
             lista = new RefeicaoList(db);
             lista.SelectByUtilizador(aluno.ID);
             Assert.Equal(2, lista[0].RefeicoesAnuladas);
+        }
+
+        /// <summary>J261: the serial cancellation reports the meals it cancelled: a booking of 3 with 1 eaten, 2.</summary>
+        [Fact]
+        public void SerialCancellationReportsTheMealsCancelled()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var aluno = new Utilizador(db) { Nome = "Aluno " + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            Assert.True(aluno.Insert() > 0);
+            var marcada = new Refeicao(db) { refUtilizador = aluno.ID, Data = new DateTime(2031, 4, 8, 12, 0, 0), refPeriodo = 2, refProduto = 3, RefeicoesMarcadas = 3, RefeicoesConsumidas = 1 };
+            Assert.True(marcada.Insert() > 0);
+            string resultado = null;
+            TestApp.ComJanelas(() => QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests.NoEcra<frmCancelamentoRefeicao>(() => MenuGestor.GetEntrada("~Refeicoes.CancelamentoRefeicao.frmCancelamentoRefeicao.Run").Invoke(null, null), f =>
+            {
+                typeof(frmCancelamentoRefeicao).GetField("lista", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, new RefeicaoList(db) { marcada });
+                QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests.Chamar(f, "LoadGrid");
+                QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests.Chamar(f, "Desmarcar");
+                resultado = QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests.Campo<System.Windows.Forms.Control>(f, "miolbPAResultado").Text;
+            }));
+            Assert.StartsWith(QuabeLor.Strings.MioResources.ForamAnuladas + " 2 ", resultado);
         }
 
         /// <summary>J257: the meal agenda's Anular on two paid bookings gives each one's price back to the account, and
