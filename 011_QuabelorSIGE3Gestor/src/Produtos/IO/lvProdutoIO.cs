@@ -37,7 +37,7 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.IO
         {
             // Only the displayed text is blanked. The bound ProdutoIO keeps its PrecoUnitario for
             // returns and reservations.
-            if (e.ColumnIndex == Grid.Columns["PrecoUnitario"].Index)
+            if (e.RowIndex >= 0 && e.ColumnIndex == Grid.Columns["PrecoUnitario"].Index)
             {
                 var pio = Grid.Rows[e.RowIndex].DataBoundItem as ProdutoIO;
                 if (pio != null && (pio.Tipo == ProdutoIOTipo.Devolução || pio.Tipo == ProdutoIOTipo.Reserva))
