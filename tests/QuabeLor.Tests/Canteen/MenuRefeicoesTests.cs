@@ -115,6 +115,26 @@ namespace QuabeLor.Tests.Canteen
             Assert.True(RefeicaoAgendaList.GetAllOrderByDate().Cast<RefeicaoAgenda>().Single(a => a.ID == nova.ID).Ativo);
         }
 
+        /// <summary>J256: the agenda's Duplicar between two days copies it to both days, whatever the pickers' time of day.</summary>
+        [Fact]
+        public void J256_DuplicarEntreDatasIncluiOUltimoDia()
+        {
+            var db = Sige3AppBase.Database;
+            var almoco = new Produto(db) { Codigo = Novo("D"), Descricao = "Almoço" };
+            almoco.Insert();
+            using (var f = new frmAgendaDuplicar())
+            {
+                Ecras.Campo<RadioButton>(f, "cEntreDatas").Checked = true;
+                foreach (var dia in new[] { "chkSeg", "chkTer", "chkQua", "chkQui", "chkSex", "chkSab", "chkDom" })
+                    Ecras.Campo<CheckBox>(f, dia).Checked = true;
+                Ecras.Campo<DateTimePicker>(f, "dDe").Value = new DateTime(2031, 3, 3, 12, 0, 0);
+                Ecras.Campo<DateTimePicker>(f, "dAte").Value = new DateTime(2031, 3, 4, 11, 0, 0);
+                typeof(frmAgendaDuplicar).GetMethod("GeraAgendas", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { new RefeicaoAgenda(db) { refProduto = almoco.ID } });
+            }
+            var copias = RefeicaoAgendaList.GetAllOrderByDate().Cast<RefeicaoAgenda>().Where(a => a.refProduto == almoco.ID);
+            Assert.Equal(new[] { new DateTime(2031, 3, 3), new DateTime(2031, 3, 4) }, copias.Select(a => a.Inicio.Date).OrderBy(d => d));
+        }
+
         /// <summary>J262: Dish menus (ementas).</summary>
         [Fact]
         public void J262_EmentasListadas()
