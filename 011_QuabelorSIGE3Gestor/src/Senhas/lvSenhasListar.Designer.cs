@@ -123,6 +123,9 @@ namespace QuabeLor.SIGE3.Gestor.Senhas
                     PrintMenuSenha.Print(r, new ReportSettings((System.Drawing.Printing.PrinterSettings)null, false, default(SettingsTipos)));
             }
 
+            if (erros.Count > 0)
+                MsgBox.ShowError(String.Join(Environment.NewLine, erros.ToArray()));
+
             return DialogResult.OK;
         }
 
