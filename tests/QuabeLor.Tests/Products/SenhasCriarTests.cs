@@ -95,6 +95,8 @@ namespace QuabeLor.Tests.Products
             {
                 f.Controls.Add(iv);
                 f.Show();
+                // A batch of several days (Dia único unchecked) shows its end date.
+                Assert.True(QuabeLor.Tests.Forms.Ecras.Campo<Control>(iv, "cDataFim").Visible);
                 Assert.True(iv.Save().Ok);
             }
             var fim = DateTime.Now.AddSeconds(20);

@@ -76,6 +76,9 @@ namespace QuabeLor.Tests.School
                     Ecras.Em<QuabeLor.SIGE3.Gestor.Turmas.ivTurmas>(iv =>
                     {
                         Ecras.Campo<TextBox>(iv, "txtNome").Text = nome;
+                        // The subjects' tab shows its Alterar Disciplinas button.
+                        var disciplinas = Ecras.Campo<Button>(iv, "btnDisciplinas");
+                        Assert.True(disciplinas.Parent.ClientRectangle.Contains(disciplinas.Bounds));
                         Ecras.Campo<Button>(iv, "btnOk").PerformClick();
                     }),
                     Ecras.Em<QuabeLor.SIGE3.Gestor.Turmas.lvTurmas>(lv =>
