@@ -19,6 +19,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes
         private UtilizadorGrupoList _utilizadorGrupoList;
         private UtilizadorList utilizadorList = new UtilizadorList(Sige3AppBase.Database);
         private AnoLectivo anoLectivo;
+        private UtilizadorList utilizadoresSeleccionados;
+        private ProdutoList produtosSeleccionados;
         public static frmMigracaoArtigosApoio form;
         public frmMigracaoArtigosApoio()
         {
@@ -104,6 +106,14 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes
             dgsAvencas.AutoGenerateColumns = false;
             dgsAvencas.Show_integrated_search = false;
 
+            // Read on the UI thread before the worker starts; the worker only uses these lists.
+            utilizadoresSeleccionados = new UtilizadorList(Sige3AppBase.Database);
+            produtosSeleccionados = new ProdutoList(Sige3AppBase.Database);
+            foreach (DataGridViewRow row in dgvUtilizadores.SelectedRows)
+                utilizadoresSeleccionados.Add(row.DataBoundItem as Utilizador);
+            foreach (DataGridViewRow row in dgvProdutos.SelectedRows)
+                produtosSeleccionados.Add(row.DataBoundItem as Produto);
+
             ThreadProcessaAvencas();
         }
 
@@ -120,17 +130,13 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes
         {
             SafeInvoke(loadingPanel, () => loadingPanel.Visible = true);
 
-            foreach (DataGridViewRow row in dgvUtilizadores.SelectedRows)
+            foreach (Utilizador utilizador in utilizadoresSeleccionados)
             {
-                Utilizador utilizador = row.DataBoundItem as Utilizador;
-
                 // The user's source items are read once and reused for every selected product.
                 var artigoApoioList = utilizador.ArtigoApoioAnoLetivo(anoLectivo);
 
-                foreach (DataGridViewRow row1 in dgvProdutos.SelectedRows)
+                foreach (Produto produto in produtosSeleccionados)
                 {
-                    Produto produto = row1.DataBoundItem as Produto;
-
                     // If the user already holds any item for this product, the product is skipped
                     // as a whole and one "already migrated" row is listed.
                     if (utilizador.ArtigoApoio.Exists(p => p.refProduto == produto.ProdutoID) == false)
