@@ -522,6 +522,30 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(u.ID, ((Utilizador)pai).ID);
         }
 
+        /// <summary>J143: Juntar Contas with one user as both source and destination leaves him and his account.</summary>
+        [Fact]
+        public void MergeOfAUserIntoHimselfKeepsHim()
+        {
+            TestApp.Start();
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U "), Tipo = UtilizadorTipos.Aluno, Processo = DateTime.Now.Ticks % 1000000000000 };
+            Assert.True(u.Insert() > 0);
+            var conta = u.GetForcedConta(ContaTipos.Normal);
+            var caixa = typeof(MessageBox).GetNestedType("MessageBoxForm", System.Reflection.BindingFlags.NonPublic);
+            Forms.Ecras.Correr(() => frmJuntarContas.Run(),
+                Forms.Ecras.Em<frmJuntarContas>(f =>
+                {
+                    Campo<TextBox>(f, "tborigem").Text = Campo<TextBox>(f, "tbDestino").Text = u.Processo.ToString();
+                    foreach (var tipo in new[] { Campo<ComboBox>(f, "cTipoA"), Campo<ComboBox>(f, "cTipoB") })
+                        tipo.SelectedItem = tipo.Items.Cast<QuabeLor.IEnumItem>().First(i => i.Value == (int)UtilizadorTipos.Aluno);
+                    Forms.Ecras.Fechar(f, DialogResult.OK);
+                }),
+                new Forms.Ecras.Passo { Tipo = caixa, Acao = c => ((Form)c).DialogResult = DialogResult.Yes },
+                new Forms.Ecras.Passo { Tipo = caixa, Acao = c => ((Form)c).Close() });
+            var depois = Utilizador.GetByProcessoTipo(u.Processo, (int)UtilizadorTipos.Aluno);
+            Assert.NotNull(depois);
+            Assert.Equal(conta.ID, depois.Conta.ID);
+        }
+
         /// <summary>J130: the advanced search finds a user by his mother's name.</summary>
         [Fact]
         public void AdvancedSearchByMothersName()
