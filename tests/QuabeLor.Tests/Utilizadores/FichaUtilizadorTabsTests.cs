@@ -410,6 +410,41 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(2.0, lv.Grid.Rows[0].Cells["QuantidadeConsumida"].Value);
         }
 
+        /// <summary>J150: a support article given to several users at once skips, without an error, one who has it.</summary>
+        [Fact]
+        public void SupportArticleForSeveralUsersSkipsOneWhoHasIt()
+        {
+            TestApp.Start();
+            var u1 = NovoUtilizador();
+            var u2 = NovoUtilizador();
+            var p = new QuabeLor.Business.Produtos.Produto(Sige3AppBase.Database) { Codigo = Novo("A"), Descricao = Novo("Manual "), Apoio_Active = true };
+            Assert.True(p.Insert() > 0);
+            Assert.True(new ArtigoApoio { refUtilizador = u2.ID, refProduto = p.ID, Quant = 1, Inicio = DateTime.Today }.Insert() > 0);
+            var caixa = typeof(MessageBox).GetNestedType("MessageBoxForm", System.Reflection.BindingFlags.NonPublic);
+            var resultado = DialogResult.None;
+            using (var lista = new Form())
+            {
+                var grid = new DataGridView { Dock = DockStyle.Fill };
+                lista.Controls.Add(grid);
+                lista.Show();
+                grid.DataSource = new[] { u1, u2 }.Select(u => new UtilizadorInfo { UtilizadorID = u.ID }).ToList();
+                grid.ClearSelection();
+                grid.Rows[0].Selected = grid.Rows[1].Selected = true;
+                Forms.Ecras.Correr(() => resultado = frmArtigoApoioMultiplos.Insert(grid.SelectedRows),
+                    Forms.Ecras.Em<frmArtigoApoioMultiplos>(f =>
+                    {
+                        f.ArtigoApoio.refProduto = p.ID;
+                        f.ArtigoApoio.Quant = 1;
+                        Forms.Ecras.Clicar(f, () => Campo<Button>(f, "botOk").PerformClick());
+                    }),
+                    new Forms.Ecras.Passo { Tipo = caixa, Acao = c => ((Form)c).Close() });
+            }
+            Assert.Equal(DialogResult.OK, resultado);
+            var doU1 = new ArtigoApoioList(Sige3AppBase.Database);
+            doU1.SelectByUtilizador(u1.ID);
+            Assert.Single(doU1);
+        }
+
         /// <summary>J134: a teacher's disciplines, on his own list and as the teacher's disciplines.</summary>
         [Fact]
         public void DisciplinesOfATeacher()
