@@ -624,6 +624,23 @@ namespace QuabeLor.Tests.Utilizadores
             });
             Assert.Equal(pin, Utilizador.GetByID(u.ID).Pin);
         }
+
+        /// <summary>J156: a new password whose repetition differs is refused, and the dialog stays open to correct it.</summary>
+        [Fact]
+        public void PasswordOfAUserRepeatedWrongKeepsTheDialogOpen()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            DialogResult r = DialogResult.OK;
+            NoEcra<frmGestaoPassword>(() => frmGestaoPassword.Run(u), f =>
+            {
+                Campo<TextBox>(f, "tPinDepois").Text = "Novo.2026";
+                Campo<TextBox>(f, "tPinRepeticao").Text = "Outro.2026";
+                Assert.Equal(1, Respondidas(() => Campo<Button>(f, "btnOk").PerformClick()));
+                r = f.DialogResult;
+            });
+            Assert.Equal(DialogResult.None, r);
+        }
             /// <summary>J157: swapping both fingerprint templates of a user exchanges the readings of each finger.</summary>
         [Fact]
         public void SwappingBothFingerprintTemplates()
