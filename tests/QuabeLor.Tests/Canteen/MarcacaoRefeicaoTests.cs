@@ -7,6 +7,7 @@ using QuabeLor.Business.Produtos.Refeicoes;
 using QuabeLor.Business.Refeicoes;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Contas;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Refeicoes;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
 using QuabeLor.Types.Enums2;
@@ -57,6 +58,16 @@ namespace QuabeLor.Tests.Canteen
             Assert.Equal(2, marcada.GetMarcacao().Quant);
             Assert.Equal(5m, Plano.GetByID(plano.ID).Saldo);
             Assert.Single(RefeicaoList.GetForMarcarAnular(aluno.ID, almoco.ID, dia));
+        }
+
+        /// <summary>J159: a booking's Alterar Data opens on the booking's date, so its OK alone keeps that date.</summary>
+        [Fact]
+        public void AlterarDataAbreNaDataDaMarcacao()
+        {
+            TestApp.Start();
+            DateTime dia = Sige3AppBase.Now.Date.AddDays(3), lida = DateTime.MinValue;
+            QuabeLor.Tests.Utilizadores.FichaUtilizadorTabsTests.NoEcra<frmAlterarData>(() => lida = frmAlterarData.Run(dia), f => f.DialogResult = System.Windows.Forms.DialogResult.OK);
+            Assert.Equal(dia, lida.Date);
         }
     }
 }
