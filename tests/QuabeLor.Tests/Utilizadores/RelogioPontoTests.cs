@@ -117,6 +117,28 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal("08:45 / 08:00", periodo.GetTempoTrabalho(8, dia));
         }
 
+        /// <summary>J158: a user's Registos give as the month's balance his worked time less each scheduled day's own
+        /// hours (7.5 is 7:30).</summary>
+        [Fact]
+        public void TheMonthsBalanceCountsEachScheduledDaysHours()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var grupo = new UtilizadorGrupo(db) { Nome = "Relogio " + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            Assert.True(grupo.Insert() > 0);
+            var ut = new Utilizador(db) { Nome = "Relogio", Tipo = UtilizadorTipos.Funcionario };
+            ut.Grupos.AddGrupo(grupo);
+            Assert.True(ut.Insert() > 0);
+            Assert.True(new HorarioUtilizadoresGrupo(db) { refUtilizadorGrupo = grupo.ID, NumHoraTrabalhoDia = 7.5m, Seg = true, Ter = true, Qua = true, Qui = true, Sex = true, Sab = true, Dom = true }.Insert() > 0);
+            using (var f = new frmRelogioPonto(ut))
+            {
+                f.Show();
+                System.Windows.Forms.Application.DoEvents();
+                int minutos = DateTime.DaysInMonth(QuabeLor.Types.MioTime.Now.Year, QuabeLor.Types.MioTime.Now.Month) * 450;
+                Assert.EndsWith(": -" + minutos / 60 + ":" + (minutos % 60).ToString("00"), FichaUtilizadorTabsTests.Campo<System.Windows.Forms.ToolStripLabel>(f, "toolStripLabel1").Text);
+            }
+        }
+
         [Fact]
         public void TheGroupScheduleValidOnADayIsTheFirstThatWorksThatWeekday()
         {
