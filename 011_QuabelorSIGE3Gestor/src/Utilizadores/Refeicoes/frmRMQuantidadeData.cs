@@ -161,6 +161,8 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Refeicoes
                 if (getEstraCredit && uc.Tipo == ContaTipos.CreditoAdiantado)
                 {
                     MsgBox.Go(MsgTipo.Erro, "Utilizador sem saldo suficiente na conta selecionada. Deve selecionar outra conta.", MsgBots.Ok);
+                    // None keeps the dialog open so that another account can be selected.
+                    DialogResult = System.Windows.Forms.DialogResult.None;
                     return;
                 }
                 else
