@@ -165,6 +165,12 @@ namespace QuabeLor.Tests.Users
             Assert.True(turma.Insert() > 0);
             var u = NovoUtilizador();
             Assert.True(new TurmaUtilizador(db) { refTurma = turma.ID, refUtilizador = u.ID }.Insert() > 0);
+            // The student is also in a class of a second chosen cycle: his account is listed once.
+            var ciclo2 = new TurmaCiclo { Nome = Novo("Ciclo ") };
+            Assert.True(ciclo2.Insert() > 0);
+            var turma2 = new Turma(db) { Nome = Novo("T "), AnoNome = "6", refCiclo = ciclo2.ID, refAnoLectivo = Sige3AppBase.AnoLectivoID };
+            Assert.True(turma2.Insert() > 0);
+            Assert.True(new TurmaUtilizador(db) { refTurma = turma2.ID, refUtilizador = u.ID }.Insert() > 0);
             var plano = new QuabeLor.Business.Planos.Plano(db) { Codigo = Novo("P"), Nome = Novo("Conta ") };
             Assert.True(plano.Insert() > 0);
             var subsidiada = new UtilizadorConta(db) { refUtilizador = u.ID, Tipo = ContaTipos.Subsidiada, refPlano = plano.ID };
@@ -182,7 +188,7 @@ namespace QuabeLor.Tests.Users
                 Chamar(f, "mioPageCiclo_ShowFromNext", f, EventArgs.Empty);
                 var ciclos = Campo<DataGridView>(f, "gridCiclo");
                 foreach (DataGridViewRow r in ciclos.Rows)
-                    r.Selected = ((TurmaCiclo)r.DataBoundItem).ID == ciclo.ID;
+                    r.Selected = ((TurmaCiclo)r.DataBoundItem).ID == ciclo.ID || ((TurmaCiclo)r.DataBoundItem).ID == ciclo2.ID;
                 Chamar(f, "mioPageGruposUts_ShowFromNext", f, EventArgs.Empty);
                 var contas = Campo<DataGridView>(f, "gridConta");
                 listadas = contas.Rows.Cast<DataGridViewRow>().Select(r => ((UtilizadorConta)r.DataBoundItem).ID).ToArray();
