@@ -194,6 +194,29 @@ namespace QuabeLor.Tests.Admin
             criado.Cast<Profile>().Single(x => x.Nome == nome).Purge();
         }
 
+        /// <summary>J289: a group's right set in a profile's tree reaches the actions that its Acções just gave the profile.</summary>
+        [Fact]
+        public void PerfilGrupoChegaAsAccoesAcrescentadas()
+        {
+            TestApp.Start();
+            var p = new Profile(Sige3AppBase.Database) { Nome = Novo("Perfil "), CustomProfile = true };
+            Assert.True(p.Insert() > 0);
+            var tv = new Quabelor.SIGE3.Gestor.tvProfileAction(p);
+            var metodo = typeof(Quabelor.SIGE3.Gestor.tvProfileAction).GetMethod("ItemChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            metodo.Invoke(tv, new object[] { new ProfileAction(Sige3AppBase.Database) { ActionName = "Sistema", refProfile = p.ID } });
+            Ecras.Correr(() => tv.ShowActions(p), Ecras.Em<Quabelor.SIGE3.Gestor.tvAction>(t =>
+            {
+                Ecras.Campo<TreeView>(t, "tree").Nodes.Cast<TreeNode>().Single(n => n.Text == "Sistema").Nodes.Cast<TreeNode>().Single(n => n.Text == "Scheduler").Checked = true;
+                Ecras.Clicar(t, () => ((Button)Ecras.Campo<Control>(t, "ButtonPanel").Controls.Cast<Control>().Single(c => c.Text == QuabeLor.Strings.MioResources.Salvar)).PerformClick());
+            }));
+            var sistema = ProfileActionList.GetByActionName("Sistema", p.ID);
+            sistema.CanRun = 10;
+            metodo.Invoke(tv, new object[] { sistema });
+            Assert.Equal(10, ProfileActionList.GetByActionName("Scheduler", p.ID).CanRun);
+            foreach (var a in ProfileActionList.GetByProfile(p)) a.Purge();
+            p.Purge();
+        }
+
         /// <summary>J293: the entities' list of the menu shows the main one; its database password is kept ciphered, once.</summary>
         [Fact]
         public void EntidadesEPalavraPasseCifrada()
