@@ -231,9 +231,11 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes {
 
             UtilizadorList list = new UtilizadorList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
 
+            // A pupil of several of the classes is offered once.
             foreach(Turma turma in turmaList) {
                 UtilizadorList utilizadores = turma.Utilizadores;
-                list.AddRange(utilizadores);
+                foreach(Utilizador u in utilizadores)
+                    if(list.IndexOfID(u.ID) == -1) list.Add(u);
             }
 
             // Pupils without subscriptions have nothing to copy, so they are not offered.
