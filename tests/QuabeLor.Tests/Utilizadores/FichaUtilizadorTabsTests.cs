@@ -517,6 +517,30 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal("Rua do Almada", Utilizador.GetByID(u.ID).Morada);
         }
 
+        /// <summary>
+        /// J128: an active user's record keeps the class name and shift times read-only, also after it is locked and
+        /// unlocked again (the user made inactive and active), which gives the address back its editing.
+        /// </summary>
+        [Fact]
+        public void UsersRecordKeepsItsReadOnlyFields()
+        {
+            TestApp.Start();
+            var u = NovoUtilizador();
+            bool[] aberto = null, desbloqueado = null;
+            QuabeLor.Tests.Forms.Ecras.Correr(() => ivUtilizadores.Show(Utilizador.GetByID(u.ID)),
+                QuabeLor.Tests.Forms.Ecras.Em<ivUtilizadores>(iv =>
+                {
+                    System.Func<bool[]> estado = () => new[] { "txtTurma", "txtInicioTurno", "txtRua" }.Select(n => Campo<Control>(iv, n).Enabled).ToArray();
+                    aberto = estado();
+                    Chamar(iv, "SetUserDisabled", true);
+                    Chamar(iv, "SetUserDisabled", false);
+                    desbloqueado = estado();
+                    QuabeLor.Tests.Forms.Ecras.Fechar(iv);
+                }));
+            Assert.Equal(new[] { false, false, true }, aberto);
+            Assert.Equal(new[] { false, false, true }, desbloqueado);
+        }
+
         /// <summary>Clicks the record's Ok button.</summary>
         private static void Ok(ItemViewer iv)
         {
