@@ -579,6 +579,9 @@ namespace QuabeLor.Tests.Utilizadores
                 Forms.Ecras.Em<lvContas>(l => { pai = l.ParentObject; Forms.Ecras.Fechar(l); }),
                 Forms.Ecras.Em<ivUtilizadores>(iv => Forms.Ecras.Fechar(iv)));
             Assert.Equal(u.ID, ((Utilizador)pai).ID);
+
+            // The menu's balance return, its users' picker cancelled, returns nothing.
+            Forms.Ecras.Correr(() => lvContas.RetornarSaldo(), Forms.Ecras.Em<lvUtilizadores>(l => Forms.Ecras.Fechar(l)));
         }
 
         /// <summary>J143: Juntar Contas with one user as both source and destination leaves him and his account.</summary>
