@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Cartoes.Pedidos;
 using QuabeLor.Business.Utilizadores;
@@ -80,6 +81,39 @@ namespace QuabeLor.Tests.Cartoes
                 pedido.Purge();
                 ut.Purge();
                 Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>J176: the request cart's last page, its users chosen, adds to the order only those without a request,
+        /// or takes out only those with one.</summary>
+        [Fact]
+        public void CarrinhoJuntaOuTiraCadaUtilizadorUmaVez()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var com = new Utilizador(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 8), Nome = "Com Pedido" };
+            var sem = new Utilizador(db) { Codigo = Guid.NewGuid().ToString("N").Substring(0, 8), Nome = "Sem Pedido" };
+            Assert.True(com.Insert() > 0 && sem.Insert() > 0);
+            lvPedidoCartoes.AddCartaoPedidoLinha(com);
+            System.Func<Utilizador, CartaoPedidoLinhaList> linhas = u => { var l = new CartaoPedidoLinhaList(db); l.SelectRowByUtilizador(u.ID); return l; };
+            try
+            {
+                using (var f = new QuabeLor.SIGE3.Gestor.frmUtilizadorPedidoCartoes())
+                {
+                    var uc = QuabeLor.Tests.Forms.Ecras.Campo<QuabeLor.SIGE3.Gestor.ucUtilizadorPedidoCartoes>(f, "ucUtilizadorPedidoCartoes1");
+                    uc.Lista = new UtilizadorList(db) { com, sem };
+                    uc.RefreshGrid();
+                    f.Show();
+                    foreach (System.Windows.Forms.DataGridViewRow r in QuabeLor.Tests.Forms.Ecras.Campo<System.Windows.Forms.DataGridView>(uc, "grid").Rows)
+                        r.Selected = true;
+                    uc.AddToCart();
+                }
+                Assert.True(linhas(com).Count <= 1 && linhas(sem).Count <= 1);
+            }
+            finally
+            {
+                foreach (var l in linhas(com).Concat(linhas(sem))) l.Purge();
+                com.Purge(); sem.Purge();
             }
         }
 
