@@ -74,5 +74,29 @@ namespace QuabeLor.Tests.Utilizadores
                 ut.Purge();
             }
         }
+
+        /// <summary>J135: a user's baskets (frmListaCestoCompra) list one bought later today than the list was opened.</summary>
+        [Fact]
+        public void BasketBoughtLaterTodayIsListed()
+        {
+            TestApp.Start();
+            var db = Sige3AppBase.Database;
+            var ut = new Utilizador(db) { Nome = "Cesto " + Guid.NewGuid().ToString("N").Substring(0, 8) };
+            ut.Insert();
+            var cesto = new QuabeLor.Business.CestoCompras.CestoCompra(db) { refUtilizadorComprou = ut.ID, Data = DateTime.Today.AddDays(1).AddSeconds(-1) };
+            cesto.Insert();
+            try
+            {
+                int linhas = -1;
+                QuabeLor.Tests.Forms.Ecras.Correr(() => QuabeLor.SIGE3.Gestor.Utilizadores.frmListaCestoCompra.Run(ut),
+                    QuabeLor.Tests.Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.Utilizadores.lvCestoCompra>(lv => { linhas = lv.List.Count; QuabeLor.Tests.Forms.Ecras.Fechar(lv); }));
+                Assert.Equal(1, linhas);
+            }
+            finally
+            {
+                cesto.Purge();
+                ut.Purge();
+            }
+        }
     }
 }
