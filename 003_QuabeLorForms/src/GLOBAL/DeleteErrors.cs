@@ -22,7 +22,7 @@ namespace QuabeLor.Forms.GLOBAL
             MethodInfo mInfo = null;
 
             string errMsg = "";
-            string info11 = "";
+            string itemText = "";
 
             foreach (object obj in originalList)
             {
@@ -33,14 +33,14 @@ namespace QuabeLor.Forms.GLOBAL
                 if ((mInfo = obj.GetType().GetMethod("ErrorMsg", new Type[] { })) == null)
                     continue;
                 errMsg = Translator.Translate(mInfo.Invoke(obj, null).ToString());
-                info11 = Convert.ToString(pInfo.GetValue(obj, null));
-                errList.Add(info11 + " - " + errMsg);
+                itemText = Convert.ToString(pInfo.GetValue(obj, null));
+                errList.Add(itemText + " - " + errMsg);
             }
-            // With one failure, info11 and errMsg still hold that item's values, so a plain
+            // With one failure, itemText and errMsg still hold that item's values, so a plain
             // message box replaces the list.
             if (errList.Count == 1)
-                if (info11 != null && info11.Length > 0)
-                    MsgBox.Go(MsgTipo.Erro, info11 + " - " + errMsg, MsgBots.Ok);
+                if (itemText != null && itemText.Length > 0)
+                    MsgBox.Go(MsgTipo.Erro, itemText + " - " + errMsg, MsgBots.Ok);
                 else
                     MsgBox.Go(MsgTipo.Erro, errMsg, MsgBots.Ok);
             else if (errList.Count > 0)
