@@ -98,15 +98,15 @@ namespace QuabeLor.Forms.Data
         /// Matches when the property's string contains the search value through MioString.InStr; a
         /// missing property or null on either side never matches.
         /// </summary>
-        private static bool FindAllItems(T obj1)
+        private static bool FindAllItems(T item)
         {
             if (findProperty == null) return false;
-            PropertyDescriptorCollection pdc = TypeDescriptor.GetProperties(obj1);
+            PropertyDescriptorCollection pdc = TypeDescriptor.GetProperties(item);
             PropertyDescriptor prop = pdc.Find(findProperty, true);
             Object currObj = null;
             if (prop != null)
             {
-                currObj = prop.GetValue(obj1);
+                currObj = prop.GetValue(item);
                 if (currObj == null || findObject == null) return false;
                 if (MioString.InStr(findObject.ToString(), currObj.ToString())) return true;
             }
