@@ -14,8 +14,7 @@ namespace QuabeLor.Forms.Forms
         /// </summary>
         public static Control Get(Type type)
         {
-            TypeCode type0 = Type.GetTypeCode(type);
-            switch (type0)
+            switch (Type.GetTypeCode(type))
             {
                 case TypeCode.Boolean:
                     return new CheckBox();
