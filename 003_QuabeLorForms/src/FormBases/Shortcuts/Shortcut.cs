@@ -74,8 +74,8 @@ namespace QuabeLor.Forms.FormBases.Shortcuts
             int index = IndexOFKey((KeyValues)e.KeyValue);
             if (index < 0) return;
 
-            // 100000 stands in for "no action type" when the bound control is not a MioBotao.
-            ActionType action = (ActionType)100000;
+            // Custom (100000) stands in for "no action type" when the bound control is not a MioBotao.
+            ActionType action = ActionType.Custom;
 
             if (lista[index].CurrentControl is MioBotao)
                 action = (lista[index].CurrentControl as MioBotao).ActionType;
