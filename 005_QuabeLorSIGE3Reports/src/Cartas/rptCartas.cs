@@ -138,21 +138,21 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 			draw.TextRVC(x0, y0, 175, height, _carta.Assunto);
 			y0 += 10;
 			draw.FontNormal();
-			string text1 = "";
+			string rtfText = "";
 
 			// The RTF body is parsed by hand below, so only control words this loop recognises
 			// affect the output; the substitutions turn tabs into seven spaces, drop paragraph
 			// resets and give Mono's paragraph ends (a line break before and after \par) the
 			// Windows shape before parsing starts.
-			text1 = QuabeLor.MioStringConverter.ConvertRtfText(RemoveHeaders(_carta.Texto));
-			text1 = text1.Replace("\\f0\\tab", "       ");
-			text1 = text1.Replace("\\tab", "       ");
-			text1 = text1.Replace("\\pard\\ltrpar", "");
-			text1 = text1.Replace("\n\\par\n", "\\par\r\n");
+			rtfText = QuabeLor.MioStringConverter.ConvertRtfText(RemoveHeaders(_carta.Texto));
+			rtfText = rtfText.Replace("\\f0\\tab", "       ");
+			rtfText = rtfText.Replace("\\tab", "       ");
+			rtfText = rtfText.Replace("\\pard\\ltrpar", "");
+			rtfText = rtfText.Replace("\n\\par\n", "\\par\r\n");
 
 			// Walks the text one character at a time, building the current run in temp; control
 			// words flush temp at xPos and switch the font, and a full run wraps to a new line.
-			while (text1.Length > pos)
+			while (rtfText.Length > pos)
 			{
 				// When temp no longer fits the space left on the line, it is broken at its last
 				// space, unless the next character is a space or a backslash, in which case all of
@@ -160,7 +160,7 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 				if (draw.TestMeasure(175 - (xPos - x0), temp))
 				{
 					ret = 0;
-					if ((text1.Substring(pos, 1) != " ") && text1.Substring(pos, 1) != "\\")
+					if ((rtfText.Substring(pos, 1) != " ") && rtfText.Substring(pos, 1) != "\\")
 					{
 						for (int f = temp.Length - 1; f >= 0; f--)
 						{
@@ -188,21 +188,21 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 
 					xPos = x0;
 				}
-				if (text1.Substring(pos, 1) == "\\")
+				if (rtfText.Substring(pos, 1) == "\\")
 				{
 					// Reads three characters, so a backslash closer than three characters to the
 					// end of the text makes Substring throw.
-					switch (text1.Substring(pos, 3))
+					switch (rtfText.Substring(pos, 3))
 					{
 						case "\\fi":
-							int ret2;
-							index = text1.IndexOf("\\", pos + 1);
+							int indentTwips;
+							index = rtfText.IndexOf("\\", pos + 1);
 							// The number after \fi is the first-line indent in twips; every 57
 							// twips adds one space to letras, which later prefixes each new
 							// paragraph. For example, \fi567 gives 9 spaces.
-							ret2 = Int32.Parse(text1.Substring(pos+3, index - (pos+3)));
+							indentTwips = Int32.Parse(rtfText.Substring(pos+3, index - (pos+3)));
 							letras = "";
-							for (int kk = 0; kk < ret2 / 57; kk++)
+							for (int kk = 0; kk < indentTwips / 57; kk++)
 								letras += " ";
 							pos = index;
 							break;
@@ -257,7 +257,7 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 								xPos += (int)(draw.Measure(temp));
 							}
 							temp = "";
-							if (text1.Substring(pos + 3, 4) == "none")
+							if (rtfText.Substring(pos + 3, 4) == "none")
 							{
 								pos += 6;
 								draw.FontNormal();
@@ -278,27 +278,27 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 								draw.Text(xPos, y0, 175 - (xPos - x0), height, temp);
 								xPos += (int)(draw.Measure(temp));
 							}
-							if (text1.Substring(pos + 3, 2) == "16")
+							if (rtfText.Substring(pos + 3, 2) == "16")
 							{
 								draw.FontSet(8.0f);
 								height = 4;
 							}
-							else if (text1.Substring(pos + 3, 2) == "20")
+							else if (rtfText.Substring(pos + 3, 2) == "20")
 							{
 								draw.FontSet(10.0f);
 								height = 4;
 							}
-							else if (text1.Substring(pos + 3, 2) == "24")
+							else if (rtfText.Substring(pos + 3, 2) == "24")
 							{
 								draw.FontSet(12.0f);
 								height = 7;
 							}
-							else if (text1.Substring(pos + 3, 2) == "28")
+							else if (rtfText.Substring(pos + 3, 2) == "28")
 							{
 								draw.FontSet(14.0f);
 								height = 8;
 							}
-							else if (text1.Substring(pos + 3, 2) == "23")
+							else if (rtfText.Substring(pos + 3, 2) == "23")
 							{
 								draw.FontSet(11.0f);
 								height = 5;
@@ -337,7 +337,7 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 						default:
 							// A \par followed by a line break is consumed as a whole so the break
 							// is not added to the next run.
-							if (text1.Substring(pos, 6) == "\\par\r\n")
+							if (rtfText.Substring(pos, 6) == "\\par\r\n")
 							{
 								draw.Text(xPos, y0, 175 - (xPos - x0), height, temp);
 								y0 += height;
@@ -345,7 +345,7 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 								xPos = x0;
 								temp = letras;
 							}
-							else if (text1.Substring(pos, 4) == "\\par")
+							else if (rtfText.Substring(pos, 4) == "\\par")
 							{
 								draw.Text(xPos, y0, 175 - (xPos - x0), height, temp);
 								y0 += height;
@@ -355,13 +355,13 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 							}
 							else
 							{
-								while (pos + 1 < text1.Length && Char.IsLetter(text1[pos + 1]))
+								while (pos + 1 < rtfText.Length && Char.IsLetter(rtfText[pos + 1]))
 									pos++;
-								if (pos + 2 < text1.Length && text1[pos + 1] == '-' && Char.IsDigit(text1[pos + 2]))
+								if (pos + 2 < rtfText.Length && rtfText[pos + 1] == '-' && Char.IsDigit(rtfText[pos + 2]))
 									pos++;
-								while (pos + 1 < text1.Length && Char.IsDigit(text1[pos + 1]))
+								while (pos + 1 < rtfText.Length && Char.IsDigit(rtfText[pos + 1]))
 									pos++;
-								if (pos + 1 < text1.Length && text1[pos + 1] == ' ')
+								if (pos + 1 < rtfText.Length && rtfText[pos + 1] == ' ')
 									pos++;
 							}
 							break;
@@ -370,7 +370,7 @@ namespace QuabeLor.SIGE3.Reports.Cartas
 				}
 				else
 				{
-					temp += text1.Substring(pos, 1);
+					temp += rtfText.Substring(pos, 1);
 				}
 				pos++;
 			}
