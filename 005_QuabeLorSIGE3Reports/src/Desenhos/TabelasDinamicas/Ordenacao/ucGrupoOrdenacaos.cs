@@ -288,12 +288,12 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Ordenacao
 
     private bool CanView()
     {
-      bool flag = true;
+      bool canView = true;
 
       // Errors
-      if (!flag) Grid.SetErrorText();
+      if (!canView) Grid.SetErrorText();
 
-      return flag;
+      return canView;
     }
     #endregion
 
