@@ -32,8 +32,8 @@ namespace QuabeLor.Forms.SIGE3 {
         long _utilizadorprocesso = 0;
         int indice_erro = 0;
 
-        Object obj1 = null;
-        Object obj2 = null;
+        Object _external_object1 = null;
+        Object _external_object2 = null;
 
         public foto_pequena() {
             InitializeComponent();
@@ -45,13 +45,13 @@ namespace QuabeLor.Forms.SIGE3 {
         }
         public Object external_object1
         {
-            get { return obj1; }
-            set { obj1 = value; }
+            get { return _external_object1; }
+            set { _external_object1 = value; }
         }
         public Object external_object2
         {
-            get { return obj2; }
-            set { obj2 = value; }
+            get { return _external_object2; }
+            set { _external_object2 = value; }
         }
 
         #region propriedades
