@@ -112,11 +112,11 @@ namespace QuabeLor.Forms.GridCilumns
             if (type == typeof(decimal))
                 return ((decimal)123.45);
             if (type ==  typeof(bool))
-                return ((bool)true);
+                return true;
             // Long columns also show the int 123; float, enum and any other type show an empty
             // string.
             if (type == typeof(int) || type == typeof(long))
-                return ((int)123);
+                return 123;
             return ("");
         }
 
