@@ -283,23 +283,23 @@ namespace QuabeLor.Forms.NewForms
 
         public static new DialogResult ShowForm(Type controlType, IDBEntityBase item, IDBEntityBase parent, string CommandKey)
         {
-           return ShowForm(controlType, (object)item, SystemColors.Control, parent, CommandKey );
+           return ShowForm(controlType, item, SystemColors.Control, parent, CommandKey );
         }
 
         public static new DialogResult ShowForm(ItemViewer controlType, IDBEntityBase item, IDBEntityBase parent, string CommandKey)
         {
-            return ShowForm(controlType, (object)item, SystemColors.Control, parent, CommandKey);
+            return ShowForm(controlType, item, SystemColors.Control, parent, CommandKey);
         }
 
         public static new DialogResult ShowForm(Type controlType, IDBEntityBase item, string CommandKey, IDBEntityBase parent)
         {
-            return ShowForm(controlType, (object)item, SystemColors.Control, parent, CommandKey);
+            return ShowForm(controlType, item, SystemColors.Control, parent, CommandKey);
         }
 
         public static new DialogResult ShowForm<ControlT>(IDBEntityBase item)
         {
              var controlType = typeof(ControlT);
-             return ShowForm(controlType, (object)item, SystemColors.Control, null, "");
+             return ShowForm(controlType, item, SystemColors.Control, null, "");
         }
 
         public static new DialogResult ShowForm<ControlT>(Object item)
