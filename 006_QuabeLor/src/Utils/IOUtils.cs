@@ -14,12 +14,12 @@ namespace QuabeLor.Utils
         {
             byte[] buffer = new byte[65536]; // 64K
             long total = 0;
-            int num2 = source.Read(buffer, 0, buffer.Length);
-            while (num2 != 0)
+            int bytesRead = source.Read(buffer, 0, buffer.Length);
+            while (bytesRead != 0)
             {
-                dest.Write(buffer, 0, num2);
-                num2 = source.Read(buffer, 0, buffer.Length);
-                total += num2;
+                dest.Write(buffer, 0, bytesRead);
+                bytesRead = source.Read(buffer, 0, buffer.Length);
+                total += bytesRead;
                 RaiseCopyProgress(source.Length, total);
             }
             RaiseCopyProgress(100, 100);
