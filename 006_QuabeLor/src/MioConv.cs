@@ -873,7 +873,7 @@ namespace QuabeLor
             if (value < 0)
                 a = "-";
             string valor = value.ToString();
-            string str2 = "";
+            string arredondado = "";
             int index = valor.LastIndexOf(',');
             if (index == -1) index = valor.LastIndexOf('.');
             if (index <= 0)
@@ -889,7 +889,7 @@ namespace QuabeLor
             }
             else
                 a0 = 0;
-            string str3 = "";
+            string parteDecimal = "";
             if (a0 > 0)
             {
                 for (int i = (index + conta); i > index; i--)
@@ -898,21 +898,21 @@ namespace QuabeLor
                     result += a0;
                     if (result == 10)
                     {
-                        str3 = "0" + str3;
+                        parteDecimal = "0" + parteDecimal;
                     }
                     else
                     {
                         a0 = 0;
-                        str3 = valor.Substring((index + 1), ((i - 1) - index)) + result + str3;
+                        parteDecimal = valor.Substring((index + 1), ((i - 1) - index)) + result + parteDecimal;
                         break;
                     }
                 }
             }
             else
-                str3 = valor.Substring(index + 1, conta);
+                parteDecimal = valor.Substring(index + 1, conta);
             decimal d = decimal.Parse(valor.Substring(0, index)) + (value < 0 ? -a0 : a0);
-            str2 = a + d.ToString() + valor.Substring(index, 1) + str3;
-            return decimal.Parse(str2.Replace("--", "-"));
+            arredondado = a + d.ToString() + valor.Substring(index, 1) + parteDecimal;
+            return decimal.Parse(arredondado.Replace("--", "-"));
         }
 
         /// <summary>
