@@ -296,15 +296,15 @@ namespace QuabeLor.Relatorios.Classes
 		}
 
 		/// <summary>
-		/// Returns the value at position num of the row, or an empty string when the row has fewer
+		/// Returns the value at position ordem of the row, or an empty string when the row has fewer
 		/// values.
 		/// </summary>
-		private String InfoLine(object line, Int32 num)
+		private String InfoLine(object line, Int32 ordem)
 		{
 			// The row must be a GrupoLinha; any other object throws an invalid cast.
 			GrupoLinha gline = (GrupoLinha)line;
-			if (num >= gline.Info.Count) return "";
-			return gline.Info[num].Valor.ToString();
+			if (ordem >= gline.Info.Count) return "";
+			return gline.Info[ordem].Valor.ToString();
 		}
 
 		/// <summary>

@@ -77,7 +77,7 @@ namespace QuabeLor.Relatorios.Classes
 
         private int GetPageWidth(ReportSettings settings, bool landscape)
         {
-            int num;
+            int fallbackWidth;
             try
             {
                 if ((settings != null) && ((settings.Settings1 != null) && settings.Settings1.DefaultPageSettings.Landscape))
@@ -88,13 +88,13 @@ namespace QuabeLor.Relatorios.Classes
                 {
                     return (((int) (((double) settings.Settings1.DefaultPageSettings.PaperSize.Width) / 3.9)) - 0x23);
                 }
-                num = landscape ? 270 : 0xaf;
+                fallbackWidth = landscape ? 270 : 0xaf;
             }
             catch (Exception)
             {
-                num = landscape ? 270 : 0xaf;
+                fallbackWidth = landscape ? 270 : 0xaf;
             }
-            return num;
+            return fallbackWidth;
         }
 
         protected override void PrintRefresh(PrintDocument pd)
@@ -867,14 +867,14 @@ namespace QuabeLor.Relatorios.Classes
             return linedata;
         }
 
-        private string InfoLine(object line, int num)
+        private string InfoLine(object line, int ordem)
         {
             GrupoLinha thisLine = (GrupoLinha) line;
-            if (num >= thisLine.Info.Count)
+            if (ordem >= thisLine.Info.Count)
             {
                 return "";
             }
-            return thisLine.Info[num].ValorAsString;
+            return thisLine.Info[ordem].ValorAsString;
         }
 
         private string TotalLineBase(int indexq, QuabeLor.Business.Relatorios.IRelatorio r)
@@ -1071,11 +1071,11 @@ namespace QuabeLor.Relatorios.Classes
                 {
                     continue;
                 }
-                for (int num2 = 0; num2 < campoList.Count; num2++)
+                for (int j = 0; j < campoList.Count; j++)
                 {
-                    if (((QuabeLor.Business.Relatorios.ICampo) campoList[num2]).NomeQuery == format.CampoFiltro)
+                    if (((QuabeLor.Business.Relatorios.ICampo) campoList[j]).NomeQuery == format.CampoFiltro)
                     {
-                        if (line[num2] == format.Filtro)
+                        if (line[j] == format.Filtro)
                         {
                             return format.Format;
                         }
