@@ -131,9 +131,9 @@ namespace QuabeLor.Hardware.CAN.Cards.Results
         /// false sends the direction as decimal digits; true sends it as one character holding the
         /// raw enum value.
         /// </summary>
-        private string SentidoToFrame(bool num)
+        private string SentidoToFrame(bool asChar)
         {
-            if (!num)
+            if (!asChar)
                 return ((int)_sentido).ToString();
             return ((char)_sentido).ToString();
         }
@@ -173,9 +173,9 @@ namespace QuabeLor.Hardware.CAN.Cards.Results
             get { return _accessResult; }
         }
 
-        private string AccessResultToFrame(bool num)
+        private string AccessResultToFrame(bool asChar)
         {
-            if (!num)
+            if (!asChar)
                 return ((int)_accessResult).ToString();
             return ((char)_accessResult).ToString();
         }
