@@ -224,7 +224,7 @@ namespace QuabeLor.Business.Documentos
 
         public TiposDocumento TipoDocumentoTipo
         {
-            get { return TipoDocumento == null ? (TiposDocumento)0 : (TiposDocumento)TipoDocumento.Tipo; }
+            get { return TipoDocumento == null ? TiposDocumento.Nenhum : TipoDocumento.Tipo; }
         }
         #endregion
 
