@@ -378,13 +378,13 @@ namespace QuabeLor.DTS.CSV
 		{
 			object tempObj = InstantiateType(objType);
 
-			PropertyInfo[] info = tempObj.GetType().GetProperties();
-			for(int i = 0; i < info.Length; i++)
+			PropertyInfo[] properties = tempObj.GetType().GetProperties();
+			for(int i = 0; i < properties.Length; i++)
 			{
                 ColunaActual=i+1;
-                NomeColunaActual = info[i].Name;
+                NomeColunaActual = properties[i].Name;
 	           
-                PropertyInfo pInfo = ((PropertyInfo)info[i]);
+                PropertyInfo pInfo = properties[i];
 				//O índice dos itens tem de ser o mesmo que dos headers
 				// Só se o objeto não for uma object property, por exemplo preenchimento de machines para o release
 				if(lineFields.Length > i && lineFields[i].Length > 0 
