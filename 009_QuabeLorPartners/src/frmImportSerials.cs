@@ -73,11 +73,11 @@ namespace QuabeLor.Partners
             // Starts at 1 to skip the header row.
             for (int i = 1; i < list.Count; i++)
             {
-                long num2;
+                long numeroCartao;
                 string[] strArray = list[i].Split(new char[] { ';' });
                 // Rows whose first column is not a whole number, including blank lines, are logged
                 // and skipped.
-                if (!long.TryParse(strArray[0], out num2))
+                if (!long.TryParse(strArray[0], out numeroCartao))
                 {
                     this.Log.Add(MioResources.O_valor + " " + strArray[0] + " " + MioResources.Nao_e_um_numero_de_cartao_valido, i);
                     continue;
@@ -86,7 +86,7 @@ namespace QuabeLor.Partners
                 {
                     continue;
                 }
-                Cartao cartao = Cartao.GetByNumber(num2);
+                Cartao cartao = Cartao.GetByNumber(numeroCartao);
                 if (cartao == null)
                 {
                     // New cards are only created when the checkbox is ticked; otherwise the
@@ -94,14 +94,14 @@ namespace QuabeLor.Partners
                     if (this.chkCriar.Checked)
                     {
                         cartao = new Cartao(Sige3AppBase.Database);
-                        cartao.CardNumber = num2;
+                        cartao.CardNumber = numeroCartao;
                         cartao.Serial = strArray[1];
                         cartao.TipoAsInt = (short) 1;
                         cartao.Insert();
                     }
                     else
                     {
-                        this.Log.Add(MioResources.Cartao + " " + num2.ToString() + " " + MioResources.nao_existe_, i);
+                        this.Log.Add(MioResources.Cartao + " " + numeroCartao.ToString() + " " + MioResources.nao_existe_, i);
                     }
                 }
                 else
