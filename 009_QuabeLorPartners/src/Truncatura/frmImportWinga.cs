@@ -319,7 +319,7 @@ namespace QuabeLor.Partners.Truncatura
             if (ListaTurmas == null || ListaTurmas.Count == 0)
             {
                 mioWizard1.BackTo(mioWizardPage1);
-                MsgBox.Go(MsgTipo.Warning, Strings.MioResources.SemTurmasAImportar + "\r\n" + Strings.MioResources.Verifique_os_dados_do_ficheiro, (MsgBots)1);
+                MsgBox.Go(MsgTipo.Warning, Strings.MioResources.SemTurmasAImportar + "\r\n" + Strings.MioResources.Verifique_os_dados_do_ficheiro, MsgBots.Ok);
             }
             else
             {
@@ -329,7 +329,7 @@ namespace QuabeLor.Partners.Truncatura
                 if (ListaAlunos == null)
                 {
                     mioWizard1.BackTo(mioWizardPage1);
-                    MsgBox.Go(MsgTipo.Warning, Strings.MioResources.SemAlunosAImportar + "\r\n" + Strings.MioResources.Verifique_os_dados_do_ficheiro, (MsgBots)1);
+                    MsgBox.Go(MsgTipo.Warning, Strings.MioResources.SemAlunosAImportar + "\r\n" + Strings.MioResources.Verifique_os_dados_do_ficheiro, MsgBots.Ok);
                 }
                 else
                 {
