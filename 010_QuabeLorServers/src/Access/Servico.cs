@@ -293,9 +293,9 @@ namespace QuabeLor.Servers.Access
         public static void SendIdentificacaoNotifications(AccessResults res, RedeEthernet rede)
         {
             if (res == null) return;
-            AcessosAcompanhadosList list2 = new AcessosAcompanhadosList(Sige3AppBase.Database);
-            list2.SelectByUtilizadorAcompanhante(Utilizador.GetByID(res.Ut.UtilizadorID));
-            foreach (AcessosAcompanhados acesso in list2)
+            AcessosAcompanhadosList acompanhados = new AcessosAcompanhadosList(Sige3AppBase.Database);
+            acompanhados.SelectByUtilizadorAcompanhante(Utilizador.GetByID(res.Ut.UtilizadorID));
+            foreach (AcessosAcompanhados acesso in acompanhados)
             {
                 Chamada chamada = new Chamada(Sige3AppBase.Database); //acompanhado
                 chamada.refAcompanhado = acesso.refUtilizadorAcompanhado;

@@ -65,18 +65,18 @@ namespace QuabeLor.Servers.Shedules
             Console.Beep();
             MioApplicationBase.Start();
             Console.Beep();
-            bool flag = false;
-            while (!flag)
+            bool databaseReady = false;
+            while (!databaseReady)
             {
                 try
                 {
                     DateTime now = QuabeLor.Sige3.Business.Sige3AppBase.Now;
-                    flag = true;
+                    databaseReady = true;
                 }
                 catch
                 {
                     Thread.Sleep(1);
-                    flag = false;
+                    databaseReady = false;
                 }
             }
 
