@@ -78,17 +78,17 @@ namespace QuabeLor.Partners.Generico
             char ch = ';';
             StringBuilder builder = new StringBuilder();
             StringBuilder builder2 = null;
-            object obj2 = null;
-            int num2 = 0;
-            string str3 = "";
+            object valor = null;
+            int processados = 0;
+            string cabecalho = "";
             foreach (Utilizador utilizador in list)
             {
-                num2++;
+                processados++;
                 // Columns follow the order in which GetProperties returns the properties, not the
                 // order the fields were ticked in the grid. The card, account, group and class
                 // fields from the second loop always come after them.
                 PropertyInfo[] propertyInfoArray = utilizador.GetType().GetProperties();
-                this.ActualizaPgbExporta(num2, list.Count);
+                this.ActualizaPgbExporta(processados, list.Count);
                 // Rows are joined by "\r\n", with none after the last row. Every value carries its
                 // own ';', so each row ends with a separator.
                 if (builder.Length > 0)
@@ -96,7 +96,7 @@ namespace QuabeLor.Partners.Generico
                     builder.Append("\r\n");
                 }
                 builder2 = new StringBuilder();
-                int num3 = 0;
+                int colunas = 0;
                 for (int i = 0; i < propertyInfoArray.Length; i++)
                 {
                     PropertyInfo info = propertyInfoArray[i];
@@ -107,42 +107,42 @@ namespace QuabeLor.Partners.Generico
                         if (campos.CampoUtilizador.Equals(propertyInfoArray[i].Name))
                         {
                             string str;
-                            obj2 = info.GetValue(utilizador, null);
+                            valor = info.GetValue(utilizador, null);
                             // Strings and DateTime values are wrapped in double quotes. Enums,
                             // bools and other values are written bare, and null becomes an empty
                             // field.
-                            if (obj2 == null)
+                            if (valor == null)
                             {
                                 str = "";
                             }
-                            else if (obj2.GetType().IsEnum)
+                            else if (valor.GetType().IsEnum)
                             {
-                                str = obj2.ToString();
+                                str = valor.ToString();
                             }
-                            else if (obj2.GetType() == typeof(string))
+                            else if (valor.GetType() == typeof(string))
                             {
-                                str = "\"" + obj2.ToString() + "\"";
+                                str = "\"" + valor.ToString() + "\"";
                             }
-                            else if (obj2.GetType() == typeof(DateTime))
+                            else if (valor.GetType() == typeof(DateTime))
                             {
-                                str = "\"" + ((DateTime)obj2).ToString("dd-MM-yyyy HH:mm:ss") + "\"";
+                                str = "\"" + ((DateTime)valor).ToString("dd-MM-yyyy HH:mm:ss") + "\"";
                             }
-                            else if (obj2.GetType().Equals(typeof(bool)) && (campos.CampoUtilizador != "Sexo"))
+                            else if (valor.GetType().Equals(typeof(bool)) && (campos.CampoUtilizador != "Sexo"))
                             {
-                                str = obj2.ToString();
+                                str = valor.ToString();
                             }
                             else
                             {
                                 // This continue skips a bool named Sexo outright. Neither a value
-                                // nor a header name is written for it, and num3 does not count it.
-                                if (obj2.GetType().Equals(typeof(bool)) && (campos.CampoUtilizador == "Sexo"))
+                                // nor a header name is written for it, and colunas does not count it.
+                                if (valor.GetType().Equals(typeof(bool)) && (campos.CampoUtilizador == "Sexo"))
                                 {
                                     continue;
                                 }
-                                str = Convert.ToString(obj2);
+                                str = Convert.ToString(valor);
                             }
-                            num3++;
-                            if (num3 <= this.perfil.Count)
+                            colunas++;
+                            if (colunas <= this.perfil.Count)
                             {
                                 str = str + ch.ToString();
                             }
@@ -150,9 +150,9 @@ namespace QuabeLor.Partners.Generico
                             // The header is gathered while values are written, across all users. A
                             // name is added only if the header built so far does not already
                             // contain it as text.
-                            if (!str3.Contains(campos.NomeExportacao))
+                            if (!cabecalho.Contains(campos.NomeExportacao))
                             {
-                                str3 = str3 + campos.NomeExportacao + ";";
+                                cabecalho = cabecalho + campos.NomeExportacao + ";";
                             }
                         }
                     }
@@ -161,108 +161,108 @@ namespace QuabeLor.Partners.Generico
                 {
                     if (this.perfil[j].CampoUtilizador == "NumCartao")
                     {
-                        string str2;
+                        string numeroCartao;
                         // A missing card still writes the bare separator, so later columns stay
                         // aligned. Missing accounts and empty group names do the same below.
                         if (utilizador.Cartao != null)
                         {
-                            str2 = utilizador.Cartao.CardNumber.ToString() + ch.ToString();
+                            numeroCartao = utilizador.Cartao.CardNumber.ToString() + ch.ToString();
                         }
                         else
                         {
-                            str2 = ch.ToString() ?? "";
+                            numeroCartao = ch.ToString() ?? "";
                         }
-                        builder.Append(str2);
-                        if (!str3.Contains(this.perfil[j].NomeExportacao))
+                        builder.Append(numeroCartao);
+                        if (!cabecalho.Contains(this.perfil[j].NomeExportacao))
                         {
-                            str3 = str3 + this.perfil[j].NomeExportacao + ";";
+                            cabecalho = cabecalho + this.perfil[j].NomeExportacao + ";";
                         }
                     }
                     else if (this.perfil[j].CampoUtilizador == "CartaoNumSerie")
                     {
-                        string str4;
+                        string serie;
                         if (utilizador.Cartao != null)
                         {
-                            str4 = utilizador.Cartao.Serial + ch.ToString();
+                            serie = utilizador.Cartao.Serial + ch.ToString();
                         }
                         else
                         {
-                            str4 = ch.ToString() ?? "";
+                            serie = ch.ToString() ?? "";
                         }
-                        builder.Append(str4);
-                        if (!str3.Contains(this.perfil[j].NomeExportacao))
+                        builder.Append(serie);
+                        if (!cabecalho.Contains(this.perfil[j].NomeExportacao))
                         {
-                            str3 = str3 + this.perfil[j].NomeExportacao + ";";
+                            cabecalho = cabecalho + this.perfil[j].NomeExportacao + ";";
                         }
                     }
                     else if (this.perfil[j].CampoUtilizador == "CartaoDataEmissao")
                     {
-                        string str5;
+                        string dataEmissao;
                         if (utilizador.Cartao != null)
                         {
                             // Unlike reflected DateTime properties, this value uses its own
                             // ToString, with no fixed pattern.
-                            str5 = "\"" + utilizador.Cartao.DataEmissao.ToString() + "\"" + ch.ToString();
+                            dataEmissao = "\"" + utilizador.Cartao.DataEmissao.ToString() + "\"" + ch.ToString();
                         }
                         else
                         {
-                            str5 = ch.ToString() ?? "";
+                            dataEmissao = ch.ToString() ?? "";
                         }
-                        builder.Append(str5);
-                        if (!str3.Contains(this.perfil[j].NomeExportacao))
+                        builder.Append(dataEmissao);
+                        if (!cabecalho.Contains(this.perfil[j].NomeExportacao))
                         {
-                            str3 = str3 + this.perfil[j].NomeExportacao + ";";
+                            cabecalho = cabecalho + this.perfil[j].NomeExportacao + ";";
                         }
                     }
                     if (this.perfil[j].CampoUtilizador == "SaldoConta")
                     {
-                        string str6;
+                        string saldo;
                         if (utilizador.Conta != null)
                         {
-                            str6 = utilizador.Conta.SaldoAsStr + ch.ToString();
+                            saldo = utilizador.Conta.SaldoAsStr + ch.ToString();
                         }
                         else
                         {
-                            str6 = ch.ToString() ?? "";
+                            saldo = ch.ToString() ?? "";
                         }
-                        builder.Append(str6);
-                        if (!str3.Contains(this.perfil[j].NomeExportacao))
+                        builder.Append(saldo);
+                        if (!cabecalho.Contains(this.perfil[j].NomeExportacao))
                         {
-                            str3 = str3 + this.perfil[j].NomeExportacao + ";";
+                            cabecalho = cabecalho + this.perfil[j].NomeExportacao + ";";
                         }
                     }
                     else if (this.perfil[j].CampoUtilizador == "ContaUtilizadorID")
                     {
-                        string str7;
+                        string contaUtilizadorID;
                         if (utilizador.Conta != null)
                         {
-                            str7 = utilizador.Conta.ContaUtilizadorID.ToString() + ch.ToString();
+                            contaUtilizadorID = utilizador.Conta.ContaUtilizadorID.ToString() + ch.ToString();
                         }
                         else
                         {
-                            str7 = ch.ToString() ?? "";
+                            contaUtilizadorID = ch.ToString() ?? "";
                         }
-                        builder.Append(str7);
-                        if (!str3.Contains(this.perfil[j].NomeExportacao))
+                        builder.Append(contaUtilizadorID);
+                        if (!cabecalho.Contains(this.perfil[j].NomeExportacao))
                         {
-                            str3 = str3 + this.perfil[j].NomeExportacao + ";";
+                            cabecalho = cabecalho + this.perfil[j].NomeExportacao + ";";
                         }
                     }
                     if (this.perfil[j].CampoUtilizador == "GruposUtilizador")
                     {
-                        string str8;
+                        string grupoNome;
                         if (utilizador.GrupoNome != "")
                         {
-                            str8 = utilizador.GrupoNome + ch.ToString();
+                            grupoNome = utilizador.GrupoNome + ch.ToString();
                         }
                         else
                         {
-                            str8 = ch.ToString() ?? "";
+                            grupoNome = ch.ToString() ?? "";
                         }
-                        builder.Append(str8);
-                        if (!str3.Contains(this.perfil[j].NomeExportacao))
+                        builder.Append(grupoNome);
+                        if (!cabecalho.Contains(this.perfil[j].NomeExportacao))
                         {
-                            str3 = str3 + this.perfil[j].NomeExportacao + ";";
+                            cabecalho = cabecalho + this.perfil[j].NomeExportacao + ";";
                         }
                     }
                     if (this.perfil[j].CampoUtilizador == "TurmasUtilizador")
@@ -271,36 +271,36 @@ namespace QuabeLor.Partners.Generico
                         // classes 7A and 7B give the field "7A/7B" followed by ';'. Because the
                         // field starts with the opening quote, EndsWith suppresses the separator
                         // before the first name.
-                        string str9 = null;
+                        string turmas = null;
                         if (utilizador.Turmas.Count > 0)
                         {
-                            str9 = str9 + "\"";
+                            turmas = turmas + "\"";
                             for (int k = 0; k < utilizador.Turmas.Count; k++)
                             {
-                                if (!str9.EndsWith("\""))
+                                if (!turmas.EndsWith("\""))
                                 {
-                                    str9 = str9 + "/";
+                                    turmas = turmas + "/";
                                 }
-                                str9 = str9 + utilizador.Turmas[k].DisplayName;
+                                turmas = turmas + utilizador.Turmas[k].DisplayName;
                             }
-                            str9 = str9 + "\"" + ch.ToString();
+                            turmas = turmas + "\"" + ch.ToString();
                         }
                         else
                         {
-                            str9 = ch.ToString() ?? "";
+                            turmas = ch.ToString() ?? "";
                         }
-                        builder.Append(str9);
-                        if (!str3.Contains(this.perfil[j].NomeExportacao))
+                        builder.Append(turmas);
+                        if (!cabecalho.Contains(this.perfil[j].NomeExportacao))
                         {
-                            str3 = str3 + this.perfil[j].NomeExportacao + ";";
+                            cabecalho = cabecalho + this.perfil[j].NomeExportacao + ";";
                         }
                     }
                 }
             }
             // The header is prepended only after every row is built. With an empty list the result
             // is just "\r\n".
-            str3 = str3 + "\r\n";
-            builder.Insert(0, str3);
+            cabecalho = cabecalho + "\r\n";
+            builder.Insert(0, cabecalho);
             return builder.ToString();
         }
 
@@ -325,7 +325,7 @@ namespace QuabeLor.Partners.Generico
             }
             // The CSV is built before any dialog appears, so cancelling the dialog still costs the
             // full build.
-            string str2 = this.CriarCSV(items);
+            string csv = this.CriarCSV(items);
             SaveFileDialog dialog = new SaveFileDialog
             {
                 Title = QuabeLor.Strings.MioResources.Exportar_ficheiro_csv
@@ -333,11 +333,11 @@ namespace QuabeLor.Partners.Generico
             // A path already chosen in GetCaminhoFicheiro is reused without asking again.
             if (Directory.Exists(directoryName) && (this._CaminhoFicheiro != null))
             {
-                SaveFile(str2, this._CaminhoFicheiro);
+                SaveFile(csv, this._CaminhoFicheiro);
             }
             else if (dialog.ShowDialog() == DialogResult.OK)
             {
-                SaveFile(str2, dialog.FileName);
+                SaveFile(csv, dialog.FileName);
             }
         }
 
