@@ -1136,27 +1136,27 @@ namespace QuabeLor.Servers.Biometria
             for (int i = 0; i < lmu.Count; i++)
             {
                 CartaoList cl = new CartaoList(Sige3.Business.Sige3AppBase.Database);
-                uint num = (uint)lmu[i].refUtilizador;
-                // In card-based sync, the message goes to each card of the user and num is
+                uint userID = (uint)lmu[i].refUtilizador;
+                // In card-based sync, the message goes to each card of the user and userID is
                 // cleared. In process-number sync, the user's process number is used, or 0 if the
                 // user is missing.
                 if (_bterminal.TipoSincronizacao == enums.SincronizacaoTipos.Listas || (_bterminal.TipoSincronizacao == enums.SincronizacaoTipos.Assisdata && Business.MioApplication.Params.BiometriaUsaVariosCartoes))
                 {
-                    cl = CartaoList.GetByUserID(num);
-                    num = 0;
+                    cl = CartaoList.GetByUserID(userID);
+                    userID = 0;
                 }
                 else if (_bterminal.TipoSincronizacao == enums.SincronizacaoTipos.Processo || (_bterminal.TipoSincronizacao == enums.SincronizacaoTipos.Assisdata && Business.MioApplication.Params.BiometriaUsaProcesso))
                 {
-                    Utilizador u = Utilizador.GetForcedByID(num);
+                    Utilizador u = Utilizador.GetForcedByID(userID);
                     if (u != null)
                     {
-                        num = (uint)u.Processo;
+                        userID = (uint)u.Processo;
                     }
                     else
-                        num = 0;
+                        userID = 0;
                 }
 
-                // When a user has no cards and num is 0, nothing is sent, yet that still counts as
+                // When a user has no cards and userID is 0, nothing is sent, yet that still counts as
                 // sent.
                 if (cl.Count > 0)
                 {
@@ -1170,10 +1170,10 @@ namespace QuabeLor.Servers.Biometria
                         }
                     }
                 }
-                else if (num != 0)
+                else if (userID != 0)
                 {
                     string men = GetMensagemFormatada(lmu[i].Mensagem);
-                    BStationStruct.BSPrivateInfo pinfo = new BStationStruct.BSPrivateInfo(num, "", men, 0, (uint)lmu[i].NumeroDias, (uint)lmu[i].Repeticoes, 0);
+                    BStationStruct.BSPrivateInfo pinfo = new BStationStruct.BSPrivateInfo(userID, "", men, 0, (uint)lmu[i].NumeroDias, (uint)lmu[i].Repeticoes, 0);
                     if (!hard.SetUserMessage(pinfo))
                     {
                         enviado = false;
@@ -1206,7 +1206,7 @@ namespace QuabeLor.Servers.Biometria
         /// </summary>
         public void Mensagens()
         {
-            int num = -1;
+            int indice = -1;
             BMensagemTerminalList bmt = new BMensagemTerminalList(Sige3.Business.Sige3AppBase.Database);
             bmt.SelectByDataActual();
             // With no message current for today, a message still marked shown (status 1) on this
@@ -1217,34 +1217,34 @@ namespace QuabeLor.Servers.Biometria
                 bmt.SelectByStatus(1);
                 if (bmt.Count > 0)
                 {
-                    num = bmt.IndexOfTerminal(_bterminal.ID);
-                    if (num != -1)
+                    indice = bmt.IndexOfTerminal(_bterminal.ID);
+                    if (indice != -1)
                     {
                         if (hard.ClearMensagem())
                         {
-                            bmt[num].Status = 0;
-                            bmt[num].Update();
+                            bmt[indice].Status = 0;
+                            bmt[indice].Update();
                         }
                     }
                 }
             }
             else
             {
-                num = bmt.IndexOfTerminal(_bterminal.ID);
+                indice = bmt.IndexOfTerminal(_bterminal.ID);
 
-                if (num != -1)
+                if (indice != -1)
                 {
                     // A message is only sent while its status is 0. After a successful send, every
                     // message of this terminal is reset to 0 and this one is set to 1, so only one
                     // is marked shown at a time.
-                    if (bmt[num].Status == 0)
+                    if (bmt[indice].Status == 0)
                     {
-                        if (hard.SendMensagem(bmt[num].refMensagem))
+                        if (hard.SendMensagem(bmt[indice].refMensagem))
                         {
                             BMensagemTerminalList sit = new BMensagemTerminalList(Sige3.Business.Sige3AppBase.Database);
                             sit.UpdateTerminalByStatus(_bterminal.ID, 0);
-                            bmt[num].Status = 1;
-                            bmt[num].Update();
+                            bmt[indice].Status = 1;
+                            bmt[indice].Update();
                         }
                     }
                 }
