@@ -96,7 +96,7 @@ namespace QuabeLor.Partners
                         cartao = new Cartao(Sige3AppBase.Database);
                         cartao.CardNumber = numeroCartao;
                         cartao.Serial = strArray[1];
-                        cartao.TipoAsInt = (short) 1;
+                        cartao.TipoAsInt = (int)CartaoTipoEnum.Caixa;
                         cartao.Insert();
                     }
                     else

@@ -519,7 +519,7 @@ namespace QuabeLor.Partners.Generico
                 cartao = cartoesExistentes[0];
 
               cartao.tblCartao.Serial = row.CartaoNumSerie;
-              cartao.TipoAsInt = 1;
+              cartao.TipoAsInt = (int)CartaoTipoEnum.Caixa;
               cartao.Estado = CartaoEstados.ControloAcesso;
               cartao.tblCartao.refUtilizador = novoUser.tblUtilizador.UtilizadorID;
 
