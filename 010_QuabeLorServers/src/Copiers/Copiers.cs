@@ -36,7 +36,7 @@ namespace QuabeLor.Servers.Copiers
                 wait = true;
                 Thread t = new Thread(new ParameterizedThreadStart(OpenCopier));
                 tlist.Add(t);
-                t.Start((object)copier);
+                t.Start(copier);
             }
         }
 
