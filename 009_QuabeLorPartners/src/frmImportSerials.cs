@@ -74,15 +74,15 @@ namespace QuabeLor.Partners
             for (int i = 1; i < list.Count; i++)
             {
                 long numeroCartao;
-                string[] strArray = list[i].Split(new char[] { ';' });
+                string[] colunas = list[i].Split(new char[] { ';' });
                 // Rows whose first column is not a whole number, including blank lines, are logged
                 // and skipped.
-                if (!long.TryParse(strArray[0], out numeroCartao))
+                if (!long.TryParse(colunas[0], out numeroCartao))
                 {
-                    this.Log.Add(MioResources.O_valor + " " + strArray[0] + " " + MioResources.Nao_e_um_numero_de_cartao_valido, i);
+                    this.Log.Add(MioResources.O_valor + " " + colunas[0] + " " + MioResources.Nao_e_um_numero_de_cartao_valido, i);
                     continue;
                 }
-                if (strArray.Length < 2)
+                if (colunas.Length < 2)
                 {
                     continue;
                 }
@@ -95,7 +95,7 @@ namespace QuabeLor.Partners
                     {
                         cartao = new Cartao(Sige3AppBase.Database);
                         cartao.CardNumber = numeroCartao;
-                        cartao.Serial = strArray[1];
+                        cartao.Serial = colunas[1];
                         cartao.TipoAsInt = (int)CartaoTipoEnum.Caixa;
                         cartao.Insert();
                     }
@@ -112,7 +112,7 @@ namespace QuabeLor.Partners
                     if (!MioApplication.SIGE.Sistema.Params.NaoSubstituiserial ||
                         string.IsNullOrEmpty(cartao.Serial))
                     {
-                        cartao.Serial = strArray[1];
+                        cartao.Serial = colunas[1];
                         cartao.Update();
                     }
                 }
