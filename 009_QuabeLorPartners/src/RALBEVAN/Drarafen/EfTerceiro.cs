@@ -58,7 +58,7 @@ namespace QuabeLor.Partners.RALBEVAN.Drarafen
             Email = cli.email;
             // The payment terms are exported as a number of days. With no payment condition the
             // value is 0, for example 0 instead of 30.
-            CondicoesPagamento = cli.CondicaoPagamento == null ? (int)0 : cli.CondicaoPagamento.Dias;
+            CondicoesPagamento = cli.CondicaoPagamento == null ? 0 : cli.CondicaoPagamento.Dias;
         }
 
         public static EfTerceiro FromTerceiro(QuabeLor.Business.Terceiros.Terceiro cli, DateTime dataexp)
