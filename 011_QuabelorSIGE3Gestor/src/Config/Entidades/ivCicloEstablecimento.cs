@@ -49,22 +49,22 @@ namespace QuabeLor.SIGE3.Gestor.Config.Entidades
         {
             var list = new QuabeLor.Business.Entidades.EstablecimentoList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
 
-            var op3 = new QuabeLor.Business.Entidades.Establecimento(QuabeLor.Sige3.Business.Sige3AppBase.Database);
-            op3.Nome = QuabeLor.Strings.MioResources.Todos;
-            op3.ID = 0;
+            var todos = new QuabeLor.Business.Entidades.Establecimento(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+            todos.Nome = QuabeLor.Strings.MioResources.Todos;
+            todos.ID = 0;
 
-            list.Add(op3);
+            list.Add(todos);
 
-            var op4 = new QuabeLor.Business.Entidades.Establecimento(QuabeLor.Sige3.Business.Sige3AppBase.Database);
-            op4.Nome = Strings.MioResources.Nenhum;
-            op4.ID = -1;
-            list.Add(op4);
+            var nenhum = new QuabeLor.Business.Entidades.Establecimento(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+            nenhum.Nome = Strings.MioResources.Nenhum;
+            nenhum.ID = -1;
+            list.Add(nenhum);
 
             // The rows are loaded into a separate list and then appended, so the two placeholders
             // stay first in the list given to the combo.
-            var list2 = new QuabeLor.Business.Entidades.EstablecimentoList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
-            list2.SelectAll();
-            list.AddRange(list2);
+            var establecimentos = new QuabeLor.Business.Entidades.EstablecimentoList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+            establecimentos.SelectAll();
+            list.AddRange(establecimentos);
 
             return list;
         }
@@ -76,20 +76,20 @@ namespace QuabeLor.SIGE3.Gestor.Config.Entidades
         {
             var list = new QuabeLor.Business.Turmas.Ciclos.TurmaCicloList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
 
-            var op3 = new QuabeLor.Business.Turmas.Ciclos.TurmaCiclo(QuabeLor.Sige3.Business.Sige3AppBase.Database);
-            op3.Nome = QuabeLor.Strings.MioResources.Todos;
-            op3.ID = 0;
+            var todos = new QuabeLor.Business.Turmas.Ciclos.TurmaCiclo(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+            todos.Nome = QuabeLor.Strings.MioResources.Todos;
+            todos.ID = 0;
 
-            list.Add(op3);
+            list.Add(todos);
 
-            var op4 = new QuabeLor.Business.Turmas.Ciclos.TurmaCiclo(QuabeLor.Sige3.Business.Sige3AppBase.Database);
-            op4.Nome = Strings.MioResources.Nenhum;
-            op4.ID = -1;
-            list.Add(op4);
+            var nenhum = new QuabeLor.Business.Turmas.Ciclos.TurmaCiclo(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+            nenhum.Nome = Strings.MioResources.Nenhum;
+            nenhum.ID = -1;
+            list.Add(nenhum);
 
-            var list2 = new QuabeLor.Business.Turmas.Ciclos.TurmaCicloList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
-            list2.SelectAll();
-            list.AddRange(list2);
+            var ciclos = new QuabeLor.Business.Turmas.Ciclos.TurmaCicloList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
+            ciclos.SelectAll();
+            list.AddRange(ciclos);
 
             return list;
         }
