@@ -74,9 +74,9 @@ namespace QuabeLor.Network
         /// </summary>
         private static bool PingToIp(string machineIP)
        {
-			bool flag1 = false;
-			string s_retorno = IP.PingToIp(machineIP, out flag1);   
-			return flag1;
+			bool success = false;
+			string s_retorno = IP.PingToIp(machineIP, out success);   
+			return success;
        }
 
 		/// <summary>
