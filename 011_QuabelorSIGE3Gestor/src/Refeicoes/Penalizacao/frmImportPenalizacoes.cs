@@ -155,14 +155,14 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Penalizacao
                         // rows of their own.
                         if (((col + 1) < (totalColunas - 1)) && reader.CsvValues[index][col - testaNull + 1] == null)
                         {
-                            bool flag = true;
-                            while (flag)
+                            bool continua = true;
+                            while (continua)
                             {
                                 index++;
                                 colunas[col] += System.Environment.NewLine + reader.CsvValues[index][0];
 
                                 if (reader.CsvValues[index][1] != null)
-                                    flag = false;
+                                    continua = false;
                             }
                             testaNull = col;
                         }
