@@ -36,11 +36,11 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Migracoes
             CAnoDe.DataSource = list;
             // A separate list, so the two combos do not share one binding position and their
             // selections move independently.
-            AnoLectivoList list2 = new AnoLectivoList(Sige3AppBase.Database);
-            list2.AddRange(list);
+            AnoLectivoList listPara = new AnoLectivoList(Sige3AppBase.Database);
+            listPara.AddRange(list);
             CAnoPara.DisplayMember = "Nome";
             CAnoPara.ValueMember = "ID";
-            CAnoPara.DataSource = list2;
+            CAnoPara.DataSource = listPara;
 
             int indexPara = -1;
             int indexDe = -1;
