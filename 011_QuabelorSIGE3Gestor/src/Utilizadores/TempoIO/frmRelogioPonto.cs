@@ -164,7 +164,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
 
     private void RefreshGrid()
     {
-        bool flag = false;
+        bool diaSemRegistos = false;
         if (cmbMes.SelectedIndex >= 0 && cmbAno.SelectedIndex >= 0)
         {
             RelogioRegistoList l = new RelogioRegistoList(Sige3AppBase.Database);
@@ -207,7 +207,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
                     minutosPrevistos += dblHoras * 60d;
                     System.Windows.Forms.ListViewGroup listViewGroup = new System.Windows.Forms.ListViewGroup(MioConv.DateToStr(iniPeriodo, "") + " " + periodo.GetTempoTrabalho(dblHoras, iniPeriodo));
                     listView1.Groups.Add(listViewGroup);
-                    flag = true;
+                    diaSemRegistos = true;
                     // Every punch of the month is scanned for every day, so the work grows with
                     // days times punches.
                     foreach (RelogioRegisto r in l)
@@ -215,7 +215,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
                         DateTime d = iniPeriodo.Date;
                         if (d.Equals(r.Data.Date))
                         {
-                            flag = false;
+                            diaSemRegistos = false;
                             ListViewItem Item = new ListViewItem();
                             Item.Tag = r;
                             Item.SubItems.Add(r.InOutAsStr);
@@ -235,7 +235,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
                     // A day with no punches still gets one empty row, with a null Tag, so its
                     // group header shows. The delete and edit handlers skip rows whose Tag is
                     // null.
-                    if (flag == true)
+                    if (diaSemRegistos == true)
                     {
                         ListViewItem Item = new ListViewItem();
                         Item.Tag = null;
