@@ -231,7 +231,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
         /// </summary>
         private void Processar()
         {
-            int num = 0;
+            int erros = 0;
             // The extra step leaves room for the final jump to Maximum after the loop. For
             // example, 5 selected rows give Maximum 6, values 0 to 4 during the loop, then 6.
             mpbProcessamento.Maximum = gridConta.SelectedRows.Count + 1;
@@ -258,7 +258,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
                     // next account, and the final message reports success only when none failed.
                     RetornarSaldoResult result = QuabeLor.Sige3.Gestor.Gestor.RetornarSaldo(true, conta);
                     if (!result.IsOk())
-                        num++;
+                        erros++;
 
                     mpbProcessamento.Value = i;
                     miolbInfo.Text = conta.PlanoNome;
@@ -273,7 +273,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
 
             miolbPA.Visible = true;
             miolbPAResultado.Visible = true;
-            if (num == 0)
+            if (erros == 0)
                 miolbPAResultado.Text = QuabeLor.Strings.MioResources.ProcessamentoRealizadoComSucesso;
             else
                 miolbPAResultado.Text = QuabeLor.Strings.MioResources.ProcessamentoRealizadoComAlgunsErros;

@@ -310,13 +310,13 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Tools
                 MsgBox.Go(MsgTipo.Warning, MioResources.NaoFoiSeleccionadoNenhumUtilizador, MsgBots.Ok);
             else
             {
-                int num = ucUtilizadores1.Grid.SelectedRows.Count;
+                int totalUtilizadores = ucUtilizadores1.Grid.SelectedRows.Count;
 
                 // The progress bar is sized to the number of selected users and advances once per
                 // user.
-                frmProgress.Run(MioResources.PorFavorAguarde, num);
+                frmProgress.Run(MioResources.PorFavorAguarde, totalUtilizadores);
 
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < totalUtilizadores; i++)
                 {
                     Business.Utilizadores.Utilizador utilizador = (Business.Utilizadores.Utilizador)ucUtilizadores1.Grid.SelectedRows[i].DataBoundItem;
 
