@@ -34,7 +34,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Vending
     public ivVending()
     {
       this.InitializeComponent();
-      this.Action = (QuabeLor.Security.IProfileAction) SecurityNS.Securities.Sistema.Rede.MaquinasVending;
+      this.Action = SecurityNS.Securities.Sistema.Rede.MaquinasVending;
       this.Title = QuabeLor.Strings.MioResources.MaquinaVending;
       this.cLabel1.Text = QuabeLor.Strings.MioResources.Nome;
       this.cLabel2.Text = QuabeLor.Strings.MioResources.IP;
@@ -54,27 +54,27 @@ namespace QuabeLor.SIGE3.Gestor.Config.Vending
     /// </summary>
     private void cmbEstablecimento_SelectedIndexChanged(object sender, EventArgs e)
     {
-      QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList items = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList((QuabeLor.Data.Sige3.Sige3Database) Sige3AppBase.Database);
+      QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList items = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList(Sige3AppBase.Database);
       // When documents are certified, the series of four sale document types are combined.
       // Otherwise only FaturaRecibo series are offered.
       if (QuabeLor.Business.Documentos.ConfigDocs.IsCertificado)
       {
-        QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList documentoSerieList = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList((QuabeLor.Data.Sige3.Sige3Database) Sige3AppBase.Database);
+        QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList documentoSerieList = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList(Sige3AppBase.Database);
         // Only series active at the moment of the call are loaded, so reopening the editor later
         // can offer a different list.
         documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.VENDADINHEIRO, DateTime.Now);
-        items.AddRange((IEnumerable<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie>) documentoSerieList);
-        documentoSerieList = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList((QuabeLor.Data.Sige3.Sige3Database) Sige3AppBase.Database);
+        items.AddRange(documentoSerieList);
+        documentoSerieList = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList(Sige3AppBase.Database);
         documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.VendaAExportacao, DateTime.Now);
-        items.AddRange((IEnumerable<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie>) documentoSerieList);
+        items.AddRange(documentoSerieList);
         documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.CT2VendaADinheiro, DateTime.Now);
-        items.AddRange((IEnumerable<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie>) documentoSerieList);
+        items.AddRange(documentoSerieList);
         documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.CT2VendaCartao, DateTime.Now);
-        items.AddRange((IEnumerable<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie>) documentoSerieList);
+        items.AddRange(documentoSerieList);
       }
       else
         items.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.FACTURARECIBO, DateTime.Now);
-      this.cmbTipoSerie.Bind<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList>((object) this.Item, "refTipoDocumentoSerie", "Nome", items);
+      this.cmbTipoSerie.Bind<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList>(this.Item, "refTipoDocumentoSerie", "Nome", items);
     }
 
     /// <summary>
@@ -88,7 +88,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Vending
       }
       set
       {
-        base.Item = (QuabeLor.Data.IDBEntityBase) value;
+        base.Item = value;
       }
     }
 
@@ -98,35 +98,35 @@ namespace QuabeLor.SIGE3.Gestor.Config.Vending
     protected override void DataBind()
     {
       base.DataBind();
-      this.txtNome.Bind((object) this.Item, "Nome");
-      this.txtIP.Bind((object) this.Item, "IP");
-      this.lRestricao.Bind((object) this.Item, "RestricaoProduto");
-      QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList items = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList((QuabeLor.Data.Sige3.Sige3Database) Sige3AppBase.Database);
+      this.txtNome.Bind(this.Item, "Nome");
+      this.txtIP.Bind(this.Item, "IP");
+      this.lRestricao.Bind(this.Item, "RestricaoProduto");
+      QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList items = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList(Sige3AppBase.Database);
       if (QuabeLor.Business.Documentos.ConfigDocs.IsCertificado)
       {
-        QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList documentoSerieList = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList((QuabeLor.Data.Sige3.Sige3Database) Sige3AppBase.Database);
+        QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList documentoSerieList = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList(Sige3AppBase.Database);
         documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.VENDADINHEIRO, DateTime.Now);
-        items.AddRange((IEnumerable<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie>) documentoSerieList);
-        documentoSerieList = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList((QuabeLor.Data.Sige3.Sige3Database) Sige3AppBase.Database);
+        items.AddRange(documentoSerieList);
+        documentoSerieList = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList(Sige3AppBase.Database);
         documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.VendaAExportacao, DateTime.Now);
-        items.AddRange((IEnumerable<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie>) documentoSerieList);
+        items.AddRange(documentoSerieList);
         documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.CT2VendaADinheiro, DateTime.Now);
-        items.AddRange((IEnumerable<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie>) documentoSerieList);
+        items.AddRange(documentoSerieList);
         documentoSerieList.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.CT2VendaCartao, DateTime.Now);
-        items.AddRange((IEnumerable<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie>) documentoSerieList);
+        items.AddRange(documentoSerieList);
       }
       else
         items.SelectByTipoDocumentoTipoActivo(QuabeLor.Types.Enums2.TiposDocumento.FACTURARECIBO, DateTime.Now);
       // The account type is stored as an int through TipoContaAsInt. The combo shows the enum
       // names of the types from getTipos.
-      this.cConta.Bind<QuabeLor.Business.Utilizadores.Contas.ContaTipos>((object) this.Item, "TipoContaAsInt", new QuabeLor.Func<string, QuabeLor.Business.Utilizadores.Contas.ContaTipos>(QuabeLor.EnumT.ToString<QuabeLor.Business.Utilizadores.Contas.ContaTipos>), (IList<QuabeLor.Business.Utilizadores.Contas.ContaTipos>) this.getTipos());
-      this.cmbTipoSerie.Bind<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList>((object) this.Item, "refTipoDocumentoSerie", "Nome", items);
-      this.cmbEstablecimento.Bind<QuabeLor.Business.Entidades.EstablecimentoList>((object) this.Item, "refEstablecimento");
+      this.cConta.Bind<QuabeLor.Business.Utilizadores.Contas.ContaTipos>(this.Item, "TipoContaAsInt", new QuabeLor.Func<string, QuabeLor.Business.Utilizadores.Contas.ContaTipos>(QuabeLor.EnumT.ToString<QuabeLor.Business.Utilizadores.Contas.ContaTipos>), this.getTipos());
+      this.cmbTipoSerie.Bind<QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerieList>(this.Item, "refTipoDocumentoSerie", "Nome", items);
+      this.cmbEstablecimento.Bind<QuabeLor.Business.Entidades.EstablecimentoList>(this.Item, "refEstablecimento");
       // Value is set before the handler is attached, so if setting it raises ValueChanged, the
       // initial load is not written back to the item.
       this.ucProdutoSelector1.Value = this.Item.Produto;
       this.ucProdutoSelector1.ValueChanged += new EventHandler<EventArgs>(this.ucProdutoSelector1_ValueChanged);
-      this.chkVerLimDiario.Bind((object) this.Item, "VerificaLimiteDiario");
+      this.chkVerLimDiario.Bind(this.Item, "VerificaLimiteDiario");
     }
 
     /// <summary>
@@ -190,22 +190,22 @@ namespace QuabeLor.SIGE3.Gestor.Config.Vending
       this.panel1.SuspendLayout();
       this.cGroupBox1.SuspendLayout();
       this.SuspendLayout();
-      this.panel1.Controls.Add((Control) this.ucProdutoSelector1);
-      this.panel1.Controls.Add((Control) this.lConta);
-      this.panel1.Controls.Add((Control) this.cConta);
-      this.panel1.Controls.Add((Control) this.lRestricao);
-      this.panel1.Controls.Add((Control) this.cmbEstablecimento);
-      this.panel1.Controls.Add((Control) this.cLabel5);
-      this.panel1.Controls.Add((Control) this.chkVerLimDiario);
-      this.panel1.Controls.Add((Control) this.cLabel4);
-      this.panel1.Controls.Add((Control) this.cmbTipoSerie);
-      this.panel1.Controls.Add((Control) this.cLabel3);
-      this.panel1.Controls.Add((Control) this.cGroupBox1);
+      this.panel1.Controls.Add(this.ucProdutoSelector1);
+      this.panel1.Controls.Add(this.lConta);
+      this.panel1.Controls.Add(this.cConta);
+      this.panel1.Controls.Add(this.lRestricao);
+      this.panel1.Controls.Add(this.cmbEstablecimento);
+      this.panel1.Controls.Add(this.cLabel5);
+      this.panel1.Controls.Add(this.chkVerLimDiario);
+      this.panel1.Controls.Add(this.cLabel4);
+      this.panel1.Controls.Add(this.cmbTipoSerie);
+      this.panel1.Controls.Add(this.cLabel3);
+      this.panel1.Controls.Add(this.cGroupBox1);
       this.panel1.Size = new System.Drawing.Size(285, 273);
-      this.cGroupBox1.Controls.Add((Control) this.txtIP);
-      this.cGroupBox1.Controls.Add((Control) this.txtNome);
-      this.cGroupBox1.Controls.Add((Control) this.cLabel2);
-      this.cGroupBox1.Controls.Add((Control) this.cLabel1);
+      this.cGroupBox1.Controls.Add(this.txtIP);
+      this.cGroupBox1.Controls.Add(this.txtNome);
+      this.cGroupBox1.Controls.Add(this.cLabel2);
+      this.cGroupBox1.Controls.Add(this.cLabel1);
       this.cGroupBox1.Location = new System.Drawing.Point(9, 6);
       this.cGroupBox1.Name = "cGroupBox1";
       this.cGroupBox1.Size = new System.Drawing.Size(266, 88);
@@ -252,7 +252,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Vending
       this.cmbTipoSerie.InListRefresh = false;
       this.cmbTipoSerie.Location = new System.Drawing.Point(107, 109);
       this.cmbTipoSerie.Name = "cmbTipoSerie";
-      this.cmbTipoSerie.NullName = (string) null;
+      this.cmbTipoSerie.NullName = null;
       this.cmbTipoSerie.Size = new System.Drawing.Size(168, 21);
       this.cmbTipoSerie.TabIndex = 2;
       this.cLabel4.AutoSize = true;
@@ -278,7 +278,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Vending
       this.cmbEstablecimento.InListRefresh = false;
       this.cmbEstablecimento.Location = new System.Drawing.Point(107, 165);
       this.cmbEstablecimento.Name = "cmbEstablecimento";
-      this.cmbEstablecimento.NullName = (string) null;
+      this.cmbEstablecimento.NullName = null;
       this.cmbEstablecimento.Size = new System.Drawing.Size(167, 21);
       this.cmbEstablecimento.TabIndex = 7;
       this.cLabel5.AutoSize = true;
@@ -304,7 +304,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Vending
       this.cConta.InListRefresh = false;
       this.cConta.Location = new System.Drawing.Point(107, 195);
       this.cConta.Name = "cConta";
-      this.cConta.NullName = (string) null;
+      this.cConta.NullName = null;
       this.cConta.Size = new System.Drawing.Size(167, 21);
       this.cConta.TabIndex = 9;
       this.lConta.AutoSize = true;
