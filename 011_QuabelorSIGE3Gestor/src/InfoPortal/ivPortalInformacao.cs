@@ -55,7 +55,7 @@ namespace QuabeLor.SIGE3.Gestor.InfoPortal
             IsUnicardAppNews = false;
             InitializeComponent();
             Title = QuabeLor.Strings.MioResources.Portal + " - " + QuabeLor.Strings.MioResources.Informacao;
-            Action = (IProfileAction)Securities.Sistema.ConfiguracaoSistema.InformacaoPortal;
+            Action = Securities.Sistema.ConfiguracaoSistema.InformacaoPortal;
             cLabel1.Text = QuabeLor.Strings.MioResources.Localizacao;
             cLabel2.Text = QuabeLor.Strings.MioResources.Titulo;
             cLabel3.Text = QuabeLor.Strings.MioResources.Texto;

@@ -38,7 +38,7 @@ namespace QuabeLor.SIGE3.Gestor.Restaurantes
 
             Title = MioResources.Restaurante;
             // Opening this viewer is checked against the POS Restaurante profile action.
-            Action = (IProfileAction) Securities.ComprasVendasCarregamentos.POS.Restaurante;
+            Action = Securities.ComprasVendasCarregamentos.POS.Restaurante;
         }
 
         #endregion

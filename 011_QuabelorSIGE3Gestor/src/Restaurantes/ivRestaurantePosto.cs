@@ -40,7 +40,7 @@ namespace QuabeLor.SIGE3.Gestor.Restaurantes
             Title = MioResources.Restaurante;
             // This viewer uses the same profile action as the restaurant viewer, so the same
             // permission governs both.
-            Action = (IProfileAction) Securities.ComprasVendasCarregamentos.POS.Restaurante;
+            Action = Securities.ComprasVendasCarregamentos.POS.Restaurante;
         }
 
         #endregion

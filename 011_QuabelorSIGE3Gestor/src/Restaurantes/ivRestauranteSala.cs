@@ -59,7 +59,7 @@ namespace QuabeLor.SIGE3.Gestor.Restaurantes
             btnOk.Text = MioResources.Ok;
 
             Title = MioResources.Restaurante;
-            Action = (IProfileAction) Securities.ComprasVendasCarregamentos.POS.Restaurante;
+            Action = Securities.ComprasVendasCarregamentos.POS.Restaurante;
         }
 
         #endregion

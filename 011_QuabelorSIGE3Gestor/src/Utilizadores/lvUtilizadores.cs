@@ -32,7 +32,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
             this.Title = MioResources.Utilizadores;
             this.Icon = QuabeLor.Resources.Properties.Resources.Utilizadores;
 
-            this.Action = (IProfileAction)SecurityNS.Securities.Utilizadores.Utilizador;
+            this.Action = SecurityNS.Securities.Utilizadores.Utilizador;
         }
 
         public override bool NewItem(IDBEntityBase obj)

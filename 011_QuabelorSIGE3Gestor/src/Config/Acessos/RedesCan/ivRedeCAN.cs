@@ -25,7 +25,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
         {
             InitializeComponent();
 
-            this.Action = (IProfileAction)SecurityNS.Securities.Sistema.Rede.CANRedes;
+            this.Action = SecurityNS.Securities.Sistema.Rede.CANRedes;
             this.Title = MioResources.RedeCAN;
             // Two events on purpose. SelectedIndexChanged also fires when binding sets the type,
             // so panels match a loaded network. SelectionChangeCommitted fires only on a user's

@@ -20,7 +20,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
             // Items are opened and edited in ivRedeCAN.
             this.SetViewerType<ivRedeCAN>();
             this.Title = MioResources.RedesCAN;
-            this.Action = (IProfileAction)SecurityNS.Securities.Sistema.Rede.CANRedes;
+            this.Action = SecurityNS.Securities.Sistema.Rede.CANRedes;
 
             // Adds a boards command that opens the card list filtered to the chosen network.
             this.AddDialogCommand<RedeCan>

@@ -21,7 +21,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.RedesCan
 
             this.SetViewerType<ivRedeCANCard>();
             this.Title = MioResources.RedeCAN + " - " + MioResources.Placas;
-            this.Action = (IProfileAction)SecurityNS.Securities.Sistema.Rede.CANPlacas;
+            this.Action = SecurityNS.Securities.Sistema.Rede.CANPlacas;
         }
 
         protected override void DataBind()
