@@ -56,7 +56,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
 
         public static DialogResult Show(RelogioRegisto userA)
         {
-            return ItemViewer.ShowForm<ivRegistoAcessoUtilizador>((IDBEntityBase)userA);
+            return ItemViewer.ShowForm<ivRegistoAcessoUtilizador>(userA);
         }
 
         #endregion métodos
@@ -71,7 +71,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
             }
             set
             {
-                base.Item = (IDBEntityBase)value;
+                base.Item = value;
             }
         }
 

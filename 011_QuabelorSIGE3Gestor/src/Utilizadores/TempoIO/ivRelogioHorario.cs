@@ -52,7 +52,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.TempoIO
             }
             set
             {
-                base.Item = (IDBEntityBase)value;
+                base.Item = value;
             }
         }
 
