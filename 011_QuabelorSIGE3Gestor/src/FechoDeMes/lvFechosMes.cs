@@ -40,7 +40,7 @@ namespace QuabeLor.SIGE3.Gestor.FechoDeMes
             frmFechoMes.Show(newFecho);
             // Reload the whole list after the editor closes so a saved closing shows up. This runs
             // whether or not the editor was confirmed.
-            Grid.List = (IList)FechoMesList.SelectAll(Sige3AppBase.Database);
+            Grid.List = FechoMesList.SelectAll(Sige3AppBase.Database);
 
         }
 

@@ -126,7 +126,7 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.DocumentosPagamento
              {
                  // Rebinding after a successful add makes the viewer show the current
                  // doc.Pagamentos.
-                 SetList((IList)doc.Pagamentos);
+                 SetList(doc.Pagamentos);
                  Refresh();
              }
              return resultado;
@@ -146,7 +146,7 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.DocumentosPagamento
             // rebound either way.
             if (index >= 0)
                 doc.Pagamentos.RemoveAt(index);
-            SetList((IList)doc.Pagamentos);
+            SetList(doc.Pagamentos);
             Refresh();
             return true;
         }
