@@ -34,7 +34,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Contas
             // instead of to the main toolbar.
             dropCriarContasButton = new System.Windows.Forms.ToolStripDropDownButton();
             dropCriarContasButton.Text = MioResources.CriarContas;
-            dropCriarContasButton.Image = (Bitmap)BitmapCache.GetBitmap(QuabeLor.Resources.Properties.Resources.Alterarpropriedades);
+            dropCriarContasButton.Image = BitmapCache.GetBitmap(QuabeLor.Resources.Properties.Resources.Alterarpropriedades);
             dropCriarContas = new System.Windows.Forms.ToolStripDropDown();
             dropCriarContasButton.DropDown = dropCriarContas;
 
