@@ -78,7 +78,7 @@ namespace QuabeLor.SIGE3.Gestor.Horarios
                 hfim = hinicio;
 
             // Both times count from the same fixed date, so only their hours differ.
-            horario1.hora_inicio = new DateTime(2006, 5, 8, (int)hinicio, 0, 0);
+            horario1.hora_inicio = new DateTime(2006, 5, 8, hinicio, 0, 0);
             horario1.hora_fim = new DateTime(2006, 5, 8, 0, 0, 0).AddHours(hfim);
             this.horario1.AlteraCorBlocoSeleccionado = true;
             horario1.ItemMouseOver += new QuabeLor.Forms.SIGE3.horario.BlocoMouseOver(horario1_ItemMouseOver);

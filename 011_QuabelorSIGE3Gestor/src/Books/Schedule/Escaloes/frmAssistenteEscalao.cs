@@ -61,7 +61,7 @@ namespace QuabeLor.SIGE3.Gestor.Books.Schedule.Escaloes
                         escalao.refEncomendaScheduleProduto = linha.ID;
                         escalao.refEscalao = item.ID;
                         escalao.NeedReuqrimento = false;
-                        escalao.Preco = (decimal)QuabeLor.MioConv.ToDecimal(this.tbPreco.Text);
+                        escalao.Preco = QuabeLor.MioConv.ToDecimal(this.tbPreco.Text);
                         escalao.Update();
 
                     }
