@@ -375,12 +375,12 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores
         /// Sets a property by name only when the control's runtime type declares it; otherwise
         /// nothing happens. A type mismatch between the property and the value would throw.
         /// </summary>
-        private void SetPropertyByName(object c, string p2, object p)
+        private void SetPropertyByName(object c, string propertyName, object value)
         {
-            var prop = c.GetType().GetProperty(p2);
+            var prop = c.GetType().GetProperty(propertyName);
 
             if (prop != null)
-                prop.SetValue(c, p, null);
+                prop.SetValue(c, value, null);
         }
 
         /// <summary>
