@@ -256,9 +256,9 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
                     return null;
                 }
 
-                var result2 = QuabeLor.Business.Documentos.Documento.CreateRecibo(doc, recebimento);
+                var resultRecibo = QuabeLor.Business.Documentos.Documento.CreateRecibo(doc, recebimento);
 
-                if (!result2.IsOk())
+                if (!resultRecibo.IsOk())
                 {
                     Sige3AppBase.Database.RollbackIfStartedByMe();
                     return null;
