@@ -33,7 +33,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Agenda
             base.SetViewerType<ivRefeicaoAgenda>();
             base.Action = SecurityNS.Securities.ComprasVendasCarregamentos.Refeicoes.RefeicoesAgenda;
             base.Title = MioResources.Refeicoes + " - " + MioResources.Agenda;
-            ((DataGridView) this.Grid).SelectionChanged += new EventHandler(this.Grid_SelectionChanged);
+            this.Grid.SelectionChanged += new EventHandler(this.Grid_SelectionChanged);
             // Cancel and consume are enabled only when exactly one row is selected and the meal
             // mode is not Carregamentos (GenericDialogCommandTester).
             this.AddDialogCommand<RefeicaoAgenda>(MioResources.AnularRefeicoes, Resources.icon_refeicoes_anular, new QuabeLor.Func<DialogResult, RefeicaoAgenda>(p => frmAgendaAnularRefeicoes.Run(p, new ListBase.ViewTypes[0])), new QuabeLor.Func<bool, RefeicaoAgenda>(this.GenericDialogCommandTester), SecurityNS.Securities.ComprasVendasCarregamentos.Refeicoes.RefeicoesCancelamento.ActionName, "");
@@ -72,7 +72,7 @@ namespace QuabeLor.SIGE3.Gestor.Refeicoes.Agenda
         {
             // Re-evaluated on every selection change. Editing needs exactly one selected row and
             // is never allowed in Carregamentos mode.
-            this.btnAlterar.Enabled = ((((DataGridView) this.Grid).SelectedRows.Count == 1) && (MioApplication.SIGE.POS.Params.TipoDeRefeicoes != QuabeLor.Business.Menus.TipoRefeicoes.Carregamentos)) ? true : false;
+            this.btnAlterar.Enabled = ((this.Grid.SelectedRows.Count == 1) && (MioApplication.SIGE.POS.Params.TipoDeRefeicoes != QuabeLor.Business.Menus.TipoRefeicoes.Carregamentos)) ? true : false;
         }
 
         private bool GenericDialogCommandTester(RefeicaoAgenda refeicaoAgenda) => 
