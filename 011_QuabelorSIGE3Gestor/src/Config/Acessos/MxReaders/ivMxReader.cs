@@ -177,37 +177,37 @@ namespace QuabeLor.SIGE3.Gestor.Config.Acessos.MxReaders
                 case Hardware.CanCardModes.AccessControl:
                 case Hardware.CanCardModes.TempoReal:
                 case Hardware.CanCardModes.TempoRealv4:
-                    ((System.Windows.Forms.Control)this.lblModo).Visible = true;
-                    ((System.Windows.Forms.Control)this.lblModo).Text = Strings.MioResources.PontoAcesso;
-                    ((System.Windows.Forms.Control)this.cmbRefeitorio).Visible = false;
-                    ((System.Windows.Forms.Control)this.cmbPontoAcesso).Visible = true;
-                    ((System.Windows.Forms.Control)this.cmbSala).Visible = false;
+                    this.lblModo.Visible = true;
+                    this.lblModo.Text = Strings.MioResources.PontoAcesso;
+                    this.cmbRefeitorio.Visible = false;
+                    this.cmbPontoAcesso.Visible = true;
+                    this.cmbSala.Visible = false;
                     Item.refRefeitorio = 0;
                     break;
                 case Hardware.CanCardModes.EntradaRefeitorio:
                 case Hardware.CanCardModes.SaidaRefeitorio:
-                    ((System.Windows.Forms.Control)this.lblModo).Visible = true;
-                    ((System.Windows.Forms.Control)this.lblModo).Text = Strings.MioResources.Refeitorio;
-                    ((System.Windows.Forms.Control)this.cmbRefeitorio).Visible = true;
-                    ((System.Windows.Forms.Control)this.cmbPontoAcesso).Visible = false;
-                    ((System.Windows.Forms.Control)this.cmbSala).Visible = false;
+                    this.lblModo.Visible = true;
+                    this.lblModo.Text = Strings.MioResources.Refeitorio;
+                    this.cmbRefeitorio.Visible = true;
+                    this.cmbPontoAcesso.Visible = false;
+                    this.cmbSala.Visible = false;
                     Item.refAcessoPonto = 0;
                     break;
                 case Hardware.CanCardModes.SalaEntrada:
                 case Hardware.CanCardModes.SalaSaida:
-                    ((System.Windows.Forms.Control)this.lblModo).Visible = true;
-                    ((System.Windows.Forms.Control)this.lblModo).Text = Strings.MioResources.Sala;
-                    ((System.Windows.Forms.Control)this.cmbRefeitorio).Visible = false;
-                    ((System.Windows.Forms.Control)this.cmbPontoAcesso).Visible = false;
-                    ((System.Windows.Forms.Control)this.cmbSala).Visible = true;
+                    this.lblModo.Visible = true;
+                    this.lblModo.Text = Strings.MioResources.Sala;
+                    this.cmbRefeitorio.Visible = false;
+                    this.cmbPontoAcesso.Visible = false;
+                    this.cmbSala.Visible = true;
                     Item.refRefeitorio = 0;
                     Item.refAcessoPonto = 0;
                     break;
                 default:
-                    ((System.Windows.Forms.Control)this.lblModo).Visible = false;
-                    ((System.Windows.Forms.Control)this.cmbRefeitorio).Visible = false;
-                    ((System.Windows.Forms.Control)this.cmbPontoAcesso).Visible = false;
-                    ((System.Windows.Forms.Control)this.cmbSala).Visible = false;
+                    this.lblModo.Visible = false;
+                    this.cmbRefeitorio.Visible = false;
+                    this.cmbPontoAcesso.Visible = false;
+                    this.cmbSala.Visible = false;
                     break;
             }
         }
