@@ -118,7 +118,7 @@ namespace QuabeLor.SIGE3.Gestor.Config
         {
             // "02" ties this button to the Postos command and its tester set up in Init.
             ToolBar_Add_Item(CalteviaResources.Posto, "02", Resources.Resources.GetIcon("hardware"), new AplicacaoTipos[0]);
-            ((ToolStrip)this.Menu).Items.Add(new ToolStripSeparator());
+            this.Menu.Items.Add(new ToolStripSeparator());
 
             // Refresh re-runs the current filter, so filter changes made since the last load
             // appear only here.
