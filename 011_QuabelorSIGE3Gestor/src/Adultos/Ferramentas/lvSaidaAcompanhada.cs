@@ -52,7 +52,7 @@ namespace QuabeLor.SIGE3.Gestor.Adultos.Ferramentas
             var acessosAcompanhados = AcessosAcompanhadosList.GetByUser(((AcessosAcompanhados) item).UtilizadorAcompanhante);
             if(acessosAcompanhados.Count > 0)
             {
-                string u = ((Utilizador) ((AcessosAcompanhados) item).UtilizadorAcompanhante).Nome;
+                string u = ((AcessosAcompanhados) item).UtilizadorAcompanhante.Nome;
                 // Answering No deletes nothing, neither the links nor the item.
                 if(MsgBox.Go(MsgTipo.Question, u + Strings.MioResources.Tem + acessosAcompanhados.Count + Strings.MioResources.Acompanhados + ".\n" + Strings.MioResources.DesejaApagarTudo_, MsgBots.Yes | MsgBots.No) != DialogResult.Yes)
                     return true;
