@@ -361,7 +361,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes.Historico
         {
             CartaoPedidoLinhaList LinhaPedido = SelectedList<CartaoPedidoLinhaList>();
             CartaoList cartoes = LinhaPedido.GetCartoesComUtilizador();
-            ((List<Cartao>)cartoes).RemoveAll(p => p.Estado != CartaoEstados.Inativo && !(p.Estado == CartaoEstados.Valido));
+            cartoes.RemoveAll(p => p.Estado != CartaoEstados.Inativo && !(p.Estado == CartaoEstados.Valido));
 
             if (cartoes.Count == 0)
                 return false;
