@@ -63,12 +63,12 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes
 		public static System.Windows.Forms.DialogResult ShowByUtilizador(Utilizador ut)
 		{
 			// The user is both the argument for the list loader and the entity handed to Show.
-			return Show<lvInfoTerminais,Utilizador>((Func<IList,Utilizador>)BTerminalInfoList.GetbyUtilizador, ut, (IDBEntityBase)ut, "");
+			return Show<lvInfoTerminais,Utilizador>((Func<IList,Utilizador>)BTerminalInfoList.GetbyUtilizador, ut, ut, "");
 		}
 		
 		internal static System.Windows.Forms.DialogResult ShowByTerminal(BTerminal c)
 		{
-			return Show<lvInfoTerminais,BTerminal>((Func<IList,BTerminal>)BTerminalInfoList.GetbyTerminal, c, (IDBEntityBase)c, "");
+			return Show<lvInfoTerminais,BTerminal>((Func<IList,BTerminal>)BTerminalInfoList.GetbyTerminal, c, c, "");
 		}
 		
 		protected override void Dispose(bool disposing)

@@ -53,7 +53,7 @@ namespace QuabeLor.SIGE3.Gestor.PaperCut
             return Show<lvImpressoraProdutos, Business.Utilizadores.Contas.Impressora>(
                 (p) => Business.Utilizadores.Contas.ImpressoraProdutoList.GetByImpressora(p),
                 v,
-                (IDBEntityBase)v,
+                v,
                 titleName);
         }
 
