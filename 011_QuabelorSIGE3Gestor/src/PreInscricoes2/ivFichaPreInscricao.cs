@@ -98,7 +98,7 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
 
             // Only this response type is handled. A notice that the card was removed leaves the
             // form unchanged.
-            if ((int)resp.Tipo == 1010)
+            if (resp.Tipo == HardwareTipos.CardReader_CartaoCidadao)
             {
                 if (!resp.CardBase.CartaoRemoved)
                     FillUser(resp.CardBase.CCidadao);
