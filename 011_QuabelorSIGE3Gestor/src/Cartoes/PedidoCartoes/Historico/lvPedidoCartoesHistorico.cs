@@ -244,7 +244,7 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.PedidoCartoes.Historico
                         if (cpl.CardNumber != 0)
                         {
                             CartaoList cartoes = new CartaoList(cpl.Database);
-                            cartoes.SelectRowByCardNumberForced((long)cpl.CardNumber);
+                            cartoes.SelectRowByCardNumberForced(cpl.CardNumber);
                             // Only cards still Valido are removed; cards in any other state are
                             // left as they are.
                             cartoes.RemoveAll(p => p.Estado != CartaoEstados.Valido);
