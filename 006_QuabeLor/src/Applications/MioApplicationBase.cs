@@ -1569,7 +1569,7 @@ namespace QuabeLor.Applications
             // type, or when there is no config, it is cleared only when the device access type is
             // Indefinido.
             if(Config!=null && Config.App!=null)
-            switch ((int)Config.App.Aplicacao)
+            switch (Config.App.Aplicacao)
             {
                 case 1:
                 case 4:
