@@ -111,7 +111,7 @@ namespace QuabeLor.DTS.CSV
 					}
 					else
 					{
-						PropertyInfo info = ((PropertyInfo)pInfo[i]);
+						PropertyInfo info = pInfo[i];
 						val = info.GetValue(item, null);
 						
 					}
@@ -206,7 +206,7 @@ namespace QuabeLor.DTS.CSV
 				if (i > 0)
 					strReturn += separator.ToString();
 
-				System.Reflection.PropertyInfo Info = ((PropertyInfo)infos[i]);
+				System.Reflection.PropertyInfo Info = infos[i];
 
 				strReturn += Info.Name.ToUpper();
 			}
