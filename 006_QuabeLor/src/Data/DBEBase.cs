@@ -67,7 +67,7 @@ namespace QuabeLor.Data
                 newBase = null;
 
             db.Close(dr);
-            return (DBEntityBase<DB>)newBase;
+            return newBase;
         }
 
         public object GetValidDateTime(DateTime data)
