@@ -87,7 +87,7 @@ namespace QuabeLor.Databases
                         Readers.Add(R => R.IsDBNull(j) ? (Int16)0 : R.GetInt16(j));
                         break;
                     case TypeCode.Int32:
-                        Readers.Add(R => R.IsDBNull(j) ? (Int32)0 : R.GetInt32(j));
+                        Readers.Add(R => R.IsDBNull(j) ? 0 : R.GetInt32(j));
                         break;
                     case TypeCode.Int64:
                         Readers.Add(R => R.IsDBNull(j) ? 0L : R.GetInt64(j));
