@@ -41,7 +41,7 @@ namespace QuabeLor.Hardware.Displays
             string ss = "";
             // Line 1 command is 0x1F, '$', column 1, row 1, then the text, with no terminator.
             ss += (char)0x1F;
-            ss += (char)'$';
+            ss += '$';
             ss += (char)0x01;
             ss += (char)0x01; 
             ss += StringConverter.MyPos(s, _tamanho);
@@ -54,7 +54,7 @@ namespace QuabeLor.Hardware.Displays
             Activate();
             string ss = "";
             ss += (char)0x1F;
-            ss += (char)'$';
+            ss += '$';
             ss += (char)0x01;
             // Row 2 selects line 2.
             ss += (char)0x02;
