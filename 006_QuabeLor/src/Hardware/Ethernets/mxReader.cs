@@ -152,7 +152,7 @@ namespace QuabeLor.Hardware.Ethernets
             {
                 mXReaderSendedFrame s = new mXReaderSendedFrame();
                 s.TOF = MxRSendedFrameTypes.Ack;
-                s.SN = (uint)GetNextSN();
+                s.SN = GetNextSN();
                 s.Data = new string[1];
                 s.Data[0] = f.SN.ToString("X");
                 mxReader.GuardarLogs(Address, "Send Ack: " + s.ToString()); 
@@ -170,7 +170,7 @@ namespace QuabeLor.Hardware.Ethernets
             {
                 mXReaderSendedFrame s = new mXReaderSendedFrame();
                 s.TOF = MxRSendedFrameTypes.Ping;
-                s.SN = (uint)GetNextSN();
+                s.SN = GetNextSN();
                 mxReader.GuardarLogs(Address, "Send ping: " + s.ToString()); 
 
                 System.Threading.Thread.Sleep(200);
@@ -186,7 +186,7 @@ namespace QuabeLor.Hardware.Ethernets
             {
                 mXReaderSendedFrame s = new mXReaderSendedFrame();
                 s.TOF = MxRSendedFrameTypes.CardResponse;
-                s.SN = (uint)GetNextSN();
+                s.SN = GetNextSN();
                 s.Data = new string[2];
                 s.Data[0] = valid ? "1" : "0";
                 // Echoes the card frame's sequence number in hex so the reader can match the
@@ -205,7 +205,7 @@ namespace QuabeLor.Hardware.Ethernets
             {
                 mXReaderSendedFrame s = new mXReaderSendedFrame();
                 s.TOF = MxRSendedFrameTypes.CardResponseEx;
-                s.SN = (uint)GetNextSN();
+                s.SN = GetNextSN();
                 s.Data = new string[5];
                 s.Data[0] = valid ? "1" : "0";
                 s.Data[1] = sn.ToString("X");
@@ -225,7 +225,7 @@ namespace QuabeLor.Hardware.Ethernets
             {
                 mXReaderSendedFrame s = new mXReaderSendedFrame();
                 s.TOF = MxRSendedFrameTypes.TestaElectrica;
-                s.SN = (uint)GetNextSN();
+                s.SN = GetNextSN();
                 s.Data = new string[2];
                 s.Data[0] = idTesta.ToString("X");
                 s.Data[1] = estado.ToString("X");
@@ -241,7 +241,7 @@ namespace QuabeLor.Hardware.Ethernets
             {
                 mXReaderSendedFrame s = new mXReaderSendedFrame();
                 s.TOF = MxRSendedFrameTypes.AlarmeSonoro;
-                s.SN = (uint)GetNextSN();
+                s.SN = GetNextSN();
                 s.Data = new string[2];
                 s.Data[0] = tipo.ToString("X");
                 s.Data[1] = duracao.ToString("X");
@@ -380,7 +380,7 @@ namespace QuabeLor.Hardware.Ethernets
             {
                 mXReaderSendedFrame s = new mXReaderSendedFrame();
                 s.TOF = MxRSendedFrameTypes.PinResponse;
-                s.SN = (uint)GetNextSN();
+                s.SN = GetNextSN();
                 s.Data = new string[2];
                 s.Data[0] = valid ? "1" : "0";
                 s.Data[1] = sn.ToString("X");
