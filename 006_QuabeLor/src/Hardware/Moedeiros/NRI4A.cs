@@ -120,10 +120,10 @@ namespace QuabeLor.Hardware.Moedeiros
 
         protected override bool DetectFrame()
         {
-            int ini = this.buffer.IndexOf((char)'@');
+            int ini = this.buffer.IndexOf('@');
             if (ini < 0) return false;
             this.buffer = this.buffer.Substring(ini);
-            int fim = this.buffer.IndexOf((char)'*');
+            int fim = this.buffer.IndexOf('*');
             if (fim < 0) return false;
 
             string frame = this.buffer.Substring(0, fim + 1);
