@@ -134,7 +134,7 @@ namespace QuabeLor.Net.Frames
                 if (s[i] == '-')
                     neg = true;
                 else if (s[i] >= '0' && s[i] <= '9')
-                    d = d * 10 + (char)(s[i] - (char)'0');
+                    d = d * 10 + (char)(s[i] - '0');
             }
             if (neg)
                 d = -1 * d;
@@ -155,7 +155,7 @@ namespace QuabeLor.Net.Frames
                 if (s[i] == '-')
                     neg = true;
                 else if (s[i] >= '0' && s[i] <= '9')
-                    d = d * 10 + (char)(s[i] - (char)'0');
+                    d = d * 10 + (char)(s[i] - '0');
             }
             if (neg)
                 d = -1 * d;
@@ -186,10 +186,10 @@ namespace QuabeLor.Net.Frames
                     if (point)
                     {
                         dc++;
-                        d2 = d2 * 10 + (char)(s[i] - (char)'0');
+                        d2 = d2 * 10 + (char)(s[i] - '0');
                     }
                     else
-                        d = d * 10 + (char)(s[i] - (char)'0');
+                        d = d * 10 + (char)(s[i] - '0');
             }
 
             decimal dec;
