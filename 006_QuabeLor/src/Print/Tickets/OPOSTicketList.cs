@@ -125,7 +125,7 @@ namespace QuabeLor.Print.Tickets
         void PrintEspacamento(int p)
         {
             if (p > 2)
-                ListaImpressao.Add("\u001Bd" + (char)((int)(p/2)) + (char)10);
+                ListaImpressao.Add("\u001Bd" + (char)(p/2) + (char)10);
         }
 
 
