@@ -74,7 +74,7 @@ namespace QuabeLor.Print.Tickets
             get
             {
                 // The offset is subtracted, so SetOffset(20) on a block at y 100 draws it at 80.
-                return (int)(_y - _offset);
+                return _y - _offset;
             }
         }
 
