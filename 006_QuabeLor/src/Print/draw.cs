@@ -694,7 +694,7 @@ namespace QuabeLor.Print
             // The sign is removed first and prefixed at the end, so digit grouping only sees
             // digits.
             if (n)
-                value = (decimal)(-value);
+                value = -value;
 
             string r = value.ToString("0.00");
             string r1 = "", r2 = "";
