@@ -175,7 +175,7 @@ namespace QuabeLor.Relatorios.Classes
         private object FirstObject(object p)
         {
             if (this.Tipo.Equals(typeof(System.Int64))) return (Int64)0; else
-                if (this.Tipo.Equals(typeof(System.Int32))) return (Int32)0; else
+                if (this.Tipo.Equals(typeof(System.Int32))) return 0; else
                     if (this.Tipo.Equals(typeof(System.Int16))) return (Int16)0; else
                         if (this.Tipo.Equals(typeof(System.Decimal))) return (Decimal)0; else
                             if (this.Tipo.Equals(typeof(System.Double))) return (Double)0; else
