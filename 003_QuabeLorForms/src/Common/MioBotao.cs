@@ -402,7 +402,7 @@ namespace QuabeLor.Forms.Common
 			// With no form yet the flag is set but AcceptButton is not, and this setter does not
 			// retry later.
 			if (frm != null)
-				frm.AcceptButton = (IButtonControl)this;
+				frm.AcceptButton = this;
 		}
 
 		/// <summary>
@@ -676,12 +676,12 @@ namespace QuabeLor.Forms.Common
 			// none, Retry and Ignore have no branch, so only the field changes.
 			if (tipo == Tipos.Ok)
 			{
-				this.SetTipoParams((System.Drawing.Image)(Resources.Resources.GetByTipo(this.tipo, IconSize)), QuabeLor.Strings.MioResources.Ok);
+				this.SetTipoParams(Resources.Resources.GetByTipo(this.tipo, IconSize), QuabeLor.Strings.MioResources.Ok);
 			}
 
 			if (tipo == Tipos.Cancel)
 			{
-				this.SetTipoParams((System.Drawing.Image)(Resources.Resources.GetByTipo(this.tipo, IconSize)), QuabeLor.Strings.MioResources.Cancel);
+				this.SetTipoParams(Resources.Resources.GetByTipo(this.tipo, IconSize), QuabeLor.Strings.MioResources.Cancel);
 				// The CheckPermission setter re-applies Enabled right away.
 				this.CheckPermission = false;
 			}
@@ -689,60 +689,60 @@ namespace QuabeLor.Forms.Common
 
 			if (tipo == Tipos.Yes)
 			{
-				this.SetTipoParams((System.Drawing.Image)(Resources.Resources.GetByTipo(this.tipo, IconSize)), QuabeLor.Strings.MioResources.Sim);
+				this.SetTipoParams(Resources.Resources.GetByTipo(this.tipo, IconSize), QuabeLor.Strings.MioResources.Sim);
 				this.CheckPermission = false;
 			}
 
 
 			if (tipo == Tipos.No)
 			{
-				this.SetTipoParams((System.Drawing.Image)(Resources.Resources.GetByTipo(this.tipo, IconSize)), QuabeLor.Strings.MioResources.Nao);
+				this.SetTipoParams(Resources.Resources.GetByTipo(this.tipo, IconSize), QuabeLor.Strings.MioResources.Nao);
 				this.CheckPermission = false;
 			}
 
 
 			if (tipo == Tipos.Insert)
 			{
-				this.SetTipoParams((System.Drawing.Image)(Resources.Resources.GetByTipo(this.tipo, IconSize)), QuabeLor.Strings.MioResources.Acrescentar);
+				this.SetTipoParams(Resources.Resources.GetByTipo(this.tipo, IconSize), QuabeLor.Strings.MioResources.Acrescentar);
 				this.ActionType = ActionType.Acrescentar;
 			}
 
 
 			if (tipo == Tipos.Delete)
 			{
-				this.SetTipoParams((System.Drawing.Image)(Resources.Resources.GetByTipo(this.tipo, IconSize)), QuabeLor.Strings.MioResources.Apagar);
+				this.SetTipoParams(Resources.Resources.GetByTipo(this.tipo, IconSize), QuabeLor.Strings.MioResources.Apagar);
 				this.ActionType = ActionType.Remover;
 			}
 
 
 			if (tipo == Tipos.Edit)
 			{
-				this.SetTipoParams((System.Drawing.Image)(Resources.Resources.GetByTipo(this.tipo, IconSize)), QuabeLor.Strings.MioResources.Alterar);
+				this.SetTipoParams(Resources.Resources.GetByTipo(this.tipo, IconSize), QuabeLor.Strings.MioResources.Alterar);
 				this.ActionType = ActionType.Alterar;
 			}
 
 
 			if (tipo == Tipos.Save)
 			{
-				this.SetTipoParams((System.Drawing.Image)(Resources.Resources.GetByTipo(this.tipo, IconSize)), QuabeLor.Strings.MioResources.Gravar);
+				this.SetTipoParams(Resources.Resources.GetByTipo(this.tipo, IconSize), QuabeLor.Strings.MioResources.Gravar);
 				this.ActionType = ActionType.Alterar;
 			}
 
 			if (tipo == Tipos.Abort)
 			{
-				this.SetTipoParams((System.Drawing.Image)(Resources.Resources.GetByTipo(this.tipo, IconSize)), QuabeLor.Strings.MioResources.Fechar);
+				this.SetTipoParams(Resources.Resources.GetByTipo(this.tipo, IconSize), QuabeLor.Strings.MioResources.Fechar);
 				this.CheckPermission = false;
 			}
 
 			if (tipo == Tipos.Help)
 			{
-				this.SetTipoParams((System.Drawing.Image)(Resources.Resources.GetByTipo(this.tipo, IconSize)), QuabeLor.Strings.MioResources.Ajuda);
+				this.SetTipoParams(Resources.Resources.GetByTipo(this.tipo, IconSize), QuabeLor.Strings.MioResources.Ajuda);
 				this.CheckPermission = false;
 			}
 
 			if (tipo == Tipos.Confirmar)
 			{
-				this.SetTipoParams((System.Drawing.Image)(Resources.Resources.GetByTipo(this.tipo, IconSize)), QuabeLor.Strings.MioResources.Confirmar);
+				this.SetTipoParams(Resources.Resources.GetByTipo(this.tipo, IconSize), QuabeLor.Strings.MioResources.Confirmar);
 			}
 			#endregion
 		}
