@@ -163,7 +163,7 @@ namespace QuabeLor.Forms.Common
         {
             this.Text = "";
             Text2 = "";
-            Image = (Image)Resources.Resources.GetBitmap("QUABELOR_pintas");
+            Image = Resources.Resources.GetBitmap("QUABELOR_pintas");
             Imagem_erro = null;
             this.preco = "";
             this.preco2 = "";
@@ -297,7 +297,7 @@ namespace QuabeLor.Forms.Common
         public void PaintCheck(Graphics Canvas)
         {
             int x = 24;
-            Icon t = (Icon)GetOk(x);
+            Icon t = GetOk(x);
             // Centers a 24 px icon: on a 75 px button, X = 37 - 12 = 25.
             int X = (this.Width / 2) - (x / 2);
             int Y = (this.Height / 2) - (x / 2);
