@@ -211,7 +211,7 @@ namespace QuabeLor.Forms.Keyboards
             labelDisplay.TextAlign = ContentAlignment.MiddleRight;
             // The font size is half the label height: a 50 pixel panel leaves a 46 pixel label,
             // giving size 23.
-            labelDisplay.Font = new Font("Arial", (int)(labelDisplay.Height / 2), FontStyle.Bold);
+            labelDisplay.Font = new Font("Arial", labelDisplay.Height / 2, FontStyle.Bold);
             labelDisplay.ForeColor = Color.Black;
 
             panelDysplay.Controls.Add(labelDisplay);
