@@ -88,8 +88,8 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports
             form.Relatorio.deleted = Deleteds.NotDeleted;
             form.Relatorio.Update();
 
-            ((rptDesenho)d).PosicaoAntes = form.ucSubRelatorio1.MostraAntes;
-            ((rptDesenho)d).refID = form.Relatorio.ID;
+            d.PosicaoAntes = form.ucSubRelatorio1.MostraAntes;
+            d.refID = form.Relatorio.ID;
             d.TipoLocal = form.Relatorio.TipoLocal;
             d.deleted = Deleteds.NotDeleted;
             d.Update();
@@ -131,8 +131,8 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.SubReports
 
             form.Relatorio.Update();
 
-            ((rptDesenho)d).PosicaoAntes = form.ucSubRelatorio1.MostraAntes;
-            ((rptDesenho)d).refID = form.Relatorio.ID;
+            d.PosicaoAntes = form.ucSubRelatorio1.MostraAntes;
+            d.refID = form.Relatorio.ID;
             d.TipoLocal = form.Relatorio.TipoLocal;
             d.deleted = Deleteds.NotDeleted;
             d.Update();
