@@ -223,19 +223,19 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design
             switch (d1.Tipo)
             {
                 case DesenhoTipos.CaixaDados:
-                    QuabeLor.Business.Relatorios.Desenhos.CaixaDado cd = QuabeLor.Business.Relatorios.Desenhos.CaixaDado.GetByID(QuabeLor.Sige3.Business.Sige3AppBase.Database, ((rptDesenho)d1).refID);
+                    QuabeLor.Business.Relatorios.Desenhos.CaixaDado cd = QuabeLor.Business.Relatorios.Desenhos.CaixaDado.GetByID(QuabeLor.Sige3.Business.Sige3AppBase.Database, d1.refID);
                     Design.Dados.frmCaixaDado.Update(ref cd, ref d1, FilterR, param);
                     break;
                 case DesenhoTipos.subRelatorio:
-                    QuabeLor.Business.Relatorios.Relatorio r = QuabeLor.Business.Relatorios.Relatorio.GetByID(QuabeLor.Sige3.Business.Sige3AppBase.Database, ((rptDesenho)d1).refID);
+                    QuabeLor.Business.Relatorios.Relatorio r = QuabeLor.Business.Relatorios.Relatorio.GetByID(QuabeLor.Sige3.Business.Sige3AppBase.Database, d1.refID);
                     Design.SubReports.frmSubRelatorio.Update(ref r, ref d1, FilterR);
                     break;
                 case DesenhoTipos.Linha:
-                    QuabeLor.Business.Relatorios.Desenhos.DesignLinha ln = QuabeLor.Business.Relatorios.Desenhos.DesignLinha.GetByID(QuabeLor.Sige3.Business.Sige3AppBase.Database, ((rptDesenho)d1).refID);
+                    QuabeLor.Business.Relatorios.Desenhos.DesignLinha ln = QuabeLor.Business.Relatorios.Desenhos.DesignLinha.GetByID(QuabeLor.Sige3.Business.Sige3AppBase.Database, d1.refID);
                     Design.Linhas.frmDesignLinha.Update(ref ln, ref d1, FilterR);
                     break;
                 case DesenhoTipos.Espacamento:
-                    Espacamento e = Espacamento.GetByID(QuabeLor.Sige3.Business.Sige3AppBase.Database, ((rptDesenho)d1).refID);
+                    Espacamento e = Espacamento.GetByID(QuabeLor.Sige3.Business.Sige3AppBase.Database, d1.refID);
                     Design.Espacamentos.frmEspacamento.Update(ref e, ref d1, FilterR);
                     break;
                 // Images get no editor in this method, but the row below is still refreshed.
