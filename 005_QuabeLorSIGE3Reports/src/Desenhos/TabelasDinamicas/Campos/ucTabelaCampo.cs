@@ -121,7 +121,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.TabelasDinamicas.Campos
 		{
 			long refQuery = 0;
 			if (this.Campo.Grupo != null && this.Campo.Grupo.Relatorio != null)
-				refQuery = (long) this.Campo.Grupo.Relatorio.refRelatorioQuery;
+				refQuery = this.Campo.Grupo.Relatorio.refRelatorioQuery;
 			
 			base.DefineDataBind();
 			this.cbCampo.SelectedIndexChanged+=new EventHandler(cbCampo_SelectedIndexChanged);
