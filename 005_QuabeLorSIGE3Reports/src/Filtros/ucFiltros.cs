@@ -69,7 +69,7 @@ namespace QuabeLor.SIGE3.Reports.Filtros
             this.Menu_Add_Item("Novo", "01", Resources.Resources.GetIcon("Documento_novo"), ListBase.ItemsTipo.Novo );
             this.Menu_Add_Item("Alterar", "02", Resources.Resources.GetIcon("editar"), ListBase.ItemsTipo.Editar);
             this.Menu_Add_Item("Eliminar", "03", Resources.Resources.GetIcon("eliminar"), ListBase.ItemsTipo.Eliminar);
-            ((ToolStrip)this.Menu).Items.Add(new ToolStripSeparator());
+            this.Menu.Items.Add(new ToolStripSeparator());
             this.OnRefresh += new Event(ucFiltros_OnRefresh);
         }
 
