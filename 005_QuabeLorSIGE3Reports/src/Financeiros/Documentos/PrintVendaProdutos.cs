@@ -234,8 +234,8 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 
 			if (_doc.Utilizador != null)
 			{
-				draw.TextL(0, xx, 3, CalteviaResources.Nome + ": " + ((tblUtilizador)_doc.Utilizador).Nome);
-				draw.TextL(0, xx, 3, CalteviaResources.Processo + ": " + ((tblUtilizador)_doc.Utilizador).Processo.ToString());
+				draw.TextL(0, xx, 3, CalteviaResources.Nome + ": " + _doc.Utilizador.Nome);
+				draw.TextL(0, xx, 3, CalteviaResources.Processo + ": " + _doc.Utilizador.Processo.ToString());
 			}
 
 			if (_doc.refUtilizadorClasse > 0)
@@ -247,7 +247,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 			draw.TextRL(xx / 2, xx / 2, 3, CalteviaResources.Hora + ": " + QuabeLor.CalteviaConv.TimeToStr(_doc.Data));
 
 			if (CalteviaApplication.SIGE.POS.Params.SenhaImprimeArmazem && _doc.Posto != null)
-				draw.TextL(0, xx, 3, CalteviaResources.Armazem + ": " + ((QuabeLor.Data.Sige3.tblArmazem)_doc.Posto.Armazem).Nome);
+				draw.TextL(0, xx, 3, CalteviaResources.Armazem + ": " + _doc.Posto.Armazem.Nome);
 
 			if (CalteviaApplication.SIGE.POS.Params.SenhaMostraUnidade && _doc.Posto != null)
 			{
