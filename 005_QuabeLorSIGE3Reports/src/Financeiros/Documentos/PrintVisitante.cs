@@ -58,7 +58,7 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.Documentos
 			draw.MoveR(0, 2);
 
 			draw.FontSet(8, FontStyle.Bold);
-			draw.TextCL(0, xx, 4, ((QuabeLor.Data.Sige3.corEscola)escola).Nome);
+			draw.TextCL(0, xx, 4, escola.Nome);
 
 			draw.Line();
 
