@@ -54,14 +54,14 @@ namespace QuabeLor.SIGE3.Reports.Financeiros.FechoCaixa
             // Requires _fecho to be set beforehand, as RPTPrint does; otherwise this throws.
             this.list = _fecho.ContaCorrente;
 
-            this.LineCount = ((List<PlanoCC>)this.list).Count;
+            this.LineCount = this.list.Count;
         }
 
         #region Protected methods
 
         protected override bool ReportIsNull()
         {
-            return ((List<PlanoCC>)this.list).Count == 0;
+            return this.list.Count == 0;
         }
         #endregion
 
