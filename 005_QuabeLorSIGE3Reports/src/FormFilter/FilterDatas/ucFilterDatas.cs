@@ -782,7 +782,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter.FilterDatas
             DataDe = new DateTime((int)nudAnoMesDe.Value, (int)nudMesDe.Value, 1, 0, 0, 0);
             // The end is the last instant of its month. For 2024 and month 2 it is 29 February
             // 2024 23:59:59.999.
-            DataA = new DateTime((int)nudAnoMesA.Value, (int)nudMesA.Value, GetLastDayFromMonth((decimal)nudAnoMesA.Value, (decimal)nudMesA.Value), 23, 59, 59, 999);
+            DataA = new DateTime((int)nudAnoMesA.Value, (int)nudMesA.Value, GetLastDayFromMonth(nudAnoMesA.Value, nudMesA.Value), 23, 59, 59, 999);
         }
 
         /// <summary>
