@@ -86,7 +86,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
 
             // The selection list object itself is handed to the grid, so the grid and this
             // property share one instance.
-            Grid = new ucRPTFilterGrid((System.Collections.IList)GetUtilizadorGrupos(), GetColumns(), (System.Collections.IList)UtilizadorGrupoList);
+            Grid = new ucRPTFilterGrid(GetUtilizadorGrupos(), GetColumns(), UtilizadorGrupoList);
 
             Grid.NotList = base.NotList;
 
