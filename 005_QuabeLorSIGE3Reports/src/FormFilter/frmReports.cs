@@ -398,7 +398,7 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
 
             rList.SelectRowByGrupoRelatorioNotSub(((ReportGrupo)cbRPTGroups.SelectedItem).ID, (int)tipo);
             // A stored report is dropped when its "Relatorio_<number>" permission is not enabled.
-            rList.RemoveAll(p=>((QuabeLor.Applications.MioApplicationBase)QuabeLor.Sige3.Business.Sige3AppBase.Instance).CheckSecurity(ActionType.Report, "Relatorio_"+p.NumeroRelatorio.ToString()).Enable==false);
+            rList.RemoveAll(p=>QuabeLor.Sige3.Business.Sige3AppBase.Instance.CheckSecurity(ActionType.Report, "Relatorio_"+p.NumeroRelatorio.ToString()).Enable==false);
             
             if (((ReportGrupo)cbRPTGroups.SelectedItem).Tipo == ReportGrupoTipos.Query)
                 rl.addRelatorioList(rList);
