@@ -44,7 +44,7 @@ namespace QuabeLor.SIGE3.Reports.FiltrosGrupo
 			_RelatorioFiltroGrupo = value;
 			// A clone is kept so edits stay off the caller's object until the caller takes the
 			// result. Null is allowed and makes the next get create a blank record.
-			if (_RelatorioFiltroGrupo != null) _RelatorioFiltroGrupo = (RelatorioFiltroGrupos)_RelatorioFiltroGrupo.Clone();
+			if (_RelatorioFiltroGrupo != null) _RelatorioFiltroGrupo = _RelatorioFiltroGrupo.Clone();
 		}
 
 		protected override void CleanRecord()
