@@ -128,13 +128,13 @@ namespace QuabeLor.SIGE3.Reports.Refeicoes.MapaVendas
             // Anulacoes 3 and Total 11.
             if (doc.Extorno == 0)
             {
-                this._vendas += (decimal)doc.Valor;
-                this._total += (decimal)doc.Valor;
+                this._vendas += doc.Valor;
+                this._total += doc.Valor;
             }
             else
             {
-                this._Anulacoes += (decimal)doc.Valor;
-                this._total -= (decimal)doc.Valor;
+                this._Anulacoes += doc.Valor;
+                this._total -= doc.Valor;
             }
         }
 
