@@ -40,7 +40,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase.FiltrosExtra {
       // Stores a clone, so edits made in the control leave the caller's object untouched until it
       // reads the property back.
       if (_RelatorioFiltroExtra != null)
-        _RelatorioFiltroExtra = (RelatorioFiltroExtra)_RelatorioFiltroExtra.Clone();
+        _RelatorioFiltroExtra = _RelatorioFiltroExtra.Clone();
     }
 
     protected override void CleanRecord() {
