@@ -117,7 +117,7 @@ namespace QuabeLor.SIGE3.Reports.RelatorioBase
 				ToolBar_Add_Item("Assinaturas", "08", Resources.Resources.GetIcon("Grupo"));
 			}
 			Menu_Add_Item("Alterar", "02", Resources.Resources.GetIcon("editar"), ItemsTipo.Both);
-			((ToolStrip)Menu).Items.Add(new ToolStripSeparator());
+			Menu.Items.Add(new ToolStripSeparator());
 
 			OnRefresh += new Event(ucRelatorios_OnRefresh);
 		}
