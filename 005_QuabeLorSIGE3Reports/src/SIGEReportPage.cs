@@ -87,17 +87,17 @@ namespace QuabeLor.SIGE3.Reports
             draw.Bitmap(x0 + xx - 55, y0, 55, 20,Config.Escola.Get().Image);
 
             draw.FontSet(10, FontStyle.Bold);
-            draw.TextVC(x0, y0, 120, 5, ((corEscola)Config.Escola.Get()).Nome);
+            draw.TextVC(x0, y0, 120, 5, Config.Escola.Get().Nome);
             y0 += 5;
 
             draw.FontSet(8, FontStyle.Regular);
-            draw.TextVC(x0, y0, 100, 3, ((corEscola)Config.Escola.Get()).Morada);
+            draw.TextVC(x0, y0, 100, 3, Config.Escola.Get().Morada);
             y0 += 3;
-            draw.TextVC(x0, y0, 100, 3, Strings.CalteviaResources.Tel_ + " " + ((corEscola)Config.Escola.Get()).Telefone + "     " + Strings.CalteviaResources.Fax_ + " " + ((corEscola)Config.Escola.Get()).Fax);
+            draw.TextVC(x0, y0, 100, 3, Strings.CalteviaResources.Tel_ + " " + Config.Escola.Get().Telefone + "     " + Strings.CalteviaResources.Fax_ + " " + Config.Escola.Get().Fax);
             y0 += 3;
-            draw.TextVC(x0, y0, 100, 3, Strings.CalteviaResources.NCont_ + " " + ((corEscola)Config.Escola.Get()).NIF);
+            draw.TextVC(x0, y0, 100, 3, Strings.CalteviaResources.NCont_ + " " + Config.Escola.Get().NIF);
             y0 += 3;
-            draw.TextVC(x0, y0, 100, 3, ((corEscola)Config.Escola.Get()).Web + "     " + ((corEscola)Config.Escola.Get()).Email);
+            draw.TextVC(x0, y0, 100, 3, Config.Escola.Get().Web + "     " + Config.Escola.Get().Email);
             y0 += 3;
 
             y0 += 5;
