@@ -127,7 +127,7 @@ namespace QuabeLor.SIGE3.Reports
                     }
 
                     draw.FontSet(8, FontStyle.Bold);
-                    draw.TextL(logWidth, xx - logWidth, y0, ((corEscola)Config.Escola.Get(ac?.Entidade)).Nome);
+                    draw.TextL(logWidth, xx - logWidth, y0, Config.Escola.Get(ac?.Entidade).Nome);
 
                     draw.FontSet(FontStyle.Regular);
 
@@ -136,19 +136,19 @@ namespace QuabeLor.SIGE3.Reports
                     // starting with a newline is counted as one line.
                     int foldet = 1;
                     int pos = -1;
-                    if (((corEscola)Config.Escola.Get(ac?.Entidade)).MoradaFacturacao.IndexOf('\n') > 0)
+                    if (Config.Escola.Get(ac?.Entidade).MoradaFacturacao.IndexOf('\n') > 0)
                     {
                         while (true)
                         {
-                            pos = ((corEscola)Config.Escola.Get(ac?.Entidade)).MoradaFacturacao.IndexOf('\n', pos + 1);
+                            pos = Config.Escola.Get(ac?.Entidade).MoradaFacturacao.IndexOf('\n', pos + 1);
                             if (pos != -1) foldet++;
                             if (pos < 0) break;
                         }
                     }
-                    draw.TextL(logWidth, xx - logWidth, y0 * foldet, ((corEscola)Config.Escola.Get(ac?.Entidade)).MoradaFacturacao);
-                    draw.TextL(logWidth, xx - logWidth, y0, Strings.CalteviaResources.NCont_ + " " + ((corEscola)Config.Escola.Get(ac?.Entidade)).NIF);
+                    draw.TextL(logWidth, xx - logWidth, y0 * foldet, Config.Escola.Get(ac?.Entidade).MoradaFacturacao);
+                    draw.TextL(logWidth, xx - logWidth, y0, Strings.CalteviaResources.NCont_ + " " + Config.Escola.Get(ac?.Entidade).NIF);
 
-                    if (!string.IsNullOrEmpty(((corEscola)Config.Escola.Get(ac?.Entidade)).CapitalSocial)) draw.TextL(logWidth, xx - logWidth, y0, Strings.CalteviaResources.CapitalSocial + " " + ((corEscola)Config.Escola.Get(ac?.Entidade)).CapitalSocial);
+                    if (!string.IsNullOrEmpty(Config.Escola.Get(ac?.Entidade).CapitalSocial)) draw.TextL(logWidth, xx - logWidth, y0, Strings.CalteviaResources.CapitalSocial + " " + Config.Escola.Get(ac?.Entidade).CapitalSocial);
 
                 }
                 else
@@ -228,17 +228,17 @@ namespace QuabeLor.SIGE3.Reports
                     logWidth = 0;
                 }
                 draw.FontSet(8, FontStyle.Bold);
-                draw.TextL(logWidth + 1, xx - logWidth, y0, ((corEscola)Config.Escola.Get()).Nome);
+                draw.TextL(logWidth + 1, xx - logWidth, y0, Config.Escola.Get().Nome);
 
                 draw.FontSet(FontStyle.Regular);
-                draw.TextL(logWidth + 1, xx - logWidth, y0, Strings.CalteviaResources.NCont_ + " " + ((corEscola)Config.Escola.Get()).NIF);
+                draw.TextL(logWidth + 1, xx - logWidth, y0, Strings.CalteviaResources.NCont_ + " " + Config.Escola.Get().NIF);
             }
             else
             {
                 draw.FontSet(8, FontStyle.Bold);
-                draw.TextCL(0, xx, 4, ((corEscola)Config.Escola.Get()).Nome);
+                draw.TextCL(0, xx, 4, Config.Escola.Get().Nome);
                 draw.FontSet(FontStyle.Regular);
-                draw.TextCL(0, xx, 3, Strings.CalteviaResources.NCont_ + " " + ((corEscola)Config.Escola.Get()).NIF);
+                draw.TextCL(0, xx, 3, Strings.CalteviaResources.NCont_ + " " + Config.Escola.Get().NIF);
             }
             draw.Line();
             PrintParam(draw);
