@@ -167,7 +167,7 @@ namespace QuabeLor.SIGE3.Reports
                 return true;
             foreach (RelatorioFiltroListBase filter in this._ReportFilters.Lista)
             {
-                if (((QuabeLor.Business.Relatorios.Filters.Filtro)filter.Filtro).Obrigatorio && filter.ReportList.Count == 0)
+                if (filter.Filtro.Obrigatorio && filter.ReportList.Count == 0)
                 {
                     MsgBox.Go(MsgTipo.Erro, MioResources.Falta_preencher_campo_obrigatorio_ + "\r\n " + filter.Title.ToString().ToUpper(), MsgBots.Ok, true);
                     return false;
