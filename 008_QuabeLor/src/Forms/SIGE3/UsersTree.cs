@@ -677,7 +677,7 @@ namespace QuabeLor.Forms.SIGE3
             Establecimento e = FindEstablecimento(SelectedNode);
 
             // estabelecimento
-            a.RemoveAll(delegate(Utilizador p) { return (e != null && ((tblUtilizadorAnoLectivo)p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado)).refEstabelecimento != e.ID); });
+            a.RemoveAll(delegate(Utilizador p) { return (e != null && p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado).refEstabelecimento != e.ID); });
 
            
 
@@ -700,7 +700,7 @@ namespace QuabeLor.Forms.SIGE3
             Establecimento e = FindEstablecimento(SelectedNode);
 
             // estabelecimento
-            a.RemoveAll(delegate(Utilizador p) { return (e != null && ((tblUtilizadorAnoLectivo)p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado)).refEstabelecimento != e.ID); });
+            a.RemoveAll(delegate(Utilizador p) { return (e != null && p.GetUtilizadorAnoLectivo(AnoLectivoSelecionado).refEstabelecimento != e.ID); });
 
            
 
