@@ -156,12 +156,12 @@ namespace QuabeLor.Forms.SIGE3 {
         /// <param name="e"></param>
         protected override void OnPaint(PaintEventArgs e) {
             //Dimensoes da foto
-            int h = ((int)(Height - 10));
+            int h = Height - 10;
             // The photo keeps a fixed 1:1.17 aspect from the control height; at the default
             // 486x150 size, h = 140, w = 119 (truncated from 119.66), and the text panel starts at
             // x = 129 with wText = 367.
             int w = ((int)(h / 1.17));
-            int wText = ((int)(Width - w));
+            int wText = Width - w;
             int x = w + 10;
 
             int distancia_entre_icones = 0;
