@@ -97,7 +97,7 @@ namespace QuabeLor.Partners.E360
                     AnoLetivo = Sige3AppBase.AnoLectivo.Nome,
                     CodigoAgrupamento = MioConv.StrToLong(CalteviaApplicationBase.SIGE.Params.Integracoes.CodigoAgrupamento),
                     CodigoEscolaSpecified = true,
-                    CodigoEscola = (int)establecimento.IDMISI
+                    CodigoEscola = establecimento.IDMISI
                     
                 };
 
