@@ -359,7 +359,7 @@ namespace QuabeLor.Partners.EscolaDigital
 
       foreach ( T t in list )
       {
-        EDEntity p = (EDEntity)t;
+        EDEntity p = t;
         Application.DoEvents();
 
         Result result = p.SaveToSige();
