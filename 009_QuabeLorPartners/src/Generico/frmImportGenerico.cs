@@ -74,7 +74,7 @@ namespace QuabeLor.Partners.Generico
 
       mioWzdHeader.Title = MioResources.Importacao_de_dados_de_utilizadores;
       mioWzdHeader.Description = MioResources.Escolha_o_ficheiro_com_os_dados;
-      mioWzdHeader.Image = (Image)Resources.Resources.GetIcon("icon_importar").ToBitmap();
+      mioWzdHeader.Image = Resources.Resources.GetIcon("icon_importar").ToBitmap();
       mioBtnPathFicheiro.Icone = Resources.Resources.GetIcon("icon_pasta");
 
       propNamesSys = new List<string>();
