@@ -235,7 +235,7 @@ namespace QuabeLor.Partners.SIGARA
             Business.Utilizadores.Utilizador u = Business.Utilizadores.Utilizador.GetByProcessoTipo(long.Parse(item.PROCESSO), 0);
             if (u != null && u.Conta != null)
             {
-                u.Conta.Plano.AjustaSaldo(data, (decimal)item.SALDO);
+                u.Conta.Plano.AjustaSaldo(data, item.SALDO);
             }
         }
 
