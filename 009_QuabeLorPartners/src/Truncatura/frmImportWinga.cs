@@ -248,7 +248,7 @@ namespace QuabeLor.Partners.Truncatura
             {
                 // Integer percentage starting at 0, so the bar never reaches 100. With 4 students
                 // it shows 0, 25, 50 and 75.
-                mioProgressBar2.Value = (int)((100 * i) / SelectedAlunos.Count);
+                mioProgressBar2.Value = (100 * i) / SelectedAlunos.Count;
                 ImportUser(SelectedAlunos[i]);
             }
             mioLabel6.Visible = false;
