@@ -31,7 +31,7 @@ namespace QuabeLor.Servers.Biometria
         {
             for (int i = 0; i < Count; i++)
             {
-                if (this[i].TerminalID == terminalid &&  (int)MioCompare.Dates(this[i].Data, d) == 0) return false;
+                if (this[i].TerminalID == terminalid &&  MioCompare.Dates(this[i].Data, d) == 0) return false;
             }
             return true;
         }
