@@ -72,7 +72,7 @@ namespace QuabeLor.Servers.Biometria
         /// </summary>
         private void Hard_onAccessRefeitorioOnline(Business.Cartoes.Cartao cartao, RefeitorioList refeitorios, TipoVerificacoes tipoverificacoes)
         {
-            if (((List<Posto>)_item.PostosRefeitorio).Count == 0) return;
+            if (_item.PostosRefeitorio.Count == 0) return;
             RefeicaoConsumoResult res = RefeitorioRequest.RefeicaoConsumir(cartao, refeitorios, tipoverificacoes);
             RaiseAccessRefeitorio(res);
         }
@@ -142,7 +142,7 @@ namespace QuabeLor.Servers.Biometria
         /// </summary>
         private void Hard_onAccessRefeitorio(Business.Cartoes.Cartao cartao, RefeitorioList refeitorios, TipoVerificacoes tipoverificacoes)
         {
-            if (!_SendNotifications || ((List<Posto>)_item.PostosRefeitorio).Count == 0) return;
+            if (!_SendNotifications || _item.PostosRefeitorio.Count == 0) return;
             RefeicaoConsumoResult res = RefeitorioRequest.RefeicaoConsumir(cartao, refeitorios, tipoverificacoes);
             // Presumably compares dates only, so a replayed log from an earlier day is recorded
             // without a notification being sent.
@@ -157,7 +157,7 @@ namespace QuabeLor.Servers.Biometria
 
         private void Hard_onAccess(AccessResults ua)
         {
-            if (!_SendNotifications || ((List<Posto>)_item.PostosAcessos).Count == 0) return;
+            if (!_SendNotifications || _item.PostosAcessos.Count == 0) return;
             Servico.SendAccessNotifications(ua, _item);
         }
 
@@ -211,7 +211,7 @@ namespace QuabeLor.Servers.Biometria
 
                 // Notifications are on when the terminal has any access or canteen post. This flag
                 // also decides, in RunCicle, whether a normal cycle exports data or imports logs.
-                if (((List<Posto>)_item.PostosAcessos).Count > 0 || ((List<Posto>)_item.PostosRefeitorio).Count > 0)
+                if (_item.PostosAcessos.Count > 0 || _item.PostosRefeitorio.Count > 0)
                 {
                     _SendNotifications = true;
                 }
