@@ -187,7 +187,7 @@ namespace QuabeLor.Servers.Biometria
 
             // SSErver is created and opened only when the "Notifica" setting is non-empty;
             // otherwise it stays null and the Send methods below return without sending.
-            string N = ((MioConfigBase)Sige3AppBase.Config).GetValueFromAppConfig("Notifica");
+            string N = Sige3AppBase.Config.GetValueFromAppConfig("Notifica");
             if (!string.IsNullOrEmpty(N))
             {
                 SSErver = new Refeitório.SigeServer.RouterClient();
