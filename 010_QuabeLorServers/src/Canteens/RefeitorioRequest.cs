@@ -122,7 +122,7 @@ namespace QuabeLor.Servers.Canteens
                 return RefeicaoConsumoResult.CartaoNull(refeitorios[0].ID);
             else if (!cartao.IsActivo)
                 return RefeicaoConsumoResult.CartaoBloqueado(null, refeitorios[0].ID, cartao.Estado.ToString(), cartao.CardNumber);
-            else if (cartao.ValidadeActiva && (int)MioCompare.Dates(cartao.DataValidade, Sige3AppBase.Now) > 0)
+            else if (cartao.ValidadeActiva && MioCompare.Dates(cartao.DataValidade, Sige3AppBase.Now) > 0)
                 return RefeicaoConsumoResult.CartaoSemValidade(cartao.GetUtilizador(), refeitorios[0].ID);
             else
             {
@@ -174,7 +174,7 @@ namespace QuabeLor.Servers.Canteens
                 return RefeicaoConsumoResult.CartaoNull(refeitorios[0].ID);
             else if (!cartao.IsActivo)
                 return RefeicaoConsumoResult.CartaoBloqueado(null, refeitorios[0].ID, cartao.Estado.ToString(), cartao.CardNumber);
-            else if (cartao.ValidadeActiva && (int)MioCompare.Dates(cartao.DataValidade, Sige3AppBase.Now) > 0)
+            else if (cartao.ValidadeActiva && MioCompare.Dates(cartao.DataValidade, Sige3AppBase.Now) > 0)
                 return RefeicaoConsumoResult.CartaoSemValidade(cartao.GetUtilizador(), refeitorios[0].ID);
             else
             {
