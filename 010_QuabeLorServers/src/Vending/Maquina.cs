@@ -46,7 +46,7 @@ namespace QuabeLor.Servers.Vending
                 Log("ut or conta is null");
                 return;
             }
-            if (-ut.Conta.Saldo >= ((IPreco)ConvPreco(preco)).TotalComIVa)
+            if (-ut.Conta.Saldo >= ConvPreco(preco).TotalComIVa)
                 tcp.SendP1();
             else
                 tcp.SendP0();
