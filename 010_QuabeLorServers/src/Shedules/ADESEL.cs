@@ -227,8 +227,11 @@ namespace QuabeLor.Servers.Shedules
             // Builds the path as the domain name, a space, a slash and the stored path.
             string SetCaminho = string.Format(" /" + Caminho);
             using (DirectoryEntry de = new DirectoryEntry(dominio.Dominio + SetCaminho, dominio.Username, dominio.Pass))
-            using (DirectorySearcher ds = new DirectorySearcher(de))
             {
+            // The search is not disposed: under Mono its Dispose unbinds the connection and then aborts the connection's
+            // reader thread, which the unbind has just ended, so now and then the task failed (NullReferenceException)
+            // or the runtime aborted the service. The directory closes the idle connection.
+            DirectorySearcher ds = new DirectorySearcher(de);
             ds.Filter = "(&(objectClass=user)(extensionAttribute14=" + usr.Processo.ToString() + "))";
             // The search runs again for the second check, so the directory is queried twice for
             // any user not matched exactly once.

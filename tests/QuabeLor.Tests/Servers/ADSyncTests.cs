@@ -94,6 +94,7 @@ namespace QuabeLor.Tests.Servers
                 dominio.Purge();
                 saiu.Custom.Purge();
                 saiu.Purge();
+                rita = rita ?? Utilizador.GetByExternalID(processo.ToString());
                 if (rita != null)
                 {
                     rita.Cartao.Purge();
