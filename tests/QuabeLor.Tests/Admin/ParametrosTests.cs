@@ -105,6 +105,16 @@ namespace QuabeLor.Tests.Admin
             finally { gravado.Purge(); }
         }
 
+        /// <summary>A security value kept for another operator is not read by this one.</summary>
+        [Fact]
+        public void SegurancaDeOutroOperadorNaoELidaPorEste()
+        {
+            var lista = new QuabeLor.Applications.Configs.MioAppSecuritys(300000);
+            lista.Add("Chave", null, new QuabeLor.Applications.Infos.OperatorBase { ID = 5 }, "false");
+            Assert.Null(lista.Get("Chave", null, null, new QuabeLor.Applications.Infos.OperatorBase { ID = 7 }));
+            Assert.Equal("false", lista.Get("Chave", null, null, new QuabeLor.Applications.Infos.OperatorBase { ID = 5 }).AsString);
+        }
+
         /// <summary>J302: Scheduler tasks (a task's parameters open in the configuration, only those its process names).</summary>
         [Fact]
         public void J302_TarefaAbreOsSeusParametros()

@@ -214,9 +214,8 @@ namespace QuabeLor.Applications.Configs
         }
 
         /// <summary>
-        /// Score 1 means compatible: a null side, ID 0 as a wildcard, or equal IDs. Score 0 means
-        /// the IDs differ. This never returns a negative value, so an entry with a different ID is
-        /// not excluded here, only scored lower.
+        /// Score 1 means compatible: a null side, ID 0 as a wildcard, or equal IDs. Score -1 means
+        /// the IDs differ, which excludes the entry.
         /// </summary>
         private int Compare(IParamValue p1, IParamValue p2)
         {
@@ -230,7 +229,7 @@ namespace QuabeLor.Applications.Configs
                 return 1;
 
             if (p1.ID != p2.ID)     //se forem diferentes e nao 0
-                return 0;
+                return -1;
            
            return 1;
         }
