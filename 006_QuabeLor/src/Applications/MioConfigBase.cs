@@ -99,7 +99,11 @@ namespace QuabeLor.Applications
             MioAppSecurity p = _DbSecurity.Get(Key, computer, (IApplicationBase)null, Op);
             
             // se não existe obj parametro vai criar
-            if (p == null) return;
+            if (p == null)
+            {
+                _DbSecurity.Add(Key, computer, Op, Value);
+                return;
+            }
 
             // Overwrites only an entry tied to this same computer and operator; otherwise a new
             // specific entry is added. Null computer or Op arguments throw here.
