@@ -52,6 +52,7 @@ namespace QuabeLor.Tests.Admin
                     var no = Parametros(uc).Single(n => ((ParamRow)n.Tag).Chave == chave);
                     typeof(ucParamConfig).GetMethod("TreeNodeSelected", Bf).Invoke(uc, new object[] { no });
                     var valores = Campo(uc, "ucAppParams1");
+                    Assert.Equal("*", typeof(ucAppParams).GetMethod("FormatValueCol", Bf).Invoke(valores, new object[] { DataTypes.TextPassword, "7" }));
                     EcrasGestor.Responder(() => typeof(ucAppParams).GetMethod("Execute", Bf).Invoke(valores, new object[] { new ToolStripMenuItem { Tag = ActionType.Insert }, null }), f =>
                     {
                         if (!(f is frmAppParam)) return;

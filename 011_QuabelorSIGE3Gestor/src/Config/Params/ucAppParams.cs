@@ -288,11 +288,11 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
                 case DataTypes.GrupoID:
                     return GetProdutoGrupoNome(MioConv.ToLong(value));
 
-                case DataTypes.TextPassword:
                 case DataTypes.Text_MultiLine:
                 case DataTypes.Toponimo:
                     return value.ToString();
 
+                case DataTypes.TextPassword:
                 case DataTypes.TextoPasswordChars:
                     // Shows one '*' per character. For example, "abcd" is shown as "****" and an
                     // empty value as an empty string.
