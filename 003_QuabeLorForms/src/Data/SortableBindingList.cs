@@ -115,7 +115,10 @@ namespace QuabeLor.Forms.Data
 
         public void Sort(PropertyDescriptor property, ListSortDirection direction)
         {
+            ds = direction;
+            _sortRefresh = true;
             ApplySortCore(property, direction);
+            _sortRefresh = false;
         }
 
         /// <summary>
@@ -143,9 +146,9 @@ namespace QuabeLor.Forms.Data
             string searchOrder = "ASC";
             if ( items != null )
             {
-                // A new property always starts ascending; repeating the same property toggles
-                // direction unless the call comes from Sort().
-                if ( _lastProperty != property )
+                // A new property starts ascending and repeating the same property toggles
+                // direction, unless the call comes from Sort, which sorts in ds.
+                if ( _lastProperty != property && !_sortRefresh )
                 {
                     ds = ListSortDirection.Ascending;
                     searchOrder = "ASC";

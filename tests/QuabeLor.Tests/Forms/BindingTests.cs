@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Forms.Data;
@@ -69,6 +70,20 @@ namespace QuabeLor.Tests.Forms
             lista.Find("Nome", "ri");
             Assert.Equal(new[] { "Rita" }, lista.Cast<Pessoa>().Select(p => p.Nome));
             Assert.Equal(2, outraLista.Count);
+        }
+
+        /// <summary>
+        /// A list sorted by a column in the direction asked for keeps that direction, on a first and a repeated call.
+        /// </summary>
+        [Fact]
+        public void ASortAskedDescendingSortsDescending()
+        {
+            var lista = new SortableBindingList<object>(new List<object> { new Pessoa { Nome = "Ana" }, new Pessoa { Nome = "Rui" } });
+            var nome = TypeDescriptor.GetProperties(typeof(Pessoa))["Nome"];
+            lista.Sort(nome, ListSortDirection.Descending);
+            Assert.Equal(new[] { "Rui", "Ana" }, lista.Cast<Pessoa>().Select(p => p.Nome));
+            lista.Sort(nome, ListSortDirection.Descending);
+            Assert.Equal(new[] { "Rui", "Ana" }, lista.Cast<Pessoa>().Select(p => p.Nome));
         }
     }
 }
