@@ -34,7 +34,7 @@ namespace QuabeLor.Forms.Res
     [DesignerSerializer(typeof(ResourceManagerSetterSerializer), typeof(CodeDomSerializer))]
     public class ResourceManagerSetter : Component
     {
-        public static void Init(ComponentResourceManager v, Type type)
+        public static void Init(ref ComponentResourceManager v, Type type)
         {
             v = new MioComponentResourceManager(type);
         }
