@@ -4,7 +4,7 @@
 // preloaded for that, see there). Frames: 127, text, 126; text: net (1 digit), board (3 digits), command (1 char),
 // data as 3-digit decimal codes of its chars. On Passar a board reports a card read ("A", the card's bytes, then the
 // direction, 1 = entry) and gives back the service's answer to that board ("a" for an access: "c", '1' let through or
-// '0' refused, the value, the XOR of the frame in hex).
+// '0' refused, the value, the XOR of the frame in hex). An mXS3 1B18 board reads with "a" and is answered with "A".
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,9 +39,9 @@ namespace QuabeLor.Stubs.Can
         }
 
         /// <summary>A card read at board `placa` of net `rede`: the service's answer to that board, or null when none came.</summary>
-        public string Passar(int rede, int placa, byte[] cartao, int ms = 10000)
+        public string Passar(int rede, int placa, byte[] cartao, int ms = 10000, string leitura = "A")
         {
-            string trama = rede.ToString() + placa.ToString("000") + "A";
+            string trama = rede.ToString() + placa.ToString("000") + leitura;
             foreach (byte b in cartao) trama += b.ToString("000");
             trama += "001";
             lock (tramas) tramas.Clear();
@@ -55,7 +55,7 @@ namespace QuabeLor.Stubs.Can
                     while (tramas.Count > 0)
                     {
                         string t = tramas.Dequeue();
-                        if (t.StartsWith(trama.Substring(0, 4) + "a")) return t;
+                        if (t.StartsWith(trama.Substring(0, 4) + (leitura == "A" ? "a" : "A"))) return t;
                     }
                 chegou.WaitOne(100);
             }

@@ -44,6 +44,10 @@ namespace QuabeLor.Tests.Servers
                 leitor.Insert();
                 leitor.refAcessoPonto = porta.ID;
                 leitor.AcessoTerminal.Insert();
+                var b18 = new RedeCanCard(db) { refRedeCan = rede.ID, CardID = 3, Modelo = CanCardTypes.Mxs3_1B18, Modo = CanCardModes.Acessos, LerNCartao = TipoLeituraCartoes.N_Codificado };
+                b18.Insert();
+                b18.refAcessoPonto = porta.ID;
+                b18.AcessoTerminal.Insert();
                 CanLocal can = null;
                 try
                 {
@@ -56,6 +60,8 @@ namespace QuabeLor.Tests.Servers
                     Assert.StartsWith("1002ac1", ok);
                     string recusado = placa.Passar(1, 2, new byte[] { 1, 2, 3 }, 60000);
                     Assert.StartsWith("1002ac0", recusado);
+                    // an mXS3 1B18 board gets its refusal code (2) for an unknown card
+                    Assert.StartsWith("1003Ac\u0002", placa.Passar(1, 3, new byte[] { 1, 2, 3 }, 60000, "a"));
 
                     var registos = new UtilizadorAcessoList(db);
                     registos.SelectRowByUtilizador(ut.ID);
@@ -67,6 +73,7 @@ namespace QuabeLor.Tests.Servers
                 finally
                 {
                     if (can != null) can.Stop();
+                    b18.AcessoTerminal.Purge(); b18.Purge();
                     leitor.AcessoTerminal.Purge(); leitor.Purge(); rede.Purge();
                     apagar();
                 }

@@ -195,7 +195,7 @@ namespace QuabeLor.Hardware.CAN.Cards
             // RESULTADO ACCESSO //
             // RACEITE =1     RNEGADO=2  RDESCONHECIDO=3
             // INIBIDO M=I    INIBIDO MUJ(I+SEXO FEM)=J  INIBIDO FEM=K  INIBIDO TEMPO=H
-            return "\u0001";
+            return ok != null && ok.Permit ? "\u0001" : "\u0002";
         }
     }
 }
