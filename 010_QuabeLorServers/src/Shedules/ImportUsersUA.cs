@@ -204,12 +204,12 @@ namespace QuabeLor.Servers.Shedules
             }
             Log("Processo: " + util.Processo.ToString());
 
-            // Garantir que o Utilizador tem alguma password para poder entrar na aplicação
+            // Sem PIN na origem, um utilizador novo ou sem PIN fica sem PIN até lhe ser atribuído um
             if (string.IsNullOrEmpty(util.Salt))
                 util.Salt = Validacao.GenerateSalt();
 
             if (util.ID == 0 || string.IsNullOrEmpty(util.Pin)) //Create
-                util.Pin = QuabeLor.Utils.Validacao.CalculateSha256("1234", util.Salt);
+                util.Pin = "";
             
             if (!string.IsNullOrEmpty(user.PIN))
                 util.Pin = QuabeLor.Utils.Validacao.CalculateSha256(user.PIN, util.Salt);

@@ -47,6 +47,8 @@ namespace QuabeLor.Tests.Servers
                     Assert.Equal(UtilizadorTipos.Aluno, ut.Tipo);
                     Assert.Equal(numero, ut.Cartao.CardNumber);
                     Assert.Equal("78563412", ut.Cartao.Serial);
+                    // no PIN from UA: the new user has none
+                    Assert.True(string.IsNullOrEmpty(ut.Pin));
                     Assert.Null(Utilizador.GetByExternalID(invalido.IUPI.ToString()));
                 }
                 finally
