@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using QuabeLor.Business.Relatorios;
+using QuabeLor.Business.Relatorios.Business;
 using QuabeLor.Business.Relatorios.Desenhos;
 using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Relatorios.FilterForm;
 using QuabeLor.SIGE3.Reports.Desenhos.Design;
 using QuabeLor.SIGE3.Reports.Desenhos.Design.Dados;
+using QuabeLor.SIGE3.Reports.Desenhos.Design.DFormatacao;
 using QuabeLor.SIGE3.Reports.Desenhos.Design.Linhas;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
@@ -17,7 +19,8 @@ namespace QuabeLor.Tests.Reports
 {
     /// <summary>
     /// J016: the designer's drawings list of a report (as frmDesenhos opens it) and its lines list (as frmDesignLinhas
-    /// opens it) show that report's drawings from MariaDB; deleting a line from the lines list removes it.
+    /// opens it) show that report's drawings from MariaDB; deleting a line from the lines list removes it. The formats list
+    /// opened without a report does not offer Edit.
     /// </summary>
     [Collection("Sem paralelo")]
     public class DesenhosTests
@@ -60,6 +63,20 @@ namespace QuabeLor.Tests.Reports
 
                 Assert.Single(frmDesignLinha.Delete(new List<object> { linha }));
                 Assert.Null(DesignLinha.GetByID(db, linha.ID));
+
+                // The formats list opened without a report (FilterByRelatorio) has no drawings to edit a format with:
+                // its Alterar does nothing.
+                Assert.True(new Formatacao(db) { CampoFiltro = "Nome", Format = "0" }.Insert() > 0);
+                using (var lista = new QuabeLor.Forms.FormMioBase())
+                {
+                    var formatacoes = new ucDesignFormatacoes { Relatorio = rel };
+                    lista.Controls.Add(formatacoes);
+                    lista.Show();
+                    formatacoes.Init(lista, null);
+                    formatacoes.Grid.ClearSelection();
+                    formatacoes.Grid.Rows[0].Selected = true;
+                    lista.Commands.Execute("02", QuabeLor.Types.Enums.ActionType.View);
+                }
             }
             finally
             {

@@ -202,7 +202,7 @@ namespace QuabeLor.SIGE3.Reports.Desenhos.Design.DFormatacao
     /// </summary>
     private bool EditTest()
     {
-      return GetDesignFormatacao() != null && grid.SelectedRows.Count == 1;
+      return GetDesignFormatacao() != null && grid.SelectedRows.Count == 1 && FilterD != null;
     }
     
     protected override void Delete(object sender, object tag)
