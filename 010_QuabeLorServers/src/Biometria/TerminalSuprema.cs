@@ -1324,10 +1324,10 @@ namespace QuabeLor.Servers.Biometria
                     case enums.TransferTipos.Acessos:
                         break;
                     case enums.TransferTipos.LigarTerminal:
-                        StopLigacao(tr);
+                        StartLigacao(tr);
                         break;
                     case enums.TransferTipos.DesligarTerminal:
-                        StartLigacao(tr);
+                        StopLigacao(tr);
                         break;
                     case enums.TransferTipos.AbrirPorta:
                         AbrirPorta(tr);
