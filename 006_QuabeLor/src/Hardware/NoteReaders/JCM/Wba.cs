@@ -209,7 +209,9 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
 
         private void SendFrame(Frames.Frame frame)
         {
-            
+            // Cleared before the write so a reply left from an earlier command is not taken as this
+            // one's answer, while a reply that comes at once is kept for WaitForAnswer.
+            result = null;
             // A null frame is skipped silently, with no write and no log.
             if (frame == null)
                 return;
@@ -232,9 +234,6 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
         {
 
             int timeout = 100;
-            // Cleared before waiting so a reply left from an earlier command is not taken as this
-            // one's answer.
-            result = null;
 
             while (result == null && timeout > 0)
             {
@@ -693,11 +692,16 @@ namespace QuabeLor.Hardware.NoteReaders.JCM
 
         bool _desactivar = false;
         /// <summary>
-        /// Checked only in the Ok state when a note starts; Open clears it again.
+        /// Checked only in the Ok state when a note starts; Open and Activar clear it again.
         /// </summary>
         internal void Desactivar()
         {
             _desactivar = true;
+        }
+
+        internal void Activar()
+        {
+            _desactivar = false;
         }
 
         private byte ackrcv = 99;
