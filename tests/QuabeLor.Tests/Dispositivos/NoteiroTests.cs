@@ -1,7 +1,12 @@
+using System;
 using System.Reflection;
+using QuabeLor.Applications.Hard;
+using QuabeLor.Hardware;
 using QuabeLor.Hardware.NoteReaders.JCM;
 using QuabeLor.Hardware.NoteReaders.JCM.Frames;
 using QuabeLor.Hardware.NoteReaders.JCM.Results;
+using QuabeLor.Tests.Data;
+using QuabeLor.Types.Enums2;
 using Xunit;
 
 namespace QuabeLor.Tests.Dispositivos
@@ -22,6 +27,19 @@ namespace QuabeLor.Tests.Dispositivos
             Chamar(wba, "SendFrame", Frame.StatusRequest());
             Chamar(wba, "FrameReaded", "\u00FC\u0005\u0011\u0000\u0000"); // Idling
             Assert.Equal(AcceptorResult.Results.Idling, ((ResponseJCM)Chamar(wba, "WaitForAnswer")).Frame.Result);
+        }
+
+        /// <summary>A money reader that the application deactivated (DesactivarMDB) takes money again once it is activated (ActivarMDB).</summary>
+        [Fact]
+        public void AReaderDeactivatedByTheApplicationIsActivatedAgain()
+        {
+            TestApp.Start();
+            var p = new Periferico(true, HardwareTipos.Noteiro_v2, 0, AccessTypes.Entrada);
+            var notas = (MoneyReader)Activator.CreateInstance(typeof(MoneyReader).Assembly.GetType("QuabeLor.Applications.Hard.NoteReader_wba"), p, "COM9");
+            notas.DesactivarMDB();
+            notas.ActivarMDB();
+            object wba = notas.GetType().GetField("_WBA", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(notas);
+            Assert.False((bool)typeof(Wba).GetField("_desactivar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wba));
         }
     }
 }

@@ -396,6 +396,11 @@ namespace QuabeLor.Applications.Hard
             _WBA.Desactivar();
         }
 
+        public override void ActivarMDB()
+        {
+            _WBA.Activar();
+        }
+
     }
     /// <summary>
     /// Helper for device groups: runs a delegate on every device in parent whose runtime type is T
