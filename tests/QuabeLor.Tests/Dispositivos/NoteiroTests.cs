@@ -40,6 +40,12 @@ namespace QuabeLor.Tests.Dispositivos
             notas.ActivarMDB();
             object wba = notas.GetType().GetField("_WBA", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(notas);
             Assert.False((bool)typeof(Wba).GetField("_desactivar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wba));
+
+            var moedas = (MoneyReader)Activator.CreateInstance(typeof(MoneyReader).Assembly.GetType("QuabeLor.Applications.Hard.CoinReader_NRI4A"), p, "COM9");
+            moedas.DesactivarMDB();
+            moedas.ActivarMDB();
+            object nri = moedas.GetType().GetField("_nri", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(moedas);
+            Assert.Contains("$", (System.Collections.Generic.List<string>)nri.GetType().GetProperty("ComandosEnviados", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(nri)); // the enable command
         }
     }
 }

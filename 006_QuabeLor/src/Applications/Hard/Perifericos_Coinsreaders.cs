@@ -55,6 +55,11 @@ namespace QuabeLor.Applications.Hard
         {
             _nri.Desactivar();
         }
+
+        public override void ActivarMDB()
+        {
+            _nri.Activar();
+        }
     }
 
     /// <summary>
