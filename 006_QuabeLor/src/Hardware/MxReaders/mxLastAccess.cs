@@ -200,7 +200,7 @@ namespace QuabeLor.Hardware.MxReaders
         /// Mirrors a log entry into the last-access table: skipped for a null entry, for refUser 0
         /// (no holder) and for entries whose valid flag is 0.
         /// </summary>
-        internal static void UpdateByAccess(mxLogAccess la)
+        internal static void UpdateByAccess(string ip, string chave, mxLogAccess la)
         {
             if (null == la)
                 return;
@@ -208,9 +208,8 @@ namespace QuabeLor.Hardware.MxReaders
                 return;
             if (la.valid == 0)
                 return;
-            // Built with the empty constructor, so Update runs without the reader address and key;
-            // its result is ignored and any failure only reaches the event log.
-            mxLastAccess mla = new mxLastAccess();
+            // Update's result is ignored and any failure only reaches the event log.
+            mxLastAccess mla = new mxLastAccess(ip, chave);
 
             mla.refUser = la.refUser;
             mla.time = la.time;
