@@ -1,5 +1,6 @@
 using System;
 using QuabeLor.Hardware.CAN.Cards.Results;
+using QuabeLor.Hardware.CAN.Networks;
 using QuabeLor.Net.Frames;
 using QuabeLor.Types.Enums2;
 using Xunit;
@@ -34,6 +35,12 @@ namespace QuabeLor.Tests.Net
             Assert.Equal(AccessTypes.Saida, lido.Sentido);
             Assert.Equal(hora, lido.Hora);
             Assert.Throws<Exception>(() => CanAccessRequestResult.FromTcpFrame("CanAccessRequest|2|" + frame));
+        }
+
+        [Fact]
+        public void TheCanResetFrameGoesToNet0()
+        {
+            Assert.StartsWith("0001DcTt", CanFrame.ResetFrame().ToFrame());
         }
     }
 }

@@ -108,8 +108,7 @@ namespace QuabeLor.Hardware.CAN.Networks
             CanFrame frame  = new CanFrame();
 
             frame._sid = 1;
-            // 48 written by ToFrame keeps only its first digit, "4".
-            frame._net  = 48;
+            frame._net  = 0;
             frame._cmd  = "D";
             frame._data = "Tt";
 
