@@ -5,6 +5,7 @@ using QuabeLor.Business.Cartoes;
 using QuabeLor.Business.Salas;
 using QuabeLor.Business.Schedule.Enums;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Partners.TORSARIO.SELVIRIAAccounts;
 using QuabeLor.Servers.Shedules;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Stubs.SELVIRIA;
@@ -74,6 +75,11 @@ namespace QuabeLor.Tests.Partners
                     seguinte.Update();
                     new Agenda().Correr();
                     Assert.Equal(CartaoEstados.Bloqueado, Utilizador.GetByExternalID("sv" + n).Cartao.Estado);
+
+                    // the by-UID import imports its account (it sends no dates: 0001-01-01)
+                    selviria.Contas.Add(new ContaSELVIRIA { uid = "su" + n, branch = "student", full_name = "Rita Sousa", updated_date = "0001-01-01 00:00:00" });
+                    Assert.True(SELVIRIAAccounts.ImportSELVIRIAAccountsByUID(selviria.Url, "k1", "su" + n));
+                    Assert.Equal("Rita Sousa", Utilizador.GetByExternalID("su" + n).Nome);
                 }
                 finally
                 {

@@ -106,6 +106,7 @@ namespace QuabeLor.Partners.TORSARIO.SELVIRIAAccounts {
             var wsParametersPost = new WSParameters();
 
             wsParametersPost.UID = uid;
+            wsParametersPost.State = AccountStates.active.ToString();
 
             if (ProcessMultipleRequest(baseUrl, apiKey, wsParametersPost, Branches.undefined)) {
                 MioApplicationBase.Log("ImportSELVIRIAAccountsByUID Result: All accounts imported successfully!", EventLogEntryType.Information);
@@ -197,7 +198,7 @@ namespace QuabeLor.Partners.TORSARIO.SELVIRIAAccounts {
                     total = wsres.WSResponse.result.number_of_pages;
                 }
                 // The State filter chooses between import and blocking. Any value other than
-                // "active", including null as in the by-UID import, goes to ProcessDeleteInactive.
+                // "active", including null, goes to ProcessDeleteInactive.
                 while (!done && retry < 3) {
                     if (parametros.State == AccountStates.active.ToString()) {
                         done = ProcessImportActive(wsres, classe); // Sincroniza Utilizadores
