@@ -56,7 +56,8 @@ namespace QuabeLor.Partners.DCS
 		public frmImport()
 		{
 			InitializeComponent();
-		    // The stored class mappings are loaded here and written back just before the import.
+		    // The stored class mappings are loaded here; the mappings made on the mapping page replace them just
+		    // before the import.
 		    SigeToDcsList=TurmasSIGEToDcs.GetFromDB();
             calteviaWizard1.FecharName = CalteviaResources.Fechar;
             calteviaWizardHeader1.Description = CalteviaResources.Escolha_os_ficheiros_a_importar_;
@@ -181,7 +182,7 @@ namespace QuabeLor.Partners.DCS
                 // Back is disabled once the import starts. The mappings are saved before Import
                 // runs, so they are kept even if the import throws.
                 calteviaWizard1.BackEnabled = false;
-                TurmasSIGEToDcs.Save(this.SigeToDcsList);
+                TurmasSIGEToDcs.Save(Dcs.DcsToSigeTurmasMap);
                 Dcs.Import();
             }
             catch (Exception ex)

@@ -64,6 +64,8 @@ namespace QuabeLor.Tests.Partners
                 Assert.Equal("H" + k, h.ExternalID);
                 Assert.Equal(2, h.DiaDaSemanaAsInt);
                 Assert.Equal("08:30-09:20", h.Inicio.ToString("HH:mm") + "-" + h.Fim.ToString("HH:mm"));
+                // the pairing made on the screen is the one stored
+                Assert.Equal(turma.ID, TurmasSIGEToDcs.GetFromDB().Single(a => a.TurmaDcs.Codigo == "T" + k).TurmaSige.ID);
                 Assert.Equal("Matemática", h.Disciplina.Nome);
                 var salas = new QuabeLor.Business.Salas.SalaList(Sige3AppBase.Database);
                 salas.SelectByExternalID("S" + k);
