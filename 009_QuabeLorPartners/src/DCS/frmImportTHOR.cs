@@ -111,7 +111,7 @@ namespace QuabeLor.Partners.DCS
                 mioWizard1.BackEnabled = false;
                 
                 // The class links are saved before Import runs.
-                TurmasSIGEToTHOR.Save(SigeToDcsList);
+                TurmasSIGEToDcs.Save(Dcs.DcsToSigeTurmasMap);
                 
                 Dcs.Import();
             }

@@ -101,6 +101,8 @@ namespace QuabeLor.Tests.Partners
                 Assert.Equal("H" + k, h.ExternalID);
                 Assert.Equal(4, h.DiaDaSemanaAsInt);
                 Assert.Equal("11:00-11:50", h.Inicio.ToString("HH:mm") + "-" + h.Fim.ToString("HH:mm"));
+                // the pairing made on the screen is the one stored
+                Assert.Equal(turma.ID, TurmasSIGEToTHOR.GetFromDB().Single(a => a.TurmaTHOR.Codigo == "T" + k).TurmaSige.ID);
                 Assert.Equal("História", h.Disciplina.Nome);
             }
             finally
