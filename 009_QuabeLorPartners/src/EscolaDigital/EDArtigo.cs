@@ -204,18 +204,24 @@ namespace QuabeLor.Partners.EscolaDigital
         }
 
         private static List<EDFamilia> EDFamilias;
+        private static List<EDArtigoFamilia> EDArtigoFamilias;
 
         public EDFamilia GetFamilia()
         {
             if (_Familia != null)
                 return _Familia;
 
-            // The family list is loaded once and cached for every product in the process.
+            // The family and product-family lists are loaded once and cached for every product in the
+            // process.
             if (EDFamilias == null)
+            {
                 EDFamilias = TypeCache.Database.GetAll<EDFamilia>();
+                EDArtigoFamilias = TypeCache.Database.GetAll<EDArtigoFamilia>();
+            }
 
-            // The family is matched on this product's own Id, not on a separate family column.
-            _Familia = EDFamilias.Find(p => p.Id == this.Id);
+            // The family is the one that the product-family table links to this product's Id.
+            var ligacao = EDArtigoFamilias.Find(p => p.Artigo == this.Id);
+            _Familia = ligacao == null ? null : EDFamilias.Find(p => p.Id == ligacao.Familia);
 
             return _Familia;
         }

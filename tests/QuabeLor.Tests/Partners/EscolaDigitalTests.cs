@@ -3,6 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Npgsql;
 using QuabeLor.Business.Escaloes;
+using QuabeLor.Business.Familias;
+using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Produtos.PlanoProfiles;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Contas;
@@ -27,14 +30,14 @@ namespace QuabeLor.Tests.Partners
     public class EscolaDigitalTests
     {
         /// <summary>Creates the partner's tables with pupil id+1 (escalão id+1, class id+1, 12.5 of subsidy, 20 in
-        /// account) and teacher id+2; gives the escalão's name.</summary>
+        /// account), teacher id+2 and product id+3 of bar family id+1; gives the escalão's name.</summary>
         static string Preparar(int id)
         {
             string escalao = "Escalão ED " + id;
             using (var c = new NpgsqlConnection("Host=127.0.0.1;Database=escoladigital;Username=sige;Password=sige"))
             {
                 c.Open();
-                var cmd = new NpgsqlCommand(@"DROP TABLE IF EXISTS aluno_turma, turma, conta, subsidio_escalao, docente, funcionario, aluno, utente, escalao;
+                var cmd = new NpgsqlCommand(@"DROP TABLE IF EXISTS aluno_turma, turma, conta, subsidio_escalao, docente, funcionario, aluno, utente, escalao, familia, artigo, artigo_familia;
                     CREATE TABLE escalao (id int, descricao text, ciclo text, valor_refeicao float8, valor_papelaria float8);
                     CREATE TABLE utente (id int, nome text, pin text, obs text, foto text, classe text, activo boolean);
                     CREATE TABLE aluno (tipo text, processo text, escalao int, ano int) INHERITS (utente);
@@ -51,11 +54,18 @@ namespace QuabeLor.Tests.Partners
                     INSERT INTO subsidio_escalao (aluno, valor) VALUES (@a, 3), (@a, 12.5);
                     INSERT INTO conta VALUES (@a, 20, 0);
                     INSERT INTO turma VALUES (@t, '7A', '', 1, 7, 2026);
-                    INSERT INTO aluno_turma VALUES (@t, 1, @a);", c);
+                    INSERT INTO aluno_turma VALUES (@t, 1, @a);
+                    CREATE TABLE familia (id int, designacao text, tipo text, pai int, imagem text);
+                    CREATE TABLE artigo (id int, designacao text, foto text, stock int, stock_minimo int, margem int, iva int, preco_venda float8, preco_compra float8, visivel boolean, movimenta boolean, irs boolean);
+                    CREATE TABLE artigo_familia (artigo int, familia int);
+                    INSERT INTO familia VALUES (@e, 'Bebidas ED', 'b', 0, '');
+                    INSERT INTO artigo VALUES (@r, 'Sumo ED', '', 0, 0, 0, 0, 1.2, 0.5, true, true, false);
+                    INSERT INTO artigo_familia VALUES (@r, @e);", c);
                 cmd.Parameters.AddWithValue("e", id + 1);
                 cmd.Parameters.AddWithValue("a", id + 1);
                 cmd.Parameters.AddWithValue("d", id + 2);
                 cmd.Parameters.AddWithValue("t", id + 1);
+                cmd.Parameters.AddWithValue("r", id + 3);
                 cmd.Parameters.AddWithValue("escalao", escalao);
                 cmd.Parameters.AddWithValue("processo", (id + 1).ToString());
                 cmd.ExecuteNonQuery();
@@ -78,9 +88,9 @@ namespace QuabeLor.Tests.Partners
             return u.ContaList.Find(c => c.Tipo == tipo).Plano.Saldo;
         }
 
-        /// <summary>J081: Escola Digital import, users, escalões and balances ticked: the pupil becomes a user in the
-        /// pupils' group with its process number, escalão, class and balances (account and latest subsidy); the teacher
-        /// becomes a user too.</summary>
+        /// <summary>J081: Escola Digital import, users, escalões, balances and products ticked: the pupil becomes a user in
+        /// the pupils' group with its process number, escalão, class and balances (account and latest subsidy); the
+        /// teacher becomes a user too; the product gets the SIGE family of its family's type.</summary>
         [Fact]
         public void J081_ImportaAlunoComEscalaoTurmaESaldos()
         {
@@ -89,6 +99,9 @@ namespace QuabeLor.Tests.Partners
             string escalao = Preparar(id);
             var alunos = UtilizadorGrupo.AddDefaultUserGroup(UtilizadorGrupoTipos.Aluno, "Alunos");
             Assert.Equal(typeof(frmImportEscolaDigital), MenuGestor.GetEntrada("QuabeLor.Partners.EscolaDigital.frmImportEscolaDigital.Run").DeclaringType);
+            var perfil = new PlanoProfile(Sige3AppBase.Database) { Nome = "Perfil ED" };
+            perfil.Insert();
+            QuabeLor.Business.MioApplication.SIGE.Params.Integracoes.PerfilFinanceiroDefaultIntegracao = perfil;
             string log;
             using (var f = new frmImportEscolaDigital())
             {
@@ -102,6 +115,8 @@ namespace QuabeLor.Tests.Partners
                     Ecras.Campo<CheckBox>(f, "chkUtilizadores").Checked = true;
                     Ecras.Campo<CheckBox>(f, "chkEscaloes").Checked = true;
                     Ecras.Campo<CheckBox>(f, "chkSaldos").Checked = true;
+                    Ecras.Campo<GroupBoxWithCheck>(f, "gbProdutos").Checked = true;
+                    Ecras.Campo<CheckBox>(f, "chkProdutos").Checked = true;
                     w.Next();
                 });
                 log = string.Join("\n", ((ListBox)Ecras.Achar(Ecras.Campo<Control>(f, "Log"), typeof(ListBox))).Items.Cast<object>());
@@ -117,6 +132,8 @@ namespace QuabeLor.Tests.Partners
             Assert.Equal(20m, Saldo(ana, ContaTipos.Normal));
             Assert.Equal(12.5m, Saldo(ana, ContaTipos.Subsidiada));
             Assert.Equal("Daniel ED", Utilizador.GetByExternalID((id + 2).ToString()).Nome);
+            // the product takes the family type of the family it is linked to
+            Assert.Equal(Familia.GetOrCreateByNome("Bar").ID, Produto.GetByExternalID((id + 3).ToString()).refFamilia);
         }
 
         /// <summary>J082: Escola Digital balances import: a user already imported gets the partner's account balance
