@@ -127,9 +127,9 @@ namespace QuabeLor.Partners.JPM
             // Single quotes in Turma are doubled so a class name such as O'Neil stays one SQL
             // literal. A null Turma becomes an empty literal and matches only blank classes, not
             // every class.
-            string WHERE = String.Format("Curso={0} AND Turma='{1}'", FormatCursoLiteral(this._Curso), (this._Turma ?? String.Empty).Replace("'", "''"));
-            // The filter uses course and class only, so every subject enrolment of that class is
-            // returned, not just this student's.
+            string WHERE = String.Format("Curso={0} AND Turma='{1}' AND N_Processo={2}", FormatCursoLiteral(this._Curso), (this._Turma ?? String.Empty).Replace("'", "''"), this._N_Processo);
+            // The filter uses course, class and student number, so only this student's subject
+            // enrolments in that class are returned.
             return db.GetList<InscricoesDiRecorrente>(WHERE);
         }
 

@@ -31,7 +31,7 @@ namespace QuabeLor.Tests.Partners
         static readonly Type[] Tabelas = { typeof(JPMAluno), typeof(Transferencia), typeof(JPMTurma1Ciclo), typeof(JPMTurma1CicloP),
             typeof(JPMTurma23Ciclo), typeof(JPMTurmaProfissional), typeof(JPMTurmaRecorrente), typeof(JPMTurmaSecundario),
             typeof(InscricoesRecorrente), typeof(InscricoesProfissional), typeof(Inscricoes1Ciclo), typeof(Inscricoes1CicloP),
-            typeof(Inscricoes23Ciclo), typeof(InscricoesSecundario), typeof(InscricoesOutros) };
+            typeof(Inscricoes23Ciclo), typeof(InscricoesSecundario), typeof(InscricoesOutros), typeof(InscricoesDiRecorrente) };
 
         static string Tipo(Type t)
         {
@@ -56,7 +56,8 @@ namespace QuabeLor.Tests.Partners
                         (@p, 'Ana Maria JPM', 'Ana JPM', '111', 'Feminino', @s), (@p + 1, 'Rui Transferido JPM', 'Rui JPM', '222', 'Masculino', NULL);
                     INSERT INTO Turma23p (Ano, Turma, Codigo_Escola) VALUES ('7', @t, '0');
                     INSERT INTO Inscr23p (Ano, Turma, N_Processo, Inscricao) VALUES ('7', @t, @p, 1), ('7', @t, @p + 1, 1);
-                    INSERT INTO Transf23 (N_Processo, Ano, Turma) VALUES (@p + 1, 7, @t);", c);
+                    INSERT INTO Transf23 (N_Processo, Ano, Turma) VALUES (@p + 1, 7, @t);
+                    INSERT INTO Inscrred (Curso, Turma, N_Processo, Sigla) VALUES ('10', @t, @p, 'MAT'), ('10', @t, @p + 1, 'POR');", c);
                 cmd.Parameters.AddWithValue("p", p);
                 cmd.Parameters.AddWithValue("t", turma);
                 cmd.Parameters.AddWithValue("s", subsidio);
@@ -114,6 +115,8 @@ namespace QuabeLor.Tests.Partners
             turmas.SelectRowByUtilizador(ana.ID);
             Assert.Equal(turma, turmas.Single().Nome);
             Assert.Null(Utilizador.GetByProcessoTipo(p + 1, (int)UtilizadorTipos.Aluno));
+            // a pupil's recurrent-course enrolment gives its own subjects, not its classmates'
+            Assert.Equal("MAT", new InscricoesRecorrente { Ano = "10", Turma = turma, N_Processo = p }.GetDisciplinas(JPM.DbImport).Single().Sigla);
         }
     }
 }
