@@ -409,7 +409,7 @@ namespace QuabeLor.Servers.Shedules
         private bool CamposObrigatorios(UnicardUser user)
         {
             //Campos obrigatórios
-            if (user.NumeroAluno == 0 && user.NumeroColaborador == 0)
+            if ((user.NumeroAluno ?? 0) == 0 && (user.NumeroColaborador ?? 0) == 0)
                 return false;
 
             return true;

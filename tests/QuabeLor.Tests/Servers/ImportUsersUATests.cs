@@ -31,6 +31,8 @@ namespace QuabeLor.Tests.Servers
             {
                 var aluno = new UtilizadorUA { NumeroAluno = numero, Nome = "Aluna Importada", NomeCartao = "Aluna UA", SerialCartao = "305419896" };
                 var invalido = new UtilizadorUA { Nome = "Sem número" };
+                var colaborador0 = new UtilizadorUA { NumeroColaborador = 0, Nome = "Colaborador 0" };
+                ua.Utilizadores.Add(colaborador0);
                 ua.Utilizadores.Add(aluno);
                 ua.Utilizadores.Add(invalido);
                 integracoes.GURU_UAServer = ua.Url;
@@ -50,6 +52,7 @@ namespace QuabeLor.Tests.Servers
                     // no PIN from UA: the new user has none
                     Assert.True(string.IsNullOrEmpty(ut.Pin));
                     Assert.Null(Utilizador.GetByExternalID(invalido.IUPI.ToString()));
+                    Assert.Null(Utilizador.GetByExternalID(colaborador0.IUPI.ToString()));
                 }
                 finally
                 {
