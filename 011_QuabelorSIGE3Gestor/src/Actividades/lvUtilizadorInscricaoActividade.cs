@@ -249,7 +249,7 @@ namespace QuabeLor.SIGE3.Gestor.Actividades
 
             // Pedir a data neste momento se for de continuação de um curso facilita
             DateTime? data = QuabeLor.Forms.NewForms.CommonForms.AskDateTime.ShowDate(MioResources.QualDataEfetivaInscricao_);
-            // Without a date, ReInscrever is skipped, but the flags below are still set and saved.
+            // Closing the date dialog leaves the enrolment unchanged.
             if (data.HasValue)
             {
                 // Re-enrols against the last active school year, not the enrolment's own
@@ -258,9 +258,11 @@ namespace QuabeLor.SIGE3.Gestor.Actividades
                 if (ri.NotOk)
                     return MsgBox.ShowError(ri.Message);
             }
+            else
+                return true;
 
-            // Set only after ReInscrever succeeded or was skipped, because a failure returns
-            // before these flags change.
+            // Set only after ReInscrever succeeded, because a failure returns before these flags
+            // change.
             inscricaoACancelar.Inscrito = true;
             inscricaoACancelar.Cancelada = false;
 

@@ -129,7 +129,8 @@ namespace QuabeLor.Tests.School
         }
 
         /// <summary>J187: Novo in a user's enrolments opens the record, whose activity offers its classes; Novo in a class's
-        /// enrolments offers the pupils of the pupils' groups, an imported one (Tipo 0) too.</summary>
+        /// enrolments offers the pupils of the pupils' groups, an imported one (Tipo 0) too. Inscrever, its date not given,
+        /// changes nothing.</summary>
         [Fact]
         public void InscricaoNovaDoUtilizadorEDaTurma()
         {
@@ -147,6 +148,7 @@ namespace QuabeLor.Tests.School
             aluno.Grupos.AddGrupo(grupo);
             Assert.True(aluno.Insert() > 0);
             bool turmaOferecida = false, alunoOferecido = false;
+            var cancelada = new UtilizadorInscricaoActividade(db) { refUtilizador = aluno.ID, refActividade = a.ID, refActividadeTurma = turma.ID, Cancelada = true };
             System.Func<System.Windows.Forms.Control, System.Windows.Forms.ToolStripItem> novo = lv => ((lvUtilizadorInscricaoActividade)lv).Tools.Items
                 .Cast<System.Windows.Forms.ToolStripItem>().First(i => i.Text == QuabeLor.Strings.MioResources.Novo);
             try
@@ -171,9 +173,17 @@ namespace QuabeLor.Tests.School
                     Ecras.Em<lvUtilizadorInscricaoActividade>(lv => Ecras.Fechar(lv)));
                 Assert.True(turmaOferecida);
                 Assert.True(alunoOferecido);
+
+                // Inscrever on a cancelled enrolment, with its date dialog closed, leaves it cancelled
+                Assert.True(cancelada.Insert() > 0);
+                Ecras.Correr(() => new lvUtilizadorInscricaoActividade().Inscrever(cancelada),
+                    Ecras.Em<QuabeLor.Forms.NewForms.CommonForms.AskDateTime>(f => Ecras.Fechar(f)));
+                Assert.True(cancelada.Select(cancelada.ID));
+                Assert.True(cancelada.Cancelada && !cancelada.Inscrito);
             }
             finally
             {
+                if (cancelada.ID != 0) cancelada.Purge();
                 aluno.Filiacao.Purge(); aluno.Purge();
                 turma.Purge();
                 nivel.Purge();
