@@ -68,10 +68,12 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
                     string info = _ut.IsOperador() ? "Alteração de password do operador:" : "Alteração de password do utilizador:";
 
                     global::BusinessLayer.ViewModels.RegistoAcessoInformacaoHelper.Log(info, "Update", "corOperador");
-                }
 
-                this.Hide();
-                MsgBox.Go(MsgTipo.Informacao, CalteviaResources.Password_atualizada_com_sucesso, MsgBots.Ok);
+                    this.Hide();
+                    MsgBox.Go(MsgTipo.Informacao, CalteviaResources.Password_atualizada_com_sucesso, MsgBots.Ok);
+                }
+                else
+                    MsgBox.Go(MsgTipo.Erro, CalteviaResources.NaoFoiPossivelAlterarPasswordAgora, MsgBots.Ok);
             }
         }
 
