@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using QuabeLor.Business.Mensagens2;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Grupos;
@@ -10,7 +11,7 @@ namespace QuabeLor.Tests.Mensagens
 {
     /// <summary>
     /// Sending rules in MariaDB: a user may send the message types of the rules whose origin is the user or one of
-    /// the user's groups; a type no such rule allows is stopped.
+    /// the user's groups; a type no such rule allows is stopped. A class the rule lets them send to is offered under its year.
     /// </summary>
     public class MensagemRegraEnvioTests
     {
@@ -36,6 +37,12 @@ namespace QuabeLor.Tests.Mensagens
             Assert.True(new MensagemRegraEnvioRemetente(db) { refMensagemRegraEnvio = doOutro.ID, refUtente = outro.ID }.Insert() > 0);
             // The group's messages and questions may go to the other user only.
             Assert.True(new MensagemRegraEnvioDestinatario(db) { refMensagemRegraEnvio = doGrupo.ID, refUtente = outro.ID }.Insert() > 0);
+            // ... and to a class, which the recipients' picker shows under its year
+            var ano = new QuabeLor.Business.NotasFaltas.Ano(db) { Nome = "Ano " + codigo };
+            Assert.True(ano.Insert() > 0);
+            var turma = new QuabeLor.Business.Turmas.Turma(db) { Nome = "T " + codigo, refAnoLectivo = Sige3AppBase.AnoLectivoID, Ano = ano };
+            Assert.True(turma.Insert() > 0);
+            Assert.True(new MensagemRegraEnvioDestinatario(db) { refMensagemRegraEnvio = doGrupo.ID, refTurma = turma.ID }.Insert() > 0);
             try
             {
                 var lido = new Utilizador(db);
@@ -49,6 +56,13 @@ namespace QuabeLor.Tests.Mensagens
                 var paraQuem = MensagemRegraEnvioDestinatarioList.GetUtilizadoresComPermissaoEnvio(db, lido, MensagemTipos.Pergunta);
                 Assert.Equal(outro.ID, Assert.Single(paraQuem.Utilizadores).ID);
                 Assert.True(MensagemRegraEnvioDestinatarioList.GetUtilizadoresComPermissaoEnvio(db, lido, MensagemTipos.Comunicado).IsEmpty);
+                var arvore = new QuabeLor.Forms.SIGE3.UsersTree { AnoLectivoSelecionado = QuabeLor.Business.NotasFaltas.AnoLectivo.GetActivo() };
+                arvore.Load(paraQuem);
+                arvore.Load(paraQuem);
+                var anos = arvore.Nodes[1].Nodes.Cast<System.Windows.Forms.TreeNode>().ToList();
+                Assert.Equal(ano.ID, ((QuabeLor.Business.NotasFaltas.Ano)Assert.Single(anos).Tag).ID);
+                Assert.Equal(turma.ID, ((QuabeLor.Business.Turmas.Turma)Assert.Single(anos[0].Nodes.Cast<System.Windows.Forms.TreeNode>()).Tag).ID);
+                Assert.Empty(paraQuem.Anos);
 
                 var origens = new MensagemRegraEnvioRemetenteList(db);
                 origens.SelectByMensagemRegraEnvio(doOutro);
@@ -58,6 +72,8 @@ namespace QuabeLor.Tests.Mensagens
             {
                 doGrupo.Purge();
                 doOutro.Purge();
+                turma.Purge();
+                ano.Purge();
             }
         }
     }

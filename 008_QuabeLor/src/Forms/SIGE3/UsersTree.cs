@@ -274,9 +274,10 @@ namespace QuabeLor.Forms.SIGE3
                 }
                 else
                 {
-                    // anos refers to the same list object as _lista.Anos, so the Add below also
-                    // grows _lista.Anos.
-                    anos = _lista.Anos;
+                    // A copy of _lista.Anos, so the years added below for the classes do not enter
+                    // the filter.
+                    anos = new AnoList(Sige3AppBase.Database);
+                    anos.AddRange(_lista.Anos);
                     // nos nas turmas temos anos que nao existen na lista de anos
                     //dai a necessidade de verificar se os anos das turmas que estao na
                     // lista estao na lista de anos
@@ -286,10 +287,11 @@ namespace QuabeLor.Forms.SIGE3
                         {
                             // A class whose year is missing from the year list would otherwise
                             // never be reached by the loop below.
-                            if (_lista.Anos.IndexOf(_lista.Turmas[i].Ano) == -1)
+                            if (anos.IndexOfID(_lista.Turmas[i].refAno) == -1)
                             {
                                 //cria ano fantasma para ir buscar a turma do mesmo
                                 Ano ano = new Ano(Sige3AppBase.Database);
+                                ano.Select(_lista.Turmas[i].refAno);
                                 anos.Add(ano);
                             }
 
@@ -464,16 +466,18 @@ namespace QuabeLor.Forms.SIGE3
             // que estao numa turma de um ano
 
             // ir buscar turmas dos anos
-            AnoList anos = _lista.Anos;
+            AnoList anos = new AnoList(Sige3AppBase.Database);
+            anos.AddRange(_lista.Anos);
 
             if (_lista.Turmas.Count > 0)
             {
                 for (int i = 0; i < _lista.Turmas.Count; i++)
                 {
-                    if (_lista.Anos.IndexOf(_lista.Turmas[i].Ano) == -1)
+                    if (anos.IndexOfID(_lista.Turmas[i].refAno) == -1)
                     {
                         //cria ano fantasma para ir buscar a turma do mesmo
                         Ano ano = new Ano(Sige3AppBase.Database);
+                        ano.Select(_lista.Turmas[i].refAno);
                         anos.Add(ano);
                     }
 
