@@ -391,7 +391,7 @@ namespace QuabeLor.Data
         public void Sort<J>(Func<string, J> propertyGetter)
             where J : class, IDBEntityBase
         {
-            Sort<J>(p => propertyGetter(p));
+            Sort(p => propertyGetter(p as J));
         }
     }
 }

@@ -186,6 +186,9 @@ namespace QuabeLor.Tests.Finance
             Assert.True(b.Insert() > 0 && a.Insert() > 0);
             var lista = Abrir<TipoDocumento>(new QuabeLor.SIGE3.Gestor.Documentos.Tipos.lvTipoDocumentos(), () => { var l = TipoDocumentoList.GetAll(); l.Sort("Nome"); return l; }).ToList();
             Assert.True(lista.FindIndex(t => t.ID == a.ID) < lista.FindIndex(t => t.ID == b.ID));
+            var porNome = TipoDocumentoList.GetAll();
+            porNome.Sort<TipoDocumento>(t => t.Nome);
+            Assert.True(porNome.FindIndex(t => t.ID == a.ID) < porNome.FindIndex(t => t.ID == b.ID));
             // A type's record, opened from the list, keeps its default number of copies; a series of the type
             // without a number of its own prints that many.
             Ecras.Correr(() => new QuabeLor.SIGE3.Gestor.Documentos.Tipos.lvTipoDocumentos().Edit(a), Ecras.Em<QuabeLor.SIGE3.Gestor.Documentos.Tipos.ivTipoDocumentos>(iv =>
