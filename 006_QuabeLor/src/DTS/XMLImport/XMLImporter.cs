@@ -88,12 +88,12 @@ namespace QuabeLor.DTS.XMLImport
                 // contains.
                 Fields += QuoteName(xmlNode.ChildNodes[i].Name)+",";
 
-                // Quotes are doubled in every value. Commas are removed from every column except
-                // the ID, so "1,5" is stored as "15".
+                // Quotes are doubled in every value. Commas are removed from the bigint ID only,
+                // so an ID of "1,234" is stored as 1234; text columns keep theirs.
                 if(xmlNode.ChildNodes[i].Name != _IDFieldName)
-                Values += "'"+xmlNode.ChildNodes[i].InnerText.Replace("'","''").Replace(",","")+"',";
-                else
                 Values += "'"+xmlNode.ChildNodes[i].InnerText.Replace("'","''")+"',";
+                else
+                Values += "'"+xmlNode.ChildNodes[i].InnerText.Replace("'","''").Replace(",","")+"',";
             }
 
             Fields = TiraVirgulaFim(Fields);
