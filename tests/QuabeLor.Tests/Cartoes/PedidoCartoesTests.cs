@@ -17,7 +17,7 @@ using Xunit;
 namespace QuabeLor.Tests.Cartoes
 {
     /// <summary>
-    /// Card requests (J176): the request goes out as the supplier's CSV file, the supplier writes each card's serial
+    /// Card requests (J176): the request goes out as the supplier's CSV file (a name holding its separator quoted), the supplier writes each card's serial
     /// in it, and importing the answer gives the holder the active card; the same answer again is refused.
     /// </summary>
     [Collection("Cartoes")]
@@ -30,7 +30,7 @@ namespace QuabeLor.Tests.Cartoes
             var db = Sige3AppBase.Database;
             string nome = "Pedido " + Guid.NewGuid().ToString("N").Substring(0, 8);
             string serie = "S" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            var ut = new Utilizador(db) { Nome = nome, NomeCompleto = nome };
+            var ut = new Utilizador(db) { Nome = nome, NomeCompleto = nome + "; Filho" };
             ut.Insert();
             var pedido = new CartaoPedido(db) { Data = DateTime.Now, Descricao = nome, Estado = CartaoPedido.CartaoPedidoEstados.PorEnviar };
             pedido.Insert();

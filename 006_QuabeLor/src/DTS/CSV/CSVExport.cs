@@ -129,9 +129,9 @@ namespace QuabeLor.DTS.CSV
 					//Enumeradores
 					if(val.GetType().IsEnum)
 						nVal = Convert.ChangeType(val, Enum.GetUnderlyingType(val.GetType())).ToString();
-					// String
-                    else if (val.GetType() == typeof(String) & SeparaString )
-                        nVal = "\"" + val.ToString() +"\"";
+					// String: quoted when asked or when it holds the separator, a quote or a line break, its quotes doubled
+                    else if (val.GetType() == typeof(String) & (SeparaString || val.ToString().IndexOfAny(new char[] { separator, '"', '\r', '\n' }) > -1))
+                        nVal = "\"" + val.ToString().Replace("\"", "\"\"") +"\"";
 					//Date                   		
 					else if(val.GetType() == typeof(DateTime))
                         nVal = ((DateTime)val).ToString("dd-MM-yyyy HH:mm:ss");
