@@ -61,14 +61,16 @@ namespace QuabeLor.Tests.Senhas
             int antes = Directory.GetFiles("/var/spool/cups", "d*-001").Length;
             var lote = new SenhaProcessamento(Sige3AppBase.Database) { Nome = "Almoço", TotalSenhas = 1, Data = DateTime.Now };
             lote.Insert();
-            lote.CriarSenhas(new Senha(Sige3AppBase.Database) { Valor = 2.5m, DataInicio = DateTime.Today, DataFim = DateTime.Today });
+            lote.CriarSenhas(new Senha(Sige3AppBase.Database) { Nome = "Maria Fernandes da Silva Rodrigues", Valor = 2.5m, DataInicio = DateTime.Today, DataFim = DateTime.Today });
             Senha s = lote.PorUsar[0];
             PrintMenuSenha.Print(s, null);
 
             string comando = "\x1dk\x04" + s.CodigoBarras + "\0";
+            // The holder's line fills the slip's 42 columns as its layout's width: this one is not cut.
+            string nome = "Nome: Maria Fernandes da Silva Rodrigues";
             var fim = DateTime.Now.AddSeconds(20);
             Func<bool> impresso = () => Directory.GetFiles("/var/spool/cups", "d*-001").OrderBy(n => n).Skip(antes)
-                .Any(n => File.ReadAllText(n, System.Text.Encoding.GetEncoding(1252)).Contains(comando));
+                .Select(n => File.ReadAllText(n, System.Text.Encoding.GetEncoding(1252))).Any(t => t.Contains(comando) && t.Contains(nome));
             while (!impresso() && DateTime.Now < fim)
                 System.Threading.Thread.Sleep(250);
             Assert.True(impresso());

@@ -43,7 +43,7 @@ namespace QuabeLor.Print.Tickets
             else
                 _printername = printername;
             
-            
+            _tamanho = tamanho;
 
             PrintDirect.SendToPrinter("CALTEVIA", "\x1bt\x10", _printername);
         }
@@ -88,6 +88,7 @@ namespace QuabeLor.Print.Tickets
                         if (t.nextpage)
                         {
                             text = t.texto;
+                            string inteiro = text;
                             do
                             {
                                 t.texto = VerificaNewLines(ref text);
@@ -95,6 +96,8 @@ namespace QuabeLor.Print.Tickets
                                 SetTexto(t);
                             }
                             while (text != null && text.Length != 0);
+                            // The whole text again, for the next copy that prints this list.
+                            t.texto = inteiro;
 
                         }
                         else
