@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using QuabeLor.Business.Documentos.FechosCaixa;
 using QuabeLor.Business.Planos;
 using QuabeLor.Hardware.Ethernets.CashDro;
@@ -123,6 +124,23 @@ namespace QuabeLor.Tests.Reports
             int abertura = textos.IndexOf(MioResources.LancamentoDeAbertura);
             Assert.Equal(QuabeLor.MioConv.ToStr(20m), textos[abertura + 1]);
             Assert.Equal(QuabeLor.MioConv.ToStr(100m), textos[textos.IndexOf("Total") + 1]);
+
+            // Two copies of the closing: through the printer's driver one job of two copies; straight to the slip
+            // printer (its raw commands) two slips, each with every line of a two-line header.
+            var pos = QuabeLor.Business.MioApplication.SIGE.POS.Params;
+            var documento = QuabeLor.Business.MioApplication.SIGE.Params.Documento;
+            string cabecalho = documento.TicketHeaderText;
+            pos.CopiasFechoCaixa = 2;
+            documento.TicketHeaderText = "Linha um\r\nLinha dois";
+            string[] antes = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001");
+            new FechoCaixaTicket(new QuabeLor.Print.ReportSettings(), fc, true).Print(fc.ContaCorrente.AsGeneric);
+            string[] driver = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001");
+            new FechoCaixaTicket(new QuabeLor.Print.ReportSettings(), fc, false).Print(fc.ContaCorrente.AsGeneric);
+            pos.CopiasFechoCaixa = 1;
+            documento.TicketHeaderText = cabecalho;
+            Assert.Equal(antes.Length + 1, driver.Length);
+            var slips = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").Except(driver).Select(n => System.IO.File.ReadAllText(n, System.Text.Encoding.GetEncoding(1252)));
+            Assert.Equal(2, slips.Count(t => t.Contains("Linha um")));
         }
 
         /// <summary>J030: the social top-ups closing slip shows the closing's number, workstation and value.</summary>

@@ -506,6 +506,8 @@ namespace QuabeLor.Print.Tickets
                             new PaperSize("Ticket", (int)(xx * 3.9), (int)(xx * 3.9 * 3.0));
 
                     PrintPreview.Run(pd, _settings);
+                    // The printer settings hold the copies (Copies), so this one job prints them all.
+                    break;
                 }
                 else
                 {
