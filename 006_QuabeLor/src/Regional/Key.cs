@@ -28,14 +28,13 @@ namespace QuabeLor.Regional
     }
     /// <summary>
     /// Keys loaded through NewKey(text, id) are indexed by both id and text. Keys added through
-    /// GetKey go only into the list.
+    /// GetKey go into the list and the text index.
     /// </summary>
     public class Keys : List<Key>
     {
         /// <summary>
-        /// A text missing from the text index creates a new key and raises OnNewKey. Because that
-        /// key is never put in DicText, the same unknown text creates another key and another event
-        /// on every call.
+        /// A text missing from the text index creates a new key and raises OnNewKey; the key joins
+        /// DicText, so the same text gives that key again.
         /// </summary>
         internal Key GetKey(string text)
         {
@@ -49,6 +48,7 @@ namespace QuabeLor.Regional
         {
             Key ret = new Key(text, 0);
             Add(ret);
+            DicText.Add(text, ret);
 
             RaiseOnNewKey(ret);
             return ret;

@@ -19,5 +19,16 @@ namespace QuabeLor.Tests.Strings
             Assert.Equal("Zona Pai:", Translator.Translate("Zona Pai:"));
             Assert.Equal("CartaoNumeroInvalido", Translator.GetChave("Número de cartão inválido"));
         }
+
+        /// <summary>The runtime translator makes one key of a text looked up again and again.</summary>
+        [Fact]
+        public void RegionalTranslatorKeepsOneKeyForAText()
+        {
+            int antes = QuabeLor.Regional.Translator.Keys.Count;
+            string texto = "Texto " + System.Guid.NewGuid();
+            QuabeLor.Regional.Translator.GetTranslation(texto);
+            QuabeLor.Regional.Translator.GetTranslation(texto);
+            Assert.Equal(antes + 1, QuabeLor.Regional.Translator.Keys.Count);
+        }
     }
 }
