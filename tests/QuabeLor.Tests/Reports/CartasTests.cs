@@ -60,7 +60,8 @@ namespace QuabeLor.Tests.Reports
         /// <summary>
         /// J054: a letter made from a PDF (rptCartasPDF, as frmImprimirCarta prints a letter with a Ficheiro) is stamped
         /// with the pupil's address and handed to Ghostscript (gsdll32.dll, Debian's libgs), which renders it (with the
-        /// address on its blank page) beside the stamped copy; the rendered page is a job on the default printer.
+        /// address on its blank page) beside the stamped copy; the rendered page is a job on the default printer, and is
+        /// not left behind.
         /// </summary>
         [Fact]
         public void ALetterFromAPdfIsStampedRenderedAndPrinted()
@@ -78,14 +79,13 @@ namespace QuabeLor.Tests.Reports
 
             new rptCartasPDF(carta, aluno, PIDestinatario.PreInscrito).print();
 
-            var imagens = System.IO.Directory.GetFiles(pasta, "temp.pdf*.jpg");
-            int tinta;
-            using (var img = System.Drawing.Image.FromFile(imagens.OrderBy(System.IO.File.GetLastWriteTime).Last()))
-                tinta = A4.Tinta(img);
-            foreach (string f in imagens) System.IO.File.Delete(f);
-            Assert.Equal(antes + 1, imagens.Length);
-            Assert.True(tinta > 0);
+            Assert.Equal(antes, System.IO.Directory.GetFiles(pasta, "temp.pdf*.jpg").Length);
             Assert.Equal(trabalhos + 1, System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").Length);
+            string job = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").OrderBy(n => n).Last();
+            string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "J054carta.png");
+            System.Diagnostics.Process.Start("gs", "-q -dNOPAUSE -dBATCH -dSAFER -sDEVICE=pnggray -r100 -sOutputFile=" + png + " " + job).WaitForExit();
+            using (var img = System.Drawing.Image.FromFile(png))
+                Assert.True(A4.Tinta(img) > 0);
         }
 
         /// <summary>

@@ -260,8 +260,8 @@ namespace QuabeLor.Print.Reports
 
 
         /// <summary>
-        /// Renders the PDF to a JPEG with the Ghostscript wrapper and prints that image; on Windows it returns silently
-        /// when gsdll32.dll is not beside the executable (on Linux QuabeLor.dll.config maps it to Debian's libgs).
+        /// Renders the PDF to a JPEG with the Ghostscript wrapper, prints that image and deletes it; on Windows it returns
+        /// silently when gsdll32.dll is not beside the executable (on Linux QuabeLor.dll.config maps it to Debian's libgs).
         /// </summary>
         public void PrintDoc(string filename)
         {
@@ -300,6 +300,7 @@ namespace QuabeLor.Print.Reports
                     pd.DocumentName = fi.Name;
                     pd.PrintPage += (s, e) => { using (System.Drawing.Image img = System.Drawing.Image.FromFile(jpgfname)) e.Graphics.DrawImage(img, e.PageBounds); };
                     pd.Print();
+                    System.IO.File.Delete(jpgfname);
                 }
         }
 
