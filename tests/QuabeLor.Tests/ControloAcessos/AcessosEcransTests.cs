@@ -301,6 +301,16 @@ namespace QuabeLor.Tests.ControloAcessos
             Assert.True(m.Insert() > 0 && um.Insert() > 0);
             Assert.Contains(Abrir<QuabeLor.SIGE3.Gestor.Biometria.Mensagens.lvBMensagem, BMensagemList, BMensagem>(), x => x.ID == m.ID);
             Assert.Contains(Abrir<QuabeLor.SIGE3.Gestor.Biometria.Mensagens.lvUtilizadorMensagem, BMensagemUtilizadorList, BMensagemUtilizador>(), x => x.ID == um.ID);
+            // Opened and saved in its record (its Ok validates the editors, then saves), the message keeps its dates.
+            bool gravou = false;
+            QuabeLor.Tests.Produtos.EcrasGestor.Responder(() => ItemViewer.ShowForm<QuabeLor.SIGE3.Gestor.Biometria.Mensagens.ivBMensagem>(m), f =>
+            {
+                var iv = QuabeLor.Tests.Produtos.EcrasGestor.Procurar<QuabeLor.SIGE3.Gestor.Biometria.Mensagens.ivBMensagem>(f);
+                if (iv != null)
+                    gravou = iv.ValidateChildren() && iv.Save().Ok;
+            });
+            Assert.True(gravou);
+            Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(1) }, new[] { BMensagem.GetByID(m.ID).DataInicio, BMensagem.GetByID(m.ID).DataFim });
             m.Purge(); um.Purge();
         }
 

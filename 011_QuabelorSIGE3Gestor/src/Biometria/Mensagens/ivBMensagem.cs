@@ -34,11 +34,15 @@ namespace QuabeLor.SIGE3.Gestor.Biometria.Mensagens
             dpInicio.Bind(Item, "DataInicio");
             dpFim.Bind(Item, "DataFim");
 
-            // These values are assigned after the Bind calls.
-            dpInicio.Value = DateTime.Now;
-            // The end is derived from the start just set, so it opens one day later: a start of
-            // 09:30 gives an end of 09:30 on the next day.
-            dpFim.Value = dpInicio.Value.AddDays(1);
+            // These values are assigned after the Bind calls, to a new message only: a stored one
+            // keeps its dates.
+            if (Item.ID == 0)
+            {
+                dpInicio.Value = DateTime.Now;
+                // The end is derived from the start just set, so it opens one day later: a start of
+                // 09:30 gives an end of 09:30 on the next day.
+                dpFim.Value = dpInicio.Value.AddDays(1);
+            }
         }
 
         
