@@ -92,9 +92,9 @@ namespace QuabeLor.SIGE3.Gestor.Carregamentos
     public override QuabeLor.Result Save()
     {
       // Only a positive amount tops up the balance; with zero, the base save still runs but
-      // nothing is charged.
-      if (nttValor.Value > 0)
-        this.CarregarSaldo(nttValor.Value);
+      // nothing is charged. A cancelled or failed top-up keeps the form open, unsaved.
+      if (nttValor.Value > 0 && this.CarregarSaldo(nttValor.Value) != DialogResult.OK)
+        return QuabeLor.Result.NewOkCancel();
 
       return base.Save();
     }

@@ -810,13 +810,16 @@ namespace QuabeLor.Tests.Utilizadores
             var conta = new UtilizadorConta(Sige3AppBase.Database) { refUtilizador = u.ID, Tipo = ContaTipos.Normal };
             Assert.True(conta.Insert() > 0);
             int mensagens = -1;
+            QuabeLor.Result gravado = null;
             Aberta<ivCarregamento>(() => ivCarregamento.CarregarConta(conta), iv =>
             {
                 Assert.Equal(u.Nome, Campo<Label>(iv, "lblUserName").Text);
                 Campo<NumericUpDown>(iv, "nttValor").Value = 5;
-                mensagens = Respondidas(() => iv.Save());
+                mensagens = Respondidas(() => gravado = iv.Save());
             });
             Assert.Equal(1, mensagens);
+            // The refused top-up keeps the screen open (Cancel), not closed as saved.
+            Assert.True(gravado.Cancel);
             Assert.Equal(0m, UtilizadorContaList.GetByUser(u).Single().Saldo);
         }
     }
