@@ -23,6 +23,10 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.Biomet_F2
 		/// </summary>
 		byte[] tempprovisorio = null;
 		byte[] template = null;
+		/// <summary>
+		/// The first read of the finger being enrolled, which its second read is compared with.
+		/// </summary>
+		byte[] compara = new byte[48 * 8];
 
 		int index = 0;
 		int dedo = 1;
@@ -60,8 +64,6 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.Biomet_F2
 		private void LerSerial(object sender, object card)
 		{
 			ignorartemplate = false;
-
-			byte[] compara = new byte[48 * 8];
 
 			// Reads that arrive after a successful save, or while another read is still being
 			// handled, are dropped.
@@ -113,7 +115,6 @@ namespace QuabeLor.SIGE3.Gestor.Cartoes.Biomet_F2
 
 				if (index % 2 != 0)
 				{
-					Array.Copy(template, (index + factorcorrecao) * 48 * 8, compara, 0, 48 * 8);
 					if (!((Periferico)sender).CompareFingerPrint(compara, ((Card)card).BioSerial))
 					{
 						MsgBox.Go(MsgTipo.Erro, MioResources.AsImpressoesNaoCoincidem, MsgBots.Ok);
