@@ -41,6 +41,26 @@ namespace QuabeLor.Tests.Produtos
             Assert.Equal(4, ProdutoArmazemList.GetByArmazem(cozinha.ID).Single(p => p.ProdutoID == produto.ID).Stock);
             Assert.Equal(6, produto.GetStockByArmazem(bar.ID));
             Assert.Equal(2, ProdutoIOList.GetByArmazemProduto(linha).Count);
+
+            // The transfer by an exit and an entry miscellaneous-operations document moves the stock the same way.
+            var td = new QuabeLor.Business.Documentos.Tipos.TipoDocumento(db) { Codigo = "OD", Nome = "Operações diversas", Tipo = QuabeLor.Types.Enums2.TiposDocumento.OPERACOESDIVERSAS };
+            Assert.True(td.Insert() > 0);
+            var configs = new[] { QuabeLor.Types.Enums.TipoConfiguracaoSerie.DocumentosDiversosEntrada, QuabeLor.Types.Enums.TipoConfiguracaoSerie.DocumentosDiversosSaida }.Select(t =>
+            {
+                var serie = new QuabeLor.Business.Documentos.Tipos.TipoDocumentoSerie(db) { Codigo = produto.Codigo + (int)t, Nome = "OD " + t, refTipoDocumento = td.ID, refEntidade = Sige3AppBase.Info.EntidadeBase.ID };
+                Assert.True(serie.Insert() > 0);
+                var c = new QuabeLor.Business.TipoDocumentoSeriePostoAplicacaos.TipoDocumentoSeriePostoAplicacao(db) { Tipo = t, refTipoDocumentoSerie = serie.ID, Data = DateTime.Now.AddDays(-1) };
+                Assert.True(c.Insert() > 0);
+                return c;
+            }).ToList();
+            var transferir = typeof(ivTransferirPA).GetMethod("TransferirStock", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var feita = (QuabeLor.Result)transferir.Invoke(iv, new object[] { DateTime.Now, bar, cozinha, produto, 2.0 });
+            configs.ForEach(c => c.Purge());
+            Assert.True(feita.Ok, feita.Message);
+            Assert.Equal(4, ProdutoArmazemList.GetByArmazem(bar.ID).Single(p => p.ProdutoID == produto.ID).Stock);
+            var destino = ProdutoArmazemList.GetByArmazem(cozinha.ID).Single(p => p.ProdutoID == produto.ID);
+            Assert.Equal(6, destino.Stock);
+            Assert.Contains(ProdutoIOList.GetByArmazemProduto(destino).Cast<ProdutoIO>(), io => io.Quant == 2 && io.Tipo == ProdutoIOTipo.OperacoesDiversasEntrada);
         }
     }
 }

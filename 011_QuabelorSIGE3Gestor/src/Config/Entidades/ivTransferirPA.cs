@@ -163,7 +163,8 @@ namespace QuabeLor.SIGE3.Gestor.Config.Entidades
                 docOperDivSaida.FillOperacoesDiversas(serieSaida, data);
                 docOperDivSaida.refArmazem = origem.ID;
 
-                Result result = FillDoc(docOperDivSaida, p, quant);
+                // The exit is filled with the negative quantity, as the direct movements in Save.
+                Result result = FillDoc(docOperDivSaida, p, -quant);
 
                 if (!result.Ok)
                 {
@@ -235,7 +236,7 @@ namespace QuabeLor.SIGE3.Gestor.Config.Entidades
 
             if (linha != null) 
             {
-                if (doc.TipoDocumentoTipo == TiposDocumento.OPERACOESDIVERSAS) linha.ProdutoIOTipo = ProdutoIOTipo.OperacoesDiversasSaida;
+                if (doc.TipoDocumentoTipo == TiposDocumento.OPERACOESDIVERSAS && quant < 0) linha.ProdutoIOTipo = ProdutoIOTipo.OperacoesDiversasSaida;
                 else linha.ProdutoIOTipo = ProdutoIOTipo.OperacoesDiversasEntrada;
             }
 
