@@ -60,6 +60,16 @@ namespace QuabeLor.Tests.Admin
                         ((TextBox)Campo(f, "tbValor")).Text = "7";
                         typeof(frmAppParam).GetMethod("btnOk_Click", Bf).Invoke(f, new object[] { null, EventArgs.Empty });
                     });
+                    // A gatekeeping parameter is given the gatekeeping application.
+                    var portaria = new QuabeLor.Business.Config.Aplicacoes.Aplicacao(Sige3AppBase.Database) { Nome = "Portaria " + Guid.NewGuid().ToString("N").Substring(0, 6), Tipo = (int)QuabeLor.Types.Enums2.AplicacaoTipos.Porteiro };
+                    Assert.True(portaria.Insert() > 0);
+                    try
+                    {
+                        typeof(ucParamConfig).GetMethod("TreeNodeSelected", Bf).Invoke(uc, new object[] { Parametros(uc).Single(n => ((ParamRow)n.Tag).Chave == "Sige3Parameters.Porteiro.PorteiroLocalManual") });
+                        var aplicacao = (QuabeLor.Business.Config.Aplicacoes.Aplicacao)typeof(ucParamConfig).GetProperty("Aplicacao", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                        Assert.Equal((int)QuabeLor.Types.Enums2.AplicacaoTipos.Porteiro, aplicacao == null ? -1 : aplicacao.Tipo);
+                    }
+                    finally { portaria.Purge(); }
                 }
                 var gravado = ConfigParamList.GetByChave(chave);
                 try

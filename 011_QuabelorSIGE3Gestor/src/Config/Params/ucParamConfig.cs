@@ -152,11 +152,11 @@ namespace QuabeLor.SIGE3.Gestor.Config.Params
                     return alist.Count > 0 ? alist[0] : null;
 
                 case ParamGroups.Parceiros:
-                    alist.SelectByTipo(AplicacaoTipos.Porteiro);
+                    alist.SelectByTipo(AplicacaoTipos.ParceiroDeValores);
                     return alist.Count > 0 ? alist[0] : null;
 
                 case ParamGroups.Porteiros:
-                    alist.SelectByTipo(AplicacaoTipos.ParceiroDeValores);
+                    alist.SelectByTipo(AplicacaoTipos.Porteiro);
                     return alist.Count > 0 ? alist[0] : null;
 
                 case ParamGroups.Aplicacoes:
