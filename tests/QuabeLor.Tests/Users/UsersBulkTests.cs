@@ -1,11 +1,15 @@
 using System;
 using System.Linq;
+using QuabeLor.Business.ControloAcessos;
 using QuabeLor.Business.NotasFaltas;
+using QuabeLor.Business.Produtos;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Utilizadores;
 using QuabeLor.Business.Utilizadores.Avencas;
+using QuabeLor.SIGE3.Gestor.Utilizadores.Regras;
 using QuabeLor.Sige3.Business;
 using QuabeLor.Tests.Data;
+using QuabeLor.Types.Enums;
 using Xunit;
 
 namespace QuabeLor.Tests.Users
@@ -183,6 +187,20 @@ namespace QuabeLor.Tests.Users
                     QuabeLor.Tests.Forms.Ecras.Clicar(w, () => QuabeLor.Tests.Forms.Ecras.Campo<System.Windows.Forms.Button>(w, "btnCancel").PerformClick());
                 }));
             Assert.True(seguinte);
+        }
+
+        /// <summary>The bulk rule assignment (frmRegrasMultiUtilizador) offers a post-paid rule the post-paid products and a top-up rule the pre-paid ones.</summary>
+        [Fact]
+        public void BulkRuleProductTypeOffersItsOwnProducts()
+        {
+            TestApp.Start();
+            var pos = new Produto(Sige3AppBase.Database) { Codigo = Novo("P"), Descricao = "Pos", Tipo = ProdutoTipos.PosBar };
+            var pre = new Produto(Sige3AppBase.Database) { Codigo = Novo("P"), Descricao = "Pre", Tipo = ProdutoTipos.Parque_PrePago };
+            Assert.True(pos.Insert() > 0 && pre.Insert() > 0);
+            var uc = new ucRegraUtilizador { AcessoRegraUtilizador = new AcessoRegraUtilizador { tipoproduto = ParqueProdutoTipos.PosPago } };
+            var lista = (ProdutoList)uc.GetType().GetMethod("GetProdutos", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(uc, null);
+            Assert.Contains(lista, p => p.ID == pos.ID);
+            Assert.DoesNotContain(lista, p => p.ID == pre.ID);
         }
     }
 }

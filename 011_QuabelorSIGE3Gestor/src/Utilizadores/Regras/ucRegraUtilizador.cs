@@ -195,9 +195,9 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Regras
             // Types other than Pospago and Recarga make no Select call, so the list is returned as
             // constructed.
             if (AcessoRegraUtilizador.tipoproduto == ParqueProdutoTipos.PosPago)
-                lstProd.SelectByTipo(ProdutoTipos.Parque_PrePago);
-            else if (AcessoRegraUtilizador.tipoproduto == ParqueProdutoTipos.PréPago)
                 lstProd.SelectByTipo(ProdutoTipos.PosBar);
+            else if (AcessoRegraUtilizador.tipoproduto == ParqueProdutoTipos.PréPago)
+                lstProd.SelectByTipo(ProdutoTipos.Parque_PrePago);
             return lstProd;
         }
 
