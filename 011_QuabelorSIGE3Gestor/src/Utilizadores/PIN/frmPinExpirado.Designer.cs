@@ -85,7 +85,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
             this.btnOk.CommandID = ((long)(0));
             this.btnOk.CommandKey = "";
             this.btnOk.DefaultButton = true;
-            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnOk.Enabled2 = true;
             this.btnOk.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.SoTexto;
             this.btnOk.Hash = "Ok";

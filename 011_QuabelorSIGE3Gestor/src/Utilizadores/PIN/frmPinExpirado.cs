@@ -97,6 +97,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.PIN
 			}
 			// One save covers whichever branch changed the user.
 			_ut.UpdateOrInsert();
+			DialogResult = DialogResult.OK;
 		}
 
 		private void btnApagar_Click(object sender, EventArgs e)
