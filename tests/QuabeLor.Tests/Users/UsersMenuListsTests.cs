@@ -67,6 +67,32 @@ namespace QuabeLor.Tests.Users
             Assert.Contains(Linhas<AcessoRegraUtilizadorGrupo>(todas), x => x.ID == r.ID);
         }
 
+        /// <summary>The groups' list's Gerar passes (frmGerarPasses): with no series for the passes' sale, it says so and gives no pass.</summary>
+        [Fact]
+        public void GeneratingPassesWithoutTheirSeriesGivesNone()
+        {
+            TestApp.Start();
+            var g = new UtilizadorGrupo { Nome = Novo("Grupo ") };
+            Assert.True(g.Insert() > 0);
+            var u = new Utilizador(Sige3AppBase.Database) { Codigo = Novo("c"), Nome = Novo("U "), NomeCompleto = Novo("U ") };
+            u.Grupos.AddGrupo(g);
+            var passe = new QuabeLor.Business.Produtos.Produto(Sige3AppBase.Database) { Codigo = Novo("P"), Descricao = Novo("Passe ") };
+            Assert.True(u.Insert() > 0 && passe.Insert() > 0);
+            var antes = QuabeLor.Business.MioApplication.SIGE.Autocarro.Params.ProdutoPasse;
+            QuabeLor.Business.MioApplication.SIGE.Autocarro.Params.ProdutoPasse = passe;
+            try
+            {
+                int avisos = 0;
+                NoEcra<frmGerarPasses>(() => frmGerarPasses.Run(g), f => avisos = Respondidas(() => Campo<Button>(f, "cButton1").PerformClick()));
+                Assert.Equal(1, avisos);
+                Assert.Empty(QuabeLor.Business.Pendentes.Vendas.VendaPendenteBUSList.GetByUser(u));
+            }
+            finally
+            {
+                QuabeLor.Business.MioApplication.SIGE.Autocarro.Params.ProdutoPasse = antes;
+            }
+        }
+
         /// <summary>J149: the subscription periodicities and the periods of one of them.</summary>
         [Fact]
         public void SubscriptionPeriodicitiesAndTheirPeriods()

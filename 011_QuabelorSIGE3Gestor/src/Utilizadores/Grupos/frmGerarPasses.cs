@@ -49,8 +49,13 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos
 
                 d.Linhas.AddNormal(MioApplication.SIGE.Autocarro.Params.ProdutoPasse, MioApplication.SIGE.Autocarro.Params.ProdutoPasse.Descricao, 1, new PrecoProduto(0m, 0m)); //adicionar produto passe
                 // The pending entry below reads the ID of the first line, the pass line, so the
-                // document is inserted first.
-                d.InsertAndIntegrate();
+                // document is inserted first; a document not saved stops the run with its error.
+                var res = d.InsertAndIntegrate();
+                if (!res.IsOk())
+                {
+                    QuabeLor.Forms.MsgBox.ShowError(res.GetErrorMessage());
+                    return;
+                }
 
                 tblVendaPendenteBUS vpb = new VendaPendenteBUS(Sige3AppBase.Database);
                 vpb.refDocumentoLinha = d.Linhas[0].ID;
