@@ -53,8 +53,8 @@ namespace QuabeLor.Partners.GPS
                 // period and account-type query returned.
                 docs.RemoveAll(p => p.TipoDocumentoTipo != TiposDocumento.FacturaMensal || p.IsExtornado());
 
-                // An empty period counts as success with nothing posted; false is returned only
-                // when no person is configured for the monthly invoice.
+                // An empty period counts as success with nothing posted; false is returned when no
+                // person is configured for the monthly invoice or the combined document is not posted.
                 if (docs.Count == 0) return true;
 
                 DocumentosUserList users = new DocumentosUserList();
@@ -84,7 +84,7 @@ namespace QuabeLor.Partners.GPS
                     }
                 }
                 InsertAndIntegrateResult res = docImportar.InsertAndIntegrateSemIntegrarStock(false, null);
-                return true;
+                return res.IsOk();
             }
             return false;
         }

@@ -37,7 +37,8 @@ namespace QuabeLor.Tests.Partners
             var db = Sige3AppBase.Database;
             TipoDocumentoSerie mensal = NovaSerie(TiposDocumento.FacturaMensal);
             TipoDocumentoSerie geral = NovaSerie(TiposDocumento.FaturaSimplificada);
-            new TipoDocumentoSeriePostoAplicacao(db) { Tipo = TipoConfiguracaoSerie.Indefinido, Data = DateTime.Now.AddDays(-1), refTipoDocumentoSerie = geral.ID }.Insert();
+            var configuracao = new TipoDocumentoSeriePostoAplicacao(db) { Tipo = TipoConfiguracaoSerie.Indefinido, Data = DateTime.Now.AddDays(-1), refTipoDocumentoSerie = geral.ID };
+            configuracao.Insert();
             var gps = new Utilizador(db) { Nome = "GPS " + mensal.Codigo };
             gps.Insert();
             MioApplication.SIGE.Params.Integracoes.UtilizadorFacturaMensal = gps;
@@ -70,6 +71,11 @@ namespace QuabeLor.Tests.Partners
             Assert.Equal(new[] { "4711 - " + nome + 4711, "Almoço", "Lanche", "4712 - " + nome + 4712, "Jantar" }, Array.ConvertAll(linhas.ToArray(), l => l.Descricao));
             Assert.Equal(9m, linhas.TotalComIva);
             Assert.Equal(geral.ID, docs[0].refTipoDocumentoSerie);
+
+            // With the series' document type removed, the joined document is not integrated: the export fails.
+            Assert.True(geral.TipoDocumento.Delete());
+            Assert.False(ExportaFacturaMensal.Exportar(new DateTime(ano, 5, 1), new DateTime(ano, 5, 31), ContaTipos.Subsidiada));
+            configuracao.Purge();
         }
     }
 }
