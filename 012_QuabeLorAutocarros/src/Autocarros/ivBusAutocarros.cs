@@ -94,12 +94,14 @@ namespace QuabeLor.Autocarros.Autocarros
 
         /// <summary>
         /// Saves the bus first and only then syncs driver links, because the link rows reference
-        /// Item.ID. The result of base.Save is returned unchanged.
+        /// Item.ID. A failed base.Save is returned before any link is touched; otherwise its result
+        /// is returned unchanged.
         /// </summary>
         public override Result Save()
         {
             Result result = base.Save();
-
+            if (result.NotOk)
+                return result;
 
             #region sync
 

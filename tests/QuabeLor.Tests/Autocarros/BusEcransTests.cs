@@ -57,7 +57,23 @@ namespace QuabeLor.Tests.Autocarros
                 Assert.Equal("42", Celula(lv, bus.ID, "Lotacao"));
                 Ecras.Fechar(lv);
             }));
-            bus.Purge();
+            // Its record, removed meanwhile by another operator: the save fails and links no driver to it.
+            var motorista = new QuabeLor.Business.Utilizadores.Utilizador(Sige3AppBase.Database) { Nome = Nome("Motorista"), Tipo = QuabeLor.Business.Utilizadores.UtilizadorTipos.Motorista };
+            Assert.True(motorista.Insert() > 0);
+            Result gravado = null;
+            Ecras.Correr(() => ItemViewer.ShowForm(new ivBusAutocarros(), bus, null, "", false), Ecras.Em<ivBusAutocarros>(iv =>
+            {
+                var chk = Ecras.Campo<CheckedListBox>(iv, "chkMotoristas");
+                chk.SetItemChecked(chk.Items.Cast<object>().ToList().FindIndex(m => m.ToString() == motorista.Nome), true);
+                bus.Purge();
+                gravado = iv.Save();
+                Ecras.Fechar(iv);
+            }));
+            Assert.False(gravado.Ok);
+            var ligacoes = new BusAutocarroMotoristaList(Sige3AppBase.Database);
+            ligacoes.SelectByrefBus(bus.ID);
+            Assert.Empty(ligacoes);
+            motorista.Purge();
         }
 
         /// <summary>J310: the buses list's Configuracoes command opens the configuration list with its values.</summary>
