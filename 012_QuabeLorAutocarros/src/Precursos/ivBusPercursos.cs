@@ -48,7 +48,9 @@ namespace QuabeLor.Autocarros.Precursos
 
         public override Result Save()
         {
-            base.Save();
+            Result r = base.Save();
+            if (r.NotOk)
+                return r;
 
             BusPrecursoParagemList bpps = new BusPrecursoParagemList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
             // Loaded before any insert below, so it holds only the links that existed when saving

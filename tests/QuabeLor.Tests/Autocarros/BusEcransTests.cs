@@ -180,7 +180,15 @@ namespace QuabeLor.Tests.Autocarros
                     Ecras.Fechar(lv);
                 }),
                 Ecras.Em<lvBusVoltas>(lv => Ecras.Fechar(lv)));
-            percurso.Purge();
+            // Its record, removed meanwhile by another operator: the save reports the failure.
+            Result gravado = null;
+            Ecras.Correr(() => ItemViewer.ShowForm(new ivBusPercursos(), percurso, null, "", false), Ecras.Em<ivBusPercursos>(iv =>
+            {
+                percurso.Purge();
+                gravado = iv.Save();
+                Ecras.Fechar(iv);
+            }));
+            Assert.False(gravado.Ok);
         }
 
         /// <summary>J314: the trips list shows each trip's time and bus.</summary>
