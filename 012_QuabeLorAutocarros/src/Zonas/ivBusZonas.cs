@@ -45,8 +45,11 @@ namespace QuabeLor.Autocarros.Zonas
     {
       // The zone is saved first so its ID can be used in the link row.
       Result r = base.Save();
-      // Only when opened from a group's zone list does saving also link the zone to that group.
-      if (base.ParentObject is BusZonaGrupo && base.ParentObject != null)
+      if (r.NotOk)
+        return r;
+      // Only a new zone, added from a group's zone list, is linked to that group; a zone edited
+      // there is linked to it already.
+      if (IsNew && base.ParentObject is BusZonaGrupo && base.ParentObject != null)
       {
         BusZonaGrupoZona zg = new BusZonaGrupoZona(Sige3.Business.Sige3AppBase.Database);
         zg.refZona = this.Item.ID;
