@@ -39,7 +39,7 @@ namespace QuabeLor.Print.Direct
         [DllImport("winspool.drv", EntryPoint="ClosePrinter", CharSet=CharSet.Unicode, ExactSpelling=true, CallingConvention=System.Runtime.InteropServices.CallingConvention.StdCall)]
         public static extern long ClosePrinter(IntPtr hPrinter);      
 
-        public static void SendToPrinter(string jobName,string PCL5Commands, string printerName)
+        public static bool SendToPrinter(string jobName,string PCL5Commands, string printerName)
         {
             IntPtr ptrPrinter;
             ptrPrinter = new IntPtr();
@@ -52,16 +52,23 @@ namespace QuabeLor.Print.Direct
             // string must already be in the printer's command language.
             DI.pDataType = "RAW";
             // The calls must follow this order: open, start document, start page, write, end page,
-            // end document, close; return values are not checked, so a failed step is silent.
-            OpenPrinter(printerName, ref ptrPrinter, 0);
-            StartDocPrinter(ptrPrinter, 1, ref DI);
+            // end document, close. A printer that does not open or a document the spooler refuses
+            // ends here, and false tells the caller that nothing was printed.
+            if (OpenPrinter(printerName, ref ptrPrinter, 0) == 0)
+                return false;
+            if (StartDocPrinter(ptrPrinter, 1, ref DI) == 0)
+            {
+                ClosePrinter(ptrPrinter);
+                return false;
+            }
             StartPagePrinter(ptrPrinter);
             // dwWritten receives the number of bytes actually written but is not read afterwards.
             byte[] bytes = Encoding.GetEncoding(1252).GetBytes(PCL5Commands);
-            WritePrinter(ptrPrinter, bytes, bytes.Length, ref dwWritten);
+            bool impresso = WritePrinter(ptrPrinter, bytes, bytes.Length, ref dwWritten) != 0;
             EndPagePrinter(ptrPrinter);
-            EndDocPrinter(ptrPrinter);
+            impresso = EndDocPrinter(ptrPrinter) != 0 && impresso;
             ClosePrinter(ptrPrinter);
+            return impresso;
         }              
         
     }
