@@ -76,6 +76,8 @@ namespace QuabeLor.Tests.Senhas
             Assert.True(impresso());
             Assert.Equal(12, s.CodigoBarras.Length);
             Assert.Equal(s.ID, Senha.GetByCodigo(s.CodigoBarras).ID);
+            // A slip for a printer that is not installed is not printed, and its Print says so.
+            Assert.False(new QuabeLor.Print.Tickets.OPOSTicketList("Inexistente", 65).Print());
         }
 
         [Fact]

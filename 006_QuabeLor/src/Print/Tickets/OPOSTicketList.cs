@@ -122,8 +122,7 @@ namespace QuabeLor.Print.Tickets
             }
             ListaImpressao.Add("\u001Bd" + (char)4);
             ListaImpressao.Add("\x1bi"+(char)10);
-            PrintLista();
-            return true;
+            return PrintLista();
         }
         void PrintEspacamento(int p)
         {
@@ -173,14 +172,14 @@ namespace QuabeLor.Print.Tickets
         {
             PrintDirect.SendToPrinter("CALTEVIA", textolinha, _printername);
         }
-        void PrintLista()
+        bool PrintLista()
         {
             string sText = "";
             for (int i = 0; i < ListaImpressao.Count; i++)
             {
                 sText += ListaImpressao[i];
             }
-            PrintDirect.SendToPrinter("CALTEVIA", sText, _printername);
+            return PrintDirect.SendToPrinter("CALTEVIA", sText, _printername);
             
         }
 
