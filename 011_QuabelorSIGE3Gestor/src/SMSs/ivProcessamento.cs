@@ -136,6 +136,7 @@ namespace QuabeLor.SIGE3.Gestor.SMSs
 
             Item.Data = Sige3AppBase.Now;
             
+            UtilizadorList enviados = new UtilizadorList(Sige3AppBase.Database);
             foreach (var c in destinatarios.Lista)
             {
                 if (Item.Assunto.Length == 0)
@@ -148,12 +149,11 @@ namespace QuabeLor.SIGE3.Gestor.SMSs
                     return Result.Error(MioResources.Tem_de_preencher_o_campo_Texto);
                 }
                 
-                UtilizadorList enviados = new UtilizadorList(Sige3AppBase.Database);
                 List<Utilizador> users = c.GetAllUsers();
                 foreach (Utilizador u in users)
                 {
                     // A user qualifies with SMS active, or for any user when the notification type
-                    // is 1; a user already queued from this group's list is skipped.
+                    // is 1; a user already queued for this or an earlier group is skipped.
                     if ((u.SMSActivo || Item.NotificacaoTipoAsInt == 1) && enviados.IndexOfID(u.ID) == -1)
                     {
                         SMS sms = new SMS(Sige3AppBase.Database);

@@ -57,8 +57,8 @@ namespace QuabeLor.Tests.Gestor
     
 
         /// <summary>
-        /// J301: Sistema > Enviar SMS queues the message for the users of the group checked (Space) in the recipients'
-        /// tree.
+        /// J301: Sistema > Enviar SMS queues the message for the users of the groups checked (Space) in the recipients'
+        /// tree, once for a user in two of them.
         /// </summary>
         [Fact]
         public void SendingToAGroupCheckedInTheRecipientsTreeQueuesItsUsersMessages()
@@ -68,8 +68,11 @@ namespace QuabeLor.Tests.Gestor
             string codigo = Guid.NewGuid().ToString("N").Substring(0, 10);
             var g = new QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo { Nome = "Grupo " + codigo };
             Assert.True(g.Insert() > 0);
+            var g2 = new QuabeLor.Business.Utilizadores.Grupos.UtilizadorGrupo { Nome = "Grupo2 " + codigo };
+            Assert.True(g2.Insert() > 0);
             var ut = new Utilizador(db) { Codigo = codigo, Nome = "Aluno " + codigo, Tipo = UtilizadorTipos.Aluno, Telemovel = "910000000", SMSActivo = true };
             ut.Grupos.Add(g);
+            ut.Grupos.Add(g2);
             Assert.True(ut.Insert() > 0);
             Assert.True(ut.GetUtilizadorAnoLectivo(Sige3AppBase.AnoLectivoID).Insert() > 0);
             var tipo = new SMSMensagemTipo(db) { Nome = "Aviso " + codigo, Tipo = TipoSMS.Custom };
@@ -80,9 +83,12 @@ namespace QuabeLor.Tests.Gestor
                 Forms.Ecras.Em<QuabeLor.Forms.SIGE3.UserSelector>(us =>
                 {
                     var arvore = Forms.Ecras.Campo<QuabeLor.Forms.SIGE3.UsersTree>(us, "usersTree1");
-                    arvore.SelectedNode = arvore.GetNodeAs(g);
-                    typeof(System.Windows.Forms.TreeView).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(arvore, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Space) });
+                    foreach (var grupo in new[] { g, g2 })
+                    {
+                        arvore.SelectedNode = arvore.GetNodeAs(grupo);
+                        typeof(System.Windows.Forms.TreeView).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(arvore, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Space) });
+                    }
                     Forms.Ecras.Clicar(us, () => Forms.Ecras.Campo<System.Windows.Forms.Button>(us.FindForm(), "mioBotao1").PerformClick());
                 }),
                 Forms.Ecras.Em<QuabeLor.SIGE3.Gestor.SMSs.ivProcessamento>(iv =>
@@ -99,7 +105,7 @@ namespace QuabeLor.Tests.Gestor
                 c.Open();
                 var contar = new MySqlConnector.MySqlCommand("SELECT COUNT(*) FROM tblSMS WHERE refUtilizador = @u AND Assunto = 'Aviso'", c);
                 contar.Parameters.AddWithValue("@u", ut.ID);
-                Assert.True(System.Convert.ToInt32(contar.ExecuteScalar()) > 0);
+                Assert.Equal(1, System.Convert.ToInt32(contar.ExecuteScalar()));
             }
         }
     }
