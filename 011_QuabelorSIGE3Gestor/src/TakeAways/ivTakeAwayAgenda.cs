@@ -157,14 +157,11 @@ namespace QuabeLor.SIGE3.Gestor.TakeAways {
 
         public override Result Save()
         {
-            // The base save runs first, so the sales point check only turns a successful result
-            // into a failure with the EscolhaPosto message.
+            // The sales point check runs before the base save, so an entry with no sales point
+            // is not stored and the save fails with the EscolhaPosto message.
+            if (lb.Result.Count == 0)
+                return Result.Error(MioResources.EscolhaPosto);
             var ret = base.Save();
-            if (ret.Ok && lb.Result.Count == 0)
-            {
-                ret.Message = MioResources.EscolhaPosto;
-                ret.Ok = false;
-            }
 
             // Sales points are written only when the whole save succeeded, using Item.ID as it
             // stands after base.Save.

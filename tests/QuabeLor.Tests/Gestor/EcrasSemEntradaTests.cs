@@ -142,7 +142,8 @@ namespace QuabeLor.Tests.Gestor
             Assert.Contains(RefeicaoRegraList.SelectAll(Sige3AppBase.Database), r => r.Nome == nome);
         }
 
-        /// <summary>J267: Refeições > Agenda Take Away: an agenda made with Novo, sold at a posto, is stored with it and its dates.</summary>
+        /// <summary>J267: Refeições > Agenda Take Away: an agenda made with Novo, sold at a posto, is stored with it and its dates;
+        /// one with no posto is refused and not stored.</summary>
         [Fact]
         public void J267_AgendaTakeAwayFeitaNoMenu()
         {
@@ -151,6 +152,11 @@ namespace QuabeLor.Tests.Gestor
             var antes = new TakeawayAgendaList();
             antes.SelectAll();
             var agendas = new List<TakeawayAgenda>();
+            Ecras.Correr(abrir, NovoNa<lvTakeAwayAgenda>(), Gravar<ivTakeAwayAgenda>(iv => { }),
+                new Ecras.Passo { Tipo = typeof(MessageBox).GetNestedType("MessageBoxForm", System.Reflection.BindingFlags.NonPublic), Acao = c => ((Form)c).Close() },
+                Ecras.Em<ivTakeAwayAgenda>(iv => Ecras.Fechar(iv)), Ler<lvTakeAwayAgenda, TakeawayAgenda>(agendas));
+            Assert.DoesNotContain(agendas, a => !antes.Exists(x => x.ID == a.ID));
+            abrir = Entrada("~TakeAways.lvTakeAwayAgenda.ShowAll");
             Ecras.Correr(abrir, NovoNa<lvTakeAwayAgenda>(), Gravar<ivTakeAwayAgenda>(iv =>
             {
                 var disponiveis = Ecras.Campo<ListBox>(Ecras.Campo<MioListBoxChoose>(iv, "lb"), "lbDisponiveis");
