@@ -125,6 +125,20 @@ namespace QuabeLor.Tests.Produtos
                 Assert.Equal(3, lido.Quant);
                 lv.Refresh();
                 Assert.Equal((-3.0).ToString(), lv.Grid.Rows.Cast<DataGridViewRow>().Single(r => ((ProdutoIO)r.DataBoundItem).ID == saida.ID).Cells["QuantAsString"].FormattedValue);
+
+                // A new movement with no product offers the products of the group chosen in its group combo.
+                var grupo = new ProdutoGrupo(db) { Nome = "Grupo " + p.Codigo };
+                grupo.Insert();
+                var doGrupo = new Produto(db) { Codigo = "Q" + p.Codigo, Descricao = "Queque" };
+                doGrupo.AddToGroup(grupo.ID);
+                doGrupo.Insert();
+                Ecras.Correr(() => lv.NewItem(new ProdutoIO(db)), Ecras.Em<ivProdutoIO>(iv =>
+                {
+                    var grupos = Ecras.Campo<ComboBox>(iv, "cmbGrupo");
+                    grupos.SelectedItem = grupos.Items.Cast<object>().Single(g => ((ProdutoGrupo)g).ID == grupo.ID);
+                    Assert.Equal(new[] { doGrupo.ID }, Ecras.Campo<ComboBox>(iv, "cmbProduto").Items.Cast<object>().OfType<Produto>().Select(x => x.ID));
+                    Ecras.Fechar(iv);
+                }));
             }
         }
     }

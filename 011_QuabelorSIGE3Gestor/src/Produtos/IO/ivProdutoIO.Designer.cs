@@ -173,8 +173,11 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.IO
         {
             var grupo = (ProdutoGrupo)cmbGrupo.SelectedItem;
             if (grupo != null)
-                cmbProduto.Bind(Item, "refProduto", ProdutoList.OrderByNome(ProdutoList.SelectAll(Sige3AppBase.Database)), 
-                    "ProdutoID", "Descricao");
+            {
+                var produtos = ProdutoList.OrderByNome(ProdutoList.GetByGrupo(grupo));
+                produtos.RemoveAll(p => p.IsComposto);
+                cmbProduto.Bind(Item, "refProduto", produtos, "ProdutoID", "Descricao");
+            }
         }
 
         /// <summary>
