@@ -1145,6 +1145,12 @@ namespace QuabeLor.Strings {
             }
         }
         
+        public static string ConverterLinhaProdutoEmFalta {
+            get {
+                return ResourceManager.GetString("ConverterLinhaProdutoEmFalta", resourceCulture);
+            }
+        }
+        
         public static string ConverterLinhaTexto {
             get {
                 return ResourceManager.GetString("ConverterLinhaTexto", resourceCulture);

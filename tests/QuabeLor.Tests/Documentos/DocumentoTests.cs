@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using QuabeLor.Business.Documentos;
 using QuabeLor.Business.Documentos.Integracoes;
 using QuabeLor.Business.Documentos.Tipos;
@@ -108,6 +109,30 @@ namespace QuabeLor.Tests.Documentos
             Assert.False(res.IsOk());
             Assert.Equal(IntegracaoResult.Results.Linha_PlanoNull, res.IntegracaoResult.Result);
             Assert.Null(Documento.GetByID(doc.ID));
+        }
+
+        /// <summary>
+        /// The document grid's context menu: its delete entry deletes the current line.
+        /// </summary>
+        [Fact]
+        public void OApagarLinhaDoMenuDaGrelhaApagaALinha()
+        {
+            var database = Sige3AppBase.Database;
+            var doc = new Documento(database) { refTipoDocumentoSerie = NovaSerie(database, TiposDocumento.FaturaSimplificada).ID };
+            using (var f = new System.Windows.Forms.Form())
+            {
+                var grid = new QuabeLor.SIGE3.Gestor.Documentos.Componetes.GridDocumento { AllowUserToAddRows = false };
+                f.Controls.Add(grid);
+                f.Show();
+                grid.SetDoc(doc);
+                grid.AddLine(DocumentoLinhaTipos.Texto);
+                Assert.Equal(2, doc.Linhas.Count);
+                // The menu's click on its delete entry, as the user's right click and choice raise it.
+                var menu = grid.ContextMenuStrip;
+                typeof(System.Windows.Forms.ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(menu,
+                    new object[] { new System.Windows.Forms.ToolStripItemClickedEventArgs(menu.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == QuabeLor.Strings.MioResources.ApagarLinha)) });
+                Assert.Equal(1, doc.Linhas.Count);
+            }
         }
     }
 }

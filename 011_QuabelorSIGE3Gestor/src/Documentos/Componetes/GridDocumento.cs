@@ -836,6 +836,7 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.Componetes
             contextMenuStrip1.Items.Add(MioResources.ConverterLinhaProduto);
             contextMenuStrip1.Items.Add(MioResources.ConverterLinhaValor);
             contextMenuStrip1.Items.Add(MioResources.ConverterLinhaTexto);
+            contextMenuStrip1.Items.Add(MioResources.ConverterLinhaProdutoEmFalta);
             contextMenuStrip1.Items.Add(MioResources.ApagarLinha);
             contextMenuStrip1.ItemClicked += contextMenuStrip1_ItemClicked;
 
