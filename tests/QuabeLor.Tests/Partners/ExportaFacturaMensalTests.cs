@@ -73,8 +73,11 @@ namespace QuabeLor.Tests.Partners
             Assert.Equal(geral.ID, docs[0].refTipoDocumentoSerie);
 
             // With the series' document type removed, the joined document is not integrated: the export fails.
-            Assert.True(geral.TipoDocumento.Delete());
+            var tipoGeral = geral.TipoDocumento;
+            Assert.True(tipoGeral.Delete());
             Assert.False(ExportaFacturaMensal.Exportar(new DateTime(ano, 5, 1), new DateTime(ano, 5, 31), ContaTipos.Subsidiada));
+            // The type is put back, so no series of a removed type is left to the other tests.
+            Assert.True(tipoGeral.Update());
             configuracao.Purge();
         }
     }
