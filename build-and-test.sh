@@ -33,10 +33,13 @@ for sel in "$local -nonamespace QuabeLor.Tests.Partners" "$local -namespace Quab
   # minute after "Finished:" is stopped, and its counts are taken from its own lines.
   while kill -0 "$pid" 2>/dev/null; do
     sleep 2
-    [ -z "$fim" ] && grep -q "^  Finished:" "$run" && fim=$SECONDS
+    [ -z "$fim" ] && grep -q "  Finished:" "$run" && fim=$SECONDS
     if [ -n "$fim" ] && [ $((SECONDS - fim)) -ge 60 ]; then kill -- -"$pid" 2>/dev/null; sleep 5; kill -9 -- -"$pid" 2>/dev/null; break; fi
   done
   wait "$pid"; status=$?
+  # A run that ends by itself after "Finished:" without its totals (Mono's "Finalization of domain ... timed out") is
+  # counted the same way.
+  [ -z "$fim" ] && grep -q "  Finished:" "$run" && fim=$SECONDS
   grep -q "Could not open display" "$run" || break
   done
   if [ -n "$fim" ] && ! grep -q "Total: [0-9]" "$run"; then
