@@ -20,8 +20,11 @@ log=$(mktemp); run=$(mktemp)
 rc=0
 # The partner integrations' tests run in a process of their own: in one process after the screens' tests, BRATERIA's
 # import once waited the whole 100 s of its request to the test's local service and found no user (one run in four).
+# The PaperCut bridge's test runs alone too: in one process after the screens' tests, its listener (started by a timer
+# 5 s after Open) gave no answer in the test's whole wait in two full runs of six; alone it answers at once.
 local="-notrait Rede=SOAP -notrait Rede=Web -notrait Rede=Serie"
-for sel in "$local -nonamespace QuabeLor.Tests.Partners" "$local -namespace QuabeLor.Tests.Partners" "-trait Rede=SOAP" "-trait Rede=Web" "-trait Rede=Serie"; do
+papercut=QuabeLor.Tests.Servers.PaperCutServerTests
+for sel in "$local -nonamespace QuabeLor.Tests.Partners -noclass $papercut" "$local -namespace QuabeLor.Tests.Partners" "-class $papercut" "-trait Rede=SOAP" "-trait Rede=Web" "-trait Rede=Serie"; do
   pre=""; [ "$sel" = "-trait Rede=Serie" ] && pre="$PWD/tests/QuabeLor.Tests/bin/ptysinais.so"
   # xvfb-run now and then gives a run a display that cannot be opened (every test of that run fails on it): such a run
   # is run again, once.
