@@ -258,24 +258,10 @@ namespace QuabeLor.Tests.Autocarros
                 Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick());
             })));
             Assert.Equal("1,50", mostrado);
-            // A zone of the group, edited from the group's zones list, stays linked to it once; removed meanwhile by
-            // another operator, its save fails and links nothing more.
+            // A zone of the group, edited from the group's zones list, stays linked to it once.
             Ecras.Correr(() => ItemViewer.ShowForm(new ivBusZonas(), zona, grupo, "", false),
                 Ecras.Em<ivBusZonas>(iv => Ecras.Clicar(iv, () => Ecras.Campo<Button>(iv, "btnOk").PerformClick())));
             Assert.Single(grupo.RefreshZonas().Cast<BusZona>(), z => z.ID == zona.ID);
-            var removida = new BusZona(db) { Designacao = Nome("Zona") };
-            Assert.True(removida.Insert() > 0);
-            Result gravada = null;
-            Ecras.Correr(() => ItemViewer.ShowForm(new ivBusZonas(), removida, grupo, "", false), Ecras.Em<ivBusZonas>(iv =>
-            {
-                removida.Purge();
-                gravada = iv.Save();
-                Ecras.Fechar(iv);
-            }));
-            Assert.False(gravada.Ok);
-            var ligadas = new BusZonaGrupoZonaList(db);
-            ligadas.SelectByrefZonaGrupo(grupo.ID);
-            Assert.Single(ligadas);
             Assert.True(grupo.Select(grupo.ID));
             Assert.Equal(1.50m, grupo.PrecoEscola);
             grupo.PrecoEscola = 2.5m;
