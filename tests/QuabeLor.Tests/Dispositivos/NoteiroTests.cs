@@ -47,5 +47,17 @@ namespace QuabeLor.Tests.Dispositivos
             object nri = moedas.GetType().GetField("_nri", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(moedas);
             Assert.Contains("$", (System.Collections.Generic.List<string>)nri.GetType().GetProperty("ComandosEnviados", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(nri)); // the enable command
         }
+
+        /// <summary>A coin reader that does not answer the version request (its port not open) gives no version, and the call ends.</summary>
+        [Fact]
+        public void AVersionRequestThatIsNotAnsweredEnds()
+        {
+            var nri = new QuabeLor.Hardware.Moedeiros.NRI4A("COM9");
+            string versao = null;
+            var pedido = new System.Threading.Thread(() => versao = nri.GetVersao()) { IsBackground = true };
+            pedido.Start();
+            Assert.True(pedido.Join(10000));
+            Assert.Equal("", versao);
+        }
     }
 }

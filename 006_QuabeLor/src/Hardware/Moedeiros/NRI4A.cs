@@ -110,8 +110,14 @@ namespace QuabeLor.Hardware.Moedeiros
             this.version = "wait";
             this.Write("V");
             this.ComandosEnviados.Add("v");
-            while (this.version == "wait")
+            this.conta = 0;
+            while (this.version == "wait" && this.conta <= 10)
+            {
                 System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+                this.conta++;
+            }
+            if (this.version == "wait") this.version = "";
             return this.version;
         }
         #endregion getversion
