@@ -71,8 +71,8 @@ namespace QuabeLor.Hardware.Moedeiros
         }
 
         /// <summary>
-        /// Waits, pumping messages, until the device confirms with '#' or 'E'; there is no timeout,
-        /// so a silent device keeps this call waiting.
+        /// Waits, pumping messages, until the device confirms with '#' or 'E', or for up to 3 s (the
+        /// reject command goes out 1.25 s after the call), so a silent device does not keep it waiting.
         /// </summary>
         public override void Close()
         {
@@ -80,9 +80,11 @@ namespace QuabeLor.Hardware.Moedeiros
             {
                 base.Close();
                 RejectStarting();
-                while (State != MoedeiroState.Reject)
+                InitTimeOut(3000);
+                while (State != MoedeiroState.Reject && NotTimeOut)
                     Application.DoEvents();
 
+                DisposeTimeOut();
                 sc.Close();
                 this.active = false;
             }
