@@ -135,12 +135,18 @@ namespace QuabeLor.Tests.Reports
             string[] antes = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001");
             new FechoCaixaTicket(new QuabeLor.Print.ReportSettings(), fc, true).Print(fc.ContaCorrente.AsGeneric);
             string[] driver = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001");
-            new FechoCaixaTicket(new QuabeLor.Print.ReportSettings(), fc, false).Print(fc.ContaCorrente.AsGeneric);
+            var direto = new FechoCaixaTicket(new QuabeLor.Print.ReportSettings(), fc, false);
+            direto.Print(fc.ContaCorrente.AsGeneric);
+            string[] primeira = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001");
+            // The same slip printed again: two slips again, laid out as the first two down to the movements.
+            direto.Print(fc.ContaCorrente.AsGeneric);
             pos.CopiasFechoCaixa = 1;
             documento.TicketHeaderText = cabecalho;
             Assert.Equal(antes.Length + 1, driver.Length);
-            var slips = System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").Except(driver).Select(n => System.IO.File.ReadAllText(n, System.Text.Encoding.GetEncoding(1252)));
-            Assert.Equal(2, slips.Count(t => t.Contains("Linha um")));
+            var slips = primeira.Except(driver).Select(n => System.IO.File.ReadAllText(n, System.Text.Encoding.GetEncoding(1252))).Where(t => t.Contains("Linha um"));
+            Assert.Equal(2, slips.Count());
+            System.Func<string, string> movimentos = t => t.Substring(0, t.IndexOf("Mov 30"));
+            Assert.Equal(slips.Select(movimentos), System.IO.Directory.GetFiles("/var/spool/cups", "d*-001").Except(primeira).Select(n => System.IO.File.ReadAllText(n, System.Text.Encoding.GetEncoding(1252))).Where(t => t.Contains("Linha um")).Select(movimentos));
         }
 
         /// <summary>J030: the social top-ups closing slip shows the closing's number, workstation and value.</summary>

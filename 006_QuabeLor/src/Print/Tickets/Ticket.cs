@@ -102,7 +102,7 @@ namespace QuabeLor.Print.Tickets
             if (_UsaDriverPOS)
                 _y += y;
             else
-                _opostexts.Add(new OPOSTicket(0, xx, y, OPOSTextTipos.Espacamento, 0, 0, true));
+                OPOSTicketList.Add(new OPOSTicket(0, xx, y, OPOSTextTipos.Espacamento, 0, 0, true));
         }
 
         #endregion
@@ -115,7 +115,7 @@ namespace QuabeLor.Print.Tickets
             if (_UsaDriverPOS)
                 ListaImpressao.Add(new ImpressaoTicketsLista(new TicketLine(0, _y, xx, 0)));
             else
-                _opostexts.Add(new OPOSTicket(0, xx, 1, OPOSTextTipos.Linha, 2, 2, true));
+                OPOSTicketList.Add(new OPOSTicket(0, xx, 1, OPOSTextTipos.Linha, 2, 2, true));
 
             _y += 2;
         }
@@ -126,7 +126,7 @@ namespace QuabeLor.Print.Tickets
             if (_UsaDriverPOS)
                 ListaImpressao.Add(new ImpressaoTicketsLista(new TicketLine(x, _y, width, 0)));
             else
-                _opostexts.Add(new OPOSTicket(x, width, 1, OPOSTextTipos.Linha, 2, 2, true));
+                OPOSTicketList.Add(new OPOSTicket(x, width, 1, OPOSTextTipos.Linha, 2, 2, true));
 
             _y += 4;
         }
@@ -138,7 +138,7 @@ namespace QuabeLor.Print.Tickets
             {
                 if (_opostexts == null)
                 {
-                    _opostexts = new OPOSTicketList();
+                    _opostexts = new OPOSTicketList(_printername, xx);
                 }
                 return _opostexts;
             }
