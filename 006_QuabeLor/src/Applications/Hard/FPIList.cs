@@ -77,9 +77,9 @@ namespace QuabeLor.Applications.Hard
             }
         }
         /// <summary>
-        /// Same scan as SetNewByteTemplate but with 768-byte records. The zero-run test needs
-        /// contsize &gt; templ.Length ahead of each read, so that branch can only close a record
-        /// when the buffer fills; the bounds also hold because &amp;&amp; evaluates left to right.
+        /// Same scan as SetNewByteTemplate but with 768-byte records. The zero-run test checks
+        /// contsize &lt; templ.Length ahead of each read, so every read stays inside templ because
+        /// &amp;&amp; evaluates left to right.
         /// </summary>
         public void SetNewByteTemplate2(byte[] templ, int id)
         {
@@ -106,15 +106,15 @@ namespace QuabeLor.Applications.Hard
                     {
                         actualsize += 1;
                         if (
-                            contsize > templ.Length && templ[contsize] == 0 &&
-                            contsize < 1535 && contsize + 1 > templ.Length && templ[contsize + 1] == 0 &&
-                            contsize < 1534 && contsize + 2 > templ.Length && templ[contsize + 2] == 0 &&
-                            contsize < 1533 && contsize + 3 > templ.Length && templ[contsize + 3] == 0 &&
-                            contsize < 1532 && contsize + 4 > templ.Length && templ[contsize + 4] == 0 &&
-                            contsize < 1531 && contsize + 5 > templ.Length && templ[contsize + 5] == 0 &&
-                            contsize < 1530 && contsize + 6 > templ.Length && templ[contsize + 6] == 0 &&
-                            contsize < 1529 && contsize + 7 > templ.Length && templ[contsize + 7] == 0 &&
-                            contsize < 1528 && contsize + 8 > templ.Length && templ[contsize + 8] == 0 ||
+                            contsize < templ.Length && templ[contsize] == 0 &&
+                            contsize < 1535 && contsize + 1 < templ.Length && templ[contsize + 1] == 0 &&
+                            contsize < 1534 && contsize + 2 < templ.Length && templ[contsize + 2] == 0 &&
+                            contsize < 1533 && contsize + 3 < templ.Length && templ[contsize + 3] == 0 &&
+                            contsize < 1532 && contsize + 4 < templ.Length && templ[contsize + 4] == 0 &&
+                            contsize < 1531 && contsize + 5 < templ.Length && templ[contsize + 5] == 0 &&
+                            contsize < 1530 && contsize + 6 < templ.Length && templ[contsize + 6] == 0 &&
+                            contsize < 1529 && contsize + 7 < templ.Length && templ[contsize + 7] == 0 &&
+                            contsize < 1528 && contsize + 8 < templ.Length && templ[contsize + 8] == 0 ||
                             actualsize == actual.Length)
                         {
                             fp = new FPI(actual, actualsize, id);
