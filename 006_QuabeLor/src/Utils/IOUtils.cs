@@ -7,8 +7,9 @@ namespace QuabeLor.Utils
     {
         public static Sub<int> ProgressDelegate;
         /// <summary>
-        /// Copies in 64 KB chunks. Reading source.Length requires a seekable source stream. The
-        /// final call always reports completion.
+        /// Copies in 64 KB chunks. source.Length is read only after a read that returned data, so it
+        /// must be known then (a seekable stream, or a zip entry being read). The final call always
+        /// reports completion.
         /// </summary>
         public static void CopyStreams(Stream source, Stream dest)
         {
@@ -20,7 +21,8 @@ namespace QuabeLor.Utils
                 dest.Write(buffer, 0, bytesRead);
                 bytesRead = source.Read(buffer, 0, buffer.Length);
                 total += bytesRead;
-                RaiseCopyProgress(source.Length, total);
+                if (bytesRead != 0)
+                    RaiseCopyProgress(source.Length, total);
             }
             RaiseCopyProgress(100, 100);
         }
