@@ -42,7 +42,7 @@ namespace QuabeLor.Network.Ftp
                 ftpClient.Credentials = new System.Net.NetworkCredential(_Login, _Password);
                 ftpClient.Method = WebRequestMethods.Ftp.ListDirectory;
 
-                ftpClient.GetResponse();
+                ftpClient.GetResponse().Close();
 
                 return Result.NewOk();
             }
@@ -73,7 +73,9 @@ namespace QuabeLor.Network.Ftp
                 ftpClient.Method = WebRequestMethods.Ftp.UploadFile;
 
                 Stream ftpStream = ftpClient.GetRequestStream();
-                IOUtils.CopyStreams(File.OpenRead(archieve), ftpStream);
+                FileStream inStr = File.OpenRead(archieve);
+                IOUtils.CopyStreams(inStr, ftpStream);
+                inStr.Close();
                 ftpStream.Flush();
                 ftpStream.Close();
 
@@ -143,6 +145,8 @@ namespace QuabeLor.Network.Ftp
             Stream stream = File.Create(GetEntryPath(zipEntry.Name));
 
             IOUtils.CopyStreams(inStr, stream);
+            stream.Close();
+            inStr.Close();
 
             return zipEntry.Name;
 
