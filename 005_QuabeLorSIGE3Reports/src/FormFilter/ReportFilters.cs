@@ -543,9 +543,9 @@ namespace QuabeLor.SIGE3.Reports.FormFilter
                 return false;
             for (int index = 0; index < _datas.Count; index++)
             {
-                // Entries are compared by Filtro.Tipo, which is the same for every date filter, so
-                // once one date filter is present every later one is rejected.
-                if (_datas[index].Filtro != null && _datas[index].Filtro.Tipo == f.Tipo)
+                // Entries are compared by Filtro.TipoData, so only a second filter of the same date
+                // kind is rejected.
+                if (_datas[index].Filtro != null && _datas[index].Filtro.TipoData == f.TipoData)
                     return false;
             }
             return true;

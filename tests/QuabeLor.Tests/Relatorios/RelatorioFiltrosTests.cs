@@ -5,6 +5,7 @@ using QuabeLor.Business.RelatorioContextos;
 using QuabeLor.Business.RelatorioLocals;
 using QuabeLor.Business.Relatorios;
 using QuabeLor.Business.Relatorios.Assinaturas;
+using QuabeLor.Business.Relatorios.Enums;
 using QuabeLor.Business.Relatorios.Filters;
 using QuabeLor.Business.Relatorios.GrupoRelatorios;
 using QuabeLor.Business.Relatorios.RelatoriosCliente;
@@ -59,6 +60,14 @@ namespace QuabeLor.Tests.Relatorios
             Assert.True(new RelatorioFiltro(database) { refQuery = rel.refRelatorioQuery, refFiltro = ano.ID, Ordem = 1 }.Insert() > 0);
             Assert.True(new RelatorioFiltro(database) { refQuery = rel.refRelatorioQuery, refFiltro = turma.ID, Ordem = 0 }.Insert() > 0);
             Assert.Equal(new[] { turma.ID, ano.ID }, lido.Filtros.Select(f => f.ID).ToArray());
+            // date filters of two kinds in the query each get their date filter on the report's screen
+            var dia = new Filtro(database) { Titulo = nome + " dia", Tipo = FiltroTipos.Data, TipoData = FiltroTiposDatas.Data };
+            var mes = new Filtro(database) { Titulo = nome + " mes", Tipo = FiltroTipos.Data, TipoData = FiltroTiposDatas.AnoMês };
+            Assert.True(dia.Insert() > 0 && mes.Insert() > 0);
+            Assert.True(new RelatorioFiltro(database) { refQuery = rel.refRelatorioQuery, refFiltro = dia.ID, Ordem = 2 }.Insert() > 0);
+            Assert.True(new RelatorioFiltro(database) { refQuery = rel.refRelatorioQuery, refFiltro = mes.ID, Ordem = 3 }.Insert() > 0);
+            var noEcra = new QuabeLor.SIGE3.Reports.FormFilter.ReportFilters(new Panel(), lido, null);
+            Assert.Equal(new[] { dia.ID, mes.ID }, noEcra.Datas.Select(d => d.Filtro.ID).ToArray());
             RelatorioFiltroList.DeleteAllByQueryID(rel.refRelatorioQuery);
             Assert.Empty(lido.Filtros);
         }
