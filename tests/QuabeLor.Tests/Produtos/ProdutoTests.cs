@@ -32,6 +32,10 @@ namespace QuabeLor.Tests.Produtos
             Assert.Equal(ProdutoTipos.Servico, lido.Tipo);
             Assert.Equal(0.23, lido.Iva.Taxa);
             Assert.Equal(12.30m, lido.PrecoComIva);
+            // as a meal for a user of no tier it has no fine: its price and VAT only
+            PrecoRefeicao refeicao = lido.GetBusiness().GetPrecoRefeicaoWithMulta(null);
+            Assert.False(refeicao.IsMulta);
+            Assert.Equal(12.30m, refeicao.PrecoComMulta);
             Assert.True(lido.Grupos.Contains(grupo.ID));
             Assert.True(ProdutoList.GetByGrupo(grupo).Contains(produto.ID));
             Assert.Null(ProdutoList.GetByCodigo(codigo + "x"));

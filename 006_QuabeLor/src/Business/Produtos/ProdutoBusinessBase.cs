@@ -731,9 +731,9 @@ namespace QuabeLor.Business.Produtos
             decimal preco = GetPrecoByEscalao(escalao);
 
 
-            // With no tier, the fine is shown as active and equals the gap between the price with
-            // VAT and the base price.
-            if (escalao == null) return new PrecoRefeicao(preco, true, GetPrecoComIva() - preco);
+            // With no tier there is no fine: the amount is the gap between the price with VAT and
+            // the base price, as with a tier that has no entry for this product.
+            if (escalao == null) return new PrecoRefeicao(preco, false, GetPrecoComIva() - preco);
 
             ItblProdutoEscalao ie = escalao.GetByProduto(this.row);
             if (ie == null) return new PrecoRefeicao(preco, false, GetPrecoComIva() - preco);
