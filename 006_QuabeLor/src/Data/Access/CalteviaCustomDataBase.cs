@@ -164,6 +164,8 @@ namespace QuabeLor.Data.Access
         /// </summary>
         internal object GetLastInsertedID()
         {
+            if (IsInTransaction)
+                return DB.ExecuteScalar(DB.GetSqlStringCommand("SELECT @@IDENTITY"), LocalTransaction);
             return DB.ExecuteScalar(DB.GetSqlStringCommand("SELECT @@IDENTITY"));
         }
 
