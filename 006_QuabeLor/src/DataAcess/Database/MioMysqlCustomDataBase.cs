@@ -169,6 +169,7 @@ namespace QuabeLor.DataAcess.Database
 
         internal object GetLastInsertedID()
         {
+            if (IsInTransaction) return ExecuteScalar(GetCommand("SELECT @@IDENTITY"), LocalTransaction);
             return ExecuteScalar(GetCommand("SELECT @@IDENTITY"), null);
         }
         internal DbCommand GetDeleteQuery(MyIRItemBase MyIRItemBase)
