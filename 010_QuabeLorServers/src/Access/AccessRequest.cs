@@ -273,14 +273,14 @@ namespace QuabeLor.Servers.Access
                 terminal.SelectByrefEthernet(can.TcpAcessoPontoID);
                 SalaTerminal terminalSala;
 
-                // When no room terminal is linked, terminalSala stays null and
-                // terminalSala.refSala throws.
+                // When no room terminal is linked, terminalSala stays null and no room (0) is
+                // checked, as for a board with no room of its own.
                 if (terminal.Count == 0)
                     terminalSala = null;
                 else
                     terminalSala = terminal[0];
 
-                AccessSalasResults res = CanAccessSalas.CanAccess(card, dt, can.Sentido, terminalSala.refSala, can.CanCard.Mode == CanCardModes.ControloSalasLista);
+                AccessSalasResults res = CanAccessSalas.CanAccess(card, dt, can.Sentido, terminalSala == null ? 0 : terminalSala.refSala, can.CanCard.Mode == CanCardModes.ControloSalasLista);
 
                 AcessoSala.Registar(res, can.CanCard.ID);
                 return AccessResults.SalaResult(res);
