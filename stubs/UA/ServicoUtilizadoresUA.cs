@@ -23,6 +23,7 @@ namespace QuabeLor.Stubs.UA
         public string Nome;
         public string NomeCartao;
         public string SerialCartao;
+        public string Vinculos;
         public DateTime DataRegisto = DateTime.Now;
         public byte[] Foto;
     }
@@ -111,6 +112,7 @@ namespace QuabeLor.Stubs.UA
             if (u.Nome != null) e.Add(new XElement(tns + "Nome", u.Nome));
             if (u.NomeCartao != null) e.Add(new XElement(tns + "NomeCartao", u.NomeCartao));
             if (u.SerialCartao != null) e.Add(new XElement(tns + "SerialCartao", u.SerialCartao));
+            if (u.Vinculos != null) e.Add(new XElement(tns + "Vinculos", u.Vinculos));
             return e;
         }
 

@@ -295,12 +295,13 @@ namespace QuabeLor.Servers.Shedules
                 //Para cada utilizador atribuir o grupo
                 if (string.IsNullOrEmpty(vinculo))
                     continue;
+                bool estudante = false, trabalhador = false;
                 if (vinculo.Equals("FI") || vinculo.Equals("PG") || vinculo.Equals("AE"))
-                    isEstudante = true;
+                    isEstudante = estudante = true;
                 else if (vinculo.Equals("APAD") || vinculo.Equals("APAND") || vinculo.Equals("B") || 
                     vinculo.Equals("D") || vinculo.Equals("E") || vinculo.Equals("I") || vinculo.Equals("LSV") ||
                     vinculo.Equals("F") || vinculo.Equals("OG") || vinculo.Equals("REL"))
-                    isTrabalhador = true;
+                    isTrabalhador = trabalhador = true;
 
                 //Procurar 
                 UtilizadorGrupo g = UtilizadorGrupo.GetByExternalID(vinculo);
@@ -313,9 +314,9 @@ namespace QuabeLor.Servers.Shedules
                         g.Nome = vinculo;
 
                         //Vertente
-                        if (isEstudante)
+                        if (estudante)
                             g.Tipo = UtilizadorGrupoTipos.Aluno;
-                        else if (isTrabalhador)
+                        else if (trabalhador)
                             g.Tipo = UtilizadorGrupoTipos.Funcionarios;
                         else
                             g.Tipo = UtilizadorGrupoTipos.Visitante;

@@ -1,6 +1,7 @@
 using System;
 using QuabeLor.Business;
 using QuabeLor.Business.Utilizadores;
+using QuabeLor.Business.Utilizadores.Grupos;
 using QuabeLor.Servers.Shedules;
 using QuabeLor.Stubs.UA;
 using QuabeLor.Tests.Data;
@@ -29,7 +30,7 @@ namespace QuabeLor.Tests.Servers
             long numero = 700000000 + new Random().Next(99999999);
             using (var ua = new ServicoUtilizadoresUA(Portas.Livre()))
             {
-                var aluno = new UtilizadorUA { NumeroAluno = numero, Nome = "Aluna Importada", NomeCartao = "Aluna UA", SerialCartao = "305419896" };
+                var aluno = new UtilizadorUA { NumeroAluno = numero, Nome = "Aluna Importada", NomeCartao = "Aluna UA", SerialCartao = "305419896", Vinculos = "FI;REL" };
                 var invalido = new UtilizadorUA { Nome = "Sem número" };
                 var colaborador0 = new UtilizadorUA { NumeroColaborador = 0, Nome = "Colaborador 0" };
                 ua.Utilizadores.Add(colaborador0);
@@ -53,10 +54,20 @@ namespace QuabeLor.Tests.Servers
                     Assert.True(string.IsNullOrEmpty(ut.Pin));
                     Assert.Null(Utilizador.GetByExternalID(invalido.IUPI.ToString()));
                     Assert.Null(Utilizador.GetByExternalID(colaborador0.IUPI.ToString()));
+                    // her links' groups are made with each link's own kind: FI of students, REL of staff
+                    Assert.Equal(UtilizadorGrupoTipos.Aluno, UtilizadorGrupo.GetByExternalID("FI").Tipo);
+                    Assert.Equal(UtilizadorGrupoTipos.Funcionarios, UtilizadorGrupo.GetByExternalID("REL").Tipo);
                 }
                 finally
                 {
                     integracoes.GURU_UAServer = servidor;
+                    foreach (string vinculo in new[] { "FI", "REL" })
+                    {
+                        UtilizadorGrupo grupo = UtilizadorGrupo.GetByExternalID(vinculo);
+                        if (grupo == null) continue;
+                        if (ut != null) UtilizadorGruposList.GetByUtilizadorGrupo(ut.ID, grupo)?.Purge();
+                        grupo.Purge();
+                    }
                     if (ut != null)
                     {
                         if (ut.Cartao != null) ut.Cartao.Purge();
