@@ -112,7 +112,8 @@ namespace QuabeLor.Tests.Documentos
         }
 
         /// <summary>
-        /// The document grid's context menu: its delete entry deletes the current line.
+        /// The document grid's context menu: its delete entry deletes the current line; the line of a credit note
+        /// that reverses a sale keeps its locks when committed.
         /// </summary>
         [Fact]
         public void OApagarLinhaDoMenuDaGrelhaApagaALinha()
@@ -132,6 +133,22 @@ namespace QuabeLor.Tests.Documentos
                 typeof(System.Windows.Forms.ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(menu,
                     new object[] { new System.Windows.Forms.ToolStripItemClickedEventArgs(menu.Items.Cast<System.Windows.Forms.ToolStripItem>().Single(i => i.Text == QuabeLor.Strings.MioResources.ApagarLinha)) });
                 Assert.Equal(1, doc.Linhas.Count);
+            }
+
+            // A credit note that reverses a stored sale: committing its line leaves the line's cells locked.
+            var venda = new Documento(database) { refTipoDocumentoSerie = NovaSerie(database, TiposDocumento.FaturaSimplificada).ID, Data = DateTime.Now, DataVencimento = DateTime.Now };
+            venda.AddLinha(0, "Sopa", 2, 1.50m, 0.23, true);
+            Assert.True(venda.Insert() > 0);
+            var nota = new Documento(database) { refTipoDocumentoSerie = NovaSerie(database, TiposDocumento.NotaCredito).ID, refDocumentoExtorno = venda.ID };
+            nota.AddLinha(0, "Sopa", 2, 1.50m, 0.23, true);
+            using (var f = new System.Windows.Forms.Form())
+            {
+                var grid = new QuabeLor.SIGE3.Gestor.Documentos.Componetes.GridDocumento { AllowUserToAddRows = false };
+                f.Controls.Add(grid);
+                f.Show();
+                grid.SetDoc(nota);
+                grid.DoCommit(grid.Rows[0]);
+                Assert.True(grid.Rows[0].Cells[0].ReadOnly && grid.Rows[0].Cells[3].ReadOnly);
             }
         }
     }

@@ -688,10 +688,10 @@ namespace QuabeLor.SIGE3.Gestor.Documentos.Componetes
                     break;
             }
 
-            // Runs after validation and applies the read-only flags of the line type again. For
-            // Normal lines every cell becomes editable except quantity on menu products, which
-            // replaces any lock set by RefreshPermissoes.
+            // Runs after validation and applies the read-only flags of the line type again.
+            // RefreshPermissoes then puts back the line's locks (quantity-only lines, the total).
             SetLineType(row, FactLinha.Tipo);
+            RefreshPermissoes(row, FactLinha.Tipo);
 
             IsAutomatic = false;
             RefreshTotais();
