@@ -65,6 +65,19 @@ namespace QuabeLor.Tests.Users
             Assert.Equal(regra.Nome, linha.NomeRegra);
             var todas = Aberta<lvRegraGrupoUtilizadores>(lvRegraGrupoUtilizadores.ShowAll);
             Assert.Contains(Linhas<AcessoRegraUtilizadorGrupo>(todas), x => x.ID == r.ID);
+
+            // A meal rule of the group opens from the group's list showing its meal product.
+            var almoco = new QuabeLor.Business.Produtos.Produto(Sige3AppBase.Database) { Codigo = Novo("P"), Descricao = Novo("Almoço "), Tipo = QuabeLor.Business.Produtos.ProdutoTipos.Refeicao };
+            Assert.True(almoco.Insert() > 0);
+            var refeicoes = new AcessoRegraUtilizadorGrupo { refUtilizadorGrupo = g.ID, refAcessoRegra = regra.ID, tipoproduto = QuabeLor.Types.Enums.ParqueProdutoTipos.Refeicoes, refProduto = almoco.ID };
+            Assert.True(refeicoes.Insert() > 0);
+            object mostrado = null;
+            QuabeLor.Tests.Forms.Ecras.Correr(() => lv.Edit(refeicoes), QuabeLor.Tests.Forms.Ecras.Em<ivRegraGrupoUtilizadores>(iv =>
+            {
+                mostrado = QuabeLor.Tests.Forms.Ecras.Campo<ComboBox>(iv, "cmbProduto").SelectedValue;
+                QuabeLor.Tests.Forms.Ecras.Fechar(iv);
+            }));
+            Assert.Equal(almoco.ID, mostrado);
         }
 
         /// <summary>The groups' list's Gerar passes (frmGerarPasses): with no series for the passes' sale, it says so and gives no pass.</summary>

@@ -75,7 +75,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos
            
             this.cmbRegra.Bind<AcessoRegraList>(Item, "refAcessoRegra");
             this.cmbTipo.Bind<ParqueProdutoTipos>(Item, "tipoproduto");
-            this.cmbProduto.Bind(Item, "refProduto", "Descricao", ProdutoList.SelectByTipo(Sige3AppBase.Database, ProdutoTipos.Servico));
+            this.cmbProduto.Bind(Item, "refProduto", "Descricao", ProdutoList.SelectByTipo(Sige3AppBase.Database, Item.tipoproduto == ParqueProdutoTipos.Refeicoes ? ProdutoTipos.Refeicao : ProdutoTipos.Servico));
 
             this.chkUsaValidade.Checked = Item.UtilizaValidade;
             this.chkVerificaFim.Checked = Item.ValidadeFimActiva;
@@ -117,7 +117,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Grupos.Acessos
             }
 
             ProdutoTipos tipo = ProdutoTipos.Servico;
-            if (cmbTipo.GetSelected<ParqueProdutoTipos>() == ParqueProdutoTipos.Refeicoes) tipo = ProdutoTipos.Refeicao;
+            if (Item.tipoproduto == ParqueProdutoTipos.Refeicoes) tipo = ProdutoTipos.Refeicao;
 
             cmbProduto.Bind(Item, "refProduto", "Descricao", ProdutoList.SelectByTipo(Sige3AppBase.Database, tipo));
         }
