@@ -318,6 +318,10 @@ namespace QuabeLor.Tests.Utilizadores
             Assert.Equal(new[] { activa.ID }, Linhas<AcessoRegraUtilizador>(lv).Select(l => l.ID));
             lv.Inativas(null);
             Assert.Equal(new[] { expirada.ID }, Linhas<AcessoRegraUtilizador>(lv).Select(l => l.ID));
+            // In the list of all users' rules the filter keeps the active rules.
+            var todas = Aberta<lvRegraUtilizador>(lvRegraUtilizador.ShowAll);
+            todas.Ativas(null);
+            Assert.Contains(Linhas<AcessoRegraUtilizador>(todas), l => l.ID == activa.ID);
         }
 
         /// <summary>J132: a student's siblings; a new one is linked to the student.</summary>

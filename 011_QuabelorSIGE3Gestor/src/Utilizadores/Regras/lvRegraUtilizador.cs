@@ -78,7 +78,7 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Regras
 
         public bool Ativas(AcessoRegraUtilizadorList acessoRegraUtilizadorListA)
         {
-            var listA = AcessoRegraUtilizadorList.GetByUser((Utilizador)ParentObject);
+            var listA = (AcessoRegraUtilizadorList)ListMethod();
             // A rule counts as active when its end date is not checked or has not passed yet. A
             // rule ending exactly at Now stays active because the test is strict.
             listA.RemoveAll(p => p.ValidadeFimActiva && p.ValidadeFim < Sige3AppBase.Now);
@@ -88,9 +88,9 @@ namespace QuabeLor.SIGE3.Gestor.Utilizadores.Regras
         }
         public bool Inativas(AcessoRegraUtilizadorList acessoRegraUtilizadorListA)
         {
-            // Both filters reload from GetByUser and ignore their argument, so ParentObject must
-            // be a Utilizador here.
-            var listA = AcessoRegraUtilizadorList.GetByUser((Utilizador)ParentObject);
+            // Both filters reload through the list's own method (a user's rules, or all of them)
+            // and ignore their argument.
+            var listA = (AcessoRegraUtilizadorList)ListMethod();
             // This keeps only the rules Ativas removes: end date checked and already before Now.
             listA.RemoveAll(p => !p.ValidadeFimActiva || (p.ValidadeFimActiva && p.ValidadeFim >= Sige3AppBase.Now));
             Grid.List = listA;
