@@ -51,7 +51,8 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
         public override Result Save()
         {
             // Delete and re-insert run in one transaction, so a failed insert rolls back the
-            // delete and the old entry survives.
+            // delete and the old entry survives, and the item keeps its ID.
+            long id = Item.ID;
             Sige3AppBase.Database.StartTransactionIfStartedByMe(true);
             try
             {
@@ -62,13 +63,20 @@ namespace QuabeLor.SIGE3.Gestor.PreInscricoes2
                 Item.ID = 0;
                 Result r = base.Save();
 
-                Sige3AppBase.Database.CommitIfStartedByMe(true);
+                if (r.Ok)
+                    Sige3AppBase.Database.CommitIfStartedByMe(true);
+                else
+                {
+                    Sige3AppBase.Database.RollbackIfStartedByMe(true);
+                    Item.ID = id;
+                }
                 return r;
             }
             catch (Exception error)
             {
                 // Exceptions are returned as an error Result, not rethrown.
                 Sige3AppBase.Database.RollbackIfStartedByMe(true);
+                Item.ID = id;
                 return Result.Error(error);
             }
         }
