@@ -546,12 +546,12 @@ namespace QuabeLor.Partners.DCS
                 // adicionar sala
                 Business.Salas.Sala curSala = GetSigeSala(h.Sala);
 
-                // A new room link and teacher link are inserted every time this runs, so importing
-                // the same slot again adds more link rows.
-                Business.Utilizadores.Horarios.HorarioSala xsXala = new Business.Utilizadores.Horarios.HorarioSala(Sige3AppBase.Database);
+                // A slot found again keeps its link to the same room and teacher, so importing the
+                // same slot again adds no link rows.
+                Business.Utilizadores.Horarios.HorarioSala xsXala = horario.Salas.Find(p => p.refSala == curSala.SalaID) ?? new Business.Utilizadores.Horarios.HorarioSala(Sige3AppBase.Database);
                 xsXala.refHorario = horario.HorarioEscolarID;
                 xsXala.refSala = curSala.SalaID;
-                if(xsXala.Insert() <=0)
+                if(xsXala.UpdateOrInsert() <=0)
                 {
                     MioApplicationBase.Log(xsXala.ErrorMsg(), System.Diagnostics.EventLogEntryType.Error);
                     MioApplicationBase.Log(string.Join("|", h.ExternalID, h.TurmaAsStr, h.DisciplinaAsStr, h.TempoAsInt, h.HoraI, h.HoraF), System.Diagnostics.EventLogEntryType.Error);
@@ -559,11 +559,11 @@ namespace QuabeLor.Partners.DCS
 
                 // The teacher is attached through the room link, so a slot without a room gets no
                 // teacher.
-                Business.Utilizadores.Horarios.HorarioSalaProfessor xsPrde = new Business.Utilizadores.Horarios.HorarioSalaProfessor(Sige3AppBase.Database);
-                xsPrde.refHorarioSala = xsXala.HorarioSalaID;
                 Business.Utilizadores.Utilizador prof = GetSigeUtilizador(h.Professor);
+                Business.Utilizadores.Horarios.HorarioSalaProfessor xsPrde = xsXala.Professores.Find(p => p.refProfessor == prof.UtilizadorID) ?? new Business.Utilizadores.Horarios.HorarioSalaProfessor(Sige3AppBase.Database);
+                xsPrde.refHorarioSala = xsXala.HorarioSalaID;
                 xsPrde.refProfessor = prof.UtilizadorID;
-                if(xsPrde.Insert()<=0)
+                if(xsPrde.UpdateOrInsert()<=0)
                 {
                     MioApplicationBase.Log(xsPrde.ErrorMsg(), System.Diagnostics.EventLogEntryType.Error);
                     MioApplicationBase.Log(string.Join("|", h.ExternalID, h.TurmaAsStr, h.DisciplinaAsStr, h.TempoAsInt, h.HoraI, h.HoraF), System.Diagnostics.EventLogEntryType.Error);
@@ -703,16 +703,16 @@ namespace QuabeLor.Partners.DCS
                 // adicionar sala
                 Business.Salas.Sala curSala = GetSigeSala(h.Sala);
 
-                Business.Utilizadores.Horarios.HorarioSala xsXala = new Business.Utilizadores.Horarios.HorarioSala(Sige3AppBase.Database);
+                Business.Utilizadores.Horarios.HorarioSala xsXala = horario.Salas.Find(p => p.refSala == curSala.SalaID) ?? new Business.Utilizadores.Horarios.HorarioSala(Sige3AppBase.Database);
                 xsXala.refHorario = horario.HorarioEscolarID;
                 xsXala.refSala = curSala.SalaID;
-                xsXala.Insert();
+                xsXala.UpdateOrInsert();
 
-                Business.Utilizadores.Horarios.HorarioSalaProfessor xsPrde = new Business.Utilizadores.Horarios.HorarioSalaProfessor(Sige3AppBase.Database);
-                xsPrde.refHorarioSala = xsXala.HorarioSalaID;
                 Business.Utilizadores.Utilizador prof = GetSigeUtilizador(h.Professor);
+                Business.Utilizadores.Horarios.HorarioSalaProfessor xsPrde = xsXala.Professores.Find(p => p.refProfessor == prof.UtilizadorID) ?? new Business.Utilizadores.Horarios.HorarioSalaProfessor(Sige3AppBase.Database);
+                xsPrde.refHorarioSala = xsXala.HorarioSalaID;
                 xsPrde.refProfessor = prof.UtilizadorID;
-                xsPrde.Insert();
+                xsPrde.UpdateOrInsert();
             }
             horario.Turma = GetSigeTurma(h.Turma);
             if (horario.Turma != null && horario.Disciplina != null)

@@ -43,10 +43,11 @@ namespace QuabeLor.Tests.Partners
                 turma.Insert();
                 // The menu's entry: the folder, Seguinte, the export's only class paired with the SIGE class
                 // (Acrescentar: pairing the last class threw in the combo's rebinding), Seguinte imports.
-                Ecras.Correr(() => DCS.ShowImport(), Ecras.Em<CalteviaWizard>(w =>
+                Action<bool> importar = apagar => Ecras.Correr(() => DCS.ShowImport(), Ecras.Em<CalteviaWizard>(w =>
                 {
                     var f = w.FindForm();
                     Ecras.Campo<CComboBox>(f, "cVersao").SelectedItem = VersaoTipo.V2;
+                    Ecras.Campo<CheckBox>(f, "chkApagar").Checked = apagar;
                     Ecras.Campo<TextBox>(f, "txtFolder").Text = pasta;
                     w.Next();
                     var dcsTurmas = Ecras.Campo<ComboBox>(f, "cmbTurmasDCS");
@@ -59,6 +60,7 @@ namespace QuabeLor.Tests.Partners
                     w.Next();
                     Ecras.Fechar(w, DialogResult.OK);
                 }));
+                importar(true);
 
                 Horario h = HorarioList.GetByTurma(turma).Single();
                 Assert.Equal("H" + k, h.ExternalID);
@@ -74,6 +76,12 @@ namespace QuabeLor.Tests.Partners
                 // the teacher it brings is a new user, registered (created) today
                 var professor = QuabeLor.Business.Utilizadores.Utilizador.GetByProcessoTipo(processo, (int)QuabeLor.Business.Utilizadores.UtilizadorTipos.Professor);
                 Assert.Equal(DateTime.Today, professor.DataIncricao.Date);
+                // importing the same files again, old timetables kept, finds the slot and keeps its one room and
+                // teacher link
+                importar(false);
+                h = HorarioList.GetByTurma(turma).Single();
+                Assert.Equal(salas.Single().ID, h.Salas.Single().refSala);
+                Assert.Equal(professor.ID, h.Salas.Single().Professores.Single().refProfessor);
             }
             finally
             {
