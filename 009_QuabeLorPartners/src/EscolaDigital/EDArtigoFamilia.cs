@@ -56,6 +56,8 @@ namespace QuabeLor.Partners.EscolaDigital
             LoadSigeEntity();
 
             EDArtigo eda = Artigos.Find(p => p.Id == Artigo);
+            if (eda == null)
+                return Result.IDInvalido(Artigo, __Artigo);
             // A system ID of 0 means the record has not been saved; its failure stops the link
             // from being saved.
             if (eda.SigeID == 0)
@@ -67,6 +69,8 @@ namespace QuabeLor.Partners.EscolaDigital
             // Set only after the product save, since that save is what fills in its system ID.
             SigeEntity.refProduto = eda.SigeID;
             EDFamilia ede = Familias.Find(p => p.Id == Familia);
+            if (ede == null)
+                return Result.IDInvalido(Familia, __Familia);
             if (ede.SigeID == 0)
             {
                 res = ede.SaveToSige();

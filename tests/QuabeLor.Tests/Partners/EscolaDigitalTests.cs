@@ -5,6 +5,7 @@ using Npgsql;
 using QuabeLor.Business.Escaloes;
 using QuabeLor.Business.Familias;
 using QuabeLor.Business.Produtos;
+using QuabeLor.Business.Produtos.Grupos;
 using QuabeLor.Business.Produtos.PlanoProfiles;
 using QuabeLor.Business.Turmas;
 using QuabeLor.Business.Utilizadores;
@@ -30,7 +31,8 @@ namespace QuabeLor.Tests.Partners
     public class EscolaDigitalTests
     {
         /// <summary>Creates the partner's tables with pupil id+1 (escalão id+1, class id+1, 12.5 of subsidy, 20 in
-        /// account), teacher id+2 and product id+3 of bar family id+1; gives the escalão's name.</summary>
+        /// account), teacher id+2 and product id+3 of bar family id+1 (after a link of missing product id+4); gives
+        /// the escalão's name.</summary>
         static string Preparar(int id)
         {
             string escalao = "Escalão ED " + id;
@@ -60,7 +62,7 @@ namespace QuabeLor.Tests.Partners
                     CREATE TABLE artigo_familia (artigo int, familia int);
                     INSERT INTO familia VALUES (@e, 'Bebidas ED', 'b', 0, '');
                     INSERT INTO artigo VALUES (@r, 'Sumo ED', '', 0, 0, 0, 0, 1.2, 0.5, true, true, false);
-                    INSERT INTO artigo_familia VALUES (@r, @e);", c);
+                    INSERT INTO artigo_familia VALUES (@r + 1, @e), (@r, @e);", c);
                 cmd.Parameters.AddWithValue("e", id + 1);
                 cmd.Parameters.AddWithValue("a", id + 1);
                 cmd.Parameters.AddWithValue("d", id + 2);
@@ -134,6 +136,8 @@ namespace QuabeLor.Tests.Partners
             Assert.Equal("Daniel ED", Utilizador.GetByExternalID((id + 2).ToString()).Nome);
             // the product takes the family type of the family it is linked to
             Assert.Equal(Familia.GetOrCreateByNome("Bar").ID, Produto.GetByExternalID((id + 3).ToString()).refFamilia);
+            // a link to a missing product is logged and the links after it are still imported
+            Assert.NotNull(ProdutoGrupos.GetByProdutoExtrenalIDGrupoExternalID((id + 3).ToString(), (id + 1).ToString()));
         }
 
         /// <summary>J082: Escola Digital balances import: a user already imported gets the partner's account balance
