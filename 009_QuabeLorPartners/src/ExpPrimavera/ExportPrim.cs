@@ -1156,7 +1156,7 @@ namespace QuabeLor.Partners.ExpPrimavera
                         break;
 
                     case TiposDocumento.FaturaSimplificada:
-                        if (item.Valor >= 100)
+                        if (item.Documento.Total >= 100)
                         {
                             cct.Serie = "V13C";
                             cct.TipoDoc = "01";
