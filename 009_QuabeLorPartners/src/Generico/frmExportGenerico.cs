@@ -770,16 +770,17 @@ namespace QuabeLor.Partners.Generico
             UtilizadorList source = new UtilizadorList(QuabeLor.Sige3.Business.Sige3AppBase.Database);
             // Each non-empty kind of selection is exported by its own ExportaUtilizadores call.
             // The order is groups, classes, years, then individual users, and every call uses the
-            // path held in _CaminhoFicheiro.
+            // path held in _CaminhoFicheiro; each kind is added to the users gathered before it, so
+            // the last call's file holds them all.
             if (this._Seleccao.Grupos.Count > 0)
             {
-                source = this.GetListaFromGrupos(this._Seleccao.Grupos);
+                source.AddRange(this.GetListaFromGrupos(this._Seleccao.Grupos));
                 this.mioPgbExporta.Maximum = source.Count;
                 this.ExportaUtilizadores(source);
             }
             if (this._Seleccao.Turmas.Count > 0)
             {
-                source = this.GetListaFromTurmas(this._Seleccao.Turmas);
+                source.AddRange(this.GetListaFromTurmas(this._Seleccao.Turmas));
                 this.mioPgbExporta.Maximum = source.Count;
                 this.ExportaUtilizadores(source);
             }

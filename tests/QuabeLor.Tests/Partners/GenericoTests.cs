@@ -64,7 +64,8 @@ namespace QuabeLor.Tests.Partners
         /// <summary>J107: Generic CSV user export, through its menu's wizard: Seguinte with no user is refused ("Escolha pelo
         /// menos um utilizador"); with the user chosen, Seguinte lists the user's fields (adding their rows threw in
         /// CellValueChanged, and after the refusal the profile was gone), two of them get export names, and Seguinte asks
-        /// for the file and writes each user's fields, quoted text and the card number, under those names.</summary>
+        /// for the file and writes the fields of each user of the group, the class and the users chosen, quoted text and the
+        /// card number, under those names.</summary>
         [Fact]
         public void ProfileFieldsOfTheUsersAreWrittenUnderTheirExportNames()
         {
@@ -74,6 +75,19 @@ namespace QuabeLor.Tests.Partners
             u.Insert();
             var c = new Cartao(Sige3AppBase.Database) { CardNumber = CartaoList.DefaultCardNumber(), refUtilizador = u.ID };
             c.Insert();
+            // a group and a class, each with a user of its own, are chosen too
+            var grupo = new UtilizadorGrupo(Sige3AppBase.Database) { Nome = "Exportar " + n };
+            grupo.Insert();
+            var doGrupo = new Utilizador(Sige3AppBase.Database) { Nome = "Rui Costa", Processo = n + 1 };
+            doGrupo.Grupos.AddGrupo(grupo);
+            doGrupo.Insert();
+            var ano = new QuabeLor.Business.NotasFaltas.Ano(Sige3AppBase.Database) { Nome = "Ano " + n };
+            ano.Insert();
+            var turma = new QuabeLor.Business.Turmas.Turma(Sige3AppBase.Database) { Nome = "T " + n, refAnoLectivo = Sige3AppBase.AnoLectivoID, Ano = ano };
+            turma.Insert();
+            var daTurma = new Utilizador(Sige3AppBase.Database) { Nome = "Ana Silva", Processo = n + 2 };
+            daTurma.Insert();
+            new QuabeLor.Business.Turmas.TurmaUtilizador(Sige3AppBase.Database) { refTurma = turma.ID, refUtilizador = daTurma.ID }.Insert();
             string pasta = Path.Combine(Path.GetTempPath(), "genexp_" + n);
             Directory.CreateDirectory(pasta);
             string ficheiro = Path.Combine(pasta, "utilizadores.csv");
@@ -86,6 +100,9 @@ namespace QuabeLor.Tests.Partners
                     Ecras.Em<MioWizard>(w =>
                     {
                         var f = w.FindForm();
+                        var arvore = Ecras.Campo<UsersTree>(Ecras.Campo<UserSelector>(f, "userSelector1"), "usersTree1");
+                        arvore.GetNodeAs(grupo).Checked = true;
+                        arvore.GetNodeAs(turma).Checked = true;
                         var grelha = Ecras.Campo<CDataGrid>(Ecras.Campo<UserSelector>(f, "userSelector1"), "usersGrid1");
                         ((UsersGrid)grelha).ShowList(new UtilizadorList(Sige3AppBase.Database) { Utilizador.GetByProcessoTipo(n, 0) });
                         grelha.Rows[0].Selected = true;
@@ -104,7 +121,7 @@ namespace QuabeLor.Tests.Partners
                     Ecras.Em<MioWizard>(w => Ecras.Fechar(w, DialogResult.OK)));
                 Assert.Equal("MessageBoxForm", aviso);
                 string[] linhas = File.ReadAllLines(ficheiro);
-                Assert.Equal(new[] { "Nome do aluno;Cartao;", "\"Marta Lopes\";" + c.CardNumber + ";" }, linhas);
+                Assert.Equal(new[] { "Nome do aluno;Cartao;", "\"Rui Costa\";;", "\"Ana Silva\";;", "\"Marta Lopes\";" + c.CardNumber + ";" }, linhas);
             }
             finally
             {
