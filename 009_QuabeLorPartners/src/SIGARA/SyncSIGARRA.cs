@@ -368,9 +368,9 @@ namespace QuabeLor.Partners.SIGARA
                 u.Processo = long.Parse(user.PROCESSO);
                 u.Tipo = t;
 
-                // CLASSE is used both as a numeric class ID for the lookup and as the name of a
-                // new class, so a non-numeric CLASSE throws here.
-                Business.Utilizadores.UtilizadorClasse classe = Business.Utilizadores.UtilizadorClasse.Select(Sige3AppBase.Database, long.Parse(user.CLASSE));
+                // CLASSE is used both as a numeric class ID for the lookup (so a non-numeric CLASSE
+                // throws here) and as the name of a new class, which the lookup by name finds again.
+                Business.Utilizadores.UtilizadorClasse classe = Business.Utilizadores.UtilizadorClasse.Select(Sige3AppBase.Database, long.Parse(user.CLASSE)) ?? Business.Utilizadores.UtilizadorClasseList.SelectByName(Sige3AppBase.Database, user.CLASSE);
                 if (classe == null)
                 {
                     classe = new Business.Utilizadores.UtilizadorClasse(Sige3AppBase.Database);

@@ -42,6 +42,9 @@ namespace QuabeLor.Tests.Partners
                 sigarra.Pessoas.Add(new PessoaSIGARRA { PROCESSO = "", NOME = "Sem processo", SERIALCARTAO = "4094", CLASSE = "1" });
                 var pessoa = new PessoaSIGARRA { PROCESSO = processo.ToString(), NOME = "Miguel Ângelo Rocha", NOMECARTAO = "Miguel Rocha", SERIALCARTAO = "4095", CLASSE = "1", GRUPO = "Engenharia " + processo, SEXO = "M", DATANASCIMENTO = "2003-02-01" };
                 sigarra.Pessoas.Add(pessoa);
+                // two people of a class code that is no class's ID share the one class made for it
+                foreach (long colega in new[] { processo + 1, processo + 2 })
+                    sigarra.Pessoas.Add(new PessoaSIGARRA { PROCESSO = colega.ToString(), NOME = "Colega " + colega, SERIALCARTAO = "4096", CLASSE = processo.ToString() });
                 var p = MioApplication.SIGE.Params.Integracoes;
                 p.SIGARRAServer = sigarra.Url;
                 p.SIGARRASincronizaDocumentos = false;
@@ -57,6 +60,8 @@ namespace QuabeLor.Tests.Partners
                     Assert.Equal(processo, u.Cartao.CardNumber);
                     Assert.Equal("0FFF", u.Cartao.Serial);
                     Assert.Contains(u.Grupos, g => g.Nome == "Engenharia " + processo);
+                    Assert.Equal(Utilizador.GetByProcessoTipo(processo + 1, (int)UtilizadorTipos.Outros).refUtilizadorClasse,
+                        Utilizador.GetByProcessoTipo(processo + 2, (int)UtilizadorTipos.Outros).refUtilizadorClasse);
 
                     // made inactive in SIGARRA: the card is put out of use at the task's next run
                     pessoa.ESTADO = "0";
