@@ -19,7 +19,8 @@ namespace QuabeLor.Tests.Partners
     /// <summary>
     /// J088: SELVIRIA accounts import / deactivate, the scheduler's ImportSELVIRIAAccounts task, from the accounts API
     /// (its stand-in, stubs/SELVIRIA, at the SELVIRIA parameters): an active student account becomes a user with its
-    /// card and its organic unit's group; the same account made inactive has its card blocked at the next run.
+    /// card and its organic unit's group, staff accounts of one unit share its group; the same account made inactive has
+    /// its card blocked at the next run.
     /// </summary>
     [Trait("Rede", "Web")]
     public class SelviriaTests
@@ -49,6 +50,10 @@ namespace QuabeLor.Tests.Partners
             using (var selviria = new ServicoSELVIRIA(Portas.Livre()) { ApiKey = "k1" })
             {
                 selviria.Contas.Add(conta);
+                // two staff (rh) accounts of one unit
+                foreach (string uid in new[] { "rh" + n, "rk" + n })
+                    selviria.Contas.Add(new ContaSELVIRIA { uid = uid, branch = "rh", full_name = "Staff " + uid, updated_date = conta.updated_date,
+                        organic_units = new List<UnidadeOrganicaSELVIRIA> { new UnidadeOrganicaSELVIRIA { id = "R" + n, description = "Serviços " + n } } });
                 MioApplication.SIGE.Params.Integracoes.ImportSELVIRIAAccountsUrl = selviria.Url;
                 MioApplication.SIGE.Params.Integracoes.ImportSELVIRIAAccountsApiKey = "k1";
                 try
@@ -65,6 +70,13 @@ namespace QuabeLor.Tests.Partners
                     Assert.Equal(Sexos.Feminino, u.Sexo);
                     Assert.Contains(u.Grupos, g => g.Nome == "Núcleo " + n && g.Tipo == UtilizadorGrupoTipos.GabinetesNucleosEstudantes);
                     Assert.Equal((n * 7).ToString("X").PadLeft(((n * 7).ToString("X").Length + 1) / 2 * 2, '0'), u.Cartao.Serial);
+                    // the staff share their unit's one group of departments, and the staff class
+                    Utilizador rh = Utilizador.GetByExternalID("rh" + n), rk = Utilizador.GetByExternalID("rk" + n);
+                    var grupo = Assert.Single(rh.Grupos, g => g.Nome == "Serviços " + n);
+                    Assert.Equal(UtilizadorGrupoTipos.GabinetesDepartamentos, grupo.Tipo);
+                    Assert.Equal(grupo.ID, Assert.Single(rk.Grupos, g => g.Nome == "Serviços " + n).ID);
+                    Assert.Equal(QuabeLor.Strings.MioResources.Funcionario, rh.UtilizadorClasse.Nome);
+                    Assert.Equal(rh.refUtilizadorClasse, rk.refUtilizadorClasse);
 
                     // the account made inactive: its card is blocked at the task's next run
                     conta.state = "inactive";

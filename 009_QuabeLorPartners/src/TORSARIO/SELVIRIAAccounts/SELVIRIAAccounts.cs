@@ -379,13 +379,13 @@ namespace QuabeLor.Partners.TORSARIO.SELVIRIAAccounts {
         /// <summary>
         /// Groups are keyed by "&lt;orgUnit id&gt;-&lt;group type&gt;", e.g. unit 12 becomes
         /// "12-GabinetesDepartamentos". A missing group is created on first sight and later
-        /// accounts reuse it. For rh neither type is chosen, so the lookup is skipped and every
-        /// unit creates a group with no ExternalID and no type. A null organic_units throws.
+        /// accounts reuse it. Staff (rh) units are departments, as for dep. A null organic_units
+        /// throws.
         /// </summary>
         private static void AddUserToGrupo(Account account, Utilizador user, Branches classe) {
             foreach (OrganicUnit orgUnit in account.organic_units) {
                 UtilizadorGrupo grupo = null;
-                if (classe == Branches.undefined || classe == Branches.dep) {
+                if (classe == Branches.undefined || classe == Branches.dep || classe == Branches.rh) {
                     grupo = UtilizadorGrupo.GetByExternalID(orgUnit.id + "-" + UtilizadorGrupoTipos.GabinetesDepartamentos.ToString());
                 } else if (classe == Branches.student) {
                     grupo = UtilizadorGrupo.GetByExternalID(orgUnit.id + "-" + UtilizadorGrupoTipos.GabinetesNucleosEstudantes.ToString());
@@ -395,7 +395,7 @@ namespace QuabeLor.Partners.TORSARIO.SELVIRIAAccounts {
                 } else {
                     var oNovoGrupo = new UtilizadorGrupo(Sige3.Business.Sige3AppBase.Database);
                     oNovoGrupo.Nome = orgUnit.description;
-                    if (classe == Branches.undefined || classe == Branches.dep) {
+                    if (classe == Branches.undefined || classe == Branches.dep || classe == Branches.rh) {
                         oNovoGrupo.ExternalID = orgUnit.id + "-"
                             + UtilizadorGrupoTipos.GabinetesDepartamentos.ToString();
                         oNovoGrupo.Tipo = UtilizadorGrupoTipos.GabinetesDepartamentos;
@@ -413,16 +413,15 @@ namespace QuabeLor.Partners.TORSARIO.SELVIRIAAccounts {
         }
 
         /// <summary>
-        /// Looks up the class by name, Funcionario for undefined or dep and Aluno for student. When
-        /// no class is found, one is created for student, rh or dep. For rh nothing is looked up
-        /// and no name is set. An undefined branch with no Funcionario class leaves
-        /// refUtilizadorClasse unchanged.
+        /// Looks up the class by name, Funcionario for undefined, dep or rh and Aluno for student.
+        /// When no class is found, one is created for student, rh or dep. An undefined branch with
+        /// no Funcionario class leaves refUtilizadorClasse unchanged.
         /// </summary>
         private static void AddClasseInfoToUser(Utilizador user, Branches classe) {
 
             var classesList = new UtilizadorClasseList(Sige3.Business.Sige3AppBase.Database);
 
-            if (classe == Branches.undefined || classe == Branches.dep) {
+            if (classe == Branches.undefined || classe == Branches.dep || classe == Branches.rh) {
                 classesList.GetByName(MioResources.Funcionario);
             } else if (classe == Branches.student) {
                 classesList.GetByName(MioResources.Aluno);
@@ -434,7 +433,7 @@ namespace QuabeLor.Partners.TORSARIO.SELVIRIAAccounts {
             } else {
                 if (userClasse == null && (classe == Branches.student || classe == Branches.rh || classe == Branches.dep)) {
                     var newClasse = new UtilizadorClasse(Sige3.Business.Sige3AppBase.Database);
-                    if (classe == Branches.undefined || classe == Branches.dep) {
+                    if (classe == Branches.undefined || classe == Branches.dep || classe == Branches.rh) {
                         newClasse.Nome = MioResources.Funcionario;
                     } else if (classe == Branches.student) {
                         newClasse.Nome = MioResources.Aluno;
