@@ -87,6 +87,12 @@ namespace QuabeLor.Tests.Partners
                     Ecras.Campo<CheckBox>(frm, "chkClientes").Checked = true;
                     Ecras.Campo<CheckBox>(frm, "chkUtilizadores").Checked = true;
                     Ecras.Campo<CheckBox>(frm, "chkCentroCusto").Checked = true;
+                    frm.Export();
+                }
+                // the documents on their own: the first that fails stops the run, and the other tests' come after these
+                using (var frm = new frmExportPrimavera())
+                {
+                    frm.Show();
                     Ecras.Campo<CheckBox>(frm, "chkDocs").Checked = true;
                     frm.Export();
                 }
