@@ -62,8 +62,8 @@ namespace QuabeLor.SIGE3.Gestor.Produtos.AlterarPropriedades
         private void botOK_Click(object sender, System.EventArgs e)
         {
             Color Colour;
-            // Nothing is changed while the colour box's BackColor is White.
-            if (this.clrCor.BackColor != Color.White)
+            // Nothing is changed while the colour chosen in the box is White (none chosen).
+            if (this.clrCor.ColorSelected != Color.White)
                 Colour = this.clrCor.ColorSelected;
             else
                 return;
